@@ -1,0 +1,10 @@
+namespace BattleEmulation
+{
+    public interface IResurrector
+    {
+        /// <summary>
+        /// Asks whether the resurrector should be invalidated.
+        /// </summary>
+        bool ShouldInvalidateResurrector();
+    }
+}

@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.Units.Stats;
+
+namespace BattleEmulation
+{
+    /// <summary>
+    /// Builds an object's ability list: its own abilities plus the ones its hero gives out, with
+    /// disabled abilities removed.
+    /// </summary>
+    public class ObjectAbilityBuilder
+    {
+        readonly IList<BattleObject.Types.ObjectAbility> _initialAbilities;
+        readonly BattleModifierController _modifierController;
+        readonly int _id;
+        readonly Side _side;
+        WeaponRole _role;
+        
+        IList<BattleInitialState.Types.Summon> _summons;
+        
+        readonly IDataHelperAbility _abilitiesData;
+        IHeroGiveoutAbilitiesProvider _hero;
+
+        public ObjectAbilityBuilder(int objectId,
+            Side objectSide,
+            IList<BattleObject.Types.ObjectAbility> protoAbilities,
+            BattleModifierController modifierController,
+            IDataHelperAbility abilitiesData)
+        {
+            _id = objectId;
+
+            _side = objectSide;
+
+            // Abilities marked as given out to units belong to other units, so this object does
+            // not keep them.
+            _initialAbilities = protoAbilities.Where(oa => 
+                !oa.HasUsageRule || oa.UsageRule.Type != ObjectAbilityUsageType.GIVE_OUT_TO_UNITS).ToList();
+
+            _modifierController = modifierController;
+            _abilitiesData = abilitiesData;
+        }
+
+        public void SetHero(IHeroGiveoutAbilitiesProvider hero, WeaponRole unitRole,
+            IList<BattleInitialState.Types.Summon> summons)
+        {
+            _hero = hero;
+            _role = unitRole;
+            _summons = summons;
+        }
+
+        public IList<BattleObject.Types.ObjectAbility> Build()
+        {
+            var abilities = new List<BattleObject.Types.ObjectAbility>(_initialAbilities);
+
+            // New ids continue after the highest existing id so they do not clash. With existing
+            // ids 3 and 7, hero abilities get 8, 9 and so on.
+            int freeKey = abilities.Count > 0 ? abilities.Max(a => a.Id) : 0;
+
+            if (_hero != null)
+            {
+                // Hero ability ids are mapped to fresh local ids. A parent can get its id before
+                // the parent itself is seen, so the parent link stays the same.
+                var keyMap = new Dictionary<int, int>();
+
+                foreach (var ability in _hero.GetGiveoutAbilities(_role))
+                {
+                    if (!keyMap.ContainsKey(ability.Id))
+                    {
+                        keyMap[ability.Id] = ++freeKey;
+                    }
+
+                    if (ability.HasParentAbilityId && !keyMap.ContainsKey(ability.ParentAbilityId))
+                    {
+                        keyMap[ability.ParentAbilityId] = ++freeKey;
+                    }
+
+                    var newAbility = new BattleObject.Types.ObjectAbility(keyMap[ability.Id],
+                        ability.Ability,
+                        null,
+                        ability.HasParentAbilityId ? (int?)keyMap[ability.ParentAbilityId] : null,
+                        BattleObject.Types.AbilitySourceType.PRIMARY,
+                        null);
+
+                    abilities.Add(newAbility);
+
+                    if (_abilitiesData.GetAbilityByEntry(ability.Ability).Type == Ability.Types.Type.SUMMON)
+                    {
+                        // Items are added to _summons while it is being looped over. List<T>
+                        // throws on the next step of the loop once an item has been added.
+                        foreach (var summon in _summons)
+                        {
+                            if (summon.SummonerId == _hero.Id && summon.SummonerAbilityId == ability.Id)
+                            {
+                                _summons.Add(new BattleInitialState.Types.Summon(_id, newAbility.Id, summon.Object));
+                            }
+                        }
+                    }
+                }
+            }
+
+            return RemoveDisabledAbilities(abilities);
+        }
+
+        IList<BattleObject.Types.ObjectAbility> RemoveDisabledAbilities(IList<BattleObject.Types.ObjectAbility> abilities)
+        {
+            var result = new List<BattleObject.Types.ObjectAbility>();
+
+            foreach (var ability in abilities)
+            {
+                if (_modifierController.IsAbilityDisabled(ability.Ability.AbilityId, _role, _side))
+                {
+                    continue;
+                }
+
+                // Disabled sub-abilities are removed from the shared ability entry itself through
+                // reflection on the private field, so this change affects everything that holds
+                // that entry.
+                var subAbilities = ability.Ability.SubAbilitiesList.Where(a => !_modifierController.IsAbilityDisabled(a.AbilityId, _role, _side)).ToList();
+
+                if (subAbilities.Count != ability.Ability.SubAbilitiesList.Count)
+                {
+                    ability.Ability.GetType().GetField("subAbilities_", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ability.Ability,
+new System.Collections.ObjectModel.ReadOnlyCollection<AbilityEntry>(subAbilities));
+                }
+
+                result.Add(ability);
+            }
+
+            return result;
+        }
+    }
+}

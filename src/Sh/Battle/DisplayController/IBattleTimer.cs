@@ -1,0 +1,11 @@
+namespace Sh.Battle.DisplayController
+{
+    /// <summary>
+    /// Both values are in seconds.
+    /// </summary>
+    public interface IBattleTimer
+    {
+        float GetTimeFromStart();
+        float GetLeftTime();
+    }
+}

@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Sh.BattleMap
+{
+	/// <summary>
+	/// Replaces each renderer material with an instantiated copy of a matching desaturated
+	/// material.
+	/// </summary>
+	public class RendererDesaturator : MonoBehaviour
+	{
+		[SerializeField]
+		private Material[] _desaturateMaterials;
+
+		[SerializeField]
+		private Renderer[] _renderers;
+
+		public bool Desaturated { get; private set; }
+
+		public void Desaturate()
+		{
+			Dictionary<string, Material> dictionary = new Dictionary<string, Material>();
+			Material[] desaturateMaterials = _desaturateMaterials;
+			foreach (Material material in desaturateMaterials)
+			{
+				// Materials are keyed by name, so a later duplicate name overwrites an earlier
+				// one.
+				dictionary[material.name] = material;
+			}
+			Renderer[] renderers = _renderers;
+			foreach (Renderer renderer in renderers)
+			{
+				Material[] array = new Material[renderer.materials.Length];
+				for (int j = 0; j < renderer.materials.Length; j++)
+				{
+					// Instance material names end in " (Instance)"; for example "Rock (Instance)"
+					// looks up "Rock_dst".
+					string key = renderer.materials[j].name.Replace(" (Instance)", "_dst");
+					if (!dictionary.ContainsKey(key))
+					{
+						// Materials with no match are kept unchanged and only logged, so a partly
+						// desaturated result is possible.
+						array[j] = renderer.materials[j];
+						Debug.LogWarning("RendererDesaturator: No material with name " + key);
+					}
+					else
+					{
+						array[j] = Object.Instantiate(dictionary[key]);
+					}
+				}
+				renderer.materials = array;
+			}
+			Desaturated = true;
+		}
+	}
+}

@@ -1,0 +1,35 @@
+namespace Sh
+{
+    /// <summary>
+    /// GDPR check runs once per process; the task waits until Finish is called from outside through
+    /// Instance.
+    /// </summary>
+    public class CheckGDPRTask : LoadingBaseTask
+    {
+        private static bool _performed;
+
+        public static CheckGDPRTask Instance { get; private set; }
+        public static bool IsFinished { get; private set; }
+
+        protected override void Perform()
+        {
+            if (_performed)
+            {
+                Finished();
+                return;
+            }
+            _performed = true;
+            MRGSWrapper.CheckGDPR();
+            // Instance is set after the check call, so a synchronous callback would not yet find
+            // it.
+            Instance = this;
+        }
+
+        public void Finish()
+        {
+            Instance = null;
+            Finished();
+            IsFinished = true;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace Sh.Checkers
+{
+	public abstract class BaseSingleChecker : ISingleChecker
+	{
+		protected CheckerCase Owner;
+        
+		/// <summary>
+		/// Subclasses put the actual test in InternalCheck; Owner links back to the case that holds
+		/// this check.
+		/// </summary>
+		protected abstract bool InternalCheck();
+
+		public abstract bool Check();
+
+		public abstract string GetNotificationMessage();
+
+		public abstract void ShowDialog(Action successCallback);
+
+		public abstract bool HasDialog();
+
+		public void SetOwnerCheckerCase(CheckerCase owner)
+		{
+			Owner = owner;
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+using Sh.Utils.Serialization;
+
+namespace Sh.Clans.ClanWars.MapInfo
+{
+  /// <summary>
+  /// Placeholder type with no state or behaviour.
+  /// </summary>
+  public class ClanWarSquadsCashe
+  {
+    public ClanWarSquadsCashe()
+    {
+    }
+  }
+}

@@ -1,0 +1,12 @@
+namespace Sh.Settings
+{
+	/// <summary>
+	/// Battle outcomes; ALL_DEFEAT is kept apart from a plain defeat.
+	/// </summary>
+	public enum BattleResultType
+	{
+		WIN = 1,
+		DEFEAT = 2,
+		ALL_DEFEAT = 3,
+	}
+}

@@ -1,0 +1,38 @@
+using Engine.XmlBinding;
+using Sh.Restrictions;
+using Sh.Restrictions.Context;
+using Sh.Settings;
+using Sh.UnityUI;
+using Sh.Units.Stats;
+using Sh.Utils.Log;
+using UnityEngine;
+using Z.Collections.Generic;
+
+namespace Sh.Units.Power
+{
+	/// <summary>
+	/// Power is the unit's own power plus the power of its equipment; subclasses only choose where
+	/// that data comes from.
+	/// </summary>
+	public abstract class PowerCalculator
+	{
+		protected readonly IBattleDataProvider _battleDataProvider;
+
+		protected PowerCalculator(IBattleDataProvider battleDataProvider)
+		{
+			_battleDataProvider = battleDataProvider;
+		}
+
+		public virtual int Calculate()
+		{
+			// A fresh provider is built on every call, so stat or equipment changes since the last
+			// call are picked up.
+			PowerDataProvider dataProvider = CreateDataProvider();
+			int unitPower = dataProvider.GetUnitPower();
+			int equipmentsPower = dataProvider.GetEquipmentsPower();
+			return unitPower + equipmentsPower;
+		}
+
+		protected abstract PowerDataProvider CreateDataProvider();
+	}
+}

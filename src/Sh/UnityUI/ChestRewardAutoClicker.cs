@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Sh.UnityUI
+{
+    /// <summary>
+    /// Component with no members.
+    /// </summary>
+    public class ChestRewardAutoClicker : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using Sh.Settings;
+using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.Dialogs.Information;
+
+namespace Sh.UnityUI
+{
+	/// <summary>
+	/// Adds no behaviour; every argument passes straight to ResourceRewardInfoProvider.
+	/// </summary>
+	public class CoopResurrectionScrollInfoProvider : ResourceRewardInfoProvider
+	{
+		public CoopResurrectionScrollInfoProvider(ResourceType resourceType, int count, bool showValueCount = true, float scale = 1f, SlotBackResource slotBackResource = SlotBackResource.Convex)
+			: base(resourceType, count, showValueCount, scale, slotBackResource)
+		{
+		}
+	}
+}

@@ -1,0 +1,82 @@
+using System.Collections.Generic;
+using Sh.Settings;
+using Sh.ResourceLoading.Icons;
+using Sh.Rooms;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Sh.UnityUI.Dialogs
+{
+	public class ThroneRoomInfoDialog : BaseRoomDialog
+	{
+		[SerializeField]
+		private Image _oldManImage;
+
+		[SerializeField]
+		private RectTransform _maxGradeContainer;
+
+		[SerializeField]
+		private RectTransform _usualGradeContainer;
+
+		[SerializeField]
+		private Text _description;
+
+		[SerializeField]
+		private ThroneRoomInfoItem _itemPrefab;
+
+		[SerializeField]
+		private RectTransform _itemsContainer;
+
+		[SerializeField]
+		private RawIconLoader _iconLoader;
+
+		/// <summary>
+		/// At max grade only the max-grade art is shown; otherwise the dialog lists rooms and
+		/// grades that unlock at the next throne grade.
+		/// </summary>
+		protected override void Init()
+		{
+			_description.text = Localization.Get(base.room.Room.LongDescription);
+			Room room = base.room.Room;
+			bool flag = !DataHelper.HasNextGrade(room);
+			if (flag)
+			{
+				// The image is switched on only in the load callback, so it stays hidden until the
+				// icon has loaded.
+				_iconLoader.Load(_oldManImage, delegate
+				{
+					_oldManImage.gameObject.SetActive(true);
+				}, "OldManSmall");
+				_usualGradeContainer.gameObject.SetActive(false);
+				_maxGradeContainer.gameObject.SetActive(true);
+			}
+			else
+			{
+				_usualGradeContainer.gameObject.SetActive(true);
+				_maxGradeContainer.gameObject.SetActive(false);
+				IList<Room> newRoomsForNextLevel = ThroneRoomSettings.GetNewRoomsForNextLevel(room.Grade);
+				foreach (Room item in newRoomsForNextLevel)
+				{
+					// One item per newly unlocked room; each is parented with worldPositionStays
+					// false so it takes the container's layout.
+					ThroneRoomInfoItem throneRoomInfoItem = UnityEngine.Object.Instantiate(_itemPrefab);
+					throneRoomInfoItem.Init(Localization.Get(item.Name), item.Icon, Localization.Get("LID.ThroneRoomInfo.NewRoom"));
+					throneRoomInfoItem.transform.SetParent(_itemsContainer, false);
+				}
+				IList<Room> newGradesForNextLevel = ThroneRoomSettings.GetNewGradesForNextLevel(room.Grade);
+				foreach (Room item2 in newGradesForNextLevel)
+				{
+					// The throne room's own next grade is skipped, since the dialog is already
+					// about this room.
+					if (item2.Id == room.Id)
+					{
+						continue;
+					}
+					ThroneRoomInfoItem throneRoomInfoItem2 = UnityEngine.Object.Instantiate(_itemPrefab);
+					throneRoomInfoItem2.Init(Localization.Get(item2.Name), item2.Icon, Localization.Get("LID.ThroneRoomInfo.NewGrade"));
+					throneRoomInfoItem2.transform.SetParent(_itemsContainer, false);
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace Sh.UnityUI
+{
+	/// <summary>
+	/// Applies one style to its target.
+	/// </summary>
+	public interface IStyleProvider
+	{
+		void ApplyStyle(StyleType style);
+	}
+}

@@ -1,0 +1,9 @@
+namespace Sh.UnityUI
+{
+	/// <summary>
+	/// Adds no behaviour of its own beyond BaseInventoryItemDecorator.
+	/// </summary>
+	public class InventoryItemDecoratorRuneView : BaseInventoryItemDecorator
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace Sh.UnityUI.Portal
+{
+    /// <summary>
+    /// Skin type that ties the portal skin providers together.
+    /// </summary>
+    public class PortalSkin : BaseSkin
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace Sh.UnityUI.Portal
+{
+    /// <summary>
+    /// GameObject toggle provider bound to PortalSkin.
+    /// </summary>
+    public class PortalToggleGameObjectsSkinProvider : ToggleGameObjectsSkinProvider<PortalSkin>
+    {
+    }
+}

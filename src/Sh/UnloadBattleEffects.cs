@@ -1,0 +1,27 @@
+using System;
+using Sh.Quests;
+using Sh.Rooms;
+using Sh.Rooms.Managers;
+using Sh.UI;
+using UnityEngine;
+using GameItem = Sh.Items.GameItem;
+using Object = UnityEngine.Object;
+using Sh.CommandPacking;
+using Sh.Commands.Base;
+using Sh.Utils.Log;
+using Sh.UI.Warehouse;
+
+namespace Sh
+{
+	/// <summary>
+	/// Loading step that unloads battle effects and reports finished in the same call.
+	/// </summary>
+	public class UnloadBattleEffects : LoadingBaseTask
+	{
+		protected override void Perform()
+		{
+			Sh.VisualEffects.Factory.EffectsFactory.Instance.UnloadBattleEffects();
+			Finished();
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using Welrevel.ServerInteraction;
+
+namespace Welrevel.Clans
+{
+	/// <summary>
+	/// Placeholder for records that could not be turned into a real event. It has no participant,
+	/// does nothing at runtime and yields no chat message.
+	/// </summary>
+	public class EmptyClanEvent : AbstractClanEvent
+	{
+		public EmptyClanEvent(BaseClanEvent serverData) : base(serverData, ClanEventParticipant.Invalid)
+		{
+		}
+
+		public override void PerformOnRuntime(ClanEventPerformContext context)
+		{
+		}
+
+		public override Welrevel.Chat.IChatMessage CreateClanChatMessage()
+		{
+			return null;
+		}
+	}
+}

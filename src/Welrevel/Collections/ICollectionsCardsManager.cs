@@ -1,0 +1,18 @@
+using Welrevel.Collections.Data;
+using System;
+
+namespace Welrevel.Collections
+{
+    /// <summary>
+    /// Card counts per card id; AfterCardsChanged fires once after a batch of CardCountChanged
+    /// events.
+    /// </summary>
+    public interface ICollectionsCardsManager
+    {
+        event Action<CollectionCard> CardCountChanged;
+
+        event Action AfterCardsChanged;
+
+        int GetCollectedCardCount(int cardId);
+    }
+}

@@ -1,0 +1,24 @@
+using JetBrains.Annotations;
+using System.Collections.Generic;
+using Welrevel.Coop.BattleMap.Points;
+using Welrevel.ServerInteraction;
+
+namespace Welrevel.Coop.BattleMap.Enemies
+{
+    /// <summary>
+    /// Builds enemies from server data.
+    /// </summary>
+    public interface ICoopEnemiesFacory
+    {
+        ICoopMobEnemy CreateMob(CoopEnemy data);
+
+        /// <summary>
+        /// Splits all point enemies into waves; the map and point are needed for context.
+        /// </summary>
+        IList<ICoopWave> CreateWaves(
+            [NotNull] IList<CoopEnemy> allEnemies,
+            [NotNull] ICoopBattlePoint point,
+            [NotNull] ICoopBattleMap battleMap
+        );
+    }
+}

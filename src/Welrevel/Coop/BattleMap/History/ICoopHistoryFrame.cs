@@ -1,0 +1,16 @@
+using Welrevel.ServerInteraction;
+
+namespace Welrevel.Coop.BattleMap.History
+{
+    /// <summary>
+    /// One history entry; versions order the frames.
+    /// </summary>
+    public interface ICoopHistoryFrame
+    {
+        CoopHistoryEntry.Types.Type Type { get; }
+
+        int GetCreateTime();
+
+        int GetVersion();
+    }
+}

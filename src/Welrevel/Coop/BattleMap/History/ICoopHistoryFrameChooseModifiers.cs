@@ -1,0 +1,15 @@
+using Welrevel.Coop.BattleMap.Points;
+using System.Collections.Generic;
+
+namespace Welrevel.Coop.BattleMap.History
+{
+    /// <summary>
+    /// A modifier choice frame; each participant picks one.
+    /// </summary>
+    public interface ICoopHistoryFrameChooseModifiers : ICoopHistoryFramePoint
+    {
+        IEnumerable<ICoopBattleModifier> GetSelectedModifiersRange();
+
+        ICoopBattleModifier GetSelectedModifier(ICoopParticipant participant);
+    }
+}

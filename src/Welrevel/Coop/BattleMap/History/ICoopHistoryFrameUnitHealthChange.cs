@@ -1,0 +1,12 @@
+using JetBrains.Annotations;
+
+namespace Welrevel.Coop.BattleMap.History
+{
+    /// <summary>
+    /// A frame that changes unit health.
+    /// </summary>
+    public interface ICoopHistoryFrameUnitHealthChange
+    {
+        ICoopUnit GetUnit(int unitId);
+    }
+}

@@ -1,0 +1,12 @@
+using Welrevel.ServerInteraction.CoopEntry.Types;
+
+namespace Welrevel.Coop.BattleMap
+{
+    /// <summary>
+    /// Builds a participant from server data; one is created for each player.
+    /// </summary>
+    public interface ICoopParticipantFactory
+    {
+        ICoopParticipant Create(CoopParticipant serverData, ICoopBattleMap battleMap);
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.ObjectModel;
+using Welrevel.Heroes;
+using Welrevel.Settings;
+
+namespace Welrevel.Coop.BattleMap
+{
+    /// <summary>
+    /// Unit with hero modifiers applied for the info view.
+    /// </summary>
+    public interface ICoopUnitInfoView : ICoopUnit, IUnitStatsModifierRecepient
+    {
+        bool IsDead { get; }
+
+        /// <summary>
+        /// Only a dead unit can be resurrected.
+        /// </summary>
+        bool IsResurrectable { get; }
+
+        ReadOnlyCollection<VariableDamage> GetDamageModifiers();
+    }
+}

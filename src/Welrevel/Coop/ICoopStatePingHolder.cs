@@ -1,0 +1,10 @@
+namespace Welrevel.Coop
+{
+    /// <summary>
+    /// Receives server pings that trigger a coop state refresh.
+    /// </summary>
+    public interface ICoopStatePingHolder
+    {
+        void HandlePing();
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using Welrevel.ServerInteraction;
+
+namespace Welrevel.Coop
+{
+    /// <summary>
+    /// Shows the coop views and owns the shared battle unit pool.
+    /// </summary>
+    public interface ICoopViewHolder
+    {
+        event Action OnCloseShop;
+
+        /// <summary>
+        /// InitiatorId and startTime together identify one invite from the initiator.
+        /// </summary>
+        void ShowInviteViewForAcceptor(CoopInviteType inviteType, int initiatorId, int startTime);
+
+        void ShowCurrentView();
+
+        void TryCloseShop();
+
+        Welrevel.UnityUI.BattleUnitsPool GetUnitsPool();
+    }
+}

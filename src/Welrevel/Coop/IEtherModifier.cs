@@ -1,0 +1,12 @@
+namespace Welrevel.Coop
+{
+    /// <summary>
+    /// Ether bonus; PercentModifier is a whole percentage.
+    /// </summary>
+    public interface IEtherModifier
+    {
+        int Quantity { get; }
+
+        int PercentModifier { get; }
+    }
+}

@@ -1,0 +1,26 @@
+using Welrevel.Settings;
+using System;
+
+namespace Welrevel.Festivals.GlobalProgress
+{
+    public interface IFestivalGlobalProgressReward
+    {
+        event Action CollectedStateChanged;
+
+        /// <summary>
+        /// A reward unlocks once the current value reaches this amount.
+        /// </summary>
+        long GetRequiredProgress();
+
+        bool IsUnlockedByProgress();
+
+        bool IsCollected();
+
+        /// <summary>
+        /// Does nothing unless the reward is unlocked and not yet collected.
+        /// </summary>
+        void TryCollect();
+
+        Reward GetRewardForDisplay();
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.ObjectModel;
+using Welrevel.Settings;
+
+namespace Welrevel.Festivals.TravelZone
+{
+    /// <summary>
+    /// Travel zone rewards; the unique flag chooses unique rewards or regular ones.
+    /// </summary>
+    public interface IFestivalTravelZone
+    {
+        ReadOnlyCollection<VisualReward> ExtractRewards(bool unique);
+    }
+}

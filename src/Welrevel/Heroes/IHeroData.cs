@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using Welrevel.Heroes.SkillTree;
+using Welrevel.Settings;
+
+namespace Welrevel.Heroes
+{
+    /// <summary>
+    /// Hero data; stat modifiers depend on the unit.
+    /// </summary>
+    public interface IHeroData
+    {
+        event Action NameChanged;
+
+        event Action RelicSlotsChanged;
+
+        event Action PowerChanged;
+
+        string GetName();
+
+        IHeroConstellations GetConstellations();
+
+        IHeroSlots GetSlots();
+
+        int GetPower();
+
+        /// <summary>
+        /// Modifiers for the given unit, based on its class or type.
+        /// </summary>
+        IList<UnitStatModifier> GetStatModifiersForUnit(IUnitStatsModifierRecepient unit);
+
+        IList<VariableDamage> GetDamageModifiersForUnit(IUnitStatsModifierRecepient unit);
+
+        IList<BattleResourceBonusEffect> GetHeroBattleResourceBonus();
+    }
+}

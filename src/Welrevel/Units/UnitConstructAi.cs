@@ -1,0 +1,9 @@
+namespace Welrevel.Units
+{
+	/// <summary>
+	/// Adds nothing, so it behaves exactly like UnitIdlerAi.
+	/// </summary>
+	internal class UnitConstructAi : UnitIdlerAi
+	{
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+namespace Welrevel.UnityUI
+{
+    /// <summary>
+    /// Gives other components access to the serialized carousel scroll rect.
+    /// </summary>
+    [DisallowMultipleComponent]
+    public class CarouselScrollRectOwner : MonoBehaviour
+    {
+        [SerializeField] protected CarouselScrollRect _scroll;
+
+        public CarouselScrollRect GetCarouselScrollRect()
+        {
+            return _scroll;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Welrevel.UnityUI.Dialogs.ClanWars.Squads
+{
+    /// <summary>
+    /// Carousel of extracted squads; all behaviour comes from BaseCarousel.
+    /// </summary>
+    public class ClanWarExtractedUnitsCarousel : BaseCarousel<ClanWarExtractedSquadItemInfo, ClanWarExtractedSquadCarouselItem>
+    {
+    }
+}

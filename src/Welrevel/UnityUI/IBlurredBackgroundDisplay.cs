@@ -1,0 +1,15 @@
+using UnityEngine;
+using Welrevel.UnityUI.Screens;
+
+namespace Welrevel.UnityUI
+{
+    public interface IBlurredBackgroundDisplay
+    {
+        void Show(Camera sourceCamera, Vector3 cameraPosition);
+        void Hide();
+        /// <summary>
+        /// Moves the backdrop first among its siblings, so Unity UI draws it behind them.
+        /// </summary>
+        void SetAsFirstSibling();
+    }
+}

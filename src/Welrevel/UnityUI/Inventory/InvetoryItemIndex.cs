@@ -1,0 +1,10 @@
+namespace Welrevel.UnityUI.Inventory
+{
+    /// <summary>
+    /// Mutable index holder.
+    /// </summary>
+    public class InvetoryItemIndex
+    {
+        public int Index { get; set; }
+    }
+}

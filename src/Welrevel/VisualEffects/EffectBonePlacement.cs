@@ -1,0 +1,23 @@
+using UnityEngine;
+using Welrevel.Animations;
+
+namespace Welrevel.VisualEffects
+{
+	public class EffectBonePlacement : MonoBehaviour 
+	{
+		SkeletonAnimationComponent _animation;
+		string _boneName;
+
+		public void Init(SkeletonAnimationComponent animation, string boneName)
+		{
+			_animation = animation;
+			_boneName = boneName;
+		}
+
+		protected void Update()
+		{
+			// Runs every frame; Init must be called first or _animation is null.
+			transform.position = _animation.GetBoneWorldPosition(_boneName);
+		}
+	}
+}

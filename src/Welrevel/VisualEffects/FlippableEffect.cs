@@ -1,0 +1,23 @@
+using System.IO;
+using Welrevel.Serialization;
+using UnityEngine;
+
+namespace Welrevel.VisualEffects
+{
+	/// <summary>
+	/// Unflipping resets scale to (1,1,1) and discards any earlier scaling.
+	/// </summary>
+	public class FlippableEffect : MonoBehaviour, ISerializableVisualComponent
+	{
+		public void Flip(bool flip)
+		{
+			gameObject.transform.localScale = flip ? new Vector3(-1, 1, 1) : Vector3.one;
+		}
+
+		public void Deserialize(BinaryReader reader)
+		{ }
+
+		public void Serialize(BinaryWriter writer)
+		{ }
+	}
+}
