@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Welrevel;
+using Sh;
 
 /// <summary>
 /// Keeps two main and two back ground parts, each 40 units long, and swaps in the inactive one as

@@ -1,6 +1,6 @@
-using Welrevel;
-using Welrevel.UnityUI;
-using Welrevel.UnityUI.Dialogs.Components;
+using Sh;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.Components;
 using UnityEngine;
 using UnityEngine.UI;
 

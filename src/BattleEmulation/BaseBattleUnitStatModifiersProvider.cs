@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using clientshared;
 using Sh.Settings;
 using Sh.Units.Stats;
 

@@ -1,5 +1,4 @@
 using System.Linq;
-using clientshared;
 using Sh.Settings;
 
 namespace BattleEmulation {

@@ -1,6 +1,4 @@
 using System.Linq;
-using clientshared;
-using Sh.Server;
 using Sh.Settings;
 
 namespace BattleEmulation {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EffectSystem;
 using Sh.Data;
 using Sh.Data.Mobs;
 using Sh.ServerInteraction;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using Sh.ServerInteraction.BattleObject.Types;
+using static Sh.ServerInteraction.BattleObject.Types;
 using Sh.Settings;
 using Ability = Sh.Settings.Ability;
 

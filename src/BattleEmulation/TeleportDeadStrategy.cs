@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Common.Data;
-using Helpers;
 using Sh.Settings;
 
 namespace BattleEmulation

@@ -1,9 +1,3 @@
-using Client.BusinessLogic;
-using Client.BusinessLogic.Entities;
-using Client.BusinessLogic.SettingsManager;
-using Client.Gql;
-using Client.GUI.Popups;
-using Client.Settings.Sources;
 using Sh.Settings;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ namespace Sh
 {
     using System;
     using Sh.Ad;
-    using Sh.ClientCore.Scripts.ServerInteraction.Commands;
     using Sh.Settings;
     using static Sh.Settings.Advertising.Types;
     using static Sh.Settings.Resources.Types;
@@ -10,7 +9,7 @@ namespace Sh
     using Sh.UnityUI;
     using Sh.UnityUI.Dialogs.Chests;
     using Sh.UnityUI.GuiSystem;
-    using Sh.UnityUI.ShopGoodCommon;
+    using static Sh.UnityUI.ShopGoodCommon;
     using ShopGood = Sh.UnityUI.ShopGoodCommon.ShopGood;
 
     /// <summary>

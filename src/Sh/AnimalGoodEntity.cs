@@ -9,7 +9,7 @@ namespace Sh
     using Sh.UnityUI.Dialogs;
     using Sh.UnityUI.GuiSystem;
     using Sh.UnityUI.Portal;
-    using Sh.UnityUI.ShopGoodCommon;
+    using static Sh.UnityUI.ShopGoodCommon;
     using BackgroundStateView = Sh.UnityUI.ShopGoodCommon.BackgroundStateView;
     using ShopGoodType = Sh.UnityUI.ShopGoodCommon.ShopGoodType;
 

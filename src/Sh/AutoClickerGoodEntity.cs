@@ -7,7 +7,7 @@ using Sh.UI;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.ShopGoodCommon;
+using static Sh.UnityUI.ShopGoodCommon;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

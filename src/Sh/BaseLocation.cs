@@ -2,12 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using JetBrains.Annotations;
-using Sh.Animals;
 using Sh.Defence;
 using Sh.Location;
 using Sh.Location.AutoClicker;
 using Sh.Player;
-using Sh.Player.SharedViews;
 using Sh.Quests;
 using Sh.Rooms;
 using Sh.ServerInteraction;
@@ -25,10 +23,8 @@ using Sh.Location.QueuedObjectsManagement;
 using Sh.Activities;
 using Sh.Units;
 using Sh.Heroes;
-using Sh.Rooms.RoomTypes;
 using Sh.BattleMap;
 using Sh.Tutorial;
-using Sh.UI.Level;
 
 namespace Sh
 {

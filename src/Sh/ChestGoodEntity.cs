@@ -9,7 +9,7 @@ using Sh.Storage;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.ShopGoodCommon;
+using static Sh.UnityUI.ShopGoodCommon;
 using Sh.Utils.Log;
 
 namespace Sh

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Sh.Fundamental;
 using Sh.Settings;
 using Sh.Shop;
 using Sh.Utils.Log;

@@ -1,14 +1,8 @@
 using System;
 using Sh.Platform;
-using Sh.Platform.Stuff;
-using Sh.Racing;
 using Sh.ServerInteraction;
-using Sh.ThirdParty.SimpleJSON;
 using Sh.Utils;
 using Sh.Utils.Log;
-using Sh.Utils.Notifications;
-using Sh.Utils.Shell;
-using Sh.Utils.Strings;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;
 

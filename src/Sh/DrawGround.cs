@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Sh.Rooms;
-using Sh.Settings.Room;
+using static Sh.Settings.Room;
 using Sh.Utils.Log;
 using UnityEngine;
 

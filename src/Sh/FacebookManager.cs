@@ -6,7 +6,6 @@ using Facebook.Unity;
 using Sh.ServerInteraction;
 using Sh.UnityUI.GuiSystem;
 using System.Collections;
-using Sh.Sound;
 using Sh.Utils;
 
 using Object = UnityEngine.Object;

@@ -3,7 +3,6 @@ using Sh.Checkers;
 using Sh.Festivals;
 using Sh.Settings;
 using Sh.UnityUI;
-using Sh.UnityUI.Dialogs.CommanderPath;
 
 namespace Sh
 {

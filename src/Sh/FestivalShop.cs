@@ -16,7 +16,6 @@ namespace Sh
 	using UnityUI;
 	using UnityUI.GuiSystem;
 	using UnityUI.Offer;
-	using UnityUI.Screens.MainScreen;
 	using Utils.Log;
 	using Logger = Utils.Log.Logger;
 

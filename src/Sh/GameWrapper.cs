@@ -1,6 +1,5 @@
 using System.Collections;
 using Sh;
-using Sh.Camera;
 using Sh.Location;
 using Sh.Settings;
 using Sh.UnityUI.Screens;

@@ -1,7 +1,6 @@
 using JetBrains.Annotations;
 using Sh.Settings;
 using Sh.UnityUI;
-using Sh.UnityUI.PurchaseLogic;
 using UnityEngine;
 
 namespace Sh

@@ -1,5 +1,4 @@
 using Sh.Rooms;
-using Sh.Rooms.Farm;
 using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.Screens;

@@ -1,6 +1,5 @@
 using Sh.Rooms;
-using Sh.Rooms.GameStates;
-using Sh.ServerInteraction.RoomEntry.Types;
+using static Sh.ServerInteraction.RoomEntry.Types;
 using Sh.Settings;
 using Sh.UnityUI.GuiSystem;
 using System.Collections.Generic;

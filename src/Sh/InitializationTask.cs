@@ -1,9 +1,4 @@
-using Assets.Code;
-using Assets.Scripts.VisualEffects;
-using Google.Protobuf;
-using ServerInteraction.Commands;
 using Sh.Battle;
-using Sh.ClientCore.Scripts.ServerInteraction.Commands;
 using Sh.ServerInteraction;
 using Sh.ServerInteraction.Commands;
 using Sh.ServerInteraction.OfflineMode.Generators;

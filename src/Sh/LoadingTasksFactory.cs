@@ -10,7 +10,6 @@ using Spine.Unity;
 using System.Collections.Generic;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
-using Sh.Battle.LoadingTasks.Travel;
 using Sh.Coop.BattleMap;
 using Sh.Coop.BattleMap.Points;
 using Sh.Location.Navigation;

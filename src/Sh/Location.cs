@@ -11,7 +11,6 @@ using Sh.Storage;
 using Sh.Tutorial;
 using Sh.UI.BattleMap;
 using Sh.Units;
-using Sh.Units.Objects;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.LocationObjectsElements;
 using UnityEngine;

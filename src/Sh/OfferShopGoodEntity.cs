@@ -9,7 +9,7 @@ using Sh.UnityUI;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Offer;
 using Sh.UnityUI.Portal;
-using Sh.UnityUI.ShopGoodCommon;
+using static Sh.UnityUI.ShopGoodCommon;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;
 

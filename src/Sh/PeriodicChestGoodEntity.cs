@@ -1,4 +1,3 @@
-using GameBilling.Scripts.ServerModels;
 using Sh.Rewards;
 using Sh.ServerInteraction;
 using Sh.Settings;

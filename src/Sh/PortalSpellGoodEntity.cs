@@ -4,7 +4,6 @@ using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.SpellFactories;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.PurchaseLogic;
 using Sh.Utils.Log;
 using UnityEngine;
 

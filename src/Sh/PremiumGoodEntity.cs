@@ -4,8 +4,7 @@ using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Portal;
-using Sh.UnityUI.PurchaseLogic;
-using Sh.UnityUI.ShopGoodCommon;
+using static Sh.UnityUI.ShopGoodCommon;
 using UnityEngine;
 
 namespace Sh

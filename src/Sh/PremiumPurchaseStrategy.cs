@@ -1,5 +1,4 @@
 using Sh.UnityUI;
-using Sh.UnityUI.Dialogs.CommanderPath;
 using Sh.UnityUI.Dialogs.Premium;
 using Sh.Utils;
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Sh.Settings;
-using Sh.Settings.RandomEvents.Types;
+using static Sh.Settings.RandomEvents.Types;
 using Sh.Rooms;
 using Sh.ServerInteraction;
 

@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using Sh.Checkers;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.Resources.Types;
+using static Sh.Settings.Resources.Types;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.Coop;
 using Sh.UnityUI.GuiSystem;

@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
-using Common.Utils;
 using Sh.Checkers;
 using Sh.Restrictions;
 using Sh.Restrictions.Context;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.Resources.Types;
+using static Sh.Settings.Resources.Types;
 using Sh.UnityUI;
 
 namespace Sh

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
-using Common.Utils;
 using Sh.Settings;
-using Sh.Settings.Resources.Types;
+using static Sh.Settings.Resources.Types;
 using Sh.UnityUI;
 using Logger = Sh.Utils.Log.Logger;
 

@@ -6,7 +6,6 @@ using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Portal;
-using Sh.UnityUI.PurchaseLogic;
 
 namespace Sh
 {

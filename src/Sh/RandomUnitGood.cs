@@ -4,7 +4,7 @@ using Sh.Restrictions;
 using Sh.Restrictions.Context;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.Resources.Types;
+using static Sh.Settings.Resources.Types;
 using Sh.UnityUI;
 using Logger = Sh.Utils.Log.Logger;
 

@@ -1,7 +1,7 @@
 using System.Linq;
 using Sh.Checkers;
 using Sh.Settings;
-using Sh.Settings.Resources.Types;
+using static Sh.Settings.Resources.Types;
 using Sh.UnityUI;
 using UnityEngine;
 

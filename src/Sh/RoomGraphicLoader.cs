@@ -1,5 +1,5 @@
 using Sh.Rooms;
-using Sh.Settings.Room;
+using static Sh.Settings.Room;
 using Sh.Utils.Log;
 using System;
 using System.Collections;

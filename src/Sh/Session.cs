@@ -1,4 +1,3 @@
-using Sh.ABTesting;
 using Sh.Ad;
 using Sh.Battle;
 using Sh.BattleMap;
@@ -18,7 +17,6 @@ using Sh.Offers;
 using Sh.Player;
 using Sh.Premium;
 using Sh.ServerInteraction;
-using Sh.SuperEvents;
 using Sh.Tourney;
 using Sh.Tutorial;
 using Sh.UnityUI;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Sh.Settings;
-using Sh.Settings.Extensions;
 using Sh.Utils.Log;
 
 namespace Sh

@@ -1,15 +1,11 @@
 using System;
 using Sh.Quests;
 using Sh.Rooms;
-using Sh.Rooms.Managers;
 using Sh.UI;
 using UnityEngine;
 using GameItem = Sh.Items.GameItem;
 using Object = UnityEngine.Object;
-using Sh.CommandPacking;
-using Sh.Commands.Base;
 using Sh.Utils.Log;
-using Sh.UI.Warehouse;
 
 namespace Sh
 {

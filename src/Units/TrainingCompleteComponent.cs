@@ -5,7 +5,6 @@ using Sh.UnityUI.LocationObjectsElements;
 using Sh.Utils.Log;
 using Sh.Audio;
 using Sh.Rooms;
-using Sh.Rooms.Helper;
 using Sh.Rooms.HelpingComponents;
 using Sh.Rooms.StateListeners;
 

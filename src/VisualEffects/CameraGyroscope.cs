@@ -1,5 +1,5 @@
 using UnityEngine;
-using Welrevel;
+using Sh;
 
 namespace VisualEffects
 {

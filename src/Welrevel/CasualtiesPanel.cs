@@ -1,10 +1,10 @@
-using Welrevel.Battle;
-using Welrevel.Heroes;
-using Welrevel.UnityUI.Dialogs.Components.Slots.Hero;
+using Sh.Battle;
+using Sh.Heroes;
+using Sh.UnityUI.Dialogs.Components.Slots.Hero;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel
+namespace Sh
 {
     public class CasualtiesPanel : MonoBehaviour
     {

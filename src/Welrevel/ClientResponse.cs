@@ -3,7 +3,7 @@ using Google.ProtocolBuffers;
 using System.Text;
 using pb = global::Google.ProtocolBuffers;
 
-namespace Welrevel
+namespace Sh
 {
 namespace ServerInteraction
 {
@@ -25,7 +25,7 @@ namespace ServerInteraction
     /// Each request class here uses its own number, 118 to 121.
     /// </summary>
     public const int CmdFieldNumber = 118;
-    public static pb::GeneratedExtensionLite<global::Welrevel.ServerInteraction.BaseRequest, global::Welrevel.ServerInteraction.SetPushNotificationTokenRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.SetPushNotificationTokenRequest> Cmd;
     private SetPushNotificationTokenRequest() { }
     
     private readonly string token_;
@@ -117,7 +117,7 @@ namespace ServerInteraction
     /// defaultInstance, run before this body.
     /// </summary>
     static SetPushNotificationTokenRequest() {
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.SystemRequests.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.SystemRequests.Descriptor, null);
     }
   }
   
@@ -135,7 +135,7 @@ namespace ServerInteraction
     }
     
     public const int CmdFieldNumber = 119;
-    public static pb::GeneratedExtensionLite<global::Welrevel.ServerInteraction.BaseRequest, global::Welrevel.ServerInteraction.BindSteamAccountRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.BindSteamAccountRequest> Cmd;
     private BindSteamAccountRequest() { }
     
     private readonly string steamId_;
@@ -207,7 +207,7 @@ namespace ServerInteraction
       PrintField("steamId", true, steamId_, writer);
     }
     static BindSteamAccountRequest() {
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.SystemRequests.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.SystemRequests.Descriptor, null);
     }
   }
   
@@ -225,7 +225,7 @@ namespace ServerInteraction
     }
     
     public const int CmdFieldNumber = 120;
-    public static pb::GeneratedExtensionLite<global::Welrevel.ServerInteraction.BaseRequest, global::Welrevel.ServerInteraction.ReserveRealPurchaseGoodRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.ReserveRealPurchaseGoodRequest> Cmd;
     private ReserveRealPurchaseGoodRequest() { }
     
     private readonly int shopGoodId_;
@@ -322,7 +322,7 @@ namespace ServerInteraction
       PrintField("shopGoodSku", true, shopGoodSku_, writer);
     }
     static ReserveRealPurchaseGoodRequest() {
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.SystemRequests.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.SystemRequests.Descriptor, null);
     }
   }
   
@@ -340,7 +340,7 @@ namespace ServerInteraction
     }
     
     public const int CmdFieldNumber = 121;
-    public static pb::GeneratedExtensionLite<global::Welrevel.ServerInteraction.BaseRequest, global::Welrevel.ServerInteraction.CompleteOfferRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.CompleteOfferRequest> Cmd;
     private CompleteOfferRequest() { }
     
     private readonly int offerId_;
@@ -418,7 +418,7 @@ namespace ServerInteraction
       PrintField("offerId", true, offerId_, writer);
     }
     static CompleteOfferRequest() {
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.SystemRequests.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.SystemRequests.Descriptor, null);
     }
   }
   

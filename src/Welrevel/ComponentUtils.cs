@@ -1,7 +1,7 @@
 using System.Reflection;
 using UnityEngine;
 
-namespace Welrevel
+namespace Sh
 {
     /**
      * В Unity компоненты не копируются, а перемещаются от одного объекта к другому

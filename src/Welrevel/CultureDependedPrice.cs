@@ -4,9 +4,9 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using Welrevel.Utils.Log;
+using Sh.Utils.Log;
 
-namespace Welrevel
+namespace Sh
 {
 	public class CultureDependedPrice
 	{

@@ -1,8 +1,8 @@
 using System;
-using Welrevel.UI;
+using Sh.UI;
 using UnityEngine;
 
-namespace Welrevel
+namespace Sh
 {
     public class CurveMove : MonoBehaviour
     {

@@ -1,7 +1,7 @@
-using Welrevel.Utils.Log;
-using Welrevel.Settings;
+using Sh.Utils.Log;
+using Sh.Settings;
 
-namespace Welrevel
+namespace Sh
 {
 	public class DataHelperAchievements : IDataHelperElement
 	{

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Google.ProtocolBuffers;
-using Welrevel.Utils.Log;
-using Welrevel.Settings;
+using Sh.Utils.Log;
+using Sh.Settings;
 
-namespace Welrevel
+namespace Sh
 {
 	public class DataHelperAdvertising : IDataHelperElement
 	{

@@ -1,7 +1,7 @@
 using System.Linq;
-using Welrevel.Settings;
+using Sh.Settings;
 
-namespace Welrevel
+namespace Sh
 {
 	public class DataHelperAutoClicker : IDataHelperElement
 	{

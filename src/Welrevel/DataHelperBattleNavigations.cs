@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using Welrevel.Settings;
-using Welrevel.Tutorial;
+using Sh.Settings;
+using Sh.Tutorial;
 
-namespace Welrevel
+namespace Sh
 {
 	public class DataHelperBattleNavigations : IDataHelperElement
 	{

@@ -1,6 +1,6 @@
-using Welrevel.Settings;
+using Sh.Settings;
 
-namespace Welrevel
+namespace Sh
 {
 	public class DataHelperBreeding : IDataHelperElement
 	{

@@ -1,8 +1,8 @@
 using System.Linq;
-using Welrevel.Settings;
-using Welrevel.Utils.Log;
+using Sh.Settings;
+using Sh.Utils.Log;
 
-namespace Welrevel
+namespace Sh
 {
 	public class DataHelperCaptcha : IDataHelperElement
 	{

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using Welrevel.Utils.Log;
-using Welrevel.Settings;
+using Sh.Utils.Log;
+using Sh.Settings;
 
-namespace Welrevel
+namespace Sh
 {
 	public class DataHelperChests : IDataHelperElement
 	{

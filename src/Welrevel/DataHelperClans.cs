@@ -1,16 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.Clans;
-using Welrevel.Settings;
-using Welrevel.Settings.ClanDonate;
-using Welrevel.Utils.Extensions;
-using Welrevel.Utils.Log;
-using Welrevel.ServerInteraction;
-using Assets.Scripts.UI.Screens.Clans;
+using Sh.Clans;
+using Sh.Settings;
+using Sh.Utils.Log;
+using Sh.ServerInteraction;
 using Google.ProtocolBuffers.Collections;
-using Welrevel.Clans.ClanResource;
+using Sh.Clans.ClanResource;
 
-namespace Welrevel
+namespace Sh
 {
 	public class DataHelperClans : IDataHelperElement
 	{

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Facebook.Unity;
 using UnityEngine;
-using Welrevel.ServerInteraction;
+using Sh.ServerInteraction;
 
-namespace Welrevel
+namespace Sh
 {
     public class FriendsManager
     {
@@ -215,7 +215,7 @@ namespace Welrevel
         {
             // While offline, the lookup is queued to run after the location loads, using the same
             // ids.
-            if (!Welrevel.ServerInteraction.ServerConnector.Instance.IsOnline())
+            if (!Sh.ServerInteraction.ServerConnector.Instance.IsOnline())
             {
                 AfterLocationLoadedCommands.Instance.Add(() =>
                 {

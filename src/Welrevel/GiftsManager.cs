@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Resources = Welrevel.Settings.Resources;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Resources = Sh.Settings.Resources;
 
-namespace Welrevel
+namespace Sh
 {
     public class GiftsManager
     {

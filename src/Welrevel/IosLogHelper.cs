@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Welrevel {
+namespace Sh {
   /// <summary>
   /// The method signature matches Application.LogCallback, so it can be registered as a log message
   /// handler.

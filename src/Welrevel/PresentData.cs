@@ -1,8 +1,8 @@
 using System.Linq;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
+using Sh.ServerInteraction;
+using Sh.Settings;
 
-namespace Welrevel
+namespace Sh
 {
 	/// <summary>
 	/// Combines a gift's static definition with optional per-receipt data. Without an entry, the

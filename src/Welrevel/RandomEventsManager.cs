@@ -1,13 +1,13 @@
 using System.Collections.Generic;
-using Welrevel.ServerInteraction;
-using Welrevel.Rooms;
-using Welrevel.Rooms.StateListeners;
-using Welrevel.Tutorial;
-using Welrevel.Units;
-using Welrevel.UnityUI.GuiSystem;
+using Sh.ServerInteraction;
+using Sh.Rooms;
+using Sh.Rooms.StateListeners;
+using Sh.Tutorial;
+using Sh.Units;
+using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 
-namespace Welrevel
+namespace Sh
 {
 	/// <summary>
 	/// Keeps the live random events by server Id and queues server messages that arrive while the
@@ -19,7 +19,7 @@ namespace Welrevel
 		readonly LocationEditor _locationEditor;
 		private readonly TutorialManager _tutorial;
 
-		readonly Dictionary<int, Welrevel.RandomEvent> _events = new Dictionary<int, Welrevel.RandomEvent>();
+		readonly Dictionary<int, Sh.RandomEvent> _events = new Dictionary<int, Sh.RandomEvent>();
 		private readonly List<RandomEventResponse> _delayedEvents = new List<RandomEventResponse>();
 		private readonly List<RandomEventUpdateResponse> _delayedEventsUpdates = new List<RandomEventUpdateResponse>();
 
@@ -48,13 +48,13 @@ namespace Welrevel
 
 		private void OnStartTutorial()
 		{
-			foreach (KeyValuePair<int, Welrevel.RandomEvent> ev in this._events)
+			foreach (KeyValuePair<int, Sh.RandomEvent> ev in this._events)
 				ev.Value.Pause();
 		}
 
 		private void OnEndTutorial()
 		{
-			foreach (KeyValuePair<int, Welrevel.RandomEvent> ev in this._events)
+			foreach (KeyValuePair<int, Sh.RandomEvent> ev in this._events)
 				ev.Value.Resume();
 			this.ProcessDelayedRandomEvents();
 		}
@@ -110,7 +110,7 @@ namespace Welrevel
 			if (_events.ContainsKey(data.Id))
 				return;
 
-			Welrevel.RandomEvent evt = new Welrevel.RandomEvent(data);
+			Sh.RandomEvent evt = new Sh.RandomEvent(data);
 			_events[evt.Id] = evt;
 			foreach (int roomId in data.RoomIdsList)
 			{
@@ -137,10 +137,10 @@ namespace Welrevel
 			}
 
 			// Remember evt with lowest Id to be placed in the final merged room, because the only rooms that have events on them after merging are rooms selected by user in popup before animation starts
-			Welrevel.RandomEvent evtToBePlaced = null;
+			Sh.RandomEvent evtToBePlaced = null;
 			foreach (RoomBase room in mergedRooms)
 			{
-				Welrevel.RandomEvent evt = GetForRoom(room.Id);
+				Sh.RandomEvent evt = GetForRoom(room.Id);
 				if (evt == null)
 					continue;
 				RoomEventController eventController = evt.GetEventController(room.Id);
@@ -151,7 +151,7 @@ namespace Welrevel
 				if (evtToBePlaced == null || evt.Id < evtToBePlaced.Id)
 					evtToBePlaced = evt;
 			}
-			Welrevel.RandomEvent evtToBePlacedInAbsorbingRoom = GetForRoom(absorbRoom.Id);
+			Sh.RandomEvent evtToBePlacedInAbsorbingRoom = GetForRoom(absorbRoom.Id);
 			if (evtToBePlacedInAbsorbingRoom != null)
 			{
 				RoomEventController eventController = evtToBePlacedInAbsorbingRoom.GetEventController(absorbRoom.Id);
@@ -159,7 +159,7 @@ namespace Welrevel
 					evtToBePlacedInAbsorbingRoom = null;
 			}
 
-			Welrevel.RandomEvent eventToStayInMergedRoom;
+			Sh.RandomEvent eventToStayInMergedRoom;
 			// The absorbing room's own event is kept only if its Id is lower than the best one
 			// from the merged rooms.
 			if (evtToBePlacedInAbsorbingRoom != null && evtToBePlaced != null)
@@ -215,16 +215,16 @@ namespace Welrevel
 			return eventController.IsUnitFighting(unit);
 		}
 
-		Welrevel.RandomEvent GetForRoom(int roomId)
+		Sh.RandomEvent GetForRoom(int roomId)
 		{
-			foreach (KeyValuePair<int, Welrevel.RandomEvent> kv in _events)
+			foreach (KeyValuePair<int, Sh.RandomEvent> kv in _events)
 				if (kv.Value.Rooms.ContainsKey(roomId))
 					return kv.Value;
 			return null;
 		}
 		void RemoveRoomEvent(int roomId)
 		{
-			Welrevel.RandomEvent evt = GetForRoom(roomId);
+			Sh.RandomEvent evt = GetForRoom(roomId);
 			if (evt == null)
 				return;
 
@@ -250,7 +250,7 @@ namespace Welrevel
 				return;
 			}
 
-			Welrevel.RandomEvent evt = _events.ContainsKey(data.Id) ? _events[data.Id] : null;
+			Sh.RandomEvent evt = _events.ContainsKey(data.Id) ? _events[data.Id] : null;
 			if (evt == null)
 				return;
 
@@ -267,7 +267,7 @@ namespace Welrevel
 
 		public void ResolveRoomEvent(int roomId, bool fromUserAction)
 		{
-			Welrevel.RandomEvent evt = GetForRoom(roomId);
+			Sh.RandomEvent evt = GetForRoom(roomId);
 			if (evt == null)
 				return;
 

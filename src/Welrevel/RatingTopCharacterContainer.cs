@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.Clans;
-using Welrevel.ServerInteraction;
+using Sh.Clans;
+using Sh.ServerInteraction;
 
-namespace Welrevel
+namespace Sh
 {
     public abstract class RatingTopCharacterContainer<TRatingEntry, TDataExtension> : RatingTopContainer<TRatingEntry, TDataExtension>
         where TRatingEntry : RatingTopEntry<TDataExtension>

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.ServerInteraction;
+using Sh.ServerInteraction;
 
-namespace Welrevel
+namespace Sh
 {
     public class RatingTopCharacterContainerDefault : RatingTopCharacterContainer<RatingTopCharacterContainerDefault.RatingEntry, RatingTopCharacterContainerDefault.Extension>
     {

@@ -1,4 +1,4 @@
-namespace Welrevel
+namespace Sh
 {
     public abstract class RatingTopEntry<TDataExtension>
     {

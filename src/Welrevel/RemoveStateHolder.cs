@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 using JetBrains.Annotations;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Welrevel.UnityUI;
-using Welrevel.UnityUI.LocationObjectsElements;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UnityUI;
+using Sh.UnityUI.LocationObjectsElements;
 using UnityEngine;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel
+namespace Sh
 {
 	public class RemoveStateHolder : TimeDependedBehaviour, global::Location.Obstacles.IObstacleStateHolder
 	{
@@ -89,7 +89,7 @@ namespace Welrevel
 			// at server time 1061.
 			if (SecondsLeft < 0) {
 				if(!_activityAlreadyReleased)
-					Game.Instance.Location.ActivityManager.ReleaseActivity(Welrevel.Activities.ActivityEntity.Create(gameObject, Welrevel.Activities.ActivityEntity.Type.OBSTACLE));
+					Game.Instance.Location.ActivityManager.ReleaseActivity(Sh.Activities.ActivityEntity.Create(gameObject, Sh.Activities.ActivityEntity.Type.OBSTACLE));
 				
 				OnTimeCompleted();
 			}

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
+using Sh.ServerInteraction;
+using Sh.Settings;
 using UnityEngine;
 
-namespace Welrevel
+namespace Sh
 {
 	/// <summary>
 	/// Maps each resource type to a signed amount. A type with no entry reads as 0.

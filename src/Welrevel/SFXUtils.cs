@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Welrevel
+namespace Sh
 {
     public static class SFXUtils
     {

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace Welrevel
+namespace Sh
 {
 	public class SelectablesManager : IEnumerable<ISelectable>
 	{

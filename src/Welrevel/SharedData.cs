@@ -1,8 +1,8 @@
 using System;
 using UnityEngine;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel
+namespace Sh
 {
     /// <summary>
     /// Saves and loads typed values under keys, either shared by the device or scoped to the

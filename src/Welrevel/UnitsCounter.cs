@@ -1,9 +1,9 @@
-using Welrevel.Rooms;
-using Welrevel.Settings;
-using Welrevel.Units;
+using Sh.Rooms;
+using Sh.Settings;
+using Sh.Units;
 using UnityEngine;
 
-namespace Welrevel
+namespace Sh
 {
 	public class UnitsCounter
 	{

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.Audio;
-using Welrevel.Rooms;
-using Welrevel.Settings;
+using Sh.Audio;
+using Sh.Rooms;
+using Sh.Settings;
 
-namespace Welrevel
+namespace Sh
 {
 	public class UnitsSoundsManager
 	{

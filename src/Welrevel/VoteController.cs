@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using Welrevel.ServerInteraction;
+using Sh.ServerInteraction;
 
-namespace Welrevel
+namespace Sh
 {
 	public class VoteController
 	{

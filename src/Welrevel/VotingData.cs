@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.Settings;
-using Welrevel.Utils.Log;
+using Sh.Settings;
+using Sh.Utils.Log;
 
-namespace Welrevel
+namespace Sh
 {
 	public class VotingData
 	{

@@ -1,14 +1,14 @@
-using Welrevel.Activities;
-using Welrevel.Rooms;
-using Welrevel.Settings;
-using Welrevel.UnityUI;
-using Welrevel.UnityUI.Dialogs;
-using Welrevel.UnityUI.Screens.Components;
-using Welrevel.UnityUI.GuiSystem;
+using Sh.Activities;
+using Sh.Rooms;
+using Sh.Settings;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs;
+using Sh.UnityUI.Screens.Components;
+using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel
+namespace Sh
 {
     public class WorkersPanel : MonoBehaviour
     {

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Welrevel.Settings;
+using Sh.Settings;
 
 namespace Battle.BattleEmulation
 {

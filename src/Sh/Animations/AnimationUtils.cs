@@ -4,12 +4,10 @@ using System.IO;
 using System.Linq;
 using Sh.ResourceLoading.AssetBundles;
 using Sh.Settings;
-using Sh.TemplateData;
 using Sh.Utils.Log;
 using Spine.Unity;
 using Spine;
 using UnityEngine;
-using Sh.TemplateData.Creature;
 
 namespace Sh.Animations
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Sh.Settings;
 using Sh.Utils.Log;
-using Sh.Utils.Reactive.Remote;
 using Spine;
 using Spine.Unity;
 using UnityEngine;

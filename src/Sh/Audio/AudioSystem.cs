@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Sh.Json;
 using Sh.Utils.Log;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;

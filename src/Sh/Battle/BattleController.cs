@@ -1,7 +1,6 @@
 using Sh.Battle.DisplayController;
 using Sh.Battle.View;
 using Sh.Defence;
-using Sh.Exceptions;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI.GuiSystem;

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using Sh.ServerInteraction.BattleObject.Types;
+using static Sh.ServerInteraction.BattleObject.Types;
 using Sh.Utils.Log;
 using Sh.VisualEffects;
-using Sh.Battle.Serialization;
 using Sh.Battle.Visualizers;
 using Sh.Settings;
 using UnityEngine;

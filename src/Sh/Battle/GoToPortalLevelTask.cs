@@ -1,7 +1,6 @@
 using System.Collections;
 using Sh.Loading.Tasks;
 using Sh.ServerInteraction;
-using Sh.ServerInteraction.Commands.Story;
 using Sh.Utils.Log;
 
 namespace Sh.Battle

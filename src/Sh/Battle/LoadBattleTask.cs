@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Linq;
-using Assets.Scripts.VisualEffects;
 using Sh.Utils.Log;
 using Sh.Animations;
 using Sh.ServerInteraction;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Sh.DependencyLocation;
 using Sh.Festivals.TravelZone;
 using Sh.LocationState;
 using Sh.Portal;
@@ -11,7 +10,6 @@ using Sh.ServerInteraction;
 using Sh.ServerInteraction.Commands;
 using Sh.Settings;
 using Sh.UI.BattleMap;
-using Sh.UI.BattleMap.Invasions;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils;
 using Sh.Utils.Log;

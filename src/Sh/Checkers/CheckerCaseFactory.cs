@@ -4,7 +4,7 @@ using Sh.Checkers.Single;
 using Sh.Crusade;
 using Sh.Rooms;
 using Sh.Settings;
-using Sh.Settings.CraftRules.Types;
+using static Sh.Settings.CraftRules.Types;
 using Sh.UI;
 using Sh.UnityUI.GuiSystem;
 using Sh.Units.Stats;

@@ -1,4 +1,3 @@
-using Sh.Meta.Windows;
 using Sh.UnityUI.GuiSystem;
 
 namespace Sh.Checkers {

@@ -1,5 +1,4 @@
 using Scripts.Location.Checkers.Single;
-using Scripts.Location.Checkers.Single.BattlePreconditions;
 using Sh.Checkers.Single;
 
 namespace Sh.Checkers {

@@ -1,4 +1,3 @@
-using Sh.ClientCore.Scripts.Clans.Events;
 using Sh.Chat;
 using Sh.ServerInteraction;
 

@@ -4,7 +4,7 @@ using System.Linq;
 using Sh.Dialogs.Coop;
 using Sh.Heroes;
 using Sh.Rooms;
-using Sh.Settings.Room;
+using static Sh.Settings.Room;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.Coop;
 using Sh.UnityUI.Dialogs.Crusade.CreateSquad;

@@ -3,7 +3,7 @@ namespace Sh.Coop
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
-	using SharedData;
+	using static SharedData;
 	using Utils.Log;
 	using Units;
 

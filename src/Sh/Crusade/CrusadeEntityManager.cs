@@ -12,9 +12,9 @@ namespace Sh.Crusade
     using ServerInteraction.Commands;
     using Settings;
 	using Settings.CrusadeSettings.Types;
-	using Settings.MercenaryByFighterStat.Types;
+	using static Settings.MercenaryByFighterStat.Types;
 	using Settings.PlayerLevel.Types;
-	using Settings.Resources.Types;
+	using static Settings.Resources.Types;
     using UnityUI;
     using UnityUI.GuiSystem;
 

@@ -3,10 +3,10 @@ namespace Sh.Crusade
 	using System;
 	using Location;
 	using Rooms;
-	using Session;
+	using static Session;
 	using ServerInteraction;
 	using Settings;
-	using Settings.Resources.Types;
+	using static Settings.Resources.Types;
 	using UnityEngine;
 	using UnityUI;
 	using UnityUI.Dialogs.Crusade.CreateSquad;

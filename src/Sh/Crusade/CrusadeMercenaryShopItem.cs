@@ -1,5 +1,5 @@
 using Sh.ServerInteraction;
-using Sh.Settings.MercenaryByFighterStat.Types;
+using static Sh.Settings.MercenaryByFighterStat.Types;
 
 namespace Sh.Crusade
 {

@@ -2,11 +2,9 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using JetBrains.Annotations;
-using ScriptableFramework.Localization;
 using Sh.Battle.LoadingTasks;
 using Sh.Settings;
 using Sh.Shop;
-using Sh.Spells;
 using Sh.Utils.Log;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using ScriptableFramework.Localization;
 using Sh.Location;
 using Sh.Battle.LoadingTasks;
 using Sh.Settings;

@@ -4,11 +4,8 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using JetBrains.Annotations;
 using Sh.Festivals;
-using Sh.Gui;
-using Sh.Gui.Misc;
-using Sh.Gui.Tickets;
 using Sh.Settings;
-using Sh.Settings.Resources.Types;
+using static Sh.Settings.Resources.Types;
 using Sh.Utils.Log;
 
 namespace Sh.Data

@@ -1,10 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Sh.Defence.Arsenal;
 using Sh.Rooms;
-using Sh.Settings.Defence;
-using Sh.Settings.Room.Types;
+using static Sh.Settings.Room.Types;
 using Sh.UnityUI.Defence;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils.Log;

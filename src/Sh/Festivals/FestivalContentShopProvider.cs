@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
 using JetBrains.Annotations;
-using Sh.AuxiliaryCommands;
 using Sh.Collections;
 using Sh.CommanderPath;
-using Sh.Identifiers;
-using Sh.Resources;
 using Sh.Rooms;
 using Sh.ServerInteraction;
 using Sh.ServerInteraction.Commands;

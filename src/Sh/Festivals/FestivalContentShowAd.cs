@@ -2,10 +2,8 @@ using System;
 using System.Collections.ObjectModel;
 using Sh.Collections;
 using Sh.CommanderPath;
-using Sh.Identifiers;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Tournament;
 using Sh.Utils.Log;
 
 namespace Sh.Festivals

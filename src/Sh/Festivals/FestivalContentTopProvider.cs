@@ -3,11 +3,8 @@ using System.Collections.ObjectModel;
 using Sh.Collections;
 using Sh.CommanderPath;
 using Sh.Festivals.RatingTop;
-using Sh.Identifiers;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Time;
-using Sh.Tournament;
 using Sh.Utils.Log;
 
 namespace Sh.Festivals

@@ -6,7 +6,6 @@ using Google.ProtocolBuffers;
 using Sh.ServerInteraction;
 using Sh.ServerInteraction.Commands;
 using Sh.Settings;
-using Sh.Time;
 using Sh.Utils.Log;
 
 namespace Sh.Festivals

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Sh.ServerInteraction;
-using Sh.Time;
 using Sh.Utils.Log;
 
 namespace Sh.Festivals

@@ -4,8 +4,8 @@ using Sh.Restrictions;
 using Sh.Restrictions.Context;
 using Sh.ServerInteraction.Commands;
 using Sh.Settings;
-using Sh.Settings.Hero;
-using Sh.Settings.Hero.Types;
+using static Sh.Settings.Hero;
+using static Sh.Settings.Hero.Types;
 using Sh.Units.Stats;
 using Sh.Utils.Log;
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Sh.Heroes.SkillTree;
-using Sh.Settings.Hero.Types;
+using static Sh.Settings.Hero.Types;
 using Sh.Utils.Log;
 
 namespace Sh.Heroes

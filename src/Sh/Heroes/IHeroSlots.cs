@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using JetBrains.Annotations;
 using Sh.Heroes.SkillTree;
-using Sh.Settings.Hero.Types;
+using static Sh.Settings.Hero.Types;
 
 namespace Sh.Heroes
 {

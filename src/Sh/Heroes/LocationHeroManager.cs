@@ -5,7 +5,7 @@ using Sh.Restrictions;
 using Sh.Restrictions.Context;
 using Sh.Rooms;
 using Sh.Settings;
-using Sh.Settings.Room;
+using static Sh.Settings.Room;
 using Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;

@@ -2,7 +2,6 @@ using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UI;
 using Sh.UnityUI;
-using Sh.UnityUI.Elements;
 
 namespace Sh.Location
 {

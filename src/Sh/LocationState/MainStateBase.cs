@@ -1,9 +1,6 @@
 using System.Collections.Generic;
-using Sh.Achievements;
-using Sh.Editor;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Ui.Components.Metagame_Status;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.Dialogs.Achievements;

@@ -1,5 +1,4 @@
 using Sh.BattleMap;
-using Sh.Interop;
 using Sh.Settings;
 using Sh.UI;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using Sh.BattleMap;
 using Sh.Clans.ClanWars.MapInfo;
-using Sh.Interop;
 using UnityEngine;
 
 namespace Sh.LocationState

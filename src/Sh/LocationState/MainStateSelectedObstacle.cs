@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using Sh.Audio;
 using Sh.Obstacles;
-using Sh.Settings.ProcessTimeCost.Types;
-using Sh.Settings.Resources.Types;
+using static Sh.Settings.ProcessTimeCost.Types;
+using static Sh.Settings.Resources.Types;
 using Sh.UnityUI.Screens;
 using UnityEngine;
 

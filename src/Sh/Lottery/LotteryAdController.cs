@@ -1,10 +1,8 @@
 using System;
 using Sh.Ad;
 using Sh.Festivals;
-using Sh.Fundamental;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using SharedData;
 
 namespace Sh.Lottery
 {

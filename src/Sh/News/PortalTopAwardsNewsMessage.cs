@@ -4,7 +4,6 @@ using Sh.News;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI;
-using Sh.Utils.SharedData;
 
 namespace Sh.News
 {

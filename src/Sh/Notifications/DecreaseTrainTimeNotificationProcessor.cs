@@ -1,6 +1,5 @@
 using System.Linq;
 using Sh.Rooms;
-using Sh.Rooms.Stats;
 using Sh.Settings;
 using Sh.Utils.Log;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Sh.News;
-using Sh.Pool;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs.News;

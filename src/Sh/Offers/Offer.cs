@@ -6,9 +6,6 @@ using Sh.Offers.Logic;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI.Offer;
-using Sh.UnityUI.ScreenManager;
-using Sh.UnityUI.ScreenManager.Dialog;
-using Sh.UnityUI.ScreenManager.Tabs;
 using Sh.Utils.Log;
 
 namespace Sh.Offers {

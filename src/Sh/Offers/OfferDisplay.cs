@@ -1,6 +1,5 @@
 using System;
 using JetBrains.Annotations;
-using Sh.ABTesting;
 using Sh.Offers.Logic;
 using Sh.Restrictions;
 using Sh.Restrictions.Context;

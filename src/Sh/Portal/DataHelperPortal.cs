@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Sh.Settings;
 using Sh.Shop;
-using Sh.Spells;
 
 namespace Sh.Portal
 {

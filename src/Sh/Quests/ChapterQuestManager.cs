@@ -4,7 +4,6 @@ using System.Linq;
 using Sh.Audio;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.Utils;
 using Sh.Storage;
 using Sh.Tutorial;
 using Sh.UnityUI;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.Utils;
 
 namespace Sh.Quests
 {

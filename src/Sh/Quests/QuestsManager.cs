@@ -1,15 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
-using Sh.Components;
-using Sh.Entity;
 using Sh.Rooms;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.GuiSystem;
-using Sh.Utils.Collections;
 using Sh.Utils.Log;
-using Sh.Utils.Extensions;
 
 namespace Sh.Quests
 {

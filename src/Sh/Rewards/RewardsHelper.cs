@@ -5,8 +5,6 @@ using Sh.Settings;
 using Sh.UI.Helpers;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs;
-using Sh.UnityUI.Dialogs.Components.Rewards.Chest;
-using Sh.UnityUI.Dialogs.Temporary;
 using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;

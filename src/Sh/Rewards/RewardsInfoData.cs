@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Sh.Plugins.VeilRenderer.Bindings.Runtime;
 using Sh.Settings;
-using Sh.UnityUI.Dialogs.Components.Rewards.Chest;
 
 namespace Sh.Rewards
 {

@@ -1,9 +1,7 @@
-using Sh.CommanderPath.CommanderPathController;
-using Sh.Common.Rewards;
+using static Sh.CommanderPath.CommanderPathController;
 using Sh.Festivals.GlobalProgress;
 using Sh.Lottery;
 using Sh.UnityUI;
-using Sh.UnityUI.Screens.BattleMap.FestivalGlobalProgress;
 
 namespace Sh.Rewards {
     public class ShowRewardDialogContext {

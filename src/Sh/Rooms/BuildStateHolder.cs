@@ -5,7 +5,7 @@ using Sh.UnityUI.LocationObjectsElements;
 using UnityEngine;
 using System.Collections.Generic;
 using Sh.Location;
-using Sh.Settings.LocationFeature;
+using static Sh.Settings.LocationFeature;
 
 namespace Sh.Rooms {
     /// <summary>

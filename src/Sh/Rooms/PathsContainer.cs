@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using Sh.Settings;
-using Sh.Statistics;
 using Sh.UI;
 using Sh.Waypoints;
 using UnityEngine;

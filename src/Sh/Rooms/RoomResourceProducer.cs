@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Sh.Items;
 using Sh.Rooms.StateListeners;
 using Sh.ServerInteraction;
 using Sh.Settings;

@@ -14,7 +14,6 @@ using Sh.Units;
 using Sh.Units.Stats;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.LocationObjectsElements;
-using Sh.UnityUI.UIElements.Buttons;
 using Sh.Utils.Log;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;

@@ -6,7 +6,6 @@ using Sh.Rooms.StateListeners;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI.LocationObjectsElements;
-using Sh.UnityUI.UIElements.Buttons;
 using UnityEngine;
 
 namespace Sh.Rooms

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using Sh.Clans.ClansMembers;
-using Sh.Database;
 using Sh.UnityUI;
-using Sh.UnityUI.BaseStats;
 using Sh.UnityUI.BattleStatistic;
 using Sh.UnityUI.Dialogs;
 using Sh.UI;
 using Sh.UnityUI.GuiSystem;
-using Sh.WorldMap;
 
 namespace Sh.ServerInteraction
 {

@@ -1,7 +1,6 @@
 using Sh.Rooms;
-using Sh.ServerInteraction.Handlers;
 using Sh.Settings;
-using Sh.Settings.CraftRules.Types;
+using static Sh.Settings.CraftRules.Types;
 using Sh.UnityUI.Craft;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils.Log;

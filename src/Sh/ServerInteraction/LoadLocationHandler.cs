@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using JetBrains.Annotations;
-using PBSLiteNamespace;
 using Sh.Audio;
 using Sh.Location;
 using Sh.Settings;

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Sh.RandomEvent;
+using static Sh.RandomEvent;
 using Sh.Rooms;
-using Sh.Settings.Room;
+using static Sh.Settings.Room;
 using Sh.Utils;
 using Sh.Utils.Log;
-using Sh.View;
 
 namespace Sh.ServerInteraction {
     /// <summary>

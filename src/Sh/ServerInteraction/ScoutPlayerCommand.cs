@@ -1,8 +1,7 @@
 using System.Linq;
 using Sh.Location;
 using Sh.Rooms;
-using Sh.Settings.Room;
-using Sh.View;
+using static Sh.Settings.Room;
 
 namespace Sh.ServerInteraction {
     public static class ScoutPlayerCommand {

@@ -6,7 +6,6 @@ using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Screens;
 using UnityEngine;
 using Sh.Utils.Log;
-using Utils;
 
 namespace Sh.ServerInteraction
 {

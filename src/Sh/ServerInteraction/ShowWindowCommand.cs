@@ -1,10 +1,8 @@
 using System;
 using Sh.Location;
-using Sh.Loot;
 using Sh.Rooms;
 using Sh.Settings;
 using Sh.UI;
-using Sh.UI.Texts;
 using Sh.Utils.Log;
 
 namespace Sh.ServerInteraction {

@@ -1,4 +1,3 @@
-using Sh.Protocol;
 
 namespace Sh.ServerInteraction
 {

@@ -1,4 +1,3 @@
-using ServerResourcesProto;
 
 namespace Sh.ServerInteraction
 {

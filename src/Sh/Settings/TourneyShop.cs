@@ -5,8 +5,6 @@ using System.Text;
 using Google.ProtocolBuffers;
 using Google.ProtocolBuffers.Collections;
 using Google.ProtocolBuffers.Descriptors;
-using Sh.Shared.Proto;
-using Sh.Items.Proto;
 
 
 namespace Sh.Settings {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Sh.Offers;
-using Service;
-using Utils;
 
 namespace Sh.Shop
 {

@@ -1,5 +1,4 @@
 using System;
-using Google.Protobuf;
 using Sh.Restrictions;
 using Sh.ServerInteraction;
 using Sh.Settings;

@@ -1,4 +1,3 @@
-using Sh.Entities.ShopGoods;
 using Sh.Settings;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Sh.Checkers;
 using Sh.Data.Mobs;
-using Sh.Data.UserStates;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UI;

@@ -1,4 +1,3 @@
-using Sh.Runes;
 using Sh.Settings;
 using Sh.UnityUI;
 using UnityEngine;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Sh.Animations;
 using Sh.Rooms;
-using Sh.Settings.Room.Types;
+using static Sh.Settings.Room.Types;
 using Sh.Utils.Log;
 using Sh.Waypoints;
 using UnityEngine;

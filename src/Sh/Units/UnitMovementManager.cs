@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Sh.Rooms;
-using Sh.Units.MovementStrategy;
 using Sh.Utils.Log;
 using UnityEngine;
 

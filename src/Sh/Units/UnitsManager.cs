@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Sh.Animations;
 using Sh.Location.AutoClicker;
-using Sh.Rooms.Room;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI;

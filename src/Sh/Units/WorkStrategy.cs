@@ -1,5 +1,5 @@
 using Sh.Rooms;
-using Sh.Settings.Room.Types;
+using static Sh.Settings.Room.Types;
 
 namespace Sh.Units
 {

@@ -1,8 +1,7 @@
-using ServerClientCommon.Yaml;
 using Sh.Rooms;
 using Sh.Rooms.StateListeners;
 using Sh.ServerInteraction;
-using Sh.Settings.Room.Types;
+using static Sh.Settings.Room.Types;
 using Sh.Utils;
 using Sh.Utils.Log;
 using UnityEngine;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Sh.ServerInteraction;
-using Sh.ServerInteraction.BattleHistoryResponse.Types;
+using static Sh.ServerInteraction.BattleHistoryResponse.Types;
 
 namespace Sh.UnityUI
 {

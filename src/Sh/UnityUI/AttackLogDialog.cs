@@ -5,7 +5,7 @@ using Sh.Battle;
 using Sh.Defence;
 using Sh.ResourceLoading.Icons;
 using Sh.ServerInteraction;
-using Sh.ServerInteraction.BattleHistoryResponse.Types;
+using static Sh.ServerInteraction.BattleHistoryResponse.Types;
 using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.GuiSystem;

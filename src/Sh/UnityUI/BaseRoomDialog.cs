@@ -1,7 +1,5 @@
 using System.Text;
 using Sh.Rooms;
-using Sh.UnityUI.Premium;
-using Sh.UnityUI.Utils;
 using UnityEngine;
 using UnityEngine.UI;
 

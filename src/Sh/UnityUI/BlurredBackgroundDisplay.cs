@@ -1,4 +1,3 @@
-using Sh.Abilities;
 using Sh.UnityUI.Screens;
 using Sh.Utils;
 using System.Collections;

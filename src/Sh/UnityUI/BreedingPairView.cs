@@ -1,7 +1,6 @@
 using System;
 using Sh.Settings;
 using Sh.UnityUI.ProgressBars;
-using Sh.UnityUI.Utils;
 using Sh.Units;
 using Sh.Utils.Log;
 using UnityEngine;

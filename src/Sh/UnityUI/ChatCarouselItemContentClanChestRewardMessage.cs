@@ -7,7 +7,6 @@ namespace Sh.UnityUI
 	using Dialogs.Gemstones;
 	using Dialogs.Gemstones.ItemInfo;
 
-	using Scripts.UI.Dialogs.Equipment;
 
 	using ServerInteraction;
 

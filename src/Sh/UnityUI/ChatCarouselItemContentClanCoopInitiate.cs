@@ -1,6 +1,5 @@
 namespace Sh.UnityUI
 {
-    using Clans.ClanChat;
 
     using UnityEngine;
     using UnityEngine.UI;

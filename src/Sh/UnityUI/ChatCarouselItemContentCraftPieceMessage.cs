@@ -1,7 +1,5 @@
-using Scripts.UI;
 using Sh.Chat;
 using Sh.Storage;
-using Scripts.UnityUI.Windows.ShareToChatDialog.EquipmentSelector;
 using UnityEngine;
 using UnityEngine.UI;
 

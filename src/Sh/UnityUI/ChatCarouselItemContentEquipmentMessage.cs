@@ -4,9 +4,7 @@ namespace Sh.UnityUI
     using Sh.Chat;
     using Sh.Restrictions;
     using Sh.Settings;
-    using Sh.Settings.Configs.Data;
     using Sh.Storage;
-    using Sh.UnityUI.Dialogs.Items;
     using Sh.Utils;
     using System.Collections.Generic;
     using UnityEngine;

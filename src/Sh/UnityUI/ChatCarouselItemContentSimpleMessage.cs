@@ -1,4 +1,3 @@
-using DeviceUtils;
 using Scripts.UnityUI.Dialogs.Clans;
 using Sh.Chat;
 using Sh.Clans;

@@ -1,4 +1,3 @@
-using DeviceUtils;
 using Sh.Chat;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,4 @@
 using System;
-using DeviceUtils;
 using Sh.UnityUI.Tutorial;
 using UnityEngine;
 using UnityEngine.EventSystems;

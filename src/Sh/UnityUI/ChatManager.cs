@@ -3,7 +3,6 @@ using JetBrains.Annotations;
 using Sh.Utils.Log;
 using Sh.UI;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.Screens.MainScreen;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;
 

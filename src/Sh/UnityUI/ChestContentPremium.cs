@@ -1,7 +1,5 @@
 using Sh.Rewards;
 using Sh.Settings;
-using Sh.UnityUI.DesignScaling;
-using Sh.UnityUI.LoginProcess.Registration.Avatars;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

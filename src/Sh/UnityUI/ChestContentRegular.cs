@@ -1,14 +1,6 @@
-using Sh.Clans.Limits.RaidChest;
-using Sh.ClientCore.Common.Logging;
-using Sh.ClientCore.Scripts.Common.AirshipData.Services;
-using Sh.Equipments;
 using Sh.Rewards;
 using Sh.Settings;
-using Sh.Settings.Serialization;
-using Sh.UnityUI.Common;
-using Sh.UnityUI.DesignScaling;
 using Sh.UnityUI.Inventory;
-using Ships;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

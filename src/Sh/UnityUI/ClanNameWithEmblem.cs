@@ -1,7 +1,7 @@
 namespace Sh.UnityUI
 {
 	using Scripts.UnityUI.Dialogs.Clans;
-	using ServerInteraction.ClanInfo.Types;
+	using static ServerInteraction.ClanInfo.Types;
 	using UnityEngine;
 	using UnityEngine.UI;
 

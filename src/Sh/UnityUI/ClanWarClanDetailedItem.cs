@@ -1,6 +1,6 @@
 namespace Sh.UnityUI
 {
-	using ServerInteraction.ClanInfo.Types;
+	using static ServerInteraction.ClanInfo.Types;
 	using UnityEngine;
 	using UnityEngine.UI;
 	using UnityUI.Dialogs.Tourney;

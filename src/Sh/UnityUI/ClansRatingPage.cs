@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Scripts.ServerInteraction.Commands;
 using Scripts.UnityUI.Dialogs.Clans;
-using Scripts.UnityUI.Views.Clans;
 using Sh.Clans;
 using Sh.ServerInteraction;
 using UnityEngine;

@@ -3,9 +3,7 @@ using System.Collections;
 using System.Linq;
 using Sh.CommanderPath;
 using Sh.Settings;
-using Sh.UnityUI.Dialogs.CommanderPath;
 using Sh.UnityUI.Dialogs.Tourney;
-using Sh.Utils.Unix;
 using UnityEngine;
 using UnityEngine.UI;
 

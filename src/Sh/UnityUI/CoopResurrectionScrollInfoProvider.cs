@@ -1,6 +1,5 @@
 using Sh.Settings;
 using Sh.UnityUI.Dialogs.Components;
-using Sh.UnityUI.Dialogs.Information;
 
 namespace Sh.UnityUI
 {

@@ -1,20 +1,13 @@
-using Sh.Instances;
-using Sh.Leaderboards;
 using Sh.Tutorial;
 using Sh.UI.Helpers;
-using Sh.UI.Loading;
 using Sh.UnityUI.BattleInfo;
 using Sh.UnityUI.Dialogs.Crusade;
 using Sh.UnityUI.Dialogs.Crusade.CreateSquad;
 using Sh.UnityUI.Dialogs.Crusade.Pages;
-using Sh.UnityUI.Dialogs.Crusade.Trones.Request;
-using Sh.UnityUI.Dialogs.Crusade.Trones.Response;
-using Sh.UnityUI.Dialogs.Leaders.Helpers;
 using Sh.UnityUI.Dialogs.Tourney;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Rewards;
 using Sh.UnityUI.Tooltips;
-using Sh.UnityUI.Utils;
 using Sh.Utils.Log;
 using UnityEngine;
 

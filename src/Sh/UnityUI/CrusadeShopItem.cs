@@ -1,7 +1,6 @@
 namespace Sh.UnityUI
 {
     using Sh.Crusade;
-    using Sh.Extensions;
     using Sh.Settings;
     using Sh.Units;
     using System;

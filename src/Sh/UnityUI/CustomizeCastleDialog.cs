@@ -4,7 +4,6 @@ using Sh.Settings;
 using Sh.Tutorial;
 using Sh.UI;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.LocationMap;
 using Sh.Utils;
 using System;
 using System.Collections;

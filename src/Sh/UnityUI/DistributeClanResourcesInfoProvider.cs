@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Sh.Settings;
-using Sh.Settings.Resources.Types;
+using static Sh.Settings.Resources.Types;
 using Sh.UI.Helpers;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.Dialogs.Components;

@@ -1,4 +1,3 @@
-using Sh.Game;
 using Sh.Settings;
 using Sh.Storage;
 using Sh.UnityUI;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Sh.Animations;
 using Sh.Settings;
 using Sh.Storage;
-using Sh.Tier1Settings.EnumData;
 using Sh.Units;
 using Sh.Utils.Log;
 using Sh.UnityUI.Defence;

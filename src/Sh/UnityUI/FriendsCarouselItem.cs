@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using Scripts.UnityUI.Dialogs.Clans;
 using Sh;
-using Sh.Gui.DialogsManagers.Windows;
 using Sh.ServerInteraction;
 using Sh.UI;
 using Sh.UnityUI;

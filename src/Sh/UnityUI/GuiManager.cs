@@ -3,8 +3,6 @@ using Sh.UI;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Screens;
-using Sh.UnityUI.Screens.CityScreen;
-using Sh.UnityUI.Screens.MainMenu;
 using UI.Helpers;
 using UnityEngine;
 using UnityEngine.UI;

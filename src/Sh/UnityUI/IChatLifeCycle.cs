@@ -1,5 +1,4 @@
 using System;
-using Sh.UnityUI.Screens.MainScreen;
 
 namespace Sh.UnityUI
 {

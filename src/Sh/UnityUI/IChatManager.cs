@@ -1,5 +1,4 @@
 using UnityEngine;
-using Sh.UnityUI.Screens.MainScreen;
 
 namespace Sh.UnityUI
 {

@@ -1,5 +1,4 @@
 using System.Linq;
-using Sh.DesignSystems;
 using Sh.Storage;
 using Sh.UnityUI.GuiSystem;
 using Sh.Units;

@@ -1,4 +1,3 @@
-using Sh.UnityServices.Resources;
 using UnityEngine;
 
 namespace Sh.UnityUI

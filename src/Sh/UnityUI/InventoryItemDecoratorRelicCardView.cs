@@ -1,5 +1,3 @@
-using Cysharp.Threading.Tasks;
-using Sh.Events.Offers;
 using Sh.Settings;
 using Sh.Storage;
 using Sh.UI.Helpers;

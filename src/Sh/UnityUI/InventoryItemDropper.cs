@@ -1,6 +1,5 @@
 using System;
 using Sh.Crusade;
-using Sh.Events.Inventory;
 using Sh.Storage;
 using Sh.Units;
 using Sh.Utils.Log;

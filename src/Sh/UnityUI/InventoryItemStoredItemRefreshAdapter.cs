@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Cysharp.Threading.Tasks;
 using Sh.Settings;
 using Sh.Storage;
 using Sh.UI.Helpers;

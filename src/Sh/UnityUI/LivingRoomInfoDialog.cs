@@ -2,7 +2,6 @@ using Sh.Rooms;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.ProgressBars;
-using Sh.UnityUI.Utils;
 using Sh.Units;
 using UnityEngine;
 using UnityEngine.UI;

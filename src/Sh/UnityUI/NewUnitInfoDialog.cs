@@ -1,6 +1,5 @@
 namespace Sh.UnityUI
 {
-    using Common.Source.ServerInteraction;
     using ServerInteraction;
     using UnityEngine;
     using UnityEngine.UI;

@@ -1,19 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AnimatorMethods;
-using Cysharp.Threading.Tasks;
-using Sh.Analytics;
 using Sh.Settings;
 using Sh.Units;
 using Sh.Units.Power;
 using Sh.Units.Stats;
-using Sh.Units.Tooltips;
-using Sh.UnityUI.Overlays;
 using Sh.Utils;
 using UnityEngine.UI;
 using UnityEngine;
-using UnityUtilities.Core;
 using Object = UnityEngine.Object;
 
 namespace Sh.UnityUI

@@ -1,8 +1,7 @@
 using Sh.Rooms;
-using Sh.Settings.Resources.Types;
+using static Sh.Settings.Resources.Types;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityMvc.ViewController;
 
 namespace Sh.UnityUI
 {

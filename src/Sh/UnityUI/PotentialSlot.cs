@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Sh.Model;
 using Sh.Units;
 using Sh.UnityUI.Dialogs.UnitInfo;
 using Sh.UnityUI.GuiSystem;

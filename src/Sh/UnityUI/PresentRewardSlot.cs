@@ -1,4 +1,3 @@
-using Presents.Helpers;
 using Sh.ResourceLoading.Icons;
 using Sh.Rewards.Helpers;
 using Sh.UnityUI.Dialogs.Components.Rewards;

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Sh.Dialogs.Context;
 using Sh.Settings;
 using Sh.UI;
 using Sh.UnityUI.Dialogs;

@@ -11,7 +11,6 @@ using Sh.ServerInteraction;
 using Sh.Tourney.States;
 using Sh.Trophy;
 using Sh.Utils.Log;
-using Sh.Utils.Time;
 using Sh.UnityUI.Dialogs.Tourney.Pages;
 using Sh.UnityUI.Dialogs.Trophy;
 using Sh.UnityUI.GuiSystem;

@@ -1,11 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Sh.ServerInteraction;
-using Sh.UnityUI.Dialogs.Boosts;
-using Sh.UnityUI.Dialogs.Location.Map.Right.Rooms;
-using Sh.UnityUI.ResourcesManagement.SpritesProviders;
-using Sh.UnityUI.Screens.LocationMap;
-using Sh.UnityUI.Screens.LocationMap.Interfaces;
 using UnityEngine;
 using UnityEngine.UI;
 using Sh.Trophy;

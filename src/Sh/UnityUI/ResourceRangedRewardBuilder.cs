@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Sh.Rewards;
 using Sh.Settings;
-using Sh.Settings.Items.Resources;
 using Sh.UI.Helpers;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.Dialogs.Components;
@@ -11,7 +10,6 @@ using Sh.UnityUI.Dialogs.Gemstones;
 using Sh.UnityUI.Dialogs.Gemstones.ItemInfo;
 using Sh.UnityUI.Dialogs.ShareToChat;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.Helpers;
 using Sh.Utils;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using Sh.Data;
-using Sh.Provider;
 using Sh.Quests;
 using Sh.ResourceLoading.Icons;
 using Sh.Rewards;

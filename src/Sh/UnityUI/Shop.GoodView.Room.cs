@@ -1,7 +1,7 @@
 using Sh.Checkers;
 using Sh.Rooms;
 using Sh.Settings;
-using Sh.Settings.LocationFeature.Types;
+using static Sh.Settings.LocationFeature.Types;
 using Sh.UI;
 using Sh.UnityUI.Dialogs.Components;
 using Sh.Utils.Log;

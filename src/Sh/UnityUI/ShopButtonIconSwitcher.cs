@@ -1,7 +1,4 @@
 using System.Linq;
-using Sh.Analytics;
-using Sh.Animals;
-using Sh.Debug_;
 using Sh.Shop;
 using Sh.Utils;
 using Sh.Utils.Log;

@@ -1,5 +1,4 @@
 using Sh.Ad;
-using Sh.Ad.MonetizationNew;
 using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.Chests;

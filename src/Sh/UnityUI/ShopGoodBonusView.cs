@@ -1,4 +1,3 @@
-using Sh.Atlases.Icons;
 using Sh.Settings;
 using Sh.UI;
 using UnityEngine;

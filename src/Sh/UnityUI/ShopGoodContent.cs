@@ -1,5 +1,3 @@
-using Sh.ClanSystem.DailyGifts;
-using Sh.DynamicEventsSystem.GemstoneChestOfferEvents;
 using Sh.UI.Helpers;
 using Sh.Utils.Log;
 

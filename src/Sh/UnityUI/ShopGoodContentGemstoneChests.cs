@@ -1,5 +1,3 @@
-using Sh.Atlases.Sprites;
-using Sh.DynamicEventsSystem.GemstoneChestOfferEvents;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,5 +1,3 @@
-using Sh.Extensions.UnityEngine;
-using Sh.ServerInteraction.Details;
 using Sh.Settings;
 using Sh.Utils;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Sh.Checkers;
-using Sh.Common.Gen;
 using Sh.Rooms;
 using Sh.Settings;
 using Sh.UnityUI.ProgressBars;

@@ -2,7 +2,6 @@ using Sh.Units;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Sh.RichTextSystem;
 using UnityEngine;
 
 namespace Sh.UnityUI

@@ -1,14 +1,11 @@
 using Sh.Units;
 using System;
 using Sh.Settings;
-using Sh.Settings.Room.Types;
-using Sh.UnityUI.Common;
+using static Sh.Settings.Room.Types;
 using Sh.UnityUI.Dialogs.Components;
-using Sh.Utilities;
 using UnityEngine;
 using UnityEngine.UI;
 using Sh.Units.Photo;
-using Sh.Utilities.Localization;
 
 namespace Sh.UnityUI
 {

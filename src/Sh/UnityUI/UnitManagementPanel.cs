@@ -1,12 +1,10 @@
 using System;
 using Sh.Settings;
-using Sh.Utilities;
 using UnityEngine;
 using UnityEngine.UI;
 using Sh.UI;
-using Sh.Settings.Room.Types;
+using static Sh.Settings.Room.Types;
 using Sh.Units;
-using Sh.Utilities.Extensions;
 
 namespace Sh.UnityUI
 {

@@ -1,10 +1,8 @@
-using DG.Tweening;
 using Sh.UnityUI.Dialogs.Components;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.ProgressBars;
 using Sh.Units;
 using UnityEngine;
-using Sh.Utilities.Extensions;
 
 namespace Sh.UnityUI
 {

@@ -1,5 +1,4 @@
 using Sh.Settings;
-using Sh.Utilities;
 using UnityEngine;
 using UnityEngine.UI;
 

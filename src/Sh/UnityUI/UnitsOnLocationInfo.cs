@@ -1,4 +1,3 @@
-using Sh.Common;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;

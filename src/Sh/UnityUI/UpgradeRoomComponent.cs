@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Sh.Rooms;
 using Sh.Settings;
-using Sh.Settings.LocationFeature.Types;
+using static Sh.Settings.LocationFeature.Types;
 using Sh.Units;
 
 namespace Sh.UnityUI

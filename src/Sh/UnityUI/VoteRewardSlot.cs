@@ -1,9 +1,6 @@
-using Sh.Client.UI.Guild;
 using Sh.Rewards;
 using Sh.Settings;
-using Sh.UnityUI.Guild;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.HudPopup;
 using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;

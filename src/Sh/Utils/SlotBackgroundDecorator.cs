@@ -1,5 +1,3 @@
-using Galberix;
-using Libs.FairyGUI;
 using Sh.Settings;
 using Sh.UI;
 using Sh.UnityUI;

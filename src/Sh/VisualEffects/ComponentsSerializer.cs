@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Sh.AmeisenInspector;
 using Sh.Utils.Log;
 using Spine.Unity;
 using UnityEngine;

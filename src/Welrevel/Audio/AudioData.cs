@@ -3,7 +3,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using SimpleJSON;
 
-namespace Welrevel.Audio
+namespace Sh.Audio
 {
     public class AudioData
     {

@@ -1,6 +1,6 @@
 using BattleEmulation;
 
-namespace Welrevel.Battle
+namespace Sh.Battle
 {
     public static class BattleConst
     {

@@ -1,15 +1,14 @@
 using System;
 using System.Linq;
-using Welrevel.ServerInteraction;
-using Welrevel.ServerInteraction.Commands;
-using Welrevel.Settings;
-using Welrevel.Settings.Utils;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.Utils;
-using Welrevel.Utils.Log;
+using Sh.ServerInteraction;
+using Sh.ServerInteraction.Commands;
+using Sh.Settings;
+using Sh.UnityUI.GuiSystem;
+using Sh.Utils;
+using Sh.Utils.Log;
 using UnityEngine;
 
-namespace Welrevel.Clans
+namespace Sh.Clans
 {
 	public class ClanDonateSystem : IClanDonateSystem
 	{

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Welrevel.ServerInteraction;
+using Sh.ServerInteraction;
 
-namespace Welrevel.Clans
+namespace Sh.Clans
 {
 	public class ClanEventsDispatcher
 	{

@@ -1,14 +1,13 @@
 using System.Linq;
-using Welrevel.ClientCore.Scripts.Clans.Events;
-using Welrevel.Clans.Events;
-using ServerInteraction = Welrevel.ServerInteraction;
-using Welrevel.ServerInteraction;
-using Welrevel.Utils;
+using Sh.Clans.Events;
+using ServerInteraction = Sh.ServerInteraction;
+using Sh.ServerInteraction;
+using Sh.Utils;
 using UnityEngine;
-using Log = Welrevel.Utils.Log;
-using Type = Welrevel.ServerInteraction.BaseClanEvent.Types.Type;
+using Log = Sh.Utils.Log;
+using Type = Sh.ServerInteraction.BaseClanEvent.Types.Type;
 
-namespace Welrevel.Clans
+namespace Sh.Clans
 {
 	/// <summary>
 	/// Maps one server clan event record to a client event object. Unknown, invalid or incomplete

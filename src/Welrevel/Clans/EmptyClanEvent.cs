@@ -1,6 +1,6 @@
-using Welrevel.ServerInteraction;
+using Sh.ServerInteraction;
 
-namespace Welrevel.Clans
+namespace Sh.Clans
 {
 	/// <summary>
 	/// Placeholder for records that could not be turned into a real event. It has no participant,
@@ -16,7 +16,7 @@ namespace Welrevel.Clans
 		{
 		}
 
-		public override Welrevel.Chat.IChatMessage CreateClanChatMessage()
+		public override Sh.Chat.IChatMessage CreateClanChatMessage()
 		{
 			return null;
 		}

@@ -1,7 +1,6 @@
-using Welrevel.ClientCore.Scripts.Mode.SharedGame.Clans;
-using Welrevel.ServerInteraction;
+using Sh.ServerInteraction;
 
-namespace Welrevel.Clans
+namespace Sh.Clans
 {
     /// <summary>
     /// Immutable pair of a role and a clan id. Both fields are set only in the constructor.

@@ -1,7 +1,7 @@
-using Welrevel.Collections.Data;
+using Sh.Collections.Data;
 using System;
 
-namespace Welrevel.Collections
+namespace Sh.Collections
 {
     /// <summary>
     /// Counters for notification badges; each query has its own change event, so a badge should

@@ -1,7 +1,7 @@
-using Welrevel.Collections.Data;
+using Sh.Collections.Data;
 using System;
 
-namespace Welrevel.Collections
+namespace Sh.Collections
 {
     /// <summary>
     /// Quest state for one collection set, keyed by quest id.

@@ -1,10 +1,10 @@
-using Welrevel.Collections.Data;
-using Welrevel.Festivals;
-using Welrevel.Festivals.RatingTop;
-using Welrevel.Festivals.TravelZone;
-using Welrevel.Settings;
+using Sh.Collections.Data;
+using Sh.Festivals;
+using Sh.Festivals.RatingTop;
+using Sh.Festivals.TravelZone;
+using Sh.Settings;
 
-namespace Welrevel.Collections
+namespace Sh.Collections
 {
     /// <summary>
     /// Entry point to every part of one collection set; each getter returns the part that owns that

@@ -1,6 +1,6 @@
 using System;
 
-namespace Welrevel.Collections
+namespace Sh.Collections
 {
     /// <summary>
     /// Two end times: drop end stops new cards, while full finish also hides quests and rewards.

@@ -1,7 +1,7 @@
-using Welrevel.Collections.Data;
+using Sh.Collections.Data;
 using System;
 
-namespace Welrevel.Collections
+namespace Sh.Collections
 {
     /// <summary>
     /// Card counts per card id; AfterCardsChanged fires once after a batch of CardCountChanged

@@ -1,6 +1,6 @@
-using Welrevel.Festivals;
+using Sh.Festivals;
 
-namespace Welrevel.Collections
+namespace Sh.Collections
 {
     /// <summary>
     /// Root of the collections feature; it also acts as a festival content provider.

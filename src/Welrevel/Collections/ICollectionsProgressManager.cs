@@ -1,9 +1,9 @@
-using Welrevel.Collections.Data;
-using Welrevel.ServerInteraction.CollectionsEntry.Types;
-using Welrevel.Shop.ShopGoods;
+using Sh.Collections.Data;
+using static Sh.ServerInteraction.CollectionsEntry.Types;
+using Sh.Shop.ShopGoods;
 using System;
 
-namespace Welrevel.Collections
+namespace Sh.Collections
 {
     /// <summary>
     /// Harvest state of each collection and of the full set reward.

@@ -1,7 +1,7 @@
-using Welrevel.Shop.ShopGoods;
+using Sh.Shop.ShopGoods;
 using System;
 
-namespace Welrevel.Collections
+namespace Sh.Collections
 {
     /// <summary>
     /// Collector's pass state; bonus rewards depend on it being enabled.

@@ -1,4 +1,4 @@
-namespace Welrevel.Coop
+namespace Sh.Coop
 {
     /// <summary>
     /// Ad state for coop resources; TimeToWatchLeft is the wait before the next video.

@@ -1,12 +1,10 @@
 using System;
-using Welrevel.Assets.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopInfo;
-using Welrevel.Chat;
-using Welrevel.Coop.BattleMap;
-using Welrevel.Power.Battle;
-using Welrevel.ServerInteraction;
+using Sh.Chat;
+using Sh.Coop.BattleMap;
+using Sh.ServerInteraction;
 using System.Collections.ObjectModel;
 
-namespace Welrevel.Coop
+namespace Sh.Coop
 {
     /// <summary>
     /// Owns coop state from the server; it updates on game time ticks through

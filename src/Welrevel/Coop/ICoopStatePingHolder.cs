@@ -1,4 +1,4 @@
-namespace Welrevel.Coop
+namespace Sh.Coop
 {
     /// <summary>
     /// Receives server pings that trigger a coop state refresh.

@@ -1,7 +1,7 @@
 using System;
-using Welrevel.ServerInteraction;
+using Sh.ServerInteraction;
 
-namespace Welrevel.Coop
+namespace Sh.Coop
 {
     /// <summary>
     /// Shows the coop views and owns the shared battle unit pool.
@@ -19,6 +19,6 @@ namespace Welrevel.Coop
 
         void TryCloseShop();
 
-        Welrevel.UnityUI.BattleUnitsPool GetUnitsPool();
+        Sh.UnityUI.BattleUnitsPool GetUnitsPool();
     }
 }

@@ -1,4 +1,4 @@
-namespace Welrevel.Coop
+namespace Sh.Coop
 {
     /// <summary>
     /// Ether bonus; PercentModifier is a whole percentage.

@@ -1,9 +1,9 @@
 using System.Collections.ObjectModel;
 using System.Linq;
 using Google.ProtocolBuffers.Collections;
-using Welrevel.Settings;
+using Sh.Settings;
 
-namespace Welrevel.Data
+namespace Sh.Data
 {
 	public class DataHelperClanWars : IDataHelperElement
 	{

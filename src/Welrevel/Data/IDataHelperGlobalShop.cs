@@ -1,8 +1,8 @@
-using Welrevel.Shop;
-using Welrevel.Settings;
+using Sh.Shop;
+using Sh.Settings;
 using System.Collections.Generic;
 
-namespace Welrevel.Data
+namespace Sh.Data
 {
     /// <summary>
     /// Global shop data with throne room restrictions.

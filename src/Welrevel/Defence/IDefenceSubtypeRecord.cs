@@ -1,7 +1,7 @@
-using Welrevel.Data;
-using Welrevel.Settings;
+using Sh.Data;
+using Sh.Settings;
 
-namespace Welrevel.Defence
+namespace Sh.Defence
 {
     /// <summary>
     /// A defence subtype at a grade; only an applied subtype is active.

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using JetBrains.Annotations;
-using Welrevel.Data;
-using Welrevel.Settings;
+using Sh.Data;
+using Sh.Settings;
 
-namespace Welrevel.Defence
+namespace Sh.Defence
 {
     /// <summary>
     /// A defence type with grade, upgrades and subtypes.

@@ -1,7 +1,7 @@
-using Welrevel.Settings;
-using Welrevel.VisualEffects;
+using Sh.Settings;
+using Sh.VisualEffects;
 
-namespace Welrevel.Defence
+namespace Sh.Defence
 {
     /// <summary>
     /// A defence object on the location; it can fire projectiles.

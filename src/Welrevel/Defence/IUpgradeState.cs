@@ -1,4 +1,4 @@
-namespace Welrevel.Defence
+namespace Sh.Defence
 {
     /// <summary>
     /// Upgrade timer; times are in seconds.

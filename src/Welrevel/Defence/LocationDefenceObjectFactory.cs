@@ -1,8 +1,8 @@
-using Welrevel.Utils.Log;
+using Sh.Utils.Log;
 using UnityEngine;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.Defence
+namespace Sh.Defence
 {
 	public class LocationDefenceObjectFactory
 	{

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Welrevel.Defence
+namespace Sh.Defence
 {
 
 	public class LocationDefenceObjectProgressBarManager : MonoBehaviour

@@ -1,8 +1,8 @@
 using System.Text;
-using Welrevel.Settings;
-using Welrevel.Utils.Log;
+using Sh.Settings;
+using Sh.Utils.Log;
 
-namespace Welrevel.Defence
+namespace Sh.Defence
 {
 	public static class LocationDefenceObjectsNaming
 	{                                                            

@@ -1,4 +1,4 @@
-namespace Welrevel.Defence
+namespace Sh.Defence
 {
     /// <summary>
     /// A delegate with no arguments, used by the defence events.

@@ -1,8 +1,8 @@
 using System.Collections.ObjectModel;
 using Google.ProtocolBuffers;
-using Welrevel.Settings;
+using Sh.Settings;
 
-namespace Welrevel.Festivals
+namespace Sh.Festivals
 {
     /// <summary>
     /// Given to content providers at bind time to reach sibling content of the same festival.

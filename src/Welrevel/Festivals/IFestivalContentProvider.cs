@@ -1,7 +1,7 @@
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
+using Sh.ServerInteraction;
+using Sh.Settings;
 
-namespace Welrevel.Festivals
+namespace Sh.Festivals
 {
     /// <summary>
     /// A festival content handler with start, time switch-off, end and state updates.

@@ -1,6 +1,6 @@
-using Welrevel.ServerInteraction;
+using Sh.ServerInteraction;
 
-namespace Welrevel.Festivals
+namespace Sh.Festivals
 {
     /// <summary>
     /// One festival from the server with start, end and content state.

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Welrevel.Heroes.SkillTree;
-using Welrevel.Settings;
+using Sh.Heroes.SkillTree;
+using Sh.Settings;
 
-namespace Welrevel.Heroes
+namespace Sh.Heroes
 {
     /// <summary>
     /// Hero data; stat modifiers depend on the unit.

@@ -1,6 +1,6 @@
-using Welrevel.Heroes.SkillTree;
+using Sh.Heroes.SkillTree;
 
-namespace Welrevel.Heroes
+namespace Sh.Heroes
 {
     /// <summary>
     /// Hero actions; check CanUpgradeItem before UpgradeItem.

@@ -1,4 +1,4 @@
-namespace Welrevel.Heroes
+namespace Sh.Heroes
 {
     /// <summary>
     /// Turns surplus relic cards into resources.

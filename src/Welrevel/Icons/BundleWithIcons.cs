@@ -1,10 +1,9 @@
 using System.Collections;
-using Welrevel.Resources.Util;
-using Welrevel.Utils.Log;
+using Sh.Utils.Log;
 using UnityEngine;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.Icons {
+namespace Sh.Icons {
   /// <summary>
   /// Wraps one icon asset bundle. It loads at most once per instance, and sprites are looked up by
   /// name only after the bundle is in memory.

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Welrevel.Icons {
+namespace Sh.Icons {
   public class DynamicIconRequest : IconRequest {
     private IIconHolder _iconHolder;
 

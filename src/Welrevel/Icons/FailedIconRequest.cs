@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Welrevel.Icons {
+namespace Sh.Icons {
   /// <summary>
   /// A shared request for icons that cannot be resolved. It never finishes and holds nothing, so
   /// one instance serves every caller.

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Welrevel.Icons {
+namespace Sh.Icons {
   /// <summary>
   /// A handle to a possibly pending sprite. Callers poll IsFinished and call Release when done.
   /// </summary>

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Welrevel.Utils.Log;
+using Sh.Utils.Log;
 
-namespace Welrevel.Icons {
+namespace Sh.Icons {
   public class IconsManifest {
     private readonly Dictionary<string, string> _iconNameToBundle = new Dictionary<string, string>();
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Welrevel.Icons {
+namespace Sh.Icons {
   /// <summary>
   /// Wraps a sprite already in memory. It counts as finished at once unless the sprite is null or
   /// has been released.

@@ -1,10 +1,10 @@
 using System.Collections;
-using Welrevel.Utils.Log;
+using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.Icons {
+namespace Sh.Icons {
   /// <summary>
   /// This keeps one icon load per component. A new Load cancels the previous one so a stale sprite
   /// cannot overwrite the newer one.

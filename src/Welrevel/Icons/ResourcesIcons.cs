@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Welrevel.Icons {
+namespace Sh.Icons {
   public abstract class ResourcesIcons {
     /// <summary>
     /// RootIconsFolder is a const, so it is available to these static initialisers. The ending is

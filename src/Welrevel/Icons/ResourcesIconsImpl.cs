@@ -1,10 +1,9 @@
 using System;
-using Welrevel.Resources.Util;
-using Welrevel.Utils.Log;
+using Sh.Utils.Log;
 using UnityEngine;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.Icons {
+namespace Sh.Icons {
   public class ResourcesIconsImpl : ResourcesIcons {
     private readonly IconsManifest _manifest = new IconsManifest();
     private readonly DynamicIcons _dynamic = new DynamicIcons();

@@ -1,10 +1,10 @@
-namespace Welrevel.News
+namespace Sh.News
 {
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Welrevel.ServerInteraction;
-    using Welrevel.Utils.Log;
+    using Sh.ServerInteraction;
+    using Sh.Utils.Log;
     /// <summary>
     /// Keeps notifications outside any location so they can be shown again in the news feed after
     /// each location load.

@@ -1,14 +1,13 @@
-using Welrevel.Activities;
-using Welrevel.Audio;
-using Welrevel.Checkers;
-using Welrevel.LocationState;
-using Welrevel.Obstacles;
-using Welrevel.Registries;
-using Welrevel.ServerInteraction.Commands;
-using Welrevel.Settings;
+using Sh.Activities;
+using Sh.Audio;
+using Sh.Checkers;
+using Sh.LocationState;
+using Sh.Obstacles;
+using Sh.ServerInteraction.Commands;
+using Sh.Settings;
 using UnityEngine;
 
-namespace Welrevel.Obstacles
+namespace Sh.Obstacles
 {
     public class ObstacleWorkHelper
     {

@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
-using Welrevel.UI;
-using Welrevel.Utils.Log;
+using Sh.UI;
+using Sh.Utils.Log;
 using UnityEngine;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.Platform
+namespace Sh.Platform
 {
 	public class SafeAreaFields
 	{

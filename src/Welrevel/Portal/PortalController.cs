@@ -1,17 +1,17 @@
 using System;
 using System.Collections.Generic;
-using Welrevel.Settings;
-using Welrevel.UnityUI;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.UnityUI.Portal;
-using Welrevel.UnityUI.Dialogs;
-using Welrevel.ServerInteraction;
-using Welrevel.Rooms;
-using Welrevel.Utils.Log;
-using PortalLevelEntry = Welrevel.ServerInteraction.PortalResponse.Types.PortalLevelEntry;
-using PortalSpell = Welrevel.ServerInteraction.PortalResponse.Types.PortalSpell;
+using Sh.Settings;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Portal;
+using Sh.UnityUI.Dialogs;
+using Sh.ServerInteraction;
+using Sh.Rooms;
+using Sh.Utils.Log;
+using PortalLevelEntry = Sh.ServerInteraction.PortalResponse.Types.PortalLevelEntry;
+using PortalSpell = Sh.ServerInteraction.PortalResponse.Types.PortalSpell;
 
-namespace Welrevel.Portal
+namespace Sh.Portal
 {
 	/// <summary>
 	/// Client-side state of the portal event for our own location. It is refreshed from server

@@ -1,11 +1,11 @@
-using Welrevel.Data.Mobs;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Welrevel.Utils.Log;
+using Sh.Data.Mobs;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.Utils.Log;
 using System.Collections.Generic;
-using PortalLevelEntry = Welrevel.ServerInteraction.PortalResponse.Types.PortalLevelEntry;
+using PortalLevelEntry = Sh.ServerInteraction.PortalResponse.Types.PortalLevelEntry;
 
-namespace Welrevel.Portal
+namespace Sh.Portal
 {
 	/// <summary>
 	/// One portal level, built either from a server entry (CreateForPortal) or with only a level

@@ -1,9 +1,7 @@
-using Welrevel.BattleMap;
-using Welrevel.UnityUI.PopUps;
-using Welrevel.UnityUI.EventView;
+using Sh.BattleMap;
 using UnityEngine;
 
-namespace Welrevel.Portal
+namespace Sh.Portal
 {
 	/// <summary>
 	/// World object for the portal. It switches between inactive, battle and shop looks as the

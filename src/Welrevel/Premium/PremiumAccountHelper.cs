@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using Welrevel.Festivals;
-using Welrevel.Settings;
-using Welrevel.Utils.Log;
-using FeatureType = Welrevel.Settings.LocationFeature.Types.FeatureType;
+using Sh.Festivals;
+using Sh.Settings;
+using Sh.Utils.Log;
+using FeatureType = Sh.Settings.LocationFeature.Types.FeatureType;
 
-namespace Welrevel.Premium
+namespace Sh.Premium
 {
 	/// <summary>
 	/// Collects premium location features per feature type and tracks the throne room grade that

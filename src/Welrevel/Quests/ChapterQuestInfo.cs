@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Welrevel.UI;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UI;
 using UnityEngine;
-using Chapter = Welrevel.Settings.Chapter;
-using Quest = Welrevel.Settings.Quest;
+using Chapter = Sh.Settings.Chapter;
+using Quest = Sh.Settings.Quest;
 
-namespace Welrevel.Quests
+namespace Sh.Quests
 {
     public class ChapterQuestInfo : IQuestInfo
     {

@@ -1,8 +1,8 @@
-using Welrevel.Utils.Log;
+using Sh.Utils.Log;
 using UnityEngine;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.ResourceLoading {
+namespace Sh.ResourceLoading {
   /// <summary>
   /// A read-only container for files packed into the build under Resources/Preload. Every write or
   /// WWW access throws.

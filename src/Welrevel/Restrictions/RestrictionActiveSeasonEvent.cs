@@ -1,8 +1,8 @@
-using Welrevel.Restrictions.Context;
-using Welrevel.Settings;
+using Sh.Restrictions.Context;
+using Sh.Settings;
 using UnityEngine;
 
-namespace Welrevel.Restrictions
+namespace Sh.Restrictions
 {
   /// <summary>
   /// Passes only when the current seasonal event has the configured id and the manager reports it

@@ -1,14 +1,14 @@
 using System.Collections.Generic;
-using Welrevel.Activities;
-using Welrevel.Audio;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Welrevel.UnityUI;
-using Welrevel.Utils.Log;
+using Sh.Activities;
+using Sh.Audio;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UnityUI;
+using Sh.Utils.Log;
 using JetBrains.Annotations;
 using UnityEngine;
 
-namespace Welrevel.Rooms
+namespace Sh.Rooms
 {
 	/// Контроллер создания и перемещения новых препятствий
 	public class ObstaclesManager {

@@ -1,5 +1,5 @@
 using pb = global::Google.ProtocolBuffers;
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   /// <summary>
   /// The debugger steps over code in this class by default.
   /// </summary>
@@ -14,12 +14,12 @@ namespace Welrevel.ServerInteraction {
     /// Extension number on BaseRequest; it must stay unique among BaseRequest extensions.
     /// </summary>
     public const int CmdFieldNumber = 106;
-    public static pb::GeneratedExtensionLite<global::Welrevel.ServerInteraction.BaseRequest,
-        global::Welrevel.ServerInteraction.ApplyNotificationRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest,
+        global::Sh.ServerInteraction.ApplyNotificationRequest> Cmd;
     static ApplyNotificationRequest() {
       // Touching SystemRequests.Descriptor runs that type's static initializer first; the
       // comparison itself is ignored.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.SystemRequests.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.SystemRequests.Descriptor, null);
     }
     
     private readonly int notificationId_;
@@ -56,14 +56,14 @@ namespace Welrevel.ServerInteraction {
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return new global::Welrevel.ServerInteraction.ApplyNotificationRequest(input, extensionRegistry);
+      return new global::Sh.ServerInteraction.ApplyNotificationRequest(input, extensionRegistry);
     }
     
-    public static global::Welrevel.ServerInteraction.ApplyNotificationRequest DefaultInstance {
+    public static global::Sh.ServerInteraction.ApplyNotificationRequest DefaultInstance {
       get { return defaultInstance; }
     }
     
-    public override global::Welrevel.ServerInteraction.ApplyNotificationRequest DefaultInstanceForType {
+    public override global::Sh.ServerInteraction.ApplyNotificationRequest DefaultInstanceForType {
       get { return DefaultInstance; }
     }
     

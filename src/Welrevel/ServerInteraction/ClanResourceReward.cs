@@ -1,4 +1,4 @@
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static class ClanResourceReward {
     #region Static variables

@@ -1,6 +1,6 @@
 using pb = global::Google.ProtocolBuffers;
 
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   #region Messages
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class ClanRewardState : Google.ProtocolBuffers.GeneratedMessageLite<ClanRewardState> {
@@ -9,10 +9,10 @@ namespace Welrevel.ServerInteraction {
     private readonly int periodStartTime_;
     private readonly int collectedValue_;
     private readonly int periodFinishTime_;
-    private readonly global::Welrevel.ServerInteraction.ClanRewardContent rewardContent_;
+    private readonly global::Sh.ServerInteraction.ClanRewardContent rewardContent_;
     private readonly int playerCollectedValue_;
     private readonly int requiredPlayerThreshold_;
-    private readonly global::Welrevel.ServerInteraction.ClanMemberRewardStatus playerRewardStatus_ = global::Welrevel.ServerInteraction.ClanMemberRewardStatus.READY_FOR_COLLECT;
+    private readonly global::Sh.ServerInteraction.ClanMemberRewardStatus playerRewardStatus_ = global::Sh.ServerInteraction.ClanMemberRewardStatus.READY_FOR_COLLECT;
     
     #region Constructors
 
@@ -23,9 +23,9 @@ namespace Welrevel.ServerInteraction {
       int _collectedValue,
       int _periodFinishTime,
       int _playerCollectedValue,
-      global::Welrevel.ServerInteraction.ClanMemberRewardStatus _playerRewardStatus,
+      global::Sh.ServerInteraction.ClanMemberRewardStatus _playerRewardStatus,
       int _requiredPlayerThreshold,
-      global::Welrevel.ServerInteraction.ClanRewardContent _rewardContent)
+      global::Sh.ServerInteraction.ClanRewardContent _rewardContent)
     {
       this.periodStartTime_ = _periodStartTime;
       this.collectedValue_ = _collectedValue;
@@ -76,7 +76,7 @@ namespace Welrevel.ServerInteraction {
           }
           case 34: {
             // A repeated field 4 replaces any earlier content rather than merging it.
-            rewardContent_ = input.ReadMessage<global::Welrevel.ServerInteraction.ClanRewardContent>(global::Welrevel.ServerInteraction.ClanRewardContent.DefaultInstance, extensionRegistry);
+            rewardContent_ = input.ReadMessage<global::Sh.ServerInteraction.ClanRewardContent>(global::Sh.ServerInteraction.ClanRewardContent.DefaultInstance, extensionRegistry);
             break;
           }
           case 40: {
@@ -85,7 +85,7 @@ namespace Welrevel.ServerInteraction {
           }
           case 48: {
             // Enum read by ref so an unknown value can leave the preset default in place.
-            input.ReadEnum<global::Welrevel.ServerInteraction.ClanMemberRewardStatus>(ref playerRewardStatus_);
+            input.ReadEnum<global::Sh.ServerInteraction.ClanMemberRewardStatus>(ref playerRewardStatus_);
             break;
           }
           case 56: {
@@ -99,10 +99,10 @@ namespace Welrevel.ServerInteraction {
     }
     static ClanRewardState() {
       // Content is null in the default instance, so HasRewardContent is false for it.
-      defaultInstance = new ClanRewardState(0, 0, 0, 0, global::Welrevel.ServerInteraction.ClanMemberRewardStatus.READY_FOR_COLLECT, 0, null);
+      defaultInstance = new ClanRewardState(0, 0, 0, 0, global::Sh.ServerInteraction.ClanMemberRewardStatus.READY_FOR_COLLECT, 0, null);
       // Forces the descriptor holder's static constructor to run; the comparison result is
       // discarded on purpose.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.ClanResourceReward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.ClanResourceReward.Descriptor, null);
     }
     
     #endregion
@@ -138,7 +138,7 @@ namespace Welrevel.ServerInteraction {
     public bool HasRewardContent {
       get { return rewardContent_ != null; }
     }
-    public global::Welrevel.ServerInteraction.ClanRewardContent RewardContent {
+    public global::Sh.ServerInteraction.ClanRewardContent RewardContent {
       get { return rewardContent_; }
     }
 
@@ -146,7 +146,7 @@ namespace Welrevel.ServerInteraction {
       get { return playerCollectedValue_; }
     }
 
-    public global::Welrevel.ServerInteraction.ClanMemberRewardStatus PlayerRewardStatus {
+    public global::Sh.ServerInteraction.ClanMemberRewardStatus PlayerRewardStatus {
       get { return playerRewardStatus_; }
     }
 

@@ -4,7 +4,7 @@
 using pb = global::Google.ProtocolBuffers;
 using scg = global::System.Collections.Generic;
 
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   #region Messages
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -112,7 +112,7 @@ namespace Welrevel.ServerInteraction {
       defaultInstance = new ClanWarPointChanges(0, null);
       // Reading the static Descriptor forces ClanWars to initialize first; the result is
       // discarded.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.ClanWars.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.ClanWars.Descriptor, null);
     }
   }
   

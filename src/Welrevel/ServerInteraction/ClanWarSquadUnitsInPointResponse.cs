@@ -2,7 +2,7 @@ using pb = global::Google.ProtocolBuffers;
 using scg = global::System.Collections.Generic;
 using scm = global::System.Collections.ObjectModel;
 
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class ClanWarSquadUnitsInPointResponse : Google.ProtocolBuffers.GeneratedMessageLite<ClanWarSquadUnitsInPointResponse> {
@@ -17,17 +17,17 @@ namespace Welrevel.ServerInteraction {
     /// Extension handle under field 707 of BaseResponse; it is left unassigned here and must be set
     /// before use.
     /// </summary>
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<BaseResponse, global::Welrevel.ServerInteraction.ClanWarSquadUnitsInPointResponse> Cmd;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<BaseResponse, global::Sh.ServerInteraction.ClanWarSquadUnitsInPointResponse> Cmd;
     
     private ClanWarSquadUnitsInPointResponse() { 
-      squadForClan_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan>();
+      squadForClan_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan>();
     }
     
-    public ClanWarSquadUnitsInPointResponse(long _clanWarId, int _pointId, scg::IList<global::Welrevel.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan> _squadForClan) {
+    public ClanWarSquadUnitsInPointResponse(long _clanWarId, int _pointId, scg::IList<global::Sh.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan> _squadForClan) {
       clanWarId_ = _clanWarId;
       pointId_ = _pointId;
       // A null list becomes the cached empty collection; a given list is wrapped, not copied.
-      squadForClan_ = null == _squadForClan ? Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan>() : new scm::ReadOnlyCollection<global::Welrevel.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan>(_squadForClan);
+      squadForClan_ = null == _squadForClan ? Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan>() : new scm::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan>(_squadForClan);
     }
 
     public ClanWarSquadUnitsInPointResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -56,19 +56,19 @@ namespace Welrevel.ServerInteraction {
           }
           case 26: {
             // If field 3 repeats later, the later array replaces the earlier one.
-            squadForClan_ = input.ReadMessageArray<global::Welrevel.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan>(tag, global::Welrevel.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan.DefaultInstance, extensionRegistry);
+            squadForClan_ = input.ReadMessageArray<global::Sh.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan>(tag, global::Sh.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan.DefaultInstance, extensionRegistry);
             break;
           }
         }
       }
       // Keeps the rule that the list is never null once the message is built.
-      if (squadForClan_ == null) squadForClan_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan>();
+      if (squadForClan_ == null) squadForClan_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan>();
       input.CheckLastTagZero();
     }
     
     static ClanWarSquadUnitsInPointResponse() {
       // Forces the static file setup to run before this type is first used.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.ClanWarsResponses.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.ClanWarsResponses.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {return new ClanWarSquadUnitsInPointResponse(input, extensionRegistry);}
@@ -93,8 +93,8 @@ namespace Welrevel.ServerInteraction {
     public bool SquadForClanNullOrEmpty {
       get { return squadForClan_.Count == 0; }
     }
-    private readonly scm::ReadOnlyCollection<global::Welrevel.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan> squadForClan_;
-    public scm::ReadOnlyCollection<global::Welrevel.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan> SquadForClanList {
+    private readonly scm::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan> squadForClan_;
+    public scm::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan> SquadForClanList {
       get { return squadForClan_; }
     }
 
@@ -119,7 +119,7 @@ namespace Welrevel.ServerInteraction {
       size += pb::CodedOutputStream.ComputeInt64Size(1, clanWarId_);
       size += pb::CodedOutputStream.ComputeInt32Size(2, pointId_);
       if (squadForClan_ != null) {
-        foreach (global::Welrevel.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan element in squadForClan_) {
+        foreach (global::Sh.ServerInteraction.ClanWarSquadUnitsInPointResponse.Types.SquadsForClan element in squadForClan_) {
           size += pb::CodedOutputStream.ComputeMessageSize(3, element);
         }
       }
@@ -162,13 +162,13 @@ namespace Welrevel.ServerInteraction {
         private static readonly SquadsForClan defaultInstance = new SquadsForClan(0, null);
         
         private SquadsForClan() { 
-          squads_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.ClanWarSquadUnits>();
+          squads_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanWarSquadUnits>();
         }
         
-        public SquadsForClan(int _clanId, scg::IList<global::Welrevel.ServerInteraction.ClanWarSquadUnits> _squads) {
+        public SquadsForClan(int _clanId, scg::IList<global::Sh.ServerInteraction.ClanWarSquadUnits> _squads) {
           clanId_ = _clanId;
           // A null squad list becomes the shared empty collection.
-          squads_ = null == _squads ? Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.ClanWarSquadUnits>() : new scm::ReadOnlyCollection<global::Welrevel.ServerInteraction.ClanWarSquadUnits>(_squads);
+          squads_ = null == _squads ? Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanWarSquadUnits>() : new scm::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarSquadUnits>(_squads);
         }
 
         public SquadsForClan(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -192,19 +192,19 @@ namespace Welrevel.ServerInteraction {
               }
               case 18: {
                 // A later repetition of field 2 replaces this array.
-                squads_ = input.ReadMessageArray<global::Welrevel.ServerInteraction.ClanWarSquadUnits>(tag, global::Welrevel.ServerInteraction.ClanWarSquadUnits.DefaultInstance, extensionRegistry);
+                squads_ = input.ReadMessageArray<global::Sh.ServerInteraction.ClanWarSquadUnits>(tag, global::Sh.ServerInteraction.ClanWarSquadUnits.DefaultInstance, extensionRegistry);
                 break;
               }
             }
           }
           // Keeps squads non-null when field 2 never arrived.
-          if (squads_ == null) squads_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.ClanWarSquadUnits>();
+          if (squads_ == null) squads_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanWarSquadUnits>();
           input.CheckLastTagZero();
         }
         
         static SquadsForClan() {
           // Forces the descriptor's static setup to run first.
-          object.ReferenceEquals(global::Welrevel.ServerInteraction.ClanWarsResponses.Descriptor, null);
+          object.ReferenceEquals(global::Sh.ServerInteraction.ClanWarsResponses.Descriptor, null);
         }
         
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {return new SquadsForClan(input, extensionRegistry);}
@@ -224,8 +224,8 @@ namespace Welrevel.ServerInteraction {
         public bool SquadsNullOrEmpty {
           get { return squads_.Count == 0; }
         }
-        private readonly scm::ReadOnlyCollection<global::Welrevel.ServerInteraction.ClanWarSquadUnits> squads_;
-        public scm::ReadOnlyCollection<global::Welrevel.ServerInteraction.ClanWarSquadUnits> SquadsList {
+        private readonly scm::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarSquadUnits> squads_;
+        public scm::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarSquadUnits> SquadsList {
           get { return squads_; }
         }
 
@@ -246,7 +246,7 @@ namespace Welrevel.ServerInteraction {
           int size = 0;
           size += pb::CodedOutputStream.ComputeInt32Size(1, clanId_);
           if (squads_ != null) {
-            foreach (global::Welrevel.ServerInteraction.ClanWarSquadUnits element in squads_) {
+            foreach (global::Sh.ServerInteraction.ClanWarSquadUnits element in squads_) {
               size += pb::CodedOutputStream.ComputeMessageSize(2, element);
             }
           }

@@ -2,7 +2,7 @@ using pb = global::Google.ProtocolBuffers;
 using scg = global::System.Collections.Generic;
 using scm = global::System.Collections.ObjectModel;
 
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class ClanWarTopResponse : Google.ProtocolBuffers.GeneratedMessageLite<ClanWarTopResponse> {
@@ -18,16 +18,16 @@ namespace Welrevel.ServerInteraction {
     /// Extension handle under field 706 of BaseResponse; it is left unassigned here and must be set
     /// before a response can be read through it.
     /// </summary>
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<BaseResponse, global::Welrevel.ServerInteraction.ClanWarTopResponse> Cmd;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<BaseResponse, global::Sh.ServerInteraction.ClanWarTopResponse> Cmd;
     
     private ClanWarTopResponse() { 
-      topEntries_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry>();
+      topEntries_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry>();
     }
     
-    public ClanWarTopResponse(int _locale, scg::IList<global::Welrevel.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry> _topEntries) {
+    public ClanWarTopResponse(int _locale, scg::IList<global::Sh.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry> _topEntries) {
       // A null list becomes the cached empty collection, so the getters and Equals never meet
       // null; a given list is wrapped, not copied.
-      topEntries_ = null == _topEntries ? Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry>() : new scm::ReadOnlyCollection<global::Welrevel.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry>(_topEntries);
+      topEntries_ = null == _topEntries ? Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry>() : new scm::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry>(_topEntries);
       locale_ = _locale;
     }
 
@@ -54,7 +54,7 @@ namespace Welrevel.ServerInteraction {
           case 10: {
             // Repeated entries are read into one array; if field 1 appears again later, this
             // assignment replaces the earlier entries instead of adding to them.
-            topEntries_ = input.ReadMessageArray<global::Welrevel.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry>(tag, global::Welrevel.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry.DefaultInstance, extensionRegistry);
+            topEntries_ = input.ReadMessageArray<global::Sh.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry>(tag, global::Sh.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry.DefaultInstance, extensionRegistry);
             break;
           }
           case 16: {
@@ -65,14 +65,14 @@ namespace Welrevel.ServerInteraction {
       }
       // With no field 1 on the wire the list stays null, so it is set to the empty collection to
       // keep the non-null rule.
-      if (topEntries_ == null) topEntries_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry>();
+      if (topEntries_ == null) topEntries_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry>();
       input.CheckLastTagZero();
     }
     
     static ClanWarTopResponse() {
       // Only touching the descriptor forces the file-level static setup to run before this type is
       // used; the comparison result is thrown away.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.ClanWarsResponses.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.ClanWarsResponses.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {return new ClanWarTopResponse(input, extensionRegistry);}
@@ -89,8 +89,8 @@ namespace Welrevel.ServerInteraction {
       // is needed.
       get { return topEntries_.Count == 0; }
     }
-    private readonly scm::ReadOnlyCollection<global::Welrevel.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry> topEntries_;
-    public scm::ReadOnlyCollection<global::Welrevel.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry> TopEntriesList {
+    private readonly scm::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry> topEntries_;
+    public scm::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry> TopEntriesList {
       get { return topEntries_; }
     }
 
@@ -118,7 +118,7 @@ namespace Welrevel.ServerInteraction {
     private int CalcSerializedSize() {
       int size = 0;
       if (topEntries_ != null) {
-        foreach (global::Welrevel.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry element in topEntries_) {
+        foreach (global::Sh.ServerInteraction.ClanWarTopResponse.Types.ClanWarTopEntry element in topEntries_) {
           size += pb::CodedOutputStream.ComputeMessageSize(1, element);
         }
       }
@@ -165,7 +165,7 @@ namespace Welrevel.ServerInteraction {
         private ClanWarTopEntry() { 
         }
         
-        public ClanWarTopEntry(global::Welrevel.ServerInteraction.ClanInfo _clan, int _rating, int _positionDiff) {
+        public ClanWarTopEntry(global::Sh.ServerInteraction.ClanInfo _clan, int _rating, int _positionDiff) {
           clan_ = _clan;
           rating_ = _rating;
           positionDiff_ = _positionDiff;
@@ -186,7 +186,7 @@ namespace Welrevel.ServerInteraction {
                 break;
               }
               case 10: {
-                clan_ = input.ReadMessage(global::Welrevel.ServerInteraction.ClanInfo.DefaultInstance, extensionRegistry);
+                clan_ = input.ReadMessage(global::Sh.ServerInteraction.ClanInfo.DefaultInstance, extensionRegistry);
                 break;
               }
               case 16: {
@@ -205,7 +205,7 @@ namespace Welrevel.ServerInteraction {
         }
         
         static ClanWarTopEntry() {
-          object.ReferenceEquals(global::Welrevel.ServerInteraction.ClanWarsResponses.Descriptor, null);
+          object.ReferenceEquals(global::Sh.ServerInteraction.ClanWarsResponses.Descriptor, null);
         }
         
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {return new ClanWarTopEntry(input, extensionRegistry);}
@@ -217,10 +217,10 @@ namespace Welrevel.ServerInteraction {
           get { return DefaultInstance; }
         }
 
-        public global::Welrevel.ServerInteraction.ClanInfo Clan {
+        public global::Sh.ServerInteraction.ClanInfo Clan {
           get { return clan_; }
         }
-        private readonly global::Welrevel.ServerInteraction.ClanInfo clan_;
+        private readonly global::Sh.ServerInteraction.ClanInfo clan_;
         
         public int Rating {
           get { return rating_; }

@@ -1,6 +1,6 @@
 using pb = global::Google.ProtocolBuffers;
 
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
 	
   #region Messages
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -11,10 +11,10 @@ namespace Welrevel.ServerInteraction {
     /// <summary>
     /// The extension is attached to BaseClanEvent under field number 25.
     /// </summary>
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Welrevel.ServerInteraction.BaseClanEvent, global::Welrevel.ServerInteraction.CoopClanEvent> Event;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.ServerInteraction.BaseClanEvent, global::Sh.ServerInteraction.CoopClanEvent> Event;
 
     private readonly string text_;
-    private readonly global::Welrevel.ServerInteraction.ClanMemberRoleToken initiator_;
+    private readonly global::Sh.ServerInteraction.ClanMemberRoleToken initiator_;
     /// <summary>
     /// These flags track presence for the optional ints, so an explicit zero can be told apart from
     /// an absent value.
@@ -32,7 +32,7 @@ namespace Welrevel.ServerInteraction {
     /// A null argument for either optional int leaves it absent, so it is not serialized.
     /// </summary>
     public CoopClanEvent(
-      global::Welrevel.ServerInteraction.ClanMemberRoleToken _initiator,
+      global::Sh.ServerInteraction.ClanMemberRoleToken _initiator,
       string _text,
       global::System.Nullable<int> _inviteStartTime,
       global::System.Nullable<int> _squadPower)
@@ -71,7 +71,7 @@ namespace Welrevel.ServerInteraction {
             break;
           }
           case 18: {
-            initiator_ = input.ReadMessage<global::Welrevel.ServerInteraction.ClanMemberRoleToken>(global::Welrevel.ServerInteraction.ClanMemberRoleToken.DefaultInstance, extensionRegistry);
+            initiator_ = input.ReadMessage<global::Sh.ServerInteraction.ClanMemberRoleToken>(global::Sh.ServerInteraction.ClanMemberRoleToken.DefaultInstance, extensionRegistry);
             break;
           }
           case 24: {
@@ -94,7 +94,7 @@ namespace Welrevel.ServerInteraction {
       // optional fields as present with value 0.
       defaultInstance = new CoopClanEvent(null, null, 0, 0);
       // Forces the ClanEvents static constructor to run; the result is discarded.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.ClanEvents.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.ClanEvents.Descriptor, null);
     }
     
     #endregion
@@ -115,7 +115,7 @@ namespace Welrevel.ServerInteraction {
       get { return text_; }
     }
 
-    public global::Welrevel.ServerInteraction.ClanMemberRoleToken Initiator {
+    public global::Sh.ServerInteraction.ClanMemberRoleToken Initiator {
       get { return initiator_; }
     }
 

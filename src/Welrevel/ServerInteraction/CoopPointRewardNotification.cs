@@ -1,7 +1,7 @@
 using pb = global::Google.ProtocolBuffers;
 using pbc = global::System.Collections.ObjectModel;
 
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class CoopPointRewardNotification : Google.ProtocolBuffers.GeneratedMessageLite<CoopPointRewardNotification> {
     private static readonly CoopPointRewardNotification defaultInstance;
@@ -10,21 +10,21 @@ namespace Welrevel.ServerInteraction {
       /// schema.
       /// </summary>
       public const int ExtFieldNumber = 43;
-      public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Welrevel.ServerInteraction.Notification, Welrevel.ServerInteraction.CoopPointRewardNotification> Ext;
+      public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.ServerInteraction.Notification, Sh.ServerInteraction.CoopPointRewardNotification> Ext;
     private CoopPointRewardNotification() {
       // Starts both lists as cached empty collections so the parse loop and the Count checks never
       // meet null.
-      rewards_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Reward>();
-      bonusRewards_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.BonusBattleRewards>();
+      rewards_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>();
+      bonusRewards_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BonusBattleRewards>();
     }
     
     #region Constructors
-    public CoopPointRewardNotification(int _pointId, global::System.Collections.Generic.IList<global::Welrevel.Settings.Reward> _rewards, global::System.Collections.Generic.IList<global::Welrevel.ServerInteraction.BonusBattleRewards> _bonusRewards) {
+    public CoopPointRewardNotification(int _pointId, global::System.Collections.Generic.IList<global::Sh.Settings.Reward> _rewards, global::System.Collections.Generic.IList<global::Sh.ServerInteraction.BonusBattleRewards> _bonusRewards) {
       this.pointId_ = _pointId;
       // A null list becomes the shared empty collection; a non-null list is wrapped, not copied,
       // so later edits to the caller's list show through.
-      this.rewards_ = _rewards == null ? global::Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Reward>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.Reward>(_rewards);
-      this.bonusRewards_ = _bonusRewards == null ? global::Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.BonusBattleRewards>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.ServerInteraction.BonusBattleRewards>(_bonusRewards);
+      this.rewards_ = _rewards == null ? global::Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.Reward>(_rewards);
+      this.bonusRewards_ = _bonusRewards == null ? global::Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BonusBattleRewards>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.ServerInteraction.BonusBattleRewards>(_bonusRewards);
     }
     public CoopPointRewardNotification(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       uint tag;
@@ -51,12 +51,12 @@ namespace Welrevel.ServerInteraction {
           }
           // Tag 18 is field 2, length-delimited: (2 << 3) | 2.
           case 18: {
-            rewards_ = input.ReadMessageArray<global::Welrevel.Settings.Reward>(tag, global::Welrevel.Settings.Reward.DefaultInstance, extensionRegistry);
+            rewards_ = input.ReadMessageArray<global::Sh.Settings.Reward>(tag, global::Sh.Settings.Reward.DefaultInstance, extensionRegistry);
             break;
           }
           // Tag 26 is field 3, length-delimited: (3 << 3) | 2.
           case 26: {
-            bonusRewards_ = input.ReadMessageArray<global::Welrevel.ServerInteraction.BonusBattleRewards>(tag, global::Welrevel.ServerInteraction.BonusBattleRewards.DefaultInstance, extensionRegistry);
+            bonusRewards_ = input.ReadMessageArray<global::Sh.ServerInteraction.BonusBattleRewards>(tag, global::Sh.ServerInteraction.BonusBattleRewards.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -64,18 +64,18 @@ namespace Welrevel.ServerInteraction {
       
       // Restores the empty collection if reading the array yielded null.
       if (rewards_ == null) {
-        rewards_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Reward>();
+        rewards_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>();
       }
       if (bonusRewards_ == null) {
-        bonusRewards_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.BonusBattleRewards>();
+        bonusRewards_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BonusBattleRewards>();
       }
       input.CheckLastTagZero();
     }
     #endregion
     static CoopPointRewardNotification() {
-      defaultInstance = new CoopPointRewardNotification(0, (global::System.Collections.Generic.IList<Welrevel.Settings.Reward>) null, (global::System.Collections.Generic.IList<global::Welrevel.ServerInteraction.BonusBattleRewards>) null);
+      defaultInstance = new CoopPointRewardNotification(0, (global::System.Collections.Generic.IList<Sh.Settings.Reward>) null, (global::System.Collections.Generic.IList<global::Sh.ServerInteraction.BonusBattleRewards>) null);
       // Touches the Notifications descriptor so its static setup runs before this type is used.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.Notifications.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Notifications.Descriptor, null);
     }
     
     public override pb::IMessageLite Create (pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -97,19 +97,19 @@ namespace Welrevel.ServerInteraction {
       get { return pointId_; }
     }
     
-    private pbc::ReadOnlyCollection<global::Welrevel.Settings.Reward> rewards_;
+    private pbc::ReadOnlyCollection<global::Sh.Settings.Reward> rewards_;
     public bool RewardsNullOrEmpty {
       get { return rewards_.Count == 0; }
     }
-    public pbc::ReadOnlyCollection<global::Welrevel.Settings.Reward> RewardsList {
+    public pbc::ReadOnlyCollection<global::Sh.Settings.Reward> RewardsList {
       get { return rewards_; }
     }
     
-    private pbc::ReadOnlyCollection<global::Welrevel.ServerInteraction.BonusBattleRewards> bonusRewards_;
+    private pbc::ReadOnlyCollection<global::Sh.ServerInteraction.BonusBattleRewards> bonusRewards_;
     public bool BonusRewardsNullOrEmpty {
       get { return bonusRewards_.Count == 0; }
     }
-    public pbc::ReadOnlyCollection<global::Welrevel.ServerInteraction.BonusBattleRewards> BonusRewardsList {
+    public pbc::ReadOnlyCollection<global::Sh.ServerInteraction.BonusBattleRewards> BonusRewardsList {
       get { return bonusRewards_; }
     }
     public override void WriteTo(pb::ICodedOutputStream output) {
@@ -119,10 +119,10 @@ namespace Welrevel.ServerInteraction {
       output.WriteInt32(1, pointId_);
       // Empty lists are skipped, so an empty list and an absent field read back the same.
       if (rewards_ != null && rewards_.Count > 0) {
-        output.WriteMessageArray<global::Welrevel.Settings.Reward>(2, rewards_);
+        output.WriteMessageArray<global::Sh.Settings.Reward>(2, rewards_);
       }
       if (bonusRewards_ != null && bonusRewards_.Count > 0) {
-        output.WriteMessageArray<global::Welrevel.ServerInteraction.BonusBattleRewards>(3, bonusRewards_);
+        output.WriteMessageArray<global::Sh.ServerInteraction.BonusBattleRewards>(3, bonusRewards_);
       }
     }
     
@@ -134,12 +134,12 @@ namespace Welrevel.ServerInteraction {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, pointId_);
       if (rewards_ != null) {
-        foreach (global::Welrevel.Settings.Reward element in rewards_) {
+        foreach (global::Sh.Settings.Reward element in rewards_) {
           size += pb::CodedOutputStream.ComputeMessageSize(2, element);
         }
       }
       if (bonusRewards_ != null) {
-        foreach (global::Welrevel.ServerInteraction.BonusBattleRewards element in bonusRewards_) {
+        foreach (global::Sh.ServerInteraction.BonusBattleRewards element in bonusRewards_) {
           size += pb::CodedOutputStream.ComputeMessageSize(3, element);
         }
       }

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-namespace Welrevel.ServerInteraction
+namespace Sh.ServerInteraction
 {
 	public static class EmptyCommand
 	{

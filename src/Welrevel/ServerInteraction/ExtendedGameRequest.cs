@@ -1,8 +1,7 @@
 using System;
 using Google.ProtocolBuffers;
-using Welrevel.Proto;
 
-namespace Welrevel.ServerInteraction
+namespace Sh.ServerInteraction
 {
 	/// <summary>
 	/// Carries a typed payload that is attached to the BaseRequest as the given protobuf extension

@@ -1,4 +1,4 @@
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   /// <summary>
   /// Asks the server to extract a named child from a mother. It is sent as extension 207 of
   /// BaseRequest, and both fields are always written, even when zero.
@@ -69,7 +69,7 @@ namespace Welrevel.ServerInteraction {
     }
     
     public const int CmdFieldNumber = 207;
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<Welrevel.ServerInteraction.BaseRequest, Welrevel.ServerInteraction.ExtractChildRequest> Cmd;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<Sh.ServerInteraction.BaseRequest, Sh.ServerInteraction.ExtractChildRequest> Cmd;
     public int MotherId {
       get { return motherId_; }
     }

@@ -1,5 +1,5 @@
 using pb = global::Google.ProtocolBuffers;
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   /// <summary>
   /// The debugger steps over code in this class by default.
   /// </summary>
@@ -15,12 +15,12 @@ namespace Welrevel.ServerInteraction {
     /// BaseRequest only this extension number, 111, tells them apart.
     /// </summary>
     public const int CmdFieldNumber = 111;
-    public static pb::GeneratedExtensionLite<global::Welrevel.ServerInteraction.BaseRequest,
-        global::Welrevel.ServerInteraction.GetAdminMessageRewardRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest,
+        global::Sh.ServerInteraction.GetAdminMessageRewardRequest> Cmd;
     static GetAdminMessageRewardRequest() {
       // Touching SystemRequests.Descriptor forces its static initialization before this class is
       // used.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.SystemRequests.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.SystemRequests.Descriptor, null);
     }
     
     private readonly int messageId_;
@@ -58,14 +58,14 @@ namespace Welrevel.ServerInteraction {
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return new global::Welrevel.ServerInteraction.GetAdminMessageRewardRequest(input, extensionRegistry);
+      return new global::Sh.ServerInteraction.GetAdminMessageRewardRequest(input, extensionRegistry);
     }
     
-    public static global::Welrevel.ServerInteraction.GetAdminMessageRewardRequest DefaultInstance {
+    public static global::Sh.ServerInteraction.GetAdminMessageRewardRequest DefaultInstance {
       get { return defaultInstance; }
     }
     
-    public override global::Welrevel.ServerInteraction.GetAdminMessageRewardRequest DefaultInstanceForType {
+    public override global::Sh.ServerInteraction.GetAdminMessageRewardRequest DefaultInstanceForType {
       get { return DefaultInstance; }
     }
     

@@ -1,4 +1,4 @@
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   /// <summary>
   /// Asks for a unit's training result. It is extension 208 of BaseRequest and carries only the
   /// unit id, which is always written.
@@ -64,7 +64,7 @@ namespace Welrevel.ServerInteraction {
     /// use (207–212, 215).
     /// </summary>
     public const int CmdFieldNumber = 208;
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<Welrevel.ServerInteraction.BaseRequest, Welrevel.ServerInteraction.GetUnitTrainResult> Cmd;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<Sh.ServerInteraction.BaseRequest, Sh.ServerInteraction.GetUnitTrainResult> Cmd;
     public int UnitId {
       get { return unitId_; }
     }

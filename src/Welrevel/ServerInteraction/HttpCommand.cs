@@ -3,12 +3,12 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using JetBrains.Annotations;
-using Welrevel.UnityUI;
+using Sh.UnityUI;
 using UnityEngine;
 using UnityEngine.Networking;
-using Welrevel.Utils.Log;
+using Sh.Utils.Log;
 
-namespace Welrevel.ServerInteraction
+namespace Sh.ServerInteraction
 {
 	/// <summary>
 	/// Runs one web request as a Unity coroutine and retries up to maxAttemptsCount times. Dispose

@@ -1,4 +1,4 @@
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   /// <summary>
   /// Moves equipment between a unit slot and a storage index, as extension 209. Fields 1–4 are
   /// always written; count (field 5) is written only when given.
@@ -8,10 +8,10 @@ namespace Welrevel.ServerInteraction {
     /// <summary>
     /// Passing count 1 explicitly makes the default instance's HasCount true, so it writes field 5.
     /// </summary>
-    private static readonly MoveEquipmentRequest defaultInstance = new MoveEquipmentRequest(0, Welrevel.Settings.EquipmentType.UNKNOWN_EQUIPMENT, 0, 0, 1);
+    private static readonly MoveEquipmentRequest defaultInstance = new MoveEquipmentRequest(0, Sh.Settings.EquipmentType.UNKNOWN_EQUIPMENT, 0, 0, 1);
 
     private readonly int unitId_;
-    private readonly Welrevel.Settings.EquipmentType equipmentType_;
+    private readonly Sh.Settings.EquipmentType equipmentType_;
     private readonly int unitSlotIndex_;
 
     private readonly int storageIndex_;
@@ -27,7 +27,7 @@ namespace Welrevel.ServerInteraction {
     /// </summary>
     private readonly int count_ = (int)1;
     private MoveEquipmentRequest() { }
-    public MoveEquipmentRequest(int _unitId, Welrevel.Settings.EquipmentType _equipmentType, int _unitSlotIndex, int _storageIndex, int? _count) {
+    public MoveEquipmentRequest(int _unitId, Sh.Settings.EquipmentType _equipmentType, int _unitSlotIndex, int _storageIndex, int? _count) {
       this.unitId_ = _unitId;
       this.equipmentType_ = _equipmentType;
       this.unitSlotIndex_ = _unitSlotIndex;
@@ -61,7 +61,7 @@ namespace Welrevel.ServerInteraction {
           case 16: {
             // Enums use the varint wire type, so field 2 arrives as tag 16. Because the field is
             // passed by ref, it keeps its prior value unless the read assigns it.
-            input.ReadEnum<Welrevel.Settings.EquipmentType>(ref equipmentType_);
+            input.ReadEnum<Sh.Settings.EquipmentType>(ref equipmentType_);
             break;
           }
           case 24: {
@@ -102,12 +102,12 @@ namespace Welrevel.ServerInteraction {
     }
     
     public const int CmdFieldNumber = 209;
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<Welrevel.ServerInteraction.BaseRequest, Welrevel.ServerInteraction.MoveEquipmentRequest> Cmd;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<Sh.ServerInteraction.BaseRequest, Sh.ServerInteraction.MoveEquipmentRequest> Cmd;
     public int UnitId {
       get { return unitId_; }
     }
 
-    public Welrevel.Settings.EquipmentType EquipmentType {
+    public Sh.Settings.EquipmentType EquipmentType {
       get { return equipmentType_; }
     }
 
@@ -263,7 +263,7 @@ namespace Welrevel.ServerInteraction {
     }
     
     public const int CmdFieldNumber = 210;
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<Welrevel.ServerInteraction.BaseRequest, Welrevel.ServerInteraction.UseEquipmentRequest> Cmd;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<Sh.ServerInteraction.BaseRequest, Sh.ServerInteraction.UseEquipmentRequest> Cmd;
     public int StorageIndex {
       get { return storageIndex_; }
     }
@@ -389,7 +389,7 @@ namespace Welrevel.ServerInteraction {
     }
     
     public const int CmdFieldNumber = 211;
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<Welrevel.ServerInteraction.BaseRequest, Welrevel.ServerInteraction.SellStorageItemRequest> Cmd;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<Sh.ServerInteraction.BaseRequest, Sh.ServerInteraction.SellStorageItemRequest> Cmd;
     public int StorageIndex {
       get { return storageIndex_; }
     }
@@ -452,10 +452,10 @@ namespace Welrevel.ServerInteraction {
     /// Both optionals are passed explicitly, so the default instance has HasSlotIndex and HasCount
     /// true and writes all four fields.
     /// </summary>
-    private static readonly SellUnitEquipmentRequest defaultInstance = new SellUnitEquipmentRequest(0, Welrevel.Settings.EquipmentType.UNKNOWN_EQUIPMENT, 0, 1);
+    private static readonly SellUnitEquipmentRequest defaultInstance = new SellUnitEquipmentRequest(0, Sh.Settings.EquipmentType.UNKNOWN_EQUIPMENT, 0, 1);
 
     private readonly int unitId_;
-    private readonly Welrevel.Settings.EquipmentType equipmentType_;
+    private readonly Sh.Settings.EquipmentType equipmentType_;
 
     /// <summary>
     /// Slot index has no fallback value: SlotIndex reads 0 when absent.
@@ -466,7 +466,7 @@ namespace Welrevel.ServerInteraction {
     private readonly bool hasCount;
     private readonly int count_ = (int)1;
     private SellUnitEquipmentRequest() { }
-    public SellUnitEquipmentRequest(int _unitId, Welrevel.Settings.EquipmentType _equipmentType, int? _slotIndex, int? _count) {
+    public SellUnitEquipmentRequest(int _unitId, Sh.Settings.EquipmentType _equipmentType, int? _slotIndex, int? _count) {
       this.unitId_ = _unitId;
       this.equipmentType_ = _equipmentType;
       // Each optional is handled on its own, so any combination of the two may be present.
@@ -501,7 +501,7 @@ namespace Welrevel.ServerInteraction {
             break;
           }
           case 16: {
-            input.ReadEnum<Welrevel.Settings.EquipmentType>(ref equipmentType_);
+            input.ReadEnum<Sh.Settings.EquipmentType>(ref equipmentType_);
             break;
           }
           case 24: {
@@ -536,12 +536,12 @@ namespace Welrevel.ServerInteraction {
     }
     
     public const int CmdFieldNumber = 212;
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<Welrevel.ServerInteraction.BaseRequest, Welrevel.ServerInteraction.SellUnitEquipmentRequest> Cmd;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<Sh.ServerInteraction.BaseRequest, Sh.ServerInteraction.SellUnitEquipmentRequest> Cmd;
     public int UnitId {
       get { return unitId_; }
     }
 
-    public Welrevel.Settings.EquipmentType EquipmentType {
+    public Sh.Settings.EquipmentType EquipmentType {
       get { return equipmentType_; }
     }
 

@@ -1,5 +1,5 @@
 using pb = global::Google.ProtocolBuffers;
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   /// <summary>
   /// The debugger steps over code in this class by default.
   /// </summary>
@@ -15,16 +15,16 @@ namespace Welrevel.ServerInteraction {
     /// extensions.
     /// </summary>
     public const int CmdFieldNumber = 105;
-    public static pb::GeneratedExtensionLite<global::Welrevel.ServerInteraction.BaseRequest,
-        global::Welrevel.ServerInteraction.LinkGameRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest,
+        global::Sh.ServerInteraction.LinkGameRequest> Cmd;
     static LinkGameRequest() {
       // Reading SystemRequests.Descriptor forces that type's static initialization before this
       // class is used; only that side effect matters.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.SystemRequests.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.SystemRequests.Descriptor, null);
     }
     
-    private readonly global::Welrevel.ServerInteraction.AccountData toAccount_;
-    public LinkGameRequest(global::Welrevel.ServerInteraction.AccountData _toAccount) {
+    private readonly global::Sh.ServerInteraction.AccountData toAccount_;
+    public LinkGameRequest(global::Sh.ServerInteraction.AccountData _toAccount) {
       toAccount_ = _toAccount;
     }
     
@@ -49,7 +49,7 @@ namespace Welrevel.ServerInteraction {
           // Tag 10 is field 1, length-delimited: (1 << 3) | 2. A repeated field 1 replaces the
           // earlier account rather than merging it.
           case 10: {
-            toAccount_ = input.ReadMessage(global::Welrevel.ServerInteraction.AccountData.DefaultInstance, extensionRegistry);
+            toAccount_ = input.ReadMessage(global::Sh.ServerInteraction.AccountData.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -59,18 +59,18 @@ namespace Welrevel.ServerInteraction {
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return new global::Welrevel.ServerInteraction.LinkGameRequest(input, extensionRegistry);
+      return new global::Sh.ServerInteraction.LinkGameRequest(input, extensionRegistry);
     }
     
-    public static global::Welrevel.ServerInteraction.LinkGameRequest DefaultInstance {
+    public static global::Sh.ServerInteraction.LinkGameRequest DefaultInstance {
       get { return defaultInstance; }
     }
     
-    public override global::Welrevel.ServerInteraction.LinkGameRequest DefaultInstanceForType {
+    public override global::Sh.ServerInteraction.LinkGameRequest DefaultInstanceForType {
       get { return DefaultInstance; }
     }
     
-    public global::Welrevel.ServerInteraction.AccountData ToAccount {
+    public global::Sh.ServerInteraction.AccountData ToAccount {
       get { return toAccount_; }
     }
     

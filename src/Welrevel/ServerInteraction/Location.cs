@@ -1,7 +1,7 @@
 using pb = global::Google.ProtocolBuffers;
 using sco = global::System.Collections.ObjectModel;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   /// <summary>
   /// DebuggerNonUserCode makes the debugger step over these members.
   /// </summary>
@@ -9,20 +9,20 @@ namespace Welrevel.ServerInteraction {
   public sealed class CopiedLocationChanges : pb::GeneratedMessageLite<CopiedLocationChanges> {
     private static readonly CopiedLocationChanges defaultInstance;
     private string characterName_;
-    private sco::ReadOnlyCollection<global::Welrevel.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange> unitNameChanges_;
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange> unitNameChanges_;
     private bool hasOrigId;
     private int origId_;
     private string heroName_;
     private CopiedLocationChanges() {
       // The parameterless constructor starts with the shared empty list so Count-based members
       // never see null.
-      unitNameChanges_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange>();
+      unitNameChanges_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange>();
     }
-    public CopiedLocationChanges(string _characterName, scg::IList<global::Welrevel.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange> _unitNameChanges, int? _origId, string _heroName) {
+    public CopiedLocationChanges(string _characterName, scg::IList<global::Sh.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange> _unitNameChanges, int? _origId, string _heroName) {
       characterName_ = _characterName;
       // ReadOnlyCollection wraps the caller's list rather than copying it. Later changes to that
       // list show through this message.
-      unitNameChanges_ = _unitNameChanges == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange>() : new sco::ReadOnlyCollection<global::Welrevel.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange>(_unitNameChanges);
+      unitNameChanges_ = _unitNameChanges == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange>(_unitNameChanges);
       if (_origId != null) {
         origId_ = _origId.Value;
         hasOrigId = true;
@@ -59,7 +59,7 @@ namespace Welrevel.ServerInteraction {
             break;
           }
           case 18: {
-            unitNameChanges_ = input.ReadMessageArray<global::Welrevel.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange>(tag, global::Welrevel.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange.DefaultInstance, extensionRegistry);
+            unitNameChanges_ = input.ReadMessageArray<global::Sh.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange>(tag, global::Sh.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange.DefaultInstance, extensionRegistry);
             break;
           }
           case 24: {
@@ -77,7 +77,7 @@ namespace Welrevel.ServerInteraction {
       // With no field 2 in the input the list is still null here. Substituting the shared empty
       // collection keeps Count and the element loop in Equals from hitting null.
       if (unitNameChanges_ == null) {
-        unitNameChanges_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange>();
+        unitNameChanges_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange>();
       }
       input.CheckLastTagZero();
     }
@@ -87,7 +87,7 @@ namespace Welrevel.ServerInteraction {
       defaultInstance = new CopiedLocationChanges(null, null, 0, null);
       // The comparison result is discarded. Touching Location.Descriptor runs that class's static
       // initializer before this default instance is used.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.Proto.Location.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Location.Descriptor, null);
     }
     /// <summary>
     /// Parses a fresh instance from the stream. The receiver's own field values play no part.
@@ -108,7 +108,7 @@ namespace Welrevel.ServerInteraction {
     public bool UnitNameChangesNullOrEmpty {
       get { return unitNameChanges_.Count == 0; }
     }
-    public sco::ReadOnlyCollection<global::Welrevel.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange> UnitNameChangesList {
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange> UnitNameChangesList {
       get { return unitNameChanges_; }
     }
 
@@ -157,7 +157,7 @@ namespace Welrevel.ServerInteraction {
       int size = 0;
       size += pb::CodedOutputStream.ComputeStringSize(1, characterName_);
       if (unitNameChanges_ != null) {
-        foreach (global::Welrevel.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange element in unitNameChanges_) {
+        foreach (global::Sh.ServerInteraction.CopiedLocationChanges.Types.UnitNameChange element in unitNameChanges_) {
           size += pb::CodedOutputStream.ComputeMessageSize(2, element);
         }
       }
@@ -247,7 +247,7 @@ namespace Welrevel.ServerInteraction {
         }
         static UnitNameChange() {
           defaultInstance = new UnitNameChange(0, null);
-          object.ReferenceEquals(global::Welrevel.ServerInteraction.Proto.Location.Descriptor, null);
+          object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Location.Descriptor, null);
         }
         public override pb::IMessageLite Create(pb::ICodedInputStream input,pb::ExtensionRegistry extensionRegistry) { return new UnitNameChange(input, extensionRegistry); }
         public static UnitNameChange DefaultInstance {
@@ -359,7 +359,7 @@ namespace Welrevel.ServerInteraction {
     }
     static AnimalEntry() {
       defaultInstance = new AnimalEntry(0, 0, null);
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.Proto.Location.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Location.Descriptor, null);
     }
     public override pb::IMessageLite Create(pb::ICodedInputStream input,pb::ExtensionRegistry extensionRegistry) { return new AnimalEntry(input, extensionRegistry); }
     public static AnimalEntry DefaultInstance {
@@ -478,7 +478,7 @@ namespace Welrevel.ServerInteraction {
     }
     static AutoClickerEntry() {
       defaultInstance = new AutoClickerEntry(0, 0, 0, 0);
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.Proto.Location.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Location.Descriptor, null);
     }
     public override pb::IMessageLite Create(pb::ICodedInputStream input,pb::ExtensionRegistry extensionRegistry) { return new AutoClickerEntry(input, extensionRegistry); }
     public static AutoClickerEntry DefaultInstance {
@@ -596,7 +596,7 @@ namespace Welrevel.ServerInteraction {
     }
     static SpellInfo() {
       defaultInstance = new SpellInfo(0, 0);
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.Proto.Location.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Location.Descriptor, null);
     }
     public override pb::IMessageLite Create(pb::ICodedInputStream input,pb::ExtensionRegistry extensionRegistry) { return new SpellInfo(input, extensionRegistry); }
     public static SpellInfo DefaultInstance {

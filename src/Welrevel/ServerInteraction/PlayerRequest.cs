@@ -1,5 +1,5 @@
 using pb = global::Google.ProtocolBuffers;
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class PlayerRequest : pb::GeneratedMessageLite<PlayerRequest> {
     private static readonly PlayerRequest defaultInstance = new PlayerRequest();
@@ -11,17 +11,17 @@ namespace Welrevel.ServerInteraction {
     /// Extension number on BaseRequest; it must not repeat among BaseRequest extensions.
     /// </summary>
     public const int CmdFieldNumber = 107;
-    public static pb::GeneratedExtensionLite<global::Welrevel.ServerInteraction.BaseRequest,
-        global::Welrevel.ServerInteraction.PlayerRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest,
+        global::Sh.ServerInteraction.PlayerRequest> Cmd;
     static PlayerRequest() {
       // Reading SystemRequests.Descriptor forces its static initialization before this class is
       // used.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.SystemRequests.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.SystemRequests.Descriptor, null);
     }
     
     private readonly int playerId_;
-    private readonly global::Welrevel.ServerInteraction.CopiedLocationChanges locationChanges_;
-    public PlayerRequest(int _playerId, global::Welrevel.ServerInteraction.CopiedLocationChanges _locationChanges) {
+    private readonly global::Sh.ServerInteraction.CopiedLocationChanges locationChanges_;
+    public PlayerRequest(int _playerId, global::Sh.ServerInteraction.CopiedLocationChanges _locationChanges) {
       playerId_ = _playerId;
       locationChanges_ = _locationChanges;
     }
@@ -53,7 +53,7 @@ namespace Welrevel.ServerInteraction {
           // Tag 18 is field 2, length-delimited: (2 << 3) | 2. A later copy replaces the earlier
           // one instead of merging.
           case 18: {
-            locationChanges_ = input.ReadMessage(global::Welrevel.ServerInteraction.CopiedLocationChanges.DefaultInstance, extensionRegistry);
+            locationChanges_ = input.ReadMessage(global::Sh.ServerInteraction.CopiedLocationChanges.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -63,14 +63,14 @@ namespace Welrevel.ServerInteraction {
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return new global::Welrevel.ServerInteraction.PlayerRequest(input, extensionRegistry);
+      return new global::Sh.ServerInteraction.PlayerRequest(input, extensionRegistry);
     }
     
-    public static global::Welrevel.ServerInteraction.PlayerRequest DefaultInstance {
+    public static global::Sh.ServerInteraction.PlayerRequest DefaultInstance {
       get { return defaultInstance; }
     }
     
-    public override global::Welrevel.ServerInteraction.PlayerRequest DefaultInstanceForType {
+    public override global::Sh.ServerInteraction.PlayerRequest DefaultInstanceForType {
       get { return DefaultInstance; }
     }
     
@@ -84,7 +84,7 @@ namespace Welrevel.ServerInteraction {
     public bool HasLocationChanges {
       get { return locationChanges_ != null; }
     }
-    public global::Welrevel.ServerInteraction.CopiedLocationChanges LocationChanges {
+    public global::Sh.ServerInteraction.CopiedLocationChanges LocationChanges {
       get { return locationChanges_; }
     }
     

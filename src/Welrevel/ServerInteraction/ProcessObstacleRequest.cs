@@ -1,4 +1,4 @@
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   /// <summary>
   /// Asks the server to clear an obstacle, as extension 215 of BaseRequest. The obstacle id is
   /// always written, even when 0.
@@ -62,7 +62,7 @@ namespace Welrevel.ServerInteraction {
     }
     
     public const int CmdFieldNumber = 215;
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<Welrevel.ServerInteraction.BaseRequest, Welrevel.ServerInteraction.ProcessObstacleRequest> Cmd;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<Sh.ServerInteraction.BaseRequest, Sh.ServerInteraction.ProcessObstacleRequest> Cmd;
     public int ObstacleId {
       get { return obstacleId_; }
     }

@@ -1,6 +1,6 @@
 using pb = global::Google.ProtocolBuffers;
 
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class ChestReward : Google.ProtocolBuffers.GeneratedMessageLite<ChestReward> {
     private static readonly ChestReward defaultInstance;
@@ -12,7 +12,7 @@ namespace Welrevel.ServerInteraction {
     /// 104 to 109, so each number must stay distinct.
     /// </summary>
     public const int ExtFieldNumber = 104;
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Welrevel.Settings.Reward, ChestReward> Ext;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Reward, ChestReward> Ext;
     
     private readonly int chestId_;
     private readonly bool hasAmount;
@@ -73,7 +73,7 @@ namespace Welrevel.ServerInteraction {
       defaultInstance = new ChestReward(0,1);
       // Reading Reward.Descriptor forces that type's static initialization to run first. The
       // comparison result itself is discarded.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -164,7 +164,7 @@ namespace Welrevel.ServerInteraction {
     private ExperienceReward() {}
     
     public const int ExtFieldNumber = 105;
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Welrevel.Settings.Reward, ExperienceReward> Ext;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Reward, ExperienceReward> Ext;
     
     private readonly int experience_;
     
@@ -198,7 +198,7 @@ namespace Welrevel.ServerInteraction {
     
     static ExperienceReward() {
       defaultInstance = new ExperienceReward(0);
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -262,13 +262,13 @@ namespace Welrevel.ServerInteraction {
     private CraftPieceReward() {}
     
     public const int ExtFieldNumber = 106;
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Welrevel.Settings.Reward, CraftPieceReward> Ext;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Reward, CraftPieceReward> Ext;
     
     private readonly int craftPieceId_;
     private readonly int count_;
-    private readonly global::Welrevel.Settings.IntRange countRandom_;
+    private readonly global::Sh.Settings.IntRange countRandom_;
     
-    public CraftPieceReward(int _craftPieceId, int _count, global::Welrevel.Settings.IntRange _countRandom) {
+    public CraftPieceReward(int _craftPieceId, int _count, global::Sh.Settings.IntRange _countRandom) {
       craftPieceId_ = _craftPieceId;
       count_ = _count;
       countRandom_ = _countRandom;
@@ -300,7 +300,7 @@ namespace Welrevel.ServerInteraction {
           // 26 is field 3 with wire type 2 (3 << 3 | 2), a length-prefixed message. A second
           // occurrence replaces the earlier range rather than merging into it.
           case 26: {
-            countRandom_ = input.ReadMessage<global::Welrevel.Settings.IntRange>(global::Welrevel.Settings.IntRange.DefaultInstance, extensionRegistry);
+            countRandom_ = input.ReadMessage<global::Sh.Settings.IntRange>(global::Sh.Settings.IntRange.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -310,7 +310,7 @@ namespace Welrevel.ServerInteraction {
     
     static CraftPieceReward() {
       defaultInstance = new CraftPieceReward(0, 0, null);
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -340,7 +340,7 @@ namespace Welrevel.ServerInteraction {
     public bool HasCountRandom {
       get { return countRandom_ != null; }
     }
-    public global::Welrevel.Settings.IntRange CountRandom {
+    public global::Sh.Settings.IntRange CountRandom {
       get { return countRandom_; }
     }
     
@@ -405,7 +405,7 @@ namespace Welrevel.ServerInteraction {
     private AnimalReward() {}
     
     public const int ExtFieldNumber = 107;
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Welrevel.Settings.Reward, AnimalReward> Ext;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Reward, AnimalReward> Ext;
     
     private readonly int animalId_;
     
@@ -439,7 +439,7 @@ namespace Welrevel.ServerInteraction {
     
     static AnimalReward() {
       defaultInstance = new AnimalReward(0);
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -503,7 +503,7 @@ namespace Welrevel.ServerInteraction {
     private PremiumReward() {}
     
     public const int ExtFieldNumber = 108;
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Welrevel.Settings.Reward, PremiumReward> Ext;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Reward, PremiumReward> Ext;
     
     private readonly int premiumId_;
     private readonly int duration_;
@@ -543,7 +543,7 @@ namespace Welrevel.ServerInteraction {
     
     static PremiumReward() {
       defaultInstance = new PremiumReward(0, 0);
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -621,7 +621,7 @@ namespace Welrevel.ServerInteraction {
     private AutoClickerReward() {}
     
     public const int ExtFieldNumber = 109;
-    public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Welrevel.Settings.Reward, AutoClickerReward> Ext;
+    public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Reward, AutoClickerReward> Ext;
     
     private readonly int autoClickerId_;
     private readonly int workingSeconds_;
@@ -661,7 +661,7 @@ namespace Welrevel.ServerInteraction {
     
     static AutoClickerReward() {
       defaultInstance = new AutoClickerReward(0, 0);
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

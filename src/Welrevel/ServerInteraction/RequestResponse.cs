@@ -3,7 +3,7 @@
 
 using pb = global::Google.ProtocolBuffers;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   
   #region Messages
 
@@ -11,10 +11,10 @@ namespace Welrevel.ServerInteraction {
   public sealed class ClanInfo : pb::GeneratedMessageLite<ClanInfo> {
     private ClanInfo() {
       // Keeps roleAliases_ non-null, which RoleAliasesNullOrEmpty and Equals depend on.
-      roleAliases_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.ClanInfo.Types.ClanRoleAlias>();
+      roleAliases_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanInfo.Types.ClanRoleAlias>();
     }
-    public ClanInfo(int _id, string _name, int _rating, global::Welrevel.ServerInteraction.ClanInvitePolicy _invitePolicy, global::Welrevel.ServerInteraction.ClanInfo.Types.ClanEmblem _standard, string _description, 
-        int? _minRatingToJoin, int? _membersCount, int? _localeId, int? _clanWarRating, scg::IList<global::Welrevel.ServerInteraction.ClanInfo.Types.ClanRoleAlias> _roleAliases) {
+    public ClanInfo(int _id, string _name, int _rating, global::Sh.ServerInteraction.ClanInvitePolicy _invitePolicy, global::Sh.ServerInteraction.ClanInfo.Types.ClanEmblem _standard, string _description, 
+        int? _minRatingToJoin, int? _membersCount, int? _localeId, int? _clanWarRating, scg::IList<global::Sh.ServerInteraction.ClanInfo.Types.ClanRoleAlias> _roleAliases) {
       id_ = _id;
       name_ = _name;
       rating_ = _rating;
@@ -39,7 +39,7 @@ namespace Welrevel.ServerInteraction {
       }
       // ReadOnlyCollection wraps the caller's list rather than copying it, so later changes to
       // that list show through this message. A null list becomes the shared empty collection.
-      roleAliases_ = _roleAliases == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.ClanInfo.Types.ClanRoleAlias>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.ServerInteraction.ClanInfo.Types.ClanRoleAlias>(_roleAliases);
+      roleAliases_ = _roleAliases == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanInfo.Types.ClanRoleAlias>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.ServerInteraction.ClanInfo.Types.ClanRoleAlias>(_roleAliases);
     }
 
     public ClanInfo(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -84,7 +84,7 @@ namespace Welrevel.ServerInteraction {
           case 50: {
             // A second occurrence of field 6 replaces the earlier emblem instead of merging into
             // it. When the field is absent, standard_ stays null.
-            standard_ = input.ReadMessage(global::Welrevel.ServerInteraction.ClanInfo.Types.ClanEmblem.DefaultInstance, extensionRegistry);
+            standard_ = input.ReadMessage(global::Sh.ServerInteraction.ClanInfo.Types.ClanEmblem.DefaultInstance, extensionRegistry);
             break;
           }
           case 58: {
@@ -110,7 +110,7 @@ namespace Welrevel.ServerInteraction {
             break;
           }
           case 106: {
-            roleAliases_ = input.ReadMessageArray(tag, global::Welrevel.ServerInteraction.ClanInfo.Types.ClanRoleAlias.DefaultInstance, extensionRegistry);
+            roleAliases_ = input.ReadMessageArray(tag, global::Sh.ServerInteraction.ClanInfo.Types.ClanRoleAlias.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -120,14 +120,14 @@ namespace Welrevel.ServerInteraction {
       // collection matters because RoleAliasesNullOrEmpty and Equals read Count without a null
       // check.
       if (roleAliases_ == null) {
-        roleAliases_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.ClanInfo.Types.ClanRoleAlias>();
+        roleAliases_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanInfo.Types.ClanRoleAlias>();
       }
       // Reached once ReadTag reports no further tag, after every field has been consumed.
       input.CheckLastTagZero();
     }
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return new global::Welrevel.ServerInteraction.ClanInfo(input, extensionRegistry);
+      return new global::Sh.ServerInteraction.ClanInfo(input, extensionRegistry);
     }
     
     /// <summary>
@@ -135,12 +135,12 @@ namespace Welrevel.ServerInteraction {
     /// clanWarRating as present on the default instance, so writing it emits fields 8 to 11. The
     /// null emblem and null role list leave fields 6 and 13 out.
     /// </summary>
-    private static readonly global::Welrevel.ServerInteraction.ClanInfo defaultInstance = new global::Welrevel.ServerInteraction.ClanInfo(0, default(string), 0, global::Welrevel.ServerInteraction.ClanInvitePolicy.OPEN, default(global::Welrevel.ServerInteraction.ClanInfo.Types.ClanEmblem), default(string), 0, 0, 1, 0, default(scg::IList<global::Welrevel.ServerInteraction.ClanInfo.Types.ClanRoleAlias>));
+    private static readonly global::Sh.ServerInteraction.ClanInfo defaultInstance = new global::Sh.ServerInteraction.ClanInfo(0, default(string), 0, global::Sh.ServerInteraction.ClanInvitePolicy.OPEN, default(global::Sh.ServerInteraction.ClanInfo.Types.ClanEmblem), default(string), 0, 0, 1, 0, default(scg::IList<global::Sh.ServerInteraction.ClanInfo.Types.ClanRoleAlias>));
     /// <summary>
     /// Reading Clan.Descriptor runs Clan's static initialization before this type is used. The
     /// comparison result itself is discarded.
     /// </summary>
-    static ClanInfo() { object.ReferenceEquals(global::Welrevel.ServerInteraction.Clan.Descriptor, null); }
+    static ClanInfo() { object.ReferenceEquals(global::Sh.ServerInteraction.Clan.Descriptor, null); }
     
     public static ClanInfo DefaultInstance {
       get { return defaultInstance; }
@@ -206,15 +206,15 @@ namespace Welrevel.ServerInteraction {
         }
 
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-          return new global::Welrevel.ServerInteraction.ClanInfo.Types.ClanEmblem(input, extensionRegistry);
+          return new global::Sh.ServerInteraction.ClanInfo.Types.ClanEmblem(input, extensionRegistry);
         }
         
         /// <summary>
         /// Passing 0 rather than null sets HasIconColorId on the default emblem, so writing it
         /// emits field 4.
         /// </summary>
-        private static readonly global::Welrevel.ServerInteraction.ClanInfo.Types.ClanEmblem defaultInstance = new global::Welrevel.ServerInteraction.ClanInfo.Types.ClanEmblem(0, 0, 0, 0);
-        static ClanEmblem() { object.ReferenceEquals(global::Welrevel.ServerInteraction.Clan.Descriptor, null); }
+        private static readonly global::Sh.ServerInteraction.ClanInfo.Types.ClanEmblem defaultInstance = new global::Sh.ServerInteraction.ClanInfo.Types.ClanEmblem(0, 0, 0, 0);
+        static ClanEmblem() { object.ReferenceEquals(global::Sh.ServerInteraction.Clan.Descriptor, null); }
         
         public static ClanEmblem DefaultInstance {
           get { return defaultInstance; }
@@ -303,7 +303,7 @@ namespace Welrevel.ServerInteraction {
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed class ClanRoleAlias : pb::GeneratedMessageLite<ClanRoleAlias> {
         private ClanRoleAlias() { }
-        public ClanRoleAlias(global::Welrevel.ServerInteraction.ClanMemberRole _role, string _alias) {
+        public ClanRoleAlias(global::Sh.ServerInteraction.ClanMemberRole _role, string _alias) {
           role_ = _role;
           alias_ = _alias;
         }
@@ -339,11 +339,11 @@ namespace Welrevel.ServerInteraction {
         }
 
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-          return new global::Welrevel.ServerInteraction.ClanInfo.Types.ClanRoleAlias(input, extensionRegistry);
+          return new global::Sh.ServerInteraction.ClanInfo.Types.ClanRoleAlias(input, extensionRegistry);
         }
         
-        private static readonly global::Welrevel.ServerInteraction.ClanInfo.Types.ClanRoleAlias defaultInstance = new global::Welrevel.ServerInteraction.ClanInfo.Types.ClanRoleAlias(global::Welrevel.ServerInteraction.ClanMemberRole.NO_ROLE, default(string));
-        static ClanRoleAlias() { object.ReferenceEquals(global::Welrevel.ServerInteraction.Clan.Descriptor, null); }
+        private static readonly global::Sh.ServerInteraction.ClanInfo.Types.ClanRoleAlias defaultInstance = new global::Sh.ServerInteraction.ClanInfo.Types.ClanRoleAlias(global::Sh.ServerInteraction.ClanMemberRole.NO_ROLE, default(string));
+        static ClanRoleAlias() { object.ReferenceEquals(global::Sh.ServerInteraction.Clan.Descriptor, null); }
         
         public static ClanRoleAlias DefaultInstance {
           get { return defaultInstance; }
@@ -353,8 +353,8 @@ namespace Welrevel.ServerInteraction {
           get { return DefaultInstance; }
         }
         
-        private readonly global::Welrevel.ServerInteraction.ClanMemberRole role_;
-        public global::Welrevel.ServerInteraction.ClanMemberRole Role {
+        private readonly global::Sh.ServerInteraction.ClanMemberRole role_;
+        public global::Sh.ServerInteraction.ClanMemberRole Role {
           get { return role_; }
         }
         
@@ -424,13 +424,13 @@ namespace Welrevel.ServerInteraction {
     /// If field 4 is absent on the wire, this initializer stays in place, so a parsed clan defaults
     /// to OPEN.
     /// </summary>
-    private readonly global::Welrevel.ServerInteraction.ClanInvitePolicy invitePolicy_ = global::Welrevel.ServerInteraction.ClanInvitePolicy.OPEN;
-    public global::Welrevel.ServerInteraction.ClanInvitePolicy InvitePolicy {
+    private readonly global::Sh.ServerInteraction.ClanInvitePolicy invitePolicy_ = global::Sh.ServerInteraction.ClanInvitePolicy.OPEN;
+    public global::Sh.ServerInteraction.ClanInvitePolicy InvitePolicy {
       get { return invitePolicy_; }
     }
     
-    private readonly global::Welrevel.ServerInteraction.ClanInfo.Types.ClanEmblem standard_;
-    public global::Welrevel.ServerInteraction.ClanInfo.Types.ClanEmblem Standard {
+    private readonly global::Sh.ServerInteraction.ClanInfo.Types.ClanEmblem standard_;
+    public global::Sh.ServerInteraction.ClanInfo.Types.ClanEmblem Standard {
       get { return standard_; }
     }
     
@@ -479,14 +479,14 @@ namespace Welrevel.ServerInteraction {
       get { return clanWarRating_; }
     }
     
-    private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.ServerInteraction.ClanInfo.Types.ClanRoleAlias> roleAliases_;
+    private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.ServerInteraction.ClanInfo.Types.ClanRoleAlias> roleAliases_;
     /// <summary>
     /// Reads Count directly, relying on every constructor leaving roleAliases_ non-null.
     /// </summary>
     public bool RoleAliasesNullOrEmpty {
       get { return roleAliases_.Count == 0; }
     }
-    public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.ServerInteraction.ClanInfo.Types.ClanRoleAlias> RoleAliasesList {
+    public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.ServerInteraction.ClanInfo.Types.ClanRoleAlias> RoleAliasesList {
       get { return roleAliases_; }
     }
     
@@ -548,7 +548,7 @@ namespace Welrevel.ServerInteraction {
         size += pb::CodedOutputStream.ComputeInt32Size(11, clanWarRating_);
       }
       if (roleAliases_ != null) {
-        foreach (global::Welrevel.ServerInteraction.ClanInfo.Types.ClanRoleAlias element in RoleAliasesList) {
+        foreach (global::Sh.ServerInteraction.ClanInfo.Types.ClanRoleAlias element in RoleAliasesList) {
           size += pb::CodedOutputStream.ComputeMessageSize(13, element);
         }
       }
@@ -615,7 +615,7 @@ namespace Welrevel.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class ClanMember : pb::GeneratedMessageLite<ClanMember> {
     private ClanMember() { }
-    public ClanMember(int _clanId, global::Welrevel.ServerInteraction.ClanMemberRole _clanMemberRole, int? _joinTime, global::Welrevel.ServerInteraction.ClanChestPeriodData _clanChest) {
+    public ClanMember(int _clanId, global::Sh.ServerInteraction.ClanMemberRole _clanMemberRole, int? _joinTime, global::Sh.ServerInteraction.ClanChestPeriodData _clanChest) {
       clanId_ = _clanId;
       clanMemberRole_ = _clanMemberRole;
       if(_joinTime.HasValue) {
@@ -658,7 +658,7 @@ namespace Welrevel.ServerInteraction {
           // 34 is field 4 length-delimited. A repeated occurrence replaces the earlier chest
           // rather than merging into it.
           case 34: {
-            clanChest_ = input.ReadMessage(global::Welrevel.ServerInteraction.ClanChestPeriodData.DefaultInstance, extensionRegistry);
+            clanChest_ = input.ReadMessage(global::Sh.ServerInteraction.ClanChestPeriodData.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -668,15 +668,15 @@ namespace Welrevel.ServerInteraction {
     }
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return new global::Welrevel.ServerInteraction.ClanMember(input, extensionRegistry);
+      return new global::Sh.ServerInteraction.ClanMember(input, extensionRegistry);
     }
     
     /// <summary>
     /// Passing 0 for join time marks it present on the default member, so field 3 is written. The
     /// null chest leaves field 4 out.
     /// </summary>
-    private static readonly global::Welrevel.ServerInteraction.ClanMember defaultInstance = new global::Welrevel.ServerInteraction.ClanMember(0, global::Welrevel.ServerInteraction.ClanMemberRole.NO_ROLE, 0, default(global::Welrevel.ServerInteraction.ClanChestPeriodData));
-    static ClanMember() { object.ReferenceEquals(global::Welrevel.ServerInteraction.Clan.Descriptor, null); }
+    private static readonly global::Sh.ServerInteraction.ClanMember defaultInstance = new global::Sh.ServerInteraction.ClanMember(0, global::Sh.ServerInteraction.ClanMemberRole.NO_ROLE, 0, default(global::Sh.ServerInteraction.ClanChestPeriodData));
+    static ClanMember() { object.ReferenceEquals(global::Sh.ServerInteraction.Clan.Descriptor, null); }
     
     public static ClanMember DefaultInstance {
       get { return defaultInstance; }
@@ -691,8 +691,8 @@ namespace Welrevel.ServerInteraction {
       get { return clanId_; }
     }
     
-    private readonly global::Welrevel.ServerInteraction.ClanMemberRole clanMemberRole_;
-    public global::Welrevel.ServerInteraction.ClanMemberRole ClanMemberRole {
+    private readonly global::Sh.ServerInteraction.ClanMemberRole clanMemberRole_;
+    public global::Sh.ServerInteraction.ClanMemberRole ClanMemberRole {
       get { return clanMemberRole_; }
     }
     
@@ -705,7 +705,7 @@ namespace Welrevel.ServerInteraction {
       get { return joinTime_; }
     }
     
-    private readonly global::Welrevel.ServerInteraction.ClanChestPeriodData clanChest_;
+    private readonly global::Sh.ServerInteraction.ClanChestPeriodData clanChest_;
     /// <summary>
     /// Presence follows the reference, not a separate flag. A null chest reads as absent and is
     /// skipped when writing.
@@ -713,7 +713,7 @@ namespace Welrevel.ServerInteraction {
     public bool HasClanChest {
       get { return clanChest_ != null; }
     }
-    public global::Welrevel.ServerInteraction.ClanChestPeriodData ClanChest {
+    public global::Sh.ServerInteraction.ClanChestPeriodData ClanChest {
       get { return clanChest_; }
     }
     

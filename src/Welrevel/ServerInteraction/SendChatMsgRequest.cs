@@ -1,5 +1,5 @@
 using pb = global::Google.ProtocolBuffers;
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class SendChatMsgRequest : pb::GeneratedMessageLite<SendChatMsgRequest> {
     private static readonly SendChatMsgRequest defaultInstance = new SendChatMsgRequest();
@@ -11,16 +11,16 @@ namespace Welrevel.ServerInteraction {
     /// Extension number on BaseRequest; it must stay unique among BaseRequest extensions.
     /// </summary>
     public const int CmdFieldNumber = 113;
-    public static pb::GeneratedExtensionLite<global::Welrevel.ServerInteraction.BaseRequest,
-        global::Welrevel.ServerInteraction.SendChatMsgRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest,
+        global::Sh.ServerInteraction.SendChatMsgRequest> Cmd;
     static SendChatMsgRequest() {
       // Forces static initialization of SystemRequests before this class is used; only the side
       // effect matters.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.SystemRequests.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.SystemRequests.Descriptor, null);
     }
     
-    private readonly global::Welrevel.ServerInteraction.ChatMsgBody msg_;
-    public SendChatMsgRequest(global::Welrevel.ServerInteraction.ChatMsgBody _msg) {
+    private readonly global::Sh.ServerInteraction.ChatMsgBody msg_;
+    public SendChatMsgRequest(global::Sh.ServerInteraction.ChatMsgBody _msg) {
       msg_ = _msg;
     }
     
@@ -45,7 +45,7 @@ namespace Welrevel.ServerInteraction {
           // Tag 10 is field 1, length-delimited. A repeated field 1 replaces the earlier body
           // rather than merging it; if none arrives, Msg stays null.
           case 10: {
-            msg_ = input.ReadMessage(global::Welrevel.ServerInteraction.ChatMsgBody.DefaultInstance, extensionRegistry);
+            msg_ = input.ReadMessage(global::Sh.ServerInteraction.ChatMsgBody.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -55,18 +55,18 @@ namespace Welrevel.ServerInteraction {
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return new global::Welrevel.ServerInteraction.SendChatMsgRequest(input, extensionRegistry);
+      return new global::Sh.ServerInteraction.SendChatMsgRequest(input, extensionRegistry);
     }
     
-    public static global::Welrevel.ServerInteraction.SendChatMsgRequest DefaultInstance {
+    public static global::Sh.ServerInteraction.SendChatMsgRequest DefaultInstance {
       get { return defaultInstance; }
     }
     
-    public override global::Welrevel.ServerInteraction.SendChatMsgRequest DefaultInstanceForType {
+    public override global::Sh.ServerInteraction.SendChatMsgRequest DefaultInstanceForType {
       get { return DefaultInstance; }
     }
     
-    public global::Welrevel.ServerInteraction.ChatMsgBody Msg {
+    public global::Sh.ServerInteraction.ChatMsgBody Msg {
       get { return msg_; }
     }
     

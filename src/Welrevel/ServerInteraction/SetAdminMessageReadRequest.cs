@@ -1,5 +1,5 @@
 using pb = global::Google.ProtocolBuffers;
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   /// <summary>
   /// The debugger steps over code in this class by default.
   /// </summary>
@@ -15,12 +15,12 @@ namespace Welrevel.ServerInteraction {
     /// extension number, 112, distinguishes them.
     /// </summary>
     public const int CmdFieldNumber = 112;
-    public static pb::GeneratedExtensionLite<global::Welrevel.ServerInteraction.BaseRequest,
-        global::Welrevel.ServerInteraction.SetAdminMessageReadRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest,
+        global::Sh.ServerInteraction.SetAdminMessageReadRequest> Cmd;
     static SetAdminMessageReadRequest() {
       // Reading SystemRequests.Descriptor makes its static initializer run first; the comparison
       // result is ignored.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.SystemRequests.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.SystemRequests.Descriptor, null);
     }
     
     private readonly int messageId_;
@@ -58,14 +58,14 @@ namespace Welrevel.ServerInteraction {
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return new global::Welrevel.ServerInteraction.SetAdminMessageReadRequest(input, extensionRegistry);
+      return new global::Sh.ServerInteraction.SetAdminMessageReadRequest(input, extensionRegistry);
     }
     
-    public static global::Welrevel.ServerInteraction.SetAdminMessageReadRequest DefaultInstance {
+    public static global::Sh.ServerInteraction.SetAdminMessageReadRequest DefaultInstance {
       get { return defaultInstance; }
     }
     
-    public override global::Welrevel.ServerInteraction.SetAdminMessageReadRequest DefaultInstanceForType {
+    public override global::Sh.ServerInteraction.SetAdminMessageReadRequest DefaultInstanceForType {
       get { return DefaultInstance; }
     }
     

@@ -1,5 +1,5 @@
 using pb = global::Google.ProtocolBuffers;
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class SetAdvertisingIdRequest : pb::GeneratedMessageLite<SetAdvertisingIdRequest> {
     private static readonly SetAdvertisingIdRequest defaultInstance = new SetAdvertisingIdRequest();
@@ -11,12 +11,12 @@ namespace Welrevel.ServerInteraction {
     /// Extension number on BaseRequest; it must differ from every other BaseRequest extension.
     /// </summary>
     public const int CmdFieldNumber = 108;
-    public static pb::GeneratedExtensionLite<global::Welrevel.ServerInteraction.BaseRequest,
-        global::Welrevel.ServerInteraction.SetAdvertisingIdRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest,
+        global::Sh.ServerInteraction.SetAdvertisingIdRequest> Cmd;
     static SetAdvertisingIdRequest() {
       // Forces static initialization of SystemRequests before this class is used; the result is
       // discarded.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.SystemRequests.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.SystemRequests.Descriptor, null);
     }
     
     private readonly string id_;
@@ -54,14 +54,14 @@ namespace Welrevel.ServerInteraction {
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return new global::Welrevel.ServerInteraction.SetAdvertisingIdRequest(input, extensionRegistry);
+      return new global::Sh.ServerInteraction.SetAdvertisingIdRequest(input, extensionRegistry);
     }
     
-    public static global::Welrevel.ServerInteraction.SetAdvertisingIdRequest DefaultInstance {
+    public static global::Sh.ServerInteraction.SetAdvertisingIdRequest DefaultInstance {
       get { return defaultInstance; }
     }
     
-    public override global::Welrevel.ServerInteraction.SetAdvertisingIdRequest DefaultInstanceForType {
+    public override global::Sh.ServerInteraction.SetAdvertisingIdRequest DefaultInstanceForType {
       get { return DefaultInstance; }
     }
     

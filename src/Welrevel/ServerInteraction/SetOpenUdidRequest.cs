@@ -1,5 +1,5 @@
 using pb = global::Google.ProtocolBuffers;
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class SetOpenUdidRequest : pb::GeneratedMessageLite<SetOpenUdidRequest> {
     private static readonly SetOpenUdidRequest defaultInstance = new SetOpenUdidRequest();
@@ -11,12 +11,12 @@ namespace Welrevel.ServerInteraction {
     /// Extension number on BaseRequest; it must stay unique among BaseRequest extensions.
     /// </summary>
     public const int CmdFieldNumber = 109;
-    public static pb::GeneratedExtensionLite<global::Welrevel.ServerInteraction.BaseRequest,
-        global::Welrevel.ServerInteraction.SetOpenUdidRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest,
+        global::Sh.ServerInteraction.SetOpenUdidRequest> Cmd;
     static SetOpenUdidRequest() {
       // Reading SystemRequests.Descriptor makes its static initializer run before this class is
       // used.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.SystemRequests.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.SystemRequests.Descriptor, null);
     }
     
     private readonly string openUdid_;
@@ -54,14 +54,14 @@ namespace Welrevel.ServerInteraction {
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return new global::Welrevel.ServerInteraction.SetOpenUdidRequest(input, extensionRegistry);
+      return new global::Sh.ServerInteraction.SetOpenUdidRequest(input, extensionRegistry);
     }
     
-    public static global::Welrevel.ServerInteraction.SetOpenUdidRequest DefaultInstance {
+    public static global::Sh.ServerInteraction.SetOpenUdidRequest DefaultInstance {
       get { return defaultInstance; }
     }
     
-    public override global::Welrevel.ServerInteraction.SetOpenUdidRequest DefaultInstanceForType {
+    public override global::Sh.ServerInteraction.SetOpenUdidRequest DefaultInstanceForType {
       get { return DefaultInstance; }
     }
     

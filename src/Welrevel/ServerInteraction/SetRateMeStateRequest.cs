@@ -1,5 +1,5 @@
 using pb = global::Google.ProtocolBuffers;
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class SetRateMeStateRequest : pb::GeneratedMessageLite<SetRateMeStateRequest> {
     /// <summary>
@@ -14,16 +14,16 @@ namespace Welrevel.ServerInteraction {
     /// Extension number on BaseRequest; it must not repeat among BaseRequest extensions.
     /// </summary>
     public const int CmdFieldNumber = 110;
-    public static pb::GeneratedExtensionLite<global::Welrevel.ServerInteraction.BaseRequest,
-        global::Welrevel.ServerInteraction.SetRateMeStateRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest,
+        global::Sh.ServerInteraction.SetRateMeStateRequest> Cmd;
     static SetRateMeStateRequest() {
       // Reading SystemRequests.Descriptor forces that type's static initialization first; only the
       // side effect is wanted.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.SystemRequests.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.SystemRequests.Descriptor, null);
     }
     
-    private readonly global::Welrevel.ServerInteraction.RateMeState state_;
-    public SetRateMeStateRequest(global::Welrevel.ServerInteraction.RateMeState _state) {
+    private readonly global::Sh.ServerInteraction.RateMeState state_;
+    public SetRateMeStateRequest(global::Sh.ServerInteraction.RateMeState _state) {
       state_ = _state;
     }
     
@@ -48,7 +48,7 @@ namespace Welrevel.ServerInteraction {
           case 10: {
             // Tag 10 is field 1, length-delimited. A second field 1 replaces the first state
             // without merging; if none arrives, State stays null.
-            state_ = input.ReadMessage(global::Welrevel.ServerInteraction.RateMeState.DefaultInstance, extensionRegistry);
+            state_ = input.ReadMessage(global::Sh.ServerInteraction.RateMeState.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -58,18 +58,18 @@ namespace Welrevel.ServerInteraction {
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return new global::Welrevel.ServerInteraction.SetRateMeStateRequest(input, extensionRegistry);
+      return new global::Sh.ServerInteraction.SetRateMeStateRequest(input, extensionRegistry);
     }
     
-    public static global::Welrevel.ServerInteraction.SetRateMeStateRequest DefaultInstance {
+    public static global::Sh.ServerInteraction.SetRateMeStateRequest DefaultInstance {
       get { return defaultInstance; }
     }
     
-    public override global::Welrevel.ServerInteraction.SetRateMeStateRequest DefaultInstanceForType {
+    public override global::Sh.ServerInteraction.SetRateMeStateRequest DefaultInstanceForType {
       get { return DefaultInstance; }
     }
     
-    public global::Welrevel.ServerInteraction.RateMeState State {
+    public global::Sh.ServerInteraction.RateMeState State {
       get { return state_; }
     }
     

@@ -1,7 +1,7 @@
 using pb = global::Google.ProtocolBuffers;
 using scg = global::System.Collections.Generic;
 using sco = global::System.Collections.ObjectModel;
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   #region Messages
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public sealed class SpellUpgradeFactoryRoomEntry : pb::GeneratedMessageLite<SpellUpgradeFactoryRoomEntry> {
@@ -12,13 +12,13 @@ namespace Welrevel.ServerInteraction {
     /// under 106 only decodes while this stays the same.
     /// </summary>
     public const int ExtFieldNumber = 106;
-    public static pb::GeneratedExtensionLite<global::Welrevel.ServerInteraction.RoomEntry, global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.RoomEntry, global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry> Ext;
     
-    private sco::ReadOnlyCollection<global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade> grades_;
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade> grades_;
     
-    private global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.CurrentSpellUpgrade currentUpgrade_;
+    private global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.CurrentSpellUpgrade currentUpgrade_;
     
-    public SpellUpgradeFactoryRoomEntry(scg::IList<global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade> _grades, global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.CurrentSpellUpgrade _currentUpgrade) {
+    public SpellUpgradeFactoryRoomEntry(scg::IList<global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade> _grades, global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.CurrentSpellUpgrade _currentUpgrade) {
       // A null list becomes the shared empty collection. A non-null list is wrapped by
       // ReadOnlyCollection rather than copied, so later changes to the caller's list show through.
       grades_ = null == _grades ? pb::ReadOnlyCollectionsCache.Get<SpellUpgradeFactoryRoomEntry.Types.SpellGrade>() : new sco::ReadOnlyCollection<SpellUpgradeFactoryRoomEntry.Types.SpellGrade>(_grades);
@@ -46,11 +46,11 @@ namespace Welrevel.ServerInteraction {
           // Tags combine field number and wire type as (field << 3) | type. 10 is field 1,
           // length-delimited: (1 << 3) | 2. Likewise 18 is field 2, (2 << 3) | 2.
           case 10: {
-            grades_ = input.ReadMessageArray<global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade>(tag, global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade.DefaultInstance, extensionRegistry);
+            grades_ = input.ReadMessageArray<global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade>(tag, global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade.DefaultInstance, extensionRegistry);
             break;
           }
           case 18: {
-            currentUpgrade_ = input.ReadMessage<global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.CurrentSpellUpgrade>(global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.CurrentSpellUpgrade.DefaultInstance, extensionRegistry);
+            currentUpgrade_ = input.ReadMessage<global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.CurrentSpellUpgrade>(global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.CurrentSpellUpgrade.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -64,10 +64,10 @@ namespace Welrevel.ServerInteraction {
     
     static SpellUpgradeFactoryRoomEntry() {
       // The default instance has no grades and no current upgrade.
-      defaultInstance = new SpellUpgradeFactoryRoomEntry((scg::IList<global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade>)null, (global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.CurrentSpellUpgrade)null);
+      defaultInstance = new SpellUpgradeFactoryRoomEntry((scg::IList<global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade>)null, (global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.CurrentSpellUpgrade)null);
       // The comparison result is discarded; reading Location.Descriptor forces that type's static
       // initialization to run before this message is used.
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.Proto.Location.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Location.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -88,7 +88,7 @@ namespace Welrevel.ServerInteraction {
     public bool GradesNullOrEmpty {
       get { return grades_.Count == 0; }
     }
-    public sco::ReadOnlyCollection<global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade> GradesList {
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade> GradesList {
       get { return grades_; }
     }
     
@@ -98,7 +98,7 @@ namespace Welrevel.ServerInteraction {
     public bool HasCurrentUpgrade {
       get { return currentUpgrade_ != null; }
     }
-    public global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.CurrentSpellUpgrade CurrentUpgrade {
+    public global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.CurrentSpellUpgrade CurrentUpgrade {
       get { return currentUpgrade_; }
     }
     
@@ -123,7 +123,7 @@ namespace Welrevel.ServerInteraction {
     private int CalcSerializedSize() {
       int size = 0;
       if (null != grades_) {
-        foreach (global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade element in GradesList) {
+        foreach (global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade element in GradesList) {
           // Each element costs its tag, a length prefix and its body. A 4-byte SpellGrade adds 1 +
           // 1 + 4 = 6.
           size += pb::CodedOutputStream.ComputeMessageSize(1, element);
@@ -160,7 +160,7 @@ namespace Welrevel.ServerInteraction {
     }
     
     public override void PrintTo(global::System.Text.StringBuilder writer) {
-      PrintField<global::Welrevel.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade>("grades", grades_, writer);
+      PrintField<global::Sh.ServerInteraction.SpellUpgradeFactoryRoomEntry.Types.SpellGrade>("grades", grades_, writer);
       // The current upgrade is printed only when it is present.
       PrintField("currentUpgrade", currentUpgrade_ != null, currentUpgrade_, writer);
     }
@@ -211,7 +211,7 @@ namespace Welrevel.ServerInteraction {
         
         static SpellGrade() {
           defaultInstance = new SpellGrade(0, 0);
-          object.ReferenceEquals(global::Welrevel.ServerInteraction.Proto.Location.Descriptor, null);
+          object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Location.Descriptor, null);
         }
         
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -279,11 +279,11 @@ namespace Welrevel.ServerInteraction {
         private static readonly CurrentSpellUpgrade defaultInstance;
         
         private int spellId_;
-        private global::Welrevel.ServerInteraction.RoomProcessPortion upgradePortion_;
+        private global::Sh.ServerInteraction.RoomProcessPortion upgradePortion_;
         
         private CurrentSpellUpgrade() { }
         
-        public CurrentSpellUpgrade(int _spellId, global::Welrevel.ServerInteraction.RoomProcessPortion _upgradePortion) {
+        public CurrentSpellUpgrade(int _spellId, global::Sh.ServerInteraction.RoomProcessPortion _upgradePortion) {
           spellId_ = _spellId;
           upgradePortion_ = _upgradePortion;
         }
@@ -309,7 +309,7 @@ namespace Welrevel.ServerInteraction {
               // Tag 26 is field 3 with wire type 2, (3 << 3) | 2. The upgrade portion is field 3,
               // not 2, and WriteTo and CalcSerializedSize must use the same number.
               case 26: {
-                upgradePortion_ = input.ReadMessage<global::Welrevel.ServerInteraction.RoomProcessPortion>(global::Welrevel.ServerInteraction.RoomProcessPortion.DefaultInstance, extensionRegistry);
+                upgradePortion_ = input.ReadMessage<global::Sh.ServerInteraction.RoomProcessPortion>(global::Sh.ServerInteraction.RoomProcessPortion.DefaultInstance, extensionRegistry);
                 break;
               }
             }
@@ -320,8 +320,8 @@ namespace Welrevel.ServerInteraction {
         
         static CurrentSpellUpgrade() {
           // The default has spell id 0 and no upgrade portion.
-          defaultInstance = new CurrentSpellUpgrade(0, (global::Welrevel.ServerInteraction.RoomProcessPortion)null);
-          object.ReferenceEquals(global::Welrevel.ServerInteraction.Proto.Location.Descriptor, null);
+          defaultInstance = new CurrentSpellUpgrade(0, (global::Sh.ServerInteraction.RoomProcessPortion)null);
+          object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Location.Descriptor, null);
         }
         
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -343,7 +343,7 @@ namespace Welrevel.ServerInteraction {
         public bool HasUpgradePortion {
           get { return upgradePortion_ != null; }
         }
-        public global::Welrevel.ServerInteraction.RoomProcessPortion UpgradePortion {
+        public global::Sh.ServerInteraction.RoomProcessPortion UpgradePortion {
           get { return upgradePortion_; }
         }
         

@@ -1,28 +1,28 @@
-using Welrevel.Settings;
+using Sh.Settings;
 using Google.ProtocolBuffers;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Text;
-namespace Welrevel.ServerInteraction {
+namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class UnitViewEntry : GeneratedMessageLite<UnitViewEntry> {
-    static readonly UnitViewEntry defaultInstance = new UnitViewEntry(null, global::Welrevel.Settings.Sex.MALE, null, null);
+    static readonly UnitViewEntry defaultInstance = new UnitViewEntry(null, global::Sh.Settings.Sex.MALE, null, null);
     readonly string name_;
-    readonly global::Welrevel.Settings.Sex sex_ = global::Welrevel.Settings.Sex.MALE;
-    readonly ReadOnlyCollection<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry> slotEquipments_;
-    readonly ReadOnlyCollection<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry> baseEquipments_;
+    readonly global::Sh.Settings.Sex sex_ = global::Sh.Settings.Sex.MALE;
+    readonly ReadOnlyCollection<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry> slotEquipments_;
+    readonly ReadOnlyCollection<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry> baseEquipments_;
 
     UnitViewEntry() {
-      slotEquipments_ = ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>();
-      baseEquipments_ = ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>();
+      slotEquipments_ = ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>();
+      baseEquipments_ = ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>();
     }
 
-    public UnitViewEntry(string _name, global::Welrevel.Settings.Sex _sex, IList<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry> _slotEquipments, IList<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry> _baseEquipments) {
+    public UnitViewEntry(string _name, global::Sh.Settings.Sex _sex, IList<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry> _slotEquipments, IList<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry> _baseEquipments) {
       name_ = _name;
       sex_ = _sex;
-      slotEquipments_ = _slotEquipments == null ? ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>() : new ReadOnlyCollection<UnitViewEntry.Types.EquipmentViewEntry>(_slotEquipments);
-      baseEquipments_ = _baseEquipments == null ? ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>() : new ReadOnlyCollection<UnitViewEntry.Types.EquipmentViewEntry>(_baseEquipments);
+      slotEquipments_ = _slotEquipments == null ? ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>() : new ReadOnlyCollection<UnitViewEntry.Types.EquipmentViewEntry>(_slotEquipments);
+      baseEquipments_ = _baseEquipments == null ? ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>() : new ReadOnlyCollection<UnitViewEntry.Types.EquipmentViewEntry>(_baseEquipments);
     }
 
     /// <summary>
@@ -62,11 +62,11 @@ namespace Welrevel.ServerInteraction {
         }
         // Tag 26 is field 3 as length-delimited messages (3 << 3 | 2), read as one repeated list.
         case 26: {
-          slotEquipments_ = input.ReadMessageArray<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>(tag, global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry.DefaultInstance, extensionRegistry);
+          slotEquipments_ = input.ReadMessageArray<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>(tag, global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry.DefaultInstance, extensionRegistry);
           break;
         }
         case 34: {
-          baseEquipments_ = input.ReadMessageArray<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>(tag, global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry.DefaultInstance, extensionRegistry);
+          baseEquipments_ = input.ReadMessageArray<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>(tag, global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry.DefaultInstance, extensionRegistry);
           break;
         }
         }
@@ -74,10 +74,10 @@ namespace Welrevel.ServerInteraction {
       // Absent repeated fields are replaced with the shared empty collection, so the Count checks
       // in the NullOrEmpty properties and in Equals never see null.
       if (slotEquipments_ == null) {
-        slotEquipments_ = ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>();
+        slotEquipments_ = ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>();
       }
       if (baseEquipments_ == null) {
-        baseEquipments_ = ReadOnlyCollectionsCache.Get<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>();
+        baseEquipments_ = ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>();
       }
       input.CheckLastTagZero();
     }
@@ -87,7 +87,7 @@ namespace Welrevel.ServerInteraction {
     /// used.
     /// </summary>
     static UnitViewEntry() {
-      object.ReferenceEquals(global::Welrevel.ServerInteraction.Unit.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Unit.Descriptor, null);
     }
     public override IMessageLite Create(ICodedInputStream input, ExtensionRegistry extensionRegistry) {
       return new UnitViewEntry(input, extensionRegistry);
@@ -105,7 +105,7 @@ namespace Welrevel.ServerInteraction {
     public string Name {
       get { return name_; }
     }
-    public global::Welrevel.Settings.Sex Sex {
+    public global::Sh.Settings.Sex Sex {
       get { return sex_; }
     }
     /// <summary>
@@ -115,13 +115,13 @@ namespace Welrevel.ServerInteraction {
     public bool SlotEquipmentsNullOrEmpty {
       get { return (slotEquipments_.Count == 0); }
     }
-    public ReadOnlyCollection<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry> SlotEquipmentsList {
+    public ReadOnlyCollection<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry> SlotEquipmentsList {
       get { return slotEquipments_; }
     }
     public bool BaseEquipmentsNullOrEmpty {
       get { return (baseEquipments_.Count == 0); }
     }
-    public ReadOnlyCollection<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry> BaseEquipmentsList {
+    public ReadOnlyCollection<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry> BaseEquipmentsList {
       get { return baseEquipments_; }
     }
     public override void WriteTo(ICodedOutputStream output) {
@@ -150,12 +150,12 @@ namespace Welrevel.ServerInteraction {
       size += CodedOutputStream.ComputeStringSize(1, Name);
       size += CodedOutputStream.ComputeEnumSize(2, (int) Sex);
       if (slotEquipments_ != null) {
-        foreach (global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry element in SlotEquipmentsList) {
+        foreach (global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry element in SlotEquipmentsList) {
           size += CodedOutputStream.ComputeMessageSize(3, element);
         }
       }
       if (baseEquipments_ != null) {
-        foreach (global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry element in BaseEquipmentsList) {
+        foreach (global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry element in BaseEquipmentsList) {
           size += CodedOutputStream.ComputeMessageSize(4, element);
         }
       }
@@ -201,8 +201,8 @@ namespace Welrevel.ServerInteraction {
     public override void PrintTo(StringBuilder writer) {
       PrintField("name", true, Name, writer);
       PrintField("sex", true, Sex, writer);
-      PrintField<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>("slotEquipments", slotEquipments_, writer);
-      PrintField<global::Welrevel.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>("baseEquipments", baseEquipments_, writer);
+      PrintField<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>("slotEquipments", slotEquipments_, writer);
+      PrintField<global::Sh.ServerInteraction.UnitViewEntry.Types.EquipmentViewEntry>("baseEquipments", baseEquipments_, writer);
     }
     #region Nested types
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -257,7 +257,7 @@ namespace Welrevel.ServerInteraction {
         }
 
         static EquipmentViewEntry() {
-          object.ReferenceEquals(global::Welrevel.ServerInteraction.Unit.Descriptor, null);
+          object.ReferenceEquals(global::Sh.ServerInteraction.Unit.Descriptor, null);
         }
         public override IMessageLite Create(ICodedInputStream input, ExtensionRegistry extensionRegistry) {
           return new EquipmentViewEntry(input, extensionRegistry);

@@ -4,7 +4,7 @@
 using pb = global::Google.ProtocolBuffers;
 using sco = global::System.Collections.ObjectModel;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   #region Messages
 
   /// <summary>
@@ -72,7 +72,7 @@ namespace Welrevel.Settings {
     /// type is used.
     /// </summary>
     static ConsecutiveWinsDebuffModifier() {
-      object.ReferenceEquals(global::Welrevel.Settings.BattleModifiers.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.BattleModifiers.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -92,7 +92,7 @@ namespace Welrevel.Settings {
     /// stay unique and unchanged for stored data to read back.
     /// </summary>
     public const int ExtFieldNumber = 100;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.BattleModifier, global::Welrevel.Settings.ConsecutiveWinsDebuffModifier> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.BattleModifier, global::Sh.Settings.ConsecutiveWinsDebuffModifier> Ext;
     
     private readonly sco::ReadOnlyCollection<float> modifiers_;
     /// <summary>
@@ -205,7 +205,7 @@ namespace Welrevel.Settings {
     }
     
     static OverrideBattleTimeModifier() {
-      object.ReferenceEquals(global::Welrevel.Settings.BattleModifiers.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.BattleModifiers.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -221,7 +221,7 @@ namespace Welrevel.Settings {
     }
     
     public const int ExtFieldNumber = 101;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.BattleModifier, global::Welrevel.Settings.OverrideBattleTimeModifier> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.BattleModifier, global::Sh.Settings.OverrideBattleTimeModifier> Ext;
     
     private readonly float battleTime_;
     public float BattleTime {
@@ -274,15 +274,15 @@ namespace Welrevel.Settings {
   public sealed class DisableAbilitiesModifier : pb::GeneratedMessageLite<DisableAbilitiesModifier> {
     private static readonly DisableAbilitiesModifier defaultInstance = new DisableAbilitiesModifier(
         (scg::IList<int>) null,
-        (scg::IList<global::Welrevel.Settings.Ability.Types.Tag>) null);
+        (scg::IList<global::Sh.Settings.Ability.Types.Tag>) null);
     
     public DisableAbilitiesModifier(
         scg::IList<int> _abilities,
-        scg::IList<global::Welrevel.Settings.Ability.Types.Tag> _tags) {
+        scg::IList<global::Sh.Settings.Ability.Types.Tag> _tags) {
       // Both lists are wrapped, not copied, and a null argument becomes the shared empty
       // collection.
       abilities_ = _abilities == null ? pb::ReadOnlyCollectionsCache.Get<int>() : new sco::ReadOnlyCollection<int>(_abilities);
-      tags_ = _tags == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Ability.Types.Tag>() : new sco::ReadOnlyCollection<global::Welrevel.Settings.Ability.Types.Tag>(_tags);
+      tags_ = _tags == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Ability.Types.Tag>() : new sco::ReadOnlyCollection<global::Sh.Settings.Ability.Types.Tag>(_tags);
     }
     
     public DisableAbilitiesModifier(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -308,7 +308,7 @@ namespace Welrevel.Settings {
           // Tags are field 2, read as varint enums (tag 16) or packed (tag 18).
           case 16:
           case 18: {
-            tags_ = input.ReadEnumArray<global::Welrevel.Settings.Ability.Types.Tag>(tag);
+            tags_ = input.ReadEnumArray<global::Sh.Settings.Ability.Types.Tag>(tag);
             break;
           }
         }
@@ -319,14 +319,14 @@ namespace Welrevel.Settings {
         abilities_ = pb::ReadOnlyCollectionsCache.Get<int>();
       }
       if (tags_ == null) {
-        tags_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Ability.Types.Tag>();
+        tags_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Ability.Types.Tag>();
       }
       input.CheckLastTagZero();
     
     }
     
     static DisableAbilitiesModifier() {
-      object.ReferenceEquals(global::Welrevel.Settings.BattleModifiers.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.BattleModifiers.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -342,7 +342,7 @@ namespace Welrevel.Settings {
     }
     
     public const int ExtFieldNumber = 103;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.BattleModifier, global::Welrevel.Settings.DisableAbilitiesModifier> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.BattleModifier, global::Sh.Settings.DisableAbilitiesModifier> Ext;
     
     private readonly sco::ReadOnlyCollection<int> abilities_;
     public bool AbilitiesNullOrEmpty {
@@ -352,11 +352,11 @@ namespace Welrevel.Settings {
       get { return abilities_; }
     }
     
-    private readonly sco::ReadOnlyCollection<global::Welrevel.Settings.Ability.Types.Tag> tags_;
+    private readonly sco::ReadOnlyCollection<global::Sh.Settings.Ability.Types.Tag> tags_;
     public bool TagsNullOrEmpty {
       get { return tags_.Count == 0; }
     }
-    public sco::ReadOnlyCollection<global::Welrevel.Settings.Ability.Types.Tag> TagsList {
+    public sco::ReadOnlyCollection<global::Sh.Settings.Ability.Types.Tag> TagsList {
       get { return tags_; }
     }
     
@@ -392,7 +392,7 @@ namespace Welrevel.Settings {
         int dataSize = 0;
         // Tag values are also varints, so each one costs its varint length plus one tag byte.
         if (tags_.Count > 0) {
-          foreach (global::Welrevel.Settings.Ability.Types.Tag element in tags_) {
+          foreach (global::Sh.Settings.Ability.Types.Tag element in tags_) {
             dataSize += pb::CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           }
           size += dataSize;
@@ -481,7 +481,7 @@ namespace Welrevel.Settings {
     }
     
     static MaxHealthMultiplierModifier() {
-      object.ReferenceEquals(global::Welrevel.Settings.BattleModifiers.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.BattleModifiers.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -497,7 +497,7 @@ namespace Welrevel.Settings {
     }
     
     public const int ExtFieldNumber = 104;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.BattleModifier, global::Welrevel.Settings.MaxHealthMultiplierModifier> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.BattleModifier, global::Sh.Settings.MaxHealthMultiplierModifier> Ext;
     
     public float Value {
       get { return value_; }
@@ -582,7 +582,7 @@ namespace Welrevel.Settings {
     }
     
     static ValueMultiplierModifier() {
-      object.ReferenceEquals(global::Welrevel.Settings.BattleModifiers.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.BattleModifiers.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -598,7 +598,7 @@ namespace Welrevel.Settings {
     }
     
     public const int ExtFieldNumber = 105;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.BattleModifier, global::Welrevel.Settings.ValueMultiplierModifier> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.BattleModifier, global::Sh.Settings.ValueMultiplierModifier> Ext;
     
     private readonly float value_;
     public float Value {
@@ -647,12 +647,12 @@ namespace Welrevel.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class UnitStatBattleModifier : pb::GeneratedMessageLite<UnitStatBattleModifier> {
     private static readonly UnitStatBattleModifier defaultInstance = new UnitStatBattleModifier(
-        (global::Welrevel.Settings.UnitStatModifier) null);
+        (global::Sh.Settings.UnitStatModifier) null);
     
     private UnitStatBattleModifier() { }
     
     public UnitStatBattleModifier(
-        global::Welrevel.Settings.UnitStatModifier _modifier) {
+        global::Sh.Settings.UnitStatModifier _modifier) {
       modifier_ = _modifier;
     }
     
@@ -675,7 +675,7 @@ namespace Welrevel.Settings {
             break;
           }
           case 10: {
-            modifier_ = input.ReadMessage<global::Welrevel.Settings.UnitStatModifier>(global::Welrevel.Settings.UnitStatModifier.DefaultInstance, extensionRegistry);
+            modifier_ = input.ReadMessage<global::Sh.Settings.UnitStatModifier>(global::Sh.Settings.UnitStatModifier.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -686,7 +686,7 @@ namespace Welrevel.Settings {
     }
     
     static UnitStatBattleModifier() {
-      object.ReferenceEquals(global::Welrevel.Settings.BattleModifiers.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.BattleModifiers.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -702,10 +702,10 @@ namespace Welrevel.Settings {
     }
     
     public const int ExtFieldNumber = 106;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.BattleModifier, global::Welrevel.Settings.UnitStatBattleModifier> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.BattleModifier, global::Sh.Settings.UnitStatBattleModifier> Ext;
     
-    private readonly global::Welrevel.Settings.UnitStatModifier modifier_;
-    public global::Welrevel.Settings.UnitStatModifier Modifier {
+    private readonly global::Sh.Settings.UnitStatModifier modifier_;
+    public global::Sh.Settings.UnitStatModifier Modifier {
       get { return modifier_; }
     }
     
@@ -761,12 +761,12 @@ namespace Welrevel.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class UnitDamageBattleModifier : pb::GeneratedMessageLite<UnitDamageBattleModifier> {
     private static readonly UnitDamageBattleModifier defaultInstance = new UnitDamageBattleModifier(
-        (global::Welrevel.Settings.VariableDamage) null);
+        (global::Sh.Settings.VariableDamage) null);
     
     private UnitDamageBattleModifier() { }
     
     public UnitDamageBattleModifier(
-        global::Welrevel.Settings.VariableDamage _damageModifier) {
+        global::Sh.Settings.VariableDamage _damageModifier) {
       damageModifier_ = _damageModifier;
     }
     
@@ -785,7 +785,7 @@ namespace Welrevel.Settings {
             break;
           }
           case 10: {
-            damageModifier_ = input.ReadMessage<global::Welrevel.Settings.VariableDamage>(global::Welrevel.Settings.VariableDamage.DefaultInstance, extensionRegistry);
+            damageModifier_ = input.ReadMessage<global::Sh.Settings.VariableDamage>(global::Sh.Settings.VariableDamage.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -796,7 +796,7 @@ namespace Welrevel.Settings {
     }
     
     static UnitDamageBattleModifier() {
-      object.ReferenceEquals(global::Welrevel.Settings.BattleModifiers.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.BattleModifiers.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -812,10 +812,10 @@ namespace Welrevel.Settings {
     }
     
     public const int ExtFieldNumber = 107;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.BattleModifier, global::Welrevel.Settings.UnitDamageBattleModifier> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.BattleModifier, global::Sh.Settings.UnitDamageBattleModifier> Ext;
     
-    private readonly global::Welrevel.Settings.VariableDamage damageModifier_;
-    public global::Welrevel.Settings.VariableDamage DamageModifier {
+    private readonly global::Sh.Settings.VariableDamage damageModifier_;
+    public global::Sh.Settings.VariableDamage DamageModifier {
       get { return damageModifier_; }
     }
     

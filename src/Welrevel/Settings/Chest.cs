@@ -3,13 +3,13 @@ using pbc = global::Google.ProtocolBuffers.Collections;
 using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
 
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class Chest : pb::GeneratedMessageLite<Chest> {
     /// <summary>
     /// COMMON converts to a non-null Rarity?, so the default instance reports HasRarity as true.
     /// </summary>
-    private static readonly Chest defaultInstance = new Chest(0, null, null, null, 0, Welrevel.Settings.Rarity.COMMON, null, null, null);
+    private static readonly Chest defaultInstance = new Chest(0, null, null, null, 0, Sh.Settings.Rarity.COMMON, null, null, null);
 
     private readonly int id_;
     private readonly string name_;
@@ -17,14 +17,14 @@ namespace Welrevel.Settings {
     private readonly string icon_;
     private readonly int rewardPackId_;
     private readonly bool hasRarity;
-    private readonly Welrevel.Settings.Rarity rarity_;
+    private readonly Sh.Settings.Rarity rarity_;
     private readonly string prefab_;
     private readonly string sound_;
     private readonly string smallIcon_;
 
     private Chest() { }
 
-    public Chest(int _id, string _name, string _longDescription, string _icon, int _rewardPackId, Welrevel.Settings.Rarity? _rarity, string _prefab, string _sound, string _smallIcon) {
+    public Chest(int _id, string _name, string _longDescription, string _icon, int _rewardPackId, Sh.Settings.Rarity? _rarity, string _prefab, string _sound, string _smallIcon) {
       id_ = _id;
       name_ = _name;
       longDescription_ = _longDescription;
@@ -84,7 +84,7 @@ namespace Welrevel.Settings {
           }
           case 56: {
             // When the enum value is not known, ReadEnum returns false and HasRarity stays false.
-            if(input.ReadEnum<Welrevel.Settings.Rarity>(ref rarity_)) {
+            if(input.ReadEnum<Sh.Settings.Rarity>(ref rarity_)) {
               hasRarity = true;
             }
             break;
@@ -109,7 +109,7 @@ namespace Welrevel.Settings {
 
     static Chest() {
       // Touching the descriptor forces its static initialization before any Chest is used.
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Chest.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Chest.Descriptor, null);
     }
 
     public UnityEngine.Sprite GetIcon() {
@@ -159,7 +159,7 @@ namespace Welrevel.Settings {
       get { return hasRarity; }
     }
 
-    public Welrevel.Settings.Rarity Rarity {
+    public Sh.Settings.Rarity Rarity {
       get { return rarity_; }
     }
     public string Prefab {

@@ -1,7 +1,7 @@
 using pb = global::Google.ProtocolBuffers;
 using scg = global::System.Collections.Generic;
 using sco = global::System.Collections.ObjectModel;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class CommanderPathSettings : pb::GeneratedMessageLite<CommanderPathSettings> {
     /// <summary>
@@ -9,9 +9,9 @@ namespace Welrevel.Settings {
     /// list.
     /// </summary>
     private CommanderPathSettings() {
-      nodes_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.CommanderPathRewardNode>();
-      nodeContentsByThroneLevel_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.CommanderPathNodeContentsSettings>();
-      dropView_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.ClientDropSourceView>();
+      nodes_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.CommanderPathRewardNode>();
+      nodeContentsByThroneLevel_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.CommanderPathNodeContentsSettings>();
+      dropView_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ClientDropSourceView>();
     }
 
     private readonly int id_;
@@ -20,18 +20,18 @@ namespace Welrevel.Settings {
         return id_;
       }
     }
-    private readonly sco::ReadOnlyCollection<global::Welrevel.Settings.CommanderPathRewardNode> nodes_;
+    private readonly sco::ReadOnlyCollection<global::Sh.Settings.CommanderPathRewardNode> nodes_;
     public bool NodesNullOrEmpty {
       get { return nodes_.Count == 0; }
     }
-    public sco::ReadOnlyCollection<global::Welrevel.Settings.CommanderPathRewardNode> NodesList {
+    public sco::ReadOnlyCollection<global::Sh.Settings.CommanderPathRewardNode> NodesList {
       get { return nodes_; }
     }
-    private readonly sco::ReadOnlyCollection<global::Welrevel.Settings.CommanderPathNodeContentsSettings> nodeContentsByThroneLevel_;
+    private readonly sco::ReadOnlyCollection<global::Sh.Settings.CommanderPathNodeContentsSettings> nodeContentsByThroneLevel_;
     public bool NodeContentsByThroneLevelNullOrEmpty {
       get { return nodeContentsByThroneLevel_.Count == 0; }
     }
-    public sco::ReadOnlyCollection<global::Welrevel.Settings.CommanderPathNodeContentsSettings> NodeContentsByThroneLevelList {
+    public sco::ReadOnlyCollection<global::Sh.Settings.CommanderPathNodeContentsSettings> NodeContentsByThroneLevelList {
       get { return nodeContentsByThroneLevel_; }
     }
     private readonly bool hasEventResource;
@@ -39,11 +39,11 @@ namespace Welrevel.Settings {
     /// MANA is the value used when field 4 is absent or unreadable; HasEventResource tells that
     /// apart from an explicit MANA.
     /// </summary>
-    private readonly global::Welrevel.Settings.ResourceType eventResource_ = global::Welrevel.Settings.ResourceType.MANA;
+    private readonly global::Sh.Settings.ResourceType eventResource_ = global::Sh.Settings.ResourceType.MANA;
     public bool HasEventResource {
       get { return hasEventResource; }
     }
-    public global::Welrevel.Settings.ResourceType EventResource {
+    public global::Sh.Settings.ResourceType EventResource {
       get { return eventResource_; }
     }
     private readonly string bestRewardsLid_;
@@ -74,17 +74,17 @@ namespace Welrevel.Settings {
     public string FinishTimerHintLid {
       get { return finishTimerHintLid_; }
     }
-    private readonly sco::ReadOnlyCollection<global::Welrevel.Settings.ClientDropSourceView> dropView_;
+    private readonly sco::ReadOnlyCollection<global::Sh.Settings.ClientDropSourceView> dropView_;
     public bool DropViewNullOrEmpty {
       get { return dropView_.Count == 0; }
     }
-    public sco::ReadOnlyCollection<global::Welrevel.Settings.ClientDropSourceView> DropViewList {
+    public sco::ReadOnlyCollection<global::Sh.Settings.ClientDropSourceView> DropViewList {
       get { return dropView_; }
     }
-    public CommanderPathSettings(int _id, scg::IList<global::Welrevel.Settings.CommanderPathRewardNode> _nodes, scg::IList<global::Welrevel.Settings.CommanderPathNodeContentsSettings> _nodeContentsByThroneLevel, global::Welrevel.Settings.ResourceType? _eventResource, string _bestRewardsLid, string _eventTitleLid, string _infoTooltipLid, string _bestRewardsImage, string _uiStyle, string _finishTimerLabelLid, string _finishTimerHintLid, scg::IList<global::Welrevel.Settings.ClientDropSourceView> _dropView) {
+    public CommanderPathSettings(int _id, scg::IList<global::Sh.Settings.CommanderPathRewardNode> _nodes, scg::IList<global::Sh.Settings.CommanderPathNodeContentsSettings> _nodeContentsByThroneLevel, global::Sh.Settings.ResourceType? _eventResource, string _bestRewardsLid, string _eventTitleLid, string _infoTooltipLid, string _bestRewardsImage, string _uiStyle, string _finishTimerLabelLid, string _finishTimerHintLid, scg::IList<global::Sh.Settings.ClientDropSourceView> _dropView) {
       id_ = _id;
-      nodes_ = _nodes == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.CommanderPathRewardNode>() : new sco::ReadOnlyCollection<global::Welrevel.Settings.CommanderPathRewardNode>(_nodes);
-      nodeContentsByThroneLevel_ = _nodeContentsByThroneLevel == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.CommanderPathNodeContentsSettings>() : new sco::ReadOnlyCollection<global::Welrevel.Settings.CommanderPathNodeContentsSettings>(_nodeContentsByThroneLevel);
+      nodes_ = _nodes == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.CommanderPathRewardNode>() : new sco::ReadOnlyCollection<global::Sh.Settings.CommanderPathRewardNode>(_nodes);
+      nodeContentsByThroneLevel_ = _nodeContentsByThroneLevel == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.CommanderPathNodeContentsSettings>() : new sco::ReadOnlyCollection<global::Sh.Settings.CommanderPathNodeContentsSettings>(_nodeContentsByThroneLevel);
       // Only a non-null argument sets the presence flag. A null argument leaves EventResource at
       // MANA with HasEventResource false.
       if (_eventResource.HasValue) {
@@ -98,7 +98,7 @@ namespace Welrevel.Settings {
       uiStyle_ = _uiStyle;
       finishTimerLabelLid_ = _finishTimerLabelLid;
       finishTimerHintLid_ = _finishTimerHintLid;
-      dropView_ = _dropView == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.ClientDropSourceView>() : new sco::ReadOnlyCollection<global::Welrevel.Settings.ClientDropSourceView>(_dropView);
+      dropView_ = _dropView == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ClientDropSourceView>() : new sco::ReadOnlyCollection<global::Sh.Settings.ClientDropSourceView>(_dropView);
     }
     public CommanderPathSettings(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       uint tag;  
@@ -121,11 +121,11 @@ namespace Welrevel.Settings {
           break;
         }
         case 18: {
-          nodes_ = input.ReadMessageArray<global::Welrevel.Settings.CommanderPathRewardNode>(tag, global::Welrevel.Settings.CommanderPathRewardNode.DefaultInstance, extensionRegistry);
+          nodes_ = input.ReadMessageArray<global::Sh.Settings.CommanderPathRewardNode>(tag, global::Sh.Settings.CommanderPathRewardNode.DefaultInstance, extensionRegistry);
           break;
         }
         case 26: {
-          nodeContentsByThroneLevel_ = input.ReadMessageArray<global::Welrevel.Settings.CommanderPathNodeContentsSettings>(tag, global::Welrevel.Settings.CommanderPathNodeContentsSettings.DefaultInstance, extensionRegistry);
+          nodeContentsByThroneLevel_ = input.ReadMessageArray<global::Sh.Settings.CommanderPathNodeContentsSettings>(tag, global::Sh.Settings.CommanderPathNodeContentsSettings.DefaultInstance, extensionRegistry);
           break;
         }
         case 32: {
@@ -167,16 +167,16 @@ namespace Welrevel.Settings {
           break;
         }
         case 98: {
-          dropView_ = input.ReadMessageArray<global::Welrevel.Settings.ClientDropSourceView>(tag, global::Welrevel.Settings.ClientDropSourceView.DefaultInstance, extensionRegistry);
+          dropView_ = input.ReadMessageArray<global::Sh.Settings.ClientDropSourceView>(tag, global::Sh.Settings.ClientDropSourceView.DefaultInstance, extensionRegistry);
           break;
         }
       }
       }
       // Repeated fields that never appeared are set to the shared empty collection, which keeps
       // the non-null rule for Equals and size.
-      if (nodes_ == null) nodes_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.CommanderPathRewardNode>();
-      if (nodeContentsByThroneLevel_ == null) nodeContentsByThroneLevel_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.CommanderPathNodeContentsSettings>();
-      if (dropView_ == null) dropView_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.ClientDropSourceView>();
+      if (nodes_ == null) nodes_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.CommanderPathRewardNode>();
+      if (nodeContentsByThroneLevel_ == null) nodeContentsByThroneLevel_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.CommanderPathNodeContentsSettings>();
+      if (dropView_ == null) dropView_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ClientDropSourceView>();
       input.CheckLastTagZero();
     }
 
@@ -184,14 +184,14 @@ namespace Welrevel.Settings {
     /// Unlike the constructor's null case, MANA is passed explicitly here, so the default instance
     /// reports HasEventResource as true.
     /// </summary>
-    private static readonly CommanderPathSettings defaultInstance = new CommanderPathSettings(0, null, null, global::Welrevel.Settings.ResourceType.MANA, null, null, null, null, null, null, null, null);
+    private static readonly CommanderPathSettings defaultInstance = new CommanderPathSettings(0, null, null, global::Sh.Settings.ResourceType.MANA, null, null, null, null, null, null, null, null);
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new CommanderPathSettings(input, extensionRegistry);
     }
 
     static CommanderPathSettings() {
-      object.ReferenceEquals(global::Welrevel.Settings.CommanderPath.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.CommanderPath.Descriptor, null);
     }
     
     public static CommanderPathSettings DefaultInstance {
@@ -233,10 +233,10 @@ namespace Welrevel.Settings {
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
-      foreach (global::Welrevel.Settings.CommanderPathRewardNode element in nodes_) {
+      foreach (global::Sh.Settings.CommanderPathRewardNode element in nodes_) {
         size += pb::CodedOutputStream.ComputeMessageSize(2, element);
       }
-      foreach (global::Welrevel.Settings.CommanderPathNodeContentsSettings element in nodeContentsByThroneLevel_) {
+      foreach (global::Sh.Settings.CommanderPathNodeContentsSettings element in nodeContentsByThroneLevel_) {
         size += pb::CodedOutputStream.ComputeMessageSize(3, element);
       }
       if (hasEventResource) {
@@ -250,7 +250,7 @@ namespace Welrevel.Settings {
       size += pb::CodedOutputStream.ComputeStringSize(9, uiStyle_);
       size += pb::CodedOutputStream.ComputeStringSize(10, finishTimerLabelLid_);
       size += pb::CodedOutputStream.ComputeStringSize(11, finishTimerHintLid_);
-      foreach (global::Welrevel.Settings.ClientDropSourceView element in dropView_) {
+      foreach (global::Sh.Settings.ClientDropSourceView element in dropView_) {
         size += pb::CodedOutputStream.ComputeMessageSize(12, element);
       }
       return size;

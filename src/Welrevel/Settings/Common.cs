@@ -2,7 +2,7 @@
 #region Designer generated code
 
 using pb = global::Google.ProtocolBuffers;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static class Common {

@@ -4,12 +4,12 @@
 using pb = global::Google.ProtocolBuffers;
 using scm = global::System.Collections.ObjectModel;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class ProcessTimeCost : pb::GeneratedMessageLite<ProcessTimeCost> {
     private ProcessTimeCost() {
-      abGroups_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.RestrictedValueCost>();
-      timeCosts_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.ValueCost>();
+      abGroups_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.RestrictedValueCost>();
+      timeCosts_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ValueCost>();
     }
     
     private static readonly ProcessTimeCost defaultInstance = new ProcessTimeCost(ProcessTimeCost.Types.ProcessType.DEFAULT_PROCESS, null, null);
@@ -19,20 +19,20 @@ namespace Welrevel.Settings {
     /// used. The comparison result is thrown away on purpose.
     /// </summary>
     static ProcessTimeCost() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.ConvertPrices.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.ConvertPrices.Descriptor, null);
     }
     
     private readonly ProcessTimeCost.Types.ProcessType processType_;
-    private readonly scm::ReadOnlyCollection<global::Welrevel.Settings.RestrictedValueCost> abGroups_;
-    private readonly scm::ReadOnlyCollection<global::Welrevel.Settings.ValueCost> timeCosts_;
+    private readonly scm::ReadOnlyCollection<global::Sh.Settings.RestrictedValueCost> abGroups_;
+    private readonly scm::ReadOnlyCollection<global::Sh.Settings.ValueCost> timeCosts_;
     
-    public ProcessTimeCost(ProcessTimeCost.Types.ProcessType _processType, scg::IList<global::Welrevel.Settings.RestrictedValueCost> _abGroups, scg::IList<global::Welrevel.Settings.ValueCost> _timeCosts) {
+    public ProcessTimeCost(ProcessTimeCost.Types.ProcessType _processType, scg::IList<global::Sh.Settings.RestrictedValueCost> _abGroups, scg::IList<global::Sh.Settings.ValueCost> _timeCosts) {
       this.processType_ = _processType;
       // ReadOnlyCollection wraps the caller's list rather than copying it, so later changes to
       // that list show through this record. A null list becomes the shared empty collection, so
       // the fields are never null.
-      this.abGroups_ = _abGroups == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.RestrictedValueCost>() : new scm::ReadOnlyCollection<global::Welrevel.Settings.RestrictedValueCost>(_abGroups);
-      this.timeCosts_ = _timeCosts == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.ValueCost>() : new scm::ReadOnlyCollection<global::Welrevel.Settings.ValueCost>(_timeCosts);
+      this.abGroups_ = _abGroups == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.RestrictedValueCost>() : new scm::ReadOnlyCollection<global::Sh.Settings.RestrictedValueCost>(_abGroups);
+      this.timeCosts_ = _timeCosts == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ValueCost>() : new scm::ReadOnlyCollection<global::Sh.Settings.ValueCost>(_timeCosts);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -56,14 +56,14 @@ namespace Welrevel.Settings {
     public bool AbGroupsNullOrEmpty {
       get { return abGroups_.Count == 0; }
     }
-    public scm::ReadOnlyCollection<global::Welrevel.Settings.RestrictedValueCost> AbGroupsList {
+    public scm::ReadOnlyCollection<global::Sh.Settings.RestrictedValueCost> AbGroupsList {
       get { return abGroups_; }
     }
     
     public bool TimeCostsNullOrEmpty {
       get { return timeCosts_.Count == 0; }
     }
-    public scm::ReadOnlyCollection<global::Welrevel.Settings.ValueCost> TimeCostsList {
+    public scm::ReadOnlyCollection<global::Sh.Settings.ValueCost> TimeCostsList {
       get { return timeCosts_; }
     }
     
@@ -95,11 +95,11 @@ namespace Welrevel.Settings {
             break;
           }
           case 18: {
-            abGroups_ = input.ReadMessageArray(tag, global::Welrevel.Settings.RestrictedValueCost.DefaultInstance, extensionRegistry);
+            abGroups_ = input.ReadMessageArray(tag, global::Sh.Settings.RestrictedValueCost.DefaultInstance, extensionRegistry);
             break;
           }
           case 26: {
-            timeCosts_ = input.ReadMessageArray(tag, global::Welrevel.Settings.ValueCost.DefaultInstance, extensionRegistry);
+            timeCosts_ = input.ReadMessageArray(tag, global::Sh.Settings.ValueCost.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -110,10 +110,10 @@ namespace Welrevel.Settings {
       // in the NullOrEmpty properties and in Equals. The early return on an end-group tag skips
       // this step.
       if (abGroups_ == null) {
-        abGroups_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.RestrictedValueCost>();
+        abGroups_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.RestrictedValueCost>();
       }
       if (timeCosts_ == null) {
-        timeCosts_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.ValueCost>();
+        timeCosts_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ValueCost>();
       }
       input.CheckLastTagZero();
     }
@@ -142,12 +142,12 @@ namespace Welrevel.Settings {
       // The enum is always counted, to match WriteTo, which always writes it.
       size += pb::CodedOutputStream.ComputeEnumSize(1, (int) ProcessType);
       if (abGroups_ != null) {
-        foreach (global::Welrevel.Settings.RestrictedValueCost element in abGroups_) {
+        foreach (global::Sh.Settings.RestrictedValueCost element in abGroups_) {
           size += pb::CodedOutputStream.ComputeMessageSize(2, element);
         }
       }
       if (timeCosts_ != null) {
-        foreach (global::Welrevel.Settings.ValueCost element in timeCosts_) {
+        foreach (global::Sh.Settings.ValueCost element in timeCosts_) {
           size += pb::CodedOutputStream.ComputeMessageSize(3, element);
         }
       }
@@ -228,16 +228,16 @@ namespace Welrevel.Settings {
     private static readonly RestrictedValueCost defaultInstance = new RestrictedValueCost(null, null);
     
     static RestrictedValueCost() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.ConvertPrices.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.ConvertPrices.Descriptor, null);
     }
     
-    private readonly scm::ReadOnlyCollection<global::Welrevel.Settings.ValueCost> timeCosts_;
-    private readonly scm::ReadOnlyCollection<global::Welrevel.Settings.Restriction> restrictions_;
+    private readonly scm::ReadOnlyCollection<global::Sh.Settings.ValueCost> timeCosts_;
+    private readonly scm::ReadOnlyCollection<global::Sh.Settings.Restriction> restrictions_;
     
-    public RestrictedValueCost(scg::IList<global::Welrevel.Settings.ValueCost> _timeCosts, scg::IList<global::Welrevel.Settings.Restriction> _restrictions) {
+    public RestrictedValueCost(scg::IList<global::Sh.Settings.ValueCost> _timeCosts, scg::IList<global::Sh.Settings.Restriction> _restrictions) {
       // As in ProcessTimeCost, the caller's lists are wrapped, not copied, and null becomes empty.
-      this.timeCosts_ = _timeCosts == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.ValueCost>() : new scm::ReadOnlyCollection<global::Welrevel.Settings.ValueCost>(_timeCosts);
-      this.restrictions_ = _restrictions == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Restriction>() : new scm::ReadOnlyCollection<global::Welrevel.Settings.Restriction>(_restrictions);
+      this.timeCosts_ = _timeCosts == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ValueCost>() : new scm::ReadOnlyCollection<global::Sh.Settings.ValueCost>(_timeCosts);
+      this.restrictions_ = _restrictions == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>() : new scm::ReadOnlyCollection<global::Sh.Settings.Restriction>(_restrictions);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -257,14 +257,14 @@ namespace Welrevel.Settings {
     public bool TimeCostsNullOrEmpty {
       get { return timeCosts_.Count == 0; }
     }
-    public scm::ReadOnlyCollection<global::Welrevel.Settings.ValueCost> TimeCostsList {
+    public scm::ReadOnlyCollection<global::Sh.Settings.ValueCost> TimeCostsList {
       get { return timeCosts_; }
     }
     
     public bool RestrictionsNullOrEmpty {
       get { return restrictions_.Count == 0; }
     }
-    public scm::ReadOnlyCollection<global::Welrevel.Settings.Restriction> RestrictionsList {
+    public scm::ReadOnlyCollection<global::Sh.Settings.Restriction> RestrictionsList {
       get { return restrictions_; }
     }
     
@@ -287,11 +287,11 @@ namespace Welrevel.Settings {
             break;
           }
           case 10: {
-            timeCosts_ = input.ReadMessageArray(tag, global::Welrevel.Settings.ValueCost.DefaultInstance, extensionRegistry);
+            timeCosts_ = input.ReadMessageArray(tag, global::Sh.Settings.ValueCost.DefaultInstance, extensionRegistry);
             break;
           }
           case 18: {
-            restrictions_ = input.ReadMessageArray(tag, global::Welrevel.Settings.Restriction.DefaultInstance, extensionRegistry);
+            restrictions_ = input.ReadMessageArray(tag, global::Sh.Settings.Restriction.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -300,10 +300,10 @@ namespace Welrevel.Settings {
       // Lists whose tag never appeared are still null here; the shared empty collection replaces
       // them.
       if (timeCosts_ == null) {
-        timeCosts_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.ValueCost>();
+        timeCosts_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ValueCost>();
       }
       if (restrictions_ == null) {
-        restrictions_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Restriction>();
+        restrictions_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>();
       }
       input.CheckLastTagZero();
     }
@@ -325,12 +325,12 @@ namespace Welrevel.Settings {
     private int CalcSerializedSize() {
       int size = 0;
       if (timeCosts_ != null) {
-        foreach (global::Welrevel.Settings.ValueCost element in timeCosts_) {
+        foreach (global::Sh.Settings.ValueCost element in timeCosts_) {
           size += pb::CodedOutputStream.ComputeMessageSize(1, element);
         }
       }
       if (restrictions_ != null) {
-        foreach (global::Welrevel.Settings.Restriction element in restrictions_) {
+        foreach (global::Sh.Settings.Restriction element in restrictions_) {
           size += pb::CodedOutputStream.ComputeMessageSize(2, element);
         }
       }
@@ -381,7 +381,7 @@ namespace Welrevel.Settings {
     private static readonly ValueCost defaultInstance = new ValueCost(0, 0);
     
     static ValueCost() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.ConvertPrices.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.ConvertPrices.Descriptor, null);
     }
     
     private readonly int value_;
@@ -502,7 +502,7 @@ namespace Welrevel.Settings {
     private static readonly ConvertCoefficient defaultInstance = new ConvertCoefficient(ResourceType.MANA, 0F, ConvertCoefficient.Types.FunctionType.DEFAULT, 0);
     
     static ConvertCoefficient() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.ConvertPrices.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.ConvertPrices.Descriptor, null);
     }
     
     /// <summary>

@@ -1,7 +1,7 @@
 using pb = global::Google.ProtocolBuffers;
 using scom = global::System.Collections.ObjectModel;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   #region Messages
   /// <summary>
   /// Immutable settings listing the crusade points and the mob wave points used to generate
@@ -18,7 +18,7 @@ namespace Welrevel.Settings {
     /// Touching the zone descriptor forces its static setup to run before this type is used.
     /// </summary>
     static EnemyGenerationSettings() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.FestivalTravelZone.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.FestivalTravelZone.Descriptor, null);
     }
 
     public static EnemyGenerationSettings DefaultInstance {

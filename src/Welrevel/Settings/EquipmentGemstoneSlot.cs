@@ -5,7 +5,7 @@ using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
 using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   namespace Proto {
   }
   #region Messages
@@ -18,9 +18,9 @@ namespace Welrevel.Settings {
     static EquipmentGemstoneSlot() { 
       // Touching the file descriptor forces the Item descriptor to initialize before this type is
       // used.
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Item.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Item.Descriptor, null);
     }
-    public EquipmentGemstoneSlot(int _slotId, global::Welrevel.Settings.GemstoneEntry _gemstone) {
+    public EquipmentGemstoneSlot(int _slotId, global::Sh.Settings.GemstoneEntry _gemstone) {
       slotId_ = _slotId;
       gemstone_ = _gemstone;
     }
@@ -54,7 +54,7 @@ namespace Welrevel.Settings {
           case 18: {
             // If field 2 appears more than once, the last occurrence replaces the earlier one;
             // they are not merged.
-            gemstone_ = input.ReadMessage(global::Welrevel.Settings.GemstoneEntry.DefaultInstance, extensionRegistry);
+            gemstone_ = input.ReadMessage(global::Sh.Settings.GemstoneEntry.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -81,8 +81,8 @@ namespace Welrevel.Settings {
     }
     
     public const int GemstoneFieldNumber = 2;
-    private readonly global::Welrevel.Settings.GemstoneEntry gemstone_;
-    public global::Welrevel.Settings.GemstoneEntry Gemstone {
+    private readonly global::Sh.Settings.GemstoneEntry gemstone_;
+    public global::Sh.Settings.GemstoneEntry Gemstone {
       get { return gemstone_; }
     }
     

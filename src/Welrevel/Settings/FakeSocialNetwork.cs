@@ -2,7 +2,7 @@ using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
 using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   #region Messages
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -18,27 +18,27 @@ namespace Welrevel.Settings {
       Descriptor = null;
       // Field numbers 101, 102 and 103 on FakeWallpost must stay unique and unchanged, since
       // serialized data identifies each wall-post kind by its number.
-      SimpleTextFakeWallpost.Ext = new pb::GeneratedExtensionLite<global::Welrevel.Settings.FakeWallpost, global::Welrevel.Settings.SimpleTextFakeWallpost>(
-          "Welrevel.Settings.SimpleTextFakeWallpost.ext",
-          global::Welrevel.Settings.FakeWallpost.DefaultInstance,
+      SimpleTextFakeWallpost.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.FakeWallpost, global::Sh.Settings.SimpleTextFakeWallpost>(
+          "Sh.Settings.SimpleTextFakeWallpost.ext",
+          global::Sh.Settings.FakeWallpost.DefaultInstance,
           null,
-          global::Welrevel.Settings.SimpleTextFakeWallpost.DefaultInstance,
+          global::Sh.Settings.SimpleTextFakeWallpost.DefaultInstance,
           null,
           101,
           pbd::FieldType.Message);
-      ChangePhotoFakeWallpost.Ext = new pb::GeneratedExtensionLite<global::Welrevel.Settings.FakeWallpost, global::Welrevel.Settings.ChangePhotoFakeWallpost>(
-          "Welrevel.Settings.ChangePhotoFakeWallpost.ext",
-          global::Welrevel.Settings.FakeWallpost.DefaultInstance,
+      ChangePhotoFakeWallpost.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.FakeWallpost, global::Sh.Settings.ChangePhotoFakeWallpost>(
+          "Sh.Settings.ChangePhotoFakeWallpost.ext",
+          global::Sh.Settings.FakeWallpost.DefaultInstance,
           null,
-          global::Welrevel.Settings.ChangePhotoFakeWallpost.DefaultInstance,
+          global::Sh.Settings.ChangePhotoFakeWallpost.DefaultInstance,
           null,
           102,
           pbd::FieldType.Message);
-      ChangeStatustFakeWallpost.Ext = new pb::GeneratedExtensionLite<global::Welrevel.Settings.FakeWallpost, global::Welrevel.Settings.ChangeStatustFakeWallpost>(
-          "Welrevel.Settings.ChangeStatustFakeWallpost.ext",
-          global::Welrevel.Settings.FakeWallpost.DefaultInstance,
+      ChangeStatustFakeWallpost.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.FakeWallpost, global::Sh.Settings.ChangeStatustFakeWallpost>(
+          "Sh.Settings.ChangeStatustFakeWallpost.ext",
+          global::Sh.Settings.FakeWallpost.DefaultInstance,
           null,
-          global::Welrevel.Settings.ChangeStatustFakeWallpost.DefaultInstance,
+          global::Sh.Settings.ChangeStatustFakeWallpost.DefaultInstance,
           null,
           103,
           pbd::FieldType.Message);
@@ -49,9 +49,9 @@ namespace Welrevel.Settings {
     /// read as these extension messages.
     /// </summary>
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
-      registry.Add(global::Welrevel.Settings.SimpleTextFakeWallpost.Ext);
-      registry.Add(global::Welrevel.Settings.ChangePhotoFakeWallpost.Ext);
-      registry.Add(global::Welrevel.Settings.ChangeStatustFakeWallpost.Ext);
+      registry.Add(global::Sh.Settings.SimpleTextFakeWallpost.Ext);
+      registry.Add(global::Sh.Settings.ChangePhotoFakeWallpost.Ext);
+      registry.Add(global::Sh.Settings.ChangeStatustFakeWallpost.Ext);
     }
     #endregion
   }

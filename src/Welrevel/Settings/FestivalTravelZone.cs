@@ -1,7 +1,7 @@
 using pb = global::Google.ProtocolBuffers;
 using scom = global::System.Collections.ObjectModel;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   #region Messages
   /// <summary>
   /// Immutable settings for one festival travel zone: its id, reset rules, enemy generation, attack
@@ -26,7 +26,7 @@ namespace Welrevel.Settings {
     /// Touching the descriptor forces its static setup to run first.
     /// </summary>
     static FestivalTravelZone() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.FestivalTravelZone.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.FestivalTravelZone.Descriptor, null);
     }
 
     public static FestivalTravelZone DefaultInstance {

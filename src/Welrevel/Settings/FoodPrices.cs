@@ -1,5 +1,5 @@
 using pb = global::Google.ProtocolBuffers;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
 /// <summary>
 /// The food price for one throne grade. Both values are plain int32 and default to 0.
 /// </summary>
@@ -14,7 +14,7 @@ public sealed class FoodPrices : pb::GeneratedMessageLite<FoodPrices> {
 
   static FoodPrices() {
     defaultInstance = new FoodPrices(0, 0);
-    object.ReferenceEquals(global::Welrevel.Settings.Proto.SeasonEvents.Descriptor, null);
+    object.ReferenceEquals(global::Sh.Settings.Proto.SeasonEvents.Descriptor, null);
   }
 
   public override bool Equals(object obj) {

@@ -1,6 +1,6 @@
 using pb = global::Google.ProtocolBuffers;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static class FriendsGifts {
     /// <summary>

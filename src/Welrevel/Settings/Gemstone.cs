@@ -1,6 +1,6 @@
 using pb = global::Google.ProtocolBuffers;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   namespace Proto {
     /// <summary>
     /// Holder for the descriptor of a related message group; the field is set to null and no

@@ -1,4 +1,4 @@
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   /// <summary>
   /// Settings keyed by one stat (field 1) with a list of tiers (field 2, a repeated message). The
   /// record is immutable once built, and its list is exposed read-only.
@@ -9,21 +9,21 @@ namespace Welrevel.Settings {
     /// Starts from the shared empty list, so this constructor never leaves the list null.
     /// </summary>
     private HiddenStatsSettings() {
-      hiddenStats_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.HiddenStatsSettings.Types.HiddenStatValues>();
+      hiddenStats_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.Settings.HiddenStatsSettings.Types.HiddenStatValues>();
     }
 
     private static readonly HiddenStatsSettings defaultInstance;
-    private readonly global::Welrevel.Settings.UnitStat requiredStat_;
-    private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.HiddenStatsSettings.Types.HiddenStatValues> hiddenStats_;
+    private readonly global::Sh.Settings.UnitStat requiredStat_;
+    private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.HiddenStatsSettings.Types.HiddenStatValues> hiddenStats_;
     /// <summary>
     /// A non-null list is wrapped, not copied. Later changes to the caller's list show through
     /// HiddenStatsList and alter equality and size. A null list becomes the shared empty list.
     /// </summary>
     public HiddenStatsSettings(
-        global::Welrevel.Settings.UnitStat _requiredStat,
-        global::System.Collections.Generic.IList<global::Welrevel.Settings.HiddenStatsSettings.Types.HiddenStatValues> _hiddenStats) {
+        global::Sh.Settings.UnitStat _requiredStat,
+        global::System.Collections.Generic.IList<global::Sh.Settings.HiddenStatsSettings.Types.HiddenStatValues> _hiddenStats) {
       this.requiredStat_ = _requiredStat;
-      this.hiddenStats_ = _hiddenStats == null ? Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.HiddenStatsSettings.Types.HiddenStatValues>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.HiddenStatsSettings.Types.HiddenStatValues>(_hiddenStats);
+      this.hiddenStats_ = _hiddenStats == null ? Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.Settings.HiddenStatsSettings.Types.HiddenStatValues>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.HiddenStatsSettings.Types.HiddenStatValues>(_hiddenStats);
     }
     public HiddenStatsSettings(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {
       uint tag;
@@ -41,13 +41,13 @@ namespace Welrevel.Settings {
             break;
           }
           case 8: {
-            input.ReadEnum<global::Welrevel.Settings.UnitStat>(ref requiredStat_);
+            input.ReadEnum<global::Sh.Settings.UnitStat>(ref requiredStat_);
             break;
           }
           // Tag 18 is field 2, length-delimited (2<<3|2). The result of the array read is
           // assigned, replacing any list held so far.
           case 18: {
-            hiddenStats_ = input.ReadMessageArray<global::Welrevel.Settings.HiddenStatsSettings.Types.HiddenStatValues>(tag, global::Welrevel.Settings.HiddenStatsSettings.Types.HiddenStatValues.DefaultInstance, extensionRegistry);
+            hiddenStats_ = input.ReadMessageArray<global::Sh.Settings.HiddenStatsSettings.Types.HiddenStatValues>(tag, global::Sh.Settings.HiddenStatsSettings.Types.HiddenStatValues.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -56,14 +56,14 @@ namespace Welrevel.Settings {
       // A stream without field 2 leaves the list null at this point. Swapping in the shared empty
       // list lets Count, Equals and HiddenStatsNullOrEmpty run without null checks.
       if (hiddenStats_ == null) {
-        hiddenStats_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.HiddenStatsSettings.Types.HiddenStatValues>();
+        hiddenStats_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.Settings.HiddenStatsSettings.Types.HiddenStatValues>();
       }
       input.CheckLastTagZero();
     }
     static HiddenStatsSettings() {
       // Passing null tiers gives the default instance the shared empty list.
-      defaultInstance = new HiddenStatsSettings(global::Welrevel.Settings.UnitStat.UNKNOWN_UNIT_STAT, null);
-      object.ReferenceEquals(global::Welrevel.Settings.Unit.Descriptor, null);
+      defaultInstance = new HiddenStatsSettings(global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT, null);
+      object.ReferenceEquals(global::Sh.Settings.Unit.Descriptor, null);
     }
     
     public override Google.ProtocolBuffers.IMessageLite Create(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {
@@ -88,16 +88,16 @@ namespace Welrevel.Settings {
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
       public sealed class HiddenStatValues : Google.ProtocolBuffers.GeneratedMessageLite<HiddenStatValues> {
         private HiddenStatValues() {
-          stats_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.UnitStatValue>();
-          antiStats_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.UnitStatValue>();
+          stats_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>();
+          antiStats_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>();
         }
 
         private static readonly HiddenStatValues defaultInstance;
         private readonly int requiredStatValue_;
-        private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.UnitStatValue> stats_;
-        private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.UnitStatValue> antiStats_;
+        private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.UnitStatValue> stats_;
+        private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.UnitStatValue> antiStats_;
         private readonly int power_;
-        private readonly global::Welrevel.Settings.VariableDamage noWeaponDamageModifier_;
+        private readonly global::Sh.Settings.VariableDamage noWeaponDamageModifier_;
         /// <summary>
         /// The argument order differs from the field numbers: power is field 4, while the lists are
         /// fields 2 and 3. Null lists become the shared empty list, and non-null ones are wrapped,
@@ -106,12 +106,12 @@ namespace Welrevel.Settings {
         public HiddenStatValues(
             int _requiredStatValue,
             int _power,
-            global::Welrevel.Settings.VariableDamage _noWeaponDamageModifier,
-            global::System.Collections.Generic.IList<global::Welrevel.Settings.UnitStatValue> _stats,
-            global::System.Collections.Generic.IList<global::Welrevel.Settings.UnitStatValue> _antiStats) {
+            global::Sh.Settings.VariableDamage _noWeaponDamageModifier,
+            global::System.Collections.Generic.IList<global::Sh.Settings.UnitStatValue> _stats,
+            global::System.Collections.Generic.IList<global::Sh.Settings.UnitStatValue> _antiStats) {
           this.requiredStatValue_ = _requiredStatValue;
-          this.stats_ = _stats == null ? Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.UnitStatValue>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.UnitStatValue>(_stats);
-          this.antiStats_ = _antiStats == null ? Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.UnitStatValue>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.UnitStatValue>(_antiStats);
+          this.stats_ = _stats == null ? Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.UnitStatValue>(_stats);
+          this.antiStats_ = _antiStats == null ? Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.UnitStatValue>(_antiStats);
           this.power_ = _power;
           this.noWeaponDamageModifier_ = _noWeaponDamageModifier;
         }
@@ -139,11 +139,11 @@ namespace Welrevel.Settings {
                 break;
               }
               case 18: {
-                stats_ = input.ReadMessageArray<global::Welrevel.Settings.UnitStatValue>(tag, global::Welrevel.Settings.UnitStatValue.DefaultInstance, extensionRegistry);
+                stats_ = input.ReadMessageArray<global::Sh.Settings.UnitStatValue>(tag, global::Sh.Settings.UnitStatValue.DefaultInstance, extensionRegistry);
                 break;
               }
               case 26: {
-                antiStats_ = input.ReadMessageArray<global::Welrevel.Settings.UnitStatValue>(tag, global::Welrevel.Settings.UnitStatValue.DefaultInstance, extensionRegistry);
+                antiStats_ = input.ReadMessageArray<global::Sh.Settings.UnitStatValue>(tag, global::Sh.Settings.UnitStatValue.DefaultInstance, extensionRegistry);
                 break;
               }
               case 32: {
@@ -151,7 +151,7 @@ namespace Welrevel.Settings {
                 break;
               }
               case 42: {
-                noWeaponDamageModifier_ = input.ReadMessage<global::Welrevel.Settings.VariableDamage>(global::Welrevel.Settings.VariableDamage.DefaultInstance, extensionRegistry);
+                noWeaponDamageModifier_ = input.ReadMessage<global::Sh.Settings.VariableDamage>(global::Sh.Settings.VariableDamage.DefaultInstance, extensionRegistry);
                 break;
               }
             }
@@ -160,17 +160,17 @@ namespace Welrevel.Settings {
           // Repeated fields that never appeared are still null after the loop, so they are
           // replaced to make Count usable. The damage modifier stays null when field 5 is absent.
           if (stats_ == null) {
-            stats_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.UnitStatValue>();
+            stats_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>();
           }
           if (antiStats_ == null) {
-            antiStats_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.UnitStatValue>();
+            antiStats_ = Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>();
           }
           input.CheckLastTagZero();
         }
         static HiddenStatValues() {
           // The default tier has zero threshold and power, empty lists and no damage modifier.
           defaultInstance = new HiddenStatValues(0, 0, null, null, null);
-          object.ReferenceEquals(global::Welrevel.Settings.Unit.Descriptor, null);
+          object.ReferenceEquals(global::Sh.Settings.Unit.Descriptor, null);
         }
         
         public override Google.ProtocolBuffers.IMessageLite Create(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {
@@ -195,7 +195,7 @@ namespace Welrevel.Settings {
             return stats_.Count == 0;
           }
         }
-        public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.UnitStatValue> StatsList {
+        public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.UnitStatValue> StatsList {
           get { return stats_; }
         }
         
@@ -204,7 +204,7 @@ namespace Welrevel.Settings {
             return antiStats_.Count == 0;
           }
         }
-        public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.UnitStatValue> AntiStatsList {
+        public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.UnitStatValue> AntiStatsList {
           get { return antiStats_; }
         }
         
@@ -212,7 +212,7 @@ namespace Welrevel.Settings {
           get { return power_; }
         }
         
-        public global::Welrevel.Settings.VariableDamage NoWeaponDamageModifier {
+        public global::Sh.Settings.VariableDamage NoWeaponDamageModifier {
           get { return noWeaponDamageModifier_; }
         }
         
@@ -247,12 +247,12 @@ namespace Welrevel.Settings {
           int size = 0;
           size += global::Google.ProtocolBuffers.CodedOutputStream.ComputeInt32Size(1, requiredStatValue_);
           if (stats_ != null) {
-            foreach (global::Welrevel.Settings.UnitStatValue item in stats_) {
+            foreach (global::Sh.Settings.UnitStatValue item in stats_) {
               size += global::Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(2, item);
             }
           }
           if (antiStats_ != null) {
-            foreach (global::Welrevel.Settings.UnitStatValue item in antiStats_) {
+            foreach (global::Sh.Settings.UnitStatValue item in antiStats_) {
               size += global::Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(3, item);
             }
           }
@@ -270,7 +270,7 @@ namespace Welrevel.Settings {
           return 0;
         }
         public override bool Equals(object obj) {
-          global::Welrevel.Settings.HiddenStatsSettings.Types.HiddenStatValues other = obj as global::Welrevel.Settings.HiddenStatsSettings.Types.HiddenStatValues;
+          global::Sh.Settings.HiddenStatsSettings.Types.HiddenStatValues other = obj as global::Sh.Settings.HiddenStatsSettings.Types.HiddenStatValues;
           if (other == null) {
             return false;
           }
@@ -324,7 +324,7 @@ namespace Welrevel.Settings {
     }
     #endregion
     
-    public global::Welrevel.Settings.UnitStat RequiredStat {
+    public global::Sh.Settings.UnitStat RequiredStat {
       get { return requiredStat_; }
     }
     
@@ -333,7 +333,7 @@ namespace Welrevel.Settings {
         return hiddenStats_.Count == 0;
       }
     }
-    public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.HiddenStatsSettings.Types.HiddenStatValues> HiddenStatsList {
+    public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.HiddenStatsSettings.Types.HiddenStatValues> HiddenStatsList {
       get { return hiddenStats_; }
     }
     
@@ -358,7 +358,7 @@ namespace Welrevel.Settings {
       int size = 0;
       size += global::Google.ProtocolBuffers.CodedOutputStream.ComputeEnumSize(1, (int) RequiredStat);
       if (hiddenStats_ != null) {
-        foreach (global::Welrevel.Settings.HiddenStatsSettings.Types.HiddenStatValues item in hiddenStats_) {
+        foreach (global::Sh.Settings.HiddenStatsSettings.Types.HiddenStatValues item in hiddenStats_) {
           size += global::Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(2, item);
         }
       }
@@ -369,7 +369,7 @@ namespace Welrevel.Settings {
       return 0;
     }
     public override bool Equals(object obj) {
-      global::Welrevel.Settings.HiddenStatsSettings other = obj as global::Welrevel.Settings.HiddenStatsSettings;
+      global::Sh.Settings.HiddenStatsSettings other = obj as global::Sh.Settings.HiddenStatsSettings;
       if (other == null) {
         return false;
       }

@@ -6,7 +6,7 @@ using pbc = global::Google.ProtocolBuffers.Collections;
 using pbd = global::Google.ProtocolBuffers.Descriptors;
 using sco = global::System.Collections.ObjectModel;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   #region Messages
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class Lottery : pb::GeneratedMessageLite<Lottery> {
@@ -17,24 +17,24 @@ namespace Welrevel.Settings {
     private static readonly Lottery defaultInstance = new Lottery(0, ResourceType.MANA, null, null);
     private readonly int id_;
     private readonly ResourceType lotteryResource_ = ResourceType.MANA;
-    private readonly sco::ReadOnlyCollection<global::Welrevel.Settings.Lottery.Types.ThroneLotteryPrizes> throneGradePrizes_;
+    private readonly sco::ReadOnlyCollection<global::Sh.Settings.Lottery.Types.ThroneLotteryPrizes> throneGradePrizes_;
     private readonly string dialogIcon_;
 
     /// <summary>
     /// The parameterless constructor still sets an empty list, so the list is never null.
     /// </summary>
     private Lottery() {
-      throneGradePrizes_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Lottery.Types.ThroneLotteryPrizes>();
+      throneGradePrizes_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Lottery.Types.ThroneLotteryPrizes>();
     }
 
     /// <summary>
     /// A null prize list becomes the shared empty collection. A non-null list is wrapped, not
     /// copied, so later changes to the caller's list show through.
     /// </summary>
-    public Lottery(int _id, ResourceType _lotteryResource, string _dialogIcon, scg::IList<global::Welrevel.Settings.Lottery.Types.ThroneLotteryPrizes> _throneGradePrizes) { 
+    public Lottery(int _id, ResourceType _lotteryResource, string _dialogIcon, scg::IList<global::Sh.Settings.Lottery.Types.ThroneLotteryPrizes> _throneGradePrizes) { 
       id_ = _id;
       lotteryResource_ = _lotteryResource;
-      throneGradePrizes_ = _throneGradePrizes == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Lottery.Types.ThroneLotteryPrizes>() : new sco::ReadOnlyCollection<global::Welrevel.Settings.Lottery.Types.ThroneLotteryPrizes>(_throneGradePrizes);
+      throneGradePrizes_ = _throneGradePrizes == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Lottery.Types.ThroneLotteryPrizes>() : new sco::ReadOnlyCollection<global::Sh.Settings.Lottery.Types.ThroneLotteryPrizes>(_throneGradePrizes);
       dialogIcon_ = _dialogIcon;
     }
 
@@ -71,13 +71,13 @@ namespace Welrevel.Settings {
           case 16: {
             // The enum is read by ref, so lotteryResource_ keeps its MANA initializer when field 2
             // is absent from the stream.
-            input.ReadEnum<global::Welrevel.Settings.ResourceType>(ref lotteryResource_);
+            input.ReadEnum<global::Sh.Settings.ResourceType>(ref lotteryResource_);
             break;
           }
           case 26: {
             // If field 3 appears in separate runs, the last ReadMessageArray result replaces the
             // earlier ones instead of appending to them.
-            throneGradePrizes_ = input.ReadMessageArray<global::Welrevel.Settings.Lottery.Types.ThroneLotteryPrizes>(tag, global::Welrevel.Settings.Lottery.Types.ThroneLotteryPrizes.DefaultInstance, extensionRegistry);
+            throneGradePrizes_ = input.ReadMessageArray<global::Sh.Settings.Lottery.Types.ThroneLotteryPrizes>(tag, global::Sh.Settings.Lottery.Types.ThroneLotteryPrizes.DefaultInstance, extensionRegistry);
             break;
           }
           case 42: {
@@ -89,7 +89,7 @@ namespace Welrevel.Settings {
       // When field 3 never appears, the list stays null after parsing. It is replaced with the
       // shared empty collection so Count and the equality checks never see null.
       if (throneGradePrizes_ == null) {
-        throneGradePrizes_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Lottery.Types.ThroneLotteryPrizes>();
+        throneGradePrizes_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Lottery.Types.ThroneLotteryPrizes>();
       }
       input.CheckLastTagZero();
     }
@@ -99,7 +99,7 @@ namespace Welrevel.Settings {
     /// used.
     /// </summary>
     static Lottery() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Lottery.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Lottery.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -118,14 +118,14 @@ namespace Welrevel.Settings {
       get { return id_; }
     }
     
-    public global::Welrevel.Settings.ResourceType LotteryResource {
+    public global::Sh.Settings.ResourceType LotteryResource {
       get { return lotteryResource_; }
     }
     
     public bool ThroneGradePrizesNullOrEmpty {
       get { return throneGradePrizes_.Count == 0; }
     }
-    public sco::ReadOnlyCollection<global::Welrevel.Settings.Lottery.Types.ThroneLotteryPrizes> ThroneGradePrizesList {
+    public sco::ReadOnlyCollection<global::Sh.Settings.Lottery.Types.ThroneLotteryPrizes> ThroneGradePrizesList {
       get { return throneGradePrizes_; }
     }
     
@@ -158,7 +158,7 @@ namespace Welrevel.Settings {
       size += pb::CodedOutputStream.ComputeEnumSize(2, (int) lotteryResource_);
       // An empty list adds nothing, which matches WriteTo skipping field 3.
       if (throneGradePrizes_ != null) {
-        foreach (global::Welrevel.Settings.Lottery.Types.ThroneLotteryPrizes element in throneGradePrizes_) {
+        foreach (global::Sh.Settings.Lottery.Types.ThroneLotteryPrizes element in throneGradePrizes_) {
           size += pb::CodedOutputStream.ComputeMessageSize(3, element);
         }
       }
@@ -208,13 +208,13 @@ namespace Welrevel.Settings {
         private readonly int maxReceiveCount_;
         private readonly bool hasSortIndex;
         private readonly int sortIndex_;
-        private readonly global::Welrevel.Settings.UniqueCustomizeView uniqueCustomizeView_;
-        private readonly global::Welrevel.Settings.UniqueItemView uniqueItemView_;
+        private readonly global::Sh.Settings.UniqueCustomizeView uniqueCustomizeView_;
+        private readonly global::Sh.Settings.UniqueItemView uniqueItemView_;
 
         private LotteryPrize() {
         }
 
-        public LotteryPrize(int _id, int? _maxReceiveCount, int? _sortIndex, global::Welrevel.Settings.UniqueCustomizeView _uniqueCustomizeView, global::Welrevel.Settings.UniqueItemView _uniqueItemView) { 
+        public LotteryPrize(int _id, int? _maxReceiveCount, int? _sortIndex, global::Sh.Settings.UniqueCustomizeView _uniqueCustomizeView, global::Sh.Settings.UniqueItemView _uniqueItemView) { 
           id_ = _id;
           // A null argument leaves the value at 0 with its flag false, which makes "not set"
           // distinct from an explicit 0.
@@ -262,11 +262,11 @@ namespace Welrevel.Settings {
                 break;
               }
               case 66: {
-                uniqueCustomizeView_ = input.ReadMessage<global::Welrevel.Settings.UniqueCustomizeView>(global::Welrevel.Settings.UniqueCustomizeView.DefaultInstance, extensionRegistry);
+                uniqueCustomizeView_ = input.ReadMessage<global::Sh.Settings.UniqueCustomizeView>(global::Sh.Settings.UniqueCustomizeView.DefaultInstance, extensionRegistry);
                 break;
               }
               case 74: {
-                uniqueItemView_ = input.ReadMessage<global::Welrevel.Settings.UniqueItemView>(global::Welrevel.Settings.UniqueItemView.DefaultInstance, extensionRegistry);
+                uniqueItemView_ = input.ReadMessage<global::Sh.Settings.UniqueItemView>(global::Sh.Settings.UniqueItemView.DefaultInstance, extensionRegistry);
                 break;
               }
             }
@@ -275,7 +275,7 @@ namespace Welrevel.Settings {
         }
 
         static LotteryPrize() {
-          object.ReferenceEquals(global::Welrevel.Settings.Proto.Lottery.Descriptor, null);
+          object.ReferenceEquals(global::Sh.Settings.Proto.Lottery.Descriptor, null);
         }
         
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -311,14 +311,14 @@ namespace Welrevel.Settings {
         public bool HasUniqueCustomizeView {
           get { return uniqueCustomizeView_ != null; }
         }
-        public global::Welrevel.Settings.UniqueCustomizeView UniqueCustomizeView {
+        public global::Sh.Settings.UniqueCustomizeView UniqueCustomizeView {
           get { return uniqueCustomizeView_; }
         }
         
         public bool HasUniqueItemView {
           get { return uniqueItemView_ != null; }
         }
-        public global::Welrevel.Settings.UniqueItemView UniqueItemView {
+        public global::Sh.Settings.UniqueItemView UniqueItemView {
           get { return uniqueItemView_; }
         }
         
@@ -397,21 +397,21 @@ namespace Welrevel.Settings {
       public sealed class ThroneLotteryPrizes : pb::GeneratedMessageLite<ThroneLotteryPrizes> {
         private static readonly ThroneLotteryPrizes defaultInstance = new ThroneLotteryPrizes(0, 0, 0, null, null);
         private readonly int throneGrade_;
-        private readonly sco::ReadOnlyCollection<global::Welrevel.Settings.Lottery.Types.LotteryPrize> prizes_;
+        private readonly sco::ReadOnlyCollection<global::Sh.Settings.Lottery.Types.LotteryPrize> prizes_;
         private readonly int spinResourcePrice_;
         private readonly int spinDiamondPrice_;
         private readonly sco::ReadOnlyCollection<int> topPrizes_;
 
         private ThroneLotteryPrizes() {
-          prizes_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Lottery.Types.LotteryPrize>();
+          prizes_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Lottery.Types.LotteryPrize>();
           topPrizes_ = pb::ReadOnlyCollectionsCache.Get<int>();
         }
 
-        public ThroneLotteryPrizes(int _throneGrade, int _spinResourcePrice, int _spinDiamondPrice, scg::IList<global::Welrevel.Settings.Lottery.Types.LotteryPrize> _prizes, scg::IList<int> _topPrizes) { 
+        public ThroneLotteryPrizes(int _throneGrade, int _spinResourcePrice, int _spinDiamondPrice, scg::IList<global::Sh.Settings.Lottery.Types.LotteryPrize> _prizes, scg::IList<int> _topPrizes) { 
           throneGrade_ = _throneGrade;
           // Null lists become shared empty collections, so neither list is ever null after
           // construction.
-          prizes_ = _prizes == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Lottery.Types.LotteryPrize>() : new sco::ReadOnlyCollection<global::Welrevel.Settings.Lottery.Types.LotteryPrize>(_prizes);
+          prizes_ = _prizes == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Lottery.Types.LotteryPrize>() : new sco::ReadOnlyCollection<global::Sh.Settings.Lottery.Types.LotteryPrize>(_prizes);
           spinResourcePrice_ = _spinResourcePrice;
           spinDiamondPrice_ = _spinDiamondPrice;
           topPrizes_ = _topPrizes == null ? pb::ReadOnlyCollectionsCache.Get<int>() : new sco::ReadOnlyCollection<int>(_topPrizes);
@@ -437,7 +437,7 @@ namespace Welrevel.Settings {
                 break;
               }
               case 18: {
-                prizes_ = input.ReadMessageArray<global::Welrevel.Settings.Lottery.Types.LotteryPrize>(tag, global::Welrevel.Settings.Lottery.Types.LotteryPrize.DefaultInstance, extensionRegistry);
+                prizes_ = input.ReadMessageArray<global::Sh.Settings.Lottery.Types.LotteryPrize>(tag, global::Sh.Settings.Lottery.Types.LotteryPrize.DefaultInstance, extensionRegistry);
                 break;
               }
               case 24: {
@@ -461,7 +461,7 @@ namespace Welrevel.Settings {
           // A list field absent from the stream is replaced by the shared empty collection, so the
           // NullOrEmpty checks can read Count without a null test.
           if (prizes_ == null) {
-            prizes_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Lottery.Types.LotteryPrize>();
+            prizes_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Lottery.Types.LotteryPrize>();
           }
           if (topPrizes_ == null) {
             topPrizes_ = pb::ReadOnlyCollectionsCache.Get<int>();
@@ -470,7 +470,7 @@ namespace Welrevel.Settings {
         }
 
         static ThroneLotteryPrizes() {
-          object.ReferenceEquals(global::Welrevel.Settings.Proto.Lottery.Descriptor, null);
+          object.ReferenceEquals(global::Sh.Settings.Proto.Lottery.Descriptor, null);
         }
         
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -492,7 +492,7 @@ namespace Welrevel.Settings {
         public bool PrizesNullOrEmpty {
           get { return prizes_.Count == 0; }
         }
-        public sco::ReadOnlyCollection<global::Welrevel.Settings.Lottery.Types.LotteryPrize> PrizesList {
+        public sco::ReadOnlyCollection<global::Sh.Settings.Lottery.Types.LotteryPrize> PrizesList {
           get { return prizes_; }
         }
         
@@ -537,7 +537,7 @@ namespace Welrevel.Settings {
             size += pb::CodedOutputStream.ComputeInt32Size(1, throneGrade_);
           }
           if (prizes_ != null) {
-            foreach (global::Welrevel.Settings.Lottery.Types.LotteryPrize element in prizes_) {
+            foreach (global::Sh.Settings.Lottery.Types.LotteryPrize element in prizes_) {
               size += pb::CodedOutputStream.ComputeMessageSize(2, element);
             }
           }

@@ -2,14 +2,14 @@ using pb = global::Google.ProtocolBuffers;
 using sco = global::System.Collections.ObjectModel;
 using scg = global::System.Collections.Generic;
 
-namespace Welrevel.Settings
+namespace Sh.Settings
 {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class NextDiamondPaymentOffer : pb::GeneratedMessageLite<NextDiamondPaymentOffer> {
     private static readonly NextDiamondPaymentOffer defaultInstance;
     public const int ExtFieldNumber = 104;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.Offer,
-        global::Welrevel.Settings.NextDiamondPaymentOffer> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.Offer,
+        global::Sh.Settings.NextDiamondPaymentOffer> Ext;
     private readonly int diamondsAmount_;
     private readonly sco::ReadOnlyCollection<int> offersToInactivate_;
 
@@ -73,7 +73,7 @@ namespace Welrevel.Settings
       defaultInstance = new NextDiamondPaymentOffer(0, null);
       // Reading this static member makes the Offer descriptor's type initializer run before this
       // type is used.
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Offer.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Offer.Descriptor, null);
     }
 
     public override pb::IMessageLite Create(

@@ -1,6 +1,6 @@
 using pb = global::Google.ProtocolBuffers;
 
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   #region Messages
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -27,7 +27,7 @@ namespace Welrevel.Settings {
         static Changes() {
           // Forces the Offer descriptor's static setup to run first, the same as in the outer
           // type.
-          object.ReferenceEquals(global::Welrevel.Settings.Proto.Offer.Descriptor, null);
+          object.ReferenceEquals(global::Sh.Settings.Proto.Offer.Descriptor, null);
         }
 
         public Changes(string _background, string _smallIcon, string _mainScreenIcon) {
@@ -133,7 +133,7 @@ namespace Welrevel.Settings {
         }
 
         public override bool Equals(object obj) {
-          global::Welrevel.Settings.OfferAbTestElement.Types.Changes other = obj as global::Welrevel.Settings.OfferAbTestElement.Types.Changes;
+          global::Sh.Settings.OfferAbTestElement.Types.Changes other = obj as global::Sh.Settings.OfferAbTestElement.Types.Changes;
           if (other == null) {
             return false;
           }
@@ -162,7 +162,7 @@ namespace Welrevel.Settings {
 
     // @@protoc_insertion_point(static_constructor)
     static OfferAbTestElement() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Offer.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Offer.Descriptor, null);
     }
 
     /// <summary>
@@ -171,7 +171,7 @@ namespace Welrevel.Settings {
     private OfferAbTestElement() {
     }
 
-    public OfferAbTestElement(int _clientValue, Welrevel.Settings.OfferAbTestElement.Types.Changes _changes) {
+    public OfferAbTestElement(int _clientValue, Sh.Settings.OfferAbTestElement.Types.Changes _changes) {
         this.clientValue_ = _clientValue;
         this.changes_ = _changes;
     }
@@ -200,7 +200,7 @@ namespace Welrevel.Settings {
           // Tag 18 is field 2 length-delimited. Changes.DefaultInstance serves only as the
           // prototype for the nested parse.
           case 18: {
-            changes_ = input.ReadMessage<global::Welrevel.Settings.OfferAbTestElement.Types.Changes>(global::Welrevel.Settings.OfferAbTestElement.Types.Changes.DefaultInstance, extensionRegistry);
+            changes_ = input.ReadMessage<global::Sh.Settings.OfferAbTestElement.Types.Changes>(global::Sh.Settings.OfferAbTestElement.Types.Changes.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -230,8 +230,8 @@ namespace Welrevel.Settings {
       get { return clientValue_; }
     }
 
-    private readonly global::Welrevel.Settings.OfferAbTestElement.Types.Changes changes_;
-    public global::Welrevel.Settings.OfferAbTestElement.Types.Changes Changes {
+    private readonly global::Sh.Settings.OfferAbTestElement.Types.Changes changes_;
+    public global::Sh.Settings.OfferAbTestElement.Types.Changes Changes {
       get { return changes_; }
     }
 
@@ -276,7 +276,7 @@ namespace Welrevel.Settings {
     }
 
     public override bool Equals(object obj) {
-      global::Welrevel.Settings.OfferAbTestElement other = obj as global::Welrevel.Settings.OfferAbTestElement;
+      global::Sh.Settings.OfferAbTestElement other = obj as global::Sh.Settings.OfferAbTestElement;
       if (other == null) {
         return false;
       }

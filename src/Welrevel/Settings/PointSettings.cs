@@ -1,7 +1,7 @@
 using pb = global::Google.ProtocolBuffers;
 using scg = global::System.Collections.Generic;
 using sco = global::System.Collections.ObjectModel;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
 /// <summary>
 /// Settings for one point: its id and its food prices by throne grade.
 /// </summary>
@@ -18,7 +18,7 @@ public sealed class PointSettings : pb::GeneratedMessageLite<PointSettings> {
 
   static PointSettings() {
     defaultInstance = new PointSettings(0, null);
-    object.ReferenceEquals(global::Welrevel.Settings.Proto.SeasonEvents.Descriptor, null);
+    object.ReferenceEquals(global::Sh.Settings.Proto.SeasonEvents.Descriptor, null);
   }
 
   public override bool Equals(object obj) {

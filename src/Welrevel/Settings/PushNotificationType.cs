@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Welrevel.Settings
+namespace Sh.Settings
 {
 	/// <summary>
 	/// Members carry explicit numbers and the enum converts to them as integers, so renumbering

@@ -4,7 +4,7 @@
 using pb = global::Google.ProtocolBuffers;
 using pbc = global::System.Collections.ObjectModel;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class Quest : pb::GeneratedMessageLite<Quest> {
     /// <summary>
@@ -12,24 +12,24 @@ namespace Welrevel.Settings {
     /// HasSortOrder and HasShowGlowEffect as true, with values 0 and false. Its list fields come
     /// out empty.
     /// </summary>
-    private static readonly Quest defaultInstance = new Quest(0, (global::Welrevel.Settings.CounterInfo)null, (scg::IList<global::Welrevel.Settings.Reward>) null, (scg::IList<global::Welrevel.Settings.TutorialActionsContainer>) null, (scg::IList<global::Welrevel.Settings.TutorialActionsContainer>) null, (scg::IList<global::Welrevel.Settings.TutorialActionsContainer>) null, 0, (string)null, false);
+    private static readonly Quest defaultInstance = new Quest(0, (global::Sh.Settings.CounterInfo)null, (scg::IList<global::Sh.Settings.Reward>) null, (scg::IList<global::Sh.Settings.TutorialActionsContainer>) null, (scg::IList<global::Sh.Settings.TutorialActionsContainer>) null, (scg::IList<global::Sh.Settings.TutorialActionsContainer>) null, 0, (string)null, false);
     /// <summary>
     /// Keeps every list field non-null even when no values are supplied.
     /// </summary>
-    private Quest() { rewards_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Reward>(); navigationSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.TutorialActionsContainer>(); startSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.TutorialActionsContainer>(); stopSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.TutorialActionsContainer>(); }
+    private Quest() { rewards_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>(); navigationSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialActionsContainer>(); startSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialActionsContainer>(); stopSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialActionsContainer>(); }
 
     /// <summary>
     /// Lists are wrapped in ReadOnlyCollection, not copied, so later changes to the caller's list
     /// show through this message. A null list becomes an empty collection. A null sortOrder or
     /// showGlowEffect leaves that field absent, so it is not written and is ignored by Equals.
     /// </summary>
-    public Quest (int _id, global::Welrevel.Settings.CounterInfo _task, scg::IList<global::Welrevel.Settings.Reward> _rewards, scg::IList<global::Welrevel.Settings.TutorialActionsContainer> _navigationSteps, scg::IList<global::Welrevel.Settings.TutorialActionsContainer> _startSteps, scg::IList<global::Welrevel.Settings.TutorialActionsContainer> _stopSteps, int? _sortOrder, string _icon, bool? _showGlowEffect) { 
+    public Quest (int _id, global::Sh.Settings.CounterInfo _task, scg::IList<global::Sh.Settings.Reward> _rewards, scg::IList<global::Sh.Settings.TutorialActionsContainer> _navigationSteps, scg::IList<global::Sh.Settings.TutorialActionsContainer> _startSteps, scg::IList<global::Sh.Settings.TutorialActionsContainer> _stopSteps, int? _sortOrder, string _icon, bool? _showGlowEffect) { 
       id_ = _id;
       task_ = _task;
-      rewards_ = _rewards == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Reward>() : new pbc::ReadOnlyCollection<global::Welrevel.Settings.Reward>(_rewards);
-      navigationSteps_ = _navigationSteps == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.TutorialActionsContainer>() : new pbc::ReadOnlyCollection<global::Welrevel.Settings.TutorialActionsContainer>(_navigationSteps);
-      startSteps_ = _startSteps == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.TutorialActionsContainer>() : new pbc::ReadOnlyCollection<global::Welrevel.Settings.TutorialActionsContainer>(_startSteps);
-      stopSteps_ = _stopSteps == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.TutorialActionsContainer>() : new pbc::ReadOnlyCollection<global::Welrevel.Settings.TutorialActionsContainer>(_stopSteps);
+      rewards_ = _rewards == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>() : new pbc::ReadOnlyCollection<global::Sh.Settings.Reward>(_rewards);
+      navigationSteps_ = _navigationSteps == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialActionsContainer>() : new pbc::ReadOnlyCollection<global::Sh.Settings.TutorialActionsContainer>(_navigationSteps);
+      startSteps_ = _startSteps == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialActionsContainer>() : new pbc::ReadOnlyCollection<global::Sh.Settings.TutorialActionsContainer>(_startSteps);
+      stopSteps_ = _stopSteps == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialActionsContainer>() : new pbc::ReadOnlyCollection<global::Sh.Settings.TutorialActionsContainer>(_stopSteps);
       // The presence flag, not the value, decides whether field 7 is written. A sortOrder of 0
       // given explicitly is kept as present.
       if (_sortOrder != null) {
@@ -72,23 +72,23 @@ namespace Welrevel.Settings {
           }
           // 18 = (2 << 3) | 2: field 2, length-delimited.
           case 18: {
-            task_ = input.ReadMessage((global::Welrevel.Settings.CounterInfo) (global::Welrevel.Settings.CounterInfo.DefaultInstance), extensionRegistry);
+            task_ = input.ReadMessage((global::Sh.Settings.CounterInfo) (global::Sh.Settings.CounterInfo.DefaultInstance), extensionRegistry);
             break;
           }
           case 26: {
-            rewards_ = input.ReadMessageArray(tag, (global::Welrevel.Settings.Reward) (global::Welrevel.Settings.Reward.DefaultInstance), extensionRegistry);
+            rewards_ = input.ReadMessageArray(tag, (global::Sh.Settings.Reward) (global::Sh.Settings.Reward.DefaultInstance), extensionRegistry);
             break;
           }
           case 34: {
-            navigationSteps_ = input.ReadMessageArray(tag, (global::Welrevel.Settings.TutorialActionsContainer) (global::Welrevel.Settings.TutorialActionsContainer.DefaultInstance), extensionRegistry);
+            navigationSteps_ = input.ReadMessageArray(tag, (global::Sh.Settings.TutorialActionsContainer) (global::Sh.Settings.TutorialActionsContainer.DefaultInstance), extensionRegistry);
             break;
           }
           case 42: {
-            startSteps_ = input.ReadMessageArray(tag, (global::Welrevel.Settings.TutorialActionsContainer) (global::Welrevel.Settings.TutorialActionsContainer.DefaultInstance), extensionRegistry);
+            startSteps_ = input.ReadMessageArray(tag, (global::Sh.Settings.TutorialActionsContainer) (global::Sh.Settings.TutorialActionsContainer.DefaultInstance), extensionRegistry);
             break;
           }
           case 50: {
-            stopSteps_ = input.ReadMessageArray(tag, (global::Welrevel.Settings.TutorialActionsContainer) (global::Welrevel.Settings.TutorialActionsContainer.DefaultInstance), extensionRegistry);
+            stopSteps_ = input.ReadMessageArray(tag, (global::Sh.Settings.TutorialActionsContainer) (global::Sh.Settings.TutorialActionsContainer.DefaultInstance), extensionRegistry);
             break;
           }
           // 56 = (7 << 3) | 0. The presence flag is set from the read result, so the field is
@@ -114,16 +114,16 @@ namespace Welrevel.Settings {
       // When the loop ends normally, list fields that never appeared are given empty collections.
       // The NullOrEmpty getters and Equals read Count without a null check and depend on this.
       if (rewards_ == null) {
-        rewards_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Reward>();
+        rewards_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>();
       }
       if (navigationSteps_ == null) {
-        navigationSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.TutorialActionsContainer>();
+        navigationSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialActionsContainer>();
       }
       if (startSteps_ == null) {
-        startSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.TutorialActionsContainer>();
+        startSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialActionsContainer>();
       }
       if (stopSteps_ == null) {
-        stopSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.TutorialActionsContainer>();
+        stopSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialActionsContainer>();
       }
       // Confirms the loop stopped at the end of the input and not on an end-group marker.
       input.CheckLastTagZero();
@@ -134,7 +134,7 @@ namespace Welrevel.Settings {
     /// before this type is used. The comparison result is discarded.
     /// </summary>
     static Quest() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Quest.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Quest.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -155,43 +155,43 @@ namespace Welrevel.Settings {
       get { return id_; }
     }
     
-    private global::Welrevel.Settings.CounterInfo task_;
-    public global::Welrevel.Settings.CounterInfo Task {
+    private global::Sh.Settings.CounterInfo task_;
+    public global::Sh.Settings.CounterInfo Task {
       get { return task_; }
     }
     
-    private pbc::ReadOnlyCollection<global::Welrevel.Settings.Reward> rewards_;
+    private pbc::ReadOnlyCollection<global::Sh.Settings.Reward> rewards_;
     /// <summary>
     /// This is a Count check only. It relies on rewards_ never being left null by the constructors.
     /// </summary>
     public bool RewardsNullOrEmpty {
       get { return rewards_.Count == 0; }
     }
-    public pbc::ReadOnlyCollection<global::Welrevel.Settings.Reward> RewardsList {
+    public pbc::ReadOnlyCollection<global::Sh.Settings.Reward> RewardsList {
       get { return rewards_; }
     }
     
-    private pbc::ReadOnlyCollection<global::Welrevel.Settings.TutorialActionsContainer> navigationSteps_;
+    private pbc::ReadOnlyCollection<global::Sh.Settings.TutorialActionsContainer> navigationSteps_;
     public bool NavigationStepsNullOrEmpty {
       get { return navigationSteps_.Count == 0; }
     }
-    public pbc::ReadOnlyCollection<global::Welrevel.Settings.TutorialActionsContainer> NavigationStepsList {
+    public pbc::ReadOnlyCollection<global::Sh.Settings.TutorialActionsContainer> NavigationStepsList {
       get { return navigationSteps_; }
     }
     
-    private pbc::ReadOnlyCollection<global::Welrevel.Settings.TutorialActionsContainer> startSteps_;
+    private pbc::ReadOnlyCollection<global::Sh.Settings.TutorialActionsContainer> startSteps_;
     public bool StartStepsNullOrEmpty {
       get { return startSteps_.Count == 0; }
     }
-    public pbc::ReadOnlyCollection<global::Welrevel.Settings.TutorialActionsContainer> StartStepsList {
+    public pbc::ReadOnlyCollection<global::Sh.Settings.TutorialActionsContainer> StartStepsList {
       get { return startSteps_; }
     }
     
-    private pbc::ReadOnlyCollection<global::Welrevel.Settings.TutorialActionsContainer> stopSteps_;
+    private pbc::ReadOnlyCollection<global::Sh.Settings.TutorialActionsContainer> stopSteps_;
     public bool StopStepsNullOrEmpty {
       get { return stopSteps_.Count == 0; }
     }
-    public pbc::ReadOnlyCollection<global::Welrevel.Settings.TutorialActionsContainer> StopStepsList {
+    public pbc::ReadOnlyCollection<global::Sh.Settings.TutorialActionsContainer> StopStepsList {
       get { return stopSteps_; }
     }
     
@@ -267,22 +267,22 @@ namespace Welrevel.Settings {
         size += pb::CodedOutputStream.ComputeMessageSize(2, task_);
       }
       if (rewards_ != null) {
-        foreach (global::Welrevel.Settings.Reward element in rewards_) {
+        foreach (global::Sh.Settings.Reward element in rewards_) {
           size += pb::CodedOutputStream.ComputeMessageSize(3, element);
         }
       }
       if (navigationSteps_ != null) {
-        foreach (global::Welrevel.Settings.TutorialActionsContainer element in navigationSteps_) {
+        foreach (global::Sh.Settings.TutorialActionsContainer element in navigationSteps_) {
           size += pb::CodedOutputStream.ComputeMessageSize(4, element);
         }
       }
       if (startSteps_ != null) {
-        foreach (global::Welrevel.Settings.TutorialActionsContainer element in startSteps_) {
+        foreach (global::Sh.Settings.TutorialActionsContainer element in startSteps_) {
           size += pb::CodedOutputStream.ComputeMessageSize(5, element);
         }
       }
       if (stopSteps_ != null) {
-        foreach (global::Welrevel.Settings.TutorialActionsContainer element in stopSteps_) {
+        foreach (global::Sh.Settings.TutorialActionsContainer element in stopSteps_) {
           size += pb::CodedOutputStream.ComputeMessageSize(6, element);
         }
       }
@@ -373,16 +373,16 @@ namespace Welrevel.Settings {
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class Chapter : pb::GeneratedMessageLite<Chapter> {
-    private static readonly Chapter defaultInstance = new Chapter(0, (scg::IList<global::Welrevel.Settings.Chapter.Types.QuestList>) null, (scg::IList<global::Welrevel.Settings.TutorialActionsContainer>) null);
-    private Chapter() { questLists_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Chapter.Types.QuestList>(); stopSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.TutorialActionsContainer>(); }
+    private static readonly Chapter defaultInstance = new Chapter(0, (scg::IList<global::Sh.Settings.Chapter.Types.QuestList>) null, (scg::IList<global::Sh.Settings.TutorialActionsContainer>) null);
+    private Chapter() { questLists_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Chapter.Types.QuestList>(); stopSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialActionsContainer>(); }
 
     /// <summary>
     /// As in Quest, lists are wrapped rather than copied, and null becomes an empty collection.
     /// </summary>
-    public Chapter (int _id, scg::IList<global::Welrevel.Settings.Chapter.Types.QuestList> _questLists, scg::IList<global::Welrevel.Settings.TutorialActionsContainer> _stopSteps) { 
+    public Chapter (int _id, scg::IList<global::Sh.Settings.Chapter.Types.QuestList> _questLists, scg::IList<global::Sh.Settings.TutorialActionsContainer> _stopSteps) { 
       id_ = _id;
-      questLists_ = _questLists == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Chapter.Types.QuestList>() : new pbc::ReadOnlyCollection<global::Welrevel.Settings.Chapter.Types.QuestList>(_questLists);
-      stopSteps_ = _stopSteps == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.TutorialActionsContainer>() : new pbc::ReadOnlyCollection<global::Welrevel.Settings.TutorialActionsContainer>(_stopSteps);
+      questLists_ = _questLists == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Chapter.Types.QuestList>() : new pbc::ReadOnlyCollection<global::Sh.Settings.Chapter.Types.QuestList>(_questLists);
+      stopSteps_ = _stopSteps == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialActionsContainer>() : new pbc::ReadOnlyCollection<global::Sh.Settings.TutorialActionsContainer>(_stopSteps);
     }
     
     public Chapter(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -405,12 +405,12 @@ namespace Welrevel.Settings {
             break;
           }
           case 18: {
-            questLists_ = input.ReadMessageArray(tag, (global::Welrevel.Settings.Chapter.Types.QuestList) (global::Welrevel.Settings.Chapter.Types.QuestList.DefaultInstance), extensionRegistry);
+            questLists_ = input.ReadMessageArray(tag, (global::Sh.Settings.Chapter.Types.QuestList) (global::Sh.Settings.Chapter.Types.QuestList.DefaultInstance), extensionRegistry);
             break;
           }
           // 34 = (4 << 3) | 2: field 4, length-delimited.
           case 34: {
-            stopSteps_ = input.ReadMessageArray(tag, (global::Welrevel.Settings.TutorialActionsContainer) (global::Welrevel.Settings.TutorialActionsContainer.DefaultInstance), extensionRegistry);
+            stopSteps_ = input.ReadMessageArray(tag, (global::Sh.Settings.TutorialActionsContainer) (global::Sh.Settings.TutorialActionsContainer.DefaultInstance), extensionRegistry);
             break;
           }
         }
@@ -420,16 +420,16 @@ namespace Welrevel.Settings {
       // Same empty-collection substitution as in Quest, relied on by StopStepsNullOrEmpty,
       // QuestListsNullOrEmpty and Equals.
       if (questLists_ == null) {
-        questLists_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Chapter.Types.QuestList>();
+        questLists_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Chapter.Types.QuestList>();
       }
       if (stopSteps_ == null) {
-        stopSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.TutorialActionsContainer>();
+        stopSteps_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.TutorialActionsContainer>();
       }
       input.CheckLastTagZero();
     }
     
     static Chapter() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Quest.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Quest.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -490,7 +490,7 @@ namespace Welrevel.Settings {
         }
         
         static QuestList() {
-          object.ReferenceEquals(global::Welrevel.Settings.Proto.Quest.Descriptor, null);
+          object.ReferenceEquals(global::Sh.Settings.Proto.Quest.Descriptor, null);
         }
         
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -580,19 +580,19 @@ namespace Welrevel.Settings {
       get { return id_; }
     }
     
-    private pbc::ReadOnlyCollection<global::Welrevel.Settings.Chapter.Types.QuestList> questLists_;
+    private pbc::ReadOnlyCollection<global::Sh.Settings.Chapter.Types.QuestList> questLists_;
     public bool QuestListsNullOrEmpty {
       get { return questLists_.Count == 0; }
     }
-    public pbc::ReadOnlyCollection<global::Welrevel.Settings.Chapter.Types.QuestList> QuestListsList {
+    public pbc::ReadOnlyCollection<global::Sh.Settings.Chapter.Types.QuestList> QuestListsList {
       get { return questLists_; }
     }
     
-    private pbc::ReadOnlyCollection<global::Welrevel.Settings.TutorialActionsContainer> stopSteps_;
+    private pbc::ReadOnlyCollection<global::Sh.Settings.TutorialActionsContainer> stopSteps_;
     public bool StopStepsNullOrEmpty {
       get { return stopSteps_.Count == 0; }
     }
-    public pbc::ReadOnlyCollection<global::Welrevel.Settings.TutorialActionsContainer> StopStepsList {
+    public pbc::ReadOnlyCollection<global::Sh.Settings.TutorialActionsContainer> StopStepsList {
       get { return stopSteps_; }
     }
     
@@ -619,7 +619,7 @@ namespace Welrevel.Settings {
         }
       }
       if (stopSteps_ != null) {
-        foreach (global::Welrevel.Settings.TutorialActionsContainer element in stopSteps_) {
+        foreach (global::Sh.Settings.TutorialActionsContainer element in stopSteps_) {
           size += pb::CodedOutputStream.ComputeMessageSize(4, element);
         }
       }

@@ -2,7 +2,7 @@
 #region Designer generated code
 
 using pb = global::Google.ProtocolBuffers;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   
   /// <summary>
   /// Descriptor slot for the resource schema. The lite runtime keeps no reflection data, so it is

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Welrevel.Settings
+namespace Sh.Settings
 {
     // Exists for IL2CPP (AOT) safe dictionary key comparisons
     public struct ResourceTypeComparer : IEqualityComparer<ResourceType>

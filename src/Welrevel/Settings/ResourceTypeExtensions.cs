@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
-namespace Welrevel.Settings
+namespace Sh.Settings
 {
     /// <summary>
     /// Extension methods for <see cref="ResourceType" />

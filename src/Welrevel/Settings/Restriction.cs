@@ -1,7 +1,7 @@
 using pb = global::Google.ProtocolBuffers;
 using pbc = global::System.Collections.ObjectModel;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   #region Messages
   /// <summary>
   /// Holds the list of allowed country codes. After either constructor the list is never null; an
@@ -13,11 +13,11 @@ namespace Welrevel.Settings {
     static CountryRestriction() {
       // Referencing the descriptor forces the static initializer of Proto.Restriction to run
       // before any member of this type is used. The comparison result is discarded on purpose.
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Restriction.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
     }
 
     public const int ExtFieldNumber = 110;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.Restriction, CountryRestriction> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.Restriction, CountryRestriction> Ext;
     private readonly pbc::ReadOnlyCollection<string> countryCodes_;
     public CountryRestriction(scg::IList<string> _countryCodes) {
       // A null list maps to the cached empty collection. ReadOnlyCollection wraps the caller's
@@ -150,16 +150,16 @@ namespace Welrevel.Settings {
     /// </summary>
     private static readonly RatingRestriction defaultInstance = new RatingRestriction();
     static RatingRestriction() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Restriction.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
     }
 
     public const int ExtFieldNumber = 111;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.Restriction, RatingRestriction> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.Restriction, RatingRestriction> Ext;
     private readonly int rating_;
     /// <summary>
     /// EQUAL is kept when the input has no compareType field.
     /// </summary>
-    private readonly CompareType compareType_ = global::Welrevel.Settings.CompareType.EQUAL;
+    private readonly CompareType compareType_ = global::Sh.Settings.CompareType.EQUAL;
     private RatingRestriction() { }
     public RatingRestriction(int _rating, CompareType _compareType) {
       rating_ = _rating;
@@ -266,11 +266,11 @@ namespace Welrevel.Settings {
   public sealed class GameIdRestriction : pb::GeneratedMessageLite<GameIdRestriction> {
     private static readonly GameIdRestriction defaultInstance = new GameIdRestriction(null);
     static GameIdRestriction() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Restriction.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
     }
 
     public const int ExtFieldNumber = 113;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.Restriction, GameIdRestriction> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.Restriction, GameIdRestriction> Ext;
     private readonly pbc::ReadOnlyCollection<int> gameIds_;
     public GameIdRestriction(scg::IList<int> _gameIds) {
       // A null list maps to the cached empty collection. Otherwise the caller's list is wrapped,
@@ -397,16 +397,16 @@ namespace Welrevel.Settings {
   public sealed class RegistrationTimeRestriction : pb::GeneratedMessageLite<RegistrationTimeRestriction> {
     private static readonly RegistrationTimeRestriction defaultInstance = new RegistrationTimeRestriction();
     static RegistrationTimeRestriction() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Restriction.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
     }
 
     public const int ExtFieldNumber = 115;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.Restriction, RegistrationTimeRestriction> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.Restriction, RegistrationTimeRestriction> Ext;
     private readonly int time_;
     /// <summary>
     /// EQUAL is kept when the input has no compareType field.
     /// </summary>
-    private readonly CompareType compareType_ = global::Welrevel.Settings.CompareType.EQUAL;
+    private readonly CompareType compareType_ = global::Sh.Settings.CompareType.EQUAL;
     private RegistrationTimeRestriction() { }
     public RegistrationTimeRestriction(int _time, CompareType _compareType) {
       time_ = _time;
@@ -510,11 +510,11 @@ namespace Welrevel.Settings {
   public sealed class UserIdDivisionByModRestriction : pb::GeneratedMessageLite<UserIdDivisionByModRestriction> {
     private static readonly UserIdDivisionByModRestriction defaultInstance = new UserIdDivisionByModRestriction();
     static UserIdDivisionByModRestriction() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Restriction.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
     }
 
     public const int ExtFieldNumber = 116;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.Restriction, UserIdDivisionByModRestriction> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.Restriction, UserIdDivisionByModRestriction> Ext;
     private readonly int mod_;
     private readonly int remainder_;
     private UserIdDivisionByModRestriction() { }
@@ -621,17 +621,17 @@ namespace Welrevel.Settings {
   public sealed class PortalRoomGradeRestriction : pb::GeneratedMessageLite<PortalRoomGradeRestriction> {
     private static readonly PortalRoomGradeRestriction defaultInstance = new PortalRoomGradeRestriction();
     static PortalRoomGradeRestriction() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Restriction.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
     }
 
     public const int ExtFieldNumber = 117;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.Restriction, PortalRoomGradeRestriction> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.Restriction, PortalRoomGradeRestriction> Ext;
     private readonly int roomId_;
     private readonly int grade_;
     /// <summary>
     /// EQUAL is kept when the input has no compareType field.
     /// </summary>
-    private readonly CompareType compareType_ = global::Welrevel.Settings.CompareType.EQUAL;
+    private readonly CompareType compareType_ = global::Sh.Settings.CompareType.EQUAL;
     private PortalRoomGradeRestriction() { }
     public PortalRoomGradeRestriction(int _roomId, int _grade, CompareType _compareType) {
       roomId_ = _roomId;
@@ -749,17 +749,17 @@ namespace Welrevel.Settings {
   public sealed class AnimalsCountRestriction : pb::GeneratedMessageLite<AnimalsCountRestriction> {
     private static readonly AnimalsCountRestriction defaultInstance = new AnimalsCountRestriction();
     static AnimalsCountRestriction() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Restriction.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
     }
 
     public const int ExtFieldNumber = 118;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.Restriction, AnimalsCountRestriction> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.Restriction, AnimalsCountRestriction> Ext;
     private readonly int animalId_;
     private readonly int count_;
     /// <summary>
     /// EQUAL is kept when the input has no compareType field.
     /// </summary>
-    private readonly CompareType compareType_ = global::Welrevel.Settings.CompareType.EQUAL;
+    private readonly CompareType compareType_ = global::Sh.Settings.CompareType.EQUAL;
     private AnimalsCountRestriction() { }
     public AnimalsCountRestriction(int _animalId, int _count, CompareType _compareType) {
       animalId_ = _animalId;
@@ -881,11 +881,11 @@ namespace Welrevel.Settings {
     /// </summary>
     private static readonly PremiumRestriction defaultInstance = new PremiumRestriction(0, false);
     static PremiumRestriction() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Restriction.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
     }
 
     public const int ExtFieldNumber = 119;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.Restriction, PremiumRestriction> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.Restriction, PremiumRestriction> Ext;
     /// <summary>
     /// The has-flags decide what is written, sized, compared and printed. The values alone never
     /// do.

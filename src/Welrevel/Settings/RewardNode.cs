@@ -1,13 +1,13 @@
 using pb = global::Google.ProtocolBuffers;
 using scg = global::System.Collections.Generic;
 using sco = global::System.Collections.ObjectModel;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class CommanderPathNodeContentsSettings : pb::GeneratedMessageLite<CommanderPathNodeContentsSettings> {
     private CommanderPathNodeContentsSettings() {
       // Only the default instance is built here; starting with the shared empty collection keeps
       // the list non-null.
-      contents_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.CommanderPathNodeContent>();
+      contents_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.CommanderPathNodeContent>();
     }
 
     private readonly int throneLevel_;
@@ -16,19 +16,19 @@ namespace Welrevel.Settings {
         return throneLevel_;
       }
     }
-    private readonly sco::ReadOnlyCollection<global::Welrevel.Settings.CommanderPathNodeContent> contents_;
+    private readonly sco::ReadOnlyCollection<global::Sh.Settings.CommanderPathNodeContent> contents_;
     public bool ContentsNullOrEmpty {
       get { return contents_.Count == 0; }
     }
-    public sco::ReadOnlyCollection<global::Welrevel.Settings.CommanderPathNodeContent> ContentsList {
+    public sco::ReadOnlyCollection<global::Sh.Settings.CommanderPathNodeContent> ContentsList {
       get { return contents_; }
     }
-    public CommanderPathNodeContentsSettings(int _throneLevel, scg::IList<global::Welrevel.Settings.CommanderPathNodeContent> _contents) {
+    public CommanderPathNodeContentsSettings(int _throneLevel, scg::IList<global::Sh.Settings.CommanderPathNodeContent> _contents) {
       throneLevel_ = _throneLevel;
       // A null list becomes the shared empty collection, so Count can be read without a null
       // check. A non-null list is wrapped, not copied, so later edits to the caller's list show
       // through.
-      contents_ = _contents == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.CommanderPathNodeContent>() : new sco::ReadOnlyCollection<global::Welrevel.Settings.CommanderPathNodeContent>(_contents);
+      contents_ = _contents == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.CommanderPathNodeContent>() : new sco::ReadOnlyCollection<global::Sh.Settings.CommanderPathNodeContent>(_contents);
     }
     public CommanderPathNodeContentsSettings(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       // The constructor assigns the readonly fields itself through out parameters, so the message
@@ -59,14 +59,14 @@ namespace Welrevel.Settings {
         }
         // Tag 18 is field 2, length-delimited (2 << 3 | 2).
         case 18: {
-          contents_ = input.ReadMessageArray<global::Welrevel.Settings.CommanderPathNodeContent>(tag, global::Welrevel.Settings.CommanderPathNodeContent.DefaultInstance, extensionRegistry);
+          contents_ = input.ReadMessageArray<global::Sh.Settings.CommanderPathNodeContent>(tag, global::Sh.Settings.CommanderPathNodeContent.DefaultInstance, extensionRegistry);
           break;
         }
       }
       }
       // If field 2 never appeared, the list stays null after parsing; the empty collection
       // restores the non-null rule Equals and CalcSerializedSize rely on.
-      if (contents_ == null) contents_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.CommanderPathNodeContent>();
+      if (contents_ == null) contents_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.CommanderPathNodeContent>();
       input.CheckLastTagZero();
     }
 
@@ -83,7 +83,7 @@ namespace Welrevel.Settings {
     static CommanderPathNodeContentsSettings() {
       // Touching the CommanderPath descriptor forces that type's static setup to run before this
       // type is used.
-      object.ReferenceEquals(global::Welrevel.Settings.CommanderPath.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.CommanderPath.Descriptor, null);
     }
     
     public static CommanderPathNodeContentsSettings DefaultInstance {
@@ -110,7 +110,7 @@ namespace Welrevel.Settings {
     private int CalcSerializedSize() {
       int size = 0;
       size += pb::CodedOutputStream.ComputeInt32Size(1, throneLevel_);
-      foreach (global::Welrevel.Settings.CommanderPathNodeContent element in contents_) {
+      foreach (global::Sh.Settings.CommanderPathNodeContent element in contents_) {
         size += pb::CodedOutputStream.ComputeMessageSize(2, element);
       }
       return size;
@@ -153,25 +153,25 @@ namespace Welrevel.Settings {
         return nodeId_;
       }
     }
-    private readonly global::Welrevel.Settings.RewardInfo rewardInfo_;
+    private readonly global::Sh.Settings.RewardInfo rewardInfo_;
     public bool HasRewardInfo {
       get { return rewardInfo_ != null; }
     }
-    public global::Welrevel.Settings.RewardInfo RewardInfo {
+    public global::Sh.Settings.RewardInfo RewardInfo {
       get { return rewardInfo_; }
     }
-    private readonly global::Welrevel.Settings.RandomRewardsInfo randomRewardsInfo_;
+    private readonly global::Sh.Settings.RandomRewardsInfo randomRewardsInfo_;
     public bool HasRandomRewardsInfo {
       get { return randomRewardsInfo_ != null; }
     }
-    public global::Welrevel.Settings.RandomRewardsInfo RandomRewardsInfo {
+    public global::Sh.Settings.RandomRewardsInfo RandomRewardsInfo {
       get { return randomRewardsInfo_; }
     }
-    private readonly global::Welrevel.Settings.Resources unlockPrice_;
+    private readonly global::Sh.Settings.Resources unlockPrice_;
     public bool HasUnlockPrice {
       get { return unlockPrice_ != null; }
     }
-    public global::Welrevel.Settings.Resources UnlockPrice {
+    public global::Sh.Settings.Resources UnlockPrice {
       get { return unlockPrice_; }
     }
     /// <summary>
@@ -186,14 +186,14 @@ namespace Welrevel.Settings {
     public bool BestReward {
       get { return bestReward_; }
     }
-    private readonly global::Welrevel.Settings.UniqueItemView uniqueView_;
+    private readonly global::Sh.Settings.UniqueItemView uniqueView_;
     public bool HasUniqueView {
       get { return uniqueView_ != null; }
     }
-    public global::Welrevel.Settings.UniqueItemView UniqueView {
+    public global::Sh.Settings.UniqueItemView UniqueView {
       get { return uniqueView_; }
     }
-    public CommanderPathNodeContent(int _nodeId, global::Welrevel.Settings.RewardInfo _rewardInfo, global::Welrevel.Settings.RandomRewardsInfo _randomRewardsInfo, global::Welrevel.Settings.Resources _unlockPrice, bool? _bestReward, global::Welrevel.Settings.UniqueItemView _uniqueView) {
+    public CommanderPathNodeContent(int _nodeId, global::Sh.Settings.RewardInfo _rewardInfo, global::Sh.Settings.RandomRewardsInfo _randomRewardsInfo, global::Sh.Settings.Resources _unlockPrice, bool? _bestReward, global::Sh.Settings.UniqueItemView _uniqueView) {
       nodeId_ = _nodeId;
       rewardInfo_ = _rewardInfo;
       randomRewardsInfo_ = _randomRewardsInfo;
@@ -227,15 +227,15 @@ namespace Welrevel.Settings {
           break;
         }
         case 18: {
-          rewardInfo_ = input.ReadMessage<global::Welrevel.Settings.RewardInfo>(global::Welrevel.Settings.RewardInfo.DefaultInstance, extensionRegistry);
+          rewardInfo_ = input.ReadMessage<global::Sh.Settings.RewardInfo>(global::Sh.Settings.RewardInfo.DefaultInstance, extensionRegistry);
           break;
         }
         case 26: {
-          randomRewardsInfo_ = input.ReadMessage<global::Welrevel.Settings.RandomRewardsInfo>(global::Welrevel.Settings.RandomRewardsInfo.DefaultInstance, extensionRegistry);
+          randomRewardsInfo_ = input.ReadMessage<global::Sh.Settings.RandomRewardsInfo>(global::Sh.Settings.RandomRewardsInfo.DefaultInstance, extensionRegistry);
           break;
         }
         case 34: {
-          unlockPrice_ = input.ReadMessage<global::Welrevel.Settings.Resources>(global::Welrevel.Settings.Resources.DefaultInstance, extensionRegistry);
+          unlockPrice_ = input.ReadMessage<global::Sh.Settings.Resources>(global::Sh.Settings.Resources.DefaultInstance, extensionRegistry);
           break;
         }
         case 40: {
@@ -245,7 +245,7 @@ namespace Welrevel.Settings {
           break;
         }
         case 50: {
-          uniqueView_ = input.ReadMessage<global::Welrevel.Settings.UniqueItemView>(global::Welrevel.Settings.UniqueItemView.DefaultInstance, extensionRegistry);
+          uniqueView_ = input.ReadMessage<global::Sh.Settings.UniqueItemView>(global::Sh.Settings.UniqueItemView.DefaultInstance, extensionRegistry);
           break;
         }
       }
@@ -264,7 +264,7 @@ namespace Welrevel.Settings {
     }
 
     static CommanderPathNodeContent() {
-      object.ReferenceEquals(global::Welrevel.Settings.CommanderPath.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.CommanderPath.Descriptor, null);
     }
     
     public static CommanderPathNodeContent DefaultInstance {

@@ -1,6 +1,6 @@
 using pb = global::Google.ProtocolBuffers;
 
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class RewardsWithSelectionOfferDisplay : pb::GeneratedMessageLite<RewardsWithSelectionOfferDisplay> {
     /// <summary>
@@ -14,13 +14,13 @@ namespace Welrevel.Settings {
     /// Extension slot on OfferDisplay under field number 103; it is only declared here and stays
     /// null until assigned elsewhere.
     /// </summary>
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.OfferDisplay, global::Welrevel.Settings.RewardsWithSelectionOfferDisplay> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.OfferDisplay, global::Sh.Settings.RewardsWithSelectionOfferDisplay> Ext;
 
     // @@protoc_insertion_point(static_constructor)
     static RewardsWithSelectionOfferDisplay() {
       // Touching the Offer descriptor forces that file's static setup to run before this type is
       // used.
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Offer.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Offer.Descriptor, null);
     }
 
     private RewardsWithSelectionOfferDisplay() {
@@ -109,7 +109,7 @@ namespace Welrevel.Settings {
     }
 
     public override bool Equals(object obj) {
-      global::Welrevel.Settings.RewardsWithSelectionOfferDisplay other = obj as global::Welrevel.Settings.RewardsWithSelectionOfferDisplay;
+      global::Sh.Settings.RewardsWithSelectionOfferDisplay other = obj as global::Sh.Settings.RewardsWithSelectionOfferDisplay;
       if (other == null) {
         return false;
       }

@@ -1,7 +1,7 @@
 using pb = global::Google.ProtocolBuffers;
 using scg = global::System.Collections.Generic;
 using sco = global::System.Collections.ObjectModel;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
 /// <summary>
 /// Immutable list of seasonal events. Every field is readonly and is set once, either by a
 /// constructor or while parsing.
@@ -10,12 +10,12 @@ namespace Welrevel.Settings {
 public sealed class SeasonEvents : pb::GeneratedMessageLite<SeasonEvents> {
   private static readonly SeasonEvents defaultInstance;
   
-  private readonly sco::ReadOnlyCollection<global::Welrevel.Settings.SeasonEvents.Types.SeasonEvent> events_;
+  private readonly sco::ReadOnlyCollection<global::Sh.Settings.SeasonEvents.Types.SeasonEvent> events_;
 
-  public SeasonEvents(scg::IList<global::Welrevel.Settings.SeasonEvents.Types.SeasonEvent> _events) {
+  public SeasonEvents(scg::IList<global::Sh.Settings.SeasonEvents.Types.SeasonEvent> _events) {
     // A null list becomes the shared empty collection, so events_ is never null after construction
     // and Count is always safe to read.
-    events_ = _events == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.SeasonEvents.Types.SeasonEvent>() : new sco::ReadOnlyCollection<global::Welrevel.Settings.SeasonEvents.Types.SeasonEvent>(_events);
+    events_ = _events == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.SeasonEvents.Types.SeasonEvent>() : new sco::ReadOnlyCollection<global::Sh.Settings.SeasonEvents.Types.SeasonEvent>(_events);
   }
 
   static SeasonEvents() {
@@ -23,7 +23,7 @@ public sealed class SeasonEvents : pb::GeneratedMessageLite<SeasonEvents> {
     // This compares the descriptor with null and discards the result. Its only effect is to touch
     // the file descriptor, so that type's static setup runs before this type's default instance is
     // used.
-    object.ReferenceEquals(global::Welrevel.Settings.Proto.SeasonEvents.Descriptor, null);
+    object.ReferenceEquals(global::Sh.Settings.Proto.SeasonEvents.Descriptor, null);
   }
 
   public override bool Equals(object obj) {
@@ -70,7 +70,7 @@ public sealed class SeasonEvents : pb::GeneratedMessageLite<SeasonEvents> {
         // Tag 10 is field 1 with wire type 2, meaning length-delimited.
         case 10: {
           // Each occurrence of tag 10 replaces the list, so the last read is what remains.
-          events_ = input.ReadMessageArray<global::Welrevel.Settings.SeasonEvents.Types.SeasonEvent>(tag, global::Welrevel.Settings.SeasonEvents.Types.SeasonEvent.DefaultInstance, extensionRegistry);
+          events_ = input.ReadMessageArray<global::Sh.Settings.SeasonEvents.Types.SeasonEvent>(tag, global::Sh.Settings.SeasonEvents.Types.SeasonEvent.DefaultInstance, extensionRegistry);
           break;
         }
       }
@@ -79,7 +79,7 @@ public sealed class SeasonEvents : pb::GeneratedMessageLite<SeasonEvents> {
     // When the stream has no events the list would stay null, so it falls back to the shared empty
     // collection.
     if (events_ == null) {
-      events_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.SeasonEvents.Types.SeasonEvent>();
+      events_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.SeasonEvents.Types.SeasonEvent>();
     }
     input.CheckLastTagZero();
   }
@@ -102,7 +102,7 @@ public sealed class SeasonEvents : pb::GeneratedMessageLite<SeasonEvents> {
   public bool EventsNullOrEmpty {
     get { return events_.Count == 0; }
   }
-  public sco::ReadOnlyCollection<global::Welrevel.Settings.SeasonEvents.Types.SeasonEvent> EventsList {
+  public sco::ReadOnlyCollection<global::Sh.Settings.SeasonEvents.Types.SeasonEvent> EventsList {
     get { return events_; }
   }
   
@@ -113,7 +113,7 @@ public sealed class SeasonEvents : pb::GeneratedMessageLite<SeasonEvents> {
     // An empty list writes nothing. It parses back as an empty list, so the round trip keeps
     // equality.
     if (events_ != null && events_.Count > 0) {
-      output.WriteMessageArray<global::Welrevel.Settings.SeasonEvents.Types.SeasonEvent>(1, events_);
+      output.WriteMessageArray<global::Sh.Settings.SeasonEvents.Types.SeasonEvent>(1, events_);
     }
   }
   public override int SerializedSize {
@@ -122,7 +122,7 @@ public sealed class SeasonEvents : pb::GeneratedMessageLite<SeasonEvents> {
   private int CalcSerializedSize() {
     int size = 0;
     if (events_ != null) {
-      foreach (Welrevel.Settings.SeasonEvents.Types.SeasonEvent element in events_) {
+      foreach (Sh.Settings.SeasonEvents.Types.SeasonEvent element in events_) {
         size += pb::CodedOutputStream.ComputeMessageSize(1, element);
       }
     }
@@ -153,7 +153,7 @@ public sealed class SeasonEvents : pb::GeneratedMessageLite<SeasonEvents> {
       private readonly string description_;
       private readonly string iconName_;
       private readonly string bannerName_;
-      private readonly global::Welrevel.Settings.SeasonZoneSettings zoneSettings_;
+      private readonly global::Sh.Settings.SeasonZoneSettings zoneSettings_;
       private readonly int minThroneRoomGrade_;
       /// <summary>
       /// current_ is optional. hasCurrent records whether it was set, so an explicit false can be
@@ -166,7 +166,7 @@ public sealed class SeasonEvents : pb::GeneratedMessageLite<SeasonEvents> {
         // Every field of the default instance is zero, null or unset. _current is passed as false,
         // not null, so it counts as set.
         defaultInstance = new SeasonEvent(0, null, null, null, null, null, 0, false);
-        object.ReferenceEquals(global::Welrevel.Settings.Proto.SeasonEvents.Descriptor, null);
+        object.ReferenceEquals(global::Sh.Settings.Proto.SeasonEvents.Descriptor, null);
       }
 
       public override bool Equals(object obj) {
@@ -230,7 +230,7 @@ public sealed class SeasonEvents : pb::GeneratedMessageLite<SeasonEvents> {
               break;
             }
             case 50: {
-              zoneSettings_ = input.ReadMessage<global::Welrevel.Settings.SeasonZoneSettings>(global::Welrevel.Settings.SeasonZoneSettings.DefaultInstance, extensionRegistry);
+              zoneSettings_ = input.ReadMessage<global::Sh.Settings.SeasonZoneSettings>(global::Sh.Settings.SeasonZoneSettings.DefaultInstance, extensionRegistry);
               break;
             }
             case 56: {
@@ -256,7 +256,7 @@ public sealed class SeasonEvents : pb::GeneratedMessageLite<SeasonEvents> {
 	  /// <summary>
 	  /// Passing null for _current leaves hasCurrent false and current_ at its default.
 	  /// </summary>
-	  public SeasonEvent(int _id,string _name,string _description,string _iconName,string _bannerName,global::Welrevel.Settings.SeasonZoneSettings _zoneSettings,int _minThroneRoomGrade,bool? _current){
+	  public SeasonEvent(int _id,string _name,string _description,string _iconName,string _bannerName,global::Sh.Settings.SeasonZoneSettings _zoneSettings,int _minThroneRoomGrade,bool? _current){
 			id_=_id;
 			name_=_name;
 			description_=_description;
@@ -295,7 +295,7 @@ public sealed class SeasonEvents : pb::GeneratedMessageLite<SeasonEvents> {
         get { return bannerName_; }
       }
       
-      public global::Welrevel.Settings.SeasonZoneSettings ZoneSettings {
+      public global::Sh.Settings.SeasonZoneSettings ZoneSettings {
         get { return zoneSettings_; }
       }
       

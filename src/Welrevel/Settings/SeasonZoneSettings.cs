@@ -1,7 +1,7 @@
 using pb = global::Google.ProtocolBuffers;
 using scg = global::System.Collections.Generic;
 using sco = global::System.Collections.ObjectModel;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
 /// <summary>
 /// Zone setup for a seasonal event: a PvE zone id plus settings for each point.
 /// </summary>
@@ -18,7 +18,7 @@ public sealed class SeasonZoneSettings : pb::GeneratedMessageLite<SeasonZoneSett
 
   static SeasonZoneSettings() {
     defaultInstance = new SeasonZoneSettings(0, null);
-    object.ReferenceEquals(global::Welrevel.Settings.Proto.SeasonEvents.Descriptor, null);
+    object.ReferenceEquals(global::Sh.Settings.Proto.SeasonEvents.Descriptor, null);
   }
 
   public override bool Equals(object obj) {

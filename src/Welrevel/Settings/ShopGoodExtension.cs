@@ -1,7 +1,7 @@
 using pb = global::Google.ProtocolBuffers;
 using scg = global::System.Collections.Generic;
 
-namespace Welrevel.Settings
+namespace Sh.Settings
 {
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -35,7 +35,7 @@ namespace Welrevel.Settings
       defaultInstance = new GeneratedEquipmentGood();
       // The comparison result is discarded. Touching Shop.Descriptor forces the Shop file's static
       // initialization to run before this type is used.
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Shop.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Shop.Descriptor, null);
     }
 
     /// <summary>
@@ -43,7 +43,7 @@ namespace Welrevel.Settings
     /// change, or stored data will decode as the wrong type.
     /// </summary>
     public const int ExtFieldNumber = 114;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.ShopGood, global::Welrevel.Settings.GeneratedEquipmentGood> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.ShopGood, global::Sh.Settings.GeneratedEquipmentGood> Ext;
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new GeneratedEquipmentGood(input, extensionRegistry);
@@ -92,7 +92,7 @@ namespace Welrevel.Settings
     private static readonly AdsChestGood defaultInstance;
 
     private AdsChestGood() {
-      rewardsForWatching_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.AdsChestGood.Types.ResourcesToThroneLevel>();
+      rewardsForWatching_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.AdsChestGood.Types.ResourcesToThroneLevel>();
     }
 
     public AdsChestGood(
@@ -101,13 +101,13 @@ namespace Welrevel.Settings
         int _watchCountLimit,
         string _placementId,
         int _advertisingId,
-    scg::IList<global::Welrevel.Settings.AdsChestGood.Types.ResourcesToThroneLevel> _rewardsForWatching) {
+    scg::IList<global::Sh.Settings.AdsChestGood.Types.ResourcesToThroneLevel> _rewardsForWatching) {
       chestId_ = _chestId;
       watchCooldown_ = _watchCooldown;
       watchCountLimit_ = _watchCountLimit;
       // ReadOnlyCollection wraps the caller's list instead of copying it, so later changes to that
       // list show through here. A null list becomes the shared empty collection.
-      rewardsForWatching_ = _rewardsForWatching == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.AdsChestGood.Types.ResourcesToThroneLevel>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.AdsChestGood.Types.ResourcesToThroneLevel>(_rewardsForWatching);
+      rewardsForWatching_ = _rewardsForWatching == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.AdsChestGood.Types.ResourcesToThroneLevel>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.AdsChestGood.Types.ResourcesToThroneLevel>(_rewardsForWatching);
       placementId_ = _placementId;
       advertisingId_ = _advertisingId;
     }
@@ -146,7 +146,7 @@ namespace Welrevel.Settings
           case 34: {
             // Each occurrence of field 4 carries one ResourcesToThroneLevel message, read against
             // its default instance.
-            rewardsForWatching_ = input.ReadMessageArray<global::Welrevel.Settings.AdsChestGood.Types.ResourcesToThroneLevel>(tag, global::Welrevel.Settings.AdsChestGood.Types.ResourcesToThroneLevel.DefaultInstance, extensionRegistry);
+            rewardsForWatching_ = input.ReadMessageArray<global::Sh.Settings.AdsChestGood.Types.ResourcesToThroneLevel>(tag, global::Sh.Settings.AdsChestGood.Types.ResourcesToThroneLevel.DefaultInstance, extensionRegistry);
             break;
           }
           case 58: {
@@ -163,7 +163,7 @@ namespace Welrevel.Settings
       // This keeps rewardsForWatching_ non-null when field 4 is absent.
       // RewardsForWatchingNullOrEmpty and Equals read Count without a null check.
       if (rewardsForWatching_ == null)
-        rewardsForWatching_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.AdsChestGood.Types.ResourcesToThroneLevel>();
+        rewardsForWatching_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.AdsChestGood.Types.ResourcesToThroneLevel>();
       input.CheckLastTagZero();
     }
 
@@ -174,10 +174,10 @@ namespace Welrevel.Settings
       0,
       (string) null,
       0,
-    (global::System.Collections.Generic.IList<global::Welrevel.Settings.AdsChestGood.Types.ResourcesToThroneLevel>) null);
+    (global::System.Collections.Generic.IList<global::Sh.Settings.AdsChestGood.Types.ResourcesToThroneLevel>) null);
       // This forces Shop.Descriptor initialization as well. The default instance has every number
       // set to 0, a null placement id and no rewards.
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Shop.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Shop.Descriptor, null);
     }
 
     /// <summary>
@@ -185,7 +185,7 @@ namespace Welrevel.Settings
     /// GeneratedEquipmentGood uses.
     /// </summary>
     public const int ExtFieldNumber = 115;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.ShopGood, global::Welrevel.Settings.AdsChestGood> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.ShopGood, global::Sh.Settings.AdsChestGood> Ext;
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new AdsChestGood(input, extensionRegistry);
@@ -211,7 +211,7 @@ namespace Welrevel.Settings
 
         public ResourcesToThroneLevel(
             int _level,
-            global::Welrevel.Settings.Resources _resources) {
+            global::Sh.Settings.Resources _resources) {
           level_ = _level;
           resources_ = _resources;
         }
@@ -237,7 +237,7 @@ namespace Welrevel.Settings
               }
               // Tag 18 is field 2, length-delimited (2*8+2).
               case 18: {
-                resources_ = input.ReadMessage<global::Welrevel.Settings.Resources>(global::Welrevel.Settings.Resources.DefaultInstance, extensionRegistry);
+                resources_ = input.ReadMessage<global::Sh.Settings.Resources>(global::Sh.Settings.Resources.DefaultInstance, extensionRegistry);
                 break;
               }
             }
@@ -252,8 +252,8 @@ namespace Welrevel.Settings
         static ResourcesToThroneLevel() {
           defaultInstance = new ResourcesToThroneLevel(
         0,
-          (global::Welrevel.Settings.Resources) null);
-          object.ReferenceEquals(global::Welrevel.Settings.Proto.Shop.Descriptor, null);
+          (global::Sh.Settings.Resources) null);
+          object.ReferenceEquals(global::Sh.Settings.Proto.Shop.Descriptor, null);
         }
 
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -273,8 +273,8 @@ namespace Welrevel.Settings
           get { return level_; }
         }
 
-        private readonly global::Welrevel.Settings.Resources resources_;
-        public global::Welrevel.Settings.Resources Resources {
+        private readonly global::Sh.Settings.Resources resources_;
+        public global::Sh.Settings.Resources Resources {
           get { return resources_; }
         }
 
@@ -343,7 +343,7 @@ namespace Welrevel.Settings
       get { return watchCountLimit_; }
     }
     
-    private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.AdsChestGood.Types.ResourcesToThroneLevel> rewardsForWatching_;
+    private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.AdsChestGood.Types.ResourcesToThroneLevel> rewardsForWatching_;
     /// <summary>
     /// The name says null, but the constructors never leave the field null, so this is purely an
     /// emptiness check.
@@ -351,7 +351,7 @@ namespace Welrevel.Settings
     public bool RewardsForWatchingNullOrEmpty {
       get { return rewardsForWatching_.Count == 0; }
     }
-    public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.AdsChestGood.Types.ResourcesToThroneLevel> RewardsForWatchingList {
+    public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.AdsChestGood.Types.ResourcesToThroneLevel> RewardsForWatchingList {
       get { return rewardsForWatching_; }
     }
     
@@ -398,7 +398,7 @@ namespace Welrevel.Settings
       if (rewardsForWatching_ != null) {
         // Each element costs its tag, a length prefix and its own body, so the size is summed per
         // element.
-        foreach (global::Welrevel.Settings.AdsChestGood.Types.ResourcesToThroneLevel element in rewardsForWatching_) {
+        foreach (global::Sh.Settings.AdsChestGood.Types.ResourcesToThroneLevel element in rewardsForWatching_) {
         size += pb::CodedOutputStream.ComputeMessageSize(4, element);
         }
       }

@@ -1,11 +1,11 @@
 using pb = global::Google.ProtocolBuffers;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TriggerAnyAvailablePve : pb::GeneratedMessageLite<TriggerAnyAvailablePve> {
     private static readonly TriggerAnyAvailablePve defaultInstance;
 
     public const int ExtFieldNumber = 106;
-    public static pb::GeneratedExtensionLite<global::Welrevel.Settings.Proto.Trigger, global::Welrevel.Settings.TriggerAnyAvailablePve> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.Proto.Trigger, global::Sh.Settings.TriggerAnyAvailablePve> Ext;
 
     public TriggerAnyAvailablePve(global::System.Collections.Generic.IList<int> _pointIds, int? _cooldownSeconds) {
       // ReadOnlyCollection wraps the caller's list, so later changes to that list show through
@@ -72,7 +72,7 @@ namespace Welrevel.Settings {
     static TriggerAnyAvailablePve() {
       defaultInstance = new TriggerAnyAvailablePve((global::System.Collections.Generic.IList<int>)null, (int?)0);
       // This touches Trigger's descriptor so its static setup runs before this type is used.
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Trigger.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Trigger.Descriptor, null);
     }
 
     public bool PointIdsNullOrEmpty {

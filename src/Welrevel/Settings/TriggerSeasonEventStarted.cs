@@ -1,5 +1,5 @@
 using pb = global::Google.ProtocolBuffers;
-namespace Welrevel.Settings {
+namespace Sh.Settings {
 /// <summary>
 /// Trigger payload recording that a seasonal event started. It is carried as an extension of
 /// Trigger.
@@ -16,7 +16,7 @@ public sealed class TriggerSeasonEventStarted : pb::GeneratedMessageLite<Trigger
     defaultInstance = new TriggerSeasonEventStarted(0);
     // This touches the Trigger descriptor, not the SeasonEvents one, because this message belongs
     // to the trigger schema.
-    object.ReferenceEquals(global::Welrevel.Settings.Proto.Trigger.Descriptor, null);
+    object.ReferenceEquals(global::Sh.Settings.Proto.Trigger.Descriptor, null);
   }
 
   public override bool Equals(object obj) {

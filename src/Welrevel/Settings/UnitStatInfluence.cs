@@ -1,4 +1,4 @@
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   /// <summary>
   /// Immutable pairing of a stat with its influence coefficient. It uses the same layout as
   /// UnitStatValue: field 1 is the enum and field 2 is the float.
@@ -8,10 +8,10 @@ namespace Welrevel.Settings {
     private UnitStatInfluence() { }
 
     private static readonly UnitStatInfluence defaultInstance;
-    private readonly global::Welrevel.Settings.UnitStat stat_;
+    private readonly global::Sh.Settings.UnitStat stat_;
     private readonly float coefficient_;
     public UnitStatInfluence(
-        global::Welrevel.Settings.UnitStat _stat,
+        global::Sh.Settings.UnitStat _stat,
         float _coefficient) {
       this.stat_ = _stat;
       this.coefficient_ = _coefficient;
@@ -38,7 +38,7 @@ namespace Welrevel.Settings {
             break;
           }
           case 8: {
-            input.ReadEnum<global::Welrevel.Settings.UnitStat>(ref stat_);
+            input.ReadEnum<global::Sh.Settings.UnitStat>(ref stat_);
             break;
           }
           case 21: {
@@ -51,9 +51,9 @@ namespace Welrevel.Settings {
       input.CheckLastTagZero();
     }
     static UnitStatInfluence() {
-      defaultInstance = new UnitStatInfluence(global::Welrevel.Settings.UnitStat.UNKNOWN_UNIT_STAT, 0F);
+      defaultInstance = new UnitStatInfluence(global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT, 0F);
       // This only forces Unit's static initialization; the comparison result is unused.
-      object.ReferenceEquals(global::Welrevel.Settings.Unit.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Unit.Descriptor, null);
     }
     
     public override Google.ProtocolBuffers.IMessageLite Create(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {
@@ -69,7 +69,7 @@ namespace Welrevel.Settings {
       get { return DefaultInstance; }
     }
     
-    public global::Welrevel.Settings.UnitStat Stat {
+    public global::Sh.Settings.UnitStat Stat {
       get { return stat_; }
     }
     
@@ -101,7 +101,7 @@ namespace Welrevel.Settings {
       return 0;
     }
     public override bool Equals(object obj) {
-      global::Welrevel.Settings.UnitStatInfluence other = obj as global::Welrevel.Settings.UnitStatInfluence;
+      global::Sh.Settings.UnitStatInfluence other = obj as global::Sh.Settings.UnitStatInfluence;
       if (other == null) {
         return false;
       }

@@ -1,4 +1,4 @@
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   /// <summary>
   /// A stat change with an optional relative flag. Unlike stat and value, IsRelative tracks
   /// presence, so "unset" and "set to false" are distinct states.
@@ -8,7 +8,7 @@ namespace Welrevel.Settings {
     private UnitStatModifier() { }
 
     private static readonly UnitStatModifier defaultInstance;
-    private readonly global::Welrevel.Settings.UnitStat stat_;
+    private readonly global::Sh.Settings.UnitStat stat_;
     private readonly float value_;
     private readonly bool hasIsRelative;
     private readonly bool isRelative_;
@@ -16,7 +16,7 @@ namespace Welrevel.Settings {
     /// A null _isRelative leaves both HasIsRelative and IsRelative false.
     /// </summary>
     public UnitStatModifier(
-        global::Welrevel.Settings.UnitStat _stat,
+        global::Sh.Settings.UnitStat _stat,
         float _value,
             bool? _isRelative) {
       this.stat_ = _stat;
@@ -42,7 +42,7 @@ namespace Welrevel.Settings {
             break;
           }
           case 8: {
-            input.ReadEnum<global::Welrevel.Settings.UnitStat>(ref stat_);
+            input.ReadEnum<global::Sh.Settings.UnitStat>(ref stat_);
             break;
           }
           case 21: {
@@ -63,8 +63,8 @@ namespace Welrevel.Settings {
     static UnitStatModifier() {
       // This passes false rather than null, so the default instance has IsRelative present and
       // writes field 4.
-      defaultInstance = new UnitStatModifier(global::Welrevel.Settings.UnitStat.UNKNOWN_UNIT_STAT, 0F, false);
-      object.ReferenceEquals(global::Welrevel.Settings.Unit.Descriptor, null);
+      defaultInstance = new UnitStatModifier(global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT, 0F, false);
+      object.ReferenceEquals(global::Sh.Settings.Unit.Descriptor, null);
     }
     
     public override Google.ProtocolBuffers.IMessageLite Create(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {
@@ -80,7 +80,7 @@ namespace Welrevel.Settings {
       get { return DefaultInstance; }
     }
     
-    public global::Welrevel.Settings.UnitStat Stat {
+    public global::Sh.Settings.UnitStat Stat {
       get { return stat_; }
     }
     
@@ -124,7 +124,7 @@ namespace Welrevel.Settings {
       return 0;
     }
     public override bool Equals(object obj) {
-      global::Welrevel.Settings.UnitStatModifier other = obj as global::Welrevel.Settings.UnitStatModifier;
+      global::Sh.Settings.UnitStatModifier other = obj as global::Sh.Settings.UnitStatModifier;
       if (other == null) {
         return false;
       }

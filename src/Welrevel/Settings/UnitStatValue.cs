@@ -1,4 +1,4 @@
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   /// <summary>
   /// Immutable record pairing one stat with a float value. Its fields are set only by a
   /// constructor. On the wire, field 1 is the stat enum and field 2 is a 32-bit float.
@@ -8,10 +8,10 @@ namespace Welrevel.Settings {
     private UnitStatValue() { }
 
     private static readonly UnitStatValue defaultInstance;
-    private readonly global::Welrevel.Settings.UnitStat type_;
+    private readonly global::Sh.Settings.UnitStat type_;
     private readonly float value_;
     public UnitStatValue(
-        global::Welrevel.Settings.UnitStat _type,
+        global::Sh.Settings.UnitStat _type,
         float _value) {
       this.type_ = _type;
       this.value_ = _value;
@@ -38,7 +38,7 @@ namespace Welrevel.Settings {
             break;
           }
           case 8: {
-            input.ReadEnum<global::Welrevel.Settings.UnitStat>(ref type_);
+            input.ReadEnum<global::Sh.Settings.UnitStat>(ref type_);
             break;
           }
           case 21: {
@@ -51,10 +51,10 @@ namespace Welrevel.Settings {
       input.CheckLastTagZero();
     }
     static UnitStatValue() {
-      defaultInstance = new UnitStatValue(global::Welrevel.Settings.UnitStat.UNKNOWN_UNIT_STAT, 0F);
+      defaultInstance = new UnitStatValue(global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT, 0F);
       // The comparison result is discarded. Reading Unit.Descriptor only forces Unit's type
       // initializer to run before this type is used.
-      object.ReferenceEquals(global::Welrevel.Settings.Unit.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Unit.Descriptor, null);
     }
     
     public override Google.ProtocolBuffers.IMessageLite Create(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {
@@ -70,7 +70,7 @@ namespace Welrevel.Settings {
       get { return DefaultInstance; }
     }
     
-    public global::Welrevel.Settings.UnitStat Type {
+    public global::Sh.Settings.UnitStat Type {
       get { return type_; }
     }
     
@@ -106,7 +106,7 @@ namespace Welrevel.Settings {
       return 0;
     }
     public override bool Equals(object obj) {
-      global::Welrevel.Settings.UnitStatValue other = obj as global::Welrevel.Settings.UnitStatValue;
+      global::Sh.Settings.UnitStatValue other = obj as global::Sh.Settings.UnitStatValue;
       if (other == null) {
         return false;
       }

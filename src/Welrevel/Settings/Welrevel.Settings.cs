@@ -1,4 +1,4 @@
-namespace Welrevel.Settings {
+namespace Sh.Settings {
     /// <summary>
     /// Weighted reward entry that can point to a pack reference, an inline pack or a single reward,
     /// with restrictions and a hide-in-info flag. Instances are immutable once constructed.
@@ -10,10 +10,10 @@ namespace Welrevel.Settings {
     /// instance writes both fields: 2 bytes for field 1 holding 0 and 2 bytes for field 6 holding
     /// false, 4 bytes in total.
     /// </summary>
-    private static readonly RewardElement defaultInstance = new RewardElement((int)0, (global::Welrevel.Settings.RewardPackRef) null, (global::Welrevel.Settings.RewardPack) null, (global::Welrevel.Settings.Reward) null, (global::System.Collections.Generic.IList<global::Welrevel.Settings.Restriction>) null, (bool?) false);
+    private static readonly RewardElement defaultInstance = new RewardElement((int)0, (global::Sh.Settings.RewardPackRef) null, (global::Sh.Settings.RewardPack) null, (global::Sh.Settings.Reward) null, (global::System.Collections.Generic.IList<global::Sh.Settings.Restriction>) null, (bool?) false);
 
 
-    public RewardElement(int? _weight, global::Welrevel.Settings.RewardPackRef _packRef, global::Welrevel.Settings.RewardPack _pack, global::Welrevel.Settings.Reward _reward, global::System.Collections.Generic.IList<global::Welrevel.Settings.Restriction> _restrictions, bool? _hideInInfo) {
+    public RewardElement(int? _weight, global::Sh.Settings.RewardPackRef _packRef, global::Sh.Settings.RewardPack _pack, global::Sh.Settings.Reward _reward, global::System.Collections.Generic.IList<global::Sh.Settings.Restriction> _restrictions, bool? _hideInInfo) {
       // A null weight leaves HasWeight false. An explicit 0 still counts as present and is written
       // out.
       if (_weight != null) {
@@ -25,7 +25,7 @@ namespace Welrevel.Settings {
       this.reward_ = _reward;
       // A null list becomes the shared empty collection. A non-null list is wrapped, not copied,
       // so later changes to the caller's list show through this message.
-      this.restrictions_ = _restrictions == null ? Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Restriction>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.Restriction>(_restrictions);
+      this.restrictions_ = _restrictions == null ? Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.Restriction>(_restrictions);
       if (_hideInInfo != null) {
         this.hideInInfo_ = _hideInInfo.Value;
         hasHideInInfo = true;
@@ -60,19 +60,19 @@ namespace Welrevel.Settings {
             break;
           }
           case 18: {
-            packRef_ = input.ReadMessage<global::Welrevel.Settings.RewardPackRef>(global::Welrevel.Settings.RewardPackRef.DefaultInstance, extensionRegistry);
+            packRef_ = input.ReadMessage<global::Sh.Settings.RewardPackRef>(global::Sh.Settings.RewardPackRef.DefaultInstance, extensionRegistry);
             break;
           }
           case 26: {
-            pack_ = input.ReadMessage<global::Welrevel.Settings.RewardPack>(global::Welrevel.Settings.RewardPack.DefaultInstance, extensionRegistry);
+            pack_ = input.ReadMessage<global::Sh.Settings.RewardPack>(global::Sh.Settings.RewardPack.DefaultInstance, extensionRegistry);
             break;
           }
           case 34: {
-            reward_ = input.ReadMessage<global::Welrevel.Settings.Reward>(global::Welrevel.Settings.Reward.DefaultInstance, extensionRegistry);
+            reward_ = input.ReadMessage<global::Sh.Settings.Reward>(global::Sh.Settings.Reward.DefaultInstance, extensionRegistry);
             break;
           }
           case 42: {
-            restrictions_ = input.ReadMessageArray<global::Welrevel.Settings.Restriction>(tag, global::Welrevel.Settings.Restriction.DefaultInstance, extensionRegistry);
+            restrictions_ = input.ReadMessageArray<global::Sh.Settings.Restriction>(tag, global::Sh.Settings.Restriction.DefaultInstance, extensionRegistry);
             break;
           }
           case 48: {
@@ -86,7 +86,7 @@ namespace Welrevel.Settings {
       // keeps restrictions_ non-null after either constructor, which RestrictionsNullOrEmpty and
       // Equals rely on.
       if (restrictions_ == null) {
-        restrictions_ = global::Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.Restriction>();
+        restrictions_ = global::Google.ProtocolBuffers.ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>();
       }
       input.CheckLastTagZero();
     }
@@ -97,7 +97,7 @@ namespace Welrevel.Settings {
     /// message is first used. The comparison result is discarded on purpose.
     /// </summary>
     static RewardElement() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Reward.Descriptor, null);
     }
     
     public override Google.ProtocolBuffers.IMessageLite Create(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {
@@ -127,7 +127,7 @@ namespace Welrevel.Settings {
     
     #region field RewardElement.packRef
     
-    private readonly global::Welrevel.Settings.RewardPackRef packRef_;
+    private readonly global::Sh.Settings.RewardPackRef packRef_;
     /// <summary>
     /// Presence of a message field is simply a non-null reference, with no separate flag.
     /// </summary>
@@ -135,38 +135,38 @@ namespace Welrevel.Settings {
       get { return !(packRef_ == null); }
     }
     
-    public global::Welrevel.Settings.RewardPackRef PackRef {
+    public global::Sh.Settings.RewardPackRef PackRef {
       get { return packRef_; }
     }
     #endregion
     
     #region field RewardElement.pack
     
-    private readonly global::Welrevel.Settings.RewardPack pack_;
+    private readonly global::Sh.Settings.RewardPack pack_;
     public bool HasPack {
       get { return !(pack_ == null); }
     }
     
-    public global::Welrevel.Settings.RewardPack Pack {
+    public global::Sh.Settings.RewardPack Pack {
       get { return pack_; }
     }
     #endregion
     
     #region field RewardElement.reward
     
-    private readonly global::Welrevel.Settings.Reward reward_;
+    private readonly global::Sh.Settings.Reward reward_;
     public bool HasReward {
       get { return !(reward_ == null); }
     }
     
-    public global::Welrevel.Settings.Reward Reward {
+    public global::Sh.Settings.Reward Reward {
       get { return reward_; }
     }
     #endregion
     
     #region field RewardElement.restrictions
     
-    private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.Restriction> restrictions_;
+    private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.Restriction> restrictions_;
     
     /// <summary>
     /// This checks Count only, because both constructors guarantee restrictions_ is never null.
@@ -175,7 +175,7 @@ namespace Welrevel.Settings {
       get { return restrictions_.Count == 0; }
     }
     
-    public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Welrevel.Settings.Restriction> RestrictionsList {
+    public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.Restriction> RestrictionsList {
       get { return restrictions_; }
     }
     #endregion
@@ -234,7 +234,7 @@ namespace Welrevel.Settings {
       if (reward_ != null) {
         size_ += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(4, reward_);
       }
-      if (restrictions_ != null) { foreach (global::Welrevel.Settings.Restriction element in restrictions_) {
+      if (restrictions_ != null) { foreach (global::Sh.Settings.Restriction element in restrictions_) {
         size_ += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(5, element);
       }
       }
@@ -287,11 +287,11 @@ namespace Welrevel.Settings {
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed class ReusableRewardPack : Google.ProtocolBuffers.GeneratedMessageLite<ReusableRewardPack> {
-    private static readonly ReusableRewardPack defaultInstance = new ReusableRewardPack(0, (global::Welrevel.Settings.RewardPack) null);
+    private static readonly ReusableRewardPack defaultInstance = new ReusableRewardPack(0, (global::Sh.Settings.RewardPack) null);
 
     private ReusableRewardPack() { }
 
-    public ReusableRewardPack(int _id, global::Welrevel.Settings.RewardPack _rewardPack) {
+    public ReusableRewardPack(int _id, global::Sh.Settings.RewardPack _rewardPack) {
       this.id_ = _id;
       this.rewardPack_ = _rewardPack;
     }
@@ -318,7 +318,7 @@ namespace Welrevel.Settings {
             break;
           }
           case 18: {
-            rewardPack_ = input.ReadMessage<global::Welrevel.Settings.RewardPack>(global::Welrevel.Settings.RewardPack.DefaultInstance, extensionRegistry);
+            rewardPack_ = input.ReadMessage<global::Sh.Settings.RewardPack>(global::Sh.Settings.RewardPack.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -329,7 +329,7 @@ namespace Welrevel.Settings {
     
     
     static ReusableRewardPack() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Reward.Descriptor, null);
     }
     
     public override Google.ProtocolBuffers.IMessageLite Create(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {
@@ -354,8 +354,8 @@ namespace Welrevel.Settings {
     
     #region field ReusableRewardPack.rewardPack
     
-    private readonly global::Welrevel.Settings.RewardPack rewardPack_;
-    public global::Welrevel.Settings.RewardPack RewardPack {
+    private readonly global::Sh.Settings.RewardPack rewardPack_;
+    public global::Sh.Settings.RewardPack RewardPack {
       get { return rewardPack_; }
     }
     #endregion

@@ -4,21 +4,20 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Welrevel.Premium;
-using Welrevel.Rooms;
-using Welrevel.Rooms.Types;
-using Welrevel.Rooms.UI;
-using Welrevel.Restrictions;
-using Welrevel.Restrictions.Context;
-using Welrevel.ServerInteraction;
-using Welrevel.ServerInteraction.Commands;
-using Welrevel.Settings;
-using Welrevel.Utils;
-using Welrevel.Utils.Log;
+using Sh.Premium;
+using Sh.Rooms;
+using Sh.Rooms.Types;
+using Sh.Restrictions;
+using Sh.Restrictions.Context;
+using Sh.ServerInteraction;
+using Sh.ServerInteraction.Commands;
+using Sh.Settings;
+using Sh.Utils;
+using Sh.Utils.Log;
 
 #endregion
 
-namespace Welrevel.Trophy
+namespace Sh.Trophy
 {
     /// <summary>
     /// Keeps the player's trophy list, the open state of pedestals and which trophy sits on each,

@@ -4,7 +4,7 @@ using UnityEngine;
 
 #endregion
 
-namespace Welrevel.Trophy
+namespace Sh.Trophy
 {
     /// <summary>
     /// Holds the trophy and quad objects with UI and shield placement tweaks.

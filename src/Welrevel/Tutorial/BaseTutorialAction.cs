@@ -3,18 +3,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.Common.Helpers;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Welrevel.UnityUI;
-using Welrevel.UnityUI.Tutorial;
-using Welrevel.Utils;
-using Welrevel.Utils.Log;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UnityUI;
+using Sh.UnityUI.Tutorial;
+using Sh.Utils;
+using Sh.Utils.Log;
 using UnityEngine;
 
 #endregion
 
-namespace Welrevel.Tutorial
+namespace Sh.Tutorial
 {
     /// <summary>
     /// Base for one tutorial step. Create builds the step, then Start and Stop wrap the subclass

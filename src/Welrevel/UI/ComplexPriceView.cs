@@ -1,7 +1,7 @@
-using Welrevel.UnityUI;
+using Sh.UnityUI;
 using UnityEngine;
 
-namespace Welrevel.UI
+namespace Sh.UI
 {
     [ExecuteInEditMode]
     class ComplexPriceView : MonoBehaviour

@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.Audio;
-using Welrevel.ClientDatabaseInterfaces.Providers;
-using Welrevel.UnityUI;
-using Welrevel.UnityUI.InventoryGui;
+using Sh.Audio;
+using Sh.UnityUI;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnitInfo
+namespace Sh.UnitInfo
 {
     /// <summary>
     /// Lets the player pick how many of a stacked item to sell, from one up to the count passed in.

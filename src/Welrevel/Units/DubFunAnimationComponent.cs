@@ -1,7 +1,7 @@
 using System.Collections;
 using UnityEngine;
 
-namespace Welrevel.Units
+namespace Sh.Units
 {
 	/// <summary>
 	/// Stops the parent unit's movement on wake, waits one play of the "deb" animation plus 0.2 s,

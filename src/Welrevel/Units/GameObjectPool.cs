@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Welrevel.Utils.Log;
+using Sh.Utils.Log;
 using UnityEngine;
 
-namespace Welrevel.Units
+namespace Sh.Units
 {
 	public class GameObjectPool
 	{

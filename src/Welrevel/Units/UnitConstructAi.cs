@@ -1,4 +1,4 @@
-namespace Welrevel.Units
+namespace Sh.Units
 {
 	/// <summary>
 	/// Adds nothing, so it behaves exactly like UnitIdlerAi.

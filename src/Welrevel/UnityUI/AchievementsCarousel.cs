@@ -1,12 +1,12 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Welrevel.Settings;
-using Welrevel.ServerInteraction;
+using Sh.Settings;
+using Sh.ServerInteraction;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
 	public class AchievementCarousel : MonoBehaviour
 	{

@@ -1,9 +1,9 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Welrevel.ResourceLoading.Icons;
-using Welrevel.Settings;
+using Sh.ResourceLoading.Icons;
+using Sh.Settings;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     public class AnimalRewardSlot : BaseRewardSlot
     {

@@ -1,13 +1,13 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Welrevel.ResourceLoading.Icons;
-using Welrevel.Rewards;
-using Welrevel.Rewards.Helpers;
-using Welrevel.Settings;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.Utils;
+using Sh.ResourceLoading.Icons;
+using Sh.Rewards;
+using Sh.Rewards.Helpers;
+using Sh.Settings;
+using Sh.UnityUI.GuiSystem;
+using Sh.Utils;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     public class AutoClickerRewardSlot : BaseRewardSlot
     {

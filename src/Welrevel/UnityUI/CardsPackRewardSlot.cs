@@ -1,7 +1,7 @@
-using Welrevel.Rewards.Helpers;
-using Welrevel.Utils;
+using Sh.Rewards.Helpers;
+using Sh.Utils;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     public class CardsPackRewardSlot : BaseRewardSlot
     {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Gives other components access to the serialized carousel scroll rect.

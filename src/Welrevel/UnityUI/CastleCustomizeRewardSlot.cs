@@ -1,14 +1,14 @@
-using Welrevel.ResourceLoading.Icons;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.Utils;
+using Sh.ResourceLoading.Icons;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UnityUI.GuiSystem;
+using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;
 using Graphic = UnityEngine.UI.Graphic;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     public class CastleCustomizeRewardSlot : BaseRewardSlot
     {

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Welrevel.Settings;
+using Sh.Settings;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Carousel item wrapping a character so the profile can be shown as the first item of a

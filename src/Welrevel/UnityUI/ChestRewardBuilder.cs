@@ -1,19 +1,19 @@
 using System.Collections.Generic;
-using Welrevel.Settings;
-using Welrevel.ServerInteraction;
+using Sh.Settings;
+using Sh.ServerInteraction;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     class ChestRewardBuilder : IRewardSlotBuilder, IRewardShortDescription
     {
         private readonly List<Reward> _rewards;
-        private readonly Welrevel.ServerInteraction.ChestReward _chestReward;
+        private readonly Sh.ServerInteraction.ChestReward _chestReward;
         private int _count;
 
         public ChestRewardBuilder(Reward reward)
         {
             _rewards      = new List<Reward> { reward };
-            _chestReward  = reward.GetExtension<Welrevel.ServerInteraction.ChestReward>(Welrevel.ServerInteraction.ChestReward.Ext);
+            _chestReward  = reward.GetExtension<Sh.ServerInteraction.ChestReward>(Sh.ServerInteraction.ChestReward.Ext);
             // Chest id and rarity always come from this first reward; later merges only raise the
             // count.
             _count        = _chestReward.Amount;

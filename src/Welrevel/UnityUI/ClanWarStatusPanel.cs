@@ -1,12 +1,12 @@
-using Welrevel.Clans.ClanWars;
-using Welrevel.Clans.ClanWars.MapInfo;
-using Welrevel.UnityUI;
-using Welrevel.UnityUI.GuiSystem;
+using Sh.Clans.ClanWars;
+using Sh.Clans.ClanWars.MapInfo;
+using Sh.UnityUI;
+using Sh.UnityUI.GuiSystem;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Banner above the clan war map that switches between management, fighting, complete and

@@ -1,7 +1,7 @@
-using Welrevel.Collections;
+using Sh.Collections;
 using UnityEngine;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
 	public abstract class CollectionDialogPageBase : MonoBehaviour
 	{

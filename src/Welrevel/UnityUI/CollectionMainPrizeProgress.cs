@@ -1,17 +1,17 @@
-using Welrevel.Collections;
-using Welrevel.Collections.Data;
-using Welrevel.UI;
-using Welrevel.UnityUI;
-using Welrevel.UnityUI.Dialogs.Chests;
-using Welrevel.UnityUI.Dialogs.Collections.ChestBottomContents;
-using Welrevel.UnityUI.Dialogs.Components;
+using Sh.Collections;
+using Sh.Collections.Data;
+using Sh.UI;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.Chests;
+using Sh.UnityUI.Dialogs.Collections.ChestBottomContents;
+using Sh.UnityUI.Dialogs.Components;
 using UnityEngine;
 using UnityEngine.Serialization;
 using UnityEngine.UI;
 using Image = UnityEngine.UI.Image;
-using GlobalReward = Welrevel.ServerInteraction.CollectionsEntry.Types.GlobalReward;
+using GlobalReward = Sh.ServerInteraction.CollectionsEntry.Types.GlobalReward;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
 	public class CollectionMainPrizeProgress : MonoBehaviour
 	{
@@ -186,7 +186,7 @@ namespace Welrevel.UnityUI
 				rewardSlot.SetUniqueClickHandler(s => ShowUniqueItemDialog(globalReward, uniqueView));
 		}
 
-		private void ShowUniqueItemDialog(GlobalReward reward, Welrevel.Settings.UniqueItemView uniqueView)
+		private void ShowUniqueItemDialog(GlobalReward reward, Sh.Settings.UniqueItemView uniqueView)
 		{
 			var dialog = Main.Instance.GuiManager.ShowDialog<UniqueItemDialog>();
 			dialog.Init(reward, uniqueView);

@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.Collections;
-using Welrevel.UI;
-using Welrevel.UnityUI.Dialogs.Collections;
-using Welrevel.UnityUI.Dialogs.Collections.CollectionsPage;
-using Welrevel.UnityUI.Dialogs.Collections.ChestBottomContents;
-using Welrevel.UnityUI.GuiSystem;
+using Sh.Collections;
+using Sh.UI;
+using Sh.UnityUI.Dialogs.Collections;
+using Sh.UnityUI.Dialogs.Collections.CollectionsPage;
+using Sh.UnityUI.Dialogs.Collections.ChestBottomContents;
+using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.Serialization;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
 	public class CollectionsDialog : BaseDialog
 	{

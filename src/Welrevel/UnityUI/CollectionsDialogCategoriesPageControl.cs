@@ -1,9 +1,9 @@
 using System;
-using Welrevel.Collections;
+using Sh.Collections;
 using UnityEngine;
 using UnityEngine.Serialization;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
 	public class CollectionsDialogCategoriesPageControl : PageControl
 	{

@@ -1,8 +1,7 @@
-using Welrevel.Localisation;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     public class CoordinateSystemHelper : MonoBehaviour
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     public class CoordinatesImage : MonoBehaviour
     {

@@ -1,16 +1,14 @@
 using System.Collections.Generic;
-using Welrevel.Rooms;
-using Welrevel.Settings;
-using Welrevel.Settings.CraftRules.Types;
-using Welrevel.UnityUI.Craft;
-using Welrevel.UnityUI.Craft.Dialogs;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.UnityUI.Windows.Bank;
+using Sh.Rooms;
+using Sh.Settings;
+using static Sh.Settings.CraftRules.Types;
+using Sh.UnityUI.Craft;
+using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using System.Linq;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     public class CustomDescriptionWorkshopContent : MonoBehaviour
     {

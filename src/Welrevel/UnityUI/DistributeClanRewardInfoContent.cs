@@ -1,14 +1,14 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Welrevel.ServerInteraction;
-using Welrevel.Clans;
-using Welrevel.Clans.ClanResource;
-using Welrevel.UnityUI;
-using Welrevel.UnityUI.Dialogs;
-using Welrevel.UnityUI.GuiSystem;
+using Sh.ServerInteraction;
+using Sh.Clans;
+using Sh.Clans.ClanResource;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs;
+using Sh.UnityUI.GuiSystem;
 using System.Collections.Generic;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
 	/// <summary>
 	/// Reward info panel content. Exactly one of the three sub-panels is active after any Init

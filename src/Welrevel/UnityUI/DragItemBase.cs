@@ -1,4 +1,4 @@
-using Welrevel.UnityUI.Tutorial;
+using Sh.UnityUI.Tutorial;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     public class DragItemBase : MonoBehaviour,
         IDragHandler, IBeginDragHandler, IEndDragHandler, IPointerDownHandler, IPointerUpHandler

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Orders drop targets so items holding the dragged item's world-space centre come first,

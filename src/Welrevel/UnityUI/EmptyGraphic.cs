@@ -1,6 +1,6 @@
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Raycast target with no mesh: dirty calls are ignored and the mesh is always cleared.

@@ -1,8 +1,8 @@
-using Welrevel.ResourceLoading.Icons;
+using Sh.ResourceLoading.Icons;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Small avatar shown in the likes tooltip, one per character who liked a post.

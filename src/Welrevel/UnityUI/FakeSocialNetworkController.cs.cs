@@ -1,9 +1,8 @@
-using Welrevel.ServerInteraction;
-using Welrevel.WorldMap;
+using Sh.ServerInteraction;
 using Scripts.ServerInteraction.Commands;
-using Welrevel.Utils;
+using Sh.Utils;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Keeps the shared social network state in step with server responses and game time, and

@@ -1,13 +1,13 @@
 using System;
-using Welrevel.ServerInteraction;
-using Welrevel.Utils;
+using Sh.ServerInteraction;
+using Sh.Utils;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Welrevel.Settings;
-using Welrevel.Settings.FakeWallpost.Types;
+using Sh.Settings;
+using static Sh.Settings.FakeWallpost.Types;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Static store for the social network: posts sorted newest first, characters by id, and the

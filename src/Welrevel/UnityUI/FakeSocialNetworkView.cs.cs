@@ -2,10 +2,10 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Linq;
-using Welrevel.Settings;
-using Welrevel.UI;
+using Sh.Settings;
+using Sh.UI;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Main screen with the character grid and feed, plus a page for one character's wall.

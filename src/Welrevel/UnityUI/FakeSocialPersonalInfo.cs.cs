@@ -1,9 +1,9 @@
-using Welrevel.ResourceLoading.Icons;
+using Sh.ResourceLoading.Icons;
 using UnityEngine;
 using UnityEngine.UI;
-using Welrevel.Settings;
+using Sh.Settings;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Carousel item showing a character's profile: photo, nick, status and about text.

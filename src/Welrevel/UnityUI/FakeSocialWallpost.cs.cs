@@ -1,14 +1,14 @@
 using System.Collections.Generic;
-using Welrevel.ResourceLoading.Icons;
+using Sh.ResourceLoading.Icons;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Linq;
 using System;
-using Welrevel.Settings;
-using Welrevel.Settings.FakeWallpost.Types;
-using Welrevel.UI;
+using Sh.Settings;
+using static Sh.Settings.FakeWallpost.Types;
+using Sh.UI;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Carousel item showing one wallpost with its author, date, message, likes and comments.

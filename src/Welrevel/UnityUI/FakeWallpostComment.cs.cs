@@ -1,9 +1,9 @@
-using Welrevel.ResourceLoading.Icons;
+using Sh.ResourceLoading.Icons;
 using UnityEngine;
 using UnityEngine.UI;
-using Welrevel.Settings;
+using Sh.Settings;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// One comment row: the commenter's small photo, nick, time and localized message.

@@ -1,9 +1,9 @@
-using Welrevel.UnityUI.ProgressBars;
-using Welrevel.Activities;
+using Sh.UnityUI.ProgressBars;
+using Sh.Activities;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     public class GradingRoomItem : MonoBehaviour
     {

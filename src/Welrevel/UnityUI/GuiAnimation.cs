@@ -1,9 +1,9 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     public class GuiAnimation : MonoBehaviour
     {

@@ -1,4 +1,4 @@
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
 	using UnityEngine;
 	using UnityEngine.UI;

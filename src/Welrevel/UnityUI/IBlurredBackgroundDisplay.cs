@@ -1,7 +1,7 @@
 using UnityEngine;
-using Welrevel.UnityUI.Screens;
+using Sh.UnityUI.Screens;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     public interface IBlurredBackgroundDisplay
     {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using Welrevel.Settings;
+using Sh.Settings;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// One entry in the social carousel. Its kind uses the type nested in FakeSocialCarousel.

@@ -1,6 +1,6 @@
-using Welrevel.UnityUI.GuiSystem;
+using Sh.UnityUI.GuiSystem;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Brings dialog, screen message and tooltip handling together under one manager.

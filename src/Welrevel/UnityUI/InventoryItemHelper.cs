@@ -1,8 +1,7 @@
 using System;
-using Welrevel.Settings;
-using Welrevel.UnityUI.InventoryGui;
+using Sh.Settings;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Maps stored items and unit equipment onto inventory item types and tabs.

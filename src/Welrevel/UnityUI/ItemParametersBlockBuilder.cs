@@ -1,15 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.ClientDatabaseInterfaces.Providers;
-using Welrevel.ClientDatabaseInterfaces.Providers.Items;
-using Welrevel.ClientDatabaseInterfaces.Providers.Shared;
-using Welrevel.ClientDatabaseInterfaces.Providers.Stats;
-using Welrevel.Settings;
-using Welrevel.Storage;
-using Welrevel.Units.Stats;
+using Sh.Settings;
+using Sh.Storage;
+using Sh.Units.Stats;
 using UnityEngine;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Builds stat rows for an item, marking each row up or down against an alternative item.

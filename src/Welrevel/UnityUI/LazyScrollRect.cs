@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.Utils.Log;
+using Sh.Utils.Log;
 using UnityEngine;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Builds list items only when the carousel asks for them, through factories given per index,
@@ -127,7 +127,7 @@ namespace Welrevel.UnityUI
             var toDestroy = _elements.FirstOrDefault(x => ReferenceEquals(x.Element.transform, elementTransform));
             if (toDestroy == null)
             {
-                Welrevel.Utils.Log.Logger.Error("Wrong store candidate!");
+                Sh.Utils.Log.Logger.Error("Wrong store candidate!");
                 return;
             }
 

@@ -1,4 +1,4 @@
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
 	internal class OfferMoveAccountDialog : BaseDialog
 	{

@@ -1,8 +1,8 @@
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
 	using System.Collections;
 	using System.Collections.Generic;
-	using Welrevel.Units;
+	using Sh.Units;
 	using UnityEngine;
 	using UnityEngine.UI;
 

@@ -1,8 +1,8 @@
-using Welrevel.Settings;
+using Sh.Settings;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     public class ResourceReward : MonoBehaviour
     {

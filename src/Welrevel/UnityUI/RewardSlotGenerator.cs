@@ -1,17 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.CommanderPath;
-using Welrevel.Lottery;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Welrevel.UnityUI.Dialogs.Components;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.Utils.Log;
+using Sh.CommanderPath;
+using Sh.Lottery;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.GuiSystem;
+using Sh.Utils.Log;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Static factory that turns rewards, lottery prizes and equipment templates into instantiated
@@ -332,7 +332,7 @@ namespace Welrevel.UnityUI
 
         public static List<IRewardSlotBuilder> CreateBuilders(Reward reward)
         {
-            return Welrevel.Rewards.RewardsHelper.CreateSlotBuilders(reward);
+            return Sh.Rewards.RewardsHelper.CreateSlotBuilders(reward);
 
         }
 

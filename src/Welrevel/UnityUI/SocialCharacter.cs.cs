@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Profile data rebuilt from settings and the posts received so far.

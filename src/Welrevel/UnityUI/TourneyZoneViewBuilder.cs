@@ -1,14 +1,10 @@
-using Welrevel.Battle.Activity;
-using Welrevel.ClientServerInteraction;
-using Welrevel.Player;
-using Welrevel.ServerInteraction;
-using Welrevel.ServerInteraction.AdventuresSpecificMeta;
-using Welrevel.Tourney;
-using Welrevel.UI;
-using Welrevel.UI.Alert;
+using Sh.Player;
+using Sh.ServerInteraction;
+using Sh.Tourney;
+using Sh.UI;
 using UnityEngine;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Zone builder for the tourney area of the travel map.

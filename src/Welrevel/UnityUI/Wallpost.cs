@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using Welrevel.Settings;
+using Sh.Settings;
 using UnityEngine;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     public class Wallpost : IFakeSocialCarouselItem
     {

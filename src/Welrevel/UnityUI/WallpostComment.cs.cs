@@ -1,4 +1,4 @@
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// A comment that has become visible, with the game time it appeared.

@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.Restrictions;
-using Welrevel.Restrictions.Context;
-using Welrevel.Settings;
-using Welrevel.Storage;
-using Welrevel.Units;
-using Welrevel.Units.Stats;
+using Sh.Restrictions;
+using Sh.Restrictions.Context;
+using Sh.Settings;
+using Sh.Storage;
+using Sh.Units;
+using Sh.Units.Stats;
 using UnityEngine;
 
-namespace Welrevel.UnityUI
+namespace Sh.UnityUI
 {
     /// <summary>
     /// Finds, per equipment slot, stored gear whose production main stat matches the given unit

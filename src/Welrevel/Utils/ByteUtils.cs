@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using UnityEngine;
 
-namespace Welrevel.Utils
+namespace Sh.Utils
 {
     /**
      * Утилиты для работы с массивами байт

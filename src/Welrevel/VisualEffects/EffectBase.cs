@@ -1,11 +1,11 @@
 using System.Collections;
 using System.IO;
-using Welrevel.Animations;
-using Welrevel.Units;
-using Welrevel.Utils.Log;
+using Sh.Animations;
+using Sh.Units;
+using Sh.Utils.Log;
 using UnityEngine;
 
-namespace Welrevel.VisualEffects {
+namespace Sh.VisualEffects {
   /// <summary>
   /// Stop halts the particles, waits GetDestructionTime for them to fade, then returns the object
   /// to its pool, or destroys it if no pool was set.
@@ -105,7 +105,7 @@ namespace Welrevel.VisualEffects {
           transform.position = target.GetFloorPosition();
           break;
         default:
-          Welrevel.Utils.Log.Logger.Error("PositionToTarget unexpected placementType");
+          Sh.Utils.Log.Logger.Error("PositionToTarget unexpected placementType");
           transform.position = target.GetFloorPosition();
           break;
       }

@@ -1,7 +1,7 @@
 using UnityEngine;
-using Welrevel.Animations;
+using Sh.Animations;
 
-namespace Welrevel.VisualEffects
+namespace Sh.VisualEffects
 {
 	public class EffectBonePlacement : MonoBehaviour 
 	{

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace Welrevel.VisualEffects {
+namespace Sh.VisualEffects {
   public class EmptyEffect : EffectBase, IProjectile {
     public void Init(ProjectileEmitter from, IProjectileTarget target, Action landDelegate) {
       // Lands at once, so callers go on without any flight.

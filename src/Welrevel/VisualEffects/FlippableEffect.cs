@@ -1,8 +1,7 @@
 using System.IO;
-using Welrevel.Serialization;
 using UnityEngine;
 
-namespace Welrevel.VisualEffects
+namespace Sh.VisualEffects
 {
 	/// <summary>
 	/// Unflipping resets scale to (1,1,1) and discards any earlier scaling.

@@ -1,4 +1,4 @@
-namespace Welrevel.VisualEffects
+namespace Sh.VisualEffects
 {
 	/// <summary>
 	/// Represents a projectile that plays the final land effect with absolutely no flying.

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Welrevel.VisualEffects
+namespace Sh.VisualEffects
 {
 	/// <summary>
 	/// Represents a projectile emitter.

@@ -1,9 +1,9 @@
-using Welrevel.Animations;
-using Welrevel.Utils;
-using Welrevel.Utils.Log;
+using Sh.Animations;
+using Sh.Utils;
+using Sh.Utils.Log;
 using UnityEngine;
 
-namespace Welrevel.VisualEffects
+namespace Sh.VisualEffects
 {
 	internal class ProjectileTargetUnit : IProjectileTarget
 	{

@@ -1,9 +1,8 @@
 using System;
 using System.IO;
-using Welrevel.Serialization;
 using UnityEngine;
 
-namespace Welrevel.VisualEffects
+namespace Sh.VisualEffects
 {
 	public class RemoveByTime : MonoBehaviour, ISerializableVisualComponent
 	{

@@ -1,9 +1,8 @@
 using System.IO;
-using Welrevel.Serialization;
-using Welrevel.Utils.Log;
+using Sh.Utils.Log;
 using UnityEngine;
 
-namespace Welrevel.VisualEffects
+namespace Sh.VisualEffects
 {
 	internal class RotateComponent : MonoBehaviour, ISerializableVisualComponent
 	{

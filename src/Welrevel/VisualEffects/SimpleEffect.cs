@@ -1,7 +1,7 @@
 using System.IO;
 using UnityEngine;
 
-namespace Welrevel.VisualEffects
+namespace Sh.VisualEffects
 {
 	public class SimpleEffect : EffectBase
 	{

@@ -1,7 +1,7 @@
 using System.Linq;
 using Sh;
 using Sh.Rooms;
-using Sh.ServerInteraction.RoomEntry.Types;
+using static Sh.ServerInteraction.RoomEntry.Types;
 using Sh.UnityUI;
 using UnityEngine;
 

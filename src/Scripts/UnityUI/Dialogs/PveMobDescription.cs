@@ -1,6 +1,5 @@
 using Sh;
 using Sh.Coop.BattleMap.Enemies;
-using Sh.DataHelpers;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI;

@@ -3,18 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Scripts.UnityUI.Dialogs;
 using Sh;
-using Sh.Memoizations;
 using Sh.Settings;
 using Sh.UI;
 using Sh.Units;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs;
-using Sh.UnityUI.TIPS;
-using Sh.Website;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using Zenject;
 using UnityUI.Dialogs.Components;
 
 namespace Scripts.UnityUI.Dialogs

@@ -2,18 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Sh.Appearance.Hero;
 using Sh.Location;
 using Sh.Location.DualObjects;
 using Sh.Location.Portals;
 using Sh.Loading;
 using Sh.Loading.Tasks;
-using Sh.Loading.Tasks.Graphics;
 using Sh.ServerInteraction.Commands;
-using Sh.ServerInteraction.Commands.Story;
 using Sh.Settings;
 using Sh.Utils.Log;
-using Sh.Windows;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;
 

@@ -1,5 +1,4 @@
 using System.Linq;
-using Assets.Scripts.VisualEffects;
 using Sh.Animations;
 using Sh.ServerInteraction;
 using Sh.VisualEffects.Factory;

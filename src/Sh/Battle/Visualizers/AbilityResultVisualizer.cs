@@ -1,10 +1,7 @@
 using Sh.Animations;
 using Sh.Battle.View;
-using Sh.Models;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.Weapon;
-using Sh.Settings.Weapon.Spell;
 using Sh.Utils;
 using Sh.Utils.Log;
 using Sh.VisualEffects;

@@ -1,6 +1,6 @@
 using System;
 using Sh.Rooms;
-using Sh.Settings.CraftRules.Types;
+using static Sh.Settings.CraftRules.Types;
 using Sh.UnityUI;
 
 namespace Sh.Checkers.Single

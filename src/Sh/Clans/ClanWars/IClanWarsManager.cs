@@ -1,4 +1,3 @@
-using Sh.Clans.ClanWars.UI.Alert;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using UnityEngine;

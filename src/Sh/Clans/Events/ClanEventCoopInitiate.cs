@@ -1,5 +1,4 @@
 using Sh.Chat;
-using Sh.Clans.ClanChat;
 using Sh.ServerInteraction;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils;

@@ -1,4 +1,3 @@
-using Sh.Logic.Common.Coop;
 using Sh.ServerInteraction;
 
 namespace Sh.Coop.Invites

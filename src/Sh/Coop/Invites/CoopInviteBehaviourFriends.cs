@@ -1,9 +1,7 @@
 using Sh.Chat;
 using Sh.ClientCore.Scripts.Coop.Invites.FriendsInvite;
 using Sh.ClientCore.Scripts.Platform;
-using Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.InviteFriends;
 using Sh.Clans;
-using Sh.Logic.Common.Coop;
 using Sh.ServerInteraction;
 using Sh.UnityUI.Dialogs.Coop;
 using Sh.UnityUI.GuiSystem;

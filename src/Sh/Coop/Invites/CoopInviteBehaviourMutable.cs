@@ -1,4 +1,3 @@
-using Sh.Logic.Common.Coop;
 using Sh.ServerInteraction;
 using Sh.Utils.Log;
 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Sh.Rooms;
-using Sh.Settings.AutoClicker.Types;
+using static Sh.Settings.AutoClicker.Types;
 using Sh.Units;
 using Sh.Utils;
 using UnityEngine;

@@ -1,4 +1,4 @@
-using Sh.Settings.AutoClicker.Types;
+using static Sh.Settings.AutoClicker.Types;
 using UnityEngine;
 
 namespace Sh.Location.AutoClicker

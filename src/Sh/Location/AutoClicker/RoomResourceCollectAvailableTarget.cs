@@ -1,7 +1,7 @@
 using Sh.Tutorial;
 using UnityEngine;
 using Sh.Rooms;
-using Sh.Settings.AutoClicker.Types;
+using static Sh.Settings.AutoClicker.Types;
 
 namespace Sh.Location.AutoClicker
 {

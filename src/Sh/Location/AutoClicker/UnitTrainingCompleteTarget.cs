@@ -1,6 +1,6 @@
 using Sh.Tutorial;
 using UnityEngine;
-using Sh.Settings.AutoClicker.Types;
+using static Sh.Settings.AutoClicker.Types;
 using Sh.Units;
 
 namespace Sh.Location.AutoClicker

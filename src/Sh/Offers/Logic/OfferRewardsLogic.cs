@@ -6,12 +6,7 @@ using Sh.News;
 using Sh.Offers;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.ShopItem;
-using Sh.Settings.ShopItem.AdditionalRewardCriteria;
 using Sh.UnityUI.Offer;
-using Sh.UnityUI.ScreenManager;
-using Sh.UnityUI.ScreenManager.Dialog;
-using Sh.UnityUI.ScreenManager.Tabs;
 using Sh.Utils.Log;
 
 namespace Sh.Offers.Logic {

@@ -1,7 +1,6 @@
 using System;
 using Sh.ResourceLoading.Requests;
 using UnityEngine;
-using Sh.Utility;
 
 namespace Sh.ResourceLoading.AssetBundles
 {

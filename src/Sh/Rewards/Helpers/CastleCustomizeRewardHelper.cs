@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI;
-using Sh.UnityUI.CastleCustomize;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Inventory;

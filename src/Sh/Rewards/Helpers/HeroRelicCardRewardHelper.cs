@@ -8,7 +8,6 @@ namespace Sh.Rewards.Helpers
 	using Sh.UnityUI.Dialogs;
 	using Sh.UnityUI.GuiSystem;
 	using Utils.Log;
-	using UnityUI.Dialogs.Shards;
 
 	/// <summary>
 	/// Reward helper for hero relic cards. The info dialog is built by the public static

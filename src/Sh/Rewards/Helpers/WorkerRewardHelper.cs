@@ -1,4 +1,3 @@
-using Sh.LocalNotifications;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UI.Helpers;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Sh.Helpers.MonoBeh;
 using Sh.Rooms.StateListeners;
 using Sh.ServerInteraction;
 using Sh.Settings;

@@ -1,5 +1,5 @@
 using System;
-using Sh.Settings.Room.Types;
+using static Sh.Settings.Room.Types;
 using UnityEngine.Assertions;
 
 namespace Sh.Rooms.HelpingComponents

@@ -1,14 +1,11 @@
 using System;
 using Sh.Checkers;
-using Sh.Chronometer;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.Room.Types;
+using static Sh.Settings.Room.Types;
 using Sh.UI;
 using Sh.UnityUI.GuiSystem;
 using Sh.Units;
-using Sh.Users.Types.Keys;
-using UltimateLib.Extension;
 using UnityEngine;
 
 namespace Sh.Rooms.HelpingComponents {

@@ -5,7 +5,6 @@ using JetBrains.Annotations;
 using Sh.Chat;
 using Sh.Clans;
 using Sh.Settings;
-using Sh.ServerInteraction.Responses;
 using Sh.Units;
 using Sh.Utils.Log;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Sh.Rooms;
-using Sh.Rooms.State;
 using Sh.Settings;
 
 

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Sh.Commands;
 using Sh.Location;
-using Sh.PlayerUnbound;
-using Sh.Tourneys.Data;
-using Sh.Tourneys.Entities;
 using Sh.UI;
 using Sh.Utils.Log;
 

@@ -1,4 +1,3 @@
-using Sh.Commands;
 
 namespace Sh.ServerInteraction.Commands {
 	public static class TrainResultCommand {

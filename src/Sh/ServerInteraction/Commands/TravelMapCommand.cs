@@ -1,6 +1,5 @@
 using System;
 using Sh.Location;
-using Sh.PlayerUnbound;
 using Sh.Utils.Log;
 
 namespace Sh.ServerInteraction.Commands {

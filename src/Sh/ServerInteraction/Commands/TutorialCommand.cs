@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Sh.Location;
-using Sh.Loot;
 using Sh.Tutorial.Assistant;
 
 namespace Sh.ServerInteraction.Commands {

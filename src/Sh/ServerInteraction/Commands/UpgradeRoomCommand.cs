@@ -1,5 +1,4 @@
 using System;
-using Sh.Commands;
 using Sh.Rooms;
 
 namespace Sh.ServerInteraction.Commands {

@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using Sh.Animations;
-using Sh.Common.Data;
-using Sh.Common.Helpers;
-using Sh.Common.Models;
 using Sh.ServerInteraction.OfflineMode.Generators;
 using Sh.Settings;
 using Sh.Units;
-using Sh.Units.Diseases;
 using Sh.Units.Stats;
 using UnityEngine;
 using Random = UnityEngine.Random;

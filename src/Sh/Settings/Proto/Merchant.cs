@@ -1,6 +1,5 @@
 using Google.ProtocolBuffers;
 using Google.ProtocolBuffers.Collections;
-using Sh.Proto;
 using Sh.Settings.Proto;
 
 namespace Sh.Settings.Proto

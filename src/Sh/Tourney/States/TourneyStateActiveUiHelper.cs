@@ -1,7 +1,5 @@
-using Sh.GameSceneActions;
 using Sh.UnityUI.Dialogs.Tourney;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.Main;
 using Sh.Utils;
 
 namespace Sh.Tourney.States {

@@ -1,8 +1,6 @@
 using System;
-using Sh.GameSceneActions;
 using Sh.ServerInteraction;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.Main;
 
 namespace Sh.Tourney.States {
     /// <summary>

@@ -1,6 +1,5 @@
 using Sh.UnityUI.Dialogs.Tourney;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.Main;
 
 namespace Sh.Tourney.States {
     /// <summary>

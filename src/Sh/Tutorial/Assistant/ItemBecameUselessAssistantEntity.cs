@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Sh.Serialization;
 using Sh.Settings;
 using Sh.ServerInteraction;
 using Sh.Triggers;

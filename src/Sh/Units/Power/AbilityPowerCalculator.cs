@@ -4,7 +4,6 @@ using System.Linq;
 using JetBrains.Annotations;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.Constants;
 using Sh.Units.Stats;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using Engine.XmlBinding;
 using Sh.Restrictions;
 using Sh.Restrictions.Context;
 using Sh.Settings;
@@ -6,7 +5,6 @@ using Sh.UnityUI;
 using Sh.Units.Stats;
 using Sh.Utils.Log;
 using UnityEngine;
-using Z.Collections.Generic;
 
 namespace Sh.Units.Power
 {

@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
-using Engine.XmlBinding;
 using Sh.Restrictions;
 using Sh.Restrictions.Context;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI;
 using Sh.Units.Stats;
-using Z.Collections.Generic;
 
 namespace Sh.Units.Power
 {

@@ -1,7 +1,5 @@
 using Sh.Settings;
 using Sh.Storage;
-using Sh.UnityUI.BattleResult;
-using Sh.UnityUI.Utils;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Scripts.UnityUI.Dialogs.Clans;
 using Sh.ServerInteraction;
-using Sh.ServerInteraction.AttackLogCommand;
+using static Sh.ServerInteraction.AttackLogCommand;
 using Sh.Settings;
 using Sh.Units.Power;
 using Sh.UnityUI.GuiSystem;

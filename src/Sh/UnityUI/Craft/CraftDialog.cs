@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Sh.Checkers;
-using Sh.Checkers.ContextVariables;
 using Sh.Rooms;
 using Sh.ServerInteraction;
 using Sh.Settings;

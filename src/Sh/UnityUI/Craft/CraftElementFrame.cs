@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Sh.Settings;
-using Sh.Settings.CraftRules.Types;
+using static Sh.Settings.CraftRules.Types;
 using Sh.Storage;
 using Sh.Utils;
 using UnityEngine;

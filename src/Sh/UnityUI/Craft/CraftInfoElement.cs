@@ -1,5 +1,5 @@
 using Sh.Settings;
-using Sh.Settings.CraftRules.Types;
+using static Sh.Settings.CraftRules.Types;
 using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,17 +1,14 @@
 using Sh.Data;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.Resources.Types;
+using static Sh.Settings.Resources.Types;
 using Sh.UI;
-using Sh.UnityUI.Craft.PowerCore;
 using Sh.UnityUI.Dialogs.Components;
 using Sh.UnityUI.Dialogs.Components.Rewards;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils;
 using Sh.Utils.Log;
 using System.Linq;
-using Sh.Templates;
-using Sh.UnityUI.Dialogs.Components.RuneSlot;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -2,7 +2,6 @@ using System.Linq;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Storage;
-using Sh.UnityUI.ImageDecorators;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,5 +1,5 @@
 using Sh.ResourceLoading.Icons;
-using Sh.Settings.CraftRules.Types;
+using static Sh.Settings.CraftRules.Types;
 using UnityEngine;
 using UnityEngine.UI;
 

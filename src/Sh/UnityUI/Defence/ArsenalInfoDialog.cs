@@ -1,6 +1,4 @@
 using Sh.Settings;
-using Sh.Utils.FastGen;
-using Sh.Localizations;
 using Sh.Rooms;
 using Sh.UnityUI.ProgressBars;
 using Sh.Defence;

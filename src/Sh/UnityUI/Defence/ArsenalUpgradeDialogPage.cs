@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Sh.Utils.FastGen;
-using Sh.Localizations;
 using Sh.Checkers;
 using Sh.Rooms;
 using Sh.Settings;

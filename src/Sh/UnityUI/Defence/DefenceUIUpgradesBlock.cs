@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Sh.Defence;
 using Sh.Settings;
-using Sh.Settings.ProcessTimeCost.Types;
+using static Sh.Settings.ProcessTimeCost.Types;
 using Sh.UI;
 using Sh.Utils.Log;
 using UnityEngine;

@@ -4,7 +4,6 @@ using UnityEngine;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs.Components;
-using Sh.UnityUI.Dialogs.WorkingRoom;
 
 namespace Sh.UnityUI.Dialogs
 {

@@ -1,7 +1,5 @@
 using System;
 using JetBrains.Annotations;
-using Sh.UnityUI.ChoseSlot;
-using Sh.UnityUI.StaffOfDeath;
 using UnityEngine;
 
 namespace Sh.UnityUI.Dialogs

@@ -1,4 +1,3 @@
-using Sh.Animals;
 using UnityEngine;
 using UnityEngine.UI;
 

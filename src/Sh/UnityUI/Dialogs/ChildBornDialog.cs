@@ -1,14 +1,11 @@
 using System;
 using Sh.Audio;
-using Sh.ClientEvents;
-using Sh.Core.CoreEvents;
 using Sh.ServerInteraction;
-using Sh.ServerInteraction.UnitEntry.Types;
+using static Sh.ServerInteraction.UnitEntry.Types;
 using Sh.Settings;
 using Sh.Tutorial;
 using Sh.Units;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.GuiSystem.Fonts;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using Sh.ClientCore.Scripts.UnityUI.Dialogs.Chests;
 using Sh.Rewards;
 using Sh.Settings;
-using Sh.Settings.DataStorages;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.ProgressBars;
 using Sh.UnityUI.Rewards;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using JetBrains.Annotations;
-using Sh.Extensions.Collections;
 using Sh.ServerInteraction;
-using Sh.ServerInteraction.Details;
 using Sh.Settings;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using Sh.Common.Utils;
 using Sh.Rooms;
 using Sh.Settings;
 using Sh.UI;
-using Sh.UI.Helper.DragDrop;
 using Sh.UnityUI.ProgressBars;
 using Sh.Units;
 using Sh.Utils.Log;

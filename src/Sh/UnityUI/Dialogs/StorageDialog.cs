@@ -1,8 +1,4 @@
-using Sh.Common.Gen;
-using Sh.Controls;
 using Sh.Units;
-using Sh.Units.Items;
-using Sh.UnityUI.Controls;
 using Sh.UnityUI.Dialogs.SpellFactories;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,10 +1,7 @@
 namespace Sh.UnityUI.Dialogs
 {
-    using Sh.Help;
-    using Sh.Help.Components;
     using Sh.Rooms;
     using Sh.Rooms.HelpingComponents;
-    using Sh.Rooms.Role;
     using Sh.Settings;
     using Sh.UI;
     using Sh.UnityUI.Dialogs.Components;

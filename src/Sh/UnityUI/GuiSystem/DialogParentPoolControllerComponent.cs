@@ -1,4 +1,3 @@
-using DeviceUtils;
 using Sh.UI;
 using UnityEngine;
 

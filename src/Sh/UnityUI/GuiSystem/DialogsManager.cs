@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Scripts.UnityUI.Dialogs.Dungeons;
-using Sh.Core.Settings;
 using Sh.UI;
 using Sh.UnityUI.Dialogs;
 using Sh.Utils;

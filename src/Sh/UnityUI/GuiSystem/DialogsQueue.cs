@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Scripts.UnityUI.Dialogs;
 using Scripts.UnityUI.Dialogs.RateMe;
-using Scripts.UnityUI.Dialogs.Tournaments;
 using Sh.Tutorial;
 using Sh.UI;
 using Sh.UnityUI.Dialogs;

@@ -1,4 +1,3 @@
-using Sh.Editor;
 using Sh.Rooms;
 using Sh.UI;
 using UnityEngine;

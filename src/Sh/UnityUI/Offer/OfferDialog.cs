@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Sh.Offers;
-using Sh.Timer;
 using Sh.UI;
 using Sh.UnityUI.Dialogs.Offer;
 using Sh.UnityUI.GuiSystem;

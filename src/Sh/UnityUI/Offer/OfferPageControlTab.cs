@@ -4,7 +4,7 @@ using Scripts.UnityUI.Dialogs.Clans;
 using Sh;
 using Sh.Offers;
 using Sh.ResourceLoading.Icons;
-using Sh.ServerInteraction.ClanInfo.Types;
+using static Sh.ServerInteraction.ClanInfo.Types;
 using Sh.UnityUI.Offer;
 using Sh.Utils;
 using UnityEngine;

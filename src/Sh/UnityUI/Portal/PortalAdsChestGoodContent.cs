@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Sh.Ad;
 using Sh.Settings;
-using Sh.ShopGoods;
 using Sh.UI;
 using Sh.UI.Helpers;
 using Sh.Utils.Log;

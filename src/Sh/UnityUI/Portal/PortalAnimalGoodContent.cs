@@ -1,7 +1,6 @@
 using System.Linq;
 using Sh.Restrictions;
 using Sh.ResourceLoading.Icons;
-using Sh.ShopGoods;
 using UnityEngine;
 using UnityEngine.UI;
 

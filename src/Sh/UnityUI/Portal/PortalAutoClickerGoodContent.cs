@@ -1,6 +1,5 @@
 using Sh.Restrictions;
 using Sh.ResourceLoading.Icons;
-using Sh.ShopGoods;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,4 +1,3 @@
-using Sh.ShopGoods;
 using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;

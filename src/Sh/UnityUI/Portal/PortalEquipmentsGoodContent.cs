@@ -1,5 +1,4 @@
 using Sh.Settings;
-using Sh.ShopGoods;
 using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,12 +1,8 @@
 using Sh.Coop;
-using Sh.Coop.Ether;
-using Sh.Grid;
 using Sh.Restrictions;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Shop.ShopGoods;
-using Sh.Tutorial.Impl;
-using Sh.UI.Components.Cards;
 using Sh.UI.Helpers;
 using Sh.UnityUI.Dialogs;
 using UnityEngine;

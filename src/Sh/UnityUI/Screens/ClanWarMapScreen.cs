@@ -9,8 +9,6 @@ namespace Sh.UnityUI.Screens
 	using Clans.ClanWars;
 	using Clans.ClanWars.MapInfo;
 	using LocationState;
-	using MapInfo;
-	using UI.Extensions.UIParticle;
 	using UnityEngine;
 	using UnityEngine.UI;
 	using UnityUI.Dialogs;

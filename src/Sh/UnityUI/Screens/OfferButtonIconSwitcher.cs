@@ -1,6 +1,6 @@
 using System.Linq;
 using Scripts.UnityUI.Dialogs.Clans;
-using Sh.ServerInteraction.ClanInfo.Types;
+using static Sh.ServerInteraction.ClanInfo.Types;
 using Sh.Location;
 using Sh.Offers;
 using Sh.ResourceLoading.Icons;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Sh.ClientCore.Scripts.UnityUI.Screens.BattleMap;
-using Sh.Common;
 using Sh.Tutorial;
 using Sh.UI;
 using Sh.UI.BattleMap;

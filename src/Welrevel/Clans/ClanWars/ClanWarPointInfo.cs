@@ -3,16 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using UnityEngine;
-using Welrevel.ServerInteraction;
-using Welrevel.Game.Map.MapObjects;
-using Welrevel.Clans.ClanWars.MapInfo;
-using Welrevel.Settings;
-using Welrevel.Clans.ClanWars.Restrictions;
-using Welrevel.ServerInteraction.Commands;
-using Welrevel.Utils.Log;
-using Logger = Welrevel.Utils.Log.Logger;
+using Sh.ServerInteraction;
+using Sh.Clans.ClanWars.MapInfo;
+using Sh.Settings;
+using Sh.Clans.ClanWars.Restrictions;
+using Sh.ServerInteraction.Commands;
+using Sh.Utils.Log;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.Clans.ClanWars
+namespace Sh.Clans.ClanWars
 {
     /// <summary>
     /// Client-side view of one clan war map point, built from its serialized data; squads per clan

@@ -1,8 +1,8 @@
 using System;
-using Welrevel.ServerInteraction.Commands;
-using Welrevel.Utils.Log;
+using Sh.ServerInteraction.Commands;
+using Sh.Utils.Log;
 
-namespace Welrevel.Clans.ClanWars
+namespace Sh.Clans.ClanWars
 {
     /// <summary>
     /// Tracks whether the point's squads must be fetched, so only one request is sent while one is

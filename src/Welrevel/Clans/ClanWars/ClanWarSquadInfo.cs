@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using Welrevel.ServerInteraction;
-using Welrevel.Game.Map.MapObjects;
+using Sh.ServerInteraction;
 
-namespace Welrevel.Clans.ClanWars
+namespace Sh.Clans.ClanWars
 {
     /// <summary>
     /// One character's squad placement: point, slot and the points it may be placed on.

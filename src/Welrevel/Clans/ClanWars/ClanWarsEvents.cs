@@ -1,6 +1,6 @@
 using System;
 
-namespace Welrevel.Clans.ClanWars
+namespace Sh.Clans.ClanWars
 {
     /// <summary>
     /// Notifies subscribers when the short clan war state or the pending join/cancel command flag

@@ -1,14 +1,13 @@
-using Welrevel.ServerInteraction.Commands;
-using Welrevel.ServerInteraction;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.UnityUI.Dialogs.ClanWars;
+using Sh.ServerInteraction.Commands;
+using Sh.ServerInteraction;
+using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Dialogs.ClanWars;
 using System.Linq;
-using Welrevel.Clans.ClanWars.MapInfo;
-using Welrevel.Utils.Log;
-using Welrevel.Utils.Log.Loggers;
-using Logger = Welrevel.Utils.Log.Logger;
+using Sh.Clans.ClanWars.MapInfo;
+using Sh.Utils.Log;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.Clans.ClanWars
+namespace Sh.Clans.ClanWars
 {
     /// <summary>
     /// Handles the player clan's war participation: who has the rights, whether there are enough

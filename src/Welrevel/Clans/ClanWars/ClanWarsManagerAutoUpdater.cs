@@ -1,7 +1,7 @@
-using Welrevel.Utils.Log;
-using Welrevel.ServerInteraction.Commands;
+using Sh.Utils.Log;
+using Sh.ServerInteraction.Commands;
 
-namespace Welrevel.Clans.ClanWars
+namespace Sh.Clans.ClanWars
 {
     /// <summary>
     /// Requests the short war state when forced, when the finish time has passed, or every

@@ -1,8 +1,8 @@
-using Welrevel.Chat;
-using Welrevel.ServerInteraction;
-using Log = Welrevel.Utils.Log;
+using Sh.Chat;
+using Sh.ServerInteraction;
+using Log = Sh.Utils.Log;
 
-namespace Welrevel.Clans.Events
+namespace Sh.Clans.Events
 {
 	/// <summary>
 	/// Reads the search end time from the record again at construction. A missing extension is

@@ -1,7 +1,7 @@
-using Welrevel.Collections.Data;
+using Sh.Collections.Data;
 using System.Collections.ObjectModel;
 
-namespace Welrevel.Collections.Counters
+namespace Sh.Collections.Counters
 {
     /// <summary>
     /// Persists which cards the player has seen, so new-card badges survive restarts.

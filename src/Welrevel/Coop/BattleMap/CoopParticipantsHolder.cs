@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using Welrevel.ServerInteraction;
-using Welrevel.Utils;
-using Welrevel.Coop.BattleMap.Participants;
+using Sh.ServerInteraction;
+using Sh.Utils;
+using Sh.Coop.BattleMap.Participants;
 
-namespace Welrevel.Coop.BattleMap
+namespace Sh.Coop.BattleMap
 {
     /// <summary>
     /// Keeps the participants of a coop map by character id, plus the leader id from the last

@@ -1,13 +1,13 @@
 using JetBrains.Annotations;
-using Welrevel.Assets.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog;
-using Welrevel.Coop.BattleMap.Enemies;
-using Welrevel.Coop.BattleMap.History;
-using Welrevel.Coop.BattleMap.Points;
-using Welrevel.ServerInteraction;
+using Sh.Assets.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog;
+using Sh.Coop.BattleMap.Enemies;
+using Sh.Coop.BattleMap.History;
+using Sh.Coop.BattleMap.Points;
+using Sh.ServerInteraction;
 using System;
 using System.Collections.Generic;
 
-namespace Welrevel.Coop.BattleMap
+namespace Sh.Coop.BattleMap
 {
     /// <summary>
     /// Client model of the shared coop map; every point command goes to the server and reports back

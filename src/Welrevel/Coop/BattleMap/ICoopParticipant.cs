@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using JetBrains.Annotations;
-using Welrevel.Clans;
-using Welrevel.Heroes;
-using Welrevel.ServerInteraction;
-using Welrevel.ServerInteraction.CoopEntry.Types;
+using Sh.Clans;
+using Sh.Heroes;
+using Sh.ServerInteraction;
+using static Sh.ServerInteraction.CoopEntry.Types;
 
-namespace Welrevel.Coop.BattleMap
+namespace Sh.Coop.BattleMap
 {
     /// <summary>
     /// One of the two coop players; its state is replaced on each server update.

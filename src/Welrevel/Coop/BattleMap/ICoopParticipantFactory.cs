@@ -1,6 +1,6 @@
-using Welrevel.ServerInteraction.CoopEntry.Types;
+using static Sh.ServerInteraction.CoopEntry.Types;
 
-namespace Welrevel.Coop.BattleMap
+namespace Sh.Coop.BattleMap
 {
     /// <summary>
     /// Builds a participant from server data; one is created for each player.

@@ -1,10 +1,10 @@
 using JetBrains.Annotations;
-using Welrevel.Settings;
-using Welrevel.Units.Stats;
-using Welrevel.ServerInteraction;
+using Sh.Settings;
+using Sh.Units.Stats;
+using Sh.ServerInteraction;
 using System.Collections.Generic;
 
-namespace Welrevel.Coop.BattleMap
+namespace Sh.Coop.BattleMap
 {
     /// <summary>
     /// A player unit in coop; its health carries over between battles.

@@ -1,8 +1,8 @@
 using System.Collections.ObjectModel;
-using Welrevel.Heroes;
-using Welrevel.Settings;
+using Sh.Heroes;
+using Sh.Settings;
 
-namespace Welrevel.Coop.BattleMap
+namespace Sh.Coop.BattleMap
 {
     /// <summary>
     /// Unit with hero modifiers applied for the info view.

@@ -1,15 +1,14 @@
-using Welrevel.Chat;
-using Welrevel.Heroes;
-using Welrevel.ServerInteraction;
-using Welrevel.ServerInteraction.CoopInviteStreamNotification.Types;
-using Welrevel.ServerInteraction.CoopState.Types;
-using Welrevel.ServerInteraction.NotificationManager;
-using Welrevel.Units;
+using Sh.Chat;
+using Sh.Heroes;
+using Sh.ServerInteraction;
+using Sh.ServerInteraction.CoopInviteStreamNotification.Types;
+using static Sh.ServerInteraction.CoopState.Types;
+using Sh.Units;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
-namespace Welrevel.Coop.Invites
+namespace Sh.Coop.Invites
 {
     /// <summary>
     /// Coop invite state; there are three invite channels: clan, friends and random players.

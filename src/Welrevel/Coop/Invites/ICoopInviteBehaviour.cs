@@ -1,7 +1,6 @@
-using Welrevel.ServerInteraction;
-using Welrevel.Utilities;
+using Sh.ServerInteraction;
 
-namespace Welrevel.Coop.Invites
+namespace Sh.Coop.Invites
 {
     /// <summary>
     /// Per-channel invite actions.

@@ -1,8 +1,8 @@
-using Welrevel.ClientCore.Scripts.Coop.Invites.FriendsInvite;
+using Sh.ClientCore.Scripts.Coop.Invites.FriendsInvite;
 using System;
 using System.Collections.Generic;
 
-namespace Welrevel.Coop.Invites
+namespace Sh.Coop.Invites
 {
     /// <summary>
     /// Friends list for invites; the list needs a login and a connection.

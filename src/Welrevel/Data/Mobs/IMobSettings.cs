@@ -1,6 +1,6 @@
-using Welrevel.Settings;
+using Sh.Settings;
 
-namespace Welrevel.Data.Mobs
+namespace Sh.Data.Mobs
 {
     /// <summary>
     /// Mob settings; levels are zero-based.

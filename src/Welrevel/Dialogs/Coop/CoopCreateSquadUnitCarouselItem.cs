@@ -1,21 +1,21 @@
 using System;
 using System.Linq;
-using Welrevel.Dialogs.Coop;
-using Welrevel.Heroes;
-using Welrevel.ServerInteraction;
-using Welrevel.ServerInteraction.OfflineMode;
-using Welrevel.Settings;
-using Welrevel.UnityUI;
-using Welrevel.UnityUI.Dialogs.Components.Slots.Hero;
-using Welrevel.UnityUI.Dialogs.Coop;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.UI;
-using Welrevel.Units;
+using Sh.Dialogs.Coop;
+using Sh.Heroes;
+using Sh.ServerInteraction;
+using Sh.ServerInteraction.OfflineMode;
+using Sh.Settings;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.Components.Slots.Hero;
+using Sh.UnityUI.Dialogs.Coop;
+using Sh.UnityUI.GuiSystem;
+using Sh.UI;
+using Sh.Units;
 using UnityEngine;
 using UnityEngine.UI;
-using Log = Welrevel.Utils.Log.Logger;
+using Log = Sh.Utils.Log.Logger;
 
-namespace Welrevel.Dialogs.Coop
+namespace Sh.Dialogs.Coop
 {
   /// <summary>
   /// Carousel view reused across data items, so Init must drop the stats subscription of the

@@ -1,9 +1,9 @@
-using Welrevel.Heroes;
-using Welrevel.Settings;
-using Welrevel.UnityUI;
-using Welrevel.Units;
+using Sh.Heroes;
+using Sh.Settings;
+using Sh.UnityUI;
+using Sh.Units;
 
-namespace Welrevel.Dialogs.Coop
+namespace Sh.Dialogs.Coop
 {
   /// <summary>
   /// Carousel entry that is either a unit slot or a hero, never both; the private constructor and

@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
-using Welrevel.Settings;
+using Sh.Settings;
 
-namespace Welrevel.Festivals.GlobalProgress
+namespace Sh.Festivals.GlobalProgress
 {
     /// <summary>
     /// Called with the progress id when a global goal is reached.

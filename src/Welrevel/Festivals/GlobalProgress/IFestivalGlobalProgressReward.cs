@@ -1,7 +1,7 @@
-using Welrevel.Settings;
+using Sh.Settings;
 using System;
 
-namespace Welrevel.Festivals.GlobalProgress
+namespace Sh.Festivals.GlobalProgress
 {
     public interface IFestivalGlobalProgressReward
     {

@@ -1,7 +1,7 @@
 using System;
-using Welrevel.ServerInteraction;
+using Sh.ServerInteraction;
 
-namespace Welrevel.Festivals.RatingTop
+namespace Sh.Festivals.RatingTop
 {
     /// <summary>
     /// Rating entry; comparison orders the top.

@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
-using Welrevel.Settings;
+using Sh.Settings;
 
-namespace Welrevel.Festivals.TravelZone
+namespace Sh.Festivals.TravelZone
 {
     /// <summary>
     /// Travel zone rewards; the unique flag chooses unique rewards or regular ones.

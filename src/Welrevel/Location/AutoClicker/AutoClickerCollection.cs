@@ -1,11 +1,11 @@
 using System.Collections;
 using System.Collections.Generic;
-using Welrevel.ServerInteraction;
-using Welrevel.UnityUI.Dialogs;
+using Sh.ServerInteraction;
+using Sh.UnityUI.Dialogs;
 
-namespace Welrevel.Location.AutoClicker
+namespace Sh.Location.AutoClicker
 {
-    public class AutoClickerCollection:IEnumerable<Welrevel.Location.AutoClicker.AutoClicker>
+    public class AutoClickerCollection:IEnumerable<Sh.Location.AutoClicker.AutoClicker>
     {
         private readonly List<AutoClicker> _collection = new List<AutoClicker>();
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
-namespace Welrevel.Location.QueuedObjectsManagement
+namespace Sh.Location.QueuedObjectsManagement
 {
 	public class LocationObjectsQueue : ILocationObjectsQueue
 	{

@@ -1,4 +1,4 @@
-namespace Welrevel.Location.QueuedObjectsManagement
+namespace Sh.Location.QueuedObjectsManagement
 {
 	public struct QueuedObjectsProviderPriority
 	{

@@ -1,7 +1,7 @@
-using Welrevel.UnityUI.LocationObjectsElements;
+using Sh.UnityUI.LocationObjectsElements;
 using UnityEngine;
 
-namespace Welrevel.Rooms.SpellFactory
+namespace Sh.Rooms.SpellFactory
 {
 	public class SpellFactoryProgressBarManager : MonoBehaviour
 	{

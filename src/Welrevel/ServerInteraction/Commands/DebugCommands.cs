@@ -1,8 +1,8 @@
-using Welrevel.Storage;
-using Welrevel.Settings;
-using Welrevel.Utils.Log;
+using Sh.Storage;
+using Sh.Settings;
+using Sh.Utils.Log;
 
-namespace Welrevel.ServerInteraction.Commands
+namespace Sh.ServerInteraction.Commands
 {
     public static class DebugCommands
     {

@@ -1,6 +1,6 @@
 using pb = global::Google.ProtocolBuffers;
 
-namespace Welrevel.ServerInteraction.Proto {
+namespace Sh.ServerInteraction.Proto {
   #region Static variables
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static class PlayerProfileData {

@@ -2,7 +2,7 @@ using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
 using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.Settings.Proto {
+namespace Sh.Settings.Proto {
   #region Messages
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -4,7 +4,7 @@
 using pb = global::Google.ProtocolBuffers;
 using sco = global::System.Collections.ObjectModel;
 using scg = global::System.Collections.Generic;
-namespace Welrevel.Settings.Proto {
+namespace Sh.Settings.Proto {
   
   /// <summary>
   /// Holds the file-level descriptor slot for the refund settings schema; the lite runtime keeps no
@@ -28,7 +28,7 @@ namespace Welrevel.Settings.Proto {
     }
   }
 }
-namespace Welrevel.Settings {
+namespace Sh.Settings {
   #region Messages
   /// <summary>
   /// Immutable refund settings message. Every field is readonly, so a changed value needs a new
@@ -37,14 +37,14 @@ namespace Welrevel.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class RefundSettings : pb::GeneratedMessageLite<RefundSettings> {
     private RefundSettings() {
-      levels_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel>();
+      levels_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.RefundSettings.Types.RefundWarningLevel>();
     }
     /// <summary>
     /// A null level list becomes the shared empty collection, so LevelsList is never null. The
     /// given list is wrapped rather than copied, so later edits to it show through.
     /// </summary>
-    public RefundSettings(global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel _largePayedPlayerLevel, scg::IList<global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel> _levels) {
-      levels_ = _levels == null ? pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel>() : new sco::ReadOnlyCollection<global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel>(_levels);
+    public RefundSettings(global::Sh.Settings.RefundSettings.Types.RefundWarningLevel _largePayedPlayerLevel, scg::IList<global::Sh.Settings.RefundSettings.Types.RefundWarningLevel> _levels) {
+      levels_ = _levels == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.RefundSettings.Types.RefundWarningLevel>() : new sco::ReadOnlyCollection<global::Sh.Settings.RefundSettings.Types.RefundWarningLevel>(_levels);
       largePayedPlayerLevel_ = _largePayedPlayerLevel;
     }
     /// <summary>
@@ -73,18 +73,18 @@ namespace Welrevel.Settings {
             break;
           }
           case 10: {
-            levels_ = input.ReadMessageArray<global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel>(tag, global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel.DefaultInstance, extensionRegistry);
+            levels_ = input.ReadMessageArray<global::Sh.Settings.RefundSettings.Types.RefundWarningLevel>(tag, global::Sh.Settings.RefundSettings.Types.RefundWarningLevel.DefaultInstance, extensionRegistry);
             break;
           }
           case 26: {
-            largePayedPlayerLevel_ = input.ReadMessage<global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel>(global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel.DefaultInstance, extensionRegistry);
+            largePayedPlayerLevel_ = input.ReadMessage<global::Sh.Settings.RefundSettings.Types.RefundWarningLevel>(global::Sh.Settings.RefundSettings.Types.RefundWarningLevel.DefaultInstance, extensionRegistry);
             break;
           }
         }
       }
       // Keeps the rule that levels_ is never null when the stream held no level entries.
       if (levels_ == null) {
-        levels_ = pb::ReadOnlyCollectionsCache.Get<global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel>();
+        levels_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.RefundSettings.Types.RefundWarningLevel>();
       }
       input.CheckLastTagZero();
     }
@@ -99,7 +99,7 @@ namespace Welrevel.Settings {
     /// Touches the descriptor holder so that its static constructor runs first.
     /// </summary>
     static RefundSettings() {
-      object.ReferenceEquals(global::Welrevel.Settings.Proto.RefundSettings.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.RefundSettings.Descriptor, null);
     }
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new RefundSettings(input, extensionRegistry);
@@ -122,13 +122,13 @@ namespace Welrevel.Settings {
     public bool LevelsNullOrEmpty {
       get { return levels_.Count == 0; }
     }
-    private readonly sco::ReadOnlyCollection<global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel> levels_;
-    public sco::ReadOnlyCollection<global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel> LevelsList {
+    private readonly sco::ReadOnlyCollection<global::Sh.Settings.RefundSettings.Types.RefundWarningLevel> levels_;
+    public sco::ReadOnlyCollection<global::Sh.Settings.RefundSettings.Types.RefundWarningLevel> LevelsList {
       get { return levels_; }
     }
     
-    private readonly global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel largePayedPlayerLevel_;
-    public global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel LargePayedPlayerLevel {
+    private readonly global::Sh.Settings.RefundSettings.Types.RefundWarningLevel largePayedPlayerLevel_;
+    public global::Sh.Settings.RefundSettings.Types.RefundWarningLevel LargePayedPlayerLevel {
       get { return largePayedPlayerLevel_; }
     }
     /// <summary>
@@ -152,7 +152,7 @@ namespace Welrevel.Settings {
     private int CalcSerializedSize() {
       int size = 0;
       if (levels_ != null) {
-        foreach (global::Welrevel.Settings.RefundSettings.Types.RefundWarningLevel element in levels_) {
+        foreach (global::Sh.Settings.RefundSettings.Types.RefundWarningLevel element in levels_) {
           size += pb::CodedOutputStream.ComputeMessageSize(1, element);
         }
       }
@@ -169,7 +169,7 @@ namespace Welrevel.Settings {
       return 0;
     }
     public override bool Equals(object obj) {
-      Welrevel.Settings.RefundSettings other = obj as Welrevel.Settings.RefundSettings;
+      Sh.Settings.RefundSettings other = obj as Sh.Settings.RefundSettings;
       if (other == null) return false;
       // The same collection reference, such as the shared empty one, counts as equal without an
       // element scan.
@@ -265,7 +265,7 @@ namespace Welrevel.Settings {
         private static readonly RefundWarningLevel defaultInstance =  new RefundWarningLevel(0, null, null, null, null);
         
         static RefundWarningLevel() {
-          object.ReferenceEquals(global::Welrevel.Settings.Proto.RefundSettings.Descriptor, null);
+          object.ReferenceEquals(global::Sh.Settings.Proto.RefundSettings.Descriptor, null);
         }
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
           return new RefundWarningLevel(input, extensionRegistry);
@@ -348,7 +348,7 @@ namespace Welrevel.Settings {
           return 0;
         }
         public override bool Equals(object obj) {
-          Welrevel.Settings.RefundSettings.Types.RefundWarningLevel other = obj as Welrevel.Settings.RefundSettings.Types.RefundWarningLevel;
+          Sh.Settings.RefundSettings.Types.RefundWarningLevel other = obj as Sh.Settings.RefundSettings.Types.RefundWarningLevel;
           if (other == null) return false;
           if (refundCount_ != other.refundCount_) return false;
           if (caption_ != other.caption_) return false;

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.Audio;
+using Sh.Audio;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-namespace Welrevel.UI.BattleMap
+namespace Sh.UI.BattleMap
 {
 	[RequireComponent(typeof (Graphic))]
 	public class BaseMapPointView : UIBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerClickHandler

@@ -1,19 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Welrevel.UnityUI.Dialogs;
-using Welrevel.UnityUI.Dialogs.Invasions;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.Utils.Log;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UnityUI.Dialogs;
+using Sh.UnityUI.Dialogs.Invasions;
+using Sh.UnityUI.GuiSystem;
+using Sh.Utils.Log;
 using UnityEngine;
-using BonusReward = Welrevel.Settings.Invasion.Types.BonusReward;
-using CompletedZonesPointCount = Welrevel.Settings.Invasion.Types.CompletedZonesPointCount;
-using InvasionSettingProfile = Welrevel.Settings.Invasion.Types.InvasionSettingProfile;
-using InvasionSettingsForThroneGrade = Welrevel.Settings.Invasion.Types.InvasionSettingsForThroneGrade;
+using BonusReward = Sh.Settings.Invasion.Types.BonusReward;
+using CompletedZonesPointCount = Sh.Settings.Invasion.Types.CompletedZonesPointCount;
+using InvasionSettingProfile = Sh.Settings.Invasion.Types.InvasionSettingProfile;
+using InvasionSettingsForThroneGrade = Sh.Settings.Invasion.Types.InvasionSettingsForThroneGrade;
 
-namespace Welrevel.UI.BattleMap {
+namespace Sh.UI.BattleMap {
 	
 	public class InvasionController : ITimeDependentBehaviour {
 		private InvasionResponse _currentInvasion;
@@ -199,7 +199,7 @@ namespace Welrevel.UI.BattleMap {
 		public void UpdateGameTime() {
 			// Timers are not processed while visiting another location.
 			if (Game.IsNotOurNormalLocation()) {
-				Welrevel.Utils.Log.Logger.Error("Invasion UpdateGameTime in visit");
+				Sh.Utils.Log.Logger.Error("Invasion UpdateGameTime in visit");
 				return;
 			}
 			// With no points left during a started invasion, the map is reloaded once the next

@@ -1,4 +1,4 @@
-namespace Welrevel.UI.BattleMap
+namespace Sh.UI.BattleMap
 {
 	using System.Collections.Generic;
 	using System.Linq;

@@ -1,19 +1,15 @@
 using System;
-using Welrevel.ResourceLoading.Icons;
-using Welrevel.Tutorial;
-using Welrevel.UI.Tutorial;
-using Welrevel.Utils.Log;
+using Sh.ResourceLoading.Icons;
+using Sh.Tutorial;
+using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
-using SnC.Zone;
-using Welrevel.ServerInteraction.VO;
-using Welrevel.Settings;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.UnityUI.Screens;
-using Welrevel.StoragesAccess;
-using Logger = Welrevel.Utils.Log.Logger;
+using Sh.Settings;
+using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Screens;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.UI.BattleMap
+namespace Sh.UI.BattleMap
 {
     /// <summary>
     /// Takes travel point, and may be creates object instance.

@@ -1,18 +1,16 @@
 using System.Collections.Generic;
-using Welrevel.ClientCore;
-using Welrevel.ClientCore.Scripts.UnityUI.Dialogs.TravelInfo;
-using Welrevel.Restrictions.Context;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Welrevel.UnityUI;
-using Welrevel.UnityUI.Dialogs;
-using Welrevel.UI.BattleMap;
-using Welrevel.UI.Utils;
-using Welrevel.UnityExtension;
+using Sh.ClientCore;
+using Sh.ClientCore.Scripts.UnityUI.Dialogs.TravelInfo;
+using Sh.Restrictions.Context;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs;
+using Sh.UI.BattleMap;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UI.BattleMap
+namespace Sh.UI.BattleMap
 {
     /// <summary>
     /// Marker for a story point. Its state (done, invaded, restrictions, boss rewards) is read once
@@ -34,7 +32,7 @@ namespace Welrevel.UI.BattleMap
         private Vector2 _iconOffset;
         private TravelPoint _travelPoint;
         private int _currentZoneId;
-        private Welrevel.UnityUI.Screens.BattleMapScreen _baseScreen;
+        private Sh.UnityUI.Screens.BattleMapScreen _baseScreen;
         private Restrictions.RestrictionsCollection _restrictions;
         private IList<RewardInfoFromDescription> _bossRewardList;
 
@@ -43,7 +41,7 @@ namespace Welrevel.UI.BattleMap
             get { return _iconOffset; }
         }
 
-        public void Init(TravelPointView baseView, Welrevel.UnityUI.Screens.BattleMapScreen baseScreen, TravelPoint travelPoint, int zoneId, bool underInvasion)
+        public void Init(TravelPointView baseView, Sh.UnityUI.Screens.BattleMapScreen baseScreen, TravelPoint travelPoint, int zoneId, bool underInvasion)
         {
             Init(baseView);
             _travelPoint = travelPoint;

@@ -1,15 +1,15 @@
 using System.Collections.Generic;
-using Welrevel.Restrictions.Context;
-using Welrevel.ServerInteraction;
-using Welrevel.ServerInteraction.Commands;
-using Welrevel.Settings;
-using Welrevel.UnityUI;
-using Welrevel.UnityUI.Screens;
-using Welrevel.UnityUI.Screens.BattleMap;
+using Sh.Restrictions.Context;
+using Sh.ServerInteraction;
+using Sh.ServerInteraction.Commands;
+using Sh.Settings;
+using Sh.UnityUI;
+using Sh.UnityUI.Screens;
+using Sh.UnityUI.Screens.BattleMap;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UI.BattleMap
+namespace Sh.UI.BattleMap
 {
     /// <summary>
     /// Marker for a duel point. It shows the opponent's level and name, and deactivates itself when
@@ -23,7 +23,7 @@ namespace Welrevel.UI.BattleMap
         [SerializeField]
         private Text _nickName;
 
-        private Welrevel.UnityUI.Screens.BattleMapScreen _baseScreen;
+        private Sh.UnityUI.Screens.BattleMapScreen _baseScreen;
         private TravelPoint _travelPoint;
 
         private int _currentZoneId;
@@ -33,7 +33,7 @@ namespace Welrevel.UI.BattleMap
             return Main.Instance.Session.TravelMap.PvP.HasPvpPointByTravelPointId(_travelPoint.Id);
         }
 
-        public void Init(TravelPointView baseView, Welrevel.UnityUI.Screens.BattleMapScreen baseScreen, TravelPoint travelPoint, int zoneId)
+        public void Init(TravelPointView baseView, Sh.UnityUI.Screens.BattleMapScreen baseScreen, TravelPoint travelPoint, int zoneId)
         {
             Init(baseView);
             _baseScreen = baseScreen;

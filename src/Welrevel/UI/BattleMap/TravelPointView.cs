@@ -1,11 +1,11 @@
 using System.Collections.Generic;
-using Welrevel.Settings;
-using Welrevel.UnityUI.Screens;
-using Welrevel.UnityUI.Screens.BattleMap;
+using Sh.Settings;
+using Sh.UnityUI.Screens;
+using Sh.UnityUI.Screens.BattleMap;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UI.BattleMap
+namespace Sh.UI.BattleMap
 {
     /// <summary>
     /// Holds the concrete PvE, duel or festival view chosen by TravelPointConcreteView.Create and

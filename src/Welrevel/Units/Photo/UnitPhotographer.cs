@@ -1,9 +1,9 @@
-using Welrevel.Animations;
-using Welrevel.ServerInteraction;
-using Welrevel.Utils.Log;
+using Sh.Animations;
+using Sh.ServerInteraction;
+using Sh.Utils.Log;
 using UnityEngine;
 
-namespace Welrevel.Units.Photo
+namespace Sh.Units.Photo
 {
     /// <summary>
     /// Poses a unit in the portrait camera, renders it into a 168x168 temporary texture, then puts
@@ -189,7 +189,7 @@ namespace Welrevel.Units.Photo
                 }
                 else
                 {
-                    Welrevel.Utils.Log.Logger.Error($"UnitPhotographer.UnitSettings.Apply: no animation");
+                    Sh.Utils.Log.Logger.Error($"UnitPhotographer.UnitSettings.Apply: no animation");
                 }
 
                 skeleton.SetDirection(Direction);

@@ -1,17 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.Animations;
-using Welrevel.Battle;
-using Welrevel.Battle.Visualizers;
-using Welrevel.Data.Mobs;
-using Welrevel.ServerInteraction;
+using Sh.Animations;
+using Sh.Battle;
+using Sh.Battle.Visualizers;
+using Sh.Data.Mobs;
+using Sh.ServerInteraction;
 using UnityEngine;
-using BattleObject = Welrevel.ServerInteraction.BattleObject;
-using UnitEntry = Welrevel.ServerInteraction.UnitEntry;
-using UnitViewEntry = Welrevel.ServerInteraction.UnitViewEntry;
+using BattleObject = Sh.ServerInteraction.BattleObject;
+using UnitEntry = Sh.ServerInteraction.UnitEntry;
+using UnitViewEntry = Sh.ServerInteraction.UnitViewEntry;
 
-namespace Welrevel.Units.Photo
+namespace Sh.Units.Photo
 {
     /// <summary>
     /// Caches portraits by appearance and facing. Photos are shared and reference counted. Up to 50
@@ -49,7 +49,7 @@ namespace Welrevel.Units.Photo
             return result;
         }
 
-        public IUnitPhotoResult Get(Welrevel.Battle.BattleUnit unit, UnitPhotoSettings settings)
+        public IUnitPhotoResult Get(Sh.Battle.BattleUnit unit, UnitPhotoSettings settings)
         {
             // A mob with a ready icon returns before the cache is used, and that result is not
             // reference counted here.
@@ -75,9 +75,9 @@ namespace Welrevel.Units.Photo
         /// Null means no icon applies: the unit is not a mob, the mob has no settings, the icon
         /// name is empty, or the icon is not loaded. The caller then renders a photo.
         /// </summary>
-        private static IUnitPhotoResult TryGetMobIcon(Welrevel.ServerInteraction.BattleUnit battleUnit)
+        private static IUnitPhotoResult TryGetMobIcon(Sh.ServerInteraction.BattleUnit battleUnit)
         {
-            if (battleUnit.Type != Welrevel.ServerInteraction.BattleUnit.Types.Type.MOB)
+            if (battleUnit.Type != Sh.ServerInteraction.BattleUnit.Types.Type.MOB)
             {
                 return null;
             }
@@ -115,7 +115,7 @@ namespace Welrevel.Units.Photo
             return result;
         }
 
-        public IUnitPhotoResult Get(Welrevel.ServerInteraction.BattleUnit battleUnit, UnitPhotoSettings settings)
+        public IUnitPhotoResult Get(Sh.ServerInteraction.BattleUnit battleUnit, UnitPhotoSettings settings)
         {
             var mobIconResult = TryGetMobIcon(battleUnit);
             if (mobIconResult != null)

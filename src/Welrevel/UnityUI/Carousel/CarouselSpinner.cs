@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-namespace Welrevel.UnityUI.Carousel
+namespace Sh.UnityUI.Carousel
 {
     /// <summary>
     /// Drives a CarouselScrollRect's velocity through a state machine: free spin, plain slowdown,

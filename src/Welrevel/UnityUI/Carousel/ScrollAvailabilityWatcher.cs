@@ -1,8 +1,8 @@
 using System.Collections;
-using Welrevel.Utils.Log;
+using Sh.Utils.Log;
 using UnityEngine;
 
-namespace Welrevel.UnityUI.Carousel
+namespace Sh.UnityUI.Carousel
 {
     /// <summary>
     /// Shows the scroll-down hint while more content lies below, for a carousel or a plain
@@ -21,7 +21,7 @@ namespace Welrevel.UnityUI.Carousel
             // True when both are null or both are set; either way nothing is subscribed.
             if( (_carousel == null) == (_scrollRect == null) )
             {
-                Welrevel.Utils.Log.Logger.Error("ScrollAvailabilityWatcher no carousel or scrollRect defined (or both)");
+                Sh.Utils.Log.Logger.Error("ScrollAvailabilityWatcher no carousel or scrollRect defined (or both)");
                 return;
             }
             if(_carousel != null)

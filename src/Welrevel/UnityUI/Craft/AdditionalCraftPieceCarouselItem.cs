@@ -1,8 +1,7 @@
-namespace Welrevel.UnityUI.Craft
+namespace Sh.UnityUI.Craft
 {
-    using Welrevel.Storage;
-    using Welrevel.UnityUI.Images;
-    using Welrevel.Utils;
+    using Sh.Storage;
+    using Sh.Utils;
     using UnityEngine;
     using UnityEngine.UI;
 

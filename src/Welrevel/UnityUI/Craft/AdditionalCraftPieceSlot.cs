@@ -1,7 +1,6 @@
-namespace Welrevel.UnityUI.Craft
+namespace Sh.UnityUI.Craft
 {
-    using Welrevel.Storage;
-    using Welrevel.UnityUI.Images;
+    using Sh.Storage;
     using UnityEngine;
     using UnityEngine.UI;
 

@@ -1,6 +1,6 @@
-namespace Welrevel.UnityUI.Craft
+namespace Sh.UnityUI.Craft
 {
-    using Welrevel.Storage;
+    using Sh.Storage;
     using System.Collections.Generic;
 
     public class SelectAdditionalCraftPieceCarousel : BaseCarousel<StoredCraftPiece, AdditionalCraftPieceCarouselItem>

@@ -1,8 +1,8 @@
-using Welrevel.Defence;
+using Sh.Defence;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Defence
+namespace Sh.UnityUI.Defence
 {
 	[System.Serializable]
 	public class DefenceUITypeInfoBlock

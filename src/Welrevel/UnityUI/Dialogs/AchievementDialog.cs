@@ -1,9 +1,9 @@
 using System.Collections;
-using Welrevel.Settings;
-using Welrevel.UnityUI.ProgressBars;
+using Sh.Settings;
+using Sh.UnityUI.ProgressBars;
 using UnityEngine;
 
-namespace Welrevel.UnityUI.Dialogs
+namespace Sh.UnityUI.Dialogs
 {
 	public class AchievementDialog : BaseDialog
 	{

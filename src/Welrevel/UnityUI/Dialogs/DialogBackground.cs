@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Dialogs
+namespace Sh.UnityUI.Dialogs
 {
 	public class DialogBackground : MonoBehaviour
 	{

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Welrevel.UnityUI.Dialogs.Components.Slots.Enemy;
-using Welrevel.UnityUI.Dialogs.TravelInfo;
-using Welrevel.Units.Power;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UnityUI.Dialogs.Components.Slots.Enemy;
+using Sh.UnityUI.Dialogs.TravelInfo;
+using Sh.Units.Power;
 
-namespace Welrevel.UnityUI.Dialogs
+namespace Sh.UnityUI.Dialogs
 {
     /// <summary>
     /// Travel info for an invasion point. Mobs, rewards and price are read once in the constructor

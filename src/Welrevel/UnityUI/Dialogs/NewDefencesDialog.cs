@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
-using Welrevel.ResourceLoading.Icons;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Welrevel.UI;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.Utils.Log;
+using Sh.ResourceLoading.Icons;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UI;
+using Sh.UnityUI.GuiSystem;
+using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Dialogs
+namespace Sh.UnityUI.Dialogs
 {
     public class NewDefencesDialog : BaseDialog
     {

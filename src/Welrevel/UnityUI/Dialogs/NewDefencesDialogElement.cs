@@ -1,9 +1,9 @@
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
+using Sh.ServerInteraction;
+using Sh.Settings;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Dialogs
+namespace Sh.UnityUI.Dialogs
 {
     public class NewDefencesDialogElement : MonoBehaviour
     {
@@ -34,7 +34,7 @@ namespace Welrevel.UnityUI.Dialogs
                 // For an unknown result the text is blanked and the colour stays as the prefab set
                 // it.
                 default:
-                    Welrevel.Utils.Log.Logger.Error("NewDefencesDialogElement.Init unknown result " + defend.Result);
+                    Sh.Utils.Log.Logger.Error("NewDefencesDialogElement.Init unknown result " + defend.Result);
                     _result.text = string.Empty;
                     break;
             }

@@ -1,17 +1,17 @@
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.Data.Mobs;
-using Welrevel.Location.BackToLocationExecution;
-using Welrevel.Portal;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Welrevel.UnityUI.Dialogs.Components.Slots.Enemy;
-using Welrevel.UnityUI.Dialogs.TravelInfo;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.UnityUI.Portal;
+using Sh.Data.Mobs;
+using Sh.Location.BackToLocationExecution;
+using Sh.Portal;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UnityUI.Dialogs.Components.Slots.Enemy;
+using Sh.UnityUI.Dialogs.TravelInfo;
+using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Portal;
 using UnityEngine;
 
-namespace Welrevel.UnityUI.Dialogs
+namespace Sh.UnityUI.Dialogs
 {
     /// <summary>
     /// Travel info for a portal level. It shows bosses and mobs, applies the soul multiplier and

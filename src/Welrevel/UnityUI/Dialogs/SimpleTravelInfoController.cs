@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 using JetBrains.Annotations;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Welrevel.UnityUI.Dialogs.Components.Slots.Enemy;
-using Welrevel.UnityUI.Dialogs.TravelInfo;
-using Welrevel.Units.Power;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UnityUI.Dialogs.Components.Slots.Enemy;
+using Sh.UnityUI.Dialogs.TravelInfo;
+using Sh.Units.Power;
 
 
-namespace Welrevel.UnityUI.Dialogs
+namespace Sh.UnityUI.Dialogs
 {
     /// <summary>
     /// Travel info for an ordinary PvE map point. The mob list is taken from the PvE point once, at

@@ -1,16 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.ClientDatabaseInterfaces;
-using Welrevel.ClientDatabaseInterfaces.Providers;
-using Welrevel.ClientDatabaseInterfaces.Providers.Rewards;
-using Welrevel.ServerInteraction.BattleGeneration;
-using Welrevel.Settings;
-using Welrevel.Units.Power;
-using Welrevel.UnityUI.Dialogs.Components;
+using Sh.Settings;
+using Sh.Units.Power;
+using Sh.UnityUI.Dialogs.Components;
 using UnityEngine;
 
-namespace Welrevel.UnityUI.Dialogs
+namespace Sh.UnityUI.Dialogs
 {
     /// <summary>
     /// Travel dialog content for a map point whose enemies come from the server's PvE point list.

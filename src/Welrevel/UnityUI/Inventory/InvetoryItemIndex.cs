@@ -1,4 +1,4 @@
-namespace Welrevel.UnityUI.Inventory
+namespace Sh.UnityUI.Inventory
 {
     /// <summary>
     /// Mutable index holder.

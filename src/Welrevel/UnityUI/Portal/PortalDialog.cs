@@ -1,12 +1,12 @@
-using Welrevel.Portal;
-using Welrevel.ResourceLoading.Icons;
-using Welrevel.UI;
-using Welrevel.UnityUI.GuiSystem;
+using Sh.Portal;
+using Sh.ResourceLoading.Icons;
+using Sh.UI;
+using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Portal
+namespace Sh.UnityUI.Portal
 {
     /// <summary>
     /// Dialog for the portal event. It keeps one content page under _contentPageTransform and swaps

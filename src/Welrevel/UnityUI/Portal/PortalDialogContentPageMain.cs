@@ -1,10 +1,10 @@
 using System.Collections;
-using Welrevel.Portal;
-using Welrevel.UnityUI.ProgressBars;
+using Sh.Portal;
+using Sh.UnityUI.ProgressBars;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Portal
+namespace Sh.UnityUI.Portal
 {
     /// <summary>
     /// Main page: the resource progress bar, the level carousel, and the event-ended countdown.

@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
-using Welrevel.ServerInteraction;
+using Sh.ServerInteraction;
 using UnityEngine;
 using UnityEngine.UI;
 using Random = UnityEngine.Random;
 
-namespace Welrevel.UnityUI.Portal
+namespace Sh.UnityUI.Portal
 {
     /// <summary>
     /// Rating page. The top list is requested when the page starts, and a throbber shows until it

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Welrevel.UnityUI.Portal
+namespace Sh.UnityUI.Portal
 {
     /// <summary>
     /// Shop page. Only non-empty categories are shown.

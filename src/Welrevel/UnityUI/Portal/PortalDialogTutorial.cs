@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ShUtils.Extensions;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Portal
+namespace Sh.UnityUI.Portal
 {
     /// <summary>
     /// One-time tutorial. It clones the highlighted elements above an overlay. Each click advances

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Portal
+namespace Sh.UnityUI.Portal
 {
     /// <summary>
     /// Has no behavior of its own; it exists as a type for ShowTooltip.

@@ -1,8 +1,7 @@
 using System.Linq;
-using Welrevel.Portal;
-using ShUtils;
+using Sh.Portal;
 
-namespace Welrevel.UnityUI.Portal
+namespace Sh.UnityUI.Portal
 {
     public class PortalLevelsCarousel : BaseCarousel<PortalLevel, PortalLevelSlot>
     {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace Welrevel.UnityUI.Rewards
+namespace Sh.UnityUI.Rewards
 {
     /// <summary>
     /// Pool of reusable slots keyed by a slot type that the worker derives from a slot or from its
@@ -24,7 +24,7 @@ namespace Welrevel.UnityUI.Rewards
         {
             if (slot == null)
             {
-                Welrevel.Utils.Log.Logger.Error("RewardSlotsPoolBase.DetachFromParentAndRelease slot is null");
+                Sh.Utils.Log.Logger.Error("RewardSlotsPoolBase.DetachFromParentAndRelease slot is null");
                 return;
             }
             
@@ -43,7 +43,7 @@ namespace Welrevel.UnityUI.Rewards
         /// Reuses a pooled slot of the same type when one is still alive, otherwise asks the worker
         /// to build a new one.
         /// </summary>
-        public BaseRewardSlot GetOrCreate(TSlotData slotData, Welrevel.UnityUI.Dialogs.Components.SlotVisualOptions options)
+        public BaseRewardSlot GetOrCreate(TSlotData slotData, Sh.UnityUI.Dialogs.Components.SlotVisualOptions options)
         {
             TRewardSlotType type = _worker.GetDataType(slotData);
 

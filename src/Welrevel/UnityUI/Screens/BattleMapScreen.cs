@@ -2,28 +2,28 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.BattleMap;
-using Welrevel.Festivals.TravelZone;
-using Welrevel.LocationState;
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
-using Welrevel.Tutorial;
-using Welrevel.UI.BattleMap;
-using Welrevel.UnityUI.Dialogs;
-using Welrevel.UnityUI.Dialogs.Invasions;
-using Welrevel.UnityUI.Dialogs.PveActionProgress;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.UnityUI.Screens.BattleMap;
-using Welrevel.UnityUI.Tutorial;
-using Welrevel.Utils;
-using Welrevel.Utils.Log;
+using Sh.BattleMap;
+using Sh.Festivals.TravelZone;
+using Sh.LocationState;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.Tutorial;
+using Sh.UI.BattleMap;
+using Sh.UnityUI.Dialogs;
+using Sh.UnityUI.Dialogs.Invasions;
+using Sh.UnityUI.Dialogs.PveActionProgress;
+using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Screens.BattleMap;
+using Sh.UnityUI.Tutorial;
+using Sh.Utils;
+using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
-using Welrevel.ClientCore.Scripts.UnityUI.Screens.BattleMap;
+using Sh.ClientCore.Scripts.UnityUI.Screens.BattleMap;
 using Random = UnityEngine.Random;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.UnityUI.Screens
+namespace Sh.UnityUI.Screens
 {
     public class BattleMapScreen : BaseScreen
     {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Welrevel.UnityUI.Screens
+namespace Sh.UnityUI.Screens
 {
     /// <summary>
     /// Wraps two counters and shows only one, chosen by whether the safe area has horizontal

@@ -3,8 +3,7 @@ using Sh.Checkers;
 using Sh.Checkers.Single;
 using Sh.Defence;
 using Sh.Rooms;
-using Sh.Settings.Room;
-using Sh.Spells;
+using static Sh.Settings.Room;
 
 namespace Scripts.Location.Checkers.Single {
     /// <summary>

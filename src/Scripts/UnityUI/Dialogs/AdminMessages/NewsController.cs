@@ -5,7 +5,6 @@ using System.Linq;
 using Sh;
 using Sh.Data;
 using Sh.News;
-using Sh.Resources;
 using Sh.ServerInteraction;
 using Sh.UnityUI;
 using Sh.Utils.Log;

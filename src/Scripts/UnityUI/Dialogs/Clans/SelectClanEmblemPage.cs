@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using JetBrains.Annotations;
 using Sh;
-using Sh.Models.Login;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs.Clans;

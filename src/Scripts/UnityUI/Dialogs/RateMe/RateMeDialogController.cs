@@ -2,7 +2,7 @@ using Scripts.ServerInteraction.Commands;
 using Sh;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.GlobalSettings.Types;
+using static Sh.Settings.GlobalSettings.Types;
 using Sh.UnityUI;
 using Sh.Utils.Log;
 

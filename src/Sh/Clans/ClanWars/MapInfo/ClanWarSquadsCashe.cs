@@ -1,5 +1,4 @@
 using UnityEngine;
-using Sh.Utils.Serialization;
 
 namespace Sh.Clans.ClanWars.MapInfo
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Sh.Battles.HBattle.HBattleDesc;
 using Sh.Restrictions;
 using Sh.Restrictions.Context;
-using Sh.Server.EntityData.Battle.Desc;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI.GuiSystem;

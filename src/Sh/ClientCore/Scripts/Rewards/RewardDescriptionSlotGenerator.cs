@@ -2,7 +2,6 @@ using System;
 using Sh.Restrictions.Context;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.Registry.DataHelpers;
 using Sh.Utils;
 using Sh.Utils.Log;
 using Sh.UnityUI;

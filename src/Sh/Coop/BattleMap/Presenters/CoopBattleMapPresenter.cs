@@ -12,7 +12,7 @@ using Sh.UnityUI.Dialogs.Coop.BattleMap;
 using Sh.UnityUI.Dialogs.Coop.BattleMap.SquadInfo;
 using Sh.UnityUI.Screens;
 using Sh.UnityUI.Screens.BattleMap;
-using Sh.UnityUI.SimpleTooltip;
+using static Sh.UnityUI.SimpleTooltip;
 using Sh.Utils.Log;
 
 namespace Sh.Coop.BattleMap.Presenters {

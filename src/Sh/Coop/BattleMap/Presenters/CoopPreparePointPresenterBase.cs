@@ -2,7 +2,7 @@ using Sh.Coop.BattleMap.Points;
 using Sh.Coop.BattleMap.Participants;
 using Sh.UnityUI.Dialogs.Coop;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.SimpleTooltip;
+using static Sh.UnityUI.SimpleTooltip;
 
 namespace Sh.Coop.BattleMap.Presenters
 {

@@ -1,7 +1,7 @@
 using JetBrains.Annotations;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.Achievement.Types;
+using static Sh.Settings.Achievement.Types;
 using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,4 +1,3 @@
-using Sh.Common.Models.Rewards;
 using System;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Sh.Common.Models.Rewards;
 using Sh.UnityUI.Dialogs.Components;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using System;
-using Sh.Common.Models.Rewards;
 using Sh.UnityUI.Dialogs.Components;
 using UnityEngine;
 

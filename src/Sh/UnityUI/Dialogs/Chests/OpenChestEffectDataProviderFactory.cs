@@ -1,5 +1,5 @@
 using Sh.Settings;
-using Sh.Settings.Reward.Types;
+using static Sh.Settings.Reward.Types;
 using Sh.Utils.Log;
 
 namespace Sh.UnityUI.Dialogs.Chests {

@@ -6,7 +6,6 @@ using Sh.Clans.ClanWars.MapInfo;
 using Sh.UI;
 using Sh.Utils.Log;
 using Sh.UnityUI.Dialogs.ClanWars.Squads;
-using Sh.UnityUI.Dialogs.Components.Scrolls;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Tooltips;
 using UnityEngine;

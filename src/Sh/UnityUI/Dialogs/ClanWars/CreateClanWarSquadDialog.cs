@@ -5,7 +5,6 @@ using Sh.Clans.ClanWars.Restrictions;
 using Sh.Heroes;
 using Sh.Rooms;
 using Sh.Settings;
-using Sh.Settings.Units.Skills;
 using Sh.UI;
 using Sh.Units;
 using Sh.Units.Power;

@@ -1,6 +1,5 @@
 using Sh.Collections;
 using Sh.Collections.Data;
-using Sh.Collections.Enums;
 using Sh.ResourceLoading.Icons;
 using UnityEngine;
 using UnityEngine.UI;

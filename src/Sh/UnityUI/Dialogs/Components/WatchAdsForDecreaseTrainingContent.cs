@@ -1,7 +1,5 @@
 using Sh.Heroes;
 using Sh.Rooms;
-using Sh.Rooms.AbstractRooms.RoomCapabilities.Trainings.GetCurrentXP;
-using Sh.Rooms.BusinessLogic;
 using Sh.Rooms.HelpingComponents;
 using Sh.Settings;
 using Sh.Units;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Sh.Coop.BattleMap;
-using Sh.Coop.Battles;
 using Sh.Heroes;
 using Sh.UI;
 using Sh.UnityUI.Dialogs.Components.Slots.Hero;

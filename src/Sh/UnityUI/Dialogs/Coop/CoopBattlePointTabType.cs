@@ -1,4 +1,3 @@
-using Sh.Extensions.System;
 
 namespace Sh.UnityUI.Dialogs.Coop
 {

@@ -3,7 +3,6 @@ using Sh.Heroes;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UI;
-using Sh.UnityUI.AssetsManagement;
 using Sh.UnityUI.Dialogs.Coop.BattleMap.BattlePoint;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.ProgressBars;

@@ -1,6 +1,5 @@
 using System.Linq;
 using Scripts.UnityUI.Dialogs.AdminMessages;
-using Scripts.Utils.Extensions;
 using Sh.Data;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,7 +2,6 @@ using Sh.Settings;
 using Sh.Storage;
 using Sh.UnityUI.Dialogs.Gemstones.ItemInfo;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.Dialogs.Gemstones.Tooltip;
 using GemScrollStateType = Sh.UnityUI.Dialogs.Gemstones.GemScrollData.StateType;
 
 namespace Sh.UnityUI.Dialogs.Gemstones

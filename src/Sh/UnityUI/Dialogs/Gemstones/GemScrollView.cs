@@ -1,10 +1,7 @@
 using System;
-using Sh.ClientCore.Scripts.Historical.Server.ServerRequesting.Helpers;
 using Sh.Rewards;
-using Sh.Settings.DataStorages;
 using Sh.UnityUI.Dialogs.Components;
 using Sh.Utils;
-using Sh.Utils.DesignTime;
 using UnityEngine;
 using UnityEngine.UI;
 

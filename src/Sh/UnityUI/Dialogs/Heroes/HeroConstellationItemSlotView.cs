@@ -1,9 +1,6 @@
 using Sh.Audio;
-using Sh.Heroes.Model;
-using Sh.Heroes.Tutorials.Action;
 using Sh.UI;
 using Sh.UI.Helpers;
-using Sh.UI.Model;
 using Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
 using Sh.UnityUI.Dialogs.Heroes.Slots.HeroSkillTreeSlot;
 using Sh.Utils.Log;

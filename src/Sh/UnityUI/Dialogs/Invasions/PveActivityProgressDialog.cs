@@ -1,4 +1,3 @@
-using Sh.Common;
 using Sh.ResourceLoading.Icons;
 using Sh.UnityUI.Dialogs.PveActionProgress;
 using Sh.UnityUI.GuiSystem;

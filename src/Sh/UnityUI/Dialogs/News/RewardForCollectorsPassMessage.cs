@@ -6,7 +6,6 @@ namespace Sh.UnityUI.Dialogs.News
     using ServerInteraction;
     using Settings;
     using Utils.Log;
-    using Utils.Localize;
 
     /// <summary>
     /// Mailbox message for a collectors pass reward; read state is kept per notification id in

@@ -3,11 +3,9 @@ namespace Sh.UnityUI.Dialogs.News
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.Linq;
-    using Common.Source.ServerInteraction;
     using ServerInteraction;
     using Settings;
     using Utils.Log;
-    using Utils.Localize;
 
     /// <summary>
     /// Tourney result message; rewards are fetched through delegates on each access, so they

@@ -6,7 +6,6 @@ namespace Sh.UnityUI.Dialogs.News
     using ServerInteraction;
     using Settings;
     using UnityEngine;
-    using Utils.Localize;
 
     /// <summary>
     /// Voting data for a mailbox poll; the read key combines vote id and start time, so a rerun of

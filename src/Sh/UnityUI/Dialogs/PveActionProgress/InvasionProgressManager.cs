@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Sh.Engine;
 using Sh.Location;
 using Sh.Settings;
-using Sh.Settings.Invasion;
-using Sh.Settings.Invasion.Types;
+using static Sh.Settings.Invasion;
+using static Sh.Settings.Invasion.Types;
 using Sh.Rewards;
 using Sh.UI.BattleMap;
 using Sh.UnityUI.Dialogs.Invasions;

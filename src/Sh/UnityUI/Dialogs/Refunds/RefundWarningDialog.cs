@@ -1,7 +1,6 @@
 using JetBrains.Annotations;
 using Sh.Data;
 using Sh.ResourceLoading.Icons;
-using Sh.ResourceLoading.Views;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UI;

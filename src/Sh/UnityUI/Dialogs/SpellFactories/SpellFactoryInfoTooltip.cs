@@ -1,15 +1,13 @@
 using System;
 using System.Collections.ObjectModel;
 using Sh.Crusade;
-using Sh.Data.Generated;
 using Sh.Rooms.SpellFactory;
 using Sh.ServerInteraction;
 using Sh.ServerInteraction.OfflineMode.Generators;
 using Sh.Settings;
-using Sh.Settings.LocationFeature.Types;
-using Sh.Settings.Resources.Types;
+using static Sh.Settings.LocationFeature.Types;
+using static Sh.Settings.Resources.Types;
 using Sh.UI;
-using Sh.UI.Chat;
 using UnityEngine;
 using UnityEngine.UI;
 using Resources = Sh.Settings.Resources;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Sh.Data.Generated;
 using Sh.Rooms.SpellFactory;
 using Sh.Settings;
-using Sh.ShardsSystem.SpellsSystem;
 using Sh.UI;
 using UnityEngine;
 

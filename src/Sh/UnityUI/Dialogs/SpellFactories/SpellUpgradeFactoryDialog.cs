@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using cakeslice;
-using Sh.Common.Gen;
 using Sh.ResourceLoading.Icons;
 using Sh.Rooms.SpellFactory;
 using Sh.ServerInteraction.OfflineMode.Generators;
 using Sh.Settings;
 using Sh.UI;
 using Sh.UnityUI.ProgressBars;
-using Sh.Utils.Tutorial;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Linq;
-using FormulaBase;
 using Sh.Quests;
 using Sh.Rewards;
 using Sh.Settings;

@@ -3,8 +3,8 @@ using System.Linq;
 
 using Sh.Rooms;
 using Sh.Settings;
-using Sh.Settings.Room;
-using Sh.Settings.Unit;
+using static Sh.Settings.Room;
+using static Sh.Settings.Unit;
 using Sh.UI;
 using Sh.Units;
 using Sh.Units.Power;

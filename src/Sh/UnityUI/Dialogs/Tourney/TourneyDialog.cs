@@ -2,13 +2,11 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Sh.ResourceLoading.Icons;
-using Sh.Session;
+using static Sh.Session;
 using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.Tourney.Pages;
-using Sh.UnityUI.Gameplay;
 using Sh.UnityUI.Tooltips;
-using Sh.UnityUI.Windows;
 using Sh.Utils.Log;
 
 namespace Sh.UnityUI.Dialogs.Tourney

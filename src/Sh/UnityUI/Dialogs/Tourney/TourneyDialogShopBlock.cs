@@ -4,12 +4,10 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Sh.ResourceLoading.Icons;
-using Sh.Session;
+using static Sh.Session;
 using Sh.Settings;
 using Sh.UnityUI;
-using Sh.UnityUI.Gameplay;
 using Sh.UnityUI.Tooltips;
-using Sh.UnityUI.Windows;
 using Sh.Utils.Log;
 using Logger = Sh.Utils.Log.Logger;
 

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using Sh.Audio;
-using Sh.Commands;
-using Sh.GuiMessages;
 using Sh.Rooms;
-using Sh.Settings.Room.Types;
+using static Sh.Settings.Room.Types;
 using Sh.Trophy;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Tutorial;

@@ -6,7 +6,6 @@ namespace Sh.UnityUI.Dialogs.Trophy
   using SysRandom = System.Random;
 
   using Sh.Settings;
-  using Sh.Settings.Dynamic;
   using Sh.Trophy;
   using Sh.Utils;
 

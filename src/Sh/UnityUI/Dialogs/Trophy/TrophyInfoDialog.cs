@@ -5,7 +5,6 @@ namespace Sh.UnityUI.Dialogs.Trophy
   using SysRandom = System.Random;
 
   using Sh.Settings;
-  using Sh.Settings.Dynamic.Params;
   using Sh.Trophy;
   using Sh.UnityUI.Dialogs;
   using Sh.UnityUI.GuiSystem;

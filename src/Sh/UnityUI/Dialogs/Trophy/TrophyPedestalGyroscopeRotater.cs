@@ -1,4 +1,3 @@
-using Sh.UnityUI.GuiSystem.ModalLocks;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,17 +1,14 @@
 using System;
 using System.Linq;
-using Sh.Facebook.Dialogs;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.GuiSystem.ModalLocks;
 using Sh.ServerInteraction.Commands;
 using UnityEngine;
 using UnityEngine.UI;
 using Sh.Checkers;
 using Sh.Settings;
-using Sh.Settings.Resources;
-using Sh.Settings.Resources.Types;
-using Sh.UnityUI.Dialogs.Shop;
+using static Sh.Settings.Resources;
+using static Sh.Settings.Resources.Types;
 using Sh.Shop;
 using Sh.Trophy;
 

@@ -1,4 +1,3 @@
-using Sh.UnityUI.GuiSystem.ModalLocks;
 using System;
 using Sh.Trophy;
 using UnityEngine;

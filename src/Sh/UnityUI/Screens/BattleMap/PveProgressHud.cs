@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Sh.UnityUI.Screens.BattleMap.FestivalGlobalProgress;
 using Sh.Festivals.GlobalProgress;
 using Sh.UI;
 using Sh.UnityUI.Dialogs.Components;

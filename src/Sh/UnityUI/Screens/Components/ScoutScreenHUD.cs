@@ -4,7 +4,6 @@ using Sh.UnityUI.Tutorial;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using UnityMvc.ViewController;
 
 namespace Sh.UnityUI.Screens.Components
 {

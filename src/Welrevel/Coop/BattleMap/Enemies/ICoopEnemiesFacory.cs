@@ -1,9 +1,9 @@
 using JetBrains.Annotations;
 using System.Collections.Generic;
-using Welrevel.Coop.BattleMap.Points;
-using Welrevel.ServerInteraction;
+using Sh.Coop.BattleMap.Points;
+using Sh.ServerInteraction;
 
-namespace Welrevel.Coop.BattleMap.Enemies
+namespace Sh.Coop.BattleMap.Enemies
 {
     /// <summary>
     /// Builds enemies from server data.

@@ -1,4 +1,4 @@
-namespace Welrevel.Coop.BattleMap.Enemies
+namespace Sh.Coop.BattleMap.Enemies
 {
     /// <summary>
     /// Enemy health changes as waves are fought.

@@ -1,6 +1,6 @@
-using Welrevel.Settings;
+using Sh.Settings;
 
-namespace Welrevel.Coop.BattleMap.Enemies
+namespace Sh.Coop.BattleMap.Enemies
 {
     /// <summary>
     /// A mob enemy; GetDescriptionLid returns a localization id.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Welrevel.Coop.BattleMap.Enemies
+namespace Sh.Coop.BattleMap.Enemies
 {
     /// <summary>
     /// One wave of a battle point; wave numbers order the fight.

@@ -1,13 +1,10 @@
 using JetBrains.Annotations;
-using Welrevel.Coop.BattleMap.Enemies;
-using Welrevel.Coop.BattleMap.Points;
-using Welrevel.Coop.BattleMap.UI;
-using Welrevel.Utilities;
+using Sh.Coop.BattleMap.Enemies;
+using Sh.Coop.BattleMap.Points;
 using System;
 using System.Collections.Generic;
-using Welrevel.ClientCore.Scripts.UI.Windows.Components;
 
-namespace Welrevel.Coop.BattleMap.History
+namespace Sh.Coop.BattleMap.History
 {
     /// <summary>
     /// History frames that drive what the player sees; it can trail the server state while battles

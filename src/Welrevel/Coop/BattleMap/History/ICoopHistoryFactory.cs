@@ -1,6 +1,6 @@
-using Welrevel.ServerInteraction;
+using Sh.ServerInteraction;
 
-namespace Welrevel.Coop.BattleMap.History
+namespace Sh.Coop.BattleMap.History
 {
     /// <summary>
     /// Turns a server history entry into a typed frame.

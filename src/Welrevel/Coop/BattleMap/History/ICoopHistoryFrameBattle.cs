@@ -1,6 +1,6 @@
-using Welrevel.Settings;
+using Sh.Settings;
 
-namespace Welrevel.Coop.BattleMap.History
+namespace Sh.Coop.BattleMap.History
 {
     /// <summary>
     /// A battle frame with the replay and state before and after the fight.

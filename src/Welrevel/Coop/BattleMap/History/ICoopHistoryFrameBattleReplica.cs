@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using JetBrains.Annotations;
-using Welrevel.Coop.BattleMap.Enemies;
+using Sh.Coop.BattleMap.Enemies;
 
-namespace Welrevel.Coop.BattleMap.History
+namespace Sh.Coop.BattleMap.History
 {
     /// <summary>
     /// Unit and enemy state at one moment of a battle.

@@ -1,7 +1,7 @@
-using Welrevel.Coop.BattleMap.Points;
+using Sh.Coop.BattleMap.Points;
 using System.Collections.Generic;
 
-namespace Welrevel.Coop.BattleMap.History
+namespace Sh.Coop.BattleMap.History
 {
     /// <summary>
     /// A modifier choice frame; each participant picks one.

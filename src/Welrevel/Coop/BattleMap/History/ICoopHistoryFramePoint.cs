@@ -1,4 +1,4 @@
-namespace Welrevel.Coop.BattleMap.History
+namespace Sh.Coop.BattleMap.History
 {
     /// <summary>
     /// A frame tied to a map point.

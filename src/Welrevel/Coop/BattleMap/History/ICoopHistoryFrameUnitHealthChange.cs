@@ -1,6 +1,6 @@
 using JetBrains.Annotations;
 
-namespace Welrevel.Coop.BattleMap.History
+namespace Sh.Coop.BattleMap.History
 {
     /// <summary>
     /// A frame that changes unit health.

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Welrevel.Clans;
-using Welrevel.Heroes;
-using Welrevel.ServerInteraction;
-using Welrevel.Coop.BattleMap.History;
+using Sh.Clans;
+using Sh.Heroes;
+using Sh.ServerInteraction;
+using Sh.Coop.BattleMap.History;
 
-namespace Welrevel.Coop.BattleMap.Participants
+namespace Sh.Coop.BattleMap.Participants
 {
     /// <summary>
     /// One player's side of a coop battle map, built from server data; UpdateState refreshes only

@@ -1,12 +1,12 @@
 using System;
 
-using Welrevel.Settings;
-using Welrevel.Clans.ClanWars.Restrictions;
-using Welrevel.Modifiers;
-using Welrevel.Utils;
+using Sh.Settings;
+using Sh.Clans.ClanWars.Restrictions;
+using Sh.Modifiers;
+using Sh.Utils;
 using UnityEngine;
 
-namespace Welrevel.Coop.BattleMap.Points
+namespace Sh.Coop.BattleMap.Points
 {
     /// <summary>
     /// Wraps a server battle modifier; when it has no view, the icon and name getters fall back to

@@ -3,18 +3,18 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Google.ProtocolBuffers;
-using Welrevel.Battle;
-using Welrevel.ServerInteraction;
-using Welrevel.Coop.BattleMap.Enemies;
-using Welrevel.Coop.BattleMap.History;
-using Welrevel.Coop.BattleMap.Participants;
-using Welrevel.Coop.BattleMap.Presenters;
-using Welrevel.Settings;
-using Welrevel.Utils;
-using Welrevel.Location.BackToLocationExecution;
-using CoopBattlePointData = Welrevel.ServerInteraction.CoopBattlePoint;
+using Sh.Battle;
+using Sh.ServerInteraction;
+using Sh.Coop.BattleMap.Enemies;
+using Sh.Coop.BattleMap.History;
+using Sh.Coop.BattleMap.Participants;
+using Sh.Coop.BattleMap.Presenters;
+using Sh.Settings;
+using Sh.Utils;
+using Sh.Location.BackToLocationExecution;
+using CoopBattlePointData = Sh.ServerInteraction.CoopBattlePoint;
 
-namespace Welrevel.Coop.BattleMap.Points
+namespace Sh.Coop.BattleMap.Points
 {
     /// <summary>
     /// Battle point whose enemies, allies and behaviour parts share one list of local selected unit

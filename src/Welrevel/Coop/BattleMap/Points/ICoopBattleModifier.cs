@@ -1,6 +1,6 @@
-using Welrevel.Modifiers;
+using Sh.Modifiers;
 
-namespace Welrevel.Coop.BattleMap.Points
+namespace Sh.Coop.BattleMap.Points
 {
     /// <summary>
     /// Coop modifier; its display data matches what the factory builds from the same settings.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using Welrevel.Settings;
+using Sh.Settings;
 
-namespace Welrevel.Coop.BattleMap.Points
+namespace Sh.Coop.BattleMap.Points
 {
     /// <summary>
     /// Builds coop modifiers from settings data, one for each entry.

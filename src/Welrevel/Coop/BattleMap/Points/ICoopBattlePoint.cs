@@ -1,7 +1,7 @@
-using Welrevel.Settings;
+using Sh.Settings;
 using System.Collections.Generic;
 
-namespace Welrevel.Coop.BattleMap.Points
+namespace Sh.Coop.BattleMap.Points
 {
     /// <summary>
     /// A battle point: enemies, allies and guaranteed rewards.

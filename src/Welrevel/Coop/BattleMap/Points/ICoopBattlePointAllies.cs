@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using JetBrains.Annotations;
-using Welrevel.Coop.BattleMap.Enemies;
+using Sh.Coop.BattleMap.Enemies;
 
-namespace Welrevel.Coop.BattleMap.Points
+namespace Sh.Coop.BattleMap.Points
 {
     /// <summary>
     /// Unit selection for each participant at a battle point.

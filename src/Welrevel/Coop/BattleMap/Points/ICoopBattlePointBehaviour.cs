@@ -1,7 +1,7 @@
 using JetBrains.Annotations;
 using System;
 
-namespace Welrevel.Coop.BattleMap.Points
+namespace Sh.Coop.BattleMap.Points
 {
     /// <summary>
     /// Battle actions; each returns false when the action cannot be taken now.

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using Welrevel.Coop.BattleMap.Enemies;
+using Sh.Coop.BattleMap.Enemies;
 using JetBrains.Annotations;
 
-namespace Welrevel.Coop.BattleMap.Points
+namespace Sh.Coop.BattleMap.Points
 {
     /// <summary>
     /// Point enemies; the original mob gives state before any battle.

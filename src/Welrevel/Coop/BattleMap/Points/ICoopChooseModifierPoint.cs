@@ -1,7 +1,7 @@
 using System;
 using JetBrains.Annotations;
 
-namespace Welrevel.Coop.BattleMap.Points
+namespace Sh.Coop.BattleMap.Points
 {
     /// <summary>
     /// A point where each participant picks a modifier.

@@ -1,9 +1,8 @@
 using JetBrains.Annotations;
-using Welrevel.Assets.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopInfo.IO;
-using Welrevel.ServerInteraction;
+using Sh.ServerInteraction;
 using System;
 
-namespace Welrevel.Coop.BattleMap.Points
+namespace Sh.Coop.BattleMap.Points
 {
     /// <summary>
     /// A map point synced from the server; visit and ready states belong to each participant.

@@ -1,7 +1,7 @@
-using Welrevel.ServerInteraction;
-using Welrevel.Settings;
+using Sh.ServerInteraction;
+using Sh.Settings;
 
-namespace Welrevel.Coop.BattleMap.Points
+namespace Sh.Coop.BattleMap.Points
 {
     /// <summary>
     /// Builds the typed point from settings and the server entry.

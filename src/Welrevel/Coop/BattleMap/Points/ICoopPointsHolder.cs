@@ -2,7 +2,7 @@ using JetBrains.Annotations;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace Welrevel.Coop.BattleMap.Points
+namespace Sh.Coop.BattleMap.Points
 {
     /// <summary>
     /// All map points; at most one is selected.

@@ -1,8 +1,8 @@
-using Welrevel.Collections;
+using Sh.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Dialogs.Collections
+namespace Sh.UnityUI.Dialogs.Collections
 {
 	public class CollectionsDialogTimers : MonoBehaviour
 	{

@@ -1,8 +1,8 @@
 using System;
-using Welrevel.Settings;
+using Sh.Settings;
 using UnityEngine;
 
-namespace Welrevel.UnityUI.Dialogs.Gemstones
+namespace Sh.UnityUI.Dialogs.Gemstones
 {
 	public class DustSlot : DragItemBase
 	{

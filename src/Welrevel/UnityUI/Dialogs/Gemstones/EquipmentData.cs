@@ -1,8 +1,8 @@
 using System;
-using Welrevel.Storage;
-using Welrevel.Units;
+using Sh.Storage;
+using Sh.Units;
 
-namespace Welrevel.UnityUI.Dialogs.Gemstones
+namespace Sh.UnityUI.Dialogs.Gemstones
 {
 	public class EquipmentData : GemDragItemDataWithEvents<EquipmentData>
 	{

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-namespace Welrevel.UnityUI.Dialogs.Gemstones
+namespace Sh.UnityUI.Dialogs.Gemstones
 {
 	public class EquipmentSlot : DragItemBase
 	{

@@ -1,10 +1,10 @@
 using System.Linq;
-using Welrevel.Settings;
-using Welrevel.Utils;
+using Sh.Settings;
+using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Dialogs.Gemstones
+namespace Sh.UnityUI.Dialogs.Gemstones
 {
 	public class EquipmentSmallGemstones : MonoBehaviour
 	{

@@ -1,13 +1,13 @@
-using Welrevel.Settings;
-using Welrevel.UI;
-using Welrevel.UnityUI.Dialogs.Components;
-using Welrevel.UnityUI.Dialogs.Components.Rewards;
-using Welrevel.Utils;
-using Welrevel.Storage;
+using Sh.Settings;
+using Sh.UI;
+using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.Dialogs.Components.Rewards;
+using Sh.Utils;
+using Sh.Storage;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Dialogs.Gemstones
+namespace Sh.UnityUI.Dialogs.Gemstones
 {
 	public class EquipmentView : GemDragItemView
 	{

@@ -1,8 +1,7 @@
-using Welrevel.Rooms.Gemstomes;
-using Welrevel.Settings;
-using UnityUI.Dialogs.Components.InfoWindow;
+using Sh.Rooms.Gemstomes;
+using Sh.Settings;
 
-namespace Welrevel.UnityUI.Dialogs.Gemstones
+namespace Sh.UnityUI.Dialogs.Gemstones
 {
 	public class GemCraftPieceData : GemDragItemDataWithEvents<GemCraftPieceData>
 	{

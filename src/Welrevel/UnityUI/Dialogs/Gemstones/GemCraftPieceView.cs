@@ -1,11 +1,11 @@
-using Welrevel.Utils;
+using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;
-using Welrevel.UnityUI.Dialogs.Components;
-using  Welrevel.Rooms.Gemstomes;
-using Welrevel.UI;
+using Sh.UnityUI.Dialogs.Components;
+using  Sh.Rooms.Gemstomes;
+using Sh.UI;
 
-namespace Welrevel.UnityUI.Dialogs.Gemstones
+namespace Sh.UnityUI.Dialogs.Gemstones
 {
 	public class GemCraftPieceView : GemDragItemView
 	{
@@ -34,7 +34,7 @@ namespace Welrevel.UnityUI.Dialogs.Gemstones
 			GemCraftPieceData = data as GemCraftPieceData;
 			if (GemCraftPieceData == null)
 			{
-				Welrevel.Utils.Log.Logger.Error("GemDragItemData is not CraftPieceData");
+				Sh.Utils.Log.Logger.Error("GemDragItemData is not CraftPieceData");
 				return;
 			}
 			// On a failed cast the method returns early, leaving the alpha, count, background and

@@ -1,8 +1,8 @@
 using System;
-using Welrevel.Storage;
+using Sh.Storage;
 using UnityEngine;
 
-namespace Welrevel.UnityUI.Dialogs.Gemstones
+namespace Sh.UnityUI.Dialogs.Gemstones
 {
 	/// <summary>
 	/// A socket target that accepts only gemstone drag items and reports a drop to listeners, and

@@ -1,12 +1,12 @@
 using System.Runtime.CompilerServices;
-using Welrevel.Settings;
-using Welrevel.UnityUI.Dialogs.Components;
-using Welrevel.UnityUI.ProgressBars;
-using Welrevel.Utils;
+using Sh.Settings;
+using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.ProgressBars;
+using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Dialogs.Gemstones
+namespace Sh.UnityUI.Dialogs.Gemstones
 {
 	/// <summary>
 	/// Renders one gem: icon, rarity colour, level, experience bar, stat value, and transparency

@@ -1,21 +1,21 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.Rooms.Gemstomes;
-using Welrevel.Settings;
-using Welrevel.Settings.Gemstone.Types;
-using Welrevel.Storage;
-using Welrevel.UnityUI.Dialogs.Gemstones.Carousel;
-using Welrevel.UnityUI.Dialogs.Tourney;
-using Welrevel.UnityUI.ProgressBars;
-using Welrevel.Units;
-using Welrevel.Utils;
-using Welrevel.Utils.Log;
+using Sh.Rooms.Gemstomes;
+using Sh.Settings;
+using static Sh.Settings.Gemstone.Types;
+using Sh.Storage;
+using Sh.UnityUI.Dialogs.Gemstones.Carousel;
+using Sh.UnityUI.Dialogs.Tourney;
+using Sh.UnityUI.ProgressBars;
+using Sh.Units;
+using Sh.Utils;
+using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.UnityUI.Dialogs.Gemstones
+namespace Sh.UnityUI.Dialogs.Gemstones
 {
 	/** Базовый класс для панелей снаряжения с целью вставить во что-то гемму. */
 	public abstract class GemstonesEnchantmentPanel : BaseEnchantmentPanel, GemstoneData.IActiveStateChecker

@@ -2,20 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using JetBrains.Annotations;
-using Welrevel.Data.Mobs;
-using Welrevel.Festivals.TravelZone;
-using Welrevel.ServerInteraction;
-using Welrevel.ServerInteraction.OfflineMode;
-using Welrevel.Settings;
-using Welrevel.UnityUI.Dialogs.Components.Slots.Enemy;
-using Welrevel.UnityUI.Dialogs.Components.Slots.Hero;
-using Welrevel.UnityUI.Dialogs.Heroes.HeroMainDialog;
-using Welrevel.Units;
+using Sh.Data.Mobs;
+using Sh.Festivals.TravelZone;
+using Sh.ServerInteraction;
+using Sh.ServerInteraction.OfflineMode;
+using Sh.Settings;
+using Sh.UnityUI.Dialogs.Components.Slots.Enemy;
+using Sh.UnityUI.Dialogs.Components.Slots.Hero;
+using Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
+using Sh.Units;
 using UnityEngine;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 using Object = UnityEngine.Object;
 
-namespace Welrevel.UnityUI.Dialogs.TravelInfo
+namespace Sh.UnityUI.Dialogs.TravelInfo
 {
     /// <summary>
     /// Travel info for a festival zone point. Enemy data can arrive after the dialog opens, so this

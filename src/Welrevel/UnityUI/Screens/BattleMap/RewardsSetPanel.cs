@@ -1,12 +1,11 @@
 using System.Collections.Generic;
-using Welrevel.UI;
-using Welrevel.UI.Interfaces;
-using Welrevel.UnityUI.Dialogs.PveActionProgress;
-using Welrevel.Settings;
+using Sh.UI;
+using Sh.UnityUI.Dialogs.PveActionProgress;
+using Sh.Settings;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Screens.BattleMap
+namespace Sh.UnityUI.Screens.BattleMap
 {
     /// <summary>
     /// Panel that lists rare rewards and, when expanded, the common ones too. Init must run before

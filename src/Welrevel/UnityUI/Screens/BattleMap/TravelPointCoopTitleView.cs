@@ -1,8 +1,8 @@
-using Welrevel.ResourceLoading.Icons;
+using Sh.ResourceLoading.Icons;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Screens.BattleMap
+namespace Sh.UnityUI.Screens.BattleMap
 {
     /// <summary>
     /// Title label for a co-op point; visibility toggles the whole object.

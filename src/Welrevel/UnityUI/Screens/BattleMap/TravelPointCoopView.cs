@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using Welrevel.ResourceLoading.Icons;
+using Sh.ResourceLoading.Icons;
 using UnityEngine;
 using UnityEngine.UI;
-using Log = Welrevel.Utils.Log.Logger;
+using Log = Sh.Utils.Log.Logger;
 
-namespace Welrevel.UnityUI.Screens.BattleMap
+namespace Sh.UnityUI.Screens.BattleMap
 {
     /// <summary>
     /// Co-op map point view. SetEnvironment must be called before SetVisible, which uses the title

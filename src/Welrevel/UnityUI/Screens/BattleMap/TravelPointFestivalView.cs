@@ -1,25 +1,15 @@
-using Welrevel.Battle.Replay;
-using Welrevel.Core.Binding.Facade;
-using Welrevel.ResourceLoading.Battle;
-using Welrevel.ResourceLoading.PopUps;
-using Welrevel.Restrictions;
-using Welrevel.Restrictions.Context;
+using Sh.Restrictions;
+using Sh.Restrictions.Context;
 using System.Collections.Generic;
-using Welrevel.ServerInteraction.FestivalSpecificMeta;
-using Welrevel.Settings;
-using Welrevel.Settings.Converters;
-using Welrevel.Settings.Rewards;
-using Welrevel.UI.BattleMap;
-using Welrevel.Utils.Log;
-using Welrevel.Utils.Settings;
-using Welrevel.Utils.System;
-using Welrevel.VO;
+using Sh.Settings;
+using Sh.UI.BattleMap;
+using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
 
-using Log = Welrevel.Utils.Log.Logger;
+using Log = Sh.Utils.Log.Logger;
 
-namespace Welrevel.UnityUI.Screens.BattleMap
+namespace Sh.UnityUI.Screens.BattleMap
 {
 	/// <summary>
 	/// Festival map point whose icon and click behaviour depend on completion and restrictions.

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Screens.BattleMap
+namespace Sh.UnityUI.Screens.BattleMap
 {
     /// <summary>
     /// Обертка для описания зон на карте подвигов

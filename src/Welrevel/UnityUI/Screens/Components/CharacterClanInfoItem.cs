@@ -1,9 +1,9 @@
 using Scripts.UnityUI.Dialogs.Clans;
-using Welrevel.ServerInteraction.ClanInfo.Types;
+using static Sh.ServerInteraction.ClanInfo.Types;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Screens.Components
+namespace Sh.UnityUI.Screens.Components
 {
 	public class CharacterClanInfoItem : MonoBehaviour
 	{

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Screens.Components
+namespace Sh.UnityUI.Screens.Components
 {
     public class SwitchToEditorUI : MonoBehaviour
     {

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
-using Welrevel.Activities;
-using Welrevel.Rooms;
-using Welrevel.Settings;
+using Sh.Activities;
+using Sh.Rooms;
+using Sh.Settings;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Screens.Components
+namespace Sh.UnityUI.Screens.Components
 {
     /// <summary>
     /// Tooltip listing running activities, soonest finished first, and the rooms that can be

@@ -1,5 +1,4 @@
 using System;
-using Sh.Utils.Extensions;
 using Sh.Clans.ClanResource;
 using Sh.ServerInteraction;
 using Sh.UI;

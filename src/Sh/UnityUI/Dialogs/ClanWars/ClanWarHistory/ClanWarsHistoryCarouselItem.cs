@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Sh.Utils.Log;
-using Sh.ServerInteraction.ClanWarsHistoryResponse.Types;
+using static Sh.ServerInteraction.ClanWarsHistoryResponse.Types;
 using Sh.ServerInteraction.Commands;
 using Sh.UnityUI.GuiSystem;
 

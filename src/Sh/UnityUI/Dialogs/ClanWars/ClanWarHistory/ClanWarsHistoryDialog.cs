@@ -1,4 +1,4 @@
-using Sh.ServerInteraction.ClanWarsHistoryResponse.Types;
+using static Sh.ServerInteraction.ClanWarsHistoryResponse.Types;
 using Sh.ServerInteraction.Commands;
 using Sh.LocationState;
 using Sh.UnityUI;

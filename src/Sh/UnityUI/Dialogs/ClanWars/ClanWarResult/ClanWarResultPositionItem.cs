@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.ObjectModel;
 using Scripts.UnityUI.Dialogs.Clans;
 using Sh.ServerInteraction;
-using Sh.Settings.ClanWarsSettings;
+using static Sh.Settings.ClanWarsSettings;
 using Sh.UnityUI;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Sh.ServerInteraction;
-using Sh.Settings.ClanWarsSettings;
+using static Sh.Settings.ClanWarsSettings;
 using Sh.UnityUI;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,4 +1,4 @@
-using Sh.Settings.ClanWarsSettings;
+using static Sh.Settings.ClanWarsSettings;
 using Sh.UnityUI;
 using UnityEngine;
 using UnityEngine.UI;

@@ -3,7 +3,7 @@ namespace Sh.UnityUI.Dialogs.ClanWars.Components
     using Scripts.UnityUI.Dialogs.Clans;
     using Sh;
     using Sh.Clans;
-    using Sh.Session;
+    using static Sh.Session;
     using System;
     using UnityEngine;
     using UnityEngine.UI;

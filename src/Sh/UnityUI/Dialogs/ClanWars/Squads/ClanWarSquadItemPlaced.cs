@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Sh.ClanWars;
 using Sh.Heroes;
 using Sh.ServerInteraction;
 using Sh.UI;

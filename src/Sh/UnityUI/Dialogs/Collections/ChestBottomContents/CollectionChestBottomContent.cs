@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Sh.Collections.Enums;
 using Sh.ResourceLoading.Icons;
 using Sh.Rewards;
 using Sh.Rewards.Parser;

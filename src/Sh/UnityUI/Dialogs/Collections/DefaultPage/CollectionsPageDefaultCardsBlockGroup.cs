@@ -8,7 +8,6 @@ using Sh.Collections.Data;
 using Sh.ResourceLoading.Icons;
 using Sh.Settings;
 using Sh.Utils.Log;
-using Sh.Inventory;
 using Sh.Restrictions;
 using Sh.ServerInteraction;
 using Sh.UI;

@@ -1,7 +1,6 @@
 using System.Linq;
 using Sh.Collections;
 using Sh.Collections.Data;
-using Sh.UnityUI.Dialogs.Components.Scrolls;
 using UnityEngine;
 
 namespace Sh.UnityUI.Dialogs.Collections.QuestsPage

@@ -1,11 +1,8 @@
-using Sh.Connection.Adapters;
 using Sh.UnityUI.Dialogs.Components;
 using Sh.Collections;
 using Sh.Collections.Data;
 using Sh.ResourceLoading.Icons;
 using Sh.Settings;
-using Sh.Settings.Rewards;
-using Sh.UnityUI.Dialogs.Components.Scrolls;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,7 +1,7 @@
 namespace Sh.UnityUI.Dialogs.Crusade.CreateSquad
 {
     using Sh.ServerInteraction;
-    using Sh.ServerInteraction.StartCrusadeRequest.Types;
+    using static Sh.ServerInteraction.StartCrusadeRequest.Types;
     using System.Collections.Generic;
     using System.Linq;
 

@@ -1,6 +1,5 @@
 namespace Sh.UnityUI.Dialogs.Crusade.CreateSquad
 {
-    using Sh.Extensions;
     using Sh.UnityUI.BattleInfo;
     using System.Collections.Generic;
     using UnityEngine;

@@ -8,7 +8,6 @@ using Sh.ServerInteraction.OfflineMode;
 using Sh.UnityUI.Dialogs.Components;
 using UnityEngine;
 using UnityEngine.UI;
-using Sh.Rooms.Training;
 
 namespace Sh.UnityUI.Dialogs.Crusade.CreateSquad
 {

@@ -2,11 +2,9 @@
 
 using System;
 using System.Linq;
-using Engine.UI.Views;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs.ShareToChat;
 using Sh.Utils;
-using Sh.Utils.Extensions;
 using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;

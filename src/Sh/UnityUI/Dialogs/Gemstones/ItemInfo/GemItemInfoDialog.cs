@@ -1,8 +1,6 @@
 #region
 
 using System;
-using Engine.UI.Views;
-using Sh.UnityUI.Dialogs.DistributeClanReward;
 using Sh.UnityUI.Dialogs.ShareToChat;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;

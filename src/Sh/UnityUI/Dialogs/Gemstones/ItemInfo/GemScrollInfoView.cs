@@ -1,7 +1,6 @@
 #region
 
 using System.Linq;
-using Engine.UI.Views;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs.ShareToChat;
 using Sh.Utils.Log;

@@ -1,11 +1,9 @@
 #region
 
 using System.Linq;
-using Engine.UI.Views;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs.ShareToChat;
 using Sh.Utils.Log;
-using Sh.View.SpriteStorages;
 using UnityEngine;
 using UnityEngine.UI;
 using Logger = Sh.Utils.Log.Logger;

@@ -1,5 +1,4 @@
 using System;
-using Sh.BalanceData.Gemstones;
 using Sh.Settings;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils;

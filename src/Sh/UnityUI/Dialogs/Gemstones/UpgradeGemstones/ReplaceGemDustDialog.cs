@@ -1,7 +1,6 @@
 using Sh.Settings;
 using Sh.Storage;
 using Sh.UI;
-using Sh.UnityUI.DataBase;
 using Sh.Utils;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using System;
 using Sh.Heroes.SkillTree;
-using Sh.UI.Heroes;
 using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;

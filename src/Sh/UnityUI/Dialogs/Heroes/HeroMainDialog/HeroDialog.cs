@@ -3,7 +3,7 @@ using System.Linq;
 using Sh.Heroes;
 using Sh.Heroes.SkillTree;
 using Sh.Rooms;
-using Sh.Settings.Hero.Types;
+using static Sh.Settings.Hero.Types;
 using Sh.UI;
 using Sh.UI.Helpers;
 using Sh.UnityUI.GuiSystem;

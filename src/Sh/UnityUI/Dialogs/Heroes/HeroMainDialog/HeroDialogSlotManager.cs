@@ -1,6 +1,6 @@
 using System.Linq;
 using Sh.UnityUI.Dialogs.Heroes.Slots.HeroSkillTreeSlot;
-using Sh.Settings.Hero.Types;
+using static Sh.Settings.Hero.Types;
 
 namespace Sh.UnityUI.Dialogs.Heroes.HeroMainDialog {
   /// <summary>

@@ -9,7 +9,6 @@ using Sh.UI;
 using Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
 using Sh.UnityUI.Dialogs.Heroes.Slots;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.GuiSystem.Base.Content;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,6 +1,6 @@
 using Sh.ServerInteraction;
 using Scripts.UnityUI.Dialogs.Clans;
-using Sh.ServerInteraction.ClanWarScoresResult.Types;
+using static Sh.ServerInteraction.ClanWarScoresResult.Types;
 using UnityEngine;
 using UnityEngine.UI;
 using System;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Scripts.UnityUI.Dialogs.AdminMessages;
-using Sh.ServerInteraction.ClanWarScoresResult.Types;
+using static Sh.ServerInteraction.ClanWarScoresResult.Types;
 using Sh.UnityUI.Dialogs.ClanWars.ClanWarResult;
 using UnityEngine;
 using UnityEngine.UI;

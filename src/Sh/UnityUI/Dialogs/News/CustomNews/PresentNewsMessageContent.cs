@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using Sh.UI;
-using Sh.UnityUI.Commons.Behaviours;
-using Sh.Units.Behaviours;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -5,7 +5,6 @@ using Sh.ResourceLoading.Icons;
 using Sh.Settings;
 using Sh.UI;
 using Sh.UnityUI.Dialogs.Components;
-using Sh.Units.Behaviours;
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;

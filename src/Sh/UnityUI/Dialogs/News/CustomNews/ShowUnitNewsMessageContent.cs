@@ -1,5 +1,4 @@
 using Sh.ResourceLoading.Icons;
-using Sh.UnityUI.Dialogs.Commons;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -2,7 +2,6 @@ using System;
 using Sh.ResourceLoading.Icons;
 using Sh.Settings;
 using Sh.UI;
-using Sh.Units.Behaviours;
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;

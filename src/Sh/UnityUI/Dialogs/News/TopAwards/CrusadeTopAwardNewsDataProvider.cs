@@ -3,7 +3,6 @@ namespace Sh.UnityUI.Dialogs.News.TopAwards
     using System.Collections.Generic;
     using ServerInteraction;
     using Settings;
-    using Utils.Localize;
 
     /// <summary>
     /// Top award data for the crusade rating; rewards come from crusade settings by the player's

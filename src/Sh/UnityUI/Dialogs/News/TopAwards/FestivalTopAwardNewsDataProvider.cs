@@ -4,7 +4,6 @@ namespace Sh.UnityUI.Dialogs.News.TopAwards
     using System.Linq;
     using ServerInteraction;
     using Settings;
-    using Utils.Localize;
     using Utils.Log;
 
     /// <summary>

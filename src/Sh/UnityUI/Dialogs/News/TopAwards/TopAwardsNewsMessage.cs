@@ -1,7 +1,6 @@
 namespace Sh.UnityUI.Dialogs.News.TopAwards
 {
     using System.Collections.Generic;
-    using Common.Source.ServerInteraction;
     using GuiSystem;
     using ServerInteraction;
     using Settings;

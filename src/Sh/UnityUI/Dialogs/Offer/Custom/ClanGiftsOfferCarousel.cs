@@ -3,7 +3,6 @@ using UnityEngine;
 using Sh;
 using UnityEngine.UI;
 using Sh.UnityUI;
-using Sh.UnityUI.Dialogs.Offer.Shared;
 using Sh.ServerInteraction;
 using Sh.Settings;
 

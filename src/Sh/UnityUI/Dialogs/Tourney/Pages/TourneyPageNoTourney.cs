@@ -5,11 +5,10 @@ using System.Linq;
 using Sh.Data;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.ThroneRoom;
+using static Sh.Settings.ThroneRoom;
 using Sh.Tourney;
 using Sh.UnityUI.Dialogs.Components;
 using Sh.UnityUI.GuiSystem;
-using Sh.UnityUI.GuiSystem.OpenedConditionsChecking;
 using Sh.Utils;
 using Sh.Utils.Log;
 

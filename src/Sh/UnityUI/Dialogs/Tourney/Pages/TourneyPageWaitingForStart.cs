@@ -1,8 +1,6 @@
 using System.Collections;
-using Shared;
 using Sh;
 using Sh.Checkers;
-using Sh.Localization;
 using Sh.Settings;
 using Sh.Tourney.States;
 using Sh.UI;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Sh.Settings;
-using Sh.Unity;
 using UnityEngine;
 using UnityEngine.Serialization;
 using UnityEngine.UI;

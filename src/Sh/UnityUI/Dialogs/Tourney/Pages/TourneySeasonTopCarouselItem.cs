@@ -1,4 +1,4 @@
-using Sh.Settings.TourneySeason.Types;
+using static Sh.Settings.TourneySeason.Types;
 using Sh.Tourney.Seasons;
 using Sh.UI;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using Scripts.UnityUI.Dialogs.Clans;
-using Sh.Settings.Lcs;
 using Sh.Tourney.Seasons;
 using Sh.UI;
 using UnityEngine;

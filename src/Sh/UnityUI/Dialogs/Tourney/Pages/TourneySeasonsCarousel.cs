@@ -1,4 +1,3 @@
-using DateTimeUtils;
 using Sh.ServerInteraction;
 
 namespace Sh.UnityUI.Dialogs.Tourney.Pages

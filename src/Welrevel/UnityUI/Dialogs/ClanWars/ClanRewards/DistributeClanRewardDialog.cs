@@ -1,16 +1,16 @@
-using Welrevel.ServerInteraction;
-using Welrevel.Clans;
-using Welrevel.Clans.ClanResource;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.Utils.Log;
+using Sh.ServerInteraction;
+using Sh.Clans;
+using Sh.Clans.ClanResource;
+using Sh.UnityUI.GuiSystem;
+using Sh.Utils.Log;
 using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using UnityEngine;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.UnityUI.Dialogs.ClanWars.ClanRewards
+namespace Sh.UnityUI.Dialogs.ClanWars.ClanRewards
 {
 	/// <summary>
 	/// Dialog for handing out one undistributed reward of the previous period at a time. It closes

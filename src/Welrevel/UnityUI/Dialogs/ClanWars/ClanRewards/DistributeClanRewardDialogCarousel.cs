@@ -1,12 +1,12 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Welrevel.ServerInteraction;
-using Welrevel.Clans;
-using Welrevel.Clans.ClanResource;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.UnityUI;
+using Sh.ServerInteraction;
+using Sh.Clans;
+using Sh.Clans.ClanResource;
+using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI;
 
-namespace Welrevel.UnityUI.Dialogs.ClanWars.ClanRewards
+namespace Sh.UnityUI.Dialogs.ClanWars.ClanRewards
 {
 	/// <summary>
 	/// Concrete closed generic type, so Unity can serialise the carousel as a component.

@@ -1,16 +1,16 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Welrevel.ServerInteraction;
-using Welrevel.Clans;
-using Welrevel.Clans.ClanResource;
-using Welrevel.UnityUI;
-using Welrevel.Utils;
-using Welrevel.UnityUI.GuiSystem;
-using Welrevel.Utils.Log;
+using Sh.ServerInteraction;
+using Sh.Clans;
+using Sh.Clans.ClanResource;
+using Sh.UnityUI;
+using Sh.Utils;
+using Sh.UnityUI.GuiSystem;
+using Sh.Utils.Log;
 using System;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.UnityUI.Dialogs.ClanWars.ClanRewards
+namespace Sh.UnityUI.Dialogs.ClanWars.ClanRewards
 {
 	/// <summary>
 	/// One row of the member list: either a divider or a member with place, stats and send

@@ -1,9 +1,9 @@
-using Welrevel.ServerInteraction;
-using Welrevel.Clans;
-using Welrevel.Clans.ClanResource;
-using Welrevel.Utils.Log;
+using Sh.ServerInteraction;
+using Sh.Clans;
+using Sh.Clans.ClanResource;
+using Sh.Utils.Log;
 
-namespace Welrevel.UnityUI.Dialogs.ClanWars.ClanRewards
+namespace Sh.UnityUI.Dialogs.ClanWars.ClanRewards
 {
 	/// <summary>
 	/// Row model for the carousel. A null pretender marks the divider row.

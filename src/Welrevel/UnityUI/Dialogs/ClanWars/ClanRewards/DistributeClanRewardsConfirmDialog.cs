@@ -1,10 +1,10 @@
-using Welrevel.ServerInteraction;
-using Welrevel.Clans.ClanResource;
-using Welrevel.UnityUI.GuiSystem;
+using Sh.ServerInteraction;
+using Sh.Clans.ClanResource;
+using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Dialogs.ClanWars.ClanRewards
+namespace Sh.UnityUI.Dialogs.ClanWars.ClanRewards
 {
 	/// <summary>
 	/// Confirmation before sending a reward to one member. It closes itself once the member or

@@ -1,10 +1,10 @@
-using Welrevel.Utils.Log;
-using Welrevel.ServerInteraction;
-using Welrevel.Clans.ClanResource;
+using Sh.Utils.Log;
+using Sh.ServerInteraction;
+using Sh.Clans.ClanResource;
 using UnityEngine;
 using System;
 
-namespace Welrevel.UnityUI.Dialogs.ClanWars.ClanRewards
+namespace Sh.UnityUI.Dialogs.ClanWars.ClanRewards
 {
 	/// <summary>
 	/// Slides between rewards using three fixed slots: previous, current and next.

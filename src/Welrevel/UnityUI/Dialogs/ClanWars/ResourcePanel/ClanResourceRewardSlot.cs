@@ -1,10 +1,10 @@
-using Welrevel.Clans;
-using Welrevel.Clans.ClanResource;
-using Welrevel.Utils;
+using Sh.Clans;
+using Sh.Clans.ClanResource;
+using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Dialogs.ClanWars.ResourcePanel
+namespace Sh.UnityUI.Dialogs.ClanWars.ResourcePanel
 {
     /// <summary>
     /// Shows one reward chest on the team resource bar; its look depends on the state passed to
@@ -79,7 +79,7 @@ namespace Welrevel.UnityUI.Dialogs.ClanWars.ResourcePanel
                 case ClanResourceRewardChestState.Earned: return 1f;
                 case ClanResourceRewardChestState.EarnedHigherChest: return TransparentAlpha;
                 default:
-                    Welrevel.Utils.Log.Logger.Error("GetFrameColorAlpha unknown ClanResourceRewardChestState");
+                    Sh.Utils.Log.Logger.Error("GetFrameColorAlpha unknown ClanResourceRewardChestState");
                     return 1.0f;
             }
         }

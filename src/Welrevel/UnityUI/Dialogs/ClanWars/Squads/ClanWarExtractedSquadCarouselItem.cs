@@ -1,12 +1,12 @@
 using System.Collections.Generic;
-using Welrevel.ServerInteraction;
-using Welrevel.UnityUI.Dialogs.Heroes;
-using Welrevel.UnityUI.Dialogs.Components.Slots.Hero;
-using Welrevel.Units;
+using Sh.ServerInteraction;
+using Sh.UnityUI.Dialogs.Heroes;
+using Sh.UnityUI.Dialogs.Components.Slots.Hero;
+using Sh.Units;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Dialogs.ClanWars.Squads
+namespace Sh.UnityUI.Dialogs.ClanWars.Squads
 {
     /// <summary>
     /// Carousel entry for a squad taken off the map. Its slot objects are reused between Init

@@ -1,10 +1,10 @@
 using System;
-using Welrevel.Clans;
-using Welrevel.Clans.ClanWars.MapInfo;
-using Welrevel.ServerInteraction;
-using Welrevel.Units;
+using Sh.Clans;
+using Sh.Clans.ClanWars.MapInfo;
+using Sh.ServerInteraction;
+using Sh.Units;
 
-namespace Welrevel.UnityUI.Dialogs.ClanWars.Squads
+namespace Sh.UnityUI.Dialogs.ClanWars.Squads
 {
     /// <summary>
     /// Read-only view data for one extracted squad; Player is taken from the wrapper once, in the

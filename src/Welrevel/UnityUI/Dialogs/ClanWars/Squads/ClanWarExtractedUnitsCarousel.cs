@@ -1,4 +1,4 @@
-namespace Welrevel.UnityUI.Dialogs.ClanWars.Squads
+namespace Sh.UnityUI.Dialogs.ClanWars.Squads
 {
     /// <summary>
     /// Carousel of extracted squads; all behaviour comes from BaseCarousel.

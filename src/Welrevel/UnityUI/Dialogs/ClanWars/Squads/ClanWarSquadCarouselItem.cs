@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
-using Welrevel.UnityUI.Dialogs.Components.Scrolls;
-using Welrevel.UnityUI.Dialogs.Components.Slots.Hero;
-using Welrevel.UnityUI.Dialogs.Heroes;
-using Welrevel.Utils.Log;
+using Sh.UnityUI.Dialogs.Components.Slots.Hero;
+using Sh.UnityUI.Dialogs.Heroes;
+using Sh.Utils.Log;
 using UnityEngine;
 
-namespace Welrevel.UnityUI.Dialogs.ClanWars.Squads
+namespace Sh.UnityUI.Dialogs.ClanWars.Squads
 {
     /// <summary>
     /// Squad slot entry that swaps between Empty, Filled and Editable content and can overlay the

@@ -1,9 +1,9 @@
 using System;
-using Welrevel.Clans;
-using Welrevel.ServerInteraction;
-using Welrevel.Units;
+using Sh.Clans;
+using Sh.ServerInteraction;
+using Sh.Units;
 
-namespace Welrevel.UnityUI.Dialogs.ClanWars.Squads
+namespace Sh.UnityUI.Dialogs.ClanWars.Squads
 {
 	/// <summary>
 	/// Data for one squad slot. The squad and callbacks are set after construction, so HasSquad can

@@ -1,13 +1,13 @@
 using System.Collections.Generic;
-using Welrevel.UI;
-using Welrevel.UnityUI.Dialogs.Components.Slots.Hero;
-using Welrevel.UnityUI.Dialogs.ClanWars.Components;
-using Welrevel.UnityUI.Dialogs.Heroes;
-using Welrevel.Units;
+using Sh.UI;
+using Sh.UnityUI.Dialogs.Components.Slots.Hero;
+using Sh.UnityUI.Dialogs.ClanWars.Components;
+using Sh.UnityUI.Dialogs.Heroes;
+using Sh.Units;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Dialogs.ClanWars.Squads
+namespace Sh.UnityUI.Dialogs.ClanWars.Squads
 {
     /// <summary>
     /// Editable squad content; unlike the extracted item it rebuilds all slots on every refresh.

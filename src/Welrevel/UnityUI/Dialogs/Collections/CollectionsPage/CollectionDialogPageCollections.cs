@@ -1,10 +1,9 @@
 using System.Linq;
-using Welrevel.Collections.Data;
-using Welrevel.UnityUI.Dialogs.Collections.CollectionsPage;
-using Welrevel.UnityUI.Dialogs.Components.Scrolls;
+using Sh.Collections.Data;
+using Sh.UnityUI.Dialogs.Collections.CollectionsPage;
 using UnityEngine;
 
-namespace Welrevel.UnityUI.Dialogs.Collections.CollectionsPage
+namespace Sh.UnityUI.Dialogs.Collections.CollectionsPage
 {
 	public class CollectionDialogPageCollections : CollectionDialogPageBase
 	{

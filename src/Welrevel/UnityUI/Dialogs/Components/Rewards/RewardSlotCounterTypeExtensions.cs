@@ -1,4 +1,4 @@
-namespace Welrevel.UnityUI.Dialogs.Components.Rewards
+namespace Sh.UnityUI.Dialogs.Components.Rewards
 {
     public static class RewardSlotCounterTypeExtensions
     {

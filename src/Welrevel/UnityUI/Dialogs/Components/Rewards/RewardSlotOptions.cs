@@ -1,6 +1,6 @@
-using Welrevel.Utils;
+using Sh.Utils;
 
-namespace Welrevel.UnityUI.Dialogs.Components.Rewards
+namespace Sh.UnityUI.Dialogs.Components.Rewards
 {
     /// <summary>
     /// Immutable slot settings; every Set or Override method returns a new copy and leaves the

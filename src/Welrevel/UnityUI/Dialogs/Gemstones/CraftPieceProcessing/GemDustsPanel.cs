@@ -1,16 +1,16 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Welrevel.Checkers;
-using Welrevel.Rooms.Gemstomes;
-using Welrevel.Settings;
-using Welrevel.UnityUI.Dialogs.Components;
-using Welrevel.UnityUI.ProgressBars;
+using Sh.Checkers;
+using Sh.Rooms.Gemstomes;
+using Sh.Settings;
+using Sh.UnityUI.Dialogs.Components;
+using Sh.UnityUI.ProgressBars;
 using UnityEngine;
 using UnityEngine.UI;
-using Resources = Welrevel.Settings.Resources;
+using Resources = Sh.Settings.Resources;
 
-namespace Welrevel.UnityUI.Dialogs.Gemstones.CraftPieceProcessing
+namespace Sh.UnityUI.Dialogs.Gemstones.CraftPieceProcessing
 {
 	public class GemDustsPanel : MonoBehaviour
 	{

@@ -1,13 +1,13 @@
 using System;
 using System.Collections;
 using System.Runtime.CompilerServices;
-using Welrevel.Rooms.Gemstomes;
-using Welrevel.Settings;
-using Welrevel.UnityUI.Dialogs.Tourney;
+using Sh.Rooms.Gemstomes;
+using Sh.Settings;
+using Sh.UnityUI.Dialogs.Tourney;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Dialogs.Gemstones.GemstonesRoomMain
+namespace Sh.UnityUI.Dialogs.Gemstones.GemstonesRoomMain
 {
     /// <summary>
     /// Menu panel that opens the sub-panels and shows the crafting timer while diffusion is

@@ -1,19 +1,19 @@
 using System;
 using System.Linq;
 using JetBrains.Annotations;
-using Welrevel.Heroes.SkillTree;
-using Welrevel.Restrictions.Context;
-using Welrevel.Settings.ConstellationMapView.Types;
-using Welrevel.UI;
-using Welrevel.UI.Helpers;
-using Welrevel.UnityUI.Dialogs.Heroes.HeroMainDialog;
-using Welrevel.UnityUI.Dialogs.Heroes.Upgrade;
-using Welrevel.Utils;
+using Sh.Heroes.SkillTree;
+using Sh.Restrictions.Context;
+using static Sh.Settings.ConstellationMapView.Types;
+using Sh.UI;
+using Sh.UI.Helpers;
+using Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
+using Sh.UnityUI.Dialogs.Heroes.Upgrade;
+using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;
-using Logger = Welrevel.Utils.Log.Logger;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.UnityUI.Dialogs.Heroes.Slots
+namespace Sh.UnityUI.Dialogs.Heroes.Slots
 {
     /// <summary>
     /// Map slot view that redraws itself from an IDataProvider whenever the provider raises

@@ -1,10 +1,10 @@
 using System;
-using Welrevel.Heroes.SkillTree;
-using Welrevel.UI.Helpers;
-using Welrevel.UnityUI.Dialogs.Heroes.HeroMainDialog;
-using Welrevel.Utils.Log;
+using Sh.Heroes.SkillTree;
+using Sh.UI.Helpers;
+using Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
+using Sh.Utils.Log;
 
-namespace Welrevel.UnityUI.Dialogs.Heroes.Slots
+namespace Sh.UnityUI.Dialogs.Heroes.Slots
 {
     /// <summary>
     /// Read-only provider for the talent dialog: never clickable, never shows an upgrade mark, and

@@ -1,12 +1,12 @@
 using System;
 using JetBrains.Annotations;
-using Welrevel.Heroes.SkillTree;
-using Welrevel.UI;
-using Welrevel.UnityUI.Dialogs.Heroes.HeroMainDialog;
+using Sh.Heroes.SkillTree;
+using Sh.UI;
+using Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Dialogs.Heroes.Upgrade
+namespace Sh.UnityUI.Dialogs.Heroes.Upgrade
 {
     /// <summary>
     /// Upgrade dialog with a main page and an info page; hides itself when the view model asks to

@@ -1,11 +1,11 @@
 using System.Collections;
-using Welrevel.Heroes.SkillTree;
-using Welrevel.UI;
-using Welrevel.UnityUI.Dialogs.Heroes.HeroMainDialog;
+using Sh.Heroes.SkillTree;
+using Sh.UI;
+using Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Welrevel.UnityUI.Dialogs.Heroes.Upgrade
+namespace Sh.UnityUI.Dialogs.Heroes.Upgrade
 {
     /// <summary>
     /// Info page listing one row per level from 1 to the max, plus a fading "more" gradient that

@@ -1,6 +1,5 @@
 using Sh.Restrictions;
 using Sh.Restrictions.Context;
-using Sh.Rewards.Extensions;
 using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.Screens.BattleMap;

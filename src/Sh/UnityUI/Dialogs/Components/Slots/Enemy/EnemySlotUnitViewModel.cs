@@ -1,6 +1,5 @@
 using Scripts.UnityUI.Dialogs;
 using Sh.Data.Mobs;
-using Sh.Helpers;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UI.Helpers;

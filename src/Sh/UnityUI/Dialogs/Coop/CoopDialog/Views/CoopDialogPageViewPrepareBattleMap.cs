@@ -1,4 +1,3 @@
-using Sh.ClientCore.Scripts.UnityUI.Dialogs.Clans;
 using Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews;
 using Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views;
 using Sh.Clans;

@@ -1,4 +1,3 @@
-using Sh.Extensions.UnityEngine.GameObjects;
 using UnityEngine;
 
 namespace Sh.UnityUI.Dialogs.Tourney.ActiveOrFinishedScreen.Ui

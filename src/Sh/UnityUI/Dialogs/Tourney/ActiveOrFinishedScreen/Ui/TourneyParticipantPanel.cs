@@ -1,6 +1,5 @@
 using System;
 using Scripts.UnityUI.Dialogs.Clans;
-using Sh.Economy;
 using Sh.Settings;
 using Sh.Tourney;
 using Sh.UI;

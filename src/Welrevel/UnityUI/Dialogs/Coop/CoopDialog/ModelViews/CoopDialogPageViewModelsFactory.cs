@@ -1,10 +1,10 @@
-using Welrevel.Clans;
-using Welrevel.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews;
-using Welrevel.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views;
-using Welrevel.Coop;
-using Welrevel.Coop.Invites;
+using Sh.Clans;
+using Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews;
+using Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views;
+using Sh.Coop;
+using Sh.Coop.Invites;
 
-namespace Welrevel.UnityUI.Dialogs.Coop.CoopDialog.ModelViews
+namespace Sh.UnityUI.Dialogs.Coop.CoopDialog.ModelViews
 {
   
   /// <summary>
@@ -27,7 +27,7 @@ namespace Welrevel.UnityUI.Dialogs.Coop.CoopDialog.ModelViews
         case CoopDialogPageType.SelectParticipationType:
           // Only this page needs the clan manager, taken from the session.
           IClanManager manager = Main.Instance.Session.ClanManager;
-          instance = new Welrevel.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews.CoopDialogPageViewModelSelectParticipateType(controller, model, invite, manager);
+          instance = new Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews.CoopDialogPageViewModelSelectParticipateType(controller, model, invite, manager);
           break;
         case CoopDialogPageType.Waiting:
           instance = new CoopDialogPageViewModelWaiting(controller,model,invite);

@@ -1,15 +1,15 @@
 using System;
-using Welrevel.Assets.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews;
-using Welrevel.Clans;
-using Welrevel.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews;
-using Welrevel.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views;
-using Welrevel.Coop;
-using Welrevel.Coop.Invites;
-using Welrevel.ServerInteraction;
-using Welrevel.Utils.Log;
-using Logger = Welrevel.Utils.Log.Logger;
+using Sh.Assets.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews;
+using Sh.Clans;
+using Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews;
+using Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views;
+using Sh.Coop;
+using Sh.Coop.Invites;
+using Sh.ServerInteraction;
+using Sh.Utils.Log;
+using Logger = Sh.Utils.Log.Logger;
 
-namespace Welrevel.UnityUI.Dialogs.Coop.CoopDialog.ModelViews
+namespace Sh.UnityUI.Dialogs.Coop.CoopDialog.ModelViews
 {
   /// <summary>
   /// Drives which page the coop dialog shows. A state behaviour supplies the start page and the

@@ -1,10 +1,10 @@
-using Welrevel.Heroes.SkillTree;
-using Welrevel.Settings.Hero.Types;
-using Welrevel.UI;
+using Sh.Heroes.SkillTree;
+using static Sh.Settings.Hero.Types;
+using Sh.UI;
 using UnityEngine;
-using Welrevel.UnityUI.Dialogs.Heroes.HeroMainDialog;
+using Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
 
-namespace Welrevel.UnityUI.Dialogs.Heroes.Slots.HeroSkillTreeSlot
+namespace Sh.UnityUI.Dialogs.Heroes.Slots.HeroSkillTreeSlot
 {
     /// <summary>
     /// Skill-tree slot for an item seen in a dialog: display only, never clickable or draggable;

@@ -1,10 +1,10 @@
-using Welrevel.Heroes.SkillTree;
-using Welrevel.Settings.Hero.Types;
-using Welrevel.UI;
+using Sh.Heroes.SkillTree;
+using static Sh.Settings.Hero.Types;
+using Sh.UI;
 using UnityEngine;
-using Welrevel.UnityUI.Dialogs.Heroes.HeroMainDialog;
+using Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
 
-namespace Welrevel.UnityUI.Dialogs.Heroes.Slots.HeroSkillTreeSlot
+namespace Sh.UnityUI.Dialogs.Heroes.Slots.HeroSkillTreeSlot
 {
     /// <summary>
     /// Hero's usable slot; unlike the tree slot it marks active battle talents and colours by side.

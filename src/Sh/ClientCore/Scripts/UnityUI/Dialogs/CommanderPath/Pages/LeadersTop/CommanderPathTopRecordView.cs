@@ -1,11 +1,7 @@
 using System.Linq;
-using Data.Portraits;
 using Scripts.UnityUI.Dialogs.Clans;
 using Sh.ClientCore.Scripts.Data;
-using Sh.ClientCore.Scripts.UnityUI.Old;
-using Sh.ClientCore.Scripts.UnityUI.TitleAndBadges.GuiElements;
 using Sh.Festivals.RatingTop;
-using Sh.ResourceLoading.Images;
 using Sh.Settings;
 using Sh.UI;
 using Sh.Utils.Log;

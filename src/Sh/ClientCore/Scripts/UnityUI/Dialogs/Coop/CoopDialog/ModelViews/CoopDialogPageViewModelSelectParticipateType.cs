@@ -2,7 +2,7 @@ using Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views;
 using Sh.Clans;
 using Sh.Coop;
 using Sh.Coop.Invites;
-using Sh.ServerInteraction.ClanInfo.Types;
+using static Sh.ServerInteraction.ClanInfo.Types;
 
 namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews
 {

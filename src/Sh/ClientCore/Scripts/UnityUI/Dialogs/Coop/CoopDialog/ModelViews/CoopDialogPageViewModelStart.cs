@@ -1,6 +1,5 @@
 using System;
 using Sh.Assets.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews;
-using Sh.ClientCore.Resources;
 using Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.PageViews;
 using Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views;
 using Sh.ClientCore.Scripts.Utils;

@@ -1,9 +1,9 @@
-using Welrevel.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views;
-using Welrevel.Coop;
-using Welrevel.Coop.Invites;
-using Welrevel.ServerInteraction;
+using Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views;
+using Sh.Coop;
+using Sh.Coop.Invites;
+using Sh.ServerInteraction;
 
-namespace Welrevel.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews
+namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews
 {
   /// <summary>
   /// Base for one dialog page; the invite flags are forwarded from the shared dialog model so every

@@ -1,11 +1,11 @@
-using Welrevel.Assets.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews;
-using Welrevel.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views;
-using Welrevel.Coop;
-using Welrevel.Coop.Invites;
-using Welrevel.ServerInteraction;
+using Sh.Assets.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews;
+using Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views;
+using Sh.Coop;
+using Sh.Coop.Invites;
+using Sh.ServerInteraction;
 using System;
 
-namespace Welrevel.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews
+namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews
 {
     /// <summary>
     /// View model behind the coop dialog; the view subscribes to its events and forwards button

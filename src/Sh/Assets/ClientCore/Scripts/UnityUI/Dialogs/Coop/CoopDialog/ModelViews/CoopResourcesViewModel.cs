@@ -1,5 +1,4 @@
 using System;
-using Sh.ClientCore.Resources;
 using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs;

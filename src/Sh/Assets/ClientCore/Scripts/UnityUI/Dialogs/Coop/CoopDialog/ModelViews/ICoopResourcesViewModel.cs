@@ -1,6 +1,4 @@
 using System;
-using Sh.Items;
-using Sh.Items.Interfaces;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs;
