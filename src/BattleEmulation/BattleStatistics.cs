@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.Ability.Ext;
 
 namespace BattleEmulation
 {

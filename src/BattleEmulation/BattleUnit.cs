@@ -6,6 +6,7 @@ using Sh.Units.Stats;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using UnitStatValue = Sh.Settings.UnitStatValue;
 
 namespace BattleEmulation
 {

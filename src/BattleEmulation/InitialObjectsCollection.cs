@@ -42,7 +42,7 @@ namespace BattleEmulation
             // If there is no id 0 object, empty lists are used, so callers never get a null.
             if (_playerObjectData == null)
             {
-                _playerObjectData = new PlayerObjectData(new List<BattleObject.Types.ObjectAbility>(), new List<BattleObject.Types.AbilityDropSettings>());
+                _playerObjectData = new PlayerObjectData(new List<Sh.ServerInteraction.BattleObject.Types.ObjectAbility>(), new List<Sh.ServerInteraction.BattleObject.Types.AbilityDropSettings>());
             }
 
             // SortedList keys are in ascending order, so each side starts at its lowest wave
@@ -129,15 +129,15 @@ namespace BattleEmulation
 
         public class PlayerObjectData
         {
-            public PlayerObjectData(IList<BattleObject.Types.ObjectAbility> abilities, IList<BattleObject.Types.AbilityDropSettings> abilitiesDrop)
+            public PlayerObjectData(IList<Sh.ServerInteraction.BattleObject.Types.ObjectAbility> abilities, IList<Sh.ServerInteraction.BattleObject.Types.AbilityDropSettings> abilitiesDrop)
             {
                 Abilities = abilities;
                 AbilitiesDrop = abilitiesDrop;
             }
 
-            public IList<BattleObject.Types.ObjectAbility> Abilities { get; private set; }
+            public IList<Sh.ServerInteraction.BattleObject.Types.ObjectAbility> Abilities { get; private set; }
             
-            public IList<BattleObject.Types.AbilityDropSettings> AbilitiesDrop { get; private set; }
+            public IList<Sh.ServerInteraction.BattleObject.Types.AbilityDropSettings> AbilitiesDrop { get; private set; }
         }
     }
 }

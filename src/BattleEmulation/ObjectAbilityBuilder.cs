@@ -14,7 +14,7 @@ namespace BattleEmulation
     /// </summary>
     public class ObjectAbilityBuilder
     {
-        readonly IList<BattleObject.Types.ObjectAbility> _initialAbilities;
+        readonly IList<Sh.ServerInteraction.BattleObject.Types.ObjectAbility> _initialAbilities;
         readonly BattleModifierController _modifierController;
         readonly int _id;
         readonly Side _side;
@@ -27,7 +27,7 @@ namespace BattleEmulation
 
         public ObjectAbilityBuilder(int objectId,
             Side objectSide,
-            IList<BattleObject.Types.ObjectAbility> protoAbilities,
+            IList<Sh.ServerInteraction.BattleObject.Types.ObjectAbility> protoAbilities,
             BattleModifierController modifierController,
             IDataHelperAbility abilitiesData)
         {
@@ -52,9 +52,9 @@ namespace BattleEmulation
             _summons = summons;
         }
 
-        public IList<BattleObject.Types.ObjectAbility> Build()
+        public IList<Sh.ServerInteraction.BattleObject.Types.ObjectAbility> Build()
         {
-            var abilities = new List<BattleObject.Types.ObjectAbility>(_initialAbilities);
+            var abilities = new List<Sh.ServerInteraction.BattleObject.Types.ObjectAbility>(_initialAbilities);
 
             // New ids continue after the highest existing id so they do not clash. With existing
             // ids 3 and 7, hero abilities get 8, 9 and so on.
@@ -78,11 +78,11 @@ namespace BattleEmulation
                         keyMap[ability.ParentAbilityId] = ++freeKey;
                     }
 
-                    var newAbility = new BattleObject.Types.ObjectAbility(keyMap[ability.Id],
+                    var newAbility = new Sh.ServerInteraction.BattleObject.Types.ObjectAbility(keyMap[ability.Id],
                         ability.Ability,
                         null,
                         ability.HasParentAbilityId ? (int?)keyMap[ability.ParentAbilityId] : null,
-                        BattleObject.Types.AbilitySourceType.PRIMARY,
+                        Sh.ServerInteraction.BattleObject.Types.AbilitySourceType.PRIMARY,
                         null);
 
                     abilities.Add(newAbility);
@@ -105,9 +105,9 @@ namespace BattleEmulation
             return RemoveDisabledAbilities(abilities);
         }
 
-        IList<BattleObject.Types.ObjectAbility> RemoveDisabledAbilities(IList<BattleObject.Types.ObjectAbility> abilities)
+        IList<Sh.ServerInteraction.BattleObject.Types.ObjectAbility> RemoveDisabledAbilities(IList<Sh.ServerInteraction.BattleObject.Types.ObjectAbility> abilities)
         {
-            var result = new List<BattleObject.Types.ObjectAbility>();
+            var result = new List<Sh.ServerInteraction.BattleObject.Types.ObjectAbility>();
 
             foreach (var ability in abilities)
             {

@@ -27,7 +27,9 @@ namespace BattleTest {
         public BattleTestRunner() { }
 
         public void RunTests() {
-
+            _runStartTime = Time.time;
+            SetCases();
+            StartRun();
         }
 
         void SetCases() {

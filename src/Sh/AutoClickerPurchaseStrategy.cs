@@ -1,5 +1,6 @@
 using Sh.UnityUI.Dialogs;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh
 {

@@ -25,6 +25,7 @@ using Sh.Units;
 using Sh.Heroes;
 using Sh.BattleMap;
 using Sh.Tutorial;
+using Log = Sh.Utils.Log;
 
 namespace Sh
 {

@@ -4,6 +4,7 @@ using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Utils;
 using UnityEngine;
+using Log = Sh.Utils.Log;
 
 namespace Sh
 {

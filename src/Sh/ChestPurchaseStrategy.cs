@@ -1,4 +1,5 @@
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh
 {

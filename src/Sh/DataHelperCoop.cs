@@ -7,6 +7,7 @@ using Sh.Data;
 using Sh.Settings;
 using Sh.ServerInteraction;
 using Sh.Utils.Log;
+using Log = Sh.Utils.Log;
 
 namespace Sh
 {

@@ -11,6 +11,7 @@ using Sh.Utils;
 using Object = UnityEngine.Object;
 using Screen = UnityEngine.Screen;
 using Debug = UnityEngine.Debug;
+using Log = Sh.Utils.Log;
 
 namespace Sh
 {

@@ -1,6 +1,6 @@
 using System;
 
-namespace Sh;
+namespace Sh {
 
 public interface ITimeUpdater
 {
@@ -20,4 +20,5 @@ public interface ITimeUpdater
 
     void PauseUpdateWhileLoadingLocation();
     void UnpauseUpdateWhileLoadingLocation();
+}
 }

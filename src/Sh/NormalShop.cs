@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Sh.Settings;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 
 namespace Sh

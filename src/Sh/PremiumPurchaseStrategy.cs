@@ -1,6 +1,7 @@
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.Premium;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh
 {

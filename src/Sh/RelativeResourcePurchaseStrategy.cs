@@ -2,6 +2,7 @@ using Sh.ServerInteraction.Commands;
 using Sh.Settings;
 using Sh.UnityUI;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh
 {

@@ -16,6 +16,7 @@ using Sh.UnityUI.Tooltips;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
+using Log = Sh.Utils.Log;
 
 namespace Sh
 {

@@ -1,5 +1,6 @@
 using System;
 using Sh.ServerInteraction;
+using Sh.UnityUI;
 
 namespace Sh.Chat
 {
@@ -7,7 +8,7 @@ namespace Sh.Chat
 	/// Wraps a ChatMsg together with its typed proto extension and author. Subclasses supply
 	/// GetExtension and GetText.
 	/// </summary>
-	public abstract class BaseChatMessage<TProtoMessage, TChatMessage> : IChatMessage where TProtoMessage : Google.ProtocolBuffers.IMessageLite where TChatMessage : IChatMessage, new()
+	public abstract class BaseChatMessage<TProtoMessage, TChatMessage> : IChatMessage where TProtoMessage : Google.ProtocolBuffers.IMessageLite where TChatMessage : BaseChatMessage<TProtoMessage, TChatMessage>, new()
 	{
 		protected ChatMsg Message { get; set; }
 
@@ -57,5 +58,24 @@ namespace Sh.Chat
 		protected abstract TProtoMessage GetExtension(ChatMsgBody message);
 
 		public abstract string GetText();
+
+		public abstract Type GetViewType();
+
+		public abstract CharacterTooltipContext CreateTooltipContext();
+
+		public int GetTime()
+		{
+			return Message.SendTime;
+		}
+
+		public virtual int GetSortTime()
+		{
+			return Message.SendTime;
+		}
+
+		public bool ShouldBeIgnored()
+		{
+			return Author.IsIgnored();
+		}
 	}
 }

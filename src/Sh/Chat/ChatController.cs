@@ -312,5 +312,28 @@ namespace Sh.Chat
         {
             return _clan.Filter;
         }
+
+        public void Subscribe()
+        {
+            foreach (var chatController in AllChats)
+            {
+                chatController.Subscribe();
+            }
+        }
+
+        public void AddCharacterToBlackList(int characterId)
+        {
+            BlackList.Add(characterId);
+        }
+
+        public bool IsReplayMessageUnderCooldown(ChatType chatType)
+        {
+            return this[chatType].GetReplayCooldown().IsUnderCooldown();
+        }
+
+        public int GetReplayMessageCooldownEndTime(ChatType chatType)
+        {
+            return this[chatType].GetReplayCooldown().GetEndTime();
+        }
     }
 }

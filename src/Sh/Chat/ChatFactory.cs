@@ -87,7 +87,7 @@ namespace Sh.Chat
         public static ChatMsgBody CreateReplayChatMessageBody(long replayId, string text, CopiedLocationChanges copiedLocationChanges)
         {
             ChatMsgBody body = new ChatMsgBody(ChatMsgBody.Types.Type.REPLAY_CHAT_MSG);
-            body.SetExtension(ReplayMsgBody.Ext, new ReplayMsgBody(text, replayId, copiedLocationChanges: copiedLocationChanges));
+            body.SetExtension(ReplayMsgBody.Ext, new ReplayMsgBody(text, replayId, null, null, null, null, copiedLocationChanges));
             return body;
         }
 

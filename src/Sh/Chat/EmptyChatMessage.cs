@@ -78,6 +78,31 @@ namespace Sh.Chat
             return string.Empty;
         }
 
+        public System.Type GetViewType()
+        {
+            return typeof(Sh.UnityUI.ChatCarouselItemContentSimpleMessage);
+        }
+
+        public int GetTime()
+        {
+            return _sendTime;
+        }
+
+        public int GetSortTime()
+        {
+            return _sendTime;
+        }
+
+        public bool ShouldBeIgnored()
+        {
+            return false;
+        }
+
+        public Sh.UnityUI.CharacterTooltipContext CreateTooltipContext()
+        {
+            return null;
+        }
+
         #endregion
     }
 }

@@ -1,7 +1,8 @@
 using System;
 using Sh.UnityUI;
 
-namespace Sh.Chat;
+namespace Sh.Chat
+{
 
 public interface IChatMessage
 {
@@ -15,4 +16,5 @@ public interface IChatMessage
     IChatMessageAuthor GetAuthor();
     bool ShouldBeIgnored();
     CharacterTooltipContext CreateTooltipContext();
+}
 }

@@ -22,6 +22,14 @@ namespace Sh.Clans
             _clanChestData = clanChestData;
         }
 
+        public Character Character
+        {
+            get
+            {
+                return _character;
+            }
+        }
+
         public int GameId
         {
             get

@@ -29,17 +29,17 @@ namespace Sh.Clans
 		public ClanInfo ApplyTo( ClanInfo asProto )
 		{
 			return new ClanInfo(
-				clanId: asProto.Id,
-				name: asProto.Name,
-				rating: asProto.Rating,
-				invitePolicy: InvitePolicy,
-				emblem: Emblem,
-				description: Description,
-				ratingToEnter: RatingToEnter,
-				membersCount: asProto.HasMembersCount ? (int?) asProto.MembersCount : null,
-				locale: LocaleId,
-				clanWarRating: asProto.HasClanWarRating ? ( int? ) asProto.ClanWarRating : null,
-				roleAliases: asProto.RoleAliasesNullOrEmpty ? null : asProto.RoleAliasesList );
+				asProto.Id,
+				asProto.Name,
+				asProto.Rating,
+				InvitePolicy,
+				Emblem,
+				Description,
+				RatingToEnter,
+				asProto.HasMembersCount ? (int?) asProto.MembersCount : null,
+				LocaleId,
+				asProto.HasClanWarRating ? ( int? ) asProto.ClanWarRating : null,
+				asProto.RoleAliasesNullOrEmpty ? null : asProto.RoleAliasesList );
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using Sh.Chat;
 
-namespace Sh.Clans;
+namespace Sh.Clans
+{
 
 public interface IClanEvent
 {
@@ -17,4 +18,5 @@ public interface IClanEvent
 
     IChatMessage CreateClanChatMessage();
     bool IsExpired();
+}
 }

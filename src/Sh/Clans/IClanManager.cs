@@ -3,7 +3,8 @@ using Sh.Clans.ClanWars;
 using Sh.Clans.Events;
 using Sh.Settings;
 
-namespace Sh.Clans;
+namespace Sh.Clans
+{
 
 public interface IClanManager
 {
@@ -95,4 +96,5 @@ public interface IClanManager
     void TryGetClanGift(ClanEventClanGift data);
     void TryResetClanRoleAlias(IClanRole data);
     void TrySendNewRoleAlias(string roleName, IClanRole data);
+}
 }

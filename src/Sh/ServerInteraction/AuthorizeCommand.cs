@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Sh.UI;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh.ServerInteraction
 {

@@ -4,6 +4,7 @@ using Sh.ServerInteraction;
 using System.Linq;
 using Sh.Settings;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Storage
 {

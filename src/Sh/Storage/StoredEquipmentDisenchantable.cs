@@ -7,6 +7,7 @@ using Sh.UnityUI;
 using Sh.UnityUI.Craft;
 using Sh.UnityUI.Dialogs.Components;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Storage
 {

@@ -4,6 +4,7 @@ using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.ShareToChat;
 using Sh.UI;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Storage
 {

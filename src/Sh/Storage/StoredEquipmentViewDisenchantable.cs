@@ -5,6 +5,7 @@ using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.Craft;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Storage
 {

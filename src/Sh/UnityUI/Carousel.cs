@@ -7,9 +7,13 @@ using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh.UnityUI
 {
-	public abstract class CarouselItem<TData> : MonoBehaviour
+	public abstract class CarouselItem<TData> : MonoBehaviour, ICarouselItem<TData>
 	{
 		public abstract TData Data { get; protected set; }
+
+		public RectTransform Rect => transform as RectTransform;
+
+		public virtual void Destroy() => Destroy(gameObject);
 
 		public abstract void Init(TData data);
 

@@ -345,7 +345,7 @@ namespace Sh.Clans
             int joinTime = target.HasClanMember && target.ClanMember.ClanId == clanId ? target.ClanMember.JoinTime : serverData.CreateTime;
             // The target is rebuilt with membership in clanId and the role from the event. For a
             // leave or kick, the character in the view may already show a different clan or none.
-            ServerInteraction.ClanMember clanMember = new ServerInteraction.ClanMember(clanId, ext.Target.Role, joinTime);
+            ServerInteraction.ClanMember clanMember = new ServerInteraction.ClanMember(clanId, ext.Target.Role, joinTime, null);
             target = new Character(target.Id, target.Name,
                 target.HasLevel ? (int?)target.Level : null,
                 target.HasRating ? (int?)target.Rating : null,

@@ -57,7 +57,7 @@ namespace Sh.Clans.ClanWars
 			// running.
 			var resetState = _state != Sh.ServerInteraction.ShortClanWarState.Types.ActiveClanWarState.DISABLED ? Sh.ServerInteraction.ShortClanWarState.Types.ActiveClanWarState.NO : _state;
 			Refresh(new ShortClanWarState(
-				state: resetState, stateFinishTime: 0, clanWarId: 0, squadOnTheMap: false), out stateChanged);
+				resetState, 0, 0, false), out stateChanged);
 		}
 
 		public bool ClanWarCanBeManaged()

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh.ServerInteraction.Commands
 {

@@ -4,6 +4,7 @@ using Sh.UnityUI.Dialogs.Crusade.CreateSquad;
 
 using Sh.ServerInteraction;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh.ServerInteraction.Commands {
     /// <summary>

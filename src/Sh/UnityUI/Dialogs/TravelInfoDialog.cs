@@ -21,6 +21,7 @@ using Sh.UnityUI.BattleInfo;
 using Sh.UnityUI.Dialogs.Components;
 using Sh.UnityUI.Dialogs.Components.Slots.Enemy;
 using Sh.UnityUI.Dialogs.Components.Slots.Hero;
+using EnemySlot = Sh.UnityUI.Dialogs.Components.Slots.Enemy.EnemySlot;
 using Sh.UnityUI.Dialogs.TravelInfo;
 using Sh.UnityUI.GuiSystem;
 

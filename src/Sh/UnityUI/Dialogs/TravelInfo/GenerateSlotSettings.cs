@@ -1,6 +1,7 @@
 using Sh.UnityUI.Dialogs.Components;
 using Sh.UnityUI.Dialogs.Components.Slots.Enemy;
 using Sh.UnityUI.Dialogs.Components.Slots.Hero;
+using EnemySlot = Sh.UnityUI.Dialogs.Components.Slots.Enemy.EnemySlot;
 using UnityEngine;
 
 namespace Sh.UnityUI.Dialogs.TravelInfo

@@ -1,0 +1,45 @@
+using UnityEngine;
+
+namespace Sh.Rooms
+{
+    /// <summary>
+    /// A room component that is updated with game time: it registers itself with the location's
+    /// time-dependent objects when created and leaves them when destroyed.
+    /// </summary>
+    public abstract class TimeDependedBehaviour : MonoBehaviour, ITimeDependentBehaviour
+    {
+        private bool _registered;
+
+        protected virtual void Awake()
+        {
+            if (Game.Instance != null)
+            {
+                Game.Instance.TimedGameObjectsCollection.AddBehaviour(this);
+                _registered = true;
+            }
+        }
+
+        protected virtual void OnDestroy()
+        {
+            if (_registered && Game.Instance != null)
+            {
+                Game.Instance.TimedGameObjectsCollection.RemoveBehaviour(this);
+            }
+
+            _registered = false;
+        }
+
+        public abstract void UpdateGameTime();
+
+        public TimeDependentType GetTimeDependentType()
+        {
+            return TimeDependentType.Room;
+        }
+
+        public int GetTimeDependentId()
+        {
+            var room = GetComponent<RoomBase>();
+            return room != null ? room.Id : 0;
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using Sh.Settings;
+using Sh.UnityUI;
+using UnityEngine;
+
+namespace Sh.Storage
+{
+    /// <summary>
+    /// An item in the player's storage: its index and count, and what the inventory shows of it.
+    /// </summary>
+    public abstract class StoredItem
+    {
+        protected StoredItem(StoredItemIndex index, int count)
+        {
+            Index = index;
+            Count = count;
+        }
+
+        public StoredItemIndex Index { get; private set; }
+
+        public int Count { get; set; }
+
+        public void SetRecalculatedIndex(StoredItemIndex index)
+        {
+            Index = index;
+        }
+
+        public abstract string GetName();
+        public abstract bool ShouldBeShownInInventory();
+        public abstract bool IsNewItem();
+        protected abstract string GetIconName();
+        public abstract int GetItemId();
+        public abstract Rarity GetRarity();
+        public abstract ItemEntry.Types.Type GetItemType();
+        public abstract void OnClick(InventoryItem inventoryItem);
+        public abstract bool ShouldDisplayAsStack();
+
+        public virtual bool HasColor()
+        {
+            return false;
+        }
+
+        public virtual Color GetColor()
+        {
+            return Color.white;
+        }
+
+        public string GetIcon()
+        {
+            return GetIconName();
+        }
+
+        public override string ToString()
+        {
+            return GetType().Name + " " + GetItemId() + " [" + Index + "] x" + Count;
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using Sh.UnityUI.GuiSystem;
+using UnityEngine;
+
+namespace Sh.UnityUI
+{
+	/// <summary>
+	/// Base of every tooltip. TooltipsManager creates it (BaseInit) and the owner panel places it
+	/// (Show); a tap anywhere hides it unless its hide behaviour says otherwise.
+	/// </summary>
+	public class BaseTooltip : MonoBehaviour
+	{
+		public enum HideBehavior
+		{
+			HideOnClick,
+			DontHideOnClick,
+		}
+
+		public enum TooltipAlignment
+		{
+			Horizontal,
+			Vertical,
+		}
+
+		private TooltipsManager _manager;
+		private HideBehavior _hideBehavior = HideBehavior.HideOnClick;
+		private TooltipAlignment _alignment = TooltipAlignment.Horizontal;
+		private Vector3 _position;
+		private int _shownFrame;
+		private bool _hidden;
+
+		protected virtual void Awake()
+		{
+		}
+
+		public void BaseInit(TooltipsManager manager)
+		{
+			_manager = manager;
+		}
+
+		public void OverrideHideBehaviour(HideBehavior hideBehavior)
+		{
+			_hideBehavior = hideBehavior;
+		}
+
+		public void SetAlignment(TooltipAlignment alignment)
+		{
+			_alignment = alignment;
+			Align();
+		}
+
+		/// <summary>
+		/// Puts the tooltip under the owner at the given world position and aligns it.
+		/// </summary>
+		public void Show(GuiBase owner, Vector3 position)
+		{
+			_position = position;
+			_shownFrame = Time.frameCount;
+			transform.SetParent(owner.transform, false);
+			transform.SetAsLastSibling();
+			gameObject.SetActive(true);
+			Align();
+		}
+
+		private void Align()
+		{
+			OnBeforeAlign();
+			var rectTransform = transform as RectTransform;
+			if (ShouldBeFullScreenAligned() && rectTransform != null)
+			{
+				rectTransform.anchoredPosition = Vector2.zero;
+				return;
+			}
+
+			transform.position = _position;
+			if (rectTransform == null)
+				return;
+
+			// The tooltip is moved off its point towards the middle of the screen: sideways when
+			// aligned horizontally, up or down when aligned vertically.
+			Vector2 size = rectTransform.rect.size;
+			Vector2 shift = _alignment == TooltipAlignment.Vertical
+				? new Vector2(0, (_position.y > Screen.height / 2f ? -1 : 1) * size.y / 2)
+				: new Vector2((_position.x > Screen.width / 2f ? -1 : 1) * size.x / 2, 0);
+			rectTransform.anchoredPosition += shift;
+		}
+
+		protected virtual void OnBeforeAlign()
+		{
+		}
+
+		public virtual bool ShouldBeFullScreenAligned()
+		{
+			return false;
+		}
+
+		protected virtual void Update()
+		{
+			if (_hideBehavior == HideBehavior.HideOnClick && Time.frameCount > _shownFrame && Input.GetMouseButtonDown(0))
+				Hide();
+		}
+
+		public virtual void Hide()
+		{
+			if (_hidden)
+				return;
+			_hidden = true;
+			if (_manager != null)
+				_manager.RemoveTooltip(this);
+			else
+				Destroy(gameObject);
+		}
+
+		public void HandleBack()
+		{
+			Hide();
+		}
+	}
+}

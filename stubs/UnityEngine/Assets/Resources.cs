@@ -1,0 +1,151 @@
+// The engine's stand-in: Resources and AssetBundle. Prefabs and art are engine assets that are not
+// written: a prefab (GameObject or component) loads as a blank placeholder GameObject, art as blank
+// art; a TextAsset loads from <Application.dataPath>/Resources/<path>.* when such a file exists.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace UnityEngine
+{
+	public class ResourceRequest : AsyncOperation
+	{
+		internal Object loaded;
+		public Object asset { get { return loaded; } }
+	}
+
+	public class AssetBundleRequest : AsyncOperation
+	{
+		internal Object loaded;
+		internal Object[] loadedAll = new Object[0];
+		public Object asset { get { return loaded; } }
+		public Object[] allAssets { get { return loadedAll; } }
+	}
+
+	public class AssetBundleCreateRequest : AsyncOperation
+	{
+		internal AssetBundle bundle;
+		public AssetBundle assetBundle { get { return bundle; } }
+	}
+
+	internal static class AssetLoader
+	{
+		static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
+
+		// The asset of that type for the path: the same object each time, as the engine gives.
+		internal static Object Load(string path, Type type)
+		{
+			var key = type.FullName + "|" + path;
+			if (cache.TryGetValue(key, out var found) && found) return found;
+			var asset = Create(path, type);
+			if (asset != null) cache[key] = asset;
+			return asset;
+		}
+
+		static Object Create(string path, Type type)
+		{
+			var name = Path.GetFileName(path ?? "");
+			if (type == typeof(TextAsset)) return LoadText(path);
+			if (type == typeof(Object) || type == typeof(GameObject)) return Placeholders.Prefab(name);
+			if (typeof(Component).IsAssignableFrom(type))
+			{
+				if (type.IsAbstract || type.ContainsGenericParameters) return null;
+				var go = Placeholders.Prefab(name);
+				return go.GetComponent(type) ?? go.AddComponent(type);
+			}
+			if (type == typeof(Sprite)) return Sprite.Blank(name);
+			if (type == typeof(Texture) || type == typeof(Texture2D)) return new Texture2D(2, 2) { name = name };
+			if (type == typeof(Material)) return new Material((Shader)null) { name = name };
+			if (type == typeof(AudioClip)) return AudioClip.Create(name, 0, 1, 44100, false);
+			if (type == typeof(Font)) return new Font(name);
+			if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract) { var so = ScriptableObject.CreateInstance(type); so.name = name; return so; }
+			if (!type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null) { var o = (Object)Activator.CreateInstance(type); o.name = name; return o; }
+			return null;
+		}
+
+		static TextAsset LoadText(string path)
+		{
+			var dir = Path.Combine(Application.dataPath, "Resources", Path.GetDirectoryName(path) ?? "");
+			if (!Directory.Exists(dir)) return null;
+			var file = Directory.GetFiles(dir, Path.GetFileName(path) + ".*").FirstOrDefault();
+			return file == null ? null : new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileName(path) };
+		}
+	}
+
+	public static class Resources
+	{
+		public static Object Load(string path) { return AssetLoader.Load(path, typeof(Object)); }
+		public static Object Load(string path, Type systemTypeInstance) { return AssetLoader.Load(path, systemTypeInstance); }
+		public static T Load<T>(string path) where T : Object { return AssetLoader.Load(path, typeof(T)) as T; }
+		public static T[] LoadAll<T>(string path) where T : Object { return new T[0]; }
+		public static Object[] LoadAll(string path) { return new Object[0]; }
+		public static Object[] LoadAll(string path, Type systemTypeInstance) { return new Object[0]; }
+		public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
+		public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
+		public static ResourceRequest LoadAsync(string path, Type type)
+		{
+			var r = new ResourceRequest { loaded = AssetLoader.Load(path, type) };
+			r.Complete();
+			return r;
+		}
+		public static void UnloadAsset(Object assetToUnload) { }
+		public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); op.Complete(); return op; }
+		public static T GetBuiltinResource<T>(string path) where T : Object { return Load<T>(path); }
+		public static Object[] FindObjectsOfTypeAll(Type type) { return Object.FindObjectsOfType(type, true); }
+		public static T[] FindObjectsOfTypeAll<T>() where T : Object { return Object.FindObjectsOfType<T>(true); }
+	}
+
+	// A bundle whose file exists: its assets are blank placeholders like Resources' prefabs.
+	public class AssetBundle : Object
+	{
+		static readonly List<AssetBundle> loaded = new List<AssetBundle>();
+		string[] assetNames = new string[0];
+
+		public bool isStreamedSceneAssetBundle { get { return false; } }
+
+		static AssetBundle Open(string name)
+		{
+			var b = new AssetBundle { name = name };
+			loaded.Add(b);
+			return b;
+		}
+
+		public static AssetBundle LoadFromFile(string path) { return File.Exists(path) ? Open(Path.GetFileName(path)) : null; }
+		public static AssetBundle LoadFromFile(string path, uint crc) { return LoadFromFile(path); }
+		public static AssetBundle LoadFromFile(string path, uint crc, ulong offset) { return LoadFromFile(path); }
+		public static AssetBundleCreateRequest LoadFromFileAsync(string path) { return Request(LoadFromFile(path)); }
+		public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc) { return LoadFromFileAsync(path); }
+		public static AssetBundle LoadFromMemory(byte[] binary) { return binary != null && binary.Length > 0 ? Open("memory") : null; }
+		public static AssetBundle LoadFromMemory(byte[] binary, uint crc) { return LoadFromMemory(binary); }
+		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return Request(LoadFromMemory(binary)); }
+		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc) { return LoadFromMemoryAsync(binary); }
+		public static AssetBundle LoadFromStream(Stream stream) { return stream != null ? Open("stream") : null; }
+		public static AssetBundleCreateRequest LoadFromStreamAsync(Stream stream) { return Request(LoadFromStream(stream)); }
+		public static AssetBundle[] GetAllLoadedAssetBundles() { return loaded.ToArray(); }
+		public static void UnloadAllAssetBundles(bool unloadAllObjects) { loaded.Clear(); }
+		static AssetBundleCreateRequest Request(AssetBundle b) { var r = new AssetBundleCreateRequest { bundle = b }; r.Complete(); return r; }
+
+		public bool Contains(string name) { return true; }
+		public string[] GetAllAssetNames() { return assetNames; }
+		public string[] GetAllScenePaths() { return new string[0]; }
+		public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
+		public Object LoadAsset(string name, Type type) { return AssetLoader.Load(this.name + "/" + name, type); }
+		public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
+		public AssetBundleRequest LoadAssetAsync(string name) { return LoadAssetAsync(name, typeof(Object)); }
+		public AssetBundleRequest LoadAssetAsync<T>(string name) where T : Object { return LoadAssetAsync(name, typeof(T)); }
+		public AssetBundleRequest LoadAssetAsync(string name, Type type)
+		{
+			var a = LoadAsset(name, type);
+			var r = new AssetBundleRequest { loaded = a, loadedAll = a != null ? new[] { a } : new Object[0] };
+			r.Complete();
+			return r;
+		}
+		public Object[] LoadAllAssets() { return new Object[0]; }
+		public T[] LoadAllAssets<T>() where T : Object { return new T[0]; }
+		public Object[] LoadAllAssets(Type type) { return new Object[0]; }
+		public AssetBundleRequest LoadAllAssetsAsync() { var r = new AssetBundleRequest(); r.Complete(); return r; }
+		public AssetBundleRequest LoadAllAssetsAsync<T>() { return LoadAllAssetsAsync(); }
+		public void Unload(bool unloadAllLoadedObjects) { loaded.Remove(this); }
+		public AsyncOperation UnloadAsync(bool unloadAllLoadedObjects) { Unload(unloadAllLoadedObjects); var op = new AsyncOperation(); op.Complete(); return op; }
+	}
+}

@@ -1,0 +1,40 @@
+// The engine's stand-in: Time, advanced only by EngineHost.Step.
+namespace UnityEngine
+{
+	public static class Time
+	{
+		static double gameTime, unscaled;
+
+		public static float time { get { return (float)gameTime; } }
+		public static double timeAsDouble { get { return gameTime; } }
+		public static float deltaTime { get; private set; }
+		public static float unscaledTime { get { return (float)unscaled; } }
+		public static double unscaledTimeAsDouble { get { return unscaled; } }
+		public static float unscaledDeltaTime { get; private set; }
+		public static float realtimeSinceStartup { get { return (float)unscaled; } }
+		public static double realtimeSinceStartupAsDouble { get { return unscaled; } }
+		public static float timeSinceLevelLoad { get { return (float)(gameTime - levelLoadTime); } }
+		public static float smoothDeltaTime { get { return deltaTime; } }
+		public static float fixedTime { get { return time; } }
+		public static float fixedUnscaledTime { get { return unscaledTime; } }
+		public static float fixedDeltaTime { get; set; } = 0.02f;
+		public static float fixedUnscaledDeltaTime { get { return fixedDeltaTime; } }
+		public static float maximumDeltaTime { get; set; } = 0.3333333f;
+		public static float timeScale { get; set; } = 1f;
+		public static int frameCount { get; private set; }
+		public static int renderedFrameCount { get { return frameCount; } }
+		public static int captureFramerate { get; set; }
+		public static bool inFixedTimeStep { get { return false; } }
+		internal static double levelLoadTime;
+
+		internal static void Advance(float seconds)
+		{
+			if (seconds < 0f) seconds = 0f;
+			frameCount++;
+			unscaledDeltaTime = seconds;
+			unscaled += seconds;
+			deltaTime = Mathf.Min(seconds, maximumDeltaTime) * timeScale;
+			gameTime += deltaTime;
+		}
+	}
+}

@@ -1,0 +1,52 @@
+// The engine's stand-in: ToggleGroup, which keeps at most one of its toggles on.
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+	public class ToggleGroup : UIBehaviour
+	{
+		[SerializeField] private bool m_AllowSwitchOff;
+
+		private readonly List<Toggle> m_Toggles = new List<Toggle>();
+
+		public bool allowSwitchOff { get { return m_AllowSwitchOff; } set { m_AllowSwitchOff = value; } }
+
+		public void NotifyToggleOn(Toggle toggle) { NotifyToggleOn(toggle, true); }
+
+		public void NotifyToggleOn(Toggle toggle, bool sendCallback)
+		{
+			foreach (Toggle other in m_Toggles.ToArray())
+			{
+				if (other == toggle) continue;
+				if (sendCallback) other.isOn = false;
+				else other.SetIsOnWithoutNotify(false);
+			}
+		}
+
+		public void UnregisterToggle(Toggle toggle) { m_Toggles.Remove(toggle); }
+
+		public void RegisterToggle(Toggle toggle)
+		{
+			if (!m_Toggles.Contains(toggle)) m_Toggles.Add(toggle);
+		}
+
+		public bool AnyTogglesOn() { return m_Toggles.Any(t => t.isOn); }
+		public IEnumerable<Toggle> ActiveToggles() { return m_Toggles.Where(t => t.isOn); }
+
+		public void SetAllTogglesOff() { SetAllTogglesOff(true); }
+
+		public void SetAllTogglesOff(bool sendCallback)
+		{
+			bool oldAllowSwitchOff = m_AllowSwitchOff;
+			m_AllowSwitchOff = true;
+			foreach (Toggle toggle in m_Toggles.ToArray())
+			{
+				if (sendCallback) toggle.isOn = false;
+				else toggle.SetIsOnWithoutNotify(false);
+			}
+			m_AllowSwitchOff = oldAllowSwitchOff;
+		}
+	}
+}
