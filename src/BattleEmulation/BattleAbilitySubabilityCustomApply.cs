@@ -93,8 +93,8 @@ namespace BattleEmulation
 
             if (settings.HasWeaponRole)
             {
-                // WEAPON_ROLE_COMMON means no role filter is applied.
-                if (settings.WeaponRole != WeaponRole.WEAPON_ROLE_COMMON)
+                // UNKNOWN_ROLE means no role filter is applied.
+                if (settings.WeaponRole != WeaponRole.UNKNOWN_ROLE)
                     allTargets = allTargets.Where(u => u.Role == _ability.ApplySettings.WeaponRole).ToList();
             }
             

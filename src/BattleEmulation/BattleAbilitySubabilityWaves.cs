@@ -56,8 +56,8 @@ namespace BattleEmulation
 
 		private bool IsTargetTeam(BattleUnit unit)
 		{
-			// DEFAULT counts as ANY_TEAM.
-			if (_ability.TargetTeam == TargetTypeTeam.ANY_TEAM || _ability.TargetTeam == TargetTypeTeam.DEFAULT)
+			// NO_TEAM counts as ANY_TEAM.
+			if (_ability.TargetTeam == TargetTypeTeam.ANY_TEAM || _ability.TargetTeam == TargetTypeTeam.NO_TEAM)
 				return true;
 			// Side is read live, so a unit whose side has been inverted counts by its current
 			// side.

@@ -6,6 +6,7 @@ using Sh.Data.Mobs;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Units.Stats;
+using UnitStatValue = Sh.Settings.UnitStatValue;
 
 namespace BattleEmulation
 {
@@ -804,7 +805,7 @@ namespace BattleEmulation
             Teammates
         }
 
-        public List<BattleUnit> GetObjectForces(BattleObject curObject, ForceType type, bool includeNotAdded)
+        public List<BattleUnit> GetObjectForces(BattleObject curObject, ForceType type, bool includeNotAdded = false)
         {
             return GetObjectForces(curObject.Side, type, includeNotAdded);
         }
@@ -892,7 +893,7 @@ namespace BattleEmulation
                 null, AbilityCastContext.Default);
         }
 
-        public List<BattleUnit> GetUnitsInCircle(Vector2d center, double radius, double tolerance)
+        public List<BattleUnit> GetUnitsInCircle(Vector2d center, double radius, double tolerance = 1)
         {
             var result = new List<BattleUnit>();
             foreach (var unit in _allUnits)
@@ -1288,7 +1289,7 @@ namespace BattleEmulation
             }
         }
 
-        public void MoveToZone(Side unitSide, MoveToZoneStrategy moveStrategyType)
+        public void MoveToZone(Side unitSide, MoveToZoneStrategy moveStrategyType = MoveToZoneStrategy.Default)
         {
             var moveStrategy = CreateMoveToZoneStrategy(moveStrategyType);
 
@@ -1480,7 +1481,7 @@ namespace BattleEmulation
             WeaponRole role = Sh.Settings.WeaponRole.UNKNOWN_ROLE;
 
             var weaponEntry = GetCurrentWeapon(unitData, dataProvider.AbilityData);
-            // Without a SWING weapon the role stays UNKNOWN_ROLE.
+            // Without a default attack weapon the role stays UNKNOWN_ROLE.
             if (weaponEntry != null)
                 role = dataProvider.EquipmentData.GetEquipmentTier(weaponEntry.TierId).WeaponRole;
             return role;
@@ -1516,7 +1517,7 @@ namespace BattleEmulation
             // around the stats.
             unit.SetBaseHealth(statsProvider.GetBaseWithModifiers(UnitStat.HEALTH).ExactInt());
 
-            var damageModifiersList = unitData.DamageModifiersList;
+            IList<VariableDamage> damageModifiersList = unitData.DamageModifiersList;
             if (initial)
             {
                 if (hero != null)
@@ -1567,7 +1568,7 @@ namespace BattleEmulation
         public static EquipmentEntry GetCurrentWeapon(Sh.ServerInteraction.BattleUnit unitData, IDataHelperAbility dataHelperAbility)
         {
             EquipmentEntry weaponEntry = null;
-            // Within each list the last equipment with a SWING ability wins, because break leaves
+            // Within each list the last equipment with a DEFAULT_ATTACK ability wins, because break leaves
             // only the parameter loop. A match in the slots overrides one from the default items.
             foreach (var equipment in unitData.DefaultItemsList)
             {
@@ -1577,7 +1578,7 @@ namespace BattleEmulation
                         continue;
                     var abilityData = parameter.GetExtension(AbilityParameterEntry.Ext);
                     var ability = dataHelperAbility.GetAbilityByEntry(abilityData.AbilityEntry);
-                    if (ability.Type != Ability.Types.Type.SWING)
+                    if (ability.Type != Ability.Types.Type.DEFAULT_ATTACK)
                         continue;
                     weaponEntry = equipment;
                     break;
@@ -1593,7 +1594,7 @@ namespace BattleEmulation
                         continue;
                     var abilityData = parameter.GetExtension(AbilityParameterEntry.Ext);
                     var ability = dataHelperAbility.GetAbilityByEntry(abilityData.AbilityEntry);
-                    if (ability.Type != Ability.Types.Type.SWING)
+                    if (ability.Type != Ability.Types.Type.DEFAULT_ATTACK)
                         continue;
                     weaponEntry = equipmentEntry;
                     break;

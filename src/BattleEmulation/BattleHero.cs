@@ -194,7 +194,7 @@ namespace BattleEmulation
                 bool isSourceFromCurrentHero = source.Id == _hero.Id;
                 // A source id of 0 is taken to be the AI.
                 bool isSourceAi = source.Id == 0;
-                var targetTypeTeam = source.Side == _hero.Side ? TargetTypeTeam.ALLY : TargetTypeTeam.ENEMY;
+                var targetTypeTeam = source.Side == _hero.Side ? TargetTypeTeam.TEAMMATES : TargetTypeTeam.ENEMY;
 
                 Sh.Settings.Ability.Types.Type? dependedAbilityType = null;
                 IList<Sh.Settings.Ability.Types.Tag> dependedAbilityTags = null;
@@ -210,30 +210,30 @@ namespace BattleEmulation
                 if (activateType == Sh.Settings.ActivateType.ON_DEATH)
                 {
                     isSourceFromCurrentHero = target.Id == _hero.Id;
-                    targetTypeTeam = target.Side == _hero.Side ? TargetTypeTeam.ALLY : TargetTypeTeam.ENEMY;
+                    targetTypeTeam = target.Side == _hero.Side ? TargetTypeTeam.TEAMMATES : TargetTypeTeam.ENEMY;
                 }
                 else if (activateType == Sh.Settings.ActivateType.RECEIVE_DAMAGE || activateType == Sh.Settings.ActivateType.RECEIVE_HEAL)
                 {
                     isSourceFromCurrentHero = target.Id == _hero.Id;
-                    targetTypeTeam = target.Side == _hero.Side ? TargetTypeTeam.ALLY : TargetTypeTeam.ENEMY;
+                    targetTypeTeam = target.Side == _hero.Side ? TargetTypeTeam.TEAMMATES : TargetTypeTeam.ENEMY;
                 }
                 else if (activateType == Sh.Settings.ActivateType.CAUSE_DEFAULT_ATTACK_DAMAGE || activateType == Sh.Settings.ActivateType.CAUSE_DAMAGE ||
                          activateType == Sh.Settings.ActivateType.CAUSE_HEAL)
                 {
                     isSourceFromCurrentHero = source.Id == _hero.Id;
-                    targetTypeTeam = source.Side == _hero.Side ? TargetTypeTeam.ALLY : TargetTypeTeam.ENEMY;
+                    targetTypeTeam = source.Side == _hero.Side ? TargetTypeTeam.TEAMMATES : TargetTypeTeam.ENEMY;
                 }
                 else if (activateType == Sh.Settings.ActivateType.ON_ABILITY_USE)
                 {
                     if (dependedAbilityType == Sh.Settings.Ability.Types.Type.REVIVE || dependedAbilityType == Sh.Settings.Ability.Types.Type.DISABLE)
                     {
                         isSourceFromCurrentHero = target.Id == _hero.Id;
-                        targetTypeTeam = target.Side == _hero.Side ? TargetTypeTeam.ALLY : TargetTypeTeam.ENEMY;
+                        targetTypeTeam = target.Side == _hero.Side ? TargetTypeTeam.TEAMMATES : TargetTypeTeam.ENEMY;
                     }
                     else if (dependedAbilityType == Sh.Settings.Ability.Types.Type.SUMMON)
                     {
                         isSourceFromCurrentHero = source.Id == _hero.Id;
-                        targetTypeTeam = source.Side == _hero.Side ? TargetTypeTeam.ALLY : TargetTypeTeam.ENEMY;
+                        targetTypeTeam = source.Side == _hero.Side ? TargetTypeTeam.TEAMMATES : TargetTypeTeam.ENEMY;
                     }
                 }
 

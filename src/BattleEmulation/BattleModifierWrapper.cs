@@ -14,10 +14,10 @@ namespace BattleEmulation
 
 		public bool IsValidForConditions(Side targetSide, WeaponRole targetRole)
 		{
-			// NONE acts as a wildcard: a modifier without a side or role condition matches any
+			// SIDE_NONE and UNKNOWN_ROLE act as a wildcard: a modifier without a side or role condition matches any
 			// target.
-			bool sideMatch = _sideCondition == Side.NONE || _sideCondition == targetSide;
-			bool roleMatch = _roleContition == WeaponRole.NONE || _roleContition == targetRole;
+			bool sideMatch = _sideCondition == Side.SIDE_NONE || _sideCondition == targetSide;
+			bool roleMatch = _roleContition == WeaponRole.UNKNOWN_ROLE || _roleContition == targetRole;
 			return sideMatch && roleMatch;
 		}
 

@@ -256,7 +256,7 @@ namespace BattleEmulation
                     continue;
                 }
 
-                if (ability.Ability.HasActivateCondition && ability.Ability.ActivateCondition.Type != ActivateConditionType.ALWAYS)
+                if (ability.Ability.HasActivateCondition && ability.Ability.ActivateCondition.Type != ActivateConditionType.NO_CONDITION)
                 {
                     conditionAbilities.Add(ability);
                     continue;
@@ -567,12 +567,12 @@ namespace BattleEmulation
             }
         }
 
-        public List<BattleUnit> EnemyUnits(bool includeNotAdded)
+        public List<BattleUnit> EnemyUnits(bool includeNotAdded = false)
         {
             return BattleCalculator.GetObjectForces(this, BattleCalculator.ForceType.Enemies, includeNotAdded);
         }
 
-        public List<BattleUnit> TeammateUnits(bool includeNotAdded)
+        public List<BattleUnit> TeammateUnits(bool includeNotAdded = false)
         {
             return BattleCalculator.GetObjectForces(this, BattleCalculator.ForceType.Teammates, includeNotAdded);
         }
@@ -1433,8 +1433,8 @@ namespace BattleEmulation
             foreach (BattleAbilityData battleAbility in AbilitiesData)
             {
                 if (IsAbilityOnCooldown(battleAbility.ObjectAbilityId)
-                    || battleAbility.Ability.HasActivateType && battleAbility.Ability.ActivateType != ActivateType.NONE
-                    || battleAbility.Ability.HasActivateTrigger && battleAbility.Ability.ActivateTrigger.ActivateType != ActivateType.NONE
+                    || battleAbility.Ability.HasActivateType && battleAbility.Ability.ActivateType != ActivateType.DEFAULT_ACTIVATE
+                    || battleAbility.Ability.HasActivateTrigger && battleAbility.Ability.ActivateTrigger.ActivateType != ActivateType.DEFAULT_ACTIVATE
                     || (battleAbility.Ability.HasUniqueGroupId && !BattleCalculator.CanUseUniqueAbility(this, battleAbility))
                     || IsAbilitySilenced(battleAbility.Ability, silencedTags))
                 {

@@ -128,7 +128,7 @@ namespace BattleEmulation
 					{
 						// Entries with no type or a zero or negative value are skipped, so they
 						// neither add damage nor move the last-hit source.
-						if (damage.Type == DamageType.NONE || damage.Value <= 0)
+						if (damage.Type == DamageType.UNKNOWN_DAMAGE || damage.Value <= 0)
 						{
 							continue;
 						}
@@ -330,7 +330,7 @@ namespace BattleEmulation
 						// Stays 0 for non-UNIT types or when there is no FIGHTER base stat; the
 						// stat value is truncated to an int.
 						var fighter = 0;
-						if (obj.Unit.Type == BattleUnit.Types.Type.UNIT)
+						if (obj.Unit.Type == Sh.ServerInteraction.BattleUnit.Types.Type.UNIT)
 						{
 							var fighterStat = obj.Unit.BaseStatsList.FirstOrDefault(s => s.Type == UnitStat.FIGHTER);
 							if (fighterStat != null)

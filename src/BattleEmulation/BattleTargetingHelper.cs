@@ -13,7 +13,7 @@ namespace BattleEmulation {
 
 			// Only auto attacks pick up target settings from active change-attack-target effects.
 			// Those are added ahead of the ability's own list, so they are tried first.
-			if (ability.Type == Ability.Types.Type.AUTO_ATTACK)
+			if (ability.Type == Ability.Types.Type.DEFAULT_ATTACK)
 				curObject.InvokeForEachEffectAbilityOfType(Ability.Types.Type.CHANGE_ATTACK_TARGET, changeAttackAbility => allTargetSettings.AddRange(changeAttackAbility.AbilityData.Ability.GetExtension<ChangeAttackTargetAbility>(ChangeAttackTargetAbility.Ext).TargetSettingsList));
 
 			allTargetSettings.AddRange(ability.TargetSettingsList);

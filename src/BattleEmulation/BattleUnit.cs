@@ -86,7 +86,7 @@ namespace BattleEmulation
 			// overwrites the disarm attack, so the last wins.
 			foreach (BattleAbilityData battleAbilityData in AbilitiesData)
 			{
-				if (battleAbilityData.Ability.Type == Ability.Types.Type.ATTACK)
+				if (battleAbilityData.Ability.Type == Ability.Types.Type.DEFAULT_ATTACK)
 				{
 					if (_attackAbility == null)
 					{
@@ -1153,7 +1153,7 @@ namespace BattleEmulation
 			// Except for FIGHT_BEGIN, source must not be null. Ids of 0 count as having no source.
 			bool isSelf = source.Id == Id;
 			bool noSource = source.Id == 0;
-			TargetTypeTeam value = (source.Side == Side) ? TargetTypeTeam.SAME_TEAM : TargetTypeTeam.OTHER_TEAM;
+			TargetTypeTeam value = (source.Side == Side) ? TargetTypeTeam.TEAMMATES : TargetTypeTeam.ENEMY;
 			BattleObject battleObject = null;
 			Ability.Types.Type? dependedAbilityType = null;
 			IList<Ability.Types.Tag> dependedAbilityTagsList = null;
@@ -1170,21 +1170,21 @@ namespace BattleEmulation
 				if (this.AttackTarget != null && this.AttackTarget.TargetObject == target)
 				{
 					isSelf = (source.Id == Id);
-					value = ((source.Side == Side) ? TargetTypeTeam.SAME_TEAM : TargetTypeTeam.OTHER_TEAM);
+					value = ((source.Side == Side) ? TargetTypeTeam.TEAMMATES : TargetTypeTeam.ENEMY);
 					ActivateTriggerAbilities(new ActivateAbilityTrigger(ActivateType.ON_TARGET_DEATH, null, dependedAbilityType, new bool?(isSelf), new TargetTypeTeam?(value), null, new bool?(noSource), null, null, dependedAbilityTagsList), target, battleObject, dependedAbilityData, dependedValue, dependedAbilityTargets, context);
 				}
 				isSelf = (target.Id == Id);
-				value = ((target.Side == Side) ? TargetTypeTeam.SAME_TEAM : TargetTypeTeam.OTHER_TEAM);
+				value = ((target.Side == Side) ? TargetTypeTeam.TEAMMATES : TargetTypeTeam.ENEMY);
 			}
 			else if (activateType == ActivateType.RECEIVE_DAMAGE || activateType == ActivateType.RECEIVE_HEAL || activateType == ActivateType.RECEIVE_PHYSICAL_DAMAGE || activateType == ActivateType.RECEIVE_MAGICAL_DAMAGE)
 			{
 				isSelf = (target.Id == Id);
-				value = ((target.Side == Side) ? TargetTypeTeam.SAME_TEAM : TargetTypeTeam.OTHER_TEAM);
+				value = ((target.Side == Side) ? TargetTypeTeam.TEAMMATES : TargetTypeTeam.ENEMY);
 			}
 			else if (activateType == ActivateType.CAUSE_DEFAULT_ATTACK_DAMAGE || activateType == ActivateType.CAUSE_DAMAGE || activateType == ActivateType.CAUSE_HEAL)
 			{
 				isSelf = (source.Id == Id);
-				value = ((source.Side == Side) ? TargetTypeTeam.SAME_TEAM : TargetTypeTeam.OTHER_TEAM);
+				value = ((source.Side == Side) ? TargetTypeTeam.TEAMMATES : TargetTypeTeam.ENEMY);
 			}
 			else if (activateType == ActivateType.ON_ABILITY_USE)
 			{
@@ -1193,12 +1193,12 @@ namespace BattleEmulation
 				if ((dependedAbilityType != null && dependedAbilityType == Ability.Types.Type.REVIVE) || (dependedAbilityType != null && dependedAbilityType == Ability.Types.Type.DISABLE))
 				{
 					isSelf = (target.Id == Id);
-					value = ((target.Side == Side) ? TargetTypeTeam.SAME_TEAM : TargetTypeTeam.OTHER_TEAM);
+					value = ((target.Side == Side) ? TargetTypeTeam.TEAMMATES : TargetTypeTeam.ENEMY);
 				}
 				else if (dependedAbilityType != null && dependedAbilityType == Ability.Types.Type.SUMMON)
 				{
 					isSelf = (source.Id == Id);
-					value = ((source.Side == Side) ? TargetTypeTeam.SAME_TEAM : TargetTypeTeam.OTHER_TEAM);
+					value = ((source.Side == Side) ? TargetTypeTeam.TEAMMATES : TargetTypeTeam.ENEMY);
 				}
 			}
 			ActivateTriggerAbilities(new ActivateAbilityTrigger(activateType, null, dependedAbilityType, new bool?(isSelf), new TargetTypeTeam?(value), null, new bool?(noSource), null, null, dependedAbilityTagsList), target, battleObject, dependedAbilityData, dependedValue, dependedAbilityTargets, context);

@@ -26,6 +26,28 @@ namespace BattleEmulation
         readonly BattleUnit _sourceUnit;
 
         /// <summary>
+        /// The chain stays on the first target's side. MaxTargetCount counts every unit hit, so a
+        /// chain of 3 targets hops twice after its first hit.
+        /// </summary>
+        public ChainProjectile(BattleObject sourceObject, BattleObject emitterObject, BattleUnit targetUnit, BattleAbilityData abilityData, BattleCalculator battleCalculator)
+            : base(sourceObject, emitterObject, targetUnit, abilityData, battleCalculator)
+        {
+            var chainAbility = abilityData.Ability.GetExtension<ChainProjectileAbility>(ChainProjectileAbility.Ext);
+            var chainEntry = abilityData.AbilityEntry.GetExtension<ChainProjectileAbilityEntry>(ChainProjectileAbilityEntry.Ext);
+
+            _projectileSpeed = chainAbility.ProjectileSpeed;
+            _targetSide = targetUnit.Side;
+            _maxChargeIndex = chainAbility.MaxTargetCount - 1;
+            _ricochetDistance = chainAbility.RicochetDistance;
+            _damageReduction = chainEntry.DamageReductionList.Select(v => (double)v).ToList();
+            _disableReduction = chainEntry.DisableReductionList.Select(v => (double)v).ToList();
+            _defaultAttackMultilplier = chainEntry.HasDefaultAttackMultiplier ? chainEntry.DefaultAttackMultiplier : (double?)null;
+            _sourceUnit = sourceObject as BattleUnit;
+            _targetExceptions = new List<BattleUnit>();
+            SetChargeIndex(0);
+        }
+
+        /// <summary>
         /// Charge 0 is the first hit and always keeps full damage and no disable reduction; later
         /// charges read their values from the per-charge lists.
         /// </summary>
@@ -110,7 +132,7 @@ namespace BattleEmulation
                     damage = (int) (damage * _defaultAttackMultilplier);
 
                     totalDamage += targetUnit.Damage(_sourceUnit, source, new DamageEntry(vd.Type, damage, isCritical,
-                        _sourceUnit.DamageBypassesArmor(), true));
+                        _sourceUnit.DamageBypassesArmor(), true, immune));
                 }
             }
 

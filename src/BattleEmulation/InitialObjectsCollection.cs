@@ -11,7 +11,7 @@ namespace BattleEmulation
     /// </summary>
     internal class InitialObjectsCollection
     {
-        internal InitialObjectsCollection(IList<BattleObject> objects)
+        internal InitialObjectsCollection(IList<Sh.ServerInteraction.BattleObject> objects)
         {
             foreach (var obj in objects)
             {
@@ -61,7 +61,7 @@ namespace BattleEmulation
             return _playerObjectData;
         }
 
-        public IList<BattleObject> GetWaveObjects(Side side)
+        public IList<Sh.ServerInteraction.BattleObject> GetWaveObjects(Side side)
         {
             return _currentWave[side].GetObjects();
         }
@@ -108,17 +108,17 @@ namespace BattleEmulation
 
             public int WaveNum { get; private set; }
 
-            public void Add(BattleObject battleObject)
+            public void Add(Sh.ServerInteraction.BattleObject battleObject)
             {
                 _objects.Add(battleObject);
             }
 
-            public IList<BattleObject> GetObjects()
+            public IList<Sh.ServerInteraction.BattleObject> GetObjects()
             {
                 return _objects;
             }
 
-            readonly List<BattleObject> _objects = new List<BattleObject>();
+            readonly List<Sh.ServerInteraction.BattleObject> _objects = new List<Sh.ServerInteraction.BattleObject>();
         }
 
         readonly PlayerObjectData _playerObjectData;

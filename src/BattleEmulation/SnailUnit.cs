@@ -216,7 +216,7 @@ namespace BattleEmulation
             if (triggerAbilities)
             {
                 var trigger = new ActivateAbilityTrigger(ActivateType.ON_DEATH, null, null, true,
-                    TargetTypeTeam.TEAMMATES);
+                    TargetTypeTeam.TEAMMATES, null, null, null, null, null);
                 ActivateTriggerAbilities(trigger, this, null, null, 0, null, AbilityCastContext.Default);
             }
 
@@ -271,7 +271,7 @@ namespace BattleEmulation
             if (IsDead())
                 return;
 
-            if (this._curState == BattleObjectState.Initial)
+            if (this._curState == BattleObjectState.Idle)
             {
                 // Attackers walk to x 18 and defenders to x 0, keeping their current y, offset by
                 // the current zone's location.

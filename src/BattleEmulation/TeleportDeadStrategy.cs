@@ -13,7 +13,7 @@ namespace BattleEmulation
         private readonly bool _reverse;
         private readonly List<BattleUnit> _unitsToTeleportInFight = new List<BattleUnit>();
 
-        public TeleportDeadStrategy(BattleCalculator battleCalculator, bool reverse)
+        public TeleportDeadStrategy(BattleCalculator battleCalculator, bool reverse = false)
         {
             _reverse = reverse;
             _battleCalculator = battleCalculator;

@@ -15,13 +15,13 @@ namespace BattleEmulation
     {
         private readonly BattleCalculator _battleCalculator;
         private readonly BattleType _battleType;
-        private readonly IList<BattleObject> _battleObjects;
+        private readonly IList<Sh.ServerInteraction.BattleObject> _battleObjects;
         private readonly IDeadUnitManagementStrategy _winnerDeadUnitMovement;
         private readonly IDeadUnitManagementStrategy _loserDeadUnitMovement;
         private BattleTimer _battleTimer;
         private bool _deadUnitsProcessed;
 
-        public TroopsStrategy(BattleCalculator battleCalculator, BattleType battleType, IList<BattleObject> objects)
+        public TroopsStrategy(BattleCalculator battleCalculator, BattleType battleType, IList<Sh.ServerInteraction.BattleObject> objects)
         {
             _battleObjects = objects;
             _battleType = battleType;
@@ -60,7 +60,7 @@ namespace BattleEmulation
         /// Counts distinct wave numbers among objects that carry a unit, so several objects in one
         /// wave count once.
         /// </summary>
-        private static int GetSquadsCount(IList<BattleObject> objects, Side side)
+        private static int GetSquadsCount(IList<Sh.ServerInteraction.BattleObject> objects, Side side)
         {
             return objects.Where(o => o.Side == side && o.HasUnit)
                 .Select(o => o.WaveNum)

@@ -10,6 +10,7 @@ using Sh.Premium;
 using Sh.Rooms;
 using Sh.Settings;
 using Sh.Units.Stats;
+using UnitStatValue = Sh.Units.Stats.UnitStatValue;
 
 
 namespace Sh

@@ -9,6 +9,7 @@ using Sh.UnityUI.GuiSystem;
 using Sh.Utils.Log;
 using Spine;
 using Spine.Unity;
+using BattleUnit = Sh.ServerInteraction.BattleUnit;
 
 namespace Sh
 {

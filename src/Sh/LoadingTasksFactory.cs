@@ -15,6 +15,7 @@ using Sh.Coop.BattleMap.Points;
 using Sh.Location.Navigation;
 using Sh.ServerInteraction;
 using Sh.Settings;
+using BattleUnit = Sh.ServerInteraction.BattleUnit;
 
 namespace Sh
 {

@@ -17,6 +17,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Log = Sh.Utils.Log;
+using Resources = Sh.Settings.Resources;
 
 namespace Sh
 {

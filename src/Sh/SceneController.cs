@@ -11,6 +11,7 @@ using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.SceneManagement;
+using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh
 {
@@ -88,7 +89,7 @@ namespace Sh
             StartTask(LoadingTasksFactory.CreateGoToCrusadeManagementTask(loadCrusadeTask));
         }
 
-        public void StartCrusadeBattle(IBattleSceneProvider battleScene, IList<BattleUnit> nextWaveUnits)
+        public void StartCrusadeBattle(IBattleSceneProvider battleScene, IList<Sh.Battle.BattleUnit> nextWaveUnits)
         {
             ErrorHandler.Instance.GetState().StartLoadingBattle();
             StartTask(LoadingTasksFactory.CreateGoToCrusadeBattleTask(Main.Instance.ScreenManager, battleScene, nextWaveUnits));

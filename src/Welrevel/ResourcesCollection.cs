@@ -5,6 +5,7 @@ using System.Text;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using UnityEngine;
+using Resources = Sh.Settings.Resources;
 
 namespace Sh
 {

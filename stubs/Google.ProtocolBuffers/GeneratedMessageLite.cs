@@ -100,6 +100,80 @@ namespace Google.ProtocolBuffers
             PrintTo(text);
             return text.ToString();
         }
+
+        public static Builder CreateBuilder()
+        {
+            return new Builder();
+        }
+
+        public static Builder CreateBuilder(TMessage prototype)
+        {
+            return new Builder().MergeFrom(prototype);
+        }
+
+        /// <summary>
+        /// Builds a message by merging whole messages: their bytes are concatenated and parsed
+        /// once, so a later scalar wins and repeated fields add up, as on the wire. A message
+        /// that needs field setters declares its own Builder.
+        /// </summary>
+        public class Builder : IBuilderLite
+        {
+            private readonly MemoryStream merged = new MemoryStream();
+            private TMessage single;
+            private int count;
+            private ExtensionRegistry registry = ExtensionRegistry.Empty;
+
+            public virtual Builder MergeFrom(TMessage other)
+            {
+                if (other != null)
+                {
+                    byte[] bytes = other.ToByteArray();
+                    merged.Write(bytes, 0, bytes.Length);
+                    single = other;
+                    count++;
+                }
+                return this;
+            }
+
+            public bool IsInitialized
+            {
+                get { return true; }
+            }
+
+            /// <summary>
+            /// One merged message is returned as it is, extensions included.
+            /// </summary>
+            public virtual TMessage BuildPartial()
+            {
+                if (count == 1)
+                {
+                    return single;
+                }
+                return (TMessage) DefaultInstanceOf().Create(CodedInputStream.CreateInstance(merged.ToArray()), registry);
+            }
+
+            public TMessage Build()
+            {
+                return BuildPartial();
+            }
+
+            IBuilderLite IBuilderLite.WeakMergeFrom(ICodedInputStream input, ExtensionRegistry extensionRegistry)
+            {
+                registry = extensionRegistry ?? ExtensionRegistry.Empty;
+                MergeFrom((TMessage) DefaultInstanceOf().Create(input, extensionRegistry));
+                return this;
+            }
+
+            IMessageLite IBuilderLite.WeakBuildPartial()
+            {
+                return BuildPartial();
+            }
+
+            private static IMessageLite DefaultInstanceOf()
+            {
+                return (IMessageLite) typeof(TMessage).GetProperty("DefaultInstance").GetValue(null, null);
+            }
+        }
     }
 
     /// <summary>

@@ -71,8 +71,9 @@ namespace Spine
 
 		public TrackEntry SetAnimation(int trackIndex, string animationName, bool loop)
 		{
-			Animation animation = Data.SkeletonData.FindAnimation(animationName);
-			if (animation == null) throw new ArgumentException("Animation not found: " + animationName, "animationName");
+			if (animationName == null) throw new ArgumentNullException("animationName");
+			// Skeleton files are not read, so an animation the data lacks stands as a blank one of no length under its name.
+			Animation animation = Data.SkeletonData.FindAnimation(animationName) ?? new Animation(animationName, 0f);
 			return SetAnimation(trackIndex, animation, loop);
 		}
 

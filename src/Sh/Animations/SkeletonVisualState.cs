@@ -7,6 +7,7 @@ using Sh.Settings;
 using Sh.Units;
 using Sh.Utils;
 using UnityEngine;
+using BattleUnit = Sh.ServerInteraction.BattleUnit;
 
 namespace Sh.Animations
 {

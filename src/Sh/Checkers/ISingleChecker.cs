@@ -1,6 +1,7 @@
 using System;
 
-namespace Sh.Checkers;
+namespace Sh.Checkers
+{
 
 public interface ISingleChecker
 {
@@ -12,4 +13,5 @@ public interface ISingleChecker
     /// </summary>
     void ShowDialog(Action successCallback);
     bool HasDialog();
+}
 }

@@ -1,7 +1,6 @@
 using System;
 using Sh.Animations;
 using Sh.Settings;
-using UnityEngine.Assertions;
 
 namespace Sh.Heroes
 {

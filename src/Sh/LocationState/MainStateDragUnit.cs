@@ -1,7 +1,6 @@
 using Sh.Audio;
 using Sh.Checkers;
 using Sh.Location;
-using Sh.Location.LocationObjectStates;
 using Sh.Quests;
 using Sh.Rooms;
 using Sh.Settings;

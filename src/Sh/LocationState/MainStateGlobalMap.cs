@@ -46,5 +46,10 @@ namespace Sh.LocationState
         {
             return false;
         }
+
+        public override bool TryForceExitOnShowWindow()
+        {
+            return true;
+        }
     }
 }

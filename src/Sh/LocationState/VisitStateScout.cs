@@ -5,7 +5,6 @@ using Sh.UnityUI.Screens;
 using Sh.Utils.Log;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;
-using Resources = Sh.Settings.Resource.Data;
 
 namespace Sh.LocationState
 {

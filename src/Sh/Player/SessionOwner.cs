@@ -1,6 +1,7 @@
 using System;
 using Sh.Clans;
 using Sh.ServerInteraction;
+using ClanMember = Sh.ServerInteraction.ClanMember;
 
 namespace Sh.Player
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Sh.ServerInteraction;
 using Sh.Settings;
+using Quest = Sh.Settings.Quest;
 
 namespace Sh.Quests
 {

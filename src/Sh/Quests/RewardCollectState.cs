@@ -8,6 +8,22 @@ namespace Sh.Quests
         InProgress,
         WaitForResponse,
         Available,
-        Collected
+        Collected,
+        /// <summary>
+        /// The quest's task is not done yet.
+        /// </summary>
+        Unreached,
+        /// <summary>
+        /// A daily quest whose progress is short of its limit.
+        /// </summary>
+        InComplete,
+        /// <summary>
+        /// A daily quest that reached its limit but whose reward may not be taken yet.
+        /// </summary>
+        Protected,
+        /// <summary>
+        /// A chapter quest further down its quest list than the current one.
+        /// </summary>
+        Unavailable
     }
 }

@@ -9,7 +9,7 @@ namespace Sh.ResourceLoading
     /// </summary>
     public interface IResourcesManager
     {
-        ResourcesIcons Icons { get; }
+        Icons.ResourcesIcons Icons { get; }
         IAssetBundlesCollection AssetBundles { get; }
         void Delete(string name);
         T GetLocal<T>(string name) where T : class;

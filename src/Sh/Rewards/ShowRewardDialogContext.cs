@@ -1,4 +1,5 @@
 using static Sh.CommanderPath.CommanderPathController;
+using Sh.CommanderPath;
 using Sh.Festivals.GlobalProgress;
 using Sh.Lottery;
 using Sh.UnityUI;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Sh.Settings.Room.Breeding;
 using Sh.Units;
 using Sh.Utils.Log;
 

@@ -5,9 +5,9 @@ using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
 using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
-using pbr = global::Google.ProtocolBuffers.Reflection;
 
 namespace Sh.ServerInteraction {
+  namespace Proto {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static partial class Achievement {
     #region Extension registration
@@ -26,6 +26,7 @@ namespace Sh.ServerInteraction {
       Descriptor = null;
     }
     #endregion
+  }
   }
   
 }

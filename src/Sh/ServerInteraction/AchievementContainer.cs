@@ -36,7 +36,7 @@ namespace Sh.ServerInteraction {
     static AchievementContainer() {
       // Reading the field forces the Achievement type's static initializer to run before this type
       // is used.
-      object.ReferenceEquals(global::Sh.ServerInteraction.Achievement.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Achievement.Descriptor, null);
     }
     public static AchievementContainer DefaultInstance {
       get { return defaultInstance; }

@@ -8,7 +8,7 @@ namespace Sh.ServerInteraction
     private static readonly BattleUnit defaultInstance;
     private readonly pbc::ReadOnlyCollection<global::Sh.Settings.UnitStatValue> baseStats_;
     private readonly pbc::ReadOnlyCollection<global::Sh.Settings.UnitStatValue> battleStats_;
-    private readonly pbc::ReadOnlyCollection<global::UnitEquipmentSlot> slots_;
+    private readonly pbc::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEquipmentSlot> slots_;
     private readonly pbc::ReadOnlyCollection<global::Sh.Settings.EquipmentEntry> defaultItems_;
     /// <summary>
     /// Kept when the stream has no field 5 or ReadEnum returns false. The public constructor always
@@ -24,7 +24,7 @@ namespace Sh.ServerInteraction
     private BattleUnit() {
       baseStats_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>();
       battleStats_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>();
-      slots_ = pb::ReadOnlyCollectionsCache.Get<global::UnitEquipmentSlot>();
+      slots_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEquipmentSlot>();
       defaultItems_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.EquipmentEntry>();
       damageModifiers_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.VariableDamage>();
       statModifiers_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.StatValueModifier>();
@@ -35,10 +35,10 @@ namespace Sh.ServerInteraction
     /// ReadOnlyCollection, so later changes to the caller's list show through this message. A null
     /// nullable argument leaves that field absent (has-flag false).
     /// </summary>
-    public BattleUnit(global::Sh.Settings.Sex _sex, string _skeleton, float _skeletonScale, global::System.Collections.Generic.IList<global::Sh.Settings.UnitStatValue> _baseStats, global::System.Collections.Generic.IList<global::Sh.Settings.UnitStatValue> _battleStats, global::System.Collections.Generic.IList<global::UnitEquipmentSlot> _slots, global::System.Collections.Generic.IList<global::Sh.Settings.EquipmentEntry> _defaultItems, string _name, global::System.Collections.Generic.IList<global::Sh.Settings.VariableDamage> _damageModifiers, float? _baseEffectsScale, global::Sh.Settings.CreatureBehavior _creatureBehavior, string _deathSound, int? _sourceId, global::System.Collections.Generic.IList<global::Sh.Settings.StatValueModifier> _statModifiers, global::Sh.ServerInteraction.BattleUnit.Types.Type? _type, int? _mobLevel, bool? _nameIsLid, int? _maxHealth) {
+    public BattleUnit(global::Sh.Settings.Sex _sex, string _skeleton, float _skeletonScale, global::System.Collections.Generic.IList<global::Sh.Settings.UnitStatValue> _baseStats, global::System.Collections.Generic.IList<global::Sh.Settings.UnitStatValue> _battleStats, global::System.Collections.Generic.IList<global::Sh.ServerInteraction.UnitEquipmentSlot> _slots, global::System.Collections.Generic.IList<global::Sh.Settings.EquipmentEntry> _defaultItems, string _name, global::System.Collections.Generic.IList<global::Sh.Settings.VariableDamage> _damageModifiers, float? _baseEffectsScale, global::Sh.Settings.CreatureBehavior _creatureBehavior, string _deathSound, int? _sourceId, global::System.Collections.Generic.IList<global::Sh.Settings.StatValueModifier> _statModifiers, global::Sh.ServerInteraction.BattleUnit.Types.Type? _type, int? _mobLevel, bool? _nameIsLid, int? _maxHealth) {
       baseStats_ = _baseStats == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>() : new pbc::ReadOnlyCollection<global::Sh.Settings.UnitStatValue>(_baseStats);
       battleStats_ = _battleStats == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>() : new pbc::ReadOnlyCollection<global::Sh.Settings.UnitStatValue>(_battleStats);
-      slots_ = _slots == null ? pb::ReadOnlyCollectionsCache.Get<global::UnitEquipmentSlot>() : new pbc::ReadOnlyCollection<global::UnitEquipmentSlot>(_slots);
+      slots_ = _slots == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEquipmentSlot>() : new pbc::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEquipmentSlot>(_slots);
       defaultItems_ = _defaultItems == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.EquipmentEntry>() : new pbc::ReadOnlyCollection<global::Sh.Settings.EquipmentEntry>(_defaultItems);
       sex_ = _sex;
       name_ = _name;
@@ -96,7 +96,7 @@ namespace Sh.ServerInteraction
             break;
           }
           case 26: {
-            slots_ = input.ReadMessageArray<global::UnitEquipmentSlot>(tag, global::UnitEquipmentSlot.DefaultInstance, extensionRegistry);
+            slots_ = input.ReadMessageArray<global::Sh.ServerInteraction.UnitEquipmentSlot>(tag, global::Sh.ServerInteraction.UnitEquipmentSlot.DefaultInstance, extensionRegistry);
             break;
           }
           case 34: {
@@ -188,7 +188,7 @@ namespace Sh.ServerInteraction
         battleStats_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.UnitStatValue>();
       }
       if (slots_ == null) {
-        slots_ = pb::ReadOnlyCollectionsCache.Get<global::UnitEquipmentSlot>();
+        slots_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEquipmentSlot>();
       }
       if (defaultItems_ == null) {
         defaultItems_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.EquipmentEntry>();
@@ -244,7 +244,7 @@ namespace Sh.ServerInteraction
     public bool SlotsNullOrEmpty {
       get { return this.slots_.Count == 0; }
     }
-    public pbc::ReadOnlyCollection<global::UnitEquipmentSlot> SlotsList {
+    public pbc::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEquipmentSlot> SlotsList {
       get { return slots_; }
     }
     
@@ -392,7 +392,7 @@ namespace Sh.ServerInteraction
         output.WriteMessageArray<global::Sh.Settings.UnitStatValue>(2, battleStats_);
       }
       if (slots_ != null && slots_.Count > 0) {
-        output.WriteMessageArray<global::UnitEquipmentSlot>(3, slots_);
+        output.WriteMessageArray<global::Sh.ServerInteraction.UnitEquipmentSlot>(3, slots_);
       }
       if (defaultItems_ != null && defaultItems_.Count > 0) {
         output.WriteMessageArray<global::Sh.Settings.EquipmentEntry>(4, defaultItems_);
@@ -457,7 +457,7 @@ namespace Sh.ServerInteraction
         }
       }
       if (slots_ != null) {
-        foreach (global::UnitEquipmentSlot element in slots_) {
+        foreach (global::Sh.ServerInteraction.UnitEquipmentSlot element in slots_) {
           size += pb::CodedOutputStream.ComputeMessageSize(3, element);
         }
       }

@@ -274,7 +274,7 @@ namespace Sh.ServerInteraction {
     }
     
     static PresentState() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Present.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Present.Descriptor, null);
     }
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

@@ -1,7 +1,6 @@
 using Google.ProtocolBuffers;
 using Google.ProtocolBuffers.Collections;
 using Google.ProtocolBuffers.Descriptors;
-using Google.ProtocolBuffers.FieldAccess;
 using pb = global::Google.ProtocolBuffers;
 using System;
 using System.Text;

@@ -23,7 +23,7 @@ namespace Sh.ServerInteraction {
     static EquipmentReward() {
       // Reading Reward.Descriptor forces that class's static initialization to run before any
       // member of this type is used. The comparison result is discarded.
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     private EquipmentReward() {}
@@ -159,7 +159,7 @@ namespace Sh.ServerInteraction {
     /// </summary>
     private static readonly UnitInfo defaultInstance = new UnitInfo(global::Sh.Settings.Sex.MALE, null, 0, null, null, null);
     static UnitInfo() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     private UnitInfo() {
@@ -398,7 +398,7 @@ namespace Sh.ServerInteraction {
   public sealed class UnitInfoRandom : pb::GeneratedMessageLite<UnitInfoRandom> {
     private static readonly UnitInfoRandom defaultInstance = new UnitInfoRandom(0);
     static UnitInfoRandom() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     private UnitInfoRandom() {}
@@ -501,7 +501,7 @@ namespace Sh.ServerInteraction {
     /// </summary>
     public const int ExtFieldNumber = 102;
     static UnitReward() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     private UnitReward() {}
@@ -686,7 +686,7 @@ namespace Sh.ServerInteraction {
     /// </summary>
     public const int ExtFieldNumber = 103;
     static HappinessReward() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     private HappinessReward() {}

@@ -25,7 +25,7 @@ namespace Sh.ServerInteraction {
     /// type is used. The comparison result is discarded; only the side effect matters.
     /// </summary>
     static RandomVisualReward() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     /// <summary>
@@ -232,7 +232,7 @@ namespace Sh.ServerInteraction {
     /// Touching Reward.Descriptor runs Reward's static initializer before this type is used.
     /// </summary>
     static CollectorPassReward() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     public override global::Google.ProtocolBuffers.IMessageLite Create(ICodedInputStream input, ExtensionRegistry extensionRegistry) {
@@ -338,7 +338,7 @@ namespace Sh.ServerInteraction {
     /// Touching Reward.Descriptor forces Reward's static initialization before this type is used.
     /// </summary>
     static VotingReward() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     public override global::Google.ProtocolBuffers.IMessageLite Create(ICodedInputStream input, ExtensionRegistry extensionRegistry) {
@@ -443,7 +443,7 @@ namespace Sh.ServerInteraction {
     /// </summary>
     private static readonly PresentReward defaultInstance = new PresentReward(0, 1);
     static PresentReward() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     public override global::Google.ProtocolBuffers.IMessageLite Create(ICodedInputStream input, ExtensionRegistry extensionRegistry) {
@@ -580,7 +580,7 @@ namespace Sh.ServerInteraction {
     /// </summary>
     private static readonly RelicCardReward defaultInstance = new RelicCardReward(0, 0, null);
     static RelicCardReward() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     public override global::Google.ProtocolBuffers.IMessageLite Create(ICodedInputStream input, ExtensionRegistry extensionRegistry) {
@@ -725,7 +725,7 @@ namespace Sh.ServerInteraction {
     /// </summary>
     private static readonly EtherModifierReward defaultInstance = new EtherModifierReward(0, 0);
     static EtherModifierReward() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     public override global::Google.ProtocolBuffers.IMessageLite Create(ICodedInputStream input, ExtensionRegistry extensionRegistry) {

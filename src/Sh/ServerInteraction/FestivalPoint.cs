@@ -14,18 +14,18 @@ namespace Sh.ServerInteraction {
     /// Parameterless constructor only starts the three lists as shared empty read-only collections,
     /// so the count checks in the NullOrEmpty properties and Equals never see null.
     /// </summary>
-    private FestivalPoint() { rewards_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>(); generatedEnemies_ = pb::ReadOnlyCollectionsCache.Get<global::BattleObject>(); mobIds_ = pb::ReadOnlyCollectionsCache.Get<int>(); }
+    private FestivalPoint() { rewards_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>(); generatedEnemies_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>(); mobIds_ = pb::ReadOnlyCollectionsCache.Get<int>(); }
 
     /// <summary>
     /// Null lists become the shared empty collection, and a null enemiesInitialized leaves
     /// HasEnemiesInitialized false, so "not given" differs from "given as false".
     /// </summary>
-    public FestivalPoint(int _pointId, scg::IList<global::Sh.Settings.Reward> _rewards, scg::IList<global::BattleObject> _generatedEnemies, scg::IList<int> _mobIds, bool? _enemiesInitialized, global::Sh.ServerInteraction.PlayerOpponent _playerOpponent) {
+    public FestivalPoint(int _pointId, scg::IList<global::Sh.Settings.Reward> _rewards, scg::IList<global::Sh.ServerInteraction.BattleObject> _generatedEnemies, scg::IList<int> _mobIds, bool? _enemiesInitialized, global::Sh.ServerInteraction.PlayerOpponent _playerOpponent) {
       pointId_ = _pointId;
       rewards_ = _rewards == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>()
           : new sco::ReadOnlyCollection<global::Sh.Settings.Reward>(_rewards);
-      generatedEnemies_ = _generatedEnemies == null ? pb::ReadOnlyCollectionsCache.Get<global::BattleObject>()
-          : new sco::ReadOnlyCollection<global::BattleObject>(_generatedEnemies);
+      generatedEnemies_ = _generatedEnemies == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>()
+          : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject>(_generatedEnemies);
       mobIds_ = _mobIds == null ? pb::ReadOnlyCollectionsCache.Get<int>()
           : new sco::ReadOnlyCollection<int>(_mobIds);
       if (_enemiesInitialized != null) { enemiesInitialized_ = _enemiesInitialized.Value; hasEnemiesInitialized = true; }
@@ -63,7 +63,7 @@ namespace Sh.ServerInteraction {
             break;
           }
           case 26: {
-            generatedEnemies_ = input.ReadMessageArray<global::BattleObject>(tag, global::BattleObject.DefaultInstance, extensionRegistry);
+            generatedEnemies_ = input.ReadMessageArray<global::Sh.ServerInteraction.BattleObject>(tag, global::Sh.ServerInteraction.BattleObject.DefaultInstance, extensionRegistry);
             break;
           }
           // Field 4 is accepted both one value per tag (32, varint) and packed (34,
@@ -90,7 +90,7 @@ namespace Sh.ServerInteraction {
         rewards_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>();
       }
       if (generatedEnemies_ == null) {
-        generatedEnemies_ = pb::ReadOnlyCollectionsCache.Get<global::BattleObject>();
+        generatedEnemies_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.BattleObject>();
       }
       if (mobIds_ == null) {
         mobIds_ = pb::ReadOnlyCollectionsCache.Get<int>();
@@ -137,11 +137,11 @@ namespace Sh.ServerInteraction {
       get { return rewards_; }
     }
 
-    private sco::ReadOnlyCollection<global::BattleObject> generatedEnemies_;
+    private sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject> generatedEnemies_;
     public bool GeneratedEnemiesNullOrEmpty {
       get { return generatedEnemies_.Count == 0; }
     }
-    public sco::ReadOnlyCollection<global::BattleObject> GeneratedEnemiesList {
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.BattleObject> GeneratedEnemiesList {
       get { return generatedEnemies_; }
     }
 
@@ -211,7 +211,7 @@ namespace Sh.ServerInteraction {
         }
       }
       if (generatedEnemies_ != null) {
-        foreach (global::BattleObject element in generatedEnemies_) {
+        foreach (global::Sh.ServerInteraction.BattleObject element in generatedEnemies_) {
           size += pb::CodedOutputStream.ComputeMessageSize(3, element);
         }
       }

@@ -9,7 +9,7 @@ namespace Sh.ServerInteraction {
   
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-  [global::System.Runtime.CompilerServices.GeneratedCodeAttribute("ProtoGen", "1.0.2.0")]
+  [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "1.0.2.0")]
   public static class SystemResponses {
     #region Static variables
     /// <summary>
@@ -91,7 +91,7 @@ namespace Sh.ServerInteraction {
   #region Messages
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-  [global::System.Runtime.CompilerServices.GeneratedCodeAttribute("ProtoGen", "1.0.2.0")]
+  [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "1.0.2.0")]
   public sealed class CommandsPackResponse : pb::GeneratedMessageLite<CommandsPackResponse> {
     /// <summary>
     /// Built with a null list, so the default instance holds the shared empty collection.
@@ -223,7 +223,7 @@ namespace Sh.ServerInteraction {
   
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-  [global::System.Runtime.CompilerServices.GeneratedCodeAttribute("ProtoGen", "1.0.2.0")]
+  [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "1.0.2.0")]
   public sealed class ErrorResponse : pb::GeneratedMessageLite<ErrorResponse> {
     /// <summary>
     /// Both ticket and message are null in the default instance.

@@ -61,7 +61,7 @@ namespace Sh.ServerInteraction {
       defaultInstance = new LevelReward(0, null);
       // Reading a static member of Achievement makes its static initialisation run before any
       // LevelReward is used. The comparison result is thrown away.
-      object.ReferenceEquals(global::Sh.ServerInteraction.Achievement.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Achievement.Descriptor, null);
     }
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new LevelReward(input, extensionRegistry);
@@ -202,7 +202,7 @@ namespace Sh.ServerInteraction {
     }
     static AchievementEntry() {
       defaultInstance = new AchievementEntry(0, 0, 0, null);
-      object.ReferenceEquals(global::Sh.ServerInteraction.Achievement.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Achievement.Descriptor, null);
     }
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new AchievementEntry(input, extensionRegistry);
@@ -331,7 +331,7 @@ namespace Sh.ServerInteraction {
     static LeaderboardCounter() {
       // This matches what an empty message parses to: PVP_WINS is 0 and value is 0.
       defaultInstance = new LeaderboardCounter(global::Sh.ServerInteraction.LeaderboardCounter.Types.Type.PVP_WINS, 0);
-      object.ReferenceEquals(global::Sh.ServerInteraction.Achievement.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Achievement.Descriptor, null);
     }
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new LeaderboardCounter(input, extensionRegistry);

@@ -25,14 +25,14 @@ namespace Sh.ServerInteraction {
     #region Fields
     private readonly int unitId_;
     #region Properties
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int UnitId {
       get { return unitId_; }
     }
     #endregion
     private readonly int startTime_;
     #region Properties
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int StartTime {
       get { return startTime_; }
     }
@@ -101,7 +101,7 @@ namespace Sh.ServerInteraction {
                                         pb::ExtensionRegistry extensionRegistry) {
       return new WishFailRequest(input, extensionRegistry);
     }
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static WishFailRequest DefaultInstance {
       get { return defaultInstance; }
     }
@@ -110,7 +110,7 @@ namespace Sh.ServerInteraction {
       get { return DefaultInstance; }
     }
     
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override void WriteTo(pb::ICodedOutputStream output) {
       // The returned size is discarded.
       CalcSerializedSize();
@@ -183,21 +183,21 @@ namespace Sh.ServerInteraction {
     #region Fields
     private readonly int roomId_;
     #region Properties
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int RoomId {
       get { return roomId_; }
     }
     #endregion
     private readonly int pedestalId_;
     #region Properties
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int PedestalId {
       get { return pedestalId_; }
     }
     #endregion
     private readonly int trophyId_;
     #region Properties
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int TrophyId {
       get { return trophyId_; }
     }
@@ -262,7 +262,7 @@ namespace Sh.ServerInteraction {
                                         pb::ExtensionRegistry extensionRegistry) {
       return new PutTrophyOnPedestalRequest(input, extensionRegistry);
     }
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static PutTrophyOnPedestalRequest DefaultInstance {
       get { return defaultInstance; }
     }
@@ -271,7 +271,7 @@ namespace Sh.ServerInteraction {
       get { return DefaultInstance; }
     }
     
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override void WriteTo(pb::ICodedOutputStream output) {
       // The returned size is discarded.
       CalcSerializedSize();
@@ -339,14 +339,14 @@ namespace Sh.ServerInteraction {
     #region Fields
     private readonly int roomId_;
     #region Properties
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int RoomId {
       get { return roomId_; }
     }
     #endregion
     private readonly int pedestalId_;
     #region Properties
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int PedestalId {
       get { return pedestalId_; }
     }
@@ -405,7 +405,7 @@ namespace Sh.ServerInteraction {
                                         pb::ExtensionRegistry extensionRegistry) {
       return new TrophyRoomPedestalRequest(input, extensionRegistry);
     }
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static TrophyRoomPedestalRequest DefaultInstance {
       get { return defaultInstance; }
     }
@@ -414,7 +414,7 @@ namespace Sh.ServerInteraction {
       get { return DefaultInstance; }
     }
     
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override void WriteTo(pb::ICodedOutputStream output) {
       // The returned size is discarded.
       CalcSerializedSize();
@@ -477,7 +477,7 @@ namespace Sh.ServerInteraction {
     #region Fields
     private readonly string message_;
     #region Properties
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public string Message {
       get { return message_; }
     }
@@ -528,7 +528,7 @@ namespace Sh.ServerInteraction {
                                         pb::ExtensionRegistry extensionRegistry) {
       return new SetClanMessageOfTheDayRequest(input, extensionRegistry);
     }
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static SetClanMessageOfTheDayRequest DefaultInstance {
       get { return defaultInstance; }
     }
@@ -537,7 +537,7 @@ namespace Sh.ServerInteraction {
       get { return DefaultInstance; }
     }
     
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override void WriteTo(pb::ICodedOutputStream output) {
       // The returned size is discarded.
       CalcSerializedSize();
@@ -601,7 +601,7 @@ namespace Sh.ServerInteraction {
     /// </summary>
     private readonly global::Sh.Settings.ClientStatisticsType type_ = global::Sh.Settings.ClientStatisticsType.RATE_GAME_CLICKED;
     #region Properties
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Sh.Settings.ClientStatisticsType Type {
       get { return type_; }
     }
@@ -656,7 +656,7 @@ namespace Sh.ServerInteraction {
                                         pb::ExtensionRegistry extensionRegistry) {
       return new ClientStatisticsRequest(input, extensionRegistry);
     }
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static ClientStatisticsRequest DefaultInstance {
       get { return defaultInstance; }
     }
@@ -665,7 +665,7 @@ namespace Sh.ServerInteraction {
       get { return DefaultInstance; }
     }
     
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerStepThroughCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ProtoGen", "2.4.1.9006"), global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override void WriteTo(pb::ICodedOutputStream output) {
       // The returned size is discarded.
       CalcSerializedSize();

@@ -67,7 +67,7 @@ namespace Sh.ServerInteraction {
     /// built.
     /// </summary>
     static MerchantState() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Merchant.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Merchant.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -220,7 +220,7 @@ namespace Sh.ServerInteraction {
     }
     
     static MerchantEntry() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Merchant.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Merchant.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

@@ -7,6 +7,7 @@ using pbc = global::Google.ProtocolBuffers.Collections;
 using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
 namespace Sh.ServerInteraction {  
+  namespace Proto {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static class Merchant {
 
@@ -20,6 +21,7 @@ namespace Sh.ServerInteraction {
 
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
     }
+  }
   }
 
   #region Messages

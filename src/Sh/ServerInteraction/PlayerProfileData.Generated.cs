@@ -17,7 +17,7 @@ namespace Sh.ServerInteraction {
     private readonly global::Sh.ServerInteraction.PlayerProfileData.Types.BattleData battleData_;
     private readonly int portalTopLevel_;
     private readonly global::Sh.ServerInteraction.PlayerProfileData.Types.TourneysData tourneysData_;
-    private readonly sco::ReadOnlyCollection<global::AchievementEntry> achievements_;
+    private readonly sco::ReadOnlyCollection<global::Sh.ServerInteraction.AchievementEntry> achievements_;
     private readonly sco::ReadOnlyCollection<global::Sh.ServerInteraction.PlayerProfileData.Types.CoolStuffQuantity> coolStuffQuantities_;
     private readonly global::Sh.ServerInteraction.PlayerProfileData.Types.TrophiesData trophies_;
     private readonly global::Sh.ServerInteraction.PlayerProfileData.Types.SettlersData settlersData_;
@@ -26,7 +26,7 @@ namespace Sh.ServerInteraction {
     private readonly global::Sh.ServerInteraction.PlayerProfileData.Types.PresentData presents_;
     
     private PlayerProfileData() {
-      achievements_ = pb::ReadOnlyCollectionsCache.Get<global::AchievementEntry>();
+      achievements_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.AchievementEntry>();
       coolStuffQuantities_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.PlayerProfileData.Types.CoolStuffQuantity>();
     }
     
@@ -35,7 +35,7 @@ namespace Sh.ServerInteraction {
     /// DefaultInstance.HasTopPosition is true. WriteTo on it emits field 8 with value 0. The other
     /// sub-messages stay null, and both lists become the cached empty collections.
     /// </summary>
-    private static readonly PlayerProfileData defaultInstance = new PlayerProfileData((global::Sh.ServerInteraction.PlayerProfileData.Types.BattleData) null, (int) 0, (global::Sh.ServerInteraction.PlayerProfileData.Types.TourneysData) null, (global::Sh.ServerInteraction.PlayerProfileData.Types.SettlersData) null, (scg::IList<global::AchievementEntry>) null, (scg::IList<global::Sh.ServerInteraction.PlayerProfileData.Types.CoolStuffQuantity>) null, (global::Sh.ServerInteraction.PlayerProfileData.Types.TrophiesData) null, (int?) 0, (global::Sh.ServerInteraction.PlayerProfileData.Types.PresentData) null);
+    private static readonly PlayerProfileData defaultInstance = new PlayerProfileData((global::Sh.ServerInteraction.PlayerProfileData.Types.BattleData) null, (int) 0, (global::Sh.ServerInteraction.PlayerProfileData.Types.TourneysData) null, (global::Sh.ServerInteraction.PlayerProfileData.Types.SettlersData) null, (scg::IList<global::Sh.ServerInteraction.AchievementEntry>) null, (scg::IList<global::Sh.ServerInteraction.PlayerProfileData.Types.CoolStuffQuantity>) null, (global::Sh.ServerInteraction.PlayerProfileData.Types.TrophiesData) null, (int?) 0, (global::Sh.ServerInteraction.PlayerProfileData.Types.PresentData) null);
     
     static PlayerProfileData() {
       // The comparison result is thrown away. Naming the Descriptor member is enough to run the
@@ -56,13 +56,13 @@ namespace Sh.ServerInteraction {
     /// non-null lists are wrapped in a ReadOnlyCollection rather than copied. A null _topPosition
     /// leaves HasTopPosition false and TopPosition at 0.
     /// </summary>
-    public PlayerProfileData(global::Sh.ServerInteraction.PlayerProfileData.Types.BattleData _battleData, int _portalTopLevel, global::Sh.ServerInteraction.PlayerProfileData.Types.TourneysData _tourneysData, global::Sh.ServerInteraction.PlayerProfileData.Types.SettlersData _settlersData, scg::IList<global::AchievementEntry> _achievements, scg::IList<global::Sh.ServerInteraction.PlayerProfileData.Types.CoolStuffQuantity> _coolStuffQuantities, global::Sh.ServerInteraction.PlayerProfileData.Types.TrophiesData _trophies, int? _topPosition, global::Sh.ServerInteraction.PlayerProfileData.Types.PresentData _presents) {
+    public PlayerProfileData(global::Sh.ServerInteraction.PlayerProfileData.Types.BattleData _battleData, int _portalTopLevel, global::Sh.ServerInteraction.PlayerProfileData.Types.TourneysData _tourneysData, global::Sh.ServerInteraction.PlayerProfileData.Types.SettlersData _settlersData, scg::IList<global::Sh.ServerInteraction.AchievementEntry> _achievements, scg::IList<global::Sh.ServerInteraction.PlayerProfileData.Types.CoolStuffQuantity> _coolStuffQuantities, global::Sh.ServerInteraction.PlayerProfileData.Types.TrophiesData _trophies, int? _topPosition, global::Sh.ServerInteraction.PlayerProfileData.Types.PresentData _presents) {
       this.battleData_ = _battleData;
       this.portalTopLevel_ = _portalTopLevel;
       this.tourneysData_ = _tourneysData;
       // Wrapping, not copying: later changes made by the caller to _achievements show through
       // AchievementsList.
-      this.achievements_ = _achievements == null ? pb::ReadOnlyCollectionsCache.Get<global::AchievementEntry>() : new sco::ReadOnlyCollection<global::AchievementEntry>(_achievements);
+      this.achievements_ = _achievements == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.AchievementEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.AchievementEntry>(_achievements);
       this.coolStuffQuantities_ = _coolStuffQuantities == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.PlayerProfileData.Types.CoolStuffQuantity>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.PlayerProfileData.Types.CoolStuffQuantity>(_coolStuffQuantities);
       this.trophies_ = _trophies;
       this.settlersData_ = _settlersData;
@@ -123,7 +123,7 @@ namespace Sh.ServerInteraction {
           case 34: {
             // Tag 34 = field 4, wire type 2. ReadMessageArray is given the tag so it can collect
             // consecutive entries with the same tag.
-            achievements_ = input.ReadMessageArray<global::AchievementEntry>(tag, global::AchievementEntry.DefaultInstance, extensionRegistry);
+            achievements_ = input.ReadMessageArray<global::Sh.ServerInteraction.AchievementEntry>(tag, global::Sh.ServerInteraction.AchievementEntry.DefaultInstance, extensionRegistry);
             break;
           }
           case 42: {
@@ -153,7 +153,7 @@ namespace Sh.ServerInteraction {
       // The lists are null when their fields were absent from the stream. They are swapped for the
       // shared empty collections, so the accessors and Equals can use .Count without a null check.
       if (achievements_ == null) {
-        achievements_ = pb::ReadOnlyCollectionsCache.Get<global::AchievementEntry>();
+        achievements_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.AchievementEntry>();
       }
       if (coolStuffQuantities_ == null) {
         coolStuffQuantities_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.PlayerProfileData.Types.CoolStuffQuantity>();
@@ -183,7 +183,7 @@ namespace Sh.ServerInteraction {
       // non-null (except the end-group early return while parsing).
       get { return achievements_.Count == 0; }
     }
-    public sco::ReadOnlyCollection<global::AchievementEntry> AchievementsList {
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.AchievementEntry> AchievementsList {
       get { return achievements_;}
     }
     
@@ -280,7 +280,7 @@ namespace Sh.ServerInteraction {
         }
         // An empty list adds nothing, matching the Count > 0 check in WriteTo.
         if (achievements_ != null) {
-          foreach (global::AchievementEntry element in achievements_) {
+          foreach (global::Sh.ServerInteraction.AchievementEntry element in achievements_) {
             size += pb::CodedOutputStream.ComputeMessageSize(4, element);
           }
         }
@@ -377,7 +377,7 @@ namespace Sh.ServerInteraction {
       private readonly int aggressionDefencePart_;
       private readonly int lastBattlesKills_;
       private readonly int lastBattlesDeaths_;
-      private readonly global::FightersSetUp favouriteFightersSetUp_;
+      private readonly global::Sh.ServerInteraction.FightersSetUp favouriteFightersSetUp_;
       private readonly sco::ReadOnlyCollection<int> topSpells_;
       private readonly bool hasLastKnownPower;
       private readonly int lastKnownPower_;
@@ -389,7 +389,7 @@ namespace Sh.ServerInteraction {
       /// <summary>
       /// (int?) 0 sets HasLastKnownPower to true on the default instance, with value 0.
       /// </summary>
-      private static readonly BattleData defaultInstance = new BattleData(0, 0, 0, 0, 0, 0, (global::FightersSetUp) null, (scg::IList<int>) null, (int?) 0);
+      private static readonly BattleData defaultInstance = new BattleData(0, 0, 0, 0, 0, 0, (global::Sh.ServerInteraction.FightersSetUp) null, (scg::IList<int>) null, (int?) 0);
       
       static BattleData() {
         object.ReferenceEquals(global::Sh.ServerInteraction.Proto.PlayerProfileData.Descriptor, null);
@@ -403,7 +403,7 @@ namespace Sh.ServerInteraction {
         get { return DefaultInstance; }
       }
       
-      public BattleData(int _successfulPvpAttacksCount, int _successfulPvpDefencesCount, int _aggressionAttacksPart, int _aggressionDefencePart, int _lastBattlesKills, int _lastBattlesDeaths, global::FightersSetUp _favouriteFightersSetUp, scg::IList<int> _topSpells, int? _lastKnownPower) {
+      public BattleData(int _successfulPvpAttacksCount, int _successfulPvpDefencesCount, int _aggressionAttacksPart, int _aggressionDefencePart, int _lastBattlesKills, int _lastBattlesDeaths, global::Sh.ServerInteraction.FightersSetUp _favouriteFightersSetUp, scg::IList<int> _topSpells, int? _lastKnownPower) {
         this.successfulPvpAttacksCount_ = _successfulPvpAttacksCount;
         this.successfulPvpDefencesCount_ = _successfulPvpDefencesCount;
         this.aggressionAttacksPart_ = _aggressionAttacksPart;
@@ -462,7 +462,7 @@ namespace Sh.ServerInteraction {
               break;
             }
             case 58: {
-              favouriteFightersSetUp_ = input.ReadMessage<global::FightersSetUp>(global::FightersSetUp.DefaultInstance, extensionRegistry);
+              favouriteFightersSetUp_ = input.ReadMessage<global::Sh.ServerInteraction.FightersSetUp>(global::Sh.ServerInteraction.FightersSetUp.DefaultInstance, extensionRegistry);
               break;
             }
             // Field 8 accepts both encodings. 64 = 8<<3 | 0 is one unpacked varint per tag; 66 =
@@ -517,7 +517,7 @@ namespace Sh.ServerInteraction {
         get { return lastBattlesDeaths_; }
       }
       
-      public global::FightersSetUp FavouriteFightersSetUp {
+      public global::Sh.ServerInteraction.FightersSetUp FavouriteFightersSetUp {
         get { return favouriteFightersSetUp_; }
       }
       
@@ -791,14 +791,14 @@ namespace Sh.ServerInteraction {
     
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed class TrophiesData : pb::GeneratedMessageLite<TrophiesData> {
-      private readonly sco::ReadOnlyCollection<global::TrophyEntry> demonstratedTrophies_;
-      private readonly sco::ReadOnlyCollection<global::TrophyEntry> trophies_;
+      private readonly sco::ReadOnlyCollection<global::Sh.ServerInteraction.TrophyEntry> demonstratedTrophies_;
+      private readonly sco::ReadOnlyCollection<global::Sh.ServerInteraction.TrophyEntry> trophies_;
       
       /// <summary>
       /// This type has no private parameterless constructor. The default instance gets both lists
       /// from the empty-collection cache.
       /// </summary>
-      private static readonly TrophiesData defaultInstance = new TrophiesData((scg::IList<global::TrophyEntry>) null, (scg::IList<global::TrophyEntry>) null);
+      private static readonly TrophiesData defaultInstance = new TrophiesData((scg::IList<global::Sh.ServerInteraction.TrophyEntry>) null, (scg::IList<global::Sh.ServerInteraction.TrophyEntry>) null);
       
       static TrophiesData() {
         object.ReferenceEquals(global::Sh.ServerInteraction.Proto.PlayerProfileData.Descriptor, null);
@@ -815,9 +815,9 @@ namespace Sh.ServerInteraction {
       /// <summary>
       /// Both lists are wrapped without copying; null arguments become the shared empty collection.
       /// </summary>
-      public TrophiesData(scg::IList<global::TrophyEntry> _demonstratedTrophies, scg::IList<global::TrophyEntry> _trophies) {
-        this.demonstratedTrophies_ = _demonstratedTrophies == null ? pb::ReadOnlyCollectionsCache.Get<global::TrophyEntry>() : new sco::ReadOnlyCollection<global::TrophyEntry>(_demonstratedTrophies);
-        this.trophies_ = _trophies == null ? pb::ReadOnlyCollectionsCache.Get<global::TrophyEntry>() : new sco::ReadOnlyCollection<global::TrophyEntry>(_trophies);
+      public TrophiesData(scg::IList<global::Sh.ServerInteraction.TrophyEntry> _demonstratedTrophies, scg::IList<global::Sh.ServerInteraction.TrophyEntry> _trophies) {
+        this.demonstratedTrophies_ = _demonstratedTrophies == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.TrophyEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.TrophyEntry>(_demonstratedTrophies);
+        this.trophies_ = _trophies == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.TrophyEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.TrophyEntry>(_trophies);
       }
       
       public TrophiesData(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -837,21 +837,21 @@ namespace Sh.ServerInteraction {
             }
             case 10: {
               // Tag 10 = field 1, length-delimited. Tag 18 = field 2, length-delimited.
-              demonstratedTrophies_ = input.ReadMessageArray<global::TrophyEntry>(tag, global::TrophyEntry.DefaultInstance, extensionRegistry);
+              demonstratedTrophies_ = input.ReadMessageArray<global::Sh.ServerInteraction.TrophyEntry>(tag, global::Sh.ServerInteraction.TrophyEntry.DefaultInstance, extensionRegistry);
               break;
             }
             case 18: {
-              trophies_ = input.ReadMessageArray<global::TrophyEntry>(tag, global::TrophyEntry.DefaultInstance, extensionRegistry);
+              trophies_ = input.ReadMessageArray<global::Sh.ServerInteraction.TrophyEntry>(tag, global::Sh.ServerInteraction.TrophyEntry.DefaultInstance, extensionRegistry);
               break;
             }
           }
         }
         // Lists missing from the stream are normalised to the cached empty collection.
         if (demonstratedTrophies_ == null) {
-          demonstratedTrophies_ = pb::ReadOnlyCollectionsCache.Get<global::TrophyEntry>();
+          demonstratedTrophies_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.TrophyEntry>();
         }
         if (trophies_ == null) {
-          trophies_ = pb::ReadOnlyCollectionsCache.Get<global::TrophyEntry>();
+          trophies_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.TrophyEntry>();
         }
         input.CheckLastTagZero();
       }
@@ -863,14 +863,14 @@ namespace Sh.ServerInteraction {
       public bool DemonstratedTrophiesNullOrEmpty {
         get { return demonstratedTrophies_.Count == 0; }
       }
-      public sco::ReadOnlyCollection<global::TrophyEntry> DemonstratedTrophiesList {
+      public sco::ReadOnlyCollection<global::Sh.ServerInteraction.TrophyEntry> DemonstratedTrophiesList {
         get { return demonstratedTrophies_;}
       }
       
       public bool TrophiesNullOrEmpty {
         get { return trophies_.Count == 0; }
       }
-      public sco::ReadOnlyCollection<global::TrophyEntry> TrophiesList {
+      public sco::ReadOnlyCollection<global::Sh.ServerInteraction.TrophyEntry> TrophiesList {
         get { return trophies_;}
       }
       
@@ -896,12 +896,12 @@ namespace Sh.ServerInteraction {
       private int CalcSerializedSize() {
           int size = 0;
           if (demonstratedTrophies_ != null) {
-            foreach (global::TrophyEntry element in demonstratedTrophies_) {
+            foreach (global::Sh.ServerInteraction.TrophyEntry element in demonstratedTrophies_) {
               size += pb::CodedOutputStream.ComputeMessageSize(1, element);
             }
           }
           if (trophies_ != null) {
-            foreach (global::TrophyEntry element in trophies_) {
+            foreach (global::Sh.ServerInteraction.TrophyEntry element in trophies_) {
               size += pb::CodedOutputStream.ComputeMessageSize(2, element);
             }
           }
@@ -1434,12 +1434,12 @@ namespace Sh.ServerInteraction {
     
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed class PresentData : pb::GeneratedMessageLite<PresentData> {
-      private readonly sco::ReadOnlyCollection<global::ReceievedPresentEntry> receivedPresents_;
+      private readonly sco::ReadOnlyCollection<global::Sh.ServerInteraction.ReceievedPresentEntry> receivedPresents_;
       private readonly sco::ReadOnlyCollection<int> purchasedPresents_;
       private readonly sco::ReadOnlyCollection<int> availableGroups_;
       private readonly sco::ReadOnlyCollection<int> unAvailablePresents_;
       
-      private static readonly PresentData defaultInstance = new PresentData((scg::IList<global::ReceievedPresentEntry>) null, (scg::IList<int>) null, (scg::IList<int>) null, (scg::IList<int>) null);
+      private static readonly PresentData defaultInstance = new PresentData((scg::IList<global::Sh.ServerInteraction.ReceievedPresentEntry>) null, (scg::IList<int>) null, (scg::IList<int>) null, (scg::IList<int>) null);
       
       static PresentData() {
         object.ReferenceEquals(global::Sh.ServerInteraction.Proto.PlayerProfileData.Descriptor, null);
@@ -1457,8 +1457,8 @@ namespace Sh.ServerInteraction {
       /// Each list is wrapped without copying; each null argument becomes the cached empty
       /// collection.
       /// </summary>
-      public PresentData(scg::IList<global::ReceievedPresentEntry> _receivedPresents, scg::IList<int> _purchasedPresents, scg::IList<int> _availableGroups, scg::IList<int> _unAvailablePresents) {
-        this.receivedPresents_ = _receivedPresents == null ? pb::ReadOnlyCollectionsCache.Get<global::ReceievedPresentEntry>() : new sco::ReadOnlyCollection<global::ReceievedPresentEntry>(_receivedPresents);
+      public PresentData(scg::IList<global::Sh.ServerInteraction.ReceievedPresentEntry> _receivedPresents, scg::IList<int> _purchasedPresents, scg::IList<int> _availableGroups, scg::IList<int> _unAvailablePresents) {
+        this.receivedPresents_ = _receivedPresents == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ReceievedPresentEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.ReceievedPresentEntry>(_receivedPresents);
         this.purchasedPresents_ = _purchasedPresents == null ? pb::ReadOnlyCollectionsCache.Get<int>() : new sco::ReadOnlyCollection<int>(_purchasedPresents);
         this.availableGroups_ = _availableGroups == null ? pb::ReadOnlyCollectionsCache.Get<int>() : new sco::ReadOnlyCollection<int>(_availableGroups);
         this.unAvailablePresents_ = _unAvailablePresents == null ? pb::ReadOnlyCollectionsCache.Get<int>() : new sco::ReadOnlyCollection<int>(_unAvailablePresents);
@@ -1480,7 +1480,7 @@ namespace Sh.ServerInteraction {
               break;
             }
             case 10: {
-              receivedPresents_ = input.ReadMessageArray<global::ReceievedPresentEntry>(tag, global::ReceievedPresentEntry.DefaultInstance, extensionRegistry);
+              receivedPresents_ = input.ReadMessageArray<global::Sh.ServerInteraction.ReceievedPresentEntry>(tag, global::Sh.ServerInteraction.ReceievedPresentEntry.DefaultInstance, extensionRegistry);
               break;
             }
             // Each int list accepts both encodings. The varint tag is field<<3 (16, 24, 32); the
@@ -1507,7 +1507,7 @@ namespace Sh.ServerInteraction {
         // The four lists are normalised independently, so any subset can be absent from the
         // stream.
         if (receivedPresents_ == null) {
-          receivedPresents_ = pb::ReadOnlyCollectionsCache.Get<global::ReceievedPresentEntry>();
+          receivedPresents_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ReceievedPresentEntry>();
         }
         if (purchasedPresents_ == null) {
           purchasedPresents_ = pb::ReadOnlyCollectionsCache.Get<int>();
@@ -1528,7 +1528,7 @@ namespace Sh.ServerInteraction {
       public bool ReceivedPresentsNullOrEmpty {
         get { return receivedPresents_.Count == 0; }
       }
-      public sco::ReadOnlyCollection<global::ReceievedPresentEntry> ReceivedPresentsList {
+      public sco::ReadOnlyCollection<global::Sh.ServerInteraction.ReceievedPresentEntry> ReceivedPresentsList {
         get { return receivedPresents_;}
       }
       
@@ -1576,7 +1576,7 @@ namespace Sh.ServerInteraction {
       private int CalcSerializedSize() {
           int size = 0;
           if (receivedPresents_ != null) {
-            foreach (global::ReceievedPresentEntry element in receivedPresents_) {
+            foreach (global::Sh.ServerInteraction.ReceievedPresentEntry element in receivedPresents_) {
               size += pb::CodedOutputStream.ComputeMessageSize(1, element);
             }
           }

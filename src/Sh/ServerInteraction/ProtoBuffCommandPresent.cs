@@ -5,6 +5,7 @@ using scg = global::System.Collections.Generic;
 using Sh.ServerInteraction.Proto;
 namespace Sh.ServerInteraction {
 
+  namespace Proto {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public static class Present {
     #region Static variables
@@ -17,6 +18,7 @@ namespace Sh.ServerInteraction {
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
     }
     #endregion
+  }
   }
 
   #region Messages

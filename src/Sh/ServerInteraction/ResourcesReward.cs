@@ -19,7 +19,7 @@ namespace Sh.ServerInteraction {
     static ResourcesReward() {
       // Reading Reward.Descriptor runs Reward's static constructor, which is what assigns Ext.
       // Until that has run, Ext stays null.
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
 
     public ResourcesReward(global::Sh.Settings.Resources _resources) {

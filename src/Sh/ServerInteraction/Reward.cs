@@ -7,6 +7,7 @@ namespace Sh.ServerInteraction {
   /// Holds the extension definitions for every reward kind that can be attached to
   /// Sh.Settings.Reward.
   /// </summary>
+  namespace Proto {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static class Reward {
     #region Extensions
@@ -82,6 +83,7 @@ namespace Sh.ServerInteraction {
       registry.Add(global::Sh.ServerInteraction.EtherModifierReward.Ext);
     }
     #endregion
+  }
   }
   #endregion
 }

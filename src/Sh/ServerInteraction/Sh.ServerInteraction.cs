@@ -5,7 +5,6 @@ using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
 using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
-using pbr = global::Google.ProtocolBuffers.Reflection;
 
 namespace Sh.ServerInteraction {
   #region Messages

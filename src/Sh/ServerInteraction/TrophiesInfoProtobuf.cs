@@ -180,6 +180,7 @@ namespace Sh.ServerInteraction {
 
   #region Services
 
+  namespace Proto {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static class TutorialAssistant {
     #region Descriptor
@@ -189,8 +190,10 @@ namespace Sh.ServerInteraction {
     }
     #endregion
   }
+  }
   #endregion
 
+  namespace Proto {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static class Unit {
     #region Descriptor
@@ -199,5 +202,6 @@ namespace Sh.ServerInteraction {
     public static void RegisterAllExtensions(ExtensionRegistry registry) {
     }
     #endregion
+  }
   }
 }

@@ -137,7 +137,7 @@ namespace Sh.ServerInteraction {
         static State() {
           // Touching the file descriptor forces TutorialAssistant's static setup to run before
           // this type is used.
-          object.ReferenceEquals(global::Sh.ServerInteraction.TutorialAssistant.Descriptor, null);
+          object.ReferenceEquals(global::Sh.ServerInteraction.Proto.TutorialAssistant.Descriptor, null);
         }
 
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -266,7 +266,7 @@ namespace Sh.ServerInteraction {
     }
 
     static TutorialAssistantEntry() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.TutorialAssistant.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.TutorialAssistant.Descriptor, null);
     }
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

@@ -19,7 +19,7 @@ namespace Sh.ServerInteraction {
     /// Touching Unit.Descriptor makes that class's static initializer run before any UnitEntry is
     /// used. The comparison result itself is thrown away.
     /// </summary>
-    static UnitEntry() { object.ReferenceEquals(global::Sh.ServerInteraction.Unit.Descriptor, null); }
+    static UnitEntry() { object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Unit.Descriptor, null); }
     
     /// <summary>
     /// Builds a message directly from values. Lists are wrapped, not copied, so a caller that keeps
@@ -565,7 +565,7 @@ namespace Sh.ServerInteraction {
         /// Default for nested reads. Its null stats list becomes the cached empty collection.
         /// </summary>
         private static readonly PregnancyState defaultInstance = new PregnancyState(0, global::Sh.Settings.Sex.MALE, 0, 0, null, null, null);
-        static PregnancyState() { object.ReferenceEquals(global::Sh.ServerInteraction.Unit.Descriptor, null); }
+        static PregnancyState() { object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Unit.Descriptor, null); }
         
         public PregnancyState(int _startTime, global::Sh.Settings.Sex _sex, int _potentialId, int _duration, global::Sh.ServerInteraction.UnitEntry.Types.FatherInfo _fatherInfo, string _name, scg::IList<global::Sh.Settings.UnitStatValue> _stats) {
           startTime_ = _startTime;
@@ -775,7 +775,7 @@ namespace Sh.ServerInteraction {
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed class FatherInfo : pb::GeneratedMessageLite<FatherInfo> {
         private static readonly FatherInfo defaultInstance = new FatherInfo(0, null, null);
-        static FatherInfo() { object.ReferenceEquals(global::Sh.ServerInteraction.Unit.Descriptor, null); }
+        static FatherInfo() { object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Unit.Descriptor, null); }
         
         public FatherInfo(int _id, string _name, scg::IList<int> _baseEquipmentIds) {
           id_ = _id;
@@ -925,7 +925,7 @@ namespace Sh.ServerInteraction {
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed class QueueState : pb::GeneratedMessageLite<QueueState> {
         private static readonly QueueState defaultInstance = new QueueState(0, 0);
-        static QueueState() { object.ReferenceEquals(global::Sh.ServerInteraction.Unit.Descriptor, null); }
+        static QueueState() { object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Unit.Descriptor, null); }
         
         public QueueState(int _startTime, int _duration) {
           startTime_ = _startTime;
@@ -1033,7 +1033,7 @@ namespace Sh.ServerInteraction {
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed class ChildState : pb::GeneratedMessageLite<ChildState> {
         private static readonly ChildState defaultInstance = new ChildState(0, 0);
-        static ChildState() { object.ReferenceEquals(global::Sh.ServerInteraction.Unit.Descriptor, null); }
+        static ChildState() { object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Unit.Descriptor, null); }
         
         public ChildState(int _startTime, int _duration) {
           startTime_ = _startTime;
@@ -1134,7 +1134,7 @@ namespace Sh.ServerInteraction {
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed class PregnancyCooldown : pb::GeneratedMessageLite<PregnancyCooldown> {
         private static readonly PregnancyCooldown defaultInstance = new PregnancyCooldown(0, 0);
-        static PregnancyCooldown() { object.ReferenceEquals(global::Sh.ServerInteraction.Unit.Descriptor, null); }
+        static PregnancyCooldown() { object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Unit.Descriptor, null); }
         
         public PregnancyCooldown(int _startTime, int _duration) {
           startTime_ = _startTime;
@@ -1235,7 +1235,7 @@ namespace Sh.ServerInteraction {
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed class EquipmentSlot : pb::GeneratedMessageLite<EquipmentSlot> {
         private static readonly EquipmentSlot defaultInstance = new EquipmentSlot(global::Sh.Settings.EquipmentType.UNKNOWN_EQUIPMENT, 0);
-        static EquipmentSlot() { object.ReferenceEquals(global::Sh.ServerInteraction.Unit.Descriptor, null); }
+        static EquipmentSlot() { object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Unit.Descriptor, null); }
         
         public EquipmentSlot(global::Sh.Settings.EquipmentType _equipmentType, int _slotIndex) {
           equipmentType_ = _equipmentType;

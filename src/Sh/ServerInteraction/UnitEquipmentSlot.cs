@@ -80,7 +80,7 @@ namespace Sh.ServerInteraction {
     }
 
     static UnitEquipmentSlot() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Unit.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Unit.Descriptor, null);
     }
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

@@ -409,22 +409,6 @@ namespace Sh.Settings {
     }
   }
   
-  namespace Proto {
-  #region Extensions
-  public static class CollectionSet {
-    #region Static variables
-    internal static readonly object Descriptor;
-    #endregion
-    #region Extensions
-    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
-    }
-    #endregion
-    static CollectionSet() {
-      Descriptor = null;
-    }
-  }
-  #endregion
-  }
   
 }
 

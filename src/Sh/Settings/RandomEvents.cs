@@ -148,7 +148,7 @@ namespace Sh.Settings
           private static readonly RandomRoomEvent defaultInstance = new RandomRoomEvent(0, global::Sh.Settings.RandomEvents.Types.RandomRoomEventType.FIRE, null, 0, null, null, null, null, null, null, null, null);
           private int id_;
           private global::Sh.Settings.RandomEvents.Types.RandomRoomEventType type_ = global::Sh.Settings.RandomEvents.Types.RandomRoomEventType.FIRE;
-          private global::MobSkeletonVisual boss_;
+          private global::Sh.Settings.MobSkeletonVisual boss_;
           private int fightDuration_;
           private string effect_;
           private string heroBattleAnimation_;
@@ -167,7 +167,7 @@ namespace Sh.Settings
           /// The parameter order differs from the field order: _bossIcon comes right after _effect.
           /// Positional callers must follow the parameter list.
           /// </summary>
-          public RandomRoomEvent(int _id, global::Sh.Settings.RandomEvents.Types.RandomRoomEventType _type, global::MobSkeletonVisual _boss, int _fightDuration, string _effect, string _bossIcon, string _heroBattleAnimation, string _heroAttackObject, string _startSound, string _finishSound, string _bossClickSound, scg::IList<string> _roomSounds) {
+          public RandomRoomEvent(int _id, global::Sh.Settings.RandomEvents.Types.RandomRoomEventType _type, global::Sh.Settings.MobSkeletonVisual _boss, int _fightDuration, string _effect, string _bossIcon, string _heroBattleAnimation, string _heroAttackObject, string _startSound, string _finishSound, string _bossClickSound, scg::IList<string> _roomSounds) {
             id_ = _id;
             type_ = _type;
             boss_ = _boss;
@@ -212,7 +212,7 @@ namespace Sh.Settings
                 }
                 case 138: {
                   // A later boss field replaces an earlier one rather than merging with it.
-                  boss_ = input.ReadMessage<global::MobSkeletonVisual>(global::MobSkeletonVisual.DefaultInstance, extensionRegistry);
+                  boss_ = input.ReadMessage<global::Sh.Settings.MobSkeletonVisual>(global::Sh.Settings.MobSkeletonVisual.DefaultInstance, extensionRegistry);
                   break;
                 }
                 case 144: {
@@ -285,7 +285,7 @@ namespace Sh.Settings
             get { return type_; }
           }
           
-          public global::MobSkeletonVisual Boss {
+          public global::Sh.Settings.MobSkeletonVisual Boss {
             get { return boss_; }
           }
 

@@ -13,7 +13,6 @@ namespace Sh.Settings {
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class Settings : pb::GeneratedMessageLite<Settings> {
-    private static readonly Settings defaultInstance;
     private readonly sco::ReadOnlyCollection<Room> rooms_;
     private readonly Shop shop_;
     private readonly GlobalSettings globalSettings_;

@@ -3,6 +3,7 @@ using pb = global::Google.ProtocolBuffers;
 namespace Sh.Settings {
   #region Messages
 
+  namespace Proto {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static class Unit {
     /// <summary>
@@ -19,6 +20,7 @@ namespace Sh.Settings {
     /// </summary>
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
     }
+  }
   }
 
   /// <summary>
@@ -130,7 +132,7 @@ namespace Sh.Settings {
     }
 
     static UnitStatDescription() {
-      object.ReferenceEquals(global::Sh.Settings.Unit.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Unit.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

@@ -78,7 +78,7 @@ namespace Sh.Settings {
     static FighterToHealthRelation() {
       // The comparison result is discarded. Touching the descriptor only forces that class's
       // static initializer to run before this type is used.
-      object.ReferenceEquals(global::Sh.Settings.Unit.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Unit.Descriptor, null);
     }
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -221,7 +221,7 @@ namespace Sh.Settings {
         }
 
         static Relation() {
-          object.ReferenceEquals(global::Sh.Settings.Unit.Descriptor, null);
+          object.ReferenceEquals(global::Sh.Settings.Proto.Unit.Descriptor, null);
         }
 
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -358,7 +358,7 @@ namespace Sh.Settings {
     }
 
     static Potential() {
-      object.ReferenceEquals(global::Sh.Settings.Unit.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Unit.Descriptor, null);
     }
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

@@ -41,7 +41,7 @@ namespace Sh.Tourney
             _notificationPanelController = new TourneyNotificationPanelController(this);
             // Starts in a disabled unavailable state so _currentState is never null by the time
             // UpdateGameTime or a UI call runs.
-            SetState(TourneyStateUnavailable.CreateDisabled());
+            SetState(States.TourneyStateUnavailable.CreateDisabled());
         }
 
         public event Action StateChanged;
@@ -242,7 +242,7 @@ namespace Sh.Tourney
         /// </summary>
         public bool IsShopAvailable()
         {
-            return GetState<TourneyStateUnavailable>() == null;
+            return GetState<States.TourneyStateUnavailable>() == null;
         }
 
         public void DisplayUnavailableMessage()

@@ -9,7 +9,6 @@ namespace Sh.Triggers
     /// Base trigger; equality and hash come from the trigger data alone, so two instances built
     /// from equal data count as the same trigger in sets and queues.
     /// </summary>
-    [NoReorder]
     public abstract class BaseTrigger
     {
         private readonly HashSet<ITriggerListener> _triggerListeners = new HashSet<ITriggerListener>();
@@ -49,13 +48,11 @@ namespace Sh.Triggers
             OnDestroyLocation();
         }
 
-        [NoReorder]
         public override int GetHashCode()
         {
             return _triggerData.GetHashCode();
         }
 
-        [NoReorder]
         public override bool Equals(object obj)
         {
             var triggerToCompare = obj as BaseTrigger;

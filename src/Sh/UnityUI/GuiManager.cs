@@ -41,7 +41,7 @@ namespace Sh.UnityUI {
         public IStyleController Styles => _styleController;
         public IChatManager Chat => _chatManager;
 
-        public IMutableScreenManager ScreenManager => _screenManager;
+        public GuiSystem.IMutableScreenManager ScreenManager => _screenManager;
 
         private void Awake() {
             // Screens and dialogs share one holder pool.

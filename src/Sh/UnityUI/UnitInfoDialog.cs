@@ -30,6 +30,7 @@ using Sh.UnityUI.ProgressBars;
 using UnityEngine;
 using UnityEngine.UI;
 using Logger = Sh.Utils.Log.Logger;
+using BattleUnit = Sh.Battle.BattleUnit;
 
 namespace Sh.UnityUI
 {

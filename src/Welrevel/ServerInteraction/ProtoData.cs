@@ -73,7 +73,7 @@ namespace Sh.ServerInteraction {
       defaultInstance = new ChestReward(0,1);
       // Reading Reward.Descriptor forces that type's static initialization to run first. The
       // comparison result itself is discarded.
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -198,7 +198,7 @@ namespace Sh.ServerInteraction {
     
     static ExperienceReward() {
       defaultInstance = new ExperienceReward(0);
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -310,7 +310,7 @@ namespace Sh.ServerInteraction {
     
     static CraftPieceReward() {
       defaultInstance = new CraftPieceReward(0, 0, null);
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -439,7 +439,7 @@ namespace Sh.ServerInteraction {
     
     static AnimalReward() {
       defaultInstance = new AnimalReward(0);
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -543,7 +543,7 @@ namespace Sh.ServerInteraction {
     
     static PremiumReward() {
       defaultInstance = new PremiumReward(0, 0);
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -661,7 +661,7 @@ namespace Sh.ServerInteraction {
     
     static AutoClickerReward() {
       defaultInstance = new AutoClickerReward(0, 0);
-      object.ReferenceEquals(global::Sh.ServerInteraction.Reward.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Reward.Descriptor, null);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

@@ -87,7 +87,7 @@ namespace Sh.ServerInteraction {
     /// used.
     /// </summary>
     static UnitViewEntry() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Unit.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Unit.Descriptor, null);
     }
     public override IMessageLite Create(ICodedInputStream input, ExtensionRegistry extensionRegistry) {
       return new UnitViewEntry(input, extensionRegistry);
@@ -257,7 +257,7 @@ namespace Sh.ServerInteraction {
         }
 
         static EquipmentViewEntry() {
-          object.ReferenceEquals(global::Sh.ServerInteraction.Unit.Descriptor, null);
+          object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Unit.Descriptor, null);
         }
         public override IMessageLite Create(ICodedInputStream input, ExtensionRegistry extensionRegistry) {
           return new EquipmentViewEntry(input, extensionRegistry);

@@ -63,7 +63,7 @@ namespace Sh.Settings {
     static HiddenStatsSettings() {
       // Passing null tiers gives the default instance the shared empty list.
       defaultInstance = new HiddenStatsSettings(global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT, null);
-      object.ReferenceEquals(global::Sh.Settings.Unit.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Unit.Descriptor, null);
     }
     
     public override Google.ProtocolBuffers.IMessageLite Create(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {
@@ -170,7 +170,7 @@ namespace Sh.Settings {
         static HiddenStatValues() {
           // The default tier has zero threshold and power, empty lists and no damage modifier.
           defaultInstance = new HiddenStatValues(0, 0, null, null, null);
-          object.ReferenceEquals(global::Sh.Settings.Unit.Descriptor, null);
+          object.ReferenceEquals(global::Sh.Settings.Proto.Unit.Descriptor, null);
         }
         
         public override Google.ProtocolBuffers.IMessageLite Create(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {

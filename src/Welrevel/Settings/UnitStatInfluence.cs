@@ -53,7 +53,7 @@ namespace Sh.Settings {
     static UnitStatInfluence() {
       defaultInstance = new UnitStatInfluence(global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT, 0F);
       // This only forces Unit's static initialization; the comparison result is unused.
-      object.ReferenceEquals(global::Sh.Settings.Unit.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Unit.Descriptor, null);
     }
     
     public override Google.ProtocolBuffers.IMessageLite Create(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {

@@ -64,7 +64,7 @@ namespace Sh.Settings {
       // This passes false rather than null, so the default instance has IsRelative present and
       // writes field 4.
       defaultInstance = new UnitStatModifier(global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT, 0F, false);
-      object.ReferenceEquals(global::Sh.Settings.Unit.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Unit.Descriptor, null);
     }
     
     public override Google.ProtocolBuffers.IMessageLite Create(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {

@@ -54,7 +54,7 @@ namespace Sh.Settings {
       defaultInstance = new UnitStatValue(global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT, 0F);
       // The comparison result is discarded. Reading Unit.Descriptor only forces Unit's type
       // initializer to run before this type is used.
-      object.ReferenceEquals(global::Sh.Settings.Unit.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Unit.Descriptor, null);
     }
     
     public override Google.ProtocolBuffers.IMessageLite Create(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {

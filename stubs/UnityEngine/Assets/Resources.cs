@@ -77,9 +77,6 @@ namespace UnityEngine
 		public static Object Load(string path) { return AssetLoader.Load(path, typeof(Object)); }
 		public static Object Load(string path, Type systemTypeInstance) { return AssetLoader.Load(path, systemTypeInstance); }
 		public static T Load<T>(string path) where T : Object { return AssetLoader.Load(path, typeof(T)) as T; }
-		public static T[] LoadAll<T>(string path) where T : Object { return new T[0]; }
-		public static Object[] LoadAll(string path) { return new Object[0]; }
-		public static Object[] LoadAll(string path, Type systemTypeInstance) { return new Object[0]; }
 		public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
 		public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
 		public static ResourceRequest LoadAsync(string path, Type type)
@@ -90,9 +87,6 @@ namespace UnityEngine
 		}
 		public static void UnloadAsset(Object assetToUnload) { }
 		public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); op.Complete(); return op; }
-		public static T GetBuiltinResource<T>(string path) where T : Object { return Load<T>(path); }
-		public static Object[] FindObjectsOfTypeAll(Type type) { return Object.FindObjectsOfType(type, true); }
-		public static T[] FindObjectsOfTypeAll<T>() where T : Object { return Object.FindObjectsOfType<T>(true); }
 	}
 
 	// A bundle whose file exists: its assets are blank placeholders like Resources' prefabs.
@@ -101,51 +95,28 @@ namespace UnityEngine
 		static readonly List<AssetBundle> loaded = new List<AssetBundle>();
 		string[] assetNames = new string[0];
 
-		public bool isStreamedSceneAssetBundle { get { return false; } }
-
 		static AssetBundle Open(string name)
 		{
 			var b = new AssetBundle { name = name };
 			loaded.Add(b);
 			return b;
 		}
-
-		public static AssetBundle LoadFromFile(string path) { return File.Exists(path) ? Open(Path.GetFileName(path)) : null; }
-		public static AssetBundle LoadFromFile(string path, uint crc) { return LoadFromFile(path); }
-		public static AssetBundle LoadFromFile(string path, uint crc, ulong offset) { return LoadFromFile(path); }
-		public static AssetBundleCreateRequest LoadFromFileAsync(string path) { return Request(LoadFromFile(path)); }
-		public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc) { return LoadFromFileAsync(path); }
 		public static AssetBundle LoadFromMemory(byte[] binary) { return binary != null && binary.Length > 0 ? Open("memory") : null; }
 		public static AssetBundle LoadFromMemory(byte[] binary, uint crc) { return LoadFromMemory(binary); }
 		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return Request(LoadFromMemory(binary)); }
 		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc) { return LoadFromMemoryAsync(binary); }
-		public static AssetBundle LoadFromStream(Stream stream) { return stream != null ? Open("stream") : null; }
-		public static AssetBundleCreateRequest LoadFromStreamAsync(Stream stream) { return Request(LoadFromStream(stream)); }
-		public static AssetBundle[] GetAllLoadedAssetBundles() { return loaded.ToArray(); }
-		public static void UnloadAllAssetBundles(bool unloadAllObjects) { loaded.Clear(); }
 		static AssetBundleCreateRequest Request(AssetBundle b) { var r = new AssetBundleCreateRequest { bundle = b }; r.Complete(); return r; }
 
 		public bool Contains(string name) { return true; }
 		public string[] GetAllAssetNames() { return assetNames; }
-		public string[] GetAllScenePaths() { return new string[0]; }
 		public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
 		public Object LoadAsset(string name, Type type) { return AssetLoader.Load(this.name + "/" + name, type); }
 		public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
-		public AssetBundleRequest LoadAssetAsync(string name) { return LoadAssetAsync(name, typeof(Object)); }
-		public AssetBundleRequest LoadAssetAsync<T>(string name) where T : Object { return LoadAssetAsync(name, typeof(T)); }
-		public AssetBundleRequest LoadAssetAsync(string name, Type type)
-		{
-			var a = LoadAsset(name, type);
-			var r = new AssetBundleRequest { loaded = a, loadedAll = a != null ? new[] { a } : new Object[0] };
-			r.Complete();
-			return r;
-		}
 		public Object[] LoadAllAssets() { return new Object[0]; }
 		public T[] LoadAllAssets<T>() where T : Object { return new T[0]; }
 		public Object[] LoadAllAssets(Type type) { return new Object[0]; }
 		public AssetBundleRequest LoadAllAssetsAsync() { var r = new AssetBundleRequest(); r.Complete(); return r; }
 		public AssetBundleRequest LoadAllAssetsAsync<T>() { return LoadAllAssetsAsync(); }
 		public void Unload(bool unloadAllLoadedObjects) { loaded.Remove(this); }
-		public AsyncOperation UnloadAsync(bool unloadAllLoadedObjects) { Unload(unloadAllLoadedObjects); var op = new AsyncOperation(); op.Complete(); return op; }
 	}
 }

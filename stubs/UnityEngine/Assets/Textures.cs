@@ -8,24 +8,14 @@ using System.Text;
 namespace UnityEngine
 {
 	public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, R16 = 9, DXT1 = 10, DXT5 = 12, RGBA4444 = 13, BGRA32 = 14, RHalf = 15, RGHalf = 16, RGBAHalf = 17, RFloat = 18, RGFloat = 19, RGBAFloat = 20, ETC_RGB4 = 34, ETC2_RGBA8 = 47, ASTC_4x4 = 48, R8 = 63 }
-	public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
-	public enum TextureWrapMode { Repeat = 0, Clamp = 1, Mirror = 2, MirrorOnce = 3 }
 	public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, Shadowmap = 3, RGB565 = 4, ARGB4444 = 5, ARGB1555 = 6, Default = 7, DefaultHDR = 9, RFloat = 14, R8 = 16 }
 	public enum RenderTextureReadWrite { Default = 0, Linear = 1, sRGB = 2 }
 	public enum SpriteMeshType { FullRect = 0, Tight = 1 }
-	public enum SpritePackingMode { Tight = 0, Rectangle = 1 }
 
 	public class Texture : Object
 	{
 		public virtual int width { get; set; } = 2;
 		public virtual int height { get; set; } = 2;
-		public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-		public TextureWrapMode wrapMode { get; set; }
-		public int anisoLevel { get; set; }
-		public float mipMapBias { get; set; }
-		public int mipmapCount { get { return 1; } }
-		public Vector2 texelSize { get { return new Vector2(1f / width, 1f / height); } }
-		public IntPtr GetNativeTexturePtr() { return IntPtr.Zero; }
 	}
 
 	public class Texture2D : Texture
@@ -42,38 +32,15 @@ namespace UnityEngine
 		}
 
 		public TextureFormat format { get; private set; }
-		public bool isReadable { get { return true; } }
-		public static Texture2D whiteTexture { get { var t = new Texture2D(4, 4); t.SetPixels(Fill(16, Color.white)); return t; } }
-		public static Texture2D blackTexture { get { var t = new Texture2D(4, 4); t.SetPixels(Fill(16, Color.black)); return t; } }
 		static Color[] Fill(int n, Color c) { var a = new Color[n]; for (int i = 0; i < n; i++) a[i] = c; return a; }
-
-		public Color GetPixel(int x, int y) { return pixels.Length == 0 ? Color.clear : pixels[Mathf.Clamp(y, 0, height - 1) * width + Mathf.Clamp(x, 0, width - 1)]; }
-		public Color GetPixelBilinear(float u, float v) { return GetPixel((int)(u * width), (int)(v * height)); }
 		public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < width && y < height) pixels[y * width + x] = color; }
-		public Color[] GetPixels() { return (Color[])pixels.Clone(); }
-		public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
-		{
-			var r = new Color[blockWidth * blockHeight];
-			for (int j = 0; j < blockHeight; j++) for (int i = 0; i < blockWidth; i++) r[j * blockWidth + i] = GetPixel(x + i, y + j);
-			return r;
-		}
-		public Color32[] GetPixels32() { return Array.ConvertAll(pixels, c => (Color32)c); }
-		public void SetPixels(Color[] colors) { if (colors.Length == pixels.Length) pixels = (Color[])colors.Clone(); }
-		public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors)
-		{
-			for (int j = 0; j < blockHeight; j++) for (int i = 0; i < blockWidth; i++) SetPixel(x + i, y + j, colors[j * blockWidth + i]);
-		}
-		public void SetPixels32(Color32[] colors) { SetPixels(Array.ConvertAll(colors, c => (Color)c)); }
 		public void Apply() { }
 		public void Apply(bool updateMipmaps) { }
 		public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
 		public bool Resize(int w, int h) { width = w; height = h; pixels = new Color[w * h]; return true; }
-		public bool Reinitialize(int w, int h) { return Resize(w, h); }
 		public void ReadPixels(Rect source, int destX, int destY) { }
 		public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
 		public void Compress(bool highQuality) { }
-		public byte[] GetRawTextureData() { return encoded ?? new byte[0]; }
-		public void LoadRawTextureData(byte[] data) { encoded = data; }
 
 		// Keeps the image bytes and reads the size from a PNG or JPEG header; the pixels stay blank.
 		public bool LoadImage(byte[] data) { return LoadImage(data, false); }
@@ -102,15 +69,8 @@ namespace UnityEngine
 			encoded = data;
 			return true;
 		}
-		public byte[] EncodeToPNG() { return encoded ?? new byte[0]; }
 		public byte[] EncodeToJPG() { return encoded ?? new byte[0]; }
 		public byte[] EncodeToJPG(int quality) { return EncodeToJPG(); }
-	}
-
-	public static class ImageConversion
-	{
-		public static bool LoadImage(this Texture2D tex, byte[] data, bool markNonReadable) { return tex.LoadImage(data, markNonReadable); }
-		public static byte[] EncodeToPNG(this Texture2D tex) { return tex.EncodeToPNG(); }
 	}
 
 	public class RenderTexture : Texture
@@ -124,10 +84,8 @@ namespace UnityEngine
 		public bool useMipMap { get; set; }
 		public bool autoGenerateMips { get; set; }
 		public static RenderTexture active { get; set; }
-		public bool IsCreated() { return true; }
 		public bool Create() { return true; }
 		public void Release() { }
-		public void DiscardContents() { }
 		public static RenderTexture GetTemporary(int width, int height) { return new RenderTexture(width, height, 0); }
 		public static RenderTexture GetTemporary(int width, int height, int depthBuffer) { return new RenderTexture(width, height, depthBuffer); }
 		public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format) { return new RenderTexture(width, height, depthBuffer, format); }
@@ -139,16 +97,13 @@ namespace UnityEngine
 		public Texture2D texture { get; private set; }
 		public Rect rect { get; private set; }
 		public Rect textureRect { get { return rect; } }
-		public Vector2 textureRectOffset { get { return Vector2.zero; } }
 		public Vector2 pivot { get; private set; }
 		public float pixelsPerUnit { get; private set; } = 100f;
 		public Vector4 border { get; private set; }
-		public bool packed { get { return false; } }
 		public Bounds bounds { get { return new Bounds(Vector3.zero, new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0f)); } }
 		public Vector2[] uv { get { return new[] { Vector2.zero, Vector2.up, Vector2.one, Vector2.right }; } }
 		public Vector2[] vertices { get { return new Vector2[0]; } }
 		public ushort[] triangles { get { return new ushort[0]; } }
-		public Texture2D associatedAlphaSplitTexture { get { return null; } }
 
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return Create(texture, rect, pivot, 100f); }
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit) { return Create(texture, rect, pivot, pixelsPerUnit, 0, SpriteMeshType.Tight, Vector4.zero); }
@@ -172,14 +127,10 @@ namespace UnityEngine
 	{
 		static readonly Dictionary<string, int> ids = new Dictionary<string, int>();
 		public static Shader Find(string name) { return new Shader { name = name }; }
-		public static int PropertyToID(string name) { if (!ids.TryGetValue(name, out var id)) ids[name] = id = ids.Count + 1; return id; }
 		public bool isSupported { get { return true; } }
 		public int renderQueue { get { return 2000; } }
-		public static void EnableKeyword(string keyword) { }
-		public static void DisableKeyword(string keyword) { }
-		public static void SetGlobalFloat(string name, float value) { }
 		public static void SetGlobalColor(string name, Color value) { }
-		public static void SetGlobalTexture(string name, Texture value) { }
+		public static void SetGlobalVector(string name, Vector4 value) { }
 	}
 
 	// Material properties are kept by name so that what is set can be read back.
@@ -194,18 +145,12 @@ namespace UnityEngine
 
 		public Shader shader { get; set; }
 		public int renderQueue { get; set; } = 2000;
-		public int passCount { get { return 1; } }
-		public string[] shaderKeywords { get { return new List<string>(keywords).ToArray(); } set { keywords.Clear(); foreach (var k in value) keywords.Add(k); } }
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-		public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
 		public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }
 
 		static string Key(int id) { return "#" + id; }
 		T Get<T>(string name, T fallback) { return props.TryGetValue(name, out var v) && v is T t ? t : fallback; }
-
-		public bool HasProperty(string name) { return true; }
-		public bool HasProperty(int nameID) { return true; }
 		public void SetFloat(string name, float value) { props[name] = value; }
 		public void SetFloat(int nameID, float value) { props[Key(nameID)] = value; }
 		public float GetFloat(string name) { return Get(name, 0f); }
@@ -218,53 +163,28 @@ namespace UnityEngine
 		public void SetColor(int nameID, Color value) { props[Key(nameID)] = value; }
 		public Color GetColor(string name) { return Get(name, Color.white); }
 		public Color GetColor(int nameID) { return Get(Key(nameID), Color.white); }
-		public void SetVector(string name, Vector4 value) { props[name] = value; }
-		public void SetVector(int nameID, Vector4 value) { props[Key(nameID)] = value; }
 		public Vector4 GetVector(string name) { return Get(name, Vector4.zero); }
 		public Vector4 GetVector(int nameID) { return Get(Key(nameID), Vector4.zero); }
 		public void SetTexture(string name, Texture value) { props[name] = value; }
 		public void SetTexture(int nameID, Texture value) { props[Key(nameID)] = value; }
 		public Texture GetTexture(string name) { return Get<Texture>(name, null); }
-		public Texture GetTexture(int nameID) { return Get<Texture>(Key(nameID), null); }
 		public void SetTextureOffset(string name, Vector2 value) { props[name + "_ST_offset"] = value; }
-		public Vector2 GetTextureOffset(string name) { return Get(name + "_ST_offset", Vector2.zero); }
 		public void SetTextureScale(string name, Vector2 value) { props[name + "_ST_scale"] = value; }
 		public Vector2 GetTextureScale(string name) { return Get(name + "_ST_scale", Vector2.one); }
-		public void SetFloatArray(string name, float[] values) { props[name] = values; }
-		public void SetVectorArray(string name, Vector4[] values) { props[name] = values; }
-		public void SetMatrix(string name, Matrix4x4 value) { props[name] = value; }
-		public void EnableKeyword(string keyword) { keywords.Add(keyword); }
-		public void DisableKeyword(string keyword) { keywords.Remove(keyword); }
-		public bool IsKeywordEnabled(string keyword) { return keywords.Contains(keyword); }
-		public void CopyPropertiesFromMaterial(Material mat) { foreach (var p in mat.props) props[p.Key] = p.Value; }
-		public void SetPass(int pass) { }
 	}
 
 	public sealed class Mesh : Object
 	{
 		public Vector3[] vertices { get; set; } = new Vector3[0];
-		public Vector3[] normals { get; set; } = new Vector3[0];
 		public Vector2[] uv { get; set; } = new Vector2[0];
-		public Vector2[] uv2 { get; set; } = new Vector2[0];
 		public Color[] colors { get; set; } = new Color[0];
 		public Color32[] colors32 { get; set; } = new Color32[0];
 		public int[] triangles { get; set; } = new int[0];
 		public Bounds bounds { get; set; }
-		public int vertexCount { get { return vertices.Length; } }
-		public int subMeshCount { get; set; } = 1;
 		public void Clear() { vertices = new Vector3[0]; triangles = new int[0]; uv = new Vector2[0]; colors = new Color[0]; }
-		public void RecalculateBounds() { }
-		public void RecalculateNormals() { }
-		public void MarkDynamic() { }
-		public void SetVertices(List<Vector3> inVertices) { vertices = inVertices.ToArray(); }
-		public void SetTriangles(int[] t, int submesh) { triangles = t; }
-		public void SetTriangles(List<int> t, int submesh) { triangles = t.ToArray(); }
-		public void SetUVs(int channel, List<Vector2> uvs) { if (channel == 0) uv = uvs.ToArray(); }
 		public void SetColors(List<Color32> inColors) { colors32 = inColors.ToArray(); }
 		public void SetColors(List<Color> inColors) { colors = inColors.ToArray(); }
 	}
-
-	public enum AudioDataLoadState { Unloaded = 0, Loading = 1, Loaded = 2, Failed = 3 }
 
 	public sealed class AudioClip : Object
 	{
@@ -272,10 +192,6 @@ namespace UnityEngine
 		public int samples { get; private set; }
 		public int channels { get; private set; } = 1;
 		public int frequency { get; private set; } = 44100;
-		public AudioDataLoadState loadState { get { return AudioDataLoadState.Loaded; } }
-		public bool preloadAudioData { get { return true; } }
-		public bool LoadAudioData() { return true; }
-		public bool UnloadAudioData() { return true; }
 		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
 		{
 			return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency, length = frequency > 0 ? (float)lengthSamples / frequency : 0f };
@@ -341,7 +257,6 @@ namespace UnityEngine
 		internal TextAsset(byte[] bytes) { data = bytes; }
 		public string text { get { return Encoding.UTF8.GetString(data); } }
 		public byte[] bytes { get { return data; } }
-		public long dataSize { get { return data.Length; } }
 		public override string ToString() { return text; }
 	}
 }

@@ -7,13 +7,8 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8, Clamp = 1 }
 	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
 	public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
-	public enum AnimationBlendMode { Blend = 0, Additive = 1 }
-	public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
-	public enum AnimatorUpdateMode { Normal = 0, AnimatePhysics = 1, UnscaledTime = 2 }
-	public enum AnimationCullingType { AlwaysAnimate = 0, BasedOnRenderers = 1 }
 
 	[Serializable]
 	public struct Keyframe
@@ -37,18 +32,6 @@ namespace UnityEngine
 		public Keyframe[] keys { get { return keyList.ToArray(); } set { keyList = (value ?? new Keyframe[0]).OrderBy(k => k.time).ToList(); } }
 		public int length { get { return keyList.Count; } }
 		public Keyframe this[int index] { get { return keyList[index]; } }
-		public WrapMode preWrapMode { get; set; }
-		public WrapMode postWrapMode { get; set; }
-
-		public int AddKey(float time, float value) { return AddKey(new Keyframe(time, value)); }
-		public int AddKey(Keyframe key)
-		{
-			keyList.Add(key);
-			keyList = keyList.OrderBy(k => k.time).ToList();
-			return keyList.IndexOf(key);
-		}
-		public int MoveKey(int index, Keyframe key) { keyList.RemoveAt(index); return AddKey(key); }
-		public void RemoveKey(int index) { keyList.RemoveAt(index); }
 		public void SmoothTangents(int index, float weight) { }
 
 		// Hermite interpolation between the keys around the time, clamped at both ends.
@@ -83,30 +66,11 @@ namespace UnityEngine
 		public static AnimationCurve Constant(float timeStart, float timeEnd, float value) { return Linear(timeStart, value, timeEnd, value); }
 	}
 
-	public sealed class AnimationEvent
-	{
-		public string functionName { get; set; }
-		public string stringParameter { get; set; }
-		public float floatParameter { get; set; }
-		public int intParameter { get; set; }
-		public Object objectReferenceParameter { get; set; }
-		public float time { get; set; }
-	}
-
 	public class Motion : Object { public bool isLooping { get { return false; } } }
 
 	public sealed class AnimationClip : Motion
 	{
 		public float length { get; set; }
-		public float frameRate { get; set; } = 60f;
-		public WrapMode wrapMode { get; set; }
-		public bool legacy { get; set; }
-		public bool empty { get { return length <= 0f; } }
-		public AnimationEvent[] events { get; set; } = new AnimationEvent[0];
-		public Bounds localBounds { get; set; }
-		public void AddEvent(AnimationEvent evt) { events = events.Concat(new[] { evt }).ToArray(); }
-		public void SampleAnimation(GameObject go, float time) { }
-		public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve) { }
 	}
 
 	public class RuntimeAnimatorController : Object
@@ -119,23 +83,10 @@ namespace UnityEngine
 		internal int hash;
 		internal float time, stateLength;
 		internal bool looping;
-		public int fullPathHash { get { return hash; } }
-		public int shortNameHash { get { return hash; } }
-		public int nameHash { get { return hash; } }
 		public float normalizedTime { get { return stateLength > 0f ? time / stateLength : 1f; } }
 		public float length { get { return stateLength; } }
 		public float speed { get { return 1f; } }
-		public float speedMultiplier { get { return 1f; } }
-		public int tagHash { get { return 0; } }
 		public bool loop { get { return looping; } }
-		public bool IsName(string name) { return Animator.StringToHash(name) == hash || name.EndsWith("." + Animator.ShortName(hash)); }
-		public bool IsTag(string tag) { return false; }
-	}
-
-	public struct AnimatorClipInfo
-	{
-		public AnimationClip clip { get; internal set; }
-		public float weight { get; internal set; }
 	}
 
 	public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
@@ -143,31 +94,20 @@ namespace UnityEngine
 	public sealed class AnimatorControllerParameter
 	{
 		public string name { get; set; }
-		public int nameHash { get { return Animator.StringToHash(name); } }
 		public AnimatorControllerParameterType type { get; set; }
-		public float defaultFloat { get; set; }
-		public int defaultInt { get; set; }
-		public bool defaultBool { get; set; }
 	}
 
 	// Keeps the parameters and the state last played per layer; a played state lasts no time.
 	public class Animator : Behaviour
 	{
 		static readonly Dictionary<int, string> names = new Dictionary<int, string>();
-		readonly Dictionary<int, object> parameters = new Dictionary<int, object>();
+		readonly Dictionary<int, object> values = new Dictionary<int, object>();
 		readonly Dictionary<int, int> layerState = new Dictionary<int, int>();
 
 		public float speed { get; set; } = 1f;
 		public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-		public bool applyRootMotion { get; set; }
-		public AnimatorCullingMode cullingMode { get; set; }
-		public AnimatorUpdateMode updateMode { get; set; }
-		public bool keepAnimatorControllerStateOnDisable { get; set; }
-		public bool isInitialized { get { return true; } }
-		public bool hasBoundPlayables { get { return runtimeAnimatorController != null; } }
-		public int layerCount { get { return 1; } }
-		public float playbackTime { get; set; }
-		public int parameterCount { get { return parameters.Count; } }
+		// The controller asset is not written: it declares no parameters.
+		public AnimatorControllerParameter[] parameters { get { return new AnimatorControllerParameter[0]; } }
 
 		public static int StringToHash(string name)
 		{
@@ -178,24 +118,20 @@ namespace UnityEngine
 		}
 		internal static string ShortName(int hash) { return names.TryGetValue(hash, out var n) ? n : ""; }
 
-		T Get<T>(int id, T fallback) { return parameters.TryGetValue(id, out var v) && v is T t ? t : fallback; }
-		public void SetBool(string name, bool value) { parameters[StringToHash(name)] = value; }
-		public void SetBool(int id, bool value) { parameters[id] = value; }
+		T Get<T>(int id, T fallback) { return values.TryGetValue(id, out var v) && v is T t ? t : fallback; }
+		public void SetBool(string name, bool value) { values[StringToHash(name)] = value; }
+		public void SetBool(int id, bool value) { values[id] = value; }
 		public bool GetBool(string name) { return Get(StringToHash(name), false); }
 		public bool GetBool(int id) { return Get(id, false); }
-		public void SetFloat(string name, float value) { parameters[StringToHash(name)] = value; }
-		public void SetFloat(int id, float value) { parameters[id] = value; }
+		public void SetFloat(string name, float value) { values[StringToHash(name)] = value; }
+		public void SetFloat(int id, float value) { values[id] = value; }
 		public void SetFloat(string name, float value, float dampTime, float deltaTime) { SetFloat(name, value); }
 		public float GetFloat(string name) { return Get(StringToHash(name), 0f); }
 		public float GetFloat(int id) { return Get(id, 0f); }
-		public void SetInteger(string name, int value) { parameters[StringToHash(name)] = value; }
-		public void SetInteger(int id, int value) { parameters[id] = value; }
-		public int GetInteger(string name) { return Get(StringToHash(name), 0); }
-		public int GetInteger(int id) { return Get(id, 0); }
-		public void SetTrigger(string name) { parameters[StringToHash(name)] = true; }
-		public void SetTrigger(int id) { parameters[id] = true; }
-		public void ResetTrigger(string name) { parameters.Remove(StringToHash(name)); }
-		public void ResetTrigger(int id) { parameters.Remove(id); }
+		public void SetTrigger(string name) { values[StringToHash(name)] = true; }
+		public void SetTrigger(int id) { values[id] = true; }
+		public void ResetTrigger(string name) { values.Remove(StringToHash(name)); }
+		public void ResetTrigger(int id) { values.Remove(id); }
 
 		public void Play(string stateName) { Play(StringToHash(stateName), -1, 0f); }
 		public void Play(string stateName, int layer) { Play(StringToHash(stateName), layer, 0f); }
@@ -203,42 +139,12 @@ namespace UnityEngine
 		public void Play(int stateNameHash) { Play(stateNameHash, -1, 0f); }
 		public void Play(int stateNameHash, int layer) { Play(stateNameHash, layer, 0f); }
 		public void Play(int stateNameHash, int layer, float normalizedTime) { layerState[Math.Max(0, layer)] = stateNameHash; }
-		public void PlayInFixedTime(string stateName, int layer = -1, float fixedTime = 0f) { Play(stateName, layer); }
-		public void CrossFade(string stateName, float normalizedTransitionDuration) { Play(stateName); }
-		public void CrossFade(string stateName, float normalizedTransitionDuration, int layer) { Play(stateName, layer); }
-		public void CrossFade(string stateName, float normalizedTransitionDuration, int layer, float normalizedTimeOffset) { Play(stateName, layer); }
-		public void CrossFade(int stateHashName, float normalizedTransitionDuration, int layer = -1, float normalizedTimeOffset = 0f) { Play(stateHashName, layer); }
-		public void CrossFadeInFixedTime(string stateName, float fixedTransitionDuration, int layer = -1) { Play(stateName, layer); }
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { hash = layerState.TryGetValue(layerIndex, out var h) ? h : 0 }; }
-		public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo(); }
-		public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex) { return new AnimatorClipInfo[0]; }
 		public bool IsInTransition(int layerIndex) { return false; }
 		public bool HasState(int layerIndex, int stateID) { return true; }
-		public int GetLayerIndex(string layerName) { return 0; }
-		public string GetLayerName(int layerIndex) { return "Base Layer"; }
-		public float GetLayerWeight(int layerIndex) { return 1f; }
-		public void SetLayerWeight(int layerIndex, float weight) { }
-		public void Rebind() { parameters.Clear(); layerState.Clear(); }
+		public void Rebind() { values.Clear(); layerState.Clear(); }
 		public void Update(float deltaTime) { }
-		public void StartPlayback() { }
 		public void StopPlayback() { }
-		public void StartRecording(int frameCount) { }
-		public void StopRecording() { }
-		public void WriteDefaultValues() { }
-		public Transform GetBoneTransform(HumanBodyBones humanBoneId) { return null; }
-	}
-
-	public enum HumanBodyBones { Hips = 0, Head = 10, LeftHand = 17, RightHand = 18 }
-
-	public class AnimatorOverrideController : RuntimeAnimatorController
-	{
-		readonly Dictionary<string, AnimationClip> overrides = new Dictionary<string, AnimationClip>();
-		public AnimatorOverrideController() { }
-		public AnimatorOverrideController(RuntimeAnimatorController controller) { runtimeAnimatorController = controller; }
-		public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-		public AnimationClip this[string name] { get { return overrides.TryGetValue(name, out var c) ? c : null; } set { overrides[name] = value; } }
-		public AnimationClip this[AnimationClip clip] { get { return this[clip.name]; } set { this[clip.name] = value; } }
-		public int overridesCount { get { return overrides.Count; } }
 	}
 
 	public abstract class StateMachineBehaviour : ScriptableObject
@@ -255,14 +161,11 @@ namespace UnityEngine
 		public AnimationClip clip { get; }
 		public bool enabled { get; set; }
 		public float weight { get; set; } = 1f;
-		public WrapMode wrapMode { get; set; }
 		public float time { get; set; }
 		public float normalizedTime { get { return length > 0f ? time / length : 0f; } set { time = value * length; } }
 		public float speed { get; set; } = 1f;
-		public float normalizedSpeed { get; set; }
 		public float length { get; }
 		public int layer { get; set; }
-		public AnimationBlendMode blendMode { get; set; }
 	}
 
 	// The legacy Animation component: clips by name; a played clip is done at once (nothing animates).
@@ -271,12 +174,7 @@ namespace UnityEngine
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 
 		public AnimationClip clip { get; set; }
-		public bool playAutomatically { get; set; } = true;
-		public WrapMode wrapMode { get; set; }
-		public bool animatePhysics { get; set; }
-		public AnimationCullingType cullingType { get; set; }
 		public bool isPlaying { get { return false; } }
-		public Bounds localBounds { get; set; }
 
 		public AnimationState this[string name]
 		{
@@ -286,30 +184,17 @@ namespace UnityEngine
 				return s;
 			}
 		}
-		public int GetClipCount() { return states.Count; }
-		public AnimationClip GetClip(string name) { return this[name]?.clip; }
-		public void AddClip(AnimationClip clip, string newName) { states[newName] = new AnimationState(newName, clip); }
-		public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame) { AddClip(clip, newName); }
-		public void RemoveClip(string clipName) { states.Remove(clipName); }
-		public void RemoveClip(AnimationClip clip) { foreach (var k in states.Where(p => p.Value.clip == clip).Select(p => p.Key).ToList()) states.Remove(k); }
 		public bool IsPlaying(string name) { return false; }
 		public bool Play() { return clip != null; }
 		public bool Play(PlayMode mode) { return Play(); }
 		public bool Play(string animation) { return this[animation] != null; }
 		public bool Play(string animation, PlayMode mode) { return Play(animation); }
-		public void CrossFade(string animation) { }
-		public void CrossFade(string animation, float fadeLength) { }
-		public void CrossFade(string animation, float fadeLength, PlayMode mode) { }
-		public void Blend(string animation) { }
-		public void Blend(string animation, float targetWeight, float fadeLength) { }
-		public AnimationState PlayQueued(string animation) { return this[animation]; }
-		public AnimationState PlayQueued(string animation, QueueMode queue) { return this[animation]; }
+		public AnimationState CrossFadeQueued(string animation) { return this[animation]; }
+		public AnimationState CrossFadeQueued(string animation, float fadeLength) { return this[animation]; }
+		public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue) { return this[animation]; }
+		public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue, PlayMode mode) { return this[animation]; }
 		public void Stop() { }
 		public void Stop(string name) { }
-		public void Rewind() { }
-		public void Rewind(string name) { }
-		public void Sample() { }
-		public void SyncLayer(int layer) { }
 		public IEnumerator GetEnumerator() { return states.Values.ToList().GetEnumerator(); }
 	}
 }

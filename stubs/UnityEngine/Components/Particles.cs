@@ -56,35 +56,12 @@ namespace UnityEngine
 			public bool loop { get { return s.loop; } set { s.loop = value; } }
 			public bool playOnAwake { get { return s.playOnAwake; } set { s.playOnAwake = value; } }
 			public MinMaxCurve startDelay { get { return s.startDelay; } set { s.startDelay = value; } }
-			public MinMaxCurve startLifetime { get { return s.startLifetime; } set { s.startLifetime = value; } }
-			public MinMaxCurve startSpeed { get { return s.startSpeed; } set { s.startSpeed = value; } }
-			public MinMaxCurve startSize { get { return s.startSize; } set { s.startSize = value; } }
-			public MinMaxCurve startRotation { get { return s.startRotation; } set { s.startRotation = value; } }
 			public MinMaxGradient startColor { get { return s.startColor; } set { s.startColor = value; } }
-			public float simulationSpeed { get { return s.simulationSpeed; } set { s.simulationSpeed = value; } }
-			public int maxParticles { get { return s.maxParticles; } set { s.maxParticles = value; } }
-			public ParticleSystemSimulationSpace simulationSpace { get { return s.simulationSpace; } set { s.simulationSpace = value; } }
-			public ParticleSystemScalingMode scalingMode { get { return s.scalingMode; } set { s.scalingMode = value; } }
-		}
-
-		public struct EmissionModule
-		{
-			internal Settings s;
-			public bool enabled { get { return s.emissionEnabled; } set { s.emissionEnabled = value; } }
-			public MinMaxCurve rateOverTime { get { return s.rateOverTime; } set { s.rateOverTime = value.constant; } }
-			public float rateOverTimeMultiplier { get { return s.rateOverTime; } set { s.rateOverTime = value; } }
 		}
 
 		public MainModule main { get { return new MainModule { s = settings }; } }
-		public EmissionModule emission { get { return new EmissionModule { s = settings }; } }
 		public bool isPlaying { get { return playing && !paused; } }
-		public bool isPaused { get { return paused; } }
-		public bool isStopped { get { return !playing; } }
-		public bool isEmitting { get { return isPlaying && settings.emissionEnabled; } }
-		public int particleCount { get { return 0; } }
 		public float time { get; set; }
-		public bool useAutoRandomSeed { get; set; } = true;
-		public uint randomSeed { get; set; }
 
 		public void Play() { Play(true); }
 		public void Play(bool withChildren) { playing = true; paused = false; if (withChildren) foreach (var p in Children()) p.Play(false); }
@@ -95,10 +72,6 @@ namespace UnityEngine
 		public void Pause(bool withChildren) { paused = true; if (withChildren) foreach (var p in Children()) p.Pause(false); }
 		public void Clear() { }
 		public void Clear(bool withChildren) { }
-		public void Simulate(float t) { }
-		public void Simulate(float t, bool withChildren) { }
-		public void Simulate(float t, bool withChildren, bool restart) { }
-		public void Emit(int count) { }
 		public bool IsAlive() { return isPlaying; }
 		public bool IsAlive(bool withChildren) { return isPlaying; }
 
@@ -111,8 +84,5 @@ namespace UnityEngine
 	public sealed class ParticleSystemRenderer : Renderer
 	{
 		public Mesh mesh { get; set; }
-		public float minParticleSize { get; set; }
-		public float maxParticleSize { get; set; } = 0.5f;
-		public float sortingFudge { get; set; }
 	}
 }

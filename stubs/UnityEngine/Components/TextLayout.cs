@@ -36,8 +36,6 @@ namespace UnityEngine
 	{
 		public void Add(Object driver, RectTransform rectTransform, DrivenTransformProperties drivenProperties) { }
 		public void Clear() { }
-		public static void StopRecordingUndo() { }
-		public static void StartRecordingUndo() { }
 	}
 
 	public struct UICharInfo
@@ -87,18 +85,9 @@ namespace UnityEngine
 		public TextGenerator(int initialCapacity) { }
 
 		public IList<UICharInfo> characters { get { return chars; } }
-		public IList<UILineInfo> lines { get { return lineList; } }
-		public int characterCount { get { return chars.Count; } }
-		public int characterCountVisible { get { return chars.Count; } }
 		public int lineCount { get { return lineList.Count; } }
-		public int vertexCount { get { return chars.Count * 4; } }
 		public int fontSizeUsedForBestFit { get; private set; }
-		public Rect rectExtents { get { return new Rect(0f, -height, width, height); } }
-
-		public UICharInfo[] GetCharactersArray() { return chars.ToArray(); }
-		public UILineInfo[] GetLinesArray() { return lineList.ToArray(); }
 		public void GetCharacters(List<UICharInfo> list) { list.Clear(); list.AddRange(chars); }
-		public void GetLines(List<UILineInfo> list) { list.Clear(); list.AddRange(lineList); }
 		public void Invalidate() { chars.Clear(); lineList.Clear(); width = height = 0f; }
 
 		public bool Populate(string str, TextGenerationSettings settings)

@@ -4,7 +4,6 @@ using System;
 namespace UnityEngine
 {
 	[AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)] public sealed class SerializeReference : Attribute { }
 	[AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
 
 	public abstract class PropertyAttribute : Attribute
@@ -19,27 +18,6 @@ namespace UnityEngine
 		public HeaderAttribute(string header) { this.header = header; }
 	}
 
-	[AttributeUsage(AttributeTargets.Field)]
-	public class TooltipAttribute : PropertyAttribute
-	{
-		public readonly string tooltip;
-		public TooltipAttribute(string tooltip) { this.tooltip = tooltip; }
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public class RangeAttribute : PropertyAttribute
-	{
-		public readonly float min, max;
-		public RangeAttribute(float min, float max) { this.min = min; this.max = max; }
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public class MinAttribute : PropertyAttribute
-	{
-		public readonly float min;
-		public MinAttribute(float min) { this.min = min; }
-	}
-
 	[AttributeUsage(AttributeTargets.Field | AttributeTargets.Class | AttributeTargets.Struct, AllowMultiple = true)]
 	public class SpaceAttribute : PropertyAttribute
 	{
@@ -47,32 +25,6 @@ namespace UnityEngine
 		public SpaceAttribute() { height = 8f; }
 		public SpaceAttribute(float height) { this.height = height; }
 	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public class TextAreaAttribute : PropertyAttribute
-	{
-		public readonly int minLines, maxLines;
-		public TextAreaAttribute() { minLines = 3; maxLines = 3; }
-		public TextAreaAttribute(int minLines, int maxLines) { this.minLines = minLines; this.maxLines = maxLines; }
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public class MultilineAttribute : PropertyAttribute
-	{
-		public readonly int lines;
-		public MultilineAttribute() { lines = 3; }
-		public MultilineAttribute(int lines) { this.lines = lines; }
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public class ColorUsageAttribute : PropertyAttribute
-	{
-		public readonly bool showAlpha, hdr;
-		public ColorUsageAttribute(bool showAlpha) { this.showAlpha = showAlpha; }
-		public ColorUsageAttribute(bool showAlpha, bool hdr) { this.showAlpha = showAlpha; this.hdr = hdr; }
-	}
-
-	[AttributeUsage(AttributeTargets.Field)] public sealed class DelayedAttribute : PropertyAttribute { }
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public sealed class RequireComponent : Attribute
@@ -85,16 +37,6 @@ namespace UnityEngine
 
 	[AttributeUsage(AttributeTargets.Class)] public sealed class DisallowMultipleComponent : Attribute { }
 	[AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
-	[AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteAlways : Attribute { }
-	[AttributeUsage(AttributeTargets.Class)] public sealed class SelectionBaseAttribute : Attribute { }
-	[AttributeUsage(AttributeTargets.Class)] public sealed class HelpURLAttribute : Attribute { public HelpURLAttribute(string url) { } }
-
-	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class DefaultExecutionOrder : Attribute
-	{
-		public int order { get; }
-		public DefaultExecutionOrder(int order) { this.order = order; }
-	}
 
 	[AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
 	public sealed class ContextMenu : Attribute
@@ -103,13 +45,6 @@ namespace UnityEngine
 		public ContextMenu(string itemName) { menuItem = itemName; }
 		public ContextMenu(string itemName, bool isValidateFunction) { menuItem = itemName; }
 		public ContextMenu(string itemName, bool isValidateFunction, int priority) { menuItem = itemName; }
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class ContextMenuItemAttribute : PropertyAttribute
-	{
-		public readonly string name, function;
-		public ContextMenuItemAttribute(string name, string function) { this.name = name; this.function = function; }
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]
@@ -128,16 +63,6 @@ namespace UnityEngine
 		public string fileName { get; set; }
 		public int order { get; set; }
 	}
-
-	[AttributeUsage(AttributeTargets.Method)]
-	public sealed class RuntimeInitializeOnLoadMethodAttribute : Attribute
-	{
-		public RuntimeInitializeOnLoadMethodAttribute() { }
-		public RuntimeInitializeOnLoadMethodAttribute(RuntimeInitializeLoadType loadType) { this.loadType = loadType; }
-		public RuntimeInitializeLoadType loadType { get; set; }
-	}
-
-	public enum RuntimeInitializeLoadType { AfterSceneLoad = 0, BeforeSceneLoad = 1, AfterAssembliesLoaded = 2, BeforeSplashScreen = 3, SubsystemRegistration = 4 }
 }
 
 namespace UnityEngine.Serialization
@@ -152,6 +77,4 @@ namespace UnityEngine.Serialization
 
 namespace UnityEngine.Scripting
 {
-	[System.AttributeUsage(System.AttributeTargets.All)]
-	public sealed class PreserveAttribute : System.Attribute { }
 }

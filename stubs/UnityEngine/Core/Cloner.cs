@@ -167,7 +167,10 @@ namespace UnityEngine
 				Lifecycle.Attached(comp);
 				return comp;
 			}
-			if (typeof(Sprite) == type) return Sprite.Blank(name);
+			if (type == typeof(Sprite)) return Sprite.Blank(name);
+			if (type == typeof(Texture) || type == typeof(Texture2D)) return new Texture2D(2, 2) { name = name };
+			if (type == typeof(Material)) return new Material((Shader)null) { name = name };
+			if (type == typeof(AudioClip)) return AudioClip.Create(name, 0, 1, 44100, false);
 			if (type.IsClass && type.IsDefined(typeof(SerializableAttribute), false) && !typeof(Object).IsAssignableFrom(type) && !typeof(Delegate).IsAssignableFrom(type)
 				&& type.GetConstructor(Type.EmptyTypes) != null && depth < MaxDepth)
 				return Activator.CreateInstance(type);

@@ -15,7 +15,6 @@ namespace UnityEngine
 	}
 
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
 
 	public abstract class CustomYieldInstruction : IEnumerator
 	{
@@ -49,13 +48,6 @@ namespace UnityEngine
 		public override bool keepWaiting { get { return !predicate(); } }
 	}
 
-	public sealed class WaitWhile : CustomYieldInstruction
-	{
-		readonly Func<bool> predicate;
-		public WaitWhile(Func<bool> predicate) { this.predicate = predicate; }
-		public override bool keepWaiting { get { return predicate(); } }
-	}
-
 	public class AsyncOperation : YieldInstruction
 	{
 		volatile bool done;
@@ -64,12 +56,6 @@ namespace UnityEngine
 		public bool isDone { get { return done; } }
 		public float progress { get; internal set; }
 		public int priority { get; set; }
-		public bool allowSceneActivation { get; set; } = true;
-		public event Action<AsyncOperation> completed
-		{
-			add { if (done) value(this); else handlers += value; }
-			remove { handlers -= value; }
-		}
 
 		// Marks the operation done (from any thread); the completed listeners are called on the frame loop.
 		internal void Complete()

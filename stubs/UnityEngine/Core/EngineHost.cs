@@ -67,14 +67,14 @@ namespace UnityEngine
 	internal static class Lifecycle
 	{
 		static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
 		internal static MonoBehaviour[] Snapshot() { return behaviours.ToArray(); }
 		internal static bool Runs(MonoBehaviour b) { return !b.destroyed && b.onEnabledState; }
 
 		internal static MethodInfo FindMethod(Type type, string name)
 		{
-			var key = type.AssemblyQualifiedName + ":" + name;
+			var key = (type, name);
 			if (methods.TryGetValue(key, out var found)) return found;
 			for (var t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(Object); t = t.BaseType)
 			{

@@ -37,11 +37,9 @@ namespace UnityEngine
 		public GameObject gameObject { get { return this; } }
 		public int layer { get; set; }
 		public string tag { get; set; } = "Untagged";
-		public bool isStatic { get; set; }
 		public bool activeSelf { get { return activeFlag; } }
 		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 		public bool activeInHierarchy { get { return activeFlag && (tr.parentTransform == null || tr.parentTransform.go.activeInHierarchy); } }
-		public SceneManagement.Scene scene { get { return SceneManagement.SceneManager.GetActiveScene(); } }
 		internal bool IsLive { get { return !tr.root.go.asset; } }
 		internal bool IsPlaceholder { get { return placeholder; } }
 
@@ -53,7 +51,6 @@ namespace UnityEngine
 			activeFlag = value;
 			Lifecycle.Refresh(this);
 		}
-		public void SetActiveRecursively(bool state) { foreach (var g in Walk()) g.SetActive(state); }
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 		public Component AddComponent(Type type)
@@ -83,7 +80,6 @@ namespace UnityEngine
 		public T GetComponent<T>() { return (T)(object)Find(typeof(T)); }
 		public Component GetComponent(Type type) { return Find(type); }
 		public Component GetComponent(string type) { return components.FirstOrDefault(c => !c.destroyed && c.GetType().Name == type); }
-		public bool TryGetComponent<T>(out T component) { component = GetComponent<T>(); return component != null; }
 		public T[] GetComponents<T>() { return components.Where(c => !c.destroyed).OfType<T>().ToArray(); }
 		public void GetComponents<T>(List<T> results) { results.Clear(); results.AddRange(GetComponents<T>()); }
 		public Component[] GetComponents(Type type) { return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray(); }
@@ -127,18 +123,11 @@ namespace UnityEngine
 		public T GetComponentInParent<T>() { return GetComponentInParent<T>(false); }
 		public T GetComponentInParent<T>(bool includeInactive) { return (T)(object)InParents(typeof(T), includeInactive).FirstOrDefault(); }
 		public Component GetComponentInParent(Type type) { return InParents(type, false).FirstOrDefault(); }
-		public T[] GetComponentsInParent<T>() { return GetComponentsInParent<T>(false); }
-		public T[] GetComponentsInParent<T>(bool includeInactive) { return InParents(typeof(T), includeInactive).Cast<T>().ToArray(); }
-		public void GetComponentsInParent<T>(bool includeInactive, List<T> results) { results.Clear(); results.AddRange(GetComponentsInParent<T>(includeInactive)); }
 
 		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options) { Deliver(new[] { this }, methodName, value, options); }
-		public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { Deliver(Parents(), methodName, value, options); }
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { Deliver(WalkActive(false).ToList(), methodName, parameter, options); }
 
 		static void Deliver(IEnumerable<GameObject> targets, string methodName, object value, SendMessageOptions options)
 		{
@@ -174,13 +163,6 @@ namespace UnityEngine
 			}
 			return null;
 		}
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			return SceneRegistry.Roots.ToArray().SelectMany(r => r.WalkActive(false)).Where(g => g.tag == tag).ToArray();
-		}
-		public static GameObject CreatePrimitive(PrimitiveType type) { return new GameObject(type.ToString(), typeof(MeshFilter), typeof(MeshRenderer)); }
 
 		internal override void DestroyNow()
 		{
@@ -193,6 +175,4 @@ namespace UnityEngine
 			tr.destroyed = true;
 		}
 	}
-
-	public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
 }

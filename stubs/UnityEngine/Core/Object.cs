@@ -12,7 +12,6 @@ namespace UnityEngine
 		string objectName = "";
 
 		public virtual string name { get { return objectName; } set { objectName = value ?? ""; } }
-		public HideFlags hideFlags { get; set; }
 
 		public int GetInstanceID() { return id; }
 		public override int GetHashCode() { return id; }
@@ -33,8 +32,6 @@ namespace UnityEngine
 		public static void Destroy(Object obj, float t) { if (!IsNull(obj)) EngineHost.QueueDestroy(obj, t); }
 		public static void DestroyImmediate(Object obj) { DestroyImmediate(obj, false); }
 		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { if (!IsNull(obj)) obj.DestroyNow(); }
-		public static void DestroyObject(Object obj) { Destroy(obj); }
-		public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
 		public static void DontDestroyOnLoad(Object target)
 		{
 			var go = target as GameObject ?? (target as Component)?.gameObject;
@@ -56,15 +53,12 @@ namespace UnityEngine
 
 		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
 		public static T FindObjectOfType<T>(bool includeInactive) where T : Object { return (T)FindObjectOfType(typeof(T), includeInactive); }
-		public static T[] FindObjectsOfType<T>() where T : Object { return Array.ConvertAll(FindObjectsOfType(typeof(T)), o => (T)o); }
-		public static T[] FindObjectsOfType<T>(bool includeInactive) where T : Object { return Array.ConvertAll(FindObjectsOfType(typeof(T), includeInactive), o => (T)o); }
 		public static Object FindObjectOfType(Type type) { return FindObjectOfType(type, false); }
 		public static Object FindObjectOfType(Type type, bool includeInactive)
 		{
 			var all = FindObjectsOfType(type, includeInactive);
 			return all.Length > 0 ? all[0] : null;
 		}
-		public static Object[] FindObjectsOfType(Type type) { return FindObjectsOfType(type, false); }
 		public static Object[] FindObjectsOfType(Type type, bool includeInactive)
 		{
 			var found = new List<Object>();
@@ -77,11 +71,7 @@ namespace UnityEngine
 				}
 			return found.ToArray();
 		}
-		public static T[] FindObjectsOfTypeAll<T>() where T : Object { return FindObjectsOfType<T>(true); }
 	}
-
-	[Flags]
-	public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
 
 	// The objects of the running scene: root GameObjects in creation order.
 	internal static class SceneRegistry

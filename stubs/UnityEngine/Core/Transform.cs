@@ -16,7 +16,6 @@ namespace UnityEngine
 		public Transform root { get { var t = this; while (t.parentTransform != null) t = t.parentTransform; return t; } }
 		public int childCount { get { return children.Count; } }
 		public bool hasChanged { get; set; }
-		public int hierarchyCount { get { int n = 1; foreach (var c in children) n += c.hierarchyCount; return n; } }
 
 		public void SetParent(Transform p) { SetParent(p, true); }
 		public void SetParent(Transform p, bool worldPositionStays)
@@ -89,8 +88,6 @@ namespace UnityEngine
 		public Vector3 right { get { return rotation * Vector3.right; } set { rotation = Quaternion.FromToRotation(Vector3.right, value); } }
 		public Vector3 up { get { return rotation * Vector3.up; } set { rotation = Quaternion.FromToRotation(Vector3.up, value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
-		public Matrix4x4 localToWorldMatrix { get { return Matrix4x4.TRS(position, rotation, lossyScale); } }
-		public Matrix4x4 worldToLocalMatrix { get { return localToWorldMatrix.inverse; } }
 
 		public void SetPositionAndRotation(Vector3 p, Quaternion r) { position = p; rotation = r; }
 		public void Translate(Vector3 t) { Translate(t, Space.Self); }
@@ -112,12 +109,6 @@ namespace UnityEngine
 			if (relativeTo == Space.Self) localRotation = localRot * q;
 			else rotation = q * rotation;
 		}
-		public void RotateAround(Vector3 point, Vector3 axis, float angle)
-		{
-			var q = Quaternion.AngleAxis(angle, axis);
-			position = point + q * (position - point);
-			rotation = q * rotation;
-		}
 		public void LookAt(Transform target) { LookAt(target.position); }
 		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
 		public void LookAt(Vector3 worldPosition, Vector3 worldUp) { var d = worldPosition - position; if (d != Vector3.zero) rotation = Quaternion.LookRotation(d, worldUp); }
@@ -136,10 +127,7 @@ namespace UnityEngine
 		}
 		public Vector3 InverseTransformPoint(float x, float y, float z) { return InverseTransformPoint(new Vector3(x, y, z)); }
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 TransformDirection(float x, float y, float z) { return TransformDirection(new Vector3(x, y, z)); }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 		public Vector3 TransformVector(Vector3 v) { return rotation * Vector3.Scale(lossyScale, v); }
-		public Vector3 InverseTransformVector(Vector3 v) { return Divide(Quaternion.Inverse(rotation) * v, lossyScale); }
 
 		static Vector3 Divide(Vector3 v, Vector3 s)
 		{
@@ -155,14 +143,12 @@ namespace UnityEngine
 	public class RectTransform : Transform
 	{
 		public enum Axis { Horizontal = 0, Vertical = 1 }
-		public enum Edge { Left = 0, Right = 1, Top = 2, Bottom = 3 }
 
 		public Vector2 anchorMin { get; set; } = new Vector2(0.5f, 0.5f);
 		public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
 		public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
 		public Vector2 sizeDelta { get; set; } = new Vector2(100f, 100f);
 		public Vector2 anchoredPosition { get { return localPosition; } set { localPosition = new Vector3(value.x, value.y, localPosition.z); } }
-		public Vector3 anchoredPosition3D { get { return localPosition; } set { localPosition = value; } }
 		public Vector2 offsetMin
 		{
 			get { return anchoredPosition - Vector2.Scale(sizeDelta, pivot); }
@@ -191,18 +177,6 @@ namespace UnityEngine
 			d[i] = size - parentSize[i] * (anchorMax[i] - anchorMin[i]);
 			sizeDelta = d;
 		}
-		public void SetInsetAndSizeFromParentEdge(Edge edge, float inset, float size)
-		{
-			int axis = edge == Edge.Left || edge == Edge.Right ? 0 : 1;
-			bool end = edge == Edge.Right || edge == Edge.Top;
-			var amin = anchorMin; var amax = anchorMax;
-			amin[axis] = amax[axis] = end ? 1 : 0;
-			anchorMin = amin; anchorMax = amax;
-			var sd = sizeDelta; sd[axis] = size; sizeDelta = sd;
-			var ap = anchoredPosition;
-			ap[axis] = end ? -inset - size * (1 - pivot[axis]) : inset + size * pivot[axis];
-			anchoredPosition = ap;
-		}
 		public void GetLocalCorners(Vector3[] corners)
 		{
 			var r = rect;
@@ -216,6 +190,5 @@ namespace UnityEngine
 			GetLocalCorners(corners);
 			for (int i = 0; i < 4; i++) corners[i] = TransformPoint(corners[i]);
 		}
-		public void ForceUpdateRectTransforms() { }
 	}
 }

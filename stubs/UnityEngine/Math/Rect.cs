@@ -14,7 +14,6 @@ namespace UnityEngine
 		public Rect(Rect source) : this(source.x, source.y, source.width, source.height) { }
 
 		public static Rect zero { get { return new Rect(0f, 0f, 0f, 0f); } }
-		public static Rect MinMaxRect(float xmin, float ymin, float xmax, float ymax) { return new Rect(xmin, ymin, xmax - xmin, ymax - ymin); }
 
 		public float x { get { return mx; } set { mx = value; } }
 		public float y { get { return my; } set { my = value; } }
@@ -34,8 +33,6 @@ namespace UnityEngine
 		public bool Contains(Vector2 point) { return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax; }
 		public bool Contains(Vector3 point) { return Contains((Vector2)point); }
 		public bool Overlaps(Rect other) { return other.xMax > xMin && other.xMin < xMax && other.yMax > yMin && other.yMin < yMax; }
-		public static Vector2 NormalizedToPoint(Rect r, Vector2 n) { return new Vector2(Mathf.Lerp(r.x, r.xMax, n.x), Mathf.Lerp(r.y, r.yMax, n.y)); }
-		public static Vector2 PointToNormalized(Rect r, Vector2 p) { return new Vector2(Mathf.InverseLerp(r.x, r.xMax, p.x), Mathf.InverseLerp(r.y, r.yMax, p.y)); }
 
 		public static bool operator ==(Rect a, Rect b) { return a.mx == b.mx && a.my == b.my && a.mw == b.mw && a.mh == b.mh; }
 		public static bool operator !=(Rect a, Rect b) { return !(a == b); }
@@ -43,18 +40,6 @@ namespace UnityEngine
 		public override bool Equals(object other) { return other is Rect r && this == r; }
 		public override int GetHashCode() { return mx.GetHashCode() ^ (mw.GetHashCode() << 2) ^ (my.GetHashCode() >> 2) ^ (mh.GetHashCode() >> 1); }
 		public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", mx, my, mw, mh); }
-	}
-
-	[Serializable]
-	public struct RectInt
-	{
-		public int x, y, width, height;
-		public RectInt(int x, int y, int width, int height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-		public int xMin { get { return Math.Min(x, x + width); } }
-		public int yMin { get { return Math.Min(y, y + height); } }
-		public int xMax { get { return Math.Max(x, x + width); } }
-		public int yMax { get { return Math.Max(y, y + height); } }
-		public bool Contains(Vector2Int p) { return p.x >= xMin && p.y >= yMin && p.x < xMax && p.y < yMax; }
 	}
 
 	[Serializable]
@@ -66,7 +51,6 @@ namespace UnityEngine
 
 		public Vector3 center { get { return c; } set { c = value; } }
 		public Vector3 size { get { return e * 2f; } set { e = value * 0.5f; } }
-		public Vector3 extents { get { return e; } set { e = value; } }
 		public Vector3 min { get { return c - e; } set { SetMinMax(value, max); } }
 		public Vector3 max { get { return c + e; } set { SetMinMax(min, value); } }
 
@@ -77,8 +61,6 @@ namespace UnityEngine
 		public void Expand(Vector3 amount) { e += amount * 0.5f; }
 		public bool Contains(Vector3 p) { var a = min; var b = max; return p.x >= a.x && p.y >= a.y && p.z >= a.z && p.x <= b.x && p.y <= b.y && p.z <= b.z; }
 		public bool Intersects(Bounds o) { var a = min; var b = max; var oa = o.min; var ob = o.max; return a.x <= ob.x && b.x >= oa.x && a.y <= ob.y && b.y >= oa.y && a.z <= ob.z && b.z >= oa.z; }
-		public Vector3 ClosestPoint(Vector3 p) { return Vector3.Max(min, Vector3.Min(max, p)); }
-		public float SqrDistance(Vector3 p) { return (ClosestPoint(p) - p).sqrMagnitude; }
 
 		public static bool operator ==(Bounds a, Bounds b) { return a.c == b.c && a.e == b.e; }
 		public static bool operator !=(Bounds a, Bounds b) { return !(a == b); }

@@ -30,41 +30,6 @@ namespace UnityEngine.Networking
 
 	public sealed class DownloadHandlerBuffer : DownloadHandler
 	{
-		public static string GetContent(UnityWebRequest www) { return www.downloadHandler?.text; }
-	}
-
-	public sealed class DownloadHandlerFile : DownloadHandler
-	{
-		readonly string path;
-		public DownloadHandlerFile(string path) { this.path = path; }
-		public bool removeFileOnAbort { get; set; }
-		internal override void Receive(byte[] bytes) { File.WriteAllBytes(path, bytes); base.Receive(bytes); }
-		protected override byte[] GetData() { return null; }
-	}
-
-	public sealed class DownloadHandlerTexture : DownloadHandler
-	{
-		public DownloadHandlerTexture() { }
-		public DownloadHandlerTexture(bool readable) { }
-		public Texture2D texture { get { var t = new Texture2D(2, 2); if (received != null) t.LoadImage(received); return t; } }
-		public static Texture2D GetContent(UnityWebRequest www) { return (www.downloadHandler as DownloadHandlerTexture)?.texture; }
-	}
-
-	public sealed class DownloadHandlerAudioClip : DownloadHandler
-	{
-		readonly string url;
-		public DownloadHandlerAudioClip(string url, AudioType audioType) { this.url = url; }
-		public AudioClip audioClip { get { return AudioClip.Create(Path.GetFileNameWithoutExtension(url ?? ""), 0, 1, 44100, false); } }
-		public bool streamAudio { get; set; }
-		public static AudioClip GetContent(UnityWebRequest www) { return (www.downloadHandler as DownloadHandlerAudioClip)?.audioClip; }
-	}
-
-	public sealed class DownloadHandlerAssetBundle : DownloadHandler
-	{
-		public DownloadHandlerAssetBundle(string url, uint crc) { }
-		public DownloadHandlerAssetBundle(string url, uint version, uint crc) { }
-		public AssetBundle assetBundle { get { return AssetBundle.LoadFromMemory(received); } }
-		public static AssetBundle GetContent(UnityWebRequest www) { return (www.downloadHandler as DownloadHandlerAssetBundle)?.assetBundle; }
 	}
 
 	public abstract class UploadHandler : IDisposable
@@ -81,18 +46,11 @@ namespace UnityEngine.Networking
 		public UploadHandlerRaw(byte[] data) { payload = data; contentType = "application/octet-stream"; }
 	}
 
-	public sealed class CertificateHandler : IDisposable
-	{
-		public void Dispose() { }
-	}
-
 	public class UnityWebRequest : IDisposable
 	{
 		public const string kHttpVerbGET = "GET";
-		public const string kHttpVerbHEAD = "HEAD";
 		public const string kHttpVerbPOST = "POST";
 		public const string kHttpVerbPUT = "PUT";
-		public const string kHttpVerbCREATE = "CREATE";
 		public const string kHttpVerbDELETE = "DELETE";
 
 		public enum Result { InProgress = 0, Success = 1, ConnectionError = 2, ProtocolError = 3, DataProcessingError = 4 }
@@ -115,17 +73,11 @@ namespace UnityEngine.Networking
 		}
 
 		public string url { get; set; }
-		public Uri uri { get { return new Uri(url); } set { url = value.AbsoluteUri; } }
 		public string method { get; set; } = kHttpVerbGET;
 		public DownloadHandler downloadHandler { get; set; }
 		public UploadHandler uploadHandler { get; set; }
-		public CertificateHandler certificateHandler { get; set; }
 		public bool disposeDownloadHandlerOnDispose { get; set; } = true;
 		public bool disposeUploadHandlerOnDispose { get; set; } = true;
-		public bool disposeCertificateHandlerOnDispose { get; set; } = true;
-		public bool chunkedTransfer { get; set; }
-		public bool useHttpContinue { get; set; } = true;
-		public int redirectLimit { get; set; } = 32;
 		// Seconds; 0 waits without a limit.
 		public int timeout { get; set; }
 		public long responseCode { get; private set; }
@@ -134,17 +86,13 @@ namespace UnityEngine.Networking
 		public bool isNetworkError { get { return networkError; } }
 		public bool isHttpError { get { return isDone && !networkError && responseCode >= 400; } }
 		public Result result { get { return !isDone ? Result.InProgress : networkError ? Result.ConnectionError : responseCode >= 400 ? Result.ProtocolError : Result.Success; } }
-		public bool isModifiable { get { return operation == null; } }
 		public float downloadProgress { get { return isDone ? 1f : operation != null ? 0.5f * downloadStarted : 0f; } }
 		public float uploadProgress { get { return isDone || downloadStarted > 0 ? 1f : 0f; } }
-		public ulong downloadedBytes { get { return (ulong)(downloadHandler?.received?.Length ?? 0); } }
-		public ulong uploadedBytes { get { return uploadProgress >= 1f ? (ulong)(uploadHandler?.payload?.Length ?? 0) : 0UL; } }
 		int downloadStarted;
 
 		public static UnityWebRequest Get(string uri) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null); }
 		public static UnityWebRequest Get(Uri uri) { return Get(uri.AbsoluteUri); }
 		public static UnityWebRequest Delete(string uri) { return new UnityWebRequest(uri, kHttpVerbDELETE); }
-		public static UnityWebRequest Head(string uri) { return new UnityWebRequest(uri, kHttpVerbHEAD); }
 		public static UnityWebRequest Put(string uri, byte[] bodyData) { return new UnityWebRequest(uri, kHttpVerbPUT, new DownloadHandlerBuffer(), new UploadHandlerRaw(bodyData)); }
 		public static UnityWebRequest Put(string uri, string bodyData) { return Put(uri, Encoding.UTF8.GetBytes(bodyData)); }
 		public static UnityWebRequest Post(string uri, string postData)
@@ -167,12 +115,9 @@ namespace UnityEngine.Networking
 		}
 
 		public static string EscapeURL(string s) { return s == null ? null : Uri.EscapeDataString(s).Replace("%20", "+"); }
-		public static string UnEscapeURL(string s) { return s == null ? null : Uri.UnescapeDataString(s.Replace("+", " ")); }
 
 		public void SetRequestHeader(string name, string value) { requestHeaders[name] = value; }
-		public string GetRequestHeader(string name) { return requestHeaders.TryGetValue(name, out var v) ? v : null; }
 		public string GetResponseHeader(string name) { return responseHeaders != null && responseHeaders.TryGetValue(name, out var v) ? v : null; }
-		public Dictionary<string, string> GetResponseHeaders() { return responseHeaders; }
 
 		public UnityWebRequestAsyncOperation SendWebRequest()
 		{
@@ -256,23 +201,5 @@ namespace UnityEngine.Networking
 			if (disposeUploadHandlerOnDispose) uploadHandler?.Dispose();
 			if (operation != null && !operation.isDone) Abort();
 		}
-	}
-
-	public static class UnityWebRequestTexture
-	{
-		public static UnityWebRequest GetTexture(string uri) { return new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerTexture(), null); }
-		public static UnityWebRequest GetTexture(string uri, bool nonReadable) { return GetTexture(uri); }
-	}
-
-	public static class UnityWebRequestMultimedia
-	{
-		public static UnityWebRequest GetAudioClip(string uri, AudioType audioType) { return new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAudioClip(uri, audioType), null); }
-	}
-
-	public static class UnityWebRequestAssetBundle
-	{
-		public static UnityWebRequest GetAssetBundle(string uri) { return GetAssetBundle(uri, 0u); }
-		public static UnityWebRequest GetAssetBundle(string uri, uint crc) { return new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAssetBundle(uri, crc), null); }
-		public static UnityWebRequest GetAssetBundle(string uri, uint version, uint crc) { return GetAssetBundle(uri, crc); }
 	}
 }

@@ -29,16 +29,12 @@ namespace UnityEngine
 		public string url { get { return request.url; } }
 		public float progress { get { return request.downloadProgress; } }
 		public float uploadProgress { get { return request.uploadProgress; } }
-		public int bytesDownloaded { get { return (int)request.downloadedBytes; } }
 		public string error { get { return request.isDone ? request.error : null; } }
 		public byte[] bytes { get { return request.isDone ? request.downloadHandler.data ?? new byte[0] : new byte[0]; } }
 		public int size { get { return bytes.Length; } }
 		public string text { get { return request.isDone ? Encoding.UTF8.GetString(bytes) : ""; } }
-		public Dictionary<string, string> responseHeaders { get { return request.GetResponseHeaders() ?? new Dictionary<string, string>(); } }
 		public Texture2D texture { get { var t = new Texture2D(2, 2); t.LoadImage(bytes); return t; } }
-		public Texture2D textureNonReadable { get { return texture; } }
 		public AssetBundle assetBundle { get { return AssetBundle.LoadFromMemory(bytes); } }
-		public ThreadPriority threadPriority { get; set; }
 
 		public AudioClip GetAudioClip() { return GetAudioClip(true, false, AudioType.UNKNOWN); }
 		public AudioClip GetAudioClip(bool threeD) { return GetAudioClip(threeD, false, AudioType.UNKNOWN); }
@@ -48,13 +44,6 @@ namespace UnityEngine
 		{
 			return isDone && string.IsNullOrEmpty(error) ? AudioClip.Create(Path.GetFileNameWithoutExtension(new Uri(url).LocalPath), 0, 1, 44100, stream) : null;
 		}
-		public AudioClip GetAudioClipCompressed() { return GetAudioClip(); }
-		public void LoadImageIntoTexture(Texture2D tex) { tex.LoadImage(bytes); }
-
-		public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
-		public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
-		public static string EscapeURL(string s) { return UnityWebRequest.EscapeURL(s); }
-		public static string UnEscapeURL(string s) { return UnityWebRequest.UnEscapeURL(s); }
 
 		public void Dispose() { request.Dispose(); }
 	}
@@ -69,7 +58,6 @@ namespace UnityEngine
 
 		public void AddField(string fieldName, string value) { AddField(fieldName, value, Encoding.UTF8); }
 		public void AddField(string fieldName, string value, Encoding e) { Add(fieldName, e.GetBytes(value ?? ""), null, null); }
-		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
 		public void AddBinaryData(string fieldName, byte[] contents) { AddBinaryData(fieldName, contents, "file.dat", "application/octet-stream"); }
 		public void AddBinaryData(string fieldName, byte[] contents, string fileName) { AddBinaryData(fieldName, contents, fileName, "application/octet-stream"); }
 		public void AddBinaryData(string fieldName, byte[] contents, string fileName, string mimeType) { multipart = true; Add(fieldName, contents, fileName ?? "file.dat", mimeType); }

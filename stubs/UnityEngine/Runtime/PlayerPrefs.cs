@@ -21,9 +21,4 @@ namespace UnityEngine
 		public static void DeleteAll() { values.Clear(); }
 		public static void Save() { }
 	}
-
-	public class PlayerPrefsException : System.Exception
-	{
-		public PlayerPrefsException(string error) : base(error) { }
-	}
 }

@@ -9,22 +9,14 @@ namespace UnityEngine
 		public static double timeAsDouble { get { return gameTime; } }
 		public static float deltaTime { get; private set; }
 		public static float unscaledTime { get { return (float)unscaled; } }
-		public static double unscaledTimeAsDouble { get { return unscaled; } }
 		public static float unscaledDeltaTime { get; private set; }
 		public static float realtimeSinceStartup { get { return (float)unscaled; } }
 		public static double realtimeSinceStartupAsDouble { get { return unscaled; } }
 		public static float timeSinceLevelLoad { get { return (float)(gameTime - levelLoadTime); } }
-		public static float smoothDeltaTime { get { return deltaTime; } }
-		public static float fixedTime { get { return time; } }
-		public static float fixedUnscaledTime { get { return unscaledTime; } }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
-		public static float fixedUnscaledDeltaTime { get { return fixedDeltaTime; } }
 		public static float maximumDeltaTime { get; set; } = 0.3333333f;
 		public static float timeScale { get; set; } = 1f;
 		public static int frameCount { get; private set; }
-		public static int renderedFrameCount { get { return frameCount; } }
-		public static int captureFramerate { get; set; }
-		public static bool inFixedTimeStep { get { return false; } }
 		internal static double levelLoadTime;
 
 		internal static void Advance(float seconds)

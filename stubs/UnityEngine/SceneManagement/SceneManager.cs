@@ -14,12 +14,8 @@ namespace UnityEngine.SceneManagement
 		internal string sceneName;
 
 		public string name { get { return sceneName ?? ""; } }
-		public string path { get { return "Assets/Scenes/" + name + ".unity"; } }
-		public int buildIndex { get { return handleValue - 1; } }
-		public int handle { get { return handleValue; } }
 		public bool isLoaded { get { return handleValue != 0; } }
 		public bool IsValid() { return handleValue != 0; }
-		public int rootCount { get { return SceneRegistryAccess.Roots().Length; } }
 		public GameObject[] GetRootGameObjects() { return SceneRegistryAccess.Roots(); }
 		public void GetRootGameObjects(List<GameObject> rootGameObjects) { rootGameObjects.Clear(); rootGameObjects.AddRange(GetRootGameObjects()); }
 		public static bool operator ==(Scene a, Scene b) { return a.handleValue == b.handleValue; }
@@ -36,32 +32,18 @@ namespace UnityEngine.SceneManagement
 	public static class SceneManager
 	{
 		static Scene active = new Scene { handleValue = 1, sceneName = "Main" };
-
-		public static int sceneCount { get { return 1; } }
-		public static int sceneCountInBuildSettings { get { return 1; } }
 		public static event Action<Scene, LoadSceneMode> sceneLoaded;
 		public static event Action<Scene> sceneUnloaded;
 		public static event Action<Scene, Scene> activeSceneChanged;
 
 		public static Scene GetActiveScene() { return active; }
-		public static bool SetActiveScene(Scene scene) { var old = active; active = scene; activeSceneChanged?.Invoke(old, scene); return true; }
-		public static Scene GetSceneAt(int index) { return active; }
 		public static Scene GetSceneByName(string name) { return name == active.name ? active : new Scene(); }
-		public static Scene GetSceneByBuildIndex(int buildIndex) { return buildIndex == active.buildIndex ? active : new Scene(); }
-
-		public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
-		public static void LoadScene(int sceneBuildIndex) { LoadScene(sceneBuildIndex, LoadSceneMode.Single); }
 		public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) { Load(new Scene { handleValue = sceneBuildIndex + 1, sceneName = "Scene" + sceneBuildIndex }, mode); }
 		public static void LoadScene(string sceneName, LoadSceneMode mode) { Load(new Scene { handleValue = Math.Abs(sceneName.GetHashCode()) % 100000 + 2, sceneName = sceneName }, mode); }
 		public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
 		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { return LoadSceneAsync(sceneBuildIndex, LoadSceneMode.Single); }
 		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { LoadScene(sceneName, mode); return Done(); }
 		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode) { LoadScene(sceneBuildIndex, mode); return Done(); }
-		public static AsyncOperation UnloadSceneAsync(string sceneName) { return Done(); }
-		public static AsyncOperation UnloadSceneAsync(int sceneBuildIndex) { return Done(); }
-		public static AsyncOperation UnloadSceneAsync(Scene scene) { return Done(); }
-		public static bool UnloadScene(string sceneName) { return true; }
-		public static void MoveGameObjectToScene(GameObject go, Scene scene) { }
 
 		static AsyncOperation Done() { var op = new AsyncOperation(); op.Complete(); return op; }
 

@@ -5,13 +5,11 @@ namespace UnityEngine.Video
 {
 	public enum VideoRenderMode { CameraFarPlane = 0, CameraNearPlane = 1, RenderTexture = 2, MaterialOverride = 3, APIOnly = 4 }
 	public enum VideoSource { VideoClip = 0, Url = 1 }
-	public enum VideoAudioOutputMode { None = 0, AudioSource = 1, Direct = 2, APIOnly = 3 }
 
 	public sealed class VideoClip : Object
 	{
 		public double length { get { return 0d; } }
 		public ulong frameCount { get { return 0; } }
-		public double frameRate { get { return 30d; } }
 		public uint width { get { return 0; } }
 		public uint height { get { return 0; } }
 	}
@@ -19,7 +17,6 @@ namespace UnityEngine.Video
 	public sealed class VideoPlayer : Behaviour
 	{
 		public delegate void EventHandler(VideoPlayer source);
-		public delegate void ErrorEventHandler(VideoPlayer source, string message);
 
 		public VideoClip clip { get; set; }
 		public string url { get; set; }
@@ -32,16 +29,11 @@ namespace UnityEngine.Video
 		public bool isPlaying { get; private set; }
 		public bool isPaused { get; private set; }
 		public bool isPrepared { get; private set; }
-		public bool waitForFirstFrame { get; set; } = true;
-		public bool skipOnDrop { get; set; } = true;
-		public float playbackSpeed { get; set; } = 1f;
 		public double time { get; set; }
 		public long frame { get; set; }
-		public VideoAudioOutputMode audioOutputMode { get; set; }
 		public event EventHandler prepareCompleted;
 		public event EventHandler started;
 		public event EventHandler loopPointReached;
-		public event ErrorEventHandler errorReceived { add { } remove { } }
 
 		public void Prepare() { isPrepared = true; prepareCompleted?.Invoke(this); }
 		public void Play()
@@ -53,8 +45,5 @@ namespace UnityEngine.Video
 		}
 		public void Pause() { isPaused = true; }
 		public void Stop() { isPlaying = false; isPrepared = false; }
-		public void SetDirectAudioVolume(ushort trackIndex, float volume) { }
-		public void SetDirectAudioMute(ushort trackIndex, bool mute) { }
-		public void SetTargetAudioSource(ushort trackIndex, AudioSource source) { }
 	}
 }

@@ -7,6 +7,7 @@ using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Units.Stats;
 using UnityEngine;
+using BattleObject = Sh.ServerInteraction.BattleObject;
 
 namespace Sh.Battle.Visualizers
 {

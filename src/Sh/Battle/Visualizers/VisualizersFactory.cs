@@ -6,6 +6,7 @@ using BattleEmulation;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Utils.Log;
+using BattleObject = Sh.ServerInteraction.BattleObject;
 
 namespace Sh.Battle.Visualizers
 {

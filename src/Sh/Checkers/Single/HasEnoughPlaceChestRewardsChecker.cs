@@ -4,7 +4,6 @@ using Sh.Restrictions;
 using Sh.Restrictions.Context;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Settings.Resources.Helpers;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs;
 

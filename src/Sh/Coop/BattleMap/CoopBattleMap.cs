@@ -5,6 +5,7 @@ using Sh.Coop.BattleMap.Points;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Utils.Log;
+using CoopHistory = Sh.Coop.BattleMap.History.CoopHistory;
 
 namespace Sh.Coop.BattleMap
 {

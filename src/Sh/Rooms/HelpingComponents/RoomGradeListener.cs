@@ -1,6 +1,5 @@
 using System;
 using static Sh.Settings.Room.Types;
-using UnityEngine.Assertions;
 
 namespace Sh.Rooms.HelpingComponents
 {

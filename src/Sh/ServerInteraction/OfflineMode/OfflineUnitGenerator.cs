@@ -7,6 +7,7 @@ using Sh.Units;
 using Sh.Units.Stats;
 using UnityEngine;
 using Random = UnityEngine.Random;
+using UnitStatValue = Sh.Settings.UnitStatValue;
 
 namespace Sh.ServerInteraction.OfflineMode
 {

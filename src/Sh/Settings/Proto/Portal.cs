@@ -5,7 +5,7 @@ namespace Sh.Settings.Proto {
   
   #region Static variables
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public static class Portal {
+  public static partial class Portal {
   
     /// <summary>
     /// Always null. The static constructors of Sh.Settings.Portal and PortalTop reference it only

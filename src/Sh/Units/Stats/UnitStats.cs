@@ -53,7 +53,7 @@ namespace Sh.Units.Stats
             return new UnitStats(statData);
         }
 
-        public static UnitStats CreateFromBattleUnit(BattleUnit entry, IDataHelperStat statData, DataHelperGemstones gemstonesData)
+        public static UnitStats CreateFromBattleUnit(Sh.ServerInteraction.BattleUnit entry, IDataHelperStat statData, DataHelperGemstones gemstonesData)
         {
             var statsProvider = new UnitStats(statData);
             statsProvider.LoadBaseValues(entry.BaseStatsList);

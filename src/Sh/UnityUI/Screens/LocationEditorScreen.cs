@@ -8,12 +8,6 @@ using UnityEngine.UI;
 
 namespace Sh.UnityUI.Screens {
     
-    public enum LocationEditorButtonType {
-        RemoveRoom,
-        UnstackRoom,
-        CancelPlaceRoom,
-    }
-    
     public class LocationEditorScreen : BaseScreen {
         [SerializeField]
         private Button _buttonClose;

@@ -4,6 +4,7 @@ using Sh;
 using Sh.Settings;
 using Sh.UnityUI;
 using UnityEngine;
+using Locale = Sh.Settings.Locale;
 
 namespace Scripts.UnityUI.Dialogs.Clans
 {

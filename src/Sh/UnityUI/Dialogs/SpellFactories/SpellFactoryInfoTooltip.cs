@@ -11,6 +11,7 @@ using Sh.UI;
 using UnityEngine;
 using UnityEngine.UI;
 using Resources = Sh.Settings.Resources;
+using CrusadeSpell = Sh.Settings.CrusadeSpell;
 
 namespace Sh.UnityUI.Dialogs.SpellFactories
 {

@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using Sh.Clans;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>
+	/// Clan role rights: who may promote or demote whom, as ClanManager builds its role operations
+	/// through ClanChangeRoleOperationFactory over the clan's linked roles.
+	/// </summary>
+	public class FeaturesTests
+	{
+		private class LinkedRole : ClanRole
+		{
+			public LinkedRole(ClanMemberRole role, int priority)
+				: base(new GlobalClanSettings.Types.ClanRoleDefinition(role, role.ToString(), priority, GlobalClanSettings.Types.RoleAuthorities.DefaultInstance), null)
+			{
+			}
+
+			public void Link(IClanRole previous, IClanRole next)
+			{
+				SetPreviousAndNext(previous, next);
+			}
+		}
+
+		private class Member : IClanMemberDataProvider
+		{
+			public Member(int id, IClanRole role)
+			{
+				GameId = id;
+				Role = role;
+			}
+
+			public int ClanResources { get { return 0; } }
+			public int Donations { get { return 0; } }
+			public string Name { get { return "m" + GameId; } }
+			public int Level { get { return 1; } }
+			public int Rating { get { return 0; } }
+			public IClanRole Role { get; private set; }
+			public int GameId { get; private set; }
+			public int ClanId { get { return 1; } }
+			public int JoinTime { get { return 0; } }
+			public bool IsOnline { get { return true; } }
+		}
+
+		private class Clan : IClanDataFull
+		{
+			public bool Substitution;
+			public bool FreeHighRank = true;
+
+			public bool HasSubstitution() { return Substitution; }
+			public bool HasFreePlaceInHighRanks() { return FreeHighRank; }
+			public int OnlineMembersCount { get { throw new NotSupportedException(); } }
+			public IClanMemberDataProvider GetMember(int characterId) { throw new NotSupportedException(); }
+			public IEnumerable<IClanMemberDataProvider> Members { get { throw new NotSupportedException(); } }
+			public bool ContainsMember(int characterId) { throw new NotSupportedException(); }
+			public int Id { get { return 1; } }
+			public string Name { get { return "clan"; } }
+			public int Rating { get { return 0; } }
+			public ClanInfo.Types.ClanEmblem Emblem { get { throw new NotSupportedException(); } }
+			public string Description { get { return string.Empty; } }
+			public int MembersCount { get { return 0; } }
+			public int MaxMembersCount { get { return 0; } }
+			public ClanInvitePolicy InvitePolicy { get { throw new NotSupportedException(); } }
+			public int MinRatingToJoin { get { return 0; } }
+			public Sh.Locale Locale { get { throw new NotSupportedException(); } }
+			public ClanInfo AsProto() { throw new NotSupportedException(); }
+			public bool IsFull() { return false; }
+			public int ClanWarRating { get { return 0; } }
+			public IClanRole GetRole(ClanMemberRole roleType) { throw new NotSupportedException(); }
+			public IClanRole DefaultRole { get { throw new NotSupportedException(); } }
+			public void ChangeRoleAlias(ClanMemberRole roleType, string extensionEventAlias) { throw new NotSupportedException(); }
+			public IClanDataFull ConvertToFullInfo() { return this; }
+			public IList<IClanRole> GetAllRoles() { throw new NotSupportedException(); }
+		}
+
+		private readonly LinkedRole _soldier = new LinkedRole(ClanMemberRole.SOLDIER, 1);
+		private readonly LinkedRole _officer = new LinkedRole(ClanMemberRole.OFFICER, 2);
+		private readonly LinkedRole _substitution = new LinkedRole(ClanMemberRole.SUBSTITUTION, 3);
+		private readonly LinkedRole _head = new LinkedRole(ClanMemberRole.HEAD, 4);
+		private readonly List<string> _sent = new List<string>();
+		private readonly ClanChangeRoleOperationFactory _factory;
+
+		public FeaturesTests()
+		{
+			_soldier.Link(null, _officer);
+			_officer.Link(_soldier, _substitution);
+			_substitution.Link(_officer, _head);
+			_head.Link(_substitution, null);
+			_factory = new ClanChangeRoleOperationFactory(
+				member => _sent.Add("demote " + member.GameId),
+				member => _sent.Add("promote " + member.GameId),
+				member => _sent.Add("switch " + member.GameId));
+		}
+
+		[Fact]
+		public void HeadPromotingTheSubstitutionHandsOverTheClan()
+		{
+			var operation = _factory.Promote(new Clan { Substitution = true }, new Member(1, _head), new Member(2, _substitution));
+
+			Assert.Equal(ClanChangeRoleOperationResult.Success, operation.CanBePerformed());
+			Assert.Same(_head, operation.GetNextRole());
+			operation.Perform();
+			Assert.Equal(new[] { "switch 2" }, _sent);
+		}
+
+		[Fact]
+		public void SecondSubstitutionIsRefusedAndNothingIsSent()
+		{
+			var operation = _factory.Promote(new Clan { Substitution = true }, new Member(1, _head), new Member(3, _officer));
+
+			Assert.Equal(ClanChangeRoleOperationResult.SubstitutionAlreadyExists, operation.CanBePerformed());
+			operation.Perform();
+			Assert.Empty(_sent);
+		}
+
+		[Fact]
+		public void MembersChangeOnlyRolesBelowTheirOwn()
+		{
+			Assert.Equal(ClanChangeRoleOperationResult.NotEnoughRights, _factory.Demote(new Clan(), new Member(1, _officer), new Member(2, _officer)).CanBePerformed());
+			Assert.Equal(ClanChangeRoleOperationResult.NotEnoughRights, _factory.Promote(new Clan(), new Member(1, _officer), new Member(2, _officer)).CanBePerformed());
+			Assert.Equal(ClanChangeRoleOperationResult.NotEnoughPlace, _factory.Promote(new Clan { FreeHighRank = false }, new Member(1, _head), new Member(2, _soldier)).CanBePerformed());
+
+			var demote = _factory.Demote(new Clan(), new Member(1, _head), new Member(2, _officer));
+			Assert.Same(_soldier, demote.GetNextRole());
+			demote.Perform();
+			Assert.Equal(new[] { "demote 2" }, _sent);
+		}
+	}
+}
