@@ -26,6 +26,7 @@ using Sh.Heroes;
 using Sh.BattleMap;
 using Sh.Tutorial;
 using Log = Sh.Utils.Log;
+using IMutableScreenManager = Sh.UnityUI.GuiSystem.IMutableScreenManager;
 
 namespace Sh
 {

@@ -15,7 +15,7 @@ namespace Sh
     {
       _festivalsData = MessagesReaderFactory.CreateForRepeatedWithId<Festival>(Festival.DefaultInstance, 818u);
       _festivalTravelZonesData = MessagesReaderFactory.CreateForRepeatedWithId<FestivalTravelZone>(FestivalTravelZone.DefaultInstance, 922u);
-      _shops = MessagesReaderFactory.CreateForRepeatedWithId<FestivalShop>(FestivalShop.DefaultInstance, 850u);
+      _shops = MessagesReaderFactory.CreateForRepeatedWithId<Settings.FestivalShop>(Settings.FestivalShop.DefaultInstance, 850u);
       _shopGoods = MessagesReaderFactory.CreateForRepeated<ShopGood>(ShopGood.DefaultInstance, 858u);
       _globalProgresses = MessagesReaderFactory.CreateForRepeatedWithId<FestivalGlobalProgress>(FestivalGlobalProgress.DefaultInstance, 970u);
       _diamonds = diamonds;
@@ -53,9 +53,9 @@ namespace Sh
       return _festivalTravelZonesData.TryGetValue(zoneId, out data) ? data : null;
     }
 
-    public FestivalShop GetShopById(int id)
+    public Settings.FestivalShop GetShopById(int id)
     {
-      FestivalShop shop;
+      Settings.FestivalShop shop;
       if (!_shops.TryGetValue(id, out shop))
       {
         Logger.Error("can't find festival shop with id " + id);
@@ -85,7 +85,7 @@ namespace Sh
         ShopFestivalContent shopContent = content.GetExtension(ShopFestivalContent.Ext);
         if (shopContent == null)
           continue;
-        FestivalShop fShop = GetShopById(shopContent.ShopId);
+        Settings.FestivalShop fShop = GetShopById(shopContent.ShopId);
 
         // The first shop of the requested visual type wins; -1 signals that none was found.
         if (fShop != null && fShop.VisualSettings.Type == shopType)
@@ -200,7 +200,7 @@ namespace Sh
     // _________________________________________ FEILDS _________________________________________
     readonly IMessagesDictionary<Festival> _festivalsData;
     readonly IMessagesDictionary<FestivalTravelZone> _festivalTravelZonesData;
-    readonly IMessagesDictionary<FestivalShop> _shops;
+    readonly IMessagesDictionary<Settings.FestivalShop> _shops;
     readonly IMessagesCollection<ShopGood> _shopGoods;
     readonly IMessagesDictionary<FestivalGlobalProgress> _globalProgresses;
     readonly DataHelperDiamonds _diamonds;

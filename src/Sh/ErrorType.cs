@@ -47,6 +47,7 @@ namespace Sh
         public static readonly ErrorType AuthorizationFailedOnServer = new ErrorType(Statistics.ClientErrorType.AuthorizationFailedOnServer, Option.ShowServerTicket);
         public static readonly ErrorType CheckClientVersionError = new ErrorType(Statistics.ClientErrorType.CheckClientVersionError);
         public static readonly ErrorType CannotLoadIcons = new ErrorType(Statistics.ClientErrorType.CannotLoadIcons);
+        public static readonly ErrorType FailedToLoadResource = new ErrorType(Statistics.ClientErrorType.FailedToLoadResource);
         public static readonly ErrorType CustomizationLoadingFailed = new ErrorType(Statistics.ClientErrorType.CustomizationLoadingFailed);
         public static readonly ErrorType FailedToLoadBattleGraphic = new ErrorType(Statistics.ClientErrorType.FailedToLoadBattleGraphic);
         public static readonly ErrorType FailedToLoadChestGraphic = new ErrorType(Statistics.ClientErrorType.FailedToLoadChestGraphic);

@@ -30,7 +30,7 @@ namespace Sh
         /// <summary>
         /// Asynchronous; the state arrives through onResult.
         /// </summary>
-        void RequestState(Action<BaseResponse> onResult);
+        void RequestState(Action<BaseResponse> onResult = null);
 
         void OnRecreateSession();
 

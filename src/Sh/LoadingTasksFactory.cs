@@ -12,7 +12,6 @@ using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using Sh.Coop.BattleMap;
 using Sh.Coop.BattleMap.Points;
-using Sh.Location.Navigation;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using BattleUnit = Sh.ServerInteraction.BattleUnit;
@@ -52,7 +51,7 @@ namespace Sh
             ParallelTasksCollection loadResourcesTask = new ParallelTasksCollection();
             loadResourcesTask.AddTask(new PreloadSingleFile(BaseEffectsFactory.GetBattleEffectsBundleFileName()), 1f);
             loadResourcesTask.AddTask(new PreloadResourcesTask(new[] { "assets/waypoints" }), 0.5f);
-            loadResourcesTask.AddTask(new PreloadSingleFile(ResourcesIcons.IconsManifestFileName), 1f);
+            loadResourcesTask.AddTask(new PreloadSingleFile(ResourceLoading.Icons.ResourcesIcons.IconsManifestFileName), 1f);
             loadResourcesTask.AddTask(new PreloadResourcesTask(new[] { "assets/icons/Preload" }, ResourcesIcons.IconsFileEnding), 3f);
             loadResourcesTask.AddTask(new PreloadResourcesTask(new[] { "assets/units" }, "_" + DeviceUtils.Platform() + ".unity3d",
                     "_" + DeviceUtils.GetGraphicsQualityAsString(), ".skel_"), 0.5f);
@@ -239,7 +238,7 @@ namespace Sh
         {
             var task = new SequencedTasksCollection(true);
             task.AddTask(new LoadResourcesVersions(), 1f);
-            task.AddTask(new PreloadSingleFile(ResourcesIcons.IconsManifestFileName), 1f);
+            task.AddTask(new PreloadSingleFile(ResourceLoading.Icons.ResourcesIcons.IconsManifestFileName), 1f);
             task.AddTask(new InitIconsTask(), 2);
             task.AddTask(new ShowMaintenanceDialogTask(), 0f);
             return task;

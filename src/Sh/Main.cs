@@ -120,7 +120,9 @@ namespace Sh
 
         public void InitGameInstance(ILocationFactory factory, LocationData locationData, CustomizeCastleManager customizeCastle)
         {
-            Game.Instance.InitLocation(factory, locationData, customizeCastle);
+            // The location scene's object: Game's Awake makes it Game.Instance.
+            Game game = new GameObject("Game").AddComponent<Game>();
+            game.InitLocation(factory, locationData, customizeCastle);
         }
 
         /// <summary>

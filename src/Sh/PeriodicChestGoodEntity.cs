@@ -5,6 +5,7 @@ using Sh.Storage;
 using Sh.UnityUI;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils.Log;
+using StoredItem = Sh.Storage.StoredItem;
 
 namespace Sh
 {

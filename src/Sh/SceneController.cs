@@ -89,7 +89,7 @@ namespace Sh
             StartTask(LoadingTasksFactory.CreateGoToCrusadeManagementTask(loadCrusadeTask));
         }
 
-        public void StartCrusadeBattle(IBattleSceneProvider battleScene, IList<Sh.Battle.BattleUnit> nextWaveUnits)
+        public void StartCrusadeBattle(IBattleSceneProvider battleScene, IList<Sh.ServerInteraction.BattleUnit> nextWaveUnits)
         {
             ErrorHandler.Instance.GetState().StartLoadingBattle();
             StartTask(LoadingTasksFactory.CreateGoToCrusadeBattleTask(Main.Instance.ScreenManager, battleScene, nextWaveUnits));
@@ -99,6 +99,11 @@ namespace Sh
         {
             ErrorHandler.Instance.GetState().StartLoadingBattle();
             StartTask(LoadingTasksFactory.CreateGoToCoopBattleTask(battleMap, point));
+        }
+
+        public void ShowMaintenance()
+        {
+            StartTask(LoadingTasksFactory.CreateShowMaintenanceTask());
         }
 
         public AsyncOperation SwitchScene(string sceneName)

@@ -65,7 +65,7 @@ namespace Sh
 			// The locale is handed over first, then the scene reloads with the language-switch
 			// reason.
 			Localization.SetNextLocale(_selectedLocale);
-			Main.Instance.SceneController.Reload(SceneController.ReloadReason.SwitchLanguage);
+			Main.Instance.SceneController.Reload(ReloadReason.SwitchLanguage);
 		}
 
 		private void SelectLocale(Locale locale)

@@ -22,6 +22,7 @@ using Sh.Tutorial;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.News;
 using Sh.UnityUI.GuiSystem;
+using IMutableScreenManager = Sh.UnityUI.GuiSystem.IMutableScreenManager;
 
 namespace Sh
 {

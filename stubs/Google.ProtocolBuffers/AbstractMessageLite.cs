@@ -92,12 +92,12 @@ namespace Google.ProtocolBuffers
     {
         protected abstract TMessage ThisMessage { get; }
 
-        protected void PrintField(string name, bool hasValue, object value, TextWriter writer)
+        protected static void PrintField(string name, bool hasValue, object value, TextWriter writer)
         {
             MessagePrinter.PrintField(name, hasValue, value, writer);
         }
 
-        protected void PrintField<T>(string name, IEnumerable<T> list, TextWriter writer)
+        protected static void PrintField<T>(string name, IEnumerable<T> list, TextWriter writer)
         {
             MessagePrinter.PrintList(name, list, writer);
         }

@@ -7,31 +7,31 @@ namespace Google.ProtocolBuffers
     /// <summary>
     /// Extensions by the message type they extend and their field number. A parser given a
     /// registry reads a registered extension into the message; any other field is skipped.
+    /// A value type, so that a generated constructor called with two nulls means the field
+    /// values and not the parsing constructor; its default value is an empty registry.
     /// </summary>
-    public sealed class ExtensionRegistry
+    public struct ExtensionRegistry
     {
-        private static readonly ExtensionRegistry empty = new ExtensionRegistry(true);
-        private readonly Dictionary<KeyValuePair<Type, int>, IGeneratedExtensionLite> extensions = new Dictionary<KeyValuePair<Type, int>, IGeneratedExtensionLite>();
-        private readonly bool readOnly;
+        private readonly Dictionary<KeyValuePair<Type, int>, IGeneratedExtensionLite> extensions;
 
-        private ExtensionRegistry(bool readOnly)
+        private ExtensionRegistry(Dictionary<KeyValuePair<Type, int>, IGeneratedExtensionLite> extensions)
         {
-            this.readOnly = readOnly;
+            this.extensions = extensions;
         }
 
         public static ExtensionRegistry Empty
         {
-            get { return empty; }
+            get { return default(ExtensionRegistry); }
         }
 
         public static ExtensionRegistry CreateInstance()
         {
-            return new ExtensionRegistry(false);
+            return new ExtensionRegistry(new Dictionary<KeyValuePair<Type, int>, IGeneratedExtensionLite>());
         }
 
         public void Add(IGeneratedExtensionLite extension)
         {
-            if (readOnly)
+            if (extensions == null)
             {
                 throw new InvalidOperationException("The empty extension registry cannot be changed.");
             }
@@ -43,8 +43,11 @@ namespace Google.ProtocolBuffers
         {
             get
             {
-                IGeneratedExtensionLite extension;
-                extensions.TryGetValue(new KeyValuePair<Type, int>(containingType, fieldNumber), out extension);
+                IGeneratedExtensionLite extension = null;
+                if (extensions != null)
+                {
+                    extensions.TryGetValue(new KeyValuePair<Type, int>(containingType, fieldNumber), out extension);
+                }
                 return extension;
             }
         }

@@ -23,7 +23,7 @@ namespace Google.ProtocolBuffers
         /// </summary>
         public bool ParseField(Type containingType, ICodedInputStream input, ExtensionRegistry registry, uint tag)
         {
-            IGeneratedExtensionLite extension = registry == null ? null : registry[containingType, WireFormat.GetTagFieldNumber(tag)];
+            IGeneratedExtensionLite extension = registry[containingType, WireFormat.GetTagFieldNumber(tag)];
             if (extension == null || extension.MessageDefaultInstance == null || WireFormat.GetTagWireType(tag) != WireFormat.WireType.LengthDelimited)
             {
                 return input.SkipField();

@@ -45,9 +45,9 @@ namespace Google.ProtocolBuffers
         /// <summary>
         /// A field that the message does not know is skipped.
         /// </summary>
-        protected virtual void ParseUnknownField(ICodedInputStream input, ExtensionRegistry extensionRegistry, uint tag)
+        protected virtual bool ParseUnknownField(ICodedInputStream input, ExtensionRegistry extensionRegistry, uint tag)
         {
-            input.SkipField();
+            return input.SkipField();
         }
 
         public void WriteTo(Stream output)
@@ -72,24 +72,24 @@ namespace Google.ProtocolBuffers
             return ByteString.Attach(ToByteArray());
         }
 
-        protected void PrintField(string name, bool hasValue, object value, StringBuilder writer)
+        protected static void PrintField(string name, bool hasValue, object value, StringBuilder writer)
         {
             StringWriter text = new StringWriter(writer);
             MessagePrinter.PrintField(name, hasValue, value, text);
         }
 
-        protected void PrintField<T>(string name, IEnumerable<T> list, StringBuilder writer)
+        protected static void PrintField<T>(string name, IEnumerable<T> list, StringBuilder writer)
         {
             StringWriter text = new StringWriter(writer);
             MessagePrinter.PrintList(name, list, text);
         }
 
-        protected void PrintField(string name, bool hasValue, object value, TextWriter writer)
+        protected static void PrintField(string name, bool hasValue, object value, TextWriter writer)
         {
             MessagePrinter.PrintField(name, hasValue, value, writer);
         }
 
-        protected void PrintField<T>(string name, IEnumerable<T> list, TextWriter writer)
+        protected static void PrintField<T>(string name, IEnumerable<T> list, TextWriter writer)
         {
             MessagePrinter.PrintList(name, list, writer);
         }
@@ -159,7 +159,7 @@ namespace Google.ProtocolBuffers
 
             IBuilderLite IBuilderLite.WeakMergeFrom(ICodedInputStream input, ExtensionRegistry extensionRegistry)
             {
-                registry = extensionRegistry ?? ExtensionRegistry.Empty;
+                registry = extensionRegistry;
                 MergeFrom((TMessage) DefaultInstanceOf().Create(input, extensionRegistry));
                 return this;
             }
@@ -185,9 +185,9 @@ namespace Google.ProtocolBuffers
     {
         private readonly ExtensionSet extensions = new ExtensionSet();
 
-        protected override void ParseUnknownField(ICodedInputStream input, ExtensionRegistry extensionRegistry, uint tag)
+        protected override bool ParseUnknownField(ICodedInputStream input, ExtensionRegistry extensionRegistry, uint tag)
         {
-            extensions.ParseField(typeof(TMessage), input, extensionRegistry, tag);
+            return extensions.ParseField(typeof(TMessage), input, extensionRegistry, tag);
         }
 
         public bool HasExtension<TExtension>(GeneratedExtensionLite<TMessage, TExtension> extension)

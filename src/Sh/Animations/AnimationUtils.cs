@@ -8,6 +8,7 @@ using Sh.Utils.Log;
 using Spine.Unity;
 using Spine;
 using UnityEngine;
+using Resources = UnityEngine.Resources;
 
 namespace Sh.Animations
 {

@@ -8,6 +8,7 @@ using Spine.Unity;
 using UnityEngine;
 using UnityEngine.Rendering;
 using Event = Spine.Event;
+using AnimationState = Spine.AnimationState;
 using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh.Animations

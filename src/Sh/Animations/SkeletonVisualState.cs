@@ -8,6 +8,7 @@ using Sh.Units;
 using Sh.Utils;
 using UnityEngine;
 using BattleUnit = Sh.ServerInteraction.BattleUnit;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Animations
 {

@@ -5,6 +5,7 @@ using Sh.ServerInteraction;
 using Sh.UnityUI.Screens;
 using BattleEmulation;
 using UnityEngine;
+using BattleObject = Sh.ServerInteraction.BattleObject;
 
 namespace Sh.Battle
 {

@@ -15,6 +15,7 @@ using Sh.Utils;
 using Sh.Utils.Log;
 
 using UnityEngine;
+using PortalLevel = Sh.Portal.PortalLevel;
 
 namespace Sh.BattleMap
 {

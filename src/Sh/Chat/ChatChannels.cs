@@ -204,8 +204,17 @@ namespace Sh.Chat
 		/// </summary>
 		public override void Subscribe()
 		{
+			Subscribe(Main.Instance.Session.ClanManager.GetClanEvents());
+		}
+
+		/// <summary>
+		/// Binds the chat to the given clan events; ClanEventsToChatAdapter does it from the session
+		/// start, so new lines are counted before the chat is first opened.
+		/// </summary>
+		public void Subscribe(Sh.Clans.ClanEvents events)
+		{
 			Dispose();
-			_events = Main.Instance.Session.ClanManager.GetClanEvents();
+			_events = events;
 			_events.EventsAdded += OnEventsAdded;
 			_events.EventsRemoved += OnEventsRemoved;
 			_events.EventsReset += Rebuild;
@@ -444,7 +453,6 @@ namespace Sh.Chat
 
 		private void Rebuild()
 		{
-			int before = GetMessages().Count;
 			GetMessages().Clear();
 			if (!IsAvailable())
 			{
@@ -453,10 +461,6 @@ namespace Sh.Chat
 			var messages = _provider.GetInvitations().Select(invite => (IChatMessage) new CoopInviteFromFriendChatMessage(invite, _provider)).ToList();
 			messages.Sort(ChatMessagesContainer.MessagesComparator);
 			GetMessages().AddRange(messages);
-			if (messages.Count > before)
-			{
-				NewMessages.SetNewMessagesCount(NewMessages.GetCount() + messages.Count - before);
-			}
 		}
 
 		public override void ProcessNewMessages(IList<ChatMsg> messages)

@@ -7,6 +7,7 @@ using Sh.UnityUI;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils;
 using UnityEngine;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Chat
 {

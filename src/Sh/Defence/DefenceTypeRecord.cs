@@ -5,6 +5,7 @@ using Sh.Rooms;
 using Sh.Settings;
 using Sh.Utils;
 using UnityEngine;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Defence
 {

@@ -5,11 +5,13 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using UnityEngine;
 using Sh.Loading.Tasks;
+using Sh.Location.InteractiveObjects;
 using Sh.ResourceLoading;
 using Sh.ResourceLoading.Requests;
 using Sh.Settings;
 using Sh.UI;
 using Sh.Utils.Log;
+using Resources = UnityEngine.Resources;
 
 namespace Sh.Location
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Sh.Location;
 using Sh.Settings;
+using Resources = UnityEngine.Resources;
 
 namespace Sh.Location
 {

@@ -11,6 +11,7 @@ using Sh.Utils;
 using Sh.Utils.Log;
 using UnityEngine;
 using static Sh.ServerInteraction.RoomEntry.Types;
+using IMutableScreenManager = Sh.UnityUI.GuiSystem.IMutableScreenManager;
 
 namespace Sh.LocationState
 {

@@ -28,6 +28,7 @@ using Sh.Utils;
 using UnityEngine;
 using Action = System.Action;
 using Type = Sh.Settings.Room.Types.Type;
+using Log = Sh.Utils.Log;
 
 namespace Sh.LocationState
 {

@@ -3,6 +3,7 @@ using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
+using IMutableScreenManager = Sh.UnityUI.GuiSystem.IMutableScreenManager;
 
 namespace Sh.LocationState
 {

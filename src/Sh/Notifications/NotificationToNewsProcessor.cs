@@ -6,6 +6,7 @@ using Sh.UnityUI.Dialogs.News.CustomNews;
 using Sh.UnityUI.Dialogs.News.TopAwards;
 using System.Collections.Generic;
 using System.Linq;
+using Festival = Sh.Settings.Festival;
 
 namespace Sh.Notifications {
     /// <summary>

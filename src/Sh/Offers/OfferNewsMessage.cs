@@ -5,6 +5,7 @@ using Sh.Settings;
 using Sh.UnityUI.Dialogs.News;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Offers
 {

@@ -5,6 +5,7 @@ using Sh.Settings;
 using Sh.Storage;
 using Sh.Units;
 using Sh.Utils.Log;
+using StoredItem = Sh.Storage.StoredItem;
 
 namespace Sh.Offers
 {

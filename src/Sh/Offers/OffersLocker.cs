@@ -1,5 +1,6 @@
 using System;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Offers
 {

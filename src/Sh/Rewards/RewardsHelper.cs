@@ -9,6 +9,7 @@ using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
 using Sh.Rewards.Helpers;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Rewards
 {

@@ -5,6 +5,7 @@ using Sh.UnityUI.LocationObjectsElements;
 using UnityEngine;
 using System.Collections.Generic;
 using Sh.Location;
+using Resources = UnityEngine.Resources;
 using static Sh.Settings.LocationFeature;
 
 namespace Sh.Rooms {

@@ -9,6 +9,7 @@ using Sh.UnityUI.LocationObjectsElements;
 using Sh.Units;
 using Sh.Utils;
 using Unit = Sh.Units.Unit;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Rooms
 {

@@ -9,6 +9,7 @@ using Sh.UnityUI.LocationObjectsElements;
 using Sh.Waypoints;
 using UnityEngine;
 using Random = UnityEngine.Random;
+using Resources = UnityEngine.Resources;
 
 namespace Sh.Rooms
 {

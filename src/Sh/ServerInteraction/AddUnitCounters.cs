@@ -70,11 +70,11 @@ public AddUnitCounters(pb::ICodedInputStream input, pb::ExtensionRegistry extens
       input.CheckLastTagZero();
     }
     /// <summary>
-    /// Reading Unit.Descriptor forces Unit's static initializer to run before this type is first
+    /// Reading Proto.Unit.Descriptor forces Unit's static initializer to run before this type is first
     /// used.
     /// </summary>
     static AddUnitCounters() {
-      object.ReferenceEquals(Unit.Descriptor, null);
+      object.ReferenceEquals(Proto.Unit.Descriptor, null);
     }
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new AddUnitCounters(input, extensionRegistry);
@@ -221,7 +221,7 @@ public AddUnitCounters(pb::ICodedInputStream input, pb::ExtensionRegistry extens
           input.CheckLastTagZero();
         }
         static CounterValue() {
-          object.ReferenceEquals(Unit.Descriptor, null);
+          object.ReferenceEquals(Proto.Unit.Descriptor, null);
         }
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
           return new CounterValue(input, extensionRegistry);

@@ -13,7 +13,7 @@ namespace Sh.ServerInteraction {
     static LevelWinner() {
       // Reading Portal.Descriptor runs that type's static initialiser before any LevelWinner is
       // built; the comparison result is discarded.
-      object.ReferenceEquals(global::Portal.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Portal.Descriptor, null);
     }
 
     private LevelWinner() {}
@@ -148,7 +148,7 @@ namespace Sh.ServerInteraction {
     private readonly pbc::ReadOnlyCollection<global::Sh.Settings.Reward> additionalRewards_;
       
     static QuestEntry() {
-      object.ReferenceEquals(global::Quest.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Quest.Descriptor, null);
     }
 
     private QuestEntry() {

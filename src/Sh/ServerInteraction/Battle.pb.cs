@@ -100,6 +100,9 @@ namespace Sh.ServerInteraction {
         public global::Sh.Settings.AbilityEntry Ability {
           get { return ability_; }
         }
+        public bool HasAbility {
+          get { return ability_ != null; }
+        }
 
         private readonly bool hasUseLimit;
         private readonly int useLimit_;

@@ -347,6 +347,23 @@ namespace Sh.ServerInteraction {
     public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.ServerInteraction.OpponentInfo> AttackersList {
       get { return attackers_; }
     }
+
+    /// <summary>
+    /// The first of the attackers, or the single attacker of older data.
+    /// </summary>
+    public global::Sh.ServerInteraction.OpponentInfo Attacker {
+      get { return attackers_.Count > 0 ? attackers_[0] : attackerDEPRECATED_; }
+    }
+
+    /// <summary>
+    /// The attacker with the given player id; the first attacker when none has it.
+    /// </summary>
+    public global::Sh.ServerInteraction.OpponentInfo GetAttackerInfoForId(int id) {
+      foreach (global::Sh.ServerInteraction.OpponentInfo attacker in attackers_) {
+        if (attacker.Id == id) return attacker;
+      }
+      return Attacker;
+    }
     
     /// <summary>
     /// Fields are written in ascending field-number order. battleType and backgroundId are written
@@ -617,6 +634,9 @@ namespace Sh.ServerInteraction {
 
         public global::Sh.ServerInteraction.BattleObject Object {
           get { return object_; }
+        }
+        public bool HasObject {
+          get { return object_ != null; }
         }
         
         public override void WriteTo(Google.ProtocolBuffers.ICodedOutputStream output) {

@@ -51,6 +51,13 @@ namespace Sh.ServerInteraction {
     }
     
     /// <summary>
+    /// The request data alone, without session id or resend count.
+    /// </summary>
+    public BaseRequest(global::Sh.ServerInteraction.BaseRequest.Types.Type _type, int _operationTime, int? _number)
+        : this(_type, _operationTime, _number, null, null) {
+    }
+    
+    /// <summary>
     /// Parses fields until the stream ends or an end-group tag is read. Fields may arrive in any
     /// order, and a repeated tag overwrites the earlier value. Any tag not matched below, including
     /// the command extensions, goes to ParseUnknownField with the given registry.
@@ -558,6 +565,19 @@ namespace Sh.ServerInteraction {
         GET_ALL_AVAILABLE_GLOBAL_SHOP_STATES = 402,
         GET_COOP_INVITATIONS_TO_FRIENDS = 403,
         GET_COOP_BATTLE_RESULT = 404,
+        // Request types that the commands send and this list lacked; numbered after the last one.
+        TRAINING_SKILL_COMPLETE = 405,
+        GET_NEWS_FEED = 406,
+        GET_MERCHANT_STATE = 407,
+        RESUMMON_MERCHANT = 408,
+        BUY_MERCHANT_GOOD = 409,
+        GET_CARAVAN_STATE = 410,
+        SEND_CARAVAN = 411,
+        UPGRADE_CARAVAN = 412,
+        INSTANT_UPGRADE_CARAVAN = 413,
+        FORCE_UPGRADE_CARAVAN = 414,
+        CLAIM_CARAVAN_REWARD = 415,
+        GENERATE_NEW_ZONE_CARAVAN_REWARDS = 416,
       }
       
     }

@@ -279,6 +279,9 @@ namespace Sh.ServerInteraction
     public string Skeleton {
       get { return skeleton_; }
     }
+    public bool HasSkeleton {
+      get { return skeleton_ != null; }
+    }
     
     private readonly float skeletonScale_ = 0.6f;
     public float SkeletonScale {

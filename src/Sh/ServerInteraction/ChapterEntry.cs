@@ -30,7 +30,7 @@ namespace Sh.ServerInteraction {
     static ChapterEntry() {
       // Only forces the static initialization of Quest before this type is used; the comparison
       // result is discarded.
-      object.ReferenceEquals(global::Sh.ServerInteraction.Quest.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Quest.Descriptor, null);
     }
     #endregion
 

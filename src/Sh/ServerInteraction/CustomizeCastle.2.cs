@@ -17,7 +17,7 @@ namespace Sh.ServerInteraction {
 
     public CustomizeCastleState(global::Sh.ServerInteraction.CurrentCustomizeItems _currentItems, scg::IList<global::Sh.ServerInteraction.CustomizeCastleItem> _unlockedItems) {
       currentItems_ = _currentItems;
-      unlockedItems_ = _unlockedItems == null ? pbc::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.CustomizeCastleItem>() : new scg::ReadOnlyCollection<global::Sh.ServerInteraction.CustomizeCastleItem>(_unlockedItems);
+      unlockedItems_ = _unlockedItems == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.CustomizeCastleItem>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.ServerInteraction.CustomizeCastleItem>(_unlockedItems);
     }
 
     public CustomizeCastleState(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -55,7 +55,7 @@ namespace Sh.ServerInteraction {
       // When field 2 never appeared, fall back to the shared empty list so
       // UnlockedItemsNullOrEmpty and Equals can read Count without a null check.
       if (unlockedItems_ == null) {
-        unlockedItems_ = pbc::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.CustomizeCastleItem>();
+        unlockedItems_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.CustomizeCastleItem>();
       }
       input.CheckLastTagZero();
     }
@@ -78,11 +78,11 @@ namespace Sh.ServerInteraction {
       get { return currentItems_; }
     }
 
-    private readonly scg::ReadOnlyCollection<global::Sh.ServerInteraction.CustomizeCastleItem> unlockedItems_;
+    private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.ServerInteraction.CustomizeCastleItem> unlockedItems_;
     public bool UnlockedItemsNullOrEmpty {
       get { return unlockedItems_.Count == 0; }
     }
-    public scg::ReadOnlyCollection<global::Sh.ServerInteraction.CustomizeCastleItem> UnlockedItemsList {
+    public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.ServerInteraction.CustomizeCastleItem> UnlockedItemsList {
       get { return unlockedItems_; }
     }
 
@@ -160,7 +160,7 @@ namespace Sh.ServerInteraction {
     public CurrentCustomizeItems(scg::IList<global::Sh.ServerInteraction.CustomizeCastleItem> _items) {
       // Passing null gives the shared empty list; a non-null list is wrapped, not copied, so later
       // edits to the caller's list show through this message.
-      items_ = _items == null ? pbc::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.CustomizeCastleItem>() : new scg::ReadOnlyCollection<global::Sh.ServerInteraction.CustomizeCastleItem>(_items);
+      items_ = _items == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.CustomizeCastleItem>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.ServerInteraction.CustomizeCastleItem>(_items);
     }
 
     public CurrentCustomizeItems(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -188,7 +188,7 @@ namespace Sh.ServerInteraction {
       }
       // Keeps items_ non-null, which ItemsNullOrEmpty and Equals depend on.
       if (items_ == null) {
-        items_ = pbc::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.CustomizeCastleItem>();
+        items_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.CustomizeCastleItem>();
       }
       input.CheckLastTagZero();
     }
@@ -203,11 +203,11 @@ namespace Sh.ServerInteraction {
       get { return DefaultInstance; }
     }
 
-    private readonly scg::ReadOnlyCollection<global::Sh.ServerInteraction.CustomizeCastleItem> items_;
+    private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.ServerInteraction.CustomizeCastleItem> items_;
     public bool ItemsNullOrEmpty {
       get { return items_.Count == 0; }
     }
-    public scg::ReadOnlyCollection<global::Sh.ServerInteraction.CustomizeCastleItem> ItemsList {
+    public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.ServerInteraction.CustomizeCastleItem> ItemsList {
       get { return items_; }
     }
 

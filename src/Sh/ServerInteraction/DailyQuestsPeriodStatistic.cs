@@ -58,7 +58,7 @@ namespace Sh.ServerInteraction
     static DailyQuestsPeriodStatistic()
     {
       // Touching the Quest descriptor makes its static setup run before this type is used.
-      object.ReferenceEquals(global::Sh.ServerInteraction.Quest.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Quest.Descriptor, null);
     }
 
     public override IMessageLite Create(ICodedInputStream input, ExtensionRegistry extensionRegistry)

@@ -43,7 +43,7 @@ namespace Sh.ServerInteraction {
     }
     static EquipmentViewReward() {
       defaultInstance = new EquipmentViewReward(0);
-      object.ReferenceEquals(Reward.Descriptor, null);
+      object.ReferenceEquals(Proto.Reward.Descriptor, null);
     }
     override public pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new EquipmentViewReward(input, extensionRegistry);

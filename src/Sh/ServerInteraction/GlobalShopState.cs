@@ -191,7 +191,7 @@ namespace Sh.ServerInteraction {
     }
     
     static GlobalShopState() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Shop.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Shop.Descriptor, null);
     }
   }
     

@@ -30,7 +30,7 @@ namespace Sh.ServerInteraction {
     private int unitId_;
     public const int EquipmentTypeFieldNumber = 2;
     private bool hasEquipmentType;
-    private global::Sh.Settings.Equipment.Types.EquipmentType equipmentType_;
+    private global::Sh.Settings.EquipmentType equipmentType_;
     public const int SourceSlotIndexFieldNumber = 3;
     private bool hasSourceSlotIndex;
     private int sourceSlotIndex_;
@@ -75,7 +75,7 @@ namespace Sh.ServerInteraction {
     public bool HasEquipmentType {
       get { return hasEquipmentType; }
     }
-    public global::Sh.Settings.Equipment.Types.EquipmentType EquipmentType {
+    public global::Sh.Settings.EquipmentType EquipmentType {
       get { return equipmentType_; }
     }
     
@@ -462,11 +462,11 @@ namespace Sh.ServerInteraction {
       public bool HasEquipmentType {
         get { return result.hasEquipmentType; }
       }
-      public global::Sh.Settings.Equipment.Types.EquipmentType EquipmentType {
+      public global::Sh.Settings.EquipmentType EquipmentType {
         get { return result.EquipmentType; }
         set { SetEquipmentType(value); }
       }
-      public Builder SetEquipmentType(global::Sh.Settings.Equipment.Types.EquipmentType value) {
+      public Builder SetEquipmentType(global::Sh.Settings.EquipmentType value) {
         PrepareBuilder();
         result.hasEquipmentType = true;
         result.equipmentType_ = value;
@@ -476,7 +476,7 @@ namespace Sh.ServerInteraction {
         PrepareBuilder();
         result.hasEquipmentType = false;
         // Resets the stored value to UNKNOWN_EQUIPMENT and marks the field absent.
-        result.equipmentType_ = global::Sh.Settings.Equipment.Types.EquipmentType.UNKNOWN_EQUIPMENT;
+        result.equipmentType_ = global::Sh.Settings.EquipmentType.UNKNOWN_EQUIPMENT;
         return this;
       }
       

@@ -21,7 +21,7 @@ namespace Sh.ServerInteraction {
     /// peers decode it.
     /// </summary>
     public const int CmdFieldNumber = 200;
-    public static pb::GeneratedExtensionLite<global::Sh.ProtocolPayloads.BaseRequest, global::Sh.ServerInteraction.BuyRoomRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.BuyRoomRequest> Cmd;
 
     private readonly int roomId_;
     private readonly int shopGoodId_;
@@ -197,7 +197,7 @@ namespace Sh.ServerInteraction {
   public sealed class ProcessRoomRequest : pb::GeneratedMessageLite<ProcessRoomRequest> {
     private static readonly ProcessRoomRequest defaultInstance;
     public const int CmdFieldNumber = 201;
-    public static pb::GeneratedExtensionLite<global::Sh.ProtocolPayloads.BaseRequest, global::Sh.ServerInteraction.ProcessRoomRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.ProcessRoomRequest> Cmd;
 
     private readonly int roomId_;
 
@@ -293,7 +293,7 @@ namespace Sh.ServerInteraction {
   public sealed class MoveUnitToRoomRequest : pb::GeneratedMessageLite<MoveUnitToRoomRequest> {
     private static readonly MoveUnitToRoomRequest defaultInstance;
     public const int CmdFieldNumber = 202;
-    public static pb::GeneratedExtensionLite<global::Sh.ProtocolPayloads.BaseRequest, global::Sh.ServerInteraction.MoveUnitToRoomRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.MoveUnitToRoomRequest> Cmd;
 
     private readonly int unitId_;
     private readonly int roomId_;
@@ -403,7 +403,7 @@ namespace Sh.ServerInteraction {
   public sealed class MoveUnitToBaseRequest : pb::GeneratedMessageLite<MoveUnitToBaseRequest> {
     private static readonly MoveUnitToBaseRequest defaultInstance;
     public const int CmdFieldNumber = 203;
-    public static pb::GeneratedExtensionLite<global::Sh.ProtocolPayloads.BaseRequest, global::Sh.ServerInteraction.MoveUnitToBaseRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.MoveUnitToBaseRequest> Cmd;
 
     private readonly int unitId_;
 
@@ -498,7 +498,7 @@ namespace Sh.ServerInteraction {
   public sealed class SetUnitNameRequest : pb::GeneratedMessageLite<SetUnitNameRequest> {
     private static readonly SetUnitNameRequest defaultInstance;
     public const int CmdFieldNumber = 204;
-    public static pb::GeneratedExtensionLite<global::Sh.ProtocolPayloads.BaseRequest, global::Sh.ServerInteraction.SetUnitNameRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.SetUnitNameRequest> Cmd;
 
     private readonly int unitId_;
     private readonly string unitName_;
@@ -617,7 +617,7 @@ namespace Sh.ServerInteraction {
   public sealed class CollectResourcesRequest : pb::GeneratedMessageLite<CollectResourcesRequest> {
     private static readonly CollectResourcesRequest defaultInstance;
     public const int CmdFieldNumber = 205;
-    public static pb::GeneratedExtensionLite<global::Sh.ProtocolPayloads.BaseRequest, global::Sh.ServerInteraction.CollectResourcesRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.CollectResourcesRequest> Cmd;
 
     private readonly int roomId_;
     private readonly global::Sh.Settings.Resources resources_;
@@ -898,7 +898,7 @@ namespace Sh.ServerInteraction {
   public sealed class PregnancyStatusRequest : pb::GeneratedMessageLite<PregnancyStatusRequest> {
     private static readonly PregnancyStatusRequest defaultInstance;
     public const int CmdFieldNumber = 206;
-    public static pb::GeneratedExtensionLite<global::Sh.ProtocolPayloads.BaseRequest, global::Sh.ServerInteraction.PregnancyStatusRequest> Cmd;
+    public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.PregnancyStatusRequest> Cmd;
 
     private readonly int motherId_;
 

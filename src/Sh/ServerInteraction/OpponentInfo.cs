@@ -9,8 +9,9 @@ namespace Sh.ServerInteraction {
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class OpponentInfo : pb::GeneratedMessageLite<OpponentInfo> {
-    private static readonly OpponentInfo defaultInstance = new OpponentInfo(null, 0, null, null);
+    private static readonly OpponentInfo defaultInstance = new OpponentInfo(0, null, 0, null, null);
 
+    private readonly int id_;
     private readonly string name_;
     private readonly int level_;
     private readonly global::Sh.ServerInteraction.ClanInfo clan_;
@@ -21,7 +22,8 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public OpponentInfo(string _name, int _level, global::Sh.ServerInteraction.ClanInfo _clan, scg::IList<global::Sh.ServerInteraction.WaveInfo> _waveInfos) {
+    public OpponentInfo(int _id, string _name, int _level, global::Sh.ServerInteraction.ClanInfo _clan, scg::IList<global::Sh.ServerInteraction.WaveInfo> _waveInfos) {
+      id_ = _id;
       name_ = _name;
       level_ = _level;
       clan_ = _clan;
@@ -43,19 +45,23 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
-          case 10: {
+          case 8: {
+            input.ReadInt32(out id_);
+            break;
+          }
+          case 18: {
             input.ReadString(out name_);
             break;
           }
-          case 16: {
+          case 24: {
             input.ReadInt32(out level_);
             break;
           }
-          case 26: {
+          case 34: {
             clan_ = input.ReadMessage<global::Sh.ServerInteraction.ClanInfo>(global::Sh.ServerInteraction.ClanInfo.DefaultInstance, extensionRegistry);
             break;
           }
-          case 34: {
+          case 42: {
             waveInfos_ = input.ReadMessageArray<global::Sh.ServerInteraction.WaveInfo>(tag, global::Sh.ServerInteraction.WaveInfo.DefaultInstance, extensionRegistry);
             break;
           }
@@ -79,27 +85,35 @@ namespace Sh.ServerInteraction {
       get { return DefaultInstance; }
     }
 
-    public const int NameFieldNumber = 1;
+    public const int IdFieldNumber = 1;
+    public int Id {
+      get { return id_; }
+    }
+
+    public const int NameFieldNumber = 2;
     public string Name {
       get { return name_; }
     }
 
-    public const int LevelFieldNumber = 2;
+    public const int LevelFieldNumber = 3;
     public int Level {
       get { return level_; }
     }
 
-    public const int ClanFieldNumber = 3;
+    public const int ClanFieldNumber = 4;
     public global::Sh.ServerInteraction.ClanInfo Clan {
       get { return clan_; }
     }
 
-    public const int WaveInfosFieldNumber = 4;
+    public const int WaveInfosFieldNumber = 5;
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.WaveInfo> WaveInfosList {
       get { return waveInfos_; }
     }
     public int WaveInfosCount {
       get { return waveInfos_.Count; }
+    }
+    public bool WaveInfosNullOrEmpty {
+      get { return waveInfos_.Count == 0; }
     }
 
     /// <summary>
@@ -107,26 +121,28 @@ namespace Sh.ServerInteraction {
     /// strings and messages are absent.
     /// </summary>
     public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteInt32(1, id_);
       if (name_ != null) {
-        output.WriteString(1, name_);
+        output.WriteString(2, name_);
       }
-      output.WriteInt32(2, level_);
+      output.WriteInt32(3, level_);
       if (clan_ != null) {
-        output.WriteMessage(3, clan_);
+        output.WriteMessage(4, clan_);
       }
       if (waveInfos_.Count > 0) {
-        output.WriteMessageArray(4, waveInfos_);
+        output.WriteMessageArray(5, waveInfos_);
       }
     }
 
     public override int SerializedSize {
       get {
         int size = 0;
-        size += pb::CodedOutputStream.ComputeStringSize(1, name_);
-        size += pb::CodedOutputStream.ComputeInt32Size(2, level_);
-        size += pb::CodedOutputStream.ComputeMessageSize(3, clan_);
+        size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
+        size += pb::CodedOutputStream.ComputeStringSize(2, name_);
+        size += pb::CodedOutputStream.ComputeInt32Size(3, level_);
+        size += pb::CodedOutputStream.ComputeMessageSize(4, clan_);
         foreach (global::Sh.ServerInteraction.WaveInfo element in waveInfos_) {
-          size += pb::CodedOutputStream.ComputeMessageSize(4, element);
+          size += pb::CodedOutputStream.ComputeMessageSize(5, element);
         }
         return size;
       }
@@ -139,6 +155,7 @@ namespace Sh.ServerInteraction {
     public override bool Equals(object obj) {
       OpponentInfo other = obj as OpponentInfo;
       if (other == null) return false;
+      if (!object.Equals(id_, other.id_)) return false;
       if (!object.Equals(name_, other.name_)) return false;
       if (!object.Equals(level_, other.level_)) return false;
       if (!object.Equals(clan_, other.clan_)) return false;
@@ -150,6 +167,7 @@ namespace Sh.ServerInteraction {
     }
 
     public override void PrintTo(global::System.Text.StringBuilder writer) {
+      PrintField("id", true, id_, writer);
       PrintField("name", true, name_, writer);
       PrintField("level", true, level_, writer);
       PrintField("clan", true, clan_, writer);

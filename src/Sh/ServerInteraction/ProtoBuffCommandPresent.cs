@@ -31,7 +31,7 @@ namespace Sh.ServerInteraction {
     private ReceievedPresentEntry() { }
     private static readonly ReceievedPresentEntry defaultInstance = new ReceievedPresentEntry(0, 0, null, Types.VisibilityState.ALL, 0, null, false);
     static ReceievedPresentEntry() {
-      object.ReferenceEquals(Present.Descriptor, null);
+      object.ReferenceEquals(Proto.Present.Descriptor, null);
     }
 
     public ReceievedPresentEntry(int _entryId, int _presentId, CharacterWithClanInfo _sender, global::Sh.ServerInteraction.ReceievedPresentEntry.Types.VisibilityState _senderVisiblity, int _sendTime, string _description, bool? _ignoreReward) {

@@ -5,6 +5,7 @@ using scg = global::System.Collections.Generic;
 using Sh.ServerInteraction.Proto;
 namespace Sh.ServerInteraction {
 
+  namespace Proto {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public static class Quest {
     #region Static variables
@@ -18,6 +19,7 @@ namespace Sh.ServerInteraction {
     }
     #endregion
   }
+  }
 
   #region Messages
 
@@ -26,7 +28,7 @@ namespace Sh.ServerInteraction {
     private QuestPointsChestProgress() { }
     private static readonly QuestPointsChestProgress defaultInstance = new QuestPointsChestProgress(0, 0);
     static QuestPointsChestProgress() {
-      object.ReferenceEquals(Quest.Descriptor, null);
+      object.ReferenceEquals(Proto.Quest.Descriptor, null);
     }
 
     public QuestPointsChestProgress(int _currentProgress, int _currentQuestPointsChestId) {

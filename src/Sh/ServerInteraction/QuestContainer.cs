@@ -20,7 +20,7 @@ namespace Sh.ServerInteraction {
     static QuestContainer() {
       // Reading Quest.Descriptor runs that type's static initializer before the default instance
       // is built; the result is discarded.
-      object.ReferenceEquals(global::Sh.ServerInteraction.Quest.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Quest.Descriptor, null);
         defaultInstance = new QuestContainer().MakeReadOnly();
     }
     

@@ -22,7 +22,7 @@ namespace Sh.ServerInteraction
       SharedData.Reset();
       // Reload comes last so the scene restarts from the cleared connection, editor and shared
       // state.
-      Main.Instance.SceneController.Reload(SceneController.ReloadReason.Debug);
+      Main.Instance.SceneController.Reload(ReloadReason.Debug);
     }
 
     private static void OnError(string error)

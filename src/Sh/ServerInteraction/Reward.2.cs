@@ -12,10 +12,10 @@ namespace Sh.ServerInteraction {
     public const int ExtFieldNumber = 113;
     public static pb::GeneratedExtensionLite<global::Sh.Settings.Reward, GemstoneReward> Ext;
     /// <summary>
-    /// Touching Reward.Descriptor forces the Reward type's static initialisation before this
+    /// Touching Proto.Reward.Descriptor forces the Reward type's static initialisation before this
     /// message is used, which is where the Ext field is expected to be filled in.
     /// </summary>
-    static GemstoneReward() { object.ReferenceEquals(Reward.Descriptor, null); }
+    static GemstoneReward() { object.ReferenceEquals(Proto.Reward.Descriptor, null); }
 
     private readonly global::Sh.Settings.GemstoneEntry gemstone_;
     private readonly int count_;
@@ -134,7 +134,7 @@ namespace Sh.ServerInteraction {
     private static readonly CastleCustomizeReward defaultInstance = new CastleCustomizeReward((CustomizeCastleItem) null);
     public const int ExtFieldNumber = 114;
     public static pb::GeneratedExtensionLite<global::Sh.Settings.Reward, CastleCustomizeReward> Ext;
-    static CastleCustomizeReward() { object.ReferenceEquals(Reward.Descriptor, null); }
+    static CastleCustomizeReward() { object.ReferenceEquals(Proto.Reward.Descriptor, null); }
 
     private readonly CustomizeCastleItem item_;
 
@@ -227,7 +227,7 @@ namespace Sh.ServerInteraction {
     private static readonly SpellReward defaultInstance = new SpellReward(0, 1);
     public const int ExtFieldNumber = 115;
     public static pb::GeneratedExtensionLite<global::Sh.Settings.Reward, SpellReward> Ext;
-    static SpellReward() { object.ReferenceEquals(Reward.Descriptor, null); }
+    static SpellReward() { object.ReferenceEquals(Proto.Reward.Descriptor, null); }
 
     private readonly int spellId_;
     private readonly bool hasCount;
@@ -346,7 +346,7 @@ namespace Sh.ServerInteraction {
     private static readonly DailyQuestPointsReward defaultInstance = new DailyQuestPointsReward(0);
     public const int ExtFieldNumber = 116;
     public static pb::GeneratedExtensionLite<global::Sh.Settings.Reward, DailyQuestPointsReward> Ext;
-    static DailyQuestPointsReward() { object.ReferenceEquals(Reward.Descriptor, null); }
+    static DailyQuestPointsReward() { object.ReferenceEquals(Proto.Reward.Descriptor, null); }
 
     private readonly int questPoints_;
 
@@ -429,7 +429,7 @@ namespace Sh.ServerInteraction {
     private static readonly ClanGiftReward defaultInstance = new ClanGiftReward(0);
     public const int ExtFieldNumber = 117;
     public static pb::GeneratedExtensionLite<global::Sh.Settings.Reward, ClanGiftReward> Ext;
-    static ClanGiftReward() { object.ReferenceEquals(Reward.Descriptor, null); }
+    static ClanGiftReward() { object.ReferenceEquals(Proto.Reward.Descriptor, null); }
 
     private readonly int clanGiftId_;
 
@@ -516,7 +516,7 @@ namespace Sh.ServerInteraction {
     private static readonly RuneReward defaultInstance = new RuneReward(0, 1);
     public const int ExtFieldNumber = 118;
     public static pb::GeneratedExtensionLite<global::Sh.Settings.Reward, RuneReward> Ext;
-    static RuneReward() { object.ReferenceEquals(Reward.Descriptor, null); }
+    static RuneReward() { object.ReferenceEquals(Proto.Reward.Descriptor, null); }
 
     private readonly int runeId_;
     private readonly bool hasCount;
@@ -628,7 +628,7 @@ namespace Sh.ServerInteraction {
     private static readonly CardPackReward defaultInstance = new CardPackReward((scg::IList<global::Sh.ServerInteraction.CardPackReward.Types.WeightedCount>) null);
     public const int ExtFieldNumber = 119;
     public static pb::GeneratedExtensionLite<global::Sh.Settings.Reward, CardPackReward> Ext;
-    static CardPackReward() { object.ReferenceEquals(Reward.Descriptor, null); }
+    static CardPackReward() { object.ReferenceEquals(Proto.Reward.Descriptor, null); }
 
     #region Nested types
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -640,7 +640,7 @@ namespace Sh.ServerInteraction {
         /// parsing CardPackReward.
         /// </summary>
         private static readonly WeightedCount defaultInstance = new WeightedCount(0);
-        static WeightedCount() { object.ReferenceEquals(Reward.Descriptor, null); }
+        static WeightedCount() { object.ReferenceEquals(Proto.Reward.Descriptor, null); }
         
         private readonly int count_;
         

@@ -19,7 +19,7 @@ namespace Sh.ServerInteraction {
     static ABTestState() {
       // Touching ABTests.Descriptor makes that class's static initializer run before any message
       // of this type is used.
-      object.ReferenceEquals(global::Sh.ServerInteraction.ABTests.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.ABTests.Descriptor, null);
     }
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public static partial class Types {
@@ -43,7 +43,7 @@ namespace Sh.ServerInteraction {
         /// </summary>
         private static readonly ABFeatureState defaultInstance = new ABFeatureState(global::Sh.ServerInteraction.ABFeatureType.UNKNOWN_FEATURE_TYPE, 0, false, 0);
         static ABFeatureState() {
-          object.ReferenceEquals(global::Sh.ServerInteraction.ABTests.Descriptor, null);
+          object.ReferenceEquals(global::Sh.Settings.ABTests.Descriptor, null);
         }
         private bool hasFeature;
         private global::Sh.ServerInteraction.ABFeatureType feature_;

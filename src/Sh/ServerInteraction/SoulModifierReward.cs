@@ -43,7 +43,7 @@ namespace Sh.ServerInteraction {
     }
     static SoulModifierReward() {
       defaultInstance = new SoulModifierReward(0F);
-      object.ReferenceEquals(Reward.Descriptor, null);
+      object.ReferenceEquals(Proto.Reward.Descriptor, null);
     }
     override public pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new SoulModifierReward(input, extensionRegistry);

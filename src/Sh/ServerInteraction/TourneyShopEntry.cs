@@ -147,7 +147,7 @@ namespace Sh.ServerInteraction {
     /// Touching the Shop descriptor forces its static setup to run before this type is used.
     /// </summary>
     static TourneyShopEntry() {
-      object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Shop.Descriptor, null);
+      object.ReferenceEquals(global::Sh.ServerInteraction.Shop.Descriptor, null);
     }
   }
     

@@ -43,7 +43,7 @@ namespace Sh.ServerInteraction {
     }
     static TrophyRoomPedestalReward() {
       defaultInstance = new TrophyRoomPedestalReward(0);
-      object.ReferenceEquals(Reward.Descriptor, null);
+      object.ReferenceEquals(Proto.Reward.Descriptor, null);
     }
     override public pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new TrophyRoomPedestalReward(input, extensionRegistry);

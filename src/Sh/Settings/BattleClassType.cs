@@ -14,5 +14,6 @@ namespace Sh.Settings
         MOBRANGER = 6,
         MOBMAGE = 7,
         MOBROGUE = 8,
+        NONE = UNKNOWN_BATTLE_CLASS_TYPE,
     }
 }

@@ -7,6 +7,7 @@ namespace Sh.Settings
 	{
 		WIN = 1,
 		DEFEAT = 2,
+		LOSS = DEFEAT,
 		ALL_DEFEAT = 3,
 	}
 }

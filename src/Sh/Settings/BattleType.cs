@@ -6,6 +6,7 @@ namespace Sh.Settings
     public enum BattleType
     {
         UNKNOWN_BATTLE_TYPE = 0,
+        NO_BATTLE_TYPE = UNKNOWN_BATTLE_TYPE,
         PVE_BATTLE_TYPE = 1,
         PVP_BATTLE_TYPE = 2,
         INVASION_BATTLE_TYPE = 3,

@@ -62,7 +62,7 @@ namespace Sh.Settings {
       defaultInstance = new CollectionDrop(0, (global::Sh.Settings.ClientDropSourceView)null);
       // This touches the descriptor holder only to force its static initialisation; the comparison
       // result is discarded.
-      object.ReferenceEquals(global::Sh.Settings.Proto.CollectionsDrop.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.CollectionsDrop.Descriptor, null);
     }
     #endregion
     

@@ -25,7 +25,7 @@ namespace Sh.Settings {
     /// initialisation before this type is used.
     /// </summary>
     static CraftRules() {
-      object.ReferenceEquals(global::Sh.Settings.Craft.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.Craft.Descriptor, null);
     }
     
     private CraftRules() {
@@ -265,7 +265,7 @@ namespace Sh.Settings {
         private readonly bool hasDuration;
         private readonly int duration_;
         static CraftElement() {
-          object.ReferenceEquals(global::Sh.Settings.Craft.Descriptor, null);
+          object.ReferenceEquals(global::Sh.Settings.Proto.Craft.Descriptor, null);
         }
         
         private CraftElement() {
@@ -503,7 +503,7 @@ namespace Sh.Settings {
         private readonly string description_;
         private readonly sco::ReadOnlyCollection<global::Sh.Settings.CraftRules.Types.CraftElement> elements_;
         static CraftElementGroup() {
-          object.ReferenceEquals(global::Sh.Settings.Craft.Descriptor, null);
+          object.ReferenceEquals(global::Sh.Settings.Proto.Craft.Descriptor, null);
         }
         
         private CraftElementGroup() {

@@ -187,7 +187,7 @@ namespace Sh.Settings {
 
     static CrusadeShopSettings() {
       // Forces the descriptor's type to initialize first.
-      object.ReferenceEquals(CrusadeShop.Descriptor, null);
+      object.ReferenceEquals(Proto.CrusadeShop.Descriptor, null);
     }
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

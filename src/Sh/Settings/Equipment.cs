@@ -5,21 +5,21 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class Equipment : pb::GeneratedMessageLite<Equipment> {
     private Equipment() {
-      restrictions_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Restriction>();
+      restrictions_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>();
     }
 
     /// <summary>
     /// A null nullable argument leaves its has flag false, and the field keeps its initializer
     /// value: 1 for the stack size, 0 or false otherwise.
     /// </summary>
-    public Equipment(int _id, global::Sh.Settings.EquipmentType _type, global::Sh.Settings.Rarity _rarity, string _tierTag, scg::IList<global::Sh.Restriction> _restrictions, int? _maxUnitStackSize, global::Sh.Settings.EquipmentParameters _parameters, int? _sortIndex, bool? _battleEquipment, global::Sh.Settings.BattleClassType? _battleClass, global::Sh.IntRange _power, int? _viewId, int? _gemstoneSlotGenerationRuleId) {
+    public Equipment(int _id, global::Sh.Settings.EquipmentType _type, global::Sh.Settings.Rarity _rarity, string _tierTag, scg::IList<global::Sh.Settings.Restriction> _restrictions, int? _maxUnitStackSize, global::Sh.Settings.EquipmentParameters _parameters, int? _sortIndex, bool? _battleEquipment, global::Sh.Settings.BattleClassType? _battleClass, global::Sh.Settings.IntRange _power, int? _viewId, int? _gemstoneSlotGenerationRuleId) {
       this.id_ = _id;
       this.type_ = _type;
       this.rarity_ = _rarity;
       this.tierTag_ = _tierTag;
       // ReadOnlyCollection wraps the caller's list without copying it, so later changes to that
       // list show through RestrictionsList.
-      this.restrictions_ = _restrictions == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Restriction>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Restriction>(_restrictions);
+      this.restrictions_ = _restrictions == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>() : new global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.Restriction>(_restrictions);
       if (_maxUnitStackSize != null) {
         this.maxUnitStackSize_ = _maxUnitStackSize.Value;
         hasMaxUnitStackSize = true;
@@ -90,7 +90,7 @@ namespace Sh.Settings {
             break;
           }
           case 82: {
-            restrictions_ = input.ReadMessageArray<global::Sh.Restriction>(tag, global::Sh.Restriction.DefaultInstance, extensionRegistry);
+            restrictions_ = input.ReadMessageArray<global::Sh.Settings.Restriction>(tag, global::Sh.Settings.Restriction.DefaultInstance, extensionRegistry);
             break;
           }
           case 120: {
@@ -120,7 +120,7 @@ namespace Sh.Settings {
             break;
           }
           case 258: {
-            power_ = input.ReadMessage<global::Sh.IntRange>(global::Sh.IntRange.DefaultInstance, extensionRegistry);
+            power_ = input.ReadMessage<global::Sh.Settings.IntRange>(global::Sh.Settings.IntRange.DefaultInstance, extensionRegistry);
             break;
           }
           case 264: {
@@ -135,7 +135,7 @@ namespace Sh.Settings {
       }
 
       if (restrictions_ == null) {
-        restrictions_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Restriction>();
+        restrictions_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>();
       }
       input.CheckLastTagZero();
     }
@@ -190,8 +190,8 @@ namespace Sh.Settings {
     public bool RestrictionsNullOrEmpty {
       get { return restrictions_.Count == 0; }
     }
-    private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Restriction> restrictions_;
-    public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Restriction> RestrictionsList {
+    private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.Restriction> restrictions_;
+    public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.Restriction> RestrictionsList {
       get { return restrictions_; }
     }
 
@@ -245,8 +245,8 @@ namespace Sh.Settings {
     public bool HasPower {
       get { return power_ != null; }
     }
-    private readonly global::Sh.IntRange power_;
-    public global::Sh.IntRange Power {
+    private readonly global::Sh.Settings.IntRange power_;
+    public global::Sh.Settings.IntRange Power {
       get { return power_; }
     }
 
@@ -327,7 +327,7 @@ namespace Sh.Settings {
       // With no elements the loop adds nothing, so the size agrees with WriteTo skipping the
       // field.
       if (restrictions_ != null) {
-        foreach (global::Sh.Restriction element in restrictions_) {
+        foreach (global::Sh.Settings.Restriction element in restrictions_) {
           size += pb::CodedOutputStream.ComputeMessageSize(10, element);
         }
       }

@@ -113,6 +113,9 @@ namespace Sh.Settings {
     public int PowerCount {
       get { return power_.Count; }
     }
+    public bool PowerNullOrEmpty {
+      get { return power_.Count == 0; }
+    }
 
     /// <summary>
     /// Plain fields are written even at their defaults; optional ones only when present; null

@@ -27,7 +27,7 @@ namespace Sh.Settings {
     static NewsDescription() {
       // Touches News.Descriptor so that News is initialized before this type is used. The
       // comparison result is discarded.
-      object.ReferenceEquals(global::Sh.Settings.News.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Proto.News.Descriptor, null);
     }
     #endregion
     

@@ -24,7 +24,7 @@ namespace Sh.Settings {
         /// ProductionArticle travels as extension field 100 of Room.
         /// </summary>
         public const int ExtFieldNumber = 100;
-        public static pb::GeneratedExtensionLite<global::Sh.Settings.Proto.Room, global::Sh.Settings.ProductionArticle> Ext;
+        public static pb::GeneratedExtensionLite<global::Sh.Settings.Room, global::Sh.Settings.ProductionArticle> Ext;
 
         private readonly global::Sh.Settings.ResourceType producibleResource_ = global::Sh.Settings.ResourceType.MANA;
         private readonly global::Sh.Settings.UnitStatInfluence unitStatInfluence_;
@@ -113,12 +113,12 @@ namespace Sh.Settings {
         /// stale.
         /// </summary>
         private global::Sh.Rational? _productionPerSecond = null;
-        public Rational ProductionPerSecond{
+        public global::Sh.Rational ProductionPerSecond{
             get {
                 if(_productionPerSecond == null){
                     // Stored as a fraction so slow rates stay exact, e.g. 100 per hour is 100/3600
                     // per second and 7200 per hour is 2 per second.
-                    _productionPerSecond = new Rational(productionPerHour_, 3600);
+                    _productionPerSecond = new global::Sh.Rational(productionPerHour_, 3600);
                 }
 
                 return _productionPerSecond.Value;

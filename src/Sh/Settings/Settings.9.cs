@@ -9,18 +9,8 @@ using global::Sh.Battle;
 using global::Sh.Clans;
 using global::Sh.Clans.ClanWars;
 using global::Sh.Crusade;
-using global::Sh.Facebook;
-using global::Sh.Game;
-using global::Sh.Hero;
-using global::Sh.Meta;
-using global::Sh.Menu;
 using global::Sh.Offers;
-using global::Sh.Tournaments;
-using global::Sh.TrainingAds;
-using global::Sh.Travel;
-using global::Sh.World;
 using global::Sh.Player;
-using global::Sh.PrmStrg;
 
 namespace Sh.Settings {
 

@@ -9,6 +9,10 @@ namespace Sh.Settings
 	{
 		SIDE_NONE,
 		SIDE_ATTACKER,
-		SIDE_DEFENDER
+		SIDE_DEFENDER,
+		// The same sides under the names the battle code uses.
+		NO_SIDE = SIDE_NONE,
+		ATTACKER = SIDE_ATTACKER,
+		DEFENDER = SIDE_DEFENDER,
 	}
 }

@@ -13,6 +13,7 @@ namespace Sh.Settings {
 
     private readonly int id_;
     private readonly string name_;
+    private readonly bool hasIcon;
     private readonly string icon_;
     private readonly int abilityId_;
     private readonly int factoryRoomId_;
@@ -31,6 +32,7 @@ namespace Sh.Settings {
       id_ = _id;
       name_ = _name;
       icon_ = _icon;
+      hasIcon = _icon != null;
       abilityId_ = _abilityId;
       factoryRoomId_ = _factoryRoomId;
       factoryRoomGrade_ = _factoryRoomGrade;
@@ -65,6 +67,7 @@ namespace Sh.Settings {
           }
           case 26: {
             input.ReadString(out icon_);
+            hasIcon = true;
             break;
           }
           case 32: {
@@ -126,6 +129,9 @@ namespace Sh.Settings {
     }
 
     public const int IconFieldNumber = 3;
+    public bool HasIcon {
+      get { return hasIcon; }
+    }
     public string Icon {
       get { return icon_; }
     }
@@ -166,6 +172,9 @@ namespace Sh.Settings {
     }
     public int GradesCount {
       get { return grades_.Count; }
+    }
+    public bool GradesNullOrEmpty {
+      get { return grades_.Count == 0; }
     }
 
     /// <summary>
@@ -253,8 +262,9 @@ namespace Sh.Settings {
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class Grade : pb::GeneratedMessageLite<Grade> {
-      private static readonly Grade defaultInstance = new Grade(null, null, 0, 0, 0, 0);
+      private static readonly Grade defaultInstance = new Grade(0, null, null, 0, 0, 0, 0);
 
+      private readonly int grade_;
       private readonly global::Sh.Settings.Resources buyPrice_;
       private readonly global::Sh.Settings.Resources upgradePrice_;
       private readonly int buildTime_;
@@ -267,7 +277,8 @@ namespace Sh.Settings {
       /// <summary>
       /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
       /// </summary>
-      public Grade(global::Sh.Settings.Resources _buyPrice, global::Sh.Settings.Resources _upgradePrice, int _buildTime, int _productionTime, int _upgradeTime, int _upgradeRoomGrade) {
+      public Grade(int _grade, global::Sh.Settings.Resources _buyPrice, global::Sh.Settings.Resources _upgradePrice, int _buildTime, int _productionTime, int _upgradeTime, int _upgradeRoomGrade) {
+        grade_ = _grade;
         buyPrice_ = _buyPrice;
         upgradePrice_ = _upgradePrice;
         buildTime_ = _buildTime;
@@ -289,6 +300,10 @@ namespace Sh.Settings {
                 return;
               }
               ParseUnknownField(input, extensionRegistry, tag);
+              break;
+            }
+            case 8: {
+              input.ReadInt32(out grade_);
               break;
             }
             case 18: {
@@ -332,6 +347,11 @@ namespace Sh.Settings {
         get { return DefaultInstance; }
       }
 
+      public const int GradeFieldNumber = 1;
+      public int Grade_ {
+        get { return grade_; }
+      }
+
       public const int BuyPriceFieldNumber = 2;
       public global::Sh.Settings.Resources BuyPrice {
         get { return buyPrice_; }
@@ -367,6 +387,7 @@ namespace Sh.Settings {
       /// strings and messages are absent.
       /// </summary>
       public override void WriteTo(pb::ICodedOutputStream output) {
+        output.WriteInt32(1, grade_);
         if (buyPrice_ != null) {
           output.WriteMessage(2, buyPrice_);
         }
@@ -382,6 +403,7 @@ namespace Sh.Settings {
       public override int SerializedSize {
         get {
           int size = 0;
+          size += pb::CodedOutputStream.ComputeInt32Size(1, grade_);
           size += pb::CodedOutputStream.ComputeMessageSize(2, buyPrice_);
           size += pb::CodedOutputStream.ComputeMessageSize(3, upgradePrice_);
           size += pb::CodedOutputStream.ComputeInt32Size(4, buildTime_);
@@ -399,6 +421,7 @@ namespace Sh.Settings {
       public override bool Equals(object obj) {
         Grade other = obj as Grade;
         if (other == null) return false;
+        if (!object.Equals(grade_, other.grade_)) return false;
         if (!object.Equals(buyPrice_, other.buyPrice_)) return false;
         if (!object.Equals(upgradePrice_, other.upgradePrice_)) return false;
         if (!object.Equals(buildTime_, other.buildTime_)) return false;
@@ -409,6 +432,7 @@ namespace Sh.Settings {
       }
 
       public override void PrintTo(global::System.Text.StringBuilder writer) {
+        PrintField("grade", true, grade_, writer);
         PrintField("buyPrice", true, buyPrice_, writer);
         PrintField("upgradePrice", true, upgradePrice_, writer);
         PrintField("buildTime", true, buildTime_, writer);
@@ -420,10 +444,17 @@ namespace Sh.Settings {
   }
 
   /// <summary>
-  /// Grades are numbered from 1 in list order; null past the last grade.
+  /// The entry of the given grade number, or null when the spell has none.
   /// </summary>
   public global::Sh.Settings.Spell.Types.Grade GetGrade(int grade) {
-    return grade >= 1 && grade <= grades_.Count ? grades_[grade - 1] : null;
+    foreach (global::Sh.Settings.Spell.Types.Grade element in grades_) {
+      if (element.Grade_ == grade) return element;
+    }
+    return null;
+  }
+
+  public bool HasGrade(int grade) {
+    return GetGrade(grade) != null;
   }
   }
 }

@@ -745,6 +745,39 @@ namespace Sh.Settings {
       get { return valueRangeRandom_; }
     }
 
+    public Builder ToBuilder() {
+      return new Builder(this);
+    }
+
+    /// <summary>
+    /// Copies the fields of a damage so that its range can be replaced before building again.
+    /// </summary>
+    public new sealed class Builder {
+      private global::Sh.Settings.DamageType type_;
+      private global::Sh.Settings.IntRange valueRange_;
+      private global::Sh.Settings.IntRangeRandom valueRangeRandom_;
+
+      internal Builder(VariableDamage prototype) {
+        type_ = prototype.type_;
+        valueRange_ = prototype.valueRange_;
+        valueRangeRandom_ = prototype.valueRangeRandom_;
+      }
+
+      public global::Sh.Settings.IntRange ValueRange {
+        get { return valueRange_; }
+        set { valueRange_ = value; }
+      }
+
+      public Builder SetValueRange(global::Sh.Settings.IntRange value) {
+        valueRange_ = value;
+        return this;
+      }
+
+      public VariableDamage Build() {
+        return new VariableDamage(type_, valueRange_, valueRangeRandom_);
+      }
+    }
+
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       // The damage type is always written, even UNKNOWN_DAMAGE as held by the default instance.

@@ -200,14 +200,14 @@ namespace Sh.Settings {
       /// The private constructor starts the restriction list as the shared empty collection, so
       /// that instance never holds a null list.
       /// </summary>
-      private GeneratedEquipmentGoodData() { visibilityRestrictions_ = ReadOnlyCollectionsCache.Get<global::Sh.Shared.Proto.Restriction>(); }
+      private GeneratedEquipmentGoodData() { visibilityRestrictions_ = ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>(); }
       public GeneratedEquipmentGoodData(
           int _id,
-          global::Sh.Shared.Proto.Resources _price,
-          IList<global::Sh.Shared.Proto.Restriction> _visibilityRestrictions) {
+          global::Sh.Settings.Resources _price,
+          IList<global::Sh.Settings.Restriction> _visibilityRestrictions) {
         id_ = _id;
         price_ = _price;
-        visibilityRestrictions_ = _visibilityRestrictions == null ? ReadOnlyCollectionsCache.Get<global::Sh.Shared.Proto.Restriction>() : new ReadOnlyCollection<global::Sh.Shared.Proto.Restriction>(_visibilityRestrictions);
+        visibilityRestrictions_ = _visibilityRestrictions == null ? ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>() : new ReadOnlyCollection<global::Sh.Settings.Restriction>(_visibilityRestrictions);
       }
       public GeneratedEquipmentGoodData(
           ICodedInputStream input,
@@ -232,12 +232,12 @@ namespace Sh.Settings {
                 break;
             }
             case 18: {
-                price_ = input.ReadMessage<global::Sh.Shared.Proto.Resources>(global::Sh.Shared.Proto.Resources.DefaultInstance, extensionRegistry);
+                price_ = input.ReadMessage<global::Sh.Settings.Resources>(global::Sh.Settings.Resources.DefaultInstance, extensionRegistry);
                 break;
             }
             // Tag 34 is field 4, length-delimited. Field 3 is not read by this type.
             case 34: {
-              visibilityRestrictions_ = input.ReadMessageArray<global::Sh.Shared.Proto.Restriction>(rawTag, global::Sh.Shared.Proto.Restriction.DefaultInstance, extensionRegistry);
+              visibilityRestrictions_ = input.ReadMessageArray<global::Sh.Settings.Restriction>(rawTag, global::Sh.Settings.Restriction.DefaultInstance, extensionRegistry);
               break;
             }
           }
@@ -246,7 +246,7 @@ namespace Sh.Settings {
         // When field 4 never appears, the shared empty collection is used so that
         // VisibilityRestrictionsNullOrEmpty can read Count safely.
         if (visibilityRestrictions_ == null) {
-          visibilityRestrictions_ = ReadOnlyCollectionsCache.Get<global::Sh.Shared.Proto.Restriction>();
+          visibilityRestrictions_ = ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>();
         }
         input.CheckLastTagZero();
       }
@@ -277,18 +277,18 @@ namespace Sh.Settings {
         get { return id_; }
       }
       
-      private readonly global::Sh.Shared.Proto.Resources price_;
+      private readonly global::Sh.Settings.Resources price_;
       
-      public global::Sh.Shared.Proto.Resources Price {
+      public global::Sh.Settings.Resources Price {
         get { return price_; }
       }
       
-      private readonly ReadOnlyCollection<global::Sh.Shared.Proto.Restriction> visibilityRestrictions_;
+      private readonly ReadOnlyCollection<global::Sh.Settings.Restriction> visibilityRestrictions_;
       
       public bool VisibilityRestrictionsNullOrEmpty {
         get { return visibilityRestrictions_.Count == 0; }
       }
-      public ReadOnlyCollection<global::Sh.Shared.Proto.Restriction> VisibilityRestrictionsList {
+      public ReadOnlyCollection<global::Sh.Settings.Restriction> VisibilityRestrictionsList {
         get { return visibilityRestrictions_; }
       }
       
@@ -321,7 +321,7 @@ namespace Sh.Settings {
           size += CodedOutputStream.ComputeMessageSize(2, price_);
         }
         if (visibilityRestrictions_ != null) {
-          foreach (global::Sh.Shared.Proto.Restriction element in visibilityRestrictions_) {
+          foreach (global::Sh.Settings.Restriction element in visibilityRestrictions_) {
             size += CodedOutputStream.ComputeMessageSize(4, element);
           }
         }

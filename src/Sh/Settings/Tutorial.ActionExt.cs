@@ -114,9 +114,9 @@ namespace Sh.Settings
 			// HasRoomId, HasRoomGrade and HasRoomGradeCompare as true and writes them. A message
 			// parsed from empty input reports all three as false.
 			defaultInstance = new TutorialSelectCustomRoom(Room.Types.Type.ELEVATOR, 0, 0, CompareType.EQUAL);
-			// The result is discarded. Reading Tutorial.Descriptor makes Tutorial's static
+			// The result is discarded. Reading Proto.Tutorial.Descriptor makes Tutorial's static
 			// initialization run when this type is first used.
-			object.ReferenceEquals(Tutorial.Descriptor, null);
+			object.ReferenceEquals(Proto.Tutorial.Descriptor, null);
 		}
 
 		public override IMessageLite Create(ICodedInputStream input, ExtensionRegistry extensionRegistry) {
@@ -419,7 +419,7 @@ namespace Sh.Settings
 			// Arrow scale, invasions and show seconds are passed non-null, so the default instance
 			// has all three present.
 			defaultInstance = new TutorialGoToAvailableBattle(null, 1F, true, 0F, null);
-			object.ReferenceEquals(Tutorial.Descriptor, null);
+			object.ReferenceEquals(Proto.Tutorial.Descriptor, null);
 		}
 
 		public override IMessageLite Create(ICodedInputStream input, ExtensionRegistry extensionRegistry) {
@@ -775,7 +775,7 @@ namespace Sh.Settings
 			// The default instance has room id, unit id, scale and alwaysShow present, holding 0,
 			// 0, 0 and false, and no coordinate.
 			defaultInstance = new TutorialCameraTweenTo(0, 0, null, 0F, false);
-			object.ReferenceEquals(Tutorial.Descriptor, null);
+			object.ReferenceEquals(Proto.Tutorial.Descriptor, null);
 		}
 
 		public override IMessageLite Create(ICodedInputStream input, ExtensionRegistry extensionRegistry) {
@@ -1052,7 +1052,7 @@ namespace Sh.Settings
 		static TutorialDragQueuedUnit()
 		{
 			defaultInstance = new TutorialDragQueuedUnit(null, null);
-			object.ReferenceEquals(Tutorial.Descriptor, null);
+			object.ReferenceEquals(Proto.Tutorial.Descriptor, null);
 		}
 
 		public override IMessageLite Create(ICodedInputStream input, ExtensionRegistry extensionRegistry) {

@@ -48,8 +48,8 @@ namespace Sh.Settings {
     }
     static TutorialClaimQuestReward() {
       defaultInstance = new TutorialClaimQuestReward(0);
-      // Touches Tutorial.Descriptor only to run Tutorial's static initialization.
-      object.ReferenceEquals(Tutorial.Descriptor, null);
+      // Touches Proto.Tutorial.Descriptor only to run Tutorial's static initialization.
+      object.ReferenceEquals(Proto.Tutorial.Descriptor, null);
     }
     #endregion
 

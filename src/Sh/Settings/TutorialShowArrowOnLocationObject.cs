@@ -67,9 +67,9 @@ namespace Sh.Settings {
     }
     static TutorialShowArrowOnLocationObject() {
       defaultInstance = new TutorialShowArrowOnLocationObject(null, ArrowOrientation.DOWN, null);
-      // Reading Tutorial.Descriptor only forces Tutorial's static initialization; the comparison
+      // Reading Proto.Tutorial.Descriptor only forces Tutorial's static initialization; the comparison
       // result is discarded.
-      object.ReferenceEquals(Tutorial.Descriptor, null);
+      object.ReferenceEquals(Proto.Tutorial.Descriptor, null);
     }
     #endregion
 

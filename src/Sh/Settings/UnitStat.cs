@@ -26,6 +26,7 @@ namespace Sh.Settings
 		/// </summary>
 		CRITICAL_CHANCE = 0x1F,
 		DODGE = 32,
-		RADIUS = 33
+		RADIUS = 33,
+		NONE = UNKNOWN_UNIT_STAT
 	}
 }

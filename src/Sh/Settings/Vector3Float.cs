@@ -123,5 +123,9 @@ namespace Sh.Settings {
       PrintField("y", true, y_, writer);
       PrintField("z", true, z_, writer);
     }
+
+  public global::UnityEngine.Vector3 ToUnity() {
+    return new global::UnityEngine.Vector3(x_, y_, z_);
+  }
   }
 }

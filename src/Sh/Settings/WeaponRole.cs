@@ -10,6 +10,7 @@ namespace Sh.Settings
 		UNKNOWN_ROLE,
 		MELEE_ROLE,
 		MIDDLE_ROLE,
-		RANGE_ROLE
+		RANGE_ROLE,
+		MELEE = MELEE_ROLE
 	}
 }

@@ -308,7 +308,7 @@ namespace Sh.Settings
       get { return defaultInstance; }
     }
 
-    public ObjectAbilityEffect(global::Sh.Settings.Proto.AbilityRef _abilityRandom, global::Sh.Settings.Proto.ObjectAbilityUsage _specialRules) {
+    public ObjectAbilityEffect(global::Sh.Settings.AbilityRef _abilityRandom, global::Sh.Settings.ObjectAbilityUsage _specialRules) {
         abilityRandom_ = _abilityRandom;
         specialRules_ = _specialRules;
     }
@@ -326,8 +326,8 @@ namespace Sh.Settings
     }
     #endregion
     
-    private readonly global::Sh.Settings.Proto.AbilityRef abilityRandom_;
-    private readonly global::Sh.Settings.Proto.ObjectAbilityUsage specialRules_;
+    private readonly global::Sh.Settings.AbilityRef abilityRandom_;
+    private readonly global::Sh.Settings.ObjectAbilityUsage specialRules_;
     public ObjectAbilityEffect(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       uint tag;
       while (input.ReadTag(out tag)) {
@@ -346,11 +346,11 @@ namespace Sh.Settings
           // Tag 18 is field 2, length-delimited; field 1 is not read here and lands in
           // ParseUnknownField.
           case 18: {
-            abilityRandom_ = input.ReadMessage(global::Sh.Settings.Proto.AbilityRef.DefaultInstance, extensionRegistry);
+            abilityRandom_ = input.ReadMessage(global::Sh.Settings.AbilityRef.DefaultInstance, extensionRegistry);
             break;
           }
           case 26: {
-            specialRules_ = input.ReadMessage(global::Sh.Settings.Proto.ObjectAbilityUsage.DefaultInstance, extensionRegistry);
+            specialRules_ = input.ReadMessage(global::Sh.Settings.ObjectAbilityUsage.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -371,7 +371,7 @@ namespace Sh.Settings
       get { return abilityRandom_ != null; }
     }
 
-    public global::Sh.Settings.Proto.AbilityRef AbilityRandom {
+    public global::Sh.Settings.AbilityRef AbilityRandom {
       get { return abilityRandom_; }
     }
     
@@ -379,7 +379,7 @@ namespace Sh.Settings
       get { return specialRules_ != null; }
     }
 
-    public global::Sh.Settings.Proto.ObjectAbilityUsage SpecialRules {
+    public global::Sh.Settings.ObjectAbilityUsage SpecialRules {
       get { return specialRules_; }
     }
     
@@ -453,7 +453,7 @@ namespace Sh.Settings
   public sealed partial class Relic : GeneratedMessageLite<Relic> {
     Relic() {}
     
-    private static readonly Relic defaultInstance = new Relic(global::Sh.Settings.Proto.Hero.Types.SlotType.DEFAULT, null, null, null);
+    private static readonly Relic defaultInstance = new Relic(global::Sh.Settings.Hero.Types.SlotType.DEFAULT, null, null, null);
     public static Relic DefaultInstance {
       get { return defaultInstance; }
     }
@@ -594,8 +594,8 @@ namespace Sh.Settings
     }
     #endregion
 
-    private readonly global::Sh.Settings.Proto.Hero.Types.SlotType slotType_ = global::Sh.Settings.Proto.Hero.Types.SlotType.DEFAULT;
-    private readonly global::Sh.Settings.Proto.Resources destructionReward_;
+    private readonly global::Sh.Settings.Hero.Types.SlotType slotType_ = global::Sh.Settings.Hero.Types.SlotType.DEFAULT;
+    private readonly global::Sh.Settings.Resources destructionReward_;
     /// <summary>
     /// Starts as the shared empty collection so that RequiredCardsList is non-null even when field
     /// 3 never appears.
@@ -603,7 +603,7 @@ namespace Sh.Settings
     private readonly ReadOnlyCollection<global::Sh.Settings.Relic.Types.CardsByLevel> requiredCards_ = ReadOnlyCollectionsCache.Get<global::Sh.Settings.Relic.Types.CardsByLevel>();
     private readonly string usageDescription_;
     
-    public Relic(global::Sh.Settings.Proto.Hero.Types.SlotType _slotType, global::Sh.Settings.Proto.Resources _destructionReward, IList<global::Sh.Settings.Relic.Types.CardsByLevel> _requiredCards, string _usageDescription) {
+    public Relic(global::Sh.Settings.Hero.Types.SlotType _slotType, global::Sh.Settings.Resources _destructionReward, IList<global::Sh.Settings.Relic.Types.CardsByLevel> _requiredCards, string _usageDescription) {
       slotType_ = _slotType;
       destructionReward_ = _destructionReward;
       // A null list becomes the shared empty collection; a non-null one is wrapped, not copied, so
@@ -631,7 +631,7 @@ namespace Sh.Settings
             break;
           }
           case 18: {
-            destructionReward_ = input.ReadMessage(global::Sh.Settings.Proto.Resources.DefaultInstance, extensionRegistry);
+            destructionReward_ = input.ReadMessage(global::Sh.Settings.Resources.DefaultInstance, extensionRegistry);
             break;
           }
           case 26: {
@@ -660,11 +660,11 @@ namespace Sh.Settings
       return new Relic(input, extensionRegistry);
     }
     
-    public global::Sh.Settings.Proto.Hero.Types.SlotType SlotType {
+    public global::Sh.Settings.Hero.Types.SlotType SlotType {
       get { return slotType_; }
     }
 
-    public global::Sh.Settings.Proto.Resources DestructionReward {
+    public global::Sh.Settings.Resources DestructionReward {
       get { return destructionReward_; }
     }
 

@@ -9,6 +9,7 @@ using Sh.Utils;
 using Sh.UnityUI;
 using Sh.ServerInteraction;
 using Sh.LocationState;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Tutorial
 {

@@ -6,6 +6,7 @@ using Sh.Settings;
 using Sh.Units;
 using Sh.Utils.Log;
 using UnityEngine;
+using Log = Sh.Utils.Log;
 
 
 namespace Sh.Tutorial

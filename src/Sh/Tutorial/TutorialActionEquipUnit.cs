@@ -7,6 +7,7 @@ using Sh.UnityUI;
 using Sh.Units;
 using Sh.Utils.Log;
 using UnityEngine;
+using Log = Sh.Utils.Log;
 
 
 namespace Sh.Tutorial

@@ -7,6 +7,7 @@ using Sh.UI;
 using Sh.UnityUI;
 using Sh.Utils.Log;
 using UnityEngine;
+using Log = Sh.Utils.Log;
 
 
 namespace Sh.Tutorial

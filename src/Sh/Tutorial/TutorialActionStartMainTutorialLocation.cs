@@ -7,6 +7,7 @@ using Sh.Settings;
 using UnityEngine;
 using Sh.Units;
 using Sh.Units.Stats;
+using UnitStatValue = Sh.Settings.UnitStatValue;
 
 namespace Sh.Tutorial
 {

@@ -18,6 +18,7 @@ using Sh.UnityUI.Tutorial;
 using UnityEngine;
 using Trigger = Sh.Settings.Trigger;
 using Logger = Sh.Utils.Log.Logger;
+using IMutableScreenManager = Sh.UnityUI.GuiSystem.IMutableScreenManager;
 
 namespace Sh.Tutorial
 {

@@ -83,11 +83,13 @@ namespace Sh.UI
 		}
 
 		/// <summary>
-		/// "#RRGGBB" or "#RRGGBBAA", the # optional.
+		/// "#RRGGBB" or "#RRGGBBAA", the # (or 0x) optional.
 		/// </summary>
-		public static Color HexToColor(string hex)
+		public static Color HexToColor(this string hex)
 		{
 			hex = hex.TrimStart('#');
+			if (hex.StartsWith("0x") || hex.StartsWith("0X"))
+				hex = hex.Substring(2);
 			byte r = byte.Parse(hex.Substring(0, 2), NumberStyles.HexNumber);
 			byte g = byte.Parse(hex.Substring(2, 2), NumberStyles.HexNumber);
 			byte b = byte.Parse(hex.Substring(4, 2), NumberStyles.HexNumber);
@@ -116,7 +118,7 @@ namespace Sh.UI
 		/// <summary>
 		/// The children leave the parent at once, so childCount is 0 on return.
 		/// </summary>
-		public static void DestroyChildren(Transform parent)
+		public static void DestroyChildren(this Transform parent)
 		{
 			for (int i = parent.childCount - 1; i >= 0; i--)
 				DestroyChild(parent.GetChild(i));
@@ -131,7 +133,7 @@ namespace Sh.UI
 		/// <summary>
 		/// Copies the prefab under the parent or removes the last children until there are count.
 		/// </summary>
-		public static void EnsureChildrenCount<T>(Transform parent, T prefab, int count) where T : Component
+		public static void EnsureChildrenCount<T>(this Transform parent, T prefab, int count) where T : Component
 		{
 			while (parent.childCount < count)
 				Object.Instantiate(prefab, parent, false);
@@ -142,11 +144,21 @@ namespace Sh.UI
 		/// <summary>
 		/// One child a data element, each initialised with its element in order.
 		/// </summary>
-		public static void EnsureChildrenCountAndInitElements<T, TData>(Transform parent, T prefab, IList<TData> data, Action<T, TData> init) where T : Component
+		public static void EnsureChildrenCountAndInitElements<T, TData>(this Transform parent, T prefab, IList<TData> data, Action<T, TData> init) where T : Component
 		{
 			EnsureChildrenCount(parent, prefab, data.Count);
 			for (int i = 0; i < data.Count; i++)
 				init(parent.GetChild(i).GetComponent<T>(), data[i]);
+		}
+
+		/// <summary>
+		/// count children, each initialised with its index.
+		/// </summary>
+		public static void EnsureChildrenCountAndInitElements<T>(this Transform parent, T prefab, int count, Action<int, T> init) where T : Component
+		{
+			EnsureChildrenCount(parent, prefab, count);
+			for (int i = 0; i < count; i++)
+				init(i, parent.GetChild(i).GetComponent<T>());
 		}
 
 		public static void SetAnchorsToFullRect(this RectTransform rectTransform)

@@ -1,3 +1,4 @@
+using System;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 
@@ -12,6 +13,7 @@ namespace Sh.UnityUI
 		private DialogsManager _manager;
 		private GuiAnimation _animation;
 		private bool _destroyOnReload;
+		private Action _closeCallbacks;
 
 		/// <summary>
 		/// True from the first Hide until the dialog is removed.
@@ -26,6 +28,14 @@ namespace Sh.UnityUI
 		public virtual bool StopsTutor
 		{
 			get { return false; }
+		}
+
+		/// <summary>
+		/// Whether hiding this dialog fails a tutorial arrow navigation.
+		/// </summary>
+		public virtual bool FailArrowNavigation
+		{
+			get { return true; }
 		}
 
 		public virtual void BaseInit(DialogsManager manager)
@@ -63,12 +73,33 @@ namespace Sh.UnityUI
 				Remove();
 		}
 
+		/// <summary>
+		/// Runs once the dialog has been hidden; a null callback is ignored.
+		/// </summary>
+		public void AddCloseCallback(Action callback)
+		{
+			_closeCallbacks += callback;
+		}
+
+		/// <summary>
+		/// Hands the close callbacks over to the caller: this dialog no longer runs them.
+		/// </summary>
+		public Action MoveCloseCallbacks()
+		{
+			Action callbacks = _closeCallbacks;
+			_closeCallbacks = null;
+			return callbacks;
+		}
+
 		private void Remove()
 		{
+			Action callbacks = MoveCloseCallbacks();
 			if (_manager != null)
 				_manager.RemoveDialog(this);
 			else
 				Destroy(gameObject);
+			if (callbacks != null)
+				callbacks();
 		}
 
 		/// <summary>

@@ -36,6 +36,10 @@ namespace Sh.UnityUI
 			this.Init();
 		}
 
+		protected virtual void Init()
+		{
+		}
+
 		private void Close()
 		{
 			this.Hide();

@@ -57,6 +57,10 @@ namespace Sh.UnityUI
 			}
 		}
 
+		protected virtual void InitUpgradeRoom()
+		{
+		}
+
 		protected virtual bool IsSetWarningNeeded()
 		{
 			return true;

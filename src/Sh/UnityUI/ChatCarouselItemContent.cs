@@ -14,12 +14,12 @@ namespace Sh.UnityUI
 	/// </summary>
 	public abstract class ChatCarouselItemContent : MonoBehaviour
 	{
-		public abstract void Refresh(Chat.IChatMessage message);
+		public abstract void Refresh(Sh.Chat.IChatMessage message);
 	}
 
 	[DisallowMultipleComponent]
 	public abstract class ChatCarouselItemContent<TChatMessage> : ChatCarouselItemContent
-		where TChatMessage : Chat.IChatMessage
+		where TChatMessage : Sh.Chat.IChatMessage
 	{
 		protected TChatMessage ChatMessage;
 
@@ -34,7 +34,7 @@ namespace Sh.UnityUI
 		/// A failed cast is logged and the message becomes default, which is null for reference
 		/// types, so RefreshContent still runs and may then fail on that null.
 		/// </summary>
-		public override void Refresh(Chat.IChatMessage message)
+		public override void Refresh(Sh.Chat.IChatMessage message)
 		{
 			TChatMessage cast = default(TChatMessage);
 			try

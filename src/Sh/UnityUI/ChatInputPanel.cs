@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using static Sh.DeviceUtils;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Assertions;
 using Sh.Settings;
 
 namespace Sh.UnityUI

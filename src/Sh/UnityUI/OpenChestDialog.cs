@@ -13,6 +13,7 @@ using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;
 using Sh.UnityUI.Dialogs.Chests;
+using StoredItem = Sh.Storage.StoredItem;
 
 namespace Sh.UnityUI
 {

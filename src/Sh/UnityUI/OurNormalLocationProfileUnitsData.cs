@@ -5,6 +5,7 @@ using Sh.Settings;
 using Sh.Storage;
 using Sh.Units;
 using Sh.Units.Stats;
+using UnitStatValue = Sh.Units.Stats.UnitStatValue;
 
 namespace Sh.UnityUI {
     /// <summary>

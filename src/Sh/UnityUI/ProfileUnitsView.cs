@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Sh.Units.Stats;
 using Sh.Utils;
+using UnitStatValue = Sh.Units.Stats.UnitStatValue;
 
 namespace Sh.UnityUI {
     /// <summary>

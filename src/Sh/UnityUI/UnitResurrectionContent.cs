@@ -8,6 +8,7 @@ using Sh.Utils;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
+using Resources = Sh.Settings.Resources;
 
 namespace Sh.UnityUI
 {

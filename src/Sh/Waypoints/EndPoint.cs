@@ -4,6 +4,7 @@ using System;
 using System.IO;
 using System.Text;
 using UnityEngine;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Waypoints
 {

@@ -1,4 +1,5 @@
 using System.Collections;
+using Sh.ResourceLoading.Requests;
 using Sh.Utils.Log;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;

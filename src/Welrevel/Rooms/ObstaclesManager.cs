@@ -7,6 +7,7 @@ using Sh.UnityUI;
 using Sh.Utils.Log;
 using JetBrains.Annotations;
 using UnityEngine;
+using Resources = UnityEngine.Resources;
 
 namespace Sh.Rooms
 {

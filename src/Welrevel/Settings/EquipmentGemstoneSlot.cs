@@ -18,7 +18,7 @@ namespace Sh.Settings {
     static EquipmentGemstoneSlot() { 
       // Touching the file descriptor forces the Item descriptor to initialize before this type is
       // used.
-      object.ReferenceEquals(global::Sh.Settings.Proto.Item.Descriptor, null);
+      object.ReferenceEquals(global::Sh.Settings.Item.Descriptor, null);
     }
     public EquipmentGemstoneSlot(int _slotId, global::Sh.Settings.GemstoneEntry _gemstone) {
       slotId_ = _slotId;

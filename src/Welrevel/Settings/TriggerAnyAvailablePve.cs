@@ -5,7 +5,7 @@ namespace Sh.Settings {
     private static readonly TriggerAnyAvailablePve defaultInstance;
 
     public const int ExtFieldNumber = 106;
-    public static pb::GeneratedExtensionLite<global::Sh.Settings.Proto.Trigger, global::Sh.Settings.TriggerAnyAvailablePve> Ext;
+    public static pb::GeneratedExtensionLite<global::Sh.Settings.Trigger, global::Sh.Settings.TriggerAnyAvailablePve> Ext;
 
     public TriggerAnyAvailablePve(global::System.Collections.Generic.IList<int> _pointIds, int? _cooldownSeconds) {
       // ReadOnlyCollection wraps the caller's list, so later changes to that list show through

@@ -9,13 +9,13 @@ namespace Sh.Settings {
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TutorialSettings : pb::GeneratedMessageLite<TutorialSettings> {
-    private static readonly TutorialSettings defaultInstance = new TutorialSettings((scg::IList<global::Sh.Settings.Proto.Tutorial>)null);
-    private readonly System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.Proto.Tutorial> tutorials_;
+    private static readonly TutorialSettings defaultInstance = new TutorialSettings((scg::IList<global::Sh.Settings.Tutorial>)null);
+    private readonly System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.Tutorial> tutorials_;
 
-    public TutorialSettings(scg::IList<global::Sh.Settings.Proto.Tutorial> _tutorials) {
+    public TutorialSettings(scg::IList<global::Sh.Settings.Tutorial> _tutorials) {
       // A null list becomes the shared empty collection, so tutorials_ is never null after
       // construction.
-      tutorials_ = _tutorials == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Proto.Tutorial>() : new System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.Proto.Tutorial>(_tutorials);
+      tutorials_ = _tutorials == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Tutorial>() : new System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.Tutorial>(_tutorials);
     }
 
     public TutorialSettings(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -40,7 +40,7 @@ namespace Sh.Settings {
           case 10: {
             // Each field-1 tag replaces the list rather than appending, so a later occurrence of
             // the field overwrites an earlier one.
-            tutorials_ = input.ReadMessageArray<global::Sh.Settings.Proto.Tutorial>(tag, global::Sh.Settings.Proto.Tutorial.DefaultInstance, extensionRegistry);
+            tutorials_ = input.ReadMessageArray<global::Sh.Settings.Tutorial>(tag, global::Sh.Settings.Tutorial.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -48,7 +48,7 @@ namespace Sh.Settings {
       // With no field-1 tag read, the list stays null, so it is set to the shared empty list that
       // TutorialsNullOrEmpty and Equals rely on.
       if (tutorials_ == null) {
-        tutorials_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Proto.Tutorial>();
+        tutorials_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Tutorial>();
       }
       input.CheckLastTagZero();
     }
@@ -79,7 +79,7 @@ namespace Sh.Settings {
         return tutorials_.Count == 0;
       }
     }
-    public System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.Proto.Tutorial> TutorialsList {
+    public System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.Settings.Tutorial> TutorialsList {
       get { return tutorials_; }
     }
 
@@ -97,7 +97,7 @@ namespace Sh.Settings {
     private int CalcSerializedSize() {
       int size = 0;
       if (tutorials_ != null) {
-        foreach (global::Sh.Settings.Proto.Tutorial element in tutorials_) {
+        foreach (global::Sh.Settings.Tutorial element in tutorials_) {
           size += pb::CodedOutputStream.ComputeMessageSize(1, element);
         }
       }

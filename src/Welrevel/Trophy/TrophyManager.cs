@@ -6,13 +6,13 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Sh.Premium;
 using Sh.Rooms;
-using Sh.Rooms.Types;
 using Sh.Restrictions;
 using Sh.Restrictions.Context;
 using Sh.ServerInteraction;
 using Sh.ServerInteraction.Commands;
 using Sh.Settings;
 using Sh.Utils;
+using Sh.UnityUI.Dialogs.Achievements;
 using Sh.Utils.Log;
 
 #endregion

@@ -160,12 +160,7 @@ namespace UnityEngine
 				owner.transform.children.Add(child.transform);
 				if (type == typeof(GameObject)) return child;
 				if (type == typeof(Transform) || type == typeof(RectTransform)) return child.transform;
-				var comp = (Component)Activator.CreateInstance(type, true);
-				comp.go = child;
-				child.components.Add(comp);
-				FillFields(comp, depth + 1);
-				Lifecycle.Attached(comp);
-				return comp;
+				return child.Add(type, depth + 1);
 			}
 			if (type == typeof(Sprite)) return Sprite.Blank(name);
 			if (type == typeof(Texture) || type == typeof(Texture2D)) return new Texture2D(2, 2) { name = name };

@@ -53,13 +53,20 @@ namespace UnityEngine
 		}
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-		public Component AddComponent(Type type)
+		public Component AddComponent(Type type) { return Add(type, 0); }
+
+		// Adds the components that the type requires first, as the engine does; on a placeholder the new
+		// component's empty serialized fields get blank placeholders before Awake.
+		internal Component Add(Type type, int placeholderDepth)
 		{
 			if (type == typeof(Transform) || type == typeof(RectTransform)) return tr;
+			foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
+				foreach (var needed in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
+					if (needed != null && !needed.IsAbstract && !components.Any(x => !x.destroyed && needed.IsInstanceOfType(x))) Add(needed, placeholderDepth);
 			var c = (Component)Activator.CreateInstance(type, true);
 			c.go = this;
 			components.Add(c);
-			if (IsPlaceholder) Placeholders.FillFields(c, 0);
+			if (IsPlaceholder) Placeholders.FillFields(c, placeholderDepth);
 			Lifecycle.Attached(c);
 			return c;
 		}

@@ -1,4 +1,4 @@
-// The engine's stand-in: EventSystem, the input modules and raycasters. There is no pointer device, so raycasts hit nothing.
+// The engine's stand-in: EventSystem and the raycasters. There is no pointer device, so raycasts hit nothing.
 using System.Collections.Generic;
 
 namespace UnityEngine.EventSystems
@@ -9,12 +9,7 @@ namespace UnityEngine.EventSystems
 
 		private GameObject m_CurrentSelected;
 
-		public bool sendNavigationEvents { get; set; } = true;
 		public int pixelDragThreshold { get; set; } = 10;
-		public GameObject firstSelectedGameObject { get; set; }
-		public BaseInputModule currentInputModule { get { return GetComponent<BaseInputModule>(); } }
-		public GameObject currentSelectedGameObject { get { return m_CurrentSelected; } }
-		public bool alreadySelecting { get; private set; }
 
 		protected override void OnEnable()
 		{
@@ -30,48 +25,9 @@ namespace UnityEngine.EventSystems
 			base.OnDisable();
 		}
 
-		public void SetSelectedGameObject(GameObject selected) { SetSelectedGameObject(selected, new BaseEventData(this)); }
+		public void SetSelectedGameObject(GameObject selected, BaseEventData pointer) { m_CurrentSelected = selected; }
 
-		public void SetSelectedGameObject(GameObject selected, BaseEventData pointer)
-		{
-			if (alreadySelecting || selected == m_CurrentSelected) return;
-			alreadySelecting = true;
-			GameObject previous = m_CurrentSelected;
-			m_CurrentSelected = selected;
-			if (previous != null)
-				foreach (IDeselectHandler handler in previous.GetComponents<IDeselectHandler>())
-					handler.OnDeselect(pointer);
-			if (selected != null)
-				foreach (ISelectHandler handler in selected.GetComponents<ISelectHandler>())
-					handler.OnSelect(pointer);
-			alreadySelecting = false;
-		}
-
-		public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults)
-		{
-			raycastResults.Clear();
-		}
-
-		public bool IsPointerOverGameObject() { return false; }
-		public bool IsPointerOverGameObject(int pointerId) { return false; }
-	}
-
-	public abstract class BaseInputModule : UIBehaviour
-	{
-		public virtual void Process() { }
-	}
-
-	public abstract class PointerInputModule : BaseInputModule
-	{
-		public const int kMouseLeftId = -1;
-		public const int kMouseRightId = -2;
-		public const int kMouseMiddleId = -3;
-		public const int kFakeTouchesId = -4;
-	}
-
-	public class StandaloneInputModule : PointerInputModule
-	{
-		public bool forceModuleActive { get; set; }
+		public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults) { raycastResults.Clear(); }
 	}
 
 	public abstract class BaseRaycaster : UIBehaviour

@@ -32,11 +32,6 @@ namespace UnityEngine.Events
 		{
 			_listeners.Clear();
 		}
-
-		public int GetPersistentEventCount()
-		{
-			return 0;
-		}
 	}
 
 	[Serializable]
@@ -62,32 +57,6 @@ namespace UnityEngine.Events
 		{
 			foreach (Delegate call in GetDelegates())
 				((UnityAction<T0>)call)(arg0);
-		}
-	}
-
-	[Serializable]
-	public class UnityEvent<T0, T1> : UnityEventBase
-	{
-		public void AddListener(UnityAction<T0, T1> call) { AddDelegate(call); }
-		public void RemoveListener(UnityAction<T0, T1> call) { RemoveDelegate(call); }
-
-		public void Invoke(T0 arg0, T1 arg1)
-		{
-			foreach (Delegate call in GetDelegates())
-				((UnityAction<T0, T1>)call)(arg0, arg1);
-		}
-	}
-
-	[Serializable]
-	public class UnityEvent<T0, T1, T2> : UnityEventBase
-	{
-		public void AddListener(UnityAction<T0, T1, T2> call) { AddDelegate(call); }
-		public void RemoveListener(UnityAction<T0, T1, T2> call) { RemoveDelegate(call); }
-
-		public void Invoke(T0 arg0, T1 arg1, T2 arg2)
-		{
-			foreach (Delegate call in GetDelegates())
-				((UnityAction<T0, T1, T2>)call)(arg0, arg1, arg2);
 		}
 	}
 }

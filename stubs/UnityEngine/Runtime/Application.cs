@@ -1,4 +1,4 @@
-// The engine's stand-in: Application (paths under a temporary folder, platform, version, log events).
+// The engine's stand-in: Application (paths under a temporary folder made for the run, platform, version, log events).
 using System;
 using System.IO;
 
@@ -21,7 +21,8 @@ namespace UnityEngine
 
 		static string CreateRoot()
 		{
-			var dir = Path.Combine(Path.GetTempPath(), "game-engine-standin");
+			// A fresh folder for each run, as PlayerPrefs are kept in memory for the run only.
+			var dir = Path.Combine(Path.GetTempPath(), "game-engine-standin", Environment.ProcessId.ToString());
 			foreach (var sub in new[] { "persistent", "cache", "data", "data/StreamingAssets" }) Directory.CreateDirectory(Path.Combine(dir, sub));
 			return dir;
 		}

@@ -3,11 +3,11 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-	public abstract class BaseMeshEffect : UIBehaviour, IMeshModifier
+	public abstract class BaseMeshEffect : UIBehaviour
 	{
 		private Graphic m_Graphic;
 
-		protected Graphic graphic { get { return m_Graphic != null ? m_Graphic : (m_Graphic = GetComponent<Graphic>()); } }
+		public Graphic graphic { get { return m_Graphic != null ? m_Graphic : (m_Graphic = GetComponent<Graphic>()); } }
 
 		public abstract void ModifyMesh(VertexHelper vh);
 	}
@@ -15,12 +15,8 @@ namespace UnityEngine.UI
 	public class Shadow : BaseMeshEffect
 	{
 		[SerializeField] private Color m_EffectColor = new Color(0f, 0f, 0f, 0.5f);
-		[SerializeField] private Vector2 m_EffectDistance = new Vector2(1f, -1f);
-		[SerializeField] private bool m_UseGraphicAlpha = true;
 
 		public Color effectColor { get { return m_EffectColor; } set { m_EffectColor = value; } }
-		public Vector2 effectDistance { get { return m_EffectDistance; } set { m_EffectDistance = value; } }
-		public bool useGraphicAlpha { get { return m_UseGraphicAlpha; } set { m_UseGraphicAlpha = value; } }
 
 		public override void ModifyMesh(VertexHelper vh) { }
 	}
@@ -29,16 +25,7 @@ namespace UnityEngine.UI
 	{
 	}
 
-	public class Mask : UIBehaviour, IMaterialModifier
+	public class Mask : UIBehaviour
 	{
-		[SerializeField] private bool m_ShowMaskGraphic = true;
-		private Graphic m_Graphic;
-
-		public RectTransform rectTransform { get { return transform as RectTransform; } }
-		public bool showMaskGraphic { get { return m_ShowMaskGraphic; } set { m_ShowMaskGraphic = value; } }
-		public Graphic graphic { get { return m_Graphic != null ? m_Graphic : (m_Graphic = GetComponent<Graphic>()); } }
-
-		public virtual bool MaskEnabled() { return IsActive() && graphic != null; }
-		public virtual Material GetModifiedMaterial(Material baseMaterial) { return baseMaterial; }
 	}
 }

@@ -24,15 +24,9 @@ namespace UnityEngine.UI
 		void SetLayoutVertical();
 	}
 
-	public interface ILayoutGroup : ILayoutController { }
 	public interface ILayoutSelfController : ILayoutController { }
 
-	public interface ILayoutIgnorer
-	{
-		bool ignoreLayout { get; }
-	}
-
-	public abstract class LayoutGroup : UIBehaviour, ILayoutElement, ILayoutGroup
+	public abstract class LayoutGroup : UIBehaviour, ILayoutElement, ILayoutController
 	{
 		[SerializeField] protected RectOffset m_Padding = new RectOffset();
 		[SerializeField] protected TextAnchor m_ChildAlignment = TextAnchor.UpperLeft;
@@ -56,8 +50,8 @@ namespace UnityEngine.UI
 				var rect = child as RectTransform;
 				if (rect == null || !rect.gameObject.activeInHierarchy) continue;
 				bool ignored = false;
-				foreach (ILayoutIgnorer ignorer in rect.GetComponents<ILayoutIgnorer>())
-					if (!(ignorer is Behaviour b) || b.isActiveAndEnabled) ignored |= ignorer.ignoreLayout;
+				foreach (LayoutElement element in rect.GetComponents<LayoutElement>())
+					if (element.isActiveAndEnabled) ignored |= element.ignoreLayout;
 				if (!ignored) m_RectChildren.Add(rect);
 			}
 			m_Tracker.Clear();
@@ -152,14 +146,9 @@ namespace UnityEngine.UI
 		[SerializeField] protected bool m_ChildForceExpandHeight = true;
 		[SerializeField] protected bool m_ChildControlWidth = true;
 		[SerializeField] protected bool m_ChildControlHeight = true;
-		[SerializeField] protected bool m_ReverseArrangement;
 
 		public float spacing { get { return m_Spacing; } set { SetProperty(ref m_Spacing, value); } }
-		public bool childForceExpandWidth { get { return m_ChildForceExpandWidth; } set { SetProperty(ref m_ChildForceExpandWidth, value); } }
-		public bool childForceExpandHeight { get { return m_ChildForceExpandHeight; } set { SetProperty(ref m_ChildForceExpandHeight, value); } }
-		public bool childControlWidth { get { return m_ChildControlWidth; } set { SetProperty(ref m_ChildControlWidth, value); } }
 		public bool childControlHeight { get { return m_ChildControlHeight; } set { SetProperty(ref m_ChildControlHeight, value); } }
-		public bool reverseArrangement { get { return m_ReverseArrangement; } set { SetProperty(ref m_ReverseArrangement, value); } }
 
 		private float ChildSize(RectTransform child, int axis, bool controlSize, out float min, out float flexible)
 		{
@@ -215,13 +204,10 @@ namespace UnityEngine.UI
 			bool childForceExpandSize = axis == 0 ? m_ChildForceExpandWidth : m_ChildForceExpandHeight;
 			float alignmentOnAxis = GetAlignmentOnAxis(axis);
 			bool alongOtherAxis = isVertical ^ (axis == 1);
-			int start = m_ReverseArrangement ? rectChildren.Count - 1 : 0;
-			int end = m_ReverseArrangement ? -1 : rectChildren.Count;
-			int step = m_ReverseArrangement ? -1 : 1;
 			if (alongOtherAxis)
 			{
 				float innerSize = size - (axis == 0 ? padding.horizontal : padding.vertical);
-				for (int i = start; i != end; i += step)
+				for (int i = 0; i < rectChildren.Count; i++)
 				{
 					RectTransform child = rectChildren[i];
 					float min, flexible;
@@ -246,7 +232,7 @@ namespace UnityEngine.UI
 				else
 					itemFlexibleMultiplier = surplus / GetTotalFlexibleSize(axis);
 			}
-			for (int i = start; i != end; i += step)
+			for (int i = 0; i < rectChildren.Count; i++)
 			{
 				RectTransform child = rectChildren[i];
 				float min, flexible;
@@ -301,8 +287,6 @@ namespace UnityEngine.UI
 		[SerializeField] protected Constraint m_Constraint = Constraint.Flexible;
 		[SerializeField] protected int m_ConstraintCount = 2;
 
-		public Corner startCorner { get { return m_StartCorner; } set { SetProperty(ref m_StartCorner, value); } }
-		public Axis startAxis { get { return m_StartAxis; } set { SetProperty(ref m_StartAxis, value); } }
 		public Vector2 cellSize { get { return m_CellSize; } set { SetProperty(ref m_CellSize, value); } }
 		public Vector2 spacing { get { return m_Spacing; } set { SetProperty(ref m_Spacing, value); } }
 		public Constraint constraint { get { return m_Constraint; } set { SetProperty(ref m_Constraint, value); } }
@@ -353,15 +337,15 @@ namespace UnityEngine.UI
 			if (count == 0) return;
 			int columns = Mathf.Clamp(ColumnCount(), 1, count);
 			int rows = Mathf.CeilToInt(count / (float)columns);
-			int cornerX = (int)startCorner % 2;
-			int cornerY = (int)startCorner / 2;
-			int cellsPerMainAxis = startAxis == Axis.Horizontal ? columns : rows;
+			int cornerX = (int)m_StartCorner % 2;
+			int cornerY = (int)m_StartCorner / 2;
+			int cellsPerMainAxis = m_StartAxis == Axis.Horizontal ? columns : rows;
 			var required = new Vector2(columns * cellSize.x + (columns - 1) * spacing.x, rows * cellSize.y + (rows - 1) * spacing.y);
 			var startOffset = new Vector2(GetStartOffset(0, required.x), GetStartOffset(1, required.y));
 			for (int i = 0; i < count; i++)
 			{
-				int positionX = startAxis == Axis.Horizontal ? i % cellsPerMainAxis : i / cellsPerMainAxis;
-				int positionY = startAxis == Axis.Horizontal ? i / cellsPerMainAxis : i % cellsPerMainAxis;
+				int positionX = m_StartAxis == Axis.Horizontal ? i % cellsPerMainAxis : i / cellsPerMainAxis;
+				int positionY = m_StartAxis == Axis.Horizontal ? i / cellsPerMainAxis : i % cellsPerMainAxis;
 				if (cornerX == 1) positionX = columns - 1 - positionX;
 				if (cornerY == 1) positionY = rows - 1 - positionY;
 				SetChildAlongAxis(rectChildren[i], 0, startOffset.x + (cellSize.x + spacing.x) * positionX, cellSize.x);
@@ -370,7 +354,7 @@ namespace UnityEngine.UI
 		}
 	}
 
-	public class LayoutElement : UIBehaviour, ILayoutElement, ILayoutIgnorer
+	public class LayoutElement : UIBehaviour, ILayoutElement
 	{
 		[SerializeField] private bool m_IgnoreLayout;
 		[SerializeField] private float m_MinWidth = -1f;
@@ -393,27 +377,8 @@ namespace UnityEngine.UI
 		public virtual int layoutPriority { get { return m_LayoutPriority; } set { m_LayoutPriority = value; } }
 	}
 
-	public class ContentSizeFitter : UIBehaviour, ILayoutSelfController
+	public class ContentSizeFitter : UIBehaviour
 	{
-		public enum FitMode { Unconstrained = 0, MinSize = 1, PreferredSize = 2 }
-
-		[SerializeField] protected FitMode m_HorizontalFit = FitMode.Unconstrained;
-		[SerializeField] protected FitMode m_VerticalFit = FitMode.Unconstrained;
-
-		public FitMode horizontalFit { get { return m_HorizontalFit; } set { m_HorizontalFit = value; } }
-		public FitMode verticalFit { get { return m_VerticalFit; } set { m_VerticalFit = value; } }
-
-		private void HandleSelfFittingAlongAxis(int axis)
-		{
-			FitMode fitting = axis == 0 ? m_HorizontalFit : m_VerticalFit;
-			var rect = transform as RectTransform;
-			if (fitting == FitMode.Unconstrained || rect == null) return;
-			float size = fitting == FitMode.MinSize ? LayoutUtility.GetMinSize(rect, axis) : LayoutUtility.GetPreferredSize(rect, axis);
-			rect.SetSizeWithCurrentAnchors((RectTransform.Axis)axis, size);
-		}
-
-		public virtual void SetLayoutHorizontal() { HandleSelfFittingAlongAxis(0); }
-		public virtual void SetLayoutVertical() { HandleSelfFittingAlongAxis(1); }
 	}
 
 	public static class LayoutUtility

@@ -7,9 +7,6 @@ namespace UnityEngine.UI
 {
 	public class ScrollRect : UIBehaviour, IInitializePotentialDragHandler, IBeginDragHandler, IDragHandler, IEndDragHandler, IScrollHandler
 	{
-		public enum MovementType { Unrestricted = 0, Elastic = 1, Clamped = 2 }
-		public enum ScrollbarVisibility { Permanent = 0, AutoHide = 1, AutoHideAndExpandViewport = 2 }
-
 		[Serializable]
 		public class ScrollRectEvent : UnityEvent<Vector2> { }
 
@@ -22,14 +19,8 @@ namespace UnityEngine.UI
 		public RectTransform viewport { get { return m_Viewport; } set { m_Viewport = value; } }
 		public bool horizontal { get; set; } = true;
 		public bool vertical { get; set; } = true;
-		public MovementType movementType { get; set; } = MovementType.Elastic;
-		public float elasticity { get; set; } = 0.1f;
-		public bool inertia { get; set; } = true;
-		public float decelerationRate { get; set; } = 0.135f;
-		public float scrollSensitivity { get; set; } = 1f;
 		public Vector2 velocity { get; set; }
 		public ScrollRectEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
-		protected RectTransform viewRect { get { return m_Viewport != null ? m_Viewport : transform as RectTransform; } }
 
 		public Vector2 normalizedPosition
 		{

@@ -1,10 +1,9 @@
-// The engine's stand-in: Text, a graphic that keeps its string and font settings (no font is rendered; sizes are estimates from the font size).
+// The engine's stand-in: Text, a graphic that keeps its string and settings (no font is rendered; sizes are estimates from the font size).
 namespace UnityEngine.UI
 {
 	public class Text : MaskableGraphic, ILayoutElement
 	{
 		[SerializeField] protected string m_Text = string.Empty;
-		private Font m_Font;
 		private int m_FontSize = 14;
 		private TextGenerator m_TextCache;
 		private TextGenerator m_TextCacheForLayout;
@@ -18,28 +17,18 @@ namespace UnityEngine.UI
 				if (m_Text == value) return;
 				m_Text = value;
 				SetVerticesDirty();
-				SetLayoutDirty();
 			}
 		}
 
-		public Font font { get { return m_Font; } set { m_Font = value; SetAllDirty(); } }
-		public int fontSize { get { return m_FontSize; } set { m_FontSize = value; SetAllDirty(); } }
-		public FontStyle fontStyle { get; set; }
+		public int fontSize { get { return m_FontSize; } set { m_FontSize = value; SetVerticesDirty(); } }
 		public TextAnchor alignment { get; set; }
-		public bool alignByGeometry { get; set; }
 		public bool supportRichText { get; set; } = true;
-		public bool resizeTextForBestFit { get; set; }
-		public int resizeTextMinSize { get; set; } = 10;
 		public int resizeTextMaxSize { get; set; } = 40;
 		public HorizontalWrapMode horizontalOverflow { get; set; }
 		public VerticalWrapMode verticalOverflow { get; set; }
-		public float lineSpacing { get; set; } = 1f;
-		public float pixelsPerUnit { get { return 1f; } }
 
 		public TextGenerator cachedTextGenerator { get { return m_TextCache ?? (m_TextCache = new TextGenerator()); } }
 		public TextGenerator cachedTextGeneratorForLayout { get { return m_TextCacheForLayout ?? (m_TextCacheForLayout = new TextGenerator()); } }
-
-		public override Texture mainTexture { get { return null; } }
 
 		public virtual void CalculateLayoutInputHorizontal() { }
 		public virtual void CalculateLayoutInputVertical() { }
@@ -58,7 +47,7 @@ namespace UnityEngine.UI
 		}
 		public virtual float flexibleWidth { get { return -1f; } }
 		public virtual float minHeight { get { return 0f; } }
-		public virtual float preferredHeight { get { return m_Text.Length == 0 ? 0f : m_Text.Split('\n').Length * m_FontSize * lineSpacing; } }
+		public virtual float preferredHeight { get { return m_Text.Length == 0 ? 0f : m_Text.Split('\n').Length * m_FontSize; } }
 		public virtual float flexibleHeight { get { return -1f; } }
 		public virtual int layoutPriority { get { return 0; } }
 	}

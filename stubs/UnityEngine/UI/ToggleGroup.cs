@@ -7,22 +7,12 @@ namespace UnityEngine.UI
 {
 	public class ToggleGroup : UIBehaviour
 	{
-		[SerializeField] private bool m_AllowSwitchOff;
-
 		private readonly List<Toggle> m_Toggles = new List<Toggle>();
 
-		public bool allowSwitchOff { get { return m_AllowSwitchOff; } set { m_AllowSwitchOff = value; } }
-
-		public void NotifyToggleOn(Toggle toggle) { NotifyToggleOn(toggle, true); }
-
-		public void NotifyToggleOn(Toggle toggle, bool sendCallback)
+		public void NotifyToggleOn(Toggle toggle)
 		{
 			foreach (Toggle other in m_Toggles.ToArray())
-			{
-				if (other == toggle) continue;
-				if (sendCallback) other.isOn = false;
-				else other.SetIsOnWithoutNotify(false);
-			}
+				if (other != toggle) other.isOn = false;
 		}
 
 		public void UnregisterToggle(Toggle toggle) { m_Toggles.Remove(toggle); }
@@ -33,20 +23,5 @@ namespace UnityEngine.UI
 		}
 
 		public bool AnyTogglesOn() { return m_Toggles.Any(t => t.isOn); }
-		public IEnumerable<Toggle> ActiveToggles() { return m_Toggles.Where(t => t.isOn); }
-
-		public void SetAllTogglesOff() { SetAllTogglesOff(true); }
-
-		public void SetAllTogglesOff(bool sendCallback)
-		{
-			bool oldAllowSwitchOff = m_AllowSwitchOff;
-			m_AllowSwitchOff = true;
-			foreach (Toggle toggle in m_Toggles.ToArray())
-			{
-				if (sendCallback) toggle.isOn = false;
-				else toggle.SetIsOnWithoutNotify(false);
-			}
-			m_AllowSwitchOff = oldAllowSwitchOff;
-		}
 	}
 }

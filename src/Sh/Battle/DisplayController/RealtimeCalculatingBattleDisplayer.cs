@@ -8,6 +8,7 @@ using Sh.ServerInteraction;
 using Sh.Settings;
 using UnityEngine;
 using ClientBattleResult = Sh.ServerInteraction.ClientBattleResult;
+using BattleObject = Sh.ServerInteraction.BattleObject;
 
 namespace Sh.Battle.DisplayController
 {

@@ -12,6 +12,7 @@ using Sh.Settings;
 using Sh.Utils.Log;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;
+using Resources = UnityEngine.Resources;
 
 namespace Sh.Battle.LoadingTasks
 {

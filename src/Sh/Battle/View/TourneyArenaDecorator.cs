@@ -5,6 +5,7 @@ using Sh.UnityUI;
 using Sh.UnityUI.LocationObjectsElements;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;
+using Resources = UnityEngine.Resources;
 
 namespace Sh.Battle.View
 {

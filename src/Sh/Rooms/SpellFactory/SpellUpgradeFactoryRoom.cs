@@ -10,6 +10,7 @@ using Sh.UnityUI.Dialogs.SpellFactories;
 using Sh.Units;
 using Sh.Utils.Log;
 using UnityEngine;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Rooms.SpellFactory
 {

@@ -23,35 +23,35 @@ namespace Sh.Settings.Proto {
       Descriptor = null;
       // Field numbers 101 to 104 are the wire tags on ParameterEntry; changing one makes existing
       // data read as unknown fields for that extension.
-      StatParameterEntry.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.Proto.ParameterEntry,global::Sh.Settings.Proto.StatParameterEntry>(
+      StatParameterEntry.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.ParameterEntry,global::Sh.Settings.StatParameterEntry>(
           "Sh.Settings.StatParameterEntry.ext",
-          global::Sh.Settings.Proto.ParameterEntry.DefaultInstance,
+          global::Sh.Settings.ParameterEntry.DefaultInstance,
           null,
-          global::Sh.Settings.Proto.StatParameterEntry.DefaultInstance,
+          global::Sh.Settings.StatParameterEntry.DefaultInstance,
           null,
           101,
           pbd::FieldType.Message);
-      AbilityParameterEntry.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.Proto.ParameterEntry,global::Sh.Settings.Proto.AbilityParameterEntry>(
+      AbilityParameterEntry.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.ParameterEntry,global::Sh.Settings.AbilityParameterEntry>(
           "Sh.Settings.AbilityParameterEntry.ext",
-          global::Sh.Settings.Proto.ParameterEntry.DefaultInstance,
+          global::Sh.Settings.ParameterEntry.DefaultInstance,
           null,
-          global::Sh.Settings.Proto.AbilityParameterEntry.DefaultInstance,
+          global::Sh.Settings.AbilityParameterEntry.DefaultInstance,
           null,
           102,
           pbd::FieldType.Message);
-      DamageParameterEntry.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.Proto.ParameterEntry,global::Sh.Settings.Proto.DamageParameterEntry>(
+      DamageParameterEntry.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.ParameterEntry,global::Sh.Settings.DamageParameterEntry>(
           "Sh.Settings.DamageParameterEntry.ext",
-          global::Sh.Settings.Proto.ParameterEntry.DefaultInstance,
+          global::Sh.Settings.ParameterEntry.DefaultInstance,
           null,
-          global::Sh.Settings.Proto.DamageParameterEntry.DefaultInstance,
+          global::Sh.Settings.DamageParameterEntry.DefaultInstance,
           null,
           103,
           pbd::FieldType.Message);
-      TimeReductionParameterEntry.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.Proto.ParameterEntry,global::Sh.Settings.Proto.TimeReductionParameterEntry>(
+      TimeReductionParameterEntry.Ext = new pb::GeneratedExtensionLite<global::Sh.Settings.ParameterEntry,global::Sh.Settings.TimeReductionParameterEntry>(
           "Sh.Settings.TimeReductionParameterEntry.ext",
-          global::Sh.Settings.Proto.ParameterEntry.DefaultInstance,
+          global::Sh.Settings.ParameterEntry.DefaultInstance,
           null,
-          global::Sh.Settings.Proto.TimeReductionParameterEntry.DefaultInstance,
+          global::Sh.Settings.TimeReductionParameterEntry.DefaultInstance,
           null,
           104,
           pbd::FieldType.Message);
@@ -63,10 +63,10 @@ namespace Sh.Settings.Proto {
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
       // Adding the same extension number twice to one registry may throw, so call this once per
       // registry.
-      registry.Add(global::Sh.Settings.Proto.StatParameterEntry.Ext);
-      registry.Add(global::Sh.Settings.Proto.AbilityParameterEntry.Ext);
-      registry.Add(global::Sh.Settings.Proto.DamageParameterEntry.Ext);
-      registry.Add(global::Sh.Settings.Proto.TimeReductionParameterEntry.Ext);
+      registry.Add(global::Sh.Settings.StatParameterEntry.Ext);
+      registry.Add(global::Sh.Settings.AbilityParameterEntry.Ext);
+      registry.Add(global::Sh.Settings.DamageParameterEntry.Ext);
+      registry.Add(global::Sh.Settings.TimeReductionParameterEntry.Ext);
     }
   }
 }

@@ -369,6 +369,81 @@ namespace Sh.Settings
         #region Nested types
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public static class Types {
+            /// <summary>
+            /// A trophy counter; the client reads no field of it.
+            /// </summary>
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public sealed partial class TrophyCounterInfo : global::Google.ProtocolBuffers.GeneratedMessageLite<TrophyCounterInfo> {
+              private static readonly TrophyCounterInfo defaultInstance = new TrophyCounterInfo();
+
+
+
+              /// <summary>
+              /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
+              /// </summary>
+              public TrophyCounterInfo() {
+              }
+
+              public TrophyCounterInfo(global::Google.ProtocolBuffers.ICodedInputStream input, global::Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {
+                uint tag;
+                while (input.ReadTag(out tag)) {
+                  switch (tag) {
+                    case 0: {
+                      throw global::Google.ProtocolBuffers.InvalidProtocolBufferException.InvalidTag();
+                    }
+                    default: {
+                      if (global::Google.ProtocolBuffers.WireFormat.IsEndGroupTag(tag)) {
+                        input.CheckLastTagZero();
+                        return;
+                      }
+                      ParseUnknownField(input, extensionRegistry, tag);
+                      break;
+                    }
+                  }
+                }
+                input.CheckLastTagZero();
+              }
+
+              public override global::Google.ProtocolBuffers.IMessageLite Create(global::Google.ProtocolBuffers.ICodedInputStream input, global::Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {
+                return new TrophyCounterInfo(input, extensionRegistry);
+              }
+
+              public static TrophyCounterInfo DefaultInstance {
+                get { return defaultInstance; }
+              }
+
+              public override TrophyCounterInfo DefaultInstanceForType {
+                get { return DefaultInstance; }
+              }
+
+              /// <summary>
+              /// Plain fields are written even at their defaults; optional ones only when present; null
+              /// strings and messages are absent.
+              /// </summary>
+              public override void WriteTo(global::Google.ProtocolBuffers.ICodedOutputStream output) {
+              }
+
+              public override int SerializedSize {
+                get {
+                  int size = 0;
+                  return size;
+                }
+              }
+
+              public override int GetHashCode() {
+                return 0;
+              }
+
+              public override bool Equals(object obj) {
+                TrophyCounterInfo other = obj as TrophyCounterInfo;
+                if (other == null) return false;
+                return true;
+              }
+
+              public override void PrintTo(global::System.Text.StringBuilder writer) {
+              }
+            }
+
             public enum TrophyType {
                 DEFAULT_TROPHY = 0,
                 TOURNEY_SEASON_TROPHY = 1,

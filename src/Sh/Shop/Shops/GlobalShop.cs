@@ -8,6 +8,7 @@ using Sh.Rooms.HelpingComponents;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 
 namespace Sh.Shop.Shops

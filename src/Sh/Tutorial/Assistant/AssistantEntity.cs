@@ -5,6 +5,7 @@ using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Triggers;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Tutorial.Assistant {
     /// <summary>

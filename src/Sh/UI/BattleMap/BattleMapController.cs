@@ -8,6 +8,7 @@ using Sh.ServerInteraction.Commands;
 using Sh.Settings;
 using Sh.UnityUI.Screens;
 using UnityEngine;
+using PortalLevel = Sh.Portal.PortalLevel;
 
 namespace Sh.UI.BattleMap
 {

@@ -244,7 +244,7 @@ namespace Sh.Units.Stats
             _onChanged.Call();
         }
 
-        public IEnumerable<UnitStatValue> GetCurrentStatValues()
+        public IEnumerable<Sh.Settings.UnitStatValue> GetCurrentStatValues()
         {
             return _current.ConvertToStatValue();
         }
@@ -267,7 +267,7 @@ namespace Sh.Units.Stats
             return _maxWithModifiers.Clone();
         }
 
-        public IEnumerable<UnitStatValue> GetBaseStatValues()
+        public IEnumerable<Sh.Settings.UnitStatValue> GetBaseStatValues()
         {
             return _max.ConvertToStatValue();
         }
@@ -277,13 +277,13 @@ namespace Sh.Units.Stats
             return _max.Get(stat);
         }
 
-        public void LoadBaseValues(IList<UnitStatValue> baseStatsList)
+        public void LoadBaseValues(IList<Sh.Settings.UnitStatValue> baseStatsList)
         {
             _max = UnitStatsMap.CreateFromData(baseStatsList, _statData);
             SetDirty();
         }
 
-        public void LoadCurrentValues(IList<UnitStatValue> currentStatsList)
+        public void LoadCurrentValues(IList<Sh.Settings.UnitStatValue> currentStatsList)
         {
             _current = UnitStatsMap.CreateFromData(currentStatsList, _statData);
             SetDirty();

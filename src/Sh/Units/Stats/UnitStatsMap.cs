@@ -21,9 +21,9 @@ namespace Sh.Units.Stats
 
         public int Count { get { return _map.Count; } }
 
-        public IList<UnitStatValue> ToUnitStatValueList()
+        public IList<Sh.Settings.UnitStatValue> ToUnitStatValueList()
         {
-            IList<UnitStatValue> statsList = new List<UnitStatValue>();
+            IList<Sh.Settings.UnitStatValue> statsList = new List<Sh.Settings.UnitStatValue>();
 
             foreach (var pair in _map)
                 statsList.Add(GetUnitStatValue(pair.Key));
@@ -36,7 +36,7 @@ namespace Sh.Units.Stats
             _map[type] = value;
         }
 
-        public void Set(UnitStatValue unitStatValue)
+        public void Set(Sh.Settings.UnitStatValue unitStatValue)
         {
             // The float is converted through the stat data but not clamped. Call
             // ClampWithStatDescription to bring it into range.
@@ -50,16 +50,16 @@ namespace Sh.Units.Stats
             return Contains(type) ? _map[type] : ParameterValue.CreateFromFloat(_statData, type, _statData.GetUnitStatDescription(type).MinValue);
         }
 
-        UnitStatValue GetUnitStatValue(UnitStat type)
+        Sh.Settings.UnitStatValue GetUnitStatValue(UnitStat type)
         {
-            return new UnitStatValue(type, Get(type).AsFloat());
+            return new Sh.Settings.UnitStatValue(type, Get(type).AsFloat());
         }
 
         /// <summary>
         /// If a stat appears more than once, the later entry overwrites the earlier one. An empty
         /// list gives an empty map.
         /// </summary>
-        public static UnitStatsMap CreateFromData(IList<UnitStatValue> statsList, IDataHelperStat statData)
+        public static UnitStatsMap CreateFromData(IList<Sh.Settings.UnitStatValue> statsList, IDataHelperStat statData)
         {
             var map = new UnitStatsMap(statData);
 
@@ -69,12 +69,12 @@ namespace Sh.Units.Stats
             return map;
         }
 
-        public IEnumerable<UnitStatValue> ConvertToStatValue()
+        public IEnumerable<Sh.Settings.UnitStatValue> ConvertToStatValue()
         {
-            var statsList = new List<UnitStatValue>();
+            var statsList = new List<Sh.Settings.UnitStatValue>();
 
             foreach (var pair in _map)
-                statsList.Add(new UnitStatValue(pair.Key, pair.Value.AsFloat()));
+                statsList.Add(new Sh.Settings.UnitStatValue(pair.Key, pair.Value.AsFloat()));
 
             return statsList;
         }

@@ -3,6 +3,7 @@ using Sh.Portal;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs.Components;
 using UnityEngine;
+using PortalLevel = Sh.Portal.PortalLevel;
 
 namespace Sh.UnityUI.Dialogs
 {

@@ -24,6 +24,7 @@ using Sh.UnityUI.Dialogs.Components.Slots.Hero;
 using EnemySlot = Sh.UnityUI.Dialogs.Components.Slots.Enemy.EnemySlot;
 using Sh.UnityUI.Dialogs.TravelInfo;
 using Sh.UnityUI.GuiSystem;
+using PortalLevel = Sh.Portal.PortalLevel;
 
 namespace Sh.UnityUI.Dialogs
 {

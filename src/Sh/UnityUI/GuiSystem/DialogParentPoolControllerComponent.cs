@@ -1,3 +1,4 @@
+using static Sh.DeviceUtils;
 using Sh.UI;
 using UnityEngine;
 

@@ -6,7 +6,7 @@ using Sh.Offers;
 using Sh.ResourceLoading.Icons;
 using Sh.Rewards.AdditionalViews;
 using Sh.Settings;
-using Sh.Settings.OfferWindowScheme.Types;
+using static Sh.Settings.OfferWindowScheme.Types;
 using Sh.Storage;
 using Sh.UI;
 using Sh.Units;
@@ -17,6 +17,7 @@ using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
 using Logger = Sh.Utils.Log.Logger;
+using Resources = UnityEngine.Resources;
 
 namespace Sh.UnityUI.Offer
 {

@@ -1,4 +1,4 @@
-using Sh.Settings.OfferWindowScheme.Types;
+using static Sh.Settings.OfferWindowScheme.Types;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -8,7 +8,7 @@ using Sh.Utils.Log;
 using Sh.UnityUI.Offer;
 using UnityEngine;
 using UnityEngine.UI;
-using Sh.Settings.OfferWindowScheme.Types;
+using static Sh.Settings.OfferWindowScheme.Types;
 using Sh.Utils;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Dialogs.Components;

@@ -1,4 +1,4 @@
-using Sh.Settings.OfferWindowScheme.Types;
+using static Sh.Settings.OfferWindowScheme.Types;
 using Sh.Storage;
 using Sh.UnityUI.Dialogs.Components;
 using Sh.UnityUI.GuiSystem;

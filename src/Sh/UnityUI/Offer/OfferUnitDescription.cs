@@ -1,5 +1,5 @@
 using Sh.Settings;
-using Sh.Settings.OfferWindowScheme.Types;
+using static Sh.Settings.OfferWindowScheme.Types;
 using Sh.Units;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;

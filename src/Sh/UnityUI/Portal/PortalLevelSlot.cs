@@ -4,6 +4,7 @@ using Sh.Settings;
 using Sh.UI;
 using UnityEngine;
 using UnityEngine.UI;
+using PortalLevel = Sh.Portal.PortalLevel;
 
 namespace Sh.UnityUI.Portal
 {

@@ -13,6 +13,7 @@ using Sh.UnityUI.ProgressBars;
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
+using BattleObject = Sh.ServerInteraction.BattleObject;
 
 namespace Sh.UnityUI.Screens {
     public class BattleScreen : BaseScreen {

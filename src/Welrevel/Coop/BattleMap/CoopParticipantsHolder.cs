@@ -4,6 +4,7 @@ using System.Linq;
 using Sh.ServerInteraction;
 using Sh.Utils;
 using Sh.Coop.BattleMap.Participants;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Coop.BattleMap
 {

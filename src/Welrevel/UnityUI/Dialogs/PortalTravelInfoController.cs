@@ -10,6 +10,7 @@ using Sh.UnityUI.Dialogs.TravelInfo;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Portal;
 using UnityEngine;
+using PortalLevel = Sh.Portal.PortalLevel;
 
 namespace Sh.UnityUI.Dialogs
 {

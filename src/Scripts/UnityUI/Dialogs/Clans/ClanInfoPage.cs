@@ -10,6 +10,7 @@ using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
 using Logger = Sh.Utils.Log.Logger;
+using ClanMember = Sh.Clans.ClanMember;
 
 namespace Scripts.UnityUI.Dialogs.Clans
 {

@@ -6,6 +6,7 @@ using Sh.ServerInteraction;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils.Log;
 using UnityEngine;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Clans.ClanWars.MapInfo
 {

@@ -1,7 +1,6 @@
 using Sh.Clans.ClanWars;
 using Sh.Utils.Log;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 using Sh.Clans.ClanWars.MapInfo;
 

@@ -11,7 +11,6 @@ using Sh.Units.Power;
 using Sh.Utils.Log;
 using Sh.UnityUI.Dialogs.Components.Slots.Hero;
 using UnityEngine;
-using UnityEngine.SocialPlatforms.Impl;
 using UnityEngine.UI;
 using Button = UnityEngine.UI.Button;
 using Color = UnityEngine.Color;

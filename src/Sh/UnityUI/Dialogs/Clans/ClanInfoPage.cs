@@ -9,6 +9,7 @@ using Sh.UnityUI.Dialogs.Clans;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
+using ClanMember = Sh.Clans.ClanMember;
 
 namespace Sh.UnityUI.Dialogs.Clans
 {

@@ -1,6 +1,7 @@
 using Sh.Settings;
 using Sh.Storage;
 using Sh.UnityUI.Dialogs.Gemstones.ItemInfo;
+using Sh.UnityUI.Dialogs.Gemstones.Tooltip;
 using Sh.UnityUI.GuiSystem;
 using GemDustStateType = Sh.UnityUI.Dialogs.Gemstones.GemDustData.StateType;
 

@@ -1,6 +1,7 @@
 using Sh.Settings;
 using Sh.Storage;
 using Sh.UnityUI.Dialogs.Gemstones.ItemInfo;
+using Sh.UnityUI.Dialogs.Gemstones.Tooltip;
 using Sh.UnityUI.GuiSystem;
 using GemScrollStateType = Sh.UnityUI.Dialogs.Gemstones.GemScrollData.StateType;
 

@@ -5,6 +5,7 @@ using static Sh.Settings.Gemstone.Types;
 using Sh.Storage;
 using Sh.UI;
 using Sh.UnityUI.Dialogs.Gemstones.ItemInfo;
+using Sh.UnityUI.Dialogs.Gemstones.Tooltip;
 using Sh.UnityUI.Dialogs.ShareToChat;
 using Sh.Units;
 using Sh.Utils.Log;

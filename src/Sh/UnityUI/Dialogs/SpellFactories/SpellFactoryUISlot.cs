@@ -6,7 +6,6 @@ using Sh.Settings;
 using Sh.UI;
 using Sh.Utils.Log;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Logger = Sh.Utils.Log.Logger;

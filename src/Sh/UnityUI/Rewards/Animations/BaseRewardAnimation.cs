@@ -4,6 +4,7 @@ using Sh.ServerInteraction;
 using Sh.Settings;
 using UnityEngine;
 using UnityEngine.UI;
+using Resources = UnityEngine.Resources;
 
 namespace Sh.UnityUI.Rewards.Animations
 {

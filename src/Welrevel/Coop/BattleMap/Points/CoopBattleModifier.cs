@@ -5,6 +5,7 @@ using Sh.Clans.ClanWars.Restrictions;
 using Sh.Modifiers;
 using Sh.Utils;
 using UnityEngine;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Coop.BattleMap.Points
 {

@@ -13,6 +13,7 @@ using Sh.Settings;
 using Sh.Utils;
 using Sh.Location.BackToLocationExecution;
 using CoopBattlePointData = Sh.ServerInteraction.CoopBattlePoint;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Coop.BattleMap.Points
 {

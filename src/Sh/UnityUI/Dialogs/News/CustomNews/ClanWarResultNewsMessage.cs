@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Sh.Utils.Log;
 using UnityEngine;
+using Festival = Sh.Settings.Festival;
 
 namespace Sh.UnityUI.Dialogs.News.CustomNews
 {

@@ -7,6 +7,7 @@ using Sh.UI;
 using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Screens;
 using Sh.Utils.Log;
+using Festival = Sh.Settings.Festival;
 
 namespace Sh.UnityUI.Dialogs.News.CustomNews
 {

@@ -3,14 +3,14 @@ using Sh.Utils.Log;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;
 
-namespace Sh.VisualEffects
+namespace Sh.VisualEffects.Factory
 {
     /// <summary>
     /// Lazily created singleton. It caches each effect's prefab and serialized settings from this
     /// platform's battle effects bundle. Effects that are missing or broken are replaced by a fake
     /// effect.
     /// </summary>
-    internal class EffectFactory
+    public class EffectsFactory : BaseEffectsFactory<IVisualEffect>
     {
         private struct PrefabAndSettings
         {
@@ -18,21 +18,21 @@ namespace Sh.VisualEffects
             public byte[] Settings;
         }
 
-        private static EffectFactory _instance;
+        private static EffectsFactory _instance;
         private readonly Dictionary<string, PrefabAndSettings> _nameToPrefab = new Dictionary<string, PrefabAndSettings>();
 
         private AssetBundle _battleEffectsBundle;
 
-        private EffectFactory()
+        private EffectsFactory()
         {
         }
 
-        public static EffectFactory Instance
+        public static EffectsFactory Instance
         {
-            get { return _instance ?? (_instance = new EffectFactory()); }
+            get { return _instance ?? (_instance = new EffectsFactory()); }
         }
 
-        public IVisualEffect Create(string effectName)
+        public override IVisualEffect Create(string effectName)
         {
             return InnerCreate(effectName);
         }
@@ -150,12 +150,7 @@ namespace Sh.VisualEffects
             }
         }
 
-        public static string GetBattleEffectsBundleFileName()
-        {
-            return "assets/effects/battleeffects_" + DeviceUtils.Platform() + ".unity3d";
-        }
-
-        public void UnloadBattleEffects()
+        public override void UnloadBattleEffects()
         {
             if (_battleEffectsBundle != null)
             {
@@ -168,7 +163,7 @@ namespace Sh.VisualEffects
             _nameToPrefab.Clear();
         }
 
-        public void PreloadBattleEffects(IEnumerable<string> effectNames)
+        public override void PreloadBattleEffects(IEnumerable<string> effectNames)
         {
             LazyInitAssetBundle();
             InnerPreloadBattleEffects(effectNames);
