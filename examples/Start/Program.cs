@@ -2,12 +2,15 @@
 // argument, else GAME_SERVER_PORT, else 8085), points the client's server url at it through the
 // saved setting that GameUrls reads, creates the object holding Main and steps frames until the
 // game reports init complete, a step fails, or the time runs out; then prints the game's log.
+// LoadScenes stands in for the engine's scene files: Main's object, and the location scene's Game.
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using GameServer;
 using Sh;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 namespace Start
 {
@@ -35,7 +38,7 @@ namespace Start
                     }
                 };
 
-                new GameObject("Main").AddComponent<Sh.Main>();
+                LoadScenes();
                 int frame = 0;
                 for (; frame < MaxFrames && !failed; frame++)
                 {
@@ -51,6 +54,27 @@ namespace Start
                 Console.WriteLine(complete ? "Game init complete after " + frame + " frames" : "Boot did not complete (" + (failed ? "a step failed" : "timeout") + ")");
                 return complete ? 0 : 1;
             }
+        }
+
+        /// <summary>
+        /// The engine's scenes: the first one holds Main's object (its audio system with the
+        /// sound sources count the scene sets), the "Location" scene holds the Game behaviour.
+        /// </summary>
+        public static void LoadScenes()
+        {
+            SceneManager.sceneLoaded += (scene, mode) =>
+            {
+                if (scene.name == "Location")
+                {
+                    new GameObject("Game").AddComponent<Game>();
+                }
+            };
+            var main = new GameObject("Main");
+            main.SetActive(false);
+            var audio = main.AddComponent<Sh.Audio.AudioSystem>();
+            typeof(Sh.Audio.AudioSystem).GetField("_soundSourcesCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(audio, 8);
+            main.AddComponent<Sh.Main>();
+            main.SetActive(true);
         }
 
         private static void PrintGameLog()

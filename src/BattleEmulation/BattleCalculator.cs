@@ -1620,7 +1620,7 @@ namespace BattleEmulation
         #endregion
 
         public static BattleCalculator InitBattleCalculator(BattleInitialState battleState,
-            IBattleDataProvider dataProvider, IList<AbilityUsage> playerAbilityUsages)
+            IBattleDataProvider dataProvider, IList<AbilityUsage> playerAbilityUsages = null)
         {
             var battleCalculator = new BattleCalculator();
             // The battle runs on the prepared initial state, not the one passed in.

@@ -20,9 +20,9 @@ namespace BattleTest
         protected override void SetBattleUnits()
         {
             AddUnit(Side.ATTACKER, "FIGHTER/100", abilities: "7770044");
-            AddUnit(Side.DEFENDER, "FIGHTER/75", healthBuffes: "7004");
-            AddUnit(Side.DEFENDER, "FIGHTER/80, MAGIC/100", healthBuffes: "7004");
-            AddUnit(Side.DEFENDER, "FIGHTER/100", healthBuffes: "5006");
+            AddUnit(Side.DEFENDER, "FIGHTER/75", itmes: "7004");
+            AddUnit(Side.DEFENDER, "FIGHTER/80, MAGIC/100", itmes: "7004");
+            AddUnit(Side.DEFENDER, "FIGHTER/100", itmes: "5006");
         }
 
         protected override void SetAdditionalData()
@@ -35,7 +35,7 @@ namespace BattleTest
         {
             // A target is checked only once the ability has been used; if no target is recorded,
             // nothing is checked in that tick.
-            if (GetUnitAbilityTarget(1, 7770044, out var target) && target != _expectedTarget)
+            if (GetUnitAbilityResultTarget(1, 7770044, out var target) && target != _expectedTarget)
             {
                 Finish(false, string.Format("Ожидалась что юнит атакует противника {0}, атаковал {1}", _expectedTarget, target));
             }

@@ -23,11 +23,11 @@ namespace BattleTest
 
         protected override void SetBattleUnits()
         {
-            AddUnit(Side.ATTACKER, "FIGHTER/100, MAGIC/100", healthBuffes: "6002", abilities: "7770030");
+            AddUnit(Side.ATTACKER, "FIGHTER/100, MAGIC/100", itmes: "6002", abilities: "7770030");
             AddUnit(Side.ATTACKER, "FIGHTER/100");
-            AddUnit(Side.DEFENDER, "FIGHTER/100", healthBuffes: "5002");
-            AddUnit(Side.DEFENDER, "FIGHTER/100", healthBuffes: "7004");
-            AddUnit(Side.DEFENDER, "FIGHTER/100", healthBuffes: "6002");
+            AddUnit(Side.DEFENDER, "FIGHTER/100", itmes: "5002");
+            AddUnit(Side.DEFENDER, "FIGHTER/100", itmes: "7004");
+            AddUnit(Side.DEFENDER, "FIGHTER/100", itmes: "6002");
         }
 
         protected override void ExecuteTest()

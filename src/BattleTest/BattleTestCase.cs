@@ -9,6 +9,8 @@ using Sh.Settings;
 using Sh.Utils.Log;
 using UnityEngine;
 using static Sh.ServerInteraction.StartCustomBattleRequest.Types;
+using BattleObject = BattleEmulation.BattleObject;
+using BattleUnit = BattleEmulation.BattleUnit;
 
 namespace BattleTest
 {
@@ -18,6 +20,13 @@ namespace BattleTest
     public abstract class BattleTestCase
     {
         #region Public or Protected Fields
+
+        /// <summary>
+        /// The ids the first and second unit added get, as the cases that write them out use 1 and
+        /// 2.
+        /// </summary>
+        protected const int FIRST_UNIT = 1;
+        protected const int SECOND_UNIT = 2;
         
         /// <summary>
         /// Attacker's units. Only 6 units for each wave are available!
@@ -348,7 +357,7 @@ namespace BattleTest
         /// <param name="itmes">Unit items to fill, only <color="white">int[5]</color>, <color="white">int[7]</color> are supported</param>
         /// <param name="abilities">Unit abilities to fill, only <color="white">int[]</color> is supported</param>
         /// <param name="waveNum">BattleUnit's wave number where unit will be started</param>
-        protected void AddUnit(Side side, string stat, string itmes, string abilities, int waveNum = 0)
+        protected void AddUnit(Side side, string stat = null, string itmes = null, string abilities = null, int waveNum = 0)
         {
             if (side == Side.SIDE_ATTACKER)
             {
@@ -750,7 +759,7 @@ namespace BattleTest
             ObjectTurn turn = GetLastTurn();
             AbilityResultAction action = turn.Action.GetExtension(AbilityResultAction.Ext);
 
-            return action.Result == AbilityResultAction.Types.Result.BUFF_APPLIED;
+            return action.Result == AbilityResultAction.Types.Result.APPLY_ON_TARGET;
         }
 
         /// <summary>

@@ -31,7 +31,7 @@ namespace BattleTest
 
 		public static StartCustomBattleRequest.Types.CustomBattleUnit CreateMob(int mobId, int mobLevel, int waveNum = 0)
 		{
-			return new StartCustomBattleRequest.Types.CustomBattleUnit(new MobLevel(mobId, mobLevel), waveNum: waveNum);
+			return new StartCustomBattleRequest.Types.CustomBattleUnit(new MobLevel(mobId, mobLevel), null, null, null, null, null, waveNum, null);
 		}
 
 		public static StartCustomBattleRequest.Types.CustomBattleUnit CreateUnit(string stats, string itmes, string abilities, int waveNum = 0)
@@ -105,17 +105,17 @@ namespace BattleTest
 				}
 			}
 
-			return new StartCustomBattleRequest.Types.CustomBattleUnit(itemIds: itemIds, abilityLevels: abilityRefs, statIds: unitStatValues, waveNum: waveNum);
+			return new StartCustomBattleRequest.Types.CustomBattleUnit(null, null, null, itemIds, abilityRefs, unitStatValues, waveNum, null);
 		}
 		
 		public static StartCustomBattleRequest.Types.CustomBattleUnit CreateSpell()
 		{
-			return new StartCustomBattleRequest.Types.CustomBattleUnit();
+			return new StartCustomBattleRequest.Types.CustomBattleUnit(null, null, null, null, null, null, null, null);
 		}
 
 		public static StartCustomBattleRequest.Types.CustomBattleUnit CreateDefence()
 		{
-			return new StartCustomBattleRequest.Types.CustomBattleUnit();
+			return new StartCustomBattleRequest.Types.CustomBattleUnit(null, null, null, null, null, null, null, null);
 		}
 	}
 
@@ -125,8 +125,8 @@ namespace BattleTest
 		{
 			AttackerUnits = attackerUnits;
 			DefenderUnits = defenderUnits;
-			// NONE is replaced by PVE, so settings never carry BattleType.NONE.
-			TestBattleType = battleType != BattleType.NONE ? battleType : BattleType.PVE_BATTLE_TYPE;
+			// UNKNOWN_BATTLE_TYPE is replaced by PVE, so settings never carry it.
+			TestBattleType = battleType != BattleType.UNKNOWN_BATTLE_TYPE ? battleType : BattleType.PVE_BATTLE_TYPE;
 			BattleModifiers = battleModifiers;
 		}
 

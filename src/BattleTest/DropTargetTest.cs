@@ -20,10 +20,10 @@ namespace BattleTest
         protected override void SetBattleUnits()
         {
             AddUnit(Side.ATTACKER, "FIGHTER/100", abilities: "7770021");
-            AddUnit(Side.DEFENDER, "FIGHTER/80", healthBuffes: "6002", abilities: "7770022, 7770023");
-            AddUnit(Side.DEFENDER, "FIGHTER/80", healthBuffes: "6002");
-            AddUnit(Side.DEFENDER, "FIGHTER/80", healthBuffes: "6002");
-            AddUnit(Side.DEFENDER, "FIGHTER/100", healthBuffes: "6002");
+            AddUnit(Side.DEFENDER, "FIGHTER/80", itmes: "6002", abilities: "7770022, 7770023");
+            AddUnit(Side.DEFENDER, "FIGHTER/80", itmes: "6002");
+            AddUnit(Side.DEFENDER, "FIGHTER/80", itmes: "6002");
+            AddUnit(Side.DEFENDER, "FIGHTER/100", itmes: "6002");
         }
 
         protected override void ExecuteTest()

@@ -25,9 +25,9 @@ namespace BattleTest
         protected override void SetBattleUnits()
         {
             AddUnit(Side.ATTACKER, "FIGHTER/100", abilities: _abilityToInterrupt.ToString());
-            AddUnit(Side.ATTACKER, "FIGHTER/100", healthBuffes: "6002", abilities: _disableAbility.ToString());
+            AddUnit(Side.ATTACKER, "FIGHTER/100", itmes: "6002", abilities: _disableAbility.ToString());
             AddUnit(Side.DEFENDER, "FIGHTER/100", abilities: _abilityToInterrupt.ToString());
-            AddUnit(Side.DEFENDER, "FIGHTER/100", healthBuffes: "6002", abilities:_instaKillAbility.ToString());
+            AddUnit(Side.DEFENDER, "FIGHTER/100", itmes: "6002", abilities:_instaKillAbility.ToString());
         }
 
         protected override void SetTestDescription()
@@ -47,12 +47,12 @@ namespace BattleTest
 
         protected override void ExecuteTest()
         {
-            if(UnitUsesAbility(_unitToDisable, _abilityToInterrupt))
+            if(UnitUsedAbility(_unitToDisable, _abilityToInterrupt))
             {
                 _ability1Started = true;
             }
 
-            if (UnitUsesAbility(_unitToKill, _abilityToInterrupt))
+            if (UnitUsedAbility(_unitToKill, _abilityToInterrupt))
             {
                 _ability2Started = true;
             }

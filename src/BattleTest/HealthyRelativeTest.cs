@@ -1,3 +1,5 @@
+using Sh.Settings;
+
 namespace BattleTest {
   /// <summary>
   /// Checks that the first unit's healthy_relative ability 7770045 lands only on unit 3, the one
@@ -26,7 +28,7 @@ namespace BattleTest {
     protected override void ExecuteTest() {
       // A target other than 3 fails the run at once; if the ability never fires, the test passes
       // on timeout.
-      if (GetUnitAbilityTarget(FIRST_UNIT, 7770045, out _actualTarget) && _actualTarget != _exepctedTarget) {
+      if (GetUnitAbilityResultTarget(FIRST_UNIT, 7770045, out _actualTarget) && _actualTarget != _exepctedTarget) {
         Finish(false, string.Format($"Ожидался healthy_relative хил по цели {_exepctedTarget}, на деле {_actualTarget}"));
       }
     }

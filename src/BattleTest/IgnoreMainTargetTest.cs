@@ -1,3 +1,5 @@
+using Sh.Settings;
+
 namespace BattleTest {
   /// <summary>
   /// Checks that abilities flagged ignoreMainTarget never land on unit 2, while the two unflagged

@@ -1,3 +1,5 @@
+using Sh.Settings;
+
 namespace BattleTest {
   /// <summary>
   /// Expects 150 damage while buff 7770096 sits on unit 1 and 100 otherwise, for hits in both

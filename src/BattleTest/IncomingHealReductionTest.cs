@@ -1,3 +1,5 @@
+using Sh.Settings;
+
 namespace BattleTest {
   /// <summary>
   /// Expects heals by 7770099 on unit 2 to be halved, 100 to 50, while 7770095 sits on that unit.

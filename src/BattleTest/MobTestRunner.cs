@@ -4,7 +4,7 @@ using System.Collections;
 using Sh;
 using Sh.Utils;
 using System;
-using Sh.DataHelper;
+using static Sh.DataHelper;
 using Sh.Settings;
 using Sh.Data.Mobs;
 using BattleTest;
@@ -23,7 +23,7 @@ namespace BattleTest
 
 		public void Run()
 		{
-			_mobSettings = BattleDataProvider.GetMobSettingsList(true);
+			_mobSettings = DataHelper.BattleDataProvider.GetMobSettingsList(true);
 			_curMobIdx = -1;
 
 			Logger.Warning("MOB TEST. Mobs count: " + _mobSettings.Count);

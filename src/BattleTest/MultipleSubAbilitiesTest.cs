@@ -1,3 +1,5 @@
+using Sh.Settings;
+
 namespace BattleTest {
   /// <summary>
   /// Expects the sub-abilities in this exact order after casting 7770035; note that 7770038 comes

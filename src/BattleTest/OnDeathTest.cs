@@ -1,4 +1,5 @@
 using BattleEmulation;
+using Sh.Settings;
 
 namespace BattleTest {
   /// <summary>
@@ -20,7 +21,7 @@ namespace BattleTest {
 
     protected override void ExecuteTest() {
       // Overwritten on every death event, so the last death seen is the reference time.
-      if (CurrentBattleEvent.Type == BattleEventType.UnitDeath) {
+      if (CurrentTurn.Action.Type == Sh.ServerInteraction.BaseAction.Types.Type.UNIT_DEATH) {
         _unitDeathTime = GetBattleTime();
       }
       if (UnitUsedAbility(FIRST_UNIT, 7770033)) {

@@ -1,3 +1,5 @@
+using Sh.Settings;
+
 namespace BattleTest {
   /// <summary>
   /// Expects outgoing damage and heal to drop from 100 to 50 while 7770097 sits on unit 1.

@@ -1,3 +1,5 @@
+using Sh.Settings;
+
 namespace BattleTest {
   /// <summary>
   /// Abilities must be cast in priority order 7770029, 7770028, then 7770027, within 10 seconds.

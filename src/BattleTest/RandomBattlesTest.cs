@@ -1,6 +1,6 @@
 using BattleTest;
 using Sh.Data.Mobs;
-using Sh.DataHelper;
+using static Sh.DataHelper;
 using Sh.Settings;
 using Sh.Utils;
 using Sh.Utils.Log;
@@ -86,8 +86,8 @@ namespace BattleTest
 				string abilities = GenerateAbilities();
 
 				AddUnit(side: side, 
-					stats: "FIGHTER/100", 
-					items: equipments, 
+					stat: "FIGHTER/100", 
+					itmes: equipments, 
 					abilities: abilities,
 					waveNum);
 
@@ -179,7 +179,7 @@ namespace BattleTest
 			abilityMaxGrade = GetAbilityGrades(ability);
 			// Draws are retried until the ability is a root ability with a type and at least one
 			// grade. There is no retry limit.
-			if (ability.ActivateType == ActivateType.SUB_ABILITY || ability.Type == Ability.Types.Type.NONE || abilityMaxGrade < 1)
+			if (ability.ActivateType == ActivateType.SUB_ABILITY || ability.Type == Ability.Types.Type.EMPTY || abilityMaxGrade < 1)
 			{
 				ability = GetRandomRootAbility(out abilityMaxGrade);
 			}

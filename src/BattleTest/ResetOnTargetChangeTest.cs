@@ -1,3 +1,5 @@
+using Sh.Settings;
+
 namespace BattleTest {
   /// <summary>
   /// Unit 1 must carry at most one buff once 7770093 is used and unit 2 is dead.

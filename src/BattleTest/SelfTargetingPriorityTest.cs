@@ -1,3 +1,5 @@
+using Sh.Settings;
+
 namespace BattleTest {
   /// <summary>
   /// Heal 401 set for self plus target must pick unit 2 over its caster, unit 1.

@@ -1,3 +1,5 @@
+using Sh.Settings;
+
 namespace BattleTest {
   /// <summary>
   /// An absolute shield absorbs a fixed amount; damage is 10 and 35 while it holds, and 50 after it

@@ -1,3 +1,5 @@
+using Sh.Settings;
+
 namespace BattleTest {
   /// <summary>
   /// A relative shield scales damage: a default attack must deal 25 and change_health 19.

@@ -1,5 +1,6 @@
 using Sh.ServerInteraction;
 using UnityEngine;
+using Sh.Settings;
 
 namespace BattleTest
 {

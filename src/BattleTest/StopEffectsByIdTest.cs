@@ -1,3 +1,5 @@
+using Sh.Settings;
+
 namespace BattleTest {
     using AbilitySystem;
     using SharedData;

@@ -1,5 +1,6 @@
 using BattleEmulation;
 using Sh.ServerInteraction;
+using Sh.Settings;
 
 namespace BattleTest
 {

@@ -1,6 +1,5 @@
 using BattleTest;
 using Sh.Settings;
-using Sh.Data.Abilities;
 
 namespace BattleTest
 {
@@ -19,8 +18,8 @@ namespace BattleTest
 		protected override void SetBattleUnits()
 		{
 			AddUnit(side: Side.SIDE_ATTACKER, 
-				stats: "FIGHTER/100, HEALTH/100000",
-				items: "6002",
+				stat: "FIGHTER/100, HEALTH/100000",
+				itmes: "6002",
 				abilities: "7770096, 7770098");
 			AddUnit(Side.SIDE_DEFENDER, "FIGHTER/100, HEALTH/100000", "6002", "7770100");
 		}

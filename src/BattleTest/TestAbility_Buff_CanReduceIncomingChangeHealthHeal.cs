@@ -1,6 +1,5 @@
 using BattleTest;
 using Sh.Settings;
-using Sh.Data.Abilities;
 
 namespace BattleTest
 {
@@ -19,15 +18,15 @@ namespace BattleTest
 		protected override void SetBattleUnits()
 		{
 			AddUnit(side: Side.SIDE_ATTACKER, 
-				stats: "FIGHTER/100, HEALTH/100000",
-				items: "6002",
+				stat: "FIGHTER/100, HEALTH/100000",
+				itmes: "6002",
 				abilities: "7770095, 7770099");
 			// A second attacker, which is unit 2, serves as the heal target carrying the 7770095
 			// debuff.
 			AddUnit(Side.SIDE_ATTACKER, "FIGHTER/100, HEALTH/100000");
 			AddUnit(side: Side.SIDE_DEFENDER, 
-				stats: "FIGHTER/100, HEALTH/100000", 
-				items: "6002");
+				stat: "FIGHTER/100, HEALTH/100000", 
+				itmes: "6002");
 		}
 
 		protected override void OnTimeOut()

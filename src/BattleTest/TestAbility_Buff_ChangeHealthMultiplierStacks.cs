@@ -1,6 +1,5 @@
 using BattleTest;
 using Sh.Settings;
-using Sh.Data.Abilities;
 
 namespace BattleTest
 {
@@ -16,8 +15,8 @@ namespace BattleTest
         protected override void SetBattleUnits()
         {
             AddUnit(side: Side.SIDE_ATTACKER, 
-                stats: "FIGHTER/100",
-                items: string.Empty,
+                stat: "FIGHTER/100",
+                itmes: string.Empty,
                 abilities: "7770016");
             // The huge dodge value is there so that only the change-health ability, not regular
             // attacks, lowers the defender's health.

@@ -1,6 +1,5 @@
 using BattleTest;
 using Sh.Settings;
-using Sh.Data.Abilities;
 
 namespace BattleTest
 {
@@ -14,8 +13,8 @@ namespace BattleTest
 		protected override void SetBattleUnits()
 		{
 			AddUnit(side: Side.SIDE_ATTACKER, 
-				stats: "FIGHTER/100",
-				items: string.Empty,
+				stat: "FIGHTER/100",
+				itmes: string.Empty,
 				abilities: "7770093");
 			// Both defenders dodge, so the buff-building ability must switch targets after the
 			// first one dies.

@@ -1,6 +1,5 @@
 using BattleTest;
 using Sh.Settings;
-using Sh.Data.Abilities;
 
 namespace BattleTest
 {
@@ -22,8 +21,8 @@ namespace BattleTest
         protected override void SetBattleUnits()
         {
             AddUnit(side: Side.SIDE_ATTACKER, 
-                stats: "FIGHTER/100",
-                items: string.Empty,
+                stat: "FIGHTER/100",
+                itmes: string.Empty,
                 abilities: "7770001,7770001/2, 7770003,7770003/2, 7770004,7770004/2");
             AddUnit(Side.SIDE_DEFENDER, "FIGHTER/100");
         }

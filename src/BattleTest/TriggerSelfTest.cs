@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using BattleEmulation;
 using Sh.ServerInteraction;
+using Sh.Settings;
 
 namespace BattleTest
 {

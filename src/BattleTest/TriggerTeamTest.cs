@@ -1,6 +1,7 @@
 using BattleEmulation;
 using Sh.ServerInteraction;
 using UnityEngine;
+using Sh.Settings;
 
 namespace BattleTest
 {

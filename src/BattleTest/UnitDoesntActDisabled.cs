@@ -1,5 +1,6 @@
 using BattleEmulation;
 using Sh.ServerInteraction;
+using Sh.Settings;
 
 namespace BattleTest
 {
@@ -46,7 +47,7 @@ namespace BattleTest
             {
                 if (_isStunned && UnitDoesSomething(1))
                 {
-                    var turnOnUnit = GetTurn(CurrentBattleEvent);
+                    var turnOnUnit = CurrentTurn;
                     Finish(false, $"Юнит совершил действие под станом: {turnOnUnit.Action.Type}");
                 }
             } else

@@ -1,4 +1,5 @@
 using Sh.ServerInteraction;
+using Sh.Settings;
 
 namespace BattleTest
 {

@@ -1,5 +1,6 @@
 using BattleEmulation;
 using Sh.ServerInteraction;
+using Sh.Settings;
 
 namespace BattleTest
 {
@@ -51,7 +52,7 @@ namespace BattleTest
             int currentTarget;
             // A tick with no target reported is skipped, so only an actual target choice can fail
             // the test.
-            if (GetUnitAbilityTarget(unitId, abilityId, out currentTarget) && currentTarget != expectedTarget)
+            if (GetUnitAbilityResultTarget(unitId, abilityId, out currentTarget) && currentTarget != expectedTarget)
             {
                 Finish(false, $"Для юнита {unitId} ожидалась цель {expectedTarget}, но цель {currentTarget}");
             }

@@ -234,6 +234,11 @@ namespace Sh
 			}
 		}
 
+		public bool IsCurrentAccount(string identifier)
+		{
+			return CurrentAccount.Identifier == identifier;
+		}
+
 		public void SetCurrentAccount(Account value)
 		{
 			_currentAccount = value;

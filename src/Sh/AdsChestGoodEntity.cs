@@ -10,7 +10,6 @@ namespace Sh
     using Sh.UnityUI.Dialogs.Chests;
     using Sh.UnityUI.GuiSystem;
     using static Sh.UnityUI.ShopGoodCommon;
-    using ShopGood = Sh.UnityUI.ShopGoodCommon.ShopGood;
 
     /// <summary>
     /// Shop good that rewards a chest once enough rewarded videos have been watched for its

@@ -11,7 +11,6 @@ namespace Sh
     using Sh.UnityUI.Portal;
     using static Sh.UnityUI.ShopGoodCommon;
     using BackgroundStateView = Sh.UnityUI.ShopGoodCommon.BackgroundStateView;
-    using ShopGoodType = Sh.UnityUI.ShopGoodCommon.ShopGoodType;
 
     /// <summary>
     /// Animal sold for real money, in either the normal shop or the portal shop.
@@ -40,7 +39,7 @@ namespace Sh
         public override ShopGoodContentType GetShopGoodType()
         {
             // The same good reports a different content type depending on which shop holds it.
-            return GetShop() is NormalShop ? ShopGoodContentType.Misc : ShopGoodContentType.AnimalPortalShop;
+            return GetShop() is NormalShop ? ShopGoodContentType.Misc : ShopGoodContentType.Animal;
         }
 
         public string GetLocalizedName()
@@ -57,7 +56,7 @@ namespace Sh
         {
             // The background shows the in-progress state while any diamond purchase is running,
             // not only this good's purchase.
-            return ShopManager.DiamondPurchaseInProgress ? BackgroundStateView.PurchaseInProgress : BackgroundStateView.Default;
+            return ShopManager.DiamondPurchaseInProgress ? BackgroundStateView.Disabled : BackgroundStateView.Default;
         }
 
         public override int GetCount()

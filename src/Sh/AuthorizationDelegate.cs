@@ -113,8 +113,8 @@ namespace Sh
                 {
                     CheckAccountsCommand.Send(id, AccountsManager.GetBindedAccountType(),
                         fromUserAction
-                            ? CheckAccountsCommand.SendContext.UserManual
-                            : CheckAccountsCommand.SendContext.Automatically);
+                            ? CheckAccountsCommand.SendContext.UserAction
+                            : CheckAccountsCommand.SendContext.Autologin);
                 });
             }
         }

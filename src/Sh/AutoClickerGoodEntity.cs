@@ -7,13 +7,13 @@ using Sh.UI;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.GuiSystem;
+using Sh.UnityUI.Portal;
 using static Sh.UnityUI.ShopGoodCommon;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 using AutoClicker = Sh.Location.AutoClicker.AutoClicker;
 using BackgroundStateView = Sh.UnityUI.ShopGoodCommon.BackgroundStateView;
-using ShopGoodType = Sh.UnityUI.ShopGoodCommon.ShopGoodType;
 
 namespace Sh
 {
@@ -115,7 +115,7 @@ namespace Sh
 
 		public override ShopGoodContentType GetShopGoodType()
 		{
-			return IsSpecialShop() ? ShopGoodContentType.AutoClickerPortalShop : ShopGoodContentType.Misc;
+			return IsSpecialShop() ? ShopGoodContentType.PortalAutoClicker : ShopGoodContentType.Misc;
 		}
 
 		public override int GetCount() 

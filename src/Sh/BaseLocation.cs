@@ -14,6 +14,7 @@ using Sh.Trophy;
 using Sh.UI.BattleMap;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.News;
+using Scripts.UnityUI.Dialogs.AdminMessages;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils;
 using Sh.Utils.Log;
@@ -88,6 +89,7 @@ namespace Sh
             RandomEventsManager = new RandomEventsManager(Editor, Rooms, Main.Instance.Session.Tutorial);
             _profiles = new List<ProfileData>();
             TrophyManager = new TrophyManager();
+            Merchant = new MerchantController();
             CustomizeCastleManager = customizeCastle;
             _heroes = new LocationHeroManager(this);
         }
@@ -132,6 +134,16 @@ namespace Sh
         public QuestsManager Quests { get; private set; }
 
         public int DepartedUnitsCount { get; set; }
+
+        /// <summary>
+        /// Whether the location's owner bought premium; the location data does not carry it.
+        /// </summary>
+        public bool PremiumPurchased { get; private set; }
+
+        /// <summary>
+        /// The travelling merchant who visits the castle; the server's merchant state drives it.
+        /// </summary>
+        public MerchantController Merchant { get; private set; }
 
         [NotNull]
         public LevelManager LevelManager { get; private set; }
@@ -201,6 +213,7 @@ namespace Sh
                 autoClicker.Destroy();
             }
             TrophyManager.Dispose();
+            Merchant.Dispose();
             StateManager.Destroy();
             News.Dispose();
             CustomizeCastleManager.Dispose();

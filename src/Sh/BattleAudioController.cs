@@ -12,7 +12,7 @@ namespace Sh
 
         public void SetupSound(LocationSoundPlacement placement, string sound)
         {
-            if (placement != LocationSoundPlacement.MAIN_WEATHER)
+            if (placement != LocationSoundPlacement.WeatherMain)
             {
                 // Other placements are logged and ignored.
                 Sh.Utils.Log.Logger.Warning("Only WeatherMain sounds can be played in battle");

@@ -318,13 +318,13 @@ namespace Sh {
         }
 
         public void DeprecatedTweenDeltaPosition(Vector3 deltaPosition, float time) {
-            var cameraTween = _mainCamera.gameObject.AddComponent<TweenPosition>();
+            var cameraTween = _mainCamera.gameObject.AddComponent<Sh.Tweens.TweenPosition>();
             cameraTween.Init(deltaPosition, time);
         }
 
         public bool DeprecatedHasCurrentTweenDeltaPosition() {
             // To deprecate `DeprecatedTweenDeltaPosition` move we need to trust absence of this
-            var cameraTween = _mainCamera.GetComponent<TweenPosition>();
+            var cameraTween = _mainCamera.GetComponent<Sh.Tweens.TweenPosition>();
             return cameraTween != null;
         }
 

@@ -167,7 +167,7 @@ namespace Sh
 
         public BackgroundStateView GetBackgroundState()
         {
-            return ShopManager.DiamondPurchaseInProgress ? BackgroundStateView.Locked : BackgroundStateView.Default;
+            return ShopManager.DiamondPurchaseInProgress ? BackgroundStateView.Disabled : BackgroundStateView.Default;
         }
 
         public IEnumerable<IShopGoodBonusViewState> GetBonusViewStates()

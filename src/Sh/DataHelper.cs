@@ -38,7 +38,7 @@ namespace Sh
         private static readonly IMessageWrapper<SoundsSettings> SoundsSettingsData;
         private static readonly IMessageWrapper<global::Sh.Settings.Shop> ShopData;
         private static readonly IMessageWrapper<PlayerBackSettings> PlayerBackGroupData;
-        private static readonly IMessagesDictionary<Lottery> LotteryData;
+        private static readonly IMessagesDictionary<Settings.Lottery> LotteryData;
         private static readonly IMessageWrapper<PushNotificationSettings> PushNotificationSettingsData;
         private static readonly IMessagesDictionary<ClanGift> ClanGiftsData;
         private static readonly IMessageWrapper<global::Sh.Settings.LocationBounds> LocationBoundsData;
@@ -51,7 +51,8 @@ namespace Sh
         public static readonly DataHelperAbility AbilityData;
         public static readonly DataHelperEquipment EquipmentData;
         public static readonly DataHelperStat StatData;
-        public static readonly Sh.Spells.DataHelperSpells Spells;
+        public static readonly DataHelperSpells Spells;
+        public static readonly DataHelperMerchant Merchant = new DataHelperMerchant();
         public static readonly DataHelperPortal Portal;
         public static readonly DataHelperClans Clans;
         public static readonly DataHelperClanWars ClanWars;
@@ -134,7 +135,7 @@ namespace Sh
 			PremiumAccountData = MessagesReaderFactory.CreateForRepeatedWithId(PremiumAccount.DefaultInstance, 530u);
 			SoundsSettingsData = MessagesReaderFactory.CreateForMessage(SoundsSettings.DefaultInstance, 538u);
 			PlayerBackGroupData = MessagesReaderFactory.CreateForMessage(PlayerBackSettings.DefaultInstance, 602u);
-			LotteryData = MessagesReaderFactory.CreateForRepeatedWithId(Lottery.DefaultInstance, 826u);
+			LotteryData = MessagesReaderFactory.CreateForRepeatedWithId(Settings.Lottery.DefaultInstance, 826u);
 			PushNotificationSettingsData = MessagesReaderFactory.CreateForMessage(PushNotificationSettings.DefaultInstance, 834u);
 			ClanGiftsData = MessagesReaderFactory.CreateForRepeatedWithId(ClanGift.DefaultInstance, 866u);
 			LocationBoundsData = MessagesReaderFactory.CreateForMessage(global::Sh.Settings.LocationBounds.DefaultInstance, 106u);
@@ -142,7 +143,7 @@ namespace Sh
 
 			Achievements = new DataHelperAchievements();
 			BattleData = new DataHelperBattle();
-			Spells = new Sh.Spells.DataHelperSpells();
+			Spells = new DataHelperSpells();
 			DefenceData = new DataHelperDefence();
 			AbilityData = new DataHelperAbility();
 			EquipmentData = new DataHelperEquipment();
@@ -669,6 +670,16 @@ namespace Sh
 			return EquipmentSlotSettingsData.GetCollection();
 		}
 
+		public static IList<TravelZone> GetTravels()
+		{
+			return TravelMap.GetTravels();
+		}
+
+		public static TravelZone GetZoneById(int zoneId)
+		{
+			return TravelMap.GetZoneById(zoneId);
+		}
+
 		public static ConvertPrices GetConvertPricesSettings()
 		{
 			return ConvertPricesData.GetMessage();
@@ -856,9 +867,9 @@ namespace Sh
 			return values;
 		}
 
-		public static Lottery GetLottery(int id)
+		public static Settings.Lottery GetLottery(int id)
 		{
-			Lottery data;
+			Settings.Lottery data;
 			if (!LotteryData.TryGetValue(id, out data))
 			{
 				return null;

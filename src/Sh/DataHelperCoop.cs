@@ -17,14 +17,14 @@ namespace Sh
     /// </summary>
     public class DataHelperCoop : IDataHelperElement
     {
-        private readonly IMessageWrapper<Coop> _coopData;
+        private readonly IMessageWrapper<Settings.Coop> _coopData;
         private readonly IMessagesDictionary<TravelZone> _travelZonesData;
         private readonly IMessagesDictionary<CoopPointContent> _pointsContentData;
         private readonly IMessagesDictionary<CoopRewardInfo> _rewardInfo;
 
         public DataHelperCoop()
         {
-            _coopData = MessagesReaderFactory.CreateForMessage(Coop.DefaultInstance, 1018u);
+            _coopData = MessagesReaderFactory.CreateForMessage(Settings.Coop.DefaultInstance, 1018u);
             _travelZonesData = MessagesReaderFactory.CreateForRepeatedWithId(TravelZone.DefaultInstance, 1026u);
             _pointsContentData = MessagesReaderFactory.CreateForRepeatedWithId(CoopPointContent.DefaultInstance, 1042u);
 

@@ -10,11 +10,11 @@ namespace Sh
 	/// </summary>
 	public class DataHelperLocales : IDataHelperElement
 	{
-		private readonly IMessagesCollection<Locale> _locales;
+		private readonly IMessagesCollection<Settings.Locale> _locales;
 
 		public DataHelperLocales()
 		{
-			_locales = MessagesReaderFactory.CreateForRepeated(Locale.DefaultInstance, 554u);
+			_locales = MessagesReaderFactory.CreateForRepeated(Settings.Locale.DefaultInstance, 554u);
 		}
 
 		public void SetDataReader(LazyCodedInputStreamReader reader)
@@ -32,7 +32,7 @@ namespace Sh
 			return _locales.GetCollection().Any(locale => locale.Id == localeId);
 		}
 
-		public Locale GetLocale(int localeId)
+		public Settings.Locale GetLocale(int localeId)
 		{
 			var locale = _locales.GetCollection().FirstOrDefault(e => e.Id == localeId);
 			if (locale == null)
@@ -43,14 +43,14 @@ namespace Sh
 			return locale;
 		}
 
-		public Locale GetDefault()
+		public Settings.Locale GetDefault()
 		{
 			return _locales.GetCollection().Count > 0
 				? _locales.GetCollection()[0]
-				: Locale.DefaultInstance;
+				: Settings.Locale.DefaultInstance;
 		}
 
-		public IList<Locale> GetAll()
+		public IList<Settings.Locale> GetAll()
 		{
 			return _locales.GetCollection();
 		}

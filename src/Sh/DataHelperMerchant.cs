@@ -157,7 +157,7 @@ namespace Sh
 
         public CategoryType GetCategory()
         {
-            return CategoryType.Apparel;
+            return default(CategoryType);
         }
 
         public bool IsInCategory(CategoryType categoryType)
@@ -186,6 +186,31 @@ namespace Sh
         }
 
         public ResourcesCollection GetPrice()
+        {
+            return null;
+        }
+
+        public RealPurchase GetRealPurchase()
+        {
+            return null;
+        }
+
+        public Sh.UnityUI.IPurchaseInfoDialog TryPurchaseWithResult()
+        {
+            return null;
+        }
+
+        public bool PurchaseExpired()
+        {
+            return false;
+        }
+
+        public bool LockedForSale()
+        {
+            return false;
+        }
+
+        public string GetLocalizedDiscount()
         {
             return null;
         }

@@ -44,7 +44,7 @@ namespace Sh
 		/// Linear scan over the tutorials; returns the first match by id, or null when none
 		/// matches.
 		/// </summary>
-		public Tutorial GetTutorial(int id)
+		public Settings.Tutorial GetTutorial(int id)
 		{
 			var helpSettings = _data.GetMessage();
 			for (int i = 0; i < helpSettings.TutorialsList.Count; i++)
@@ -58,7 +58,7 @@ namespace Sh
 			return null;
 		}
 
-		public IList<Tutorial> GetAllTutorials()
+		public IList<Settings.Tutorial> GetAllTutorials()
 		{
 			return _data.GetMessage().TutorialsList;
 		}

@@ -41,7 +41,7 @@ namespace Sh
 
         public CategoryType GetCategory()
         {
-            return CategoryType.INVALID;
+            return default(CategoryType);
         }
 
         public string GetTutorialShopGoodObjectName()

@@ -85,7 +85,7 @@ namespace Sh
             }
         }
 
-        public void ShowCustomReloadWindow(string title, string description, bool allowContinue)
+        public void ShowCustomReloadWindow(string title, string description, bool allowContinue = false)
         {
             _displayer.ShowCustom(title, description, allowContinue);
         }
@@ -158,7 +158,7 @@ namespace Sh
             Application.logMessageReceivedThreaded += OnMessageInLog;
             AppDomain.CurrentDomain.UnhandledException += OnUnhandledException;
 
-            _loggerToUi = new Sh.Utils.ErrorHandling.EmptyLoggerToUi();
+            _loggerToUi = new Sh.ErrorHandling.EmptyLoggerToUI();
         }
 
         public ErrorHandlerState GetState()

@@ -5,7 +5,7 @@ namespace Sh
 	/// <summary>
 	/// Immutable pair of a quantity and a percent modifier, both fixed at construction.
 	/// </summary>
-	public class EtherModifierData : IEtherModifier
+	public class EtherModifierData : Coop.IEtherModifier
 	{
 		private readonly int _quantity;
 		private readonly int _percentModifier;

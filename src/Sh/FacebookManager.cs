@@ -198,7 +198,7 @@ namespace Sh
                     AfterLocationLoadedCommands.Do(() =>
                     {
                         CheckAccountsCommand.Send(idString, AccountType.FACEBOOK,
-                            fromUserAction ? CheckAccountsCommand.SendContext.SHOW_PROGRESSINDICATOR : CheckAccountsCommand.SendContext.DEFAULT);
+                            fromUserAction ? CheckAccountsCommand.SendContext.UserAction : CheckAccountsCommand.SendContext.Autologin);
                     });
                 }
             }

@@ -52,6 +52,12 @@ namespace Sh
         public static int UnitNameMinCharactersCount = 3;
         public static int UnitQueueSize = 5;
 
+        /// <summary>
+        /// Coop state and battle map pings (seconds): slow, medium and fast.
+        /// </summary>
+        public static readonly Coop.CoopPingInterval CoopStatePingSettings = new Coop.CoopPingInterval(60, 20, 5);
+        public static readonly Coop.CoopPingInterval CoopBattleMapPingSettings = new Coop.CoopPingInterval(30, 10, 3);
+
         public static bool LowMemoryClearUp = true;
         public static bool LowMemorySendMetric = true;
         public static float LowMemoryMinimumSecondsBetweenProcessedWarnings = 60f;

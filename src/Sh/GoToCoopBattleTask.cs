@@ -79,8 +79,8 @@ namespace Sh
 
         private void HandleResponse(CoopBattleResultResponse response)
         {
-            // A missing response or no history record ends polling with a critical error.
-            if (response == null || response.Status == CoopBattleResultResponse.Types.Status.NO_HISTORY_RECORD)
+            // A missing response or an ERROR status (no history record) ends polling with a critical error.
+            if (response == null || response.Status == CoopBattleResultResponse.Types.Status.ERROR)
             {
                 Error();
             }

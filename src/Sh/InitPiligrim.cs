@@ -10,7 +10,7 @@ namespace Sh
     {
         protected override void Perform()
         {
-            Utils.Log.Logger.Log("InitPiligrim: rewarded videos available " + AdIronSourceVideoManager.Instance.IsAvailable());
+            Utils.Log.Logger.Log("InitPiligrim: rewarded videos available " + AdPiligrimIronSourceVideoManager.Instance.IsAvailable());
             Finished();
         }
     }

@@ -5,7 +5,8 @@ namespace Sh
 {
     /// <summary>
     /// Builds the heroes' skeletons (adult and child of each sex) into the animation cache, so
-    /// the location does not wait for them.
+    /// the location does not wait for them. Skeletons whose bundle the resources do not hold are
+    /// left to be built when a unit needs them.
     /// </summary>
     public class InitSkeletonsTask : LoadingBaseTask
     {
@@ -13,10 +14,18 @@ namespace Sh
         {
             foreach (Sex sex in new[] { Sex.MALE, Sex.FEMALE })
             {
-                AnimationUtils.GetSkeleton(AnimationUtils.GetSkeletonModelName(sex, false));
-                AnimationUtils.GetSkeleton(AnimationUtils.GetSkeletonModelName(sex, true));
+                Prepare(AnimationUtils.GetSkeletonModelName(sex, false));
+                Prepare(AnimationUtils.GetSkeletonModelName(sex, true));
             }
             Finished();
+        }
+
+        private static void Prepare(string skeletonName)
+        {
+            if (Main.Instance.ResourcesManager.ContainsVersionedFile("assets/units/" + skeletonName + ".skel_" + DeviceUtils.Platform() + ".unity3d"))
+            {
+                AnimationUtils.GetSkeleton(skeletonName);
+            }
         }
     }
 }

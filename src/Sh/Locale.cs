@@ -23,6 +23,14 @@ namespace Sh
         public string Code { get; private set; }
         public int Order { get; private set; }
 
+        /// <summary>
+        /// The locale's flag among the flag sprites, named by the locale's code.
+        /// </summary>
+        public string Icon
+        {
+            get { return Code; }
+        }
+
         public bool IsDataLoaded
         {
             get { return _strings != null; }

@@ -9,7 +9,7 @@ namespace Sh
     /// </summary>
     public abstract class LocationData
     {
-        protected LocationData(Location location, Character character, ClanInfo clan, CustomizeCastleState customizeState)
+        protected LocationData(ServerInteraction.Location location, Character character, ClanInfo clan, CustomizeCastleState customizeState)
         {
             Location = location;
             Character = character;
@@ -17,7 +17,7 @@ namespace Sh
             Customize = customizeState;
         }
 
-        public Location Location { get; }
+        public ServerInteraction.Location Location { get; }
         public Character Character { get; }
         public ClanInfo Clan { get; }
         public CustomizeCastleState Customize { get; }
@@ -37,7 +37,7 @@ namespace Sh
     {
         private readonly bool _heroEnabled;
 
-        public OurNormalLocationData(Location location, Character character, ClanInfo clan, CustomizeCastleState customizeState, PlayerExtendedInfo extendedPlayerInfo, IList<int> adsEnabledTrainRoomIds, bool heroEnabled)
+        public OurNormalLocationData(ServerInteraction.Location location, Character character, ClanInfo clan, CustomizeCastleState customizeState, PlayerExtendedInfo extendedPlayerInfo, IList<int> adsEnabledTrainRoomIds, bool heroEnabled)
             : base(location, character, clan, customizeState)
         {
             ExtendedPlayerInfo = extendedPlayerInfo;

@@ -58,7 +58,17 @@ namespace Sh
         private void Awake()
         {
             Instance = this;
+            DontDestroyOnLoad(gameObject);
             ErrorHandler.Instance.Init(Thread.CurrentThread);
+
+            // The plain managers first: the components' Awake may already read them.
+            ResourcesVersions = new ResourcesVersions();
+            ResourcesManager = new ResourcesManager(ResourcesVersions);
+            MaterialsManager = new Sh.ResourceLoading.MaterialsManager();
+            ChestResourcesManager = new ChestResourcesManager();
+            TimeUpdater = new TimeUpdater();
+            PathsContainer = new PathsContainer();
+            BattleState = new BattleControllerHolder();
 
             GuiManager = GetOrAdd<GuiManager>();
             MaterialsCollection = GetOrAdd<MaterialsCollection>();
@@ -72,14 +82,8 @@ namespace Sh
             GetOrAdd<ServerConnector>();
 
             GuiFactory = new GuiFactory();
-            ScreenManager = new ScreenManager();
-            ResourcesVersions = new ResourcesVersions();
-            ResourcesManager = new ResourcesManager(ResourcesVersions);
-            MaterialsManager = new Sh.ResourceLoading.MaterialsManager();
-            ChestResourcesManager = new ChestResourcesManager();
-            TimeUpdater = new TimeUpdater();
-            PathsContainer = new PathsContainer();
-            BattleState = new BattleControllerHolder();
+            // The screens are the gui manager's.
+            ScreenManager = (ScreenManager) GuiManager.ScreenManager;
             SceneController = new SceneController();
         }
 
@@ -118,11 +122,10 @@ namespace Sh
             return new LocationFactory(ScreenManager).CreateFactory(locationResponse);
         }
 
-        public void InitGameInstance(ILocationFactory factory, LocationData locationData, CustomizeCastleManager customizeCastle)
+        public void InitGameInstance(ILocationFactory factory, LocationData locationData, Sh.Location.CustomizeCastleManager customizeCastle)
         {
-            // The location scene's object: Game's Awake makes it Game.Instance.
-            Game game = new GameObject("Game").AddComponent<Game>();
-            game.InitLocation(factory, locationData, customizeCastle);
+            // Game is the location scene's behaviour: it exists once the scene is loaded.
+            FindObjectOfType<Game>().InitLocation(factory, locationData, customizeCastle);
         }
 
         /// <summary>

@@ -37,6 +37,14 @@ namespace Sh
             Main.Instance.GuiManager.ShowDialog<MerchantPurchaseDialog>();
         }
 
+        /// <summary>
+        /// The merchant trades only with the location's owner.
+        /// </summary>
+        public bool ShouldBeSelectedInVisit()
+        {
+            return false;
+        }
+
         public bool ContainsPoint(Vector2 screenPosition)
         {
             Ray ray = Camera.main.ScreenPointToRay(screenPosition);

@@ -39,13 +39,13 @@ namespace Sh
 
 			// Real-money goods complete later after the store payment, so only other goods are
 			// marked done now.
-			if (!shopGood.IsRealPurchase())
+			if (shopGood.GetRealPurchase() == null)
 			{
 				shopGood.GetShop().PurchaseCompleted(shopGood);
 			}
 
 			// Real-money purchases return false because they are not finished yet.
-			return !shopGood.IsRealPurchase();
+			return shopGood.GetRealPurchase() == null;
 		}
 	}
 }

@@ -1,5 +1,5 @@
 using Sh.Animations;
-using Sh.QueuedObjectsManagement;
+using Sh.Location.QueuedObjectsManagement;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using UnityEngine;
@@ -11,6 +11,8 @@ namespace Sh
     /// </summary>
     public class MerchantView : MonoBehaviour, IQueuedObjectsProvider
     {
+        public event System.Action ProviderChanged;
+
         private SkeletonAnimationComponent _animation;
         private Merchant _merchant;
         private MerchantClickHandler _clickHandler;
@@ -119,11 +121,11 @@ namespace Sh
             RefreshLocationQueue();
         }
         
-        private static void RefreshLocationQueue()
+        private void RefreshLocationQueue()
         {
-            if (Game.Instance.Location.Queue.OnProviderVisibiltyChanged != null)
+            if (ProviderChanged != null)
             {
-                Game.Instance.Location.Queue.OnProviderVisibiltyChanged();
+                ProviderChanged();
             }
         }
 
@@ -167,9 +169,17 @@ namespace Sh
             gameObject.SetActive(value);
         }
 
-        public Priority GetPriority()
+        public QueuedObjectsProviderPriority GetPriority()
         {
-            return Priority.merchant;
+            return QueuedObjectsProviderPriority.PlacementOnLocation.Merchant;
+        }
+
+        /// <summary>
+        /// The merchant is not among the objects the queue's navigation leads to.
+        /// </summary>
+        public IQueuedObjectNavigationProvider GetNavigationProvider()
+        {
+            return null;
         }
 
         public Vector3 GetShift()

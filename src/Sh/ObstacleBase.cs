@@ -41,6 +41,14 @@ namespace Sh
             return Obstacle.CellSize * 2f;
         }
 
+        /// <summary>
+        /// The obstacle's id and settings come with Init; the entry's other state is loaded by
+        /// the obstacle's state holders.
+        /// </summary>
+        public void Load(ObstacleEntry entry)
+        {
+        }
+
         public Vector3 GetCenter()
         {
             return new Vector3(transform.position.x + GetWidthInMeters() / 2, transform.position.y + 2, 0);

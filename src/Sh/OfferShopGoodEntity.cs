@@ -12,6 +12,7 @@ using Sh.UnityUI.Portal;
 using static Sh.UnityUI.ShopGoodCommon;
 using UnityEngine;
 using Logger = Sh.Utils.Log.Logger;
+using Offer = Sh.Offers.Offer;
 
 namespace Sh
 {
@@ -232,12 +233,8 @@ namespace Sh
         
         public BackgroundStateView GetBackgroundState()
         {
-            // Uses the diamond background while a diamond purchase is in progress.
-            if (ShopManager.DiamondPurchaseInProgress)
-            {
-                return BackgroundStateView.Diamonds;
-            }
-            return BackgroundStateView.Free;
+            // The card is greyed while a diamond purchase is in progress.
+            return ShopManager.DiamondPurchaseInProgress ? BackgroundStateView.Disabled : BackgroundStateView.Default;
         }
 
         public IEnumerable<IShopGoodBonusViewState> GetBonusViewStates()
@@ -256,9 +253,9 @@ namespace Sh
                 // The time left is recomputed on each call as dead time minus server time, so the
                 // countdown stays current.
                 bonuses.Add(StateLeftTime.CreateForOffer(() => _offer.GetDeadTime() - GameTime.ServerTime,
-                    color1: new Color(1f, 101f / 255f, 25f / 255f),
-                    color2: new Color(53f / 255f, 53f / 255f, 53f / 255f),
-                    textDurationInDays: _offer.Settings.Display.ShopGood.TimeLeftBonusTextDuration));
+                    color: new Color(1f, 101f / 255f, 25f / 255f),
+                    expiredColor: new Color(53f / 255f, 53f / 255f, 53f / 255f),
+                    duration: _offer.Settings.Display.ShopGood.TimeLeftBonusTextDuration));
             }
             
             foreach (var bonusText in _offer.Settings.Display.ShopGood.BonusTextsList)

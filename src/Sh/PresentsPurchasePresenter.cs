@@ -181,8 +181,8 @@ namespace Sh
         private void OnVisibilityStateChanged(bool state)
         {
             _visibilityState = state
-                ? ReceievedPresentEntry.Types.VisibilityState.Visible
-                : ReceievedPresentEntry.Types.VisibilityState.Invisible;
+                ? ReceievedPresentEntry.Types.VisibilityState.ALL
+                : ReceievedPresentEntry.Types.VisibilityState.ONLY_RECIPIENT;
         }
 
         /// <summary>

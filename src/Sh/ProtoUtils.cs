@@ -4,7 +4,7 @@ namespace Sh
 {
     internal static class ProtoUtils
     {
-        public static string ProtoToCompactString(IMessageLite protoMessage)
+        public static string ProtoToCompactString(this IMessageLite protoMessage)
         {
             if (protoMessage == null)
             {

@@ -15,7 +15,6 @@ using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Screens;
 using UnityEngine;
 using UnityEngine.UI;
-using Button = Sh.UnityUI.Button;
 using Localization = Sh.Localization;
 
 
@@ -150,6 +149,19 @@ namespace Sh
             if (gameObject.activeInHierarchy)
             {
                 StartCoroutine(AlignRoutined());
+            }
+        }
+
+        /// <summary>
+        /// The filled-in texts change the tooltip's size: the layout is rebuilt a frame later so
+        /// the graphics take their final size.
+        /// </summary>
+        private IEnumerator AlignRoutined()
+        {
+            yield return null;
+            if (_graphics != null)
+            {
+                LayoutRebuilder.ForceRebuildLayoutImmediate(_graphics);
             }
         }
 

@@ -47,7 +47,7 @@ namespace Sh
         public OffersManager Offers { get; private set; }
         public ClanWarMapsCache ClanWarMaps { get; private set; }
         public CustomNewsAggregator NewsAggregator { get; private set; }
-        public CaptchaController Captcha { get; private set; }
+        public Sh.UnityUI.CaptchaController Captcha { get; private set; }
         public WishesManager Wishes { get; private set; }
         public readonly ABTestingManager ABTesting;
         public FestivalManager Festival { get; private set; }
@@ -117,7 +117,7 @@ namespace Sh
             LastBattleResult = new LastBattleResultHolder();
             BackToLocationExecutor = new BackToLocationLoadExecutor();
             ClanWarMaps = new ClanWarMapsCache();
-            Captcha = new CaptchaController();
+            Captcha = new Sh.UnityUI.CaptchaController();
             Wishes = new WishesManager();
             ABTesting = new ABTestingManager();
             Festival = new FestivalManager();

@@ -35,6 +35,11 @@ namespace Sh
             Durations
         }
 
+        public enum Billing
+        {
+            CantBuy
+        }
+
         public enum DurationType
         {
             LogServerCommands
@@ -86,6 +91,11 @@ namespace Sh
 
         public static int SentCount { get; private set; }
 
+        public static void SendMetric(Metric metric, Billing value)
+        {
+            SendMetric(metric, (int) value);
+        }
+
         public static void SendMetric(Metric metric, int value)
         {
             SendMetric(metric, value, 0, 0);
@@ -103,6 +113,11 @@ namespace Sh
         }
 
         public static void BattleIsShownToUser()
+        {
+            SentCount++;
+        }
+
+        public static void BattleFinished()
         {
             SentCount++;
         }

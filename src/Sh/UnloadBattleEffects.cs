@@ -3,7 +3,6 @@ using Sh.Quests;
 using Sh.Rooms;
 using Sh.UI;
 using UnityEngine;
-using GameItem = Sh.Items.GameItem;
 using Object = UnityEngine.Object;
 using Sh.Utils.Log;
 

@@ -20,7 +20,7 @@ namespace Sh {
 		}
 
 		public int GetTimeDependentId() {
-			return (int)Time.Manager.TimeActionType.WishProcess;
+			return TimeDependentId.WishesManager;
 		}
 
 		private readonly List<WishEntry> _allWishEntriesList = new List<WishEntry>();

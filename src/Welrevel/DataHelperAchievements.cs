@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Sh.Utils.Log;
 using Sh.Settings;
 
@@ -27,6 +29,11 @@ namespace Sh
 				return Achievement.DefaultInstance;
 			}
 			return ret;
+		}
+
+		public IList<Achievement> GetAchievementList()
+		{
+			return _data.GetValues().ToList();
 		}
 
 		public int GetMaxAchievementLevel()

@@ -144,7 +144,7 @@ namespace Sh
 				if (evt == null)
 					continue;
 				RoomEventController eventController = evt.GetEventController(room.Id);
-				if (eventController == null || eventController.State != RandomEventState.NOT_STARTED)
+				if (eventController == null || eventController.State != RoomEventController.EventState.Active)
 					continue;
 				// Only events whose controller in that room has not started can carry over. Among
 				// them the lowest Id wins.
@@ -155,7 +155,7 @@ namespace Sh
 			if (evtToBePlacedInAbsorbingRoom != null)
 			{
 				RoomEventController eventController = evtToBePlacedInAbsorbingRoom.GetEventController(absorbRoom.Id);
-				if (eventController == null || eventController.State != RandomEventState.NOT_STARTED)
+				if (eventController == null || eventController.State != RoomEventController.EventState.Active)
 					evtToBePlacedInAbsorbingRoom = null;
 			}
 

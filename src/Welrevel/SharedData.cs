@@ -72,7 +72,7 @@ namespace Sh
             PlayerPrefs.SetInt (GetFullKey (key), value);
         }
         
-        public bool LoadBool (string key, bool defaultValue)
+        public bool LoadBool (string key, bool defaultValue = false)
         {
             // Any positive stored int reads as true. Zero or negative reads as false.
             return Contains(key) ? (PlayerPrefs.GetInt (GetFullKey (key)) > 0) : defaultValue;

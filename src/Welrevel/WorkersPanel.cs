@@ -5,6 +5,7 @@ using Sh.UnityUI;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.Screens.Components;
 using Sh.UnityUI.GuiSystem;
+using WorkersStateTooltip = Sh.UnityUI.WorkersStateTooltip;
 using UnityEngine;
 using UnityEngine.UI;
 

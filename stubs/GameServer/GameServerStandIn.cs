@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Net;
+using System.Reflection;
 using System.Threading;
 using Google.ProtocolBuffers;
 using Sh;
@@ -18,8 +19,16 @@ namespace GameServer
     {
         public const string ResourcesPath = "/resources/";
 
+        /// <summary>
+        /// Every extension of the game's messages (requests included), registered by the game's
+        /// own generated holders.
+        /// </summary>
+        private static readonly ExtensionRegistry Registry = CreateRegistry();
+
         private readonly HttpListener _listener = new HttpListener();
         private readonly string _resourcesFolder;
+        private readonly Dictionary<string, byte[]> _resources = GameResources.Generate();
+        private readonly Dictionary<string, int> _gameIds = new Dictionary<string, int>();
         private int _nextGameId = 1;
         private Thread _thread;
 
@@ -91,19 +100,48 @@ namespace GameServer
                 // follows the version folder.
                 string rest = path.Substring(ResourcesPath.Length);
                 int slash = rest.IndexOf('/');
-                string file = Path.Combine(_resourcesFolder, slash >= 0 ? rest.Substring(slash + 1) : rest);
-                if (!File.Exists(file))
+                string name = slash >= 0 ? rest.Substring(slash + 1) : rest;
+                string file = Path.Combine(_resourcesFolder, name);
+                byte[] data;
+                if (File.Exists(file))
+                {
+                    data = File.ReadAllBytes(file);
+                }
+                else if (!_resources.TryGetValue(name, out data))
                 {
                     context.Response.StatusCode = 404;
                     return;
                 }
-                Write(context, File.ReadAllBytes(file));
+                Write(context, data);
                 return;
             }
 
             byte[] body = ReadBody(context.Request);
-            var request = new BaseRequest(CodedInputStream.CreateInstance(body), SharedProtoRegistry.instance);
-            Write(context, Respond(request).ToByteArray());
+            var request = new BaseRequest(CodedInputStream.CreateInstance(body), Registry);
+            Write(context, RespondToPack(request).ToByteArray());
+        }
+
+        /// <summary>
+        /// A pack of commands is answered with a pack of their answers, in their order.
+        /// </summary>
+        private BaseResponse RespondToPack(BaseRequest request)
+        {
+            if (request.Type != BaseRequest.Types.Type.COMMANDS_PACK)
+            {
+                return Respond(request);
+            }
+            var responses = new List<BaseResponse>();
+            foreach (BaseRequest command in request.GetExtension(CommandsPackRequest.Cmd).CommandsList)
+            {
+                responses.Add(Respond(command));
+            }
+            return new BaseResponse(BaseResponse.Types.Type.COMMANDS_PACK, request.Number, Now())
+                .SetExtension(CommandsPackResponse.Cmd, new CommandsPackResponse(responses));
+        }
+
+        private static int Now()
+        {
+            return (int) DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         }
 
         private BaseResponse Respond(BaseRequest request)
@@ -116,19 +154,78 @@ namespace GameServer
                         .SetExtension(ClientVersionInfoResponse.Cmd, new ClientVersionInfoResponse(CreateVersionInfo(), false));
                 case BaseRequest.Types.Type.AUTHORIZE:
                     AuthorizationRequest authorization = request.GetExtension(AuthorizationRequest.Cmd);
-                    int gameId = Interlocked.Increment(ref _nextGameId);
+                    int gameId;
+                    lock (_gameIds)
+                    {
+                        // One game per account: the same account authorizes into the same game.
+                        if (!_gameIds.TryGetValue(authorization.Account, out gameId))
+                        {
+                            gameId = _nextGameId++;
+                            _gameIds[authorization.Account] = gameId;
+                        }
+                    }
                     return new BaseResponse(BaseResponse.Types.Type.AUTHORIZE, request.Number, now)
                         .SetExtension(AuthorizationResponse.Cmd, new AuthorizationResponse(
                             "session-" + gameId + "-" + authorization.Account, gameId, now, now, CreateVersionInfo(),
                             new List<AccountData>(), authorization.Locale));
+                case BaseRequest.Types.Type.RELOAD_GAME:
+                    // A new player's location: the game's defaults, the player's character named
+                    // after the game id.
+                    int id = GameIdOf(request.SessionId);
+                    return new BaseResponse(BaseResponse.Types.Type.LOCATION, request.Number, now)
+                        .SetExtension(LocationResponse.Cmd, new LocationResponse(CreateLocation(now), now,
+                            new Character(id, "Player" + id, 1, 0, 1, null, true, 0), PlayerExtendedInfo.DefaultInstance,
+                            new List<OfferState>(), new List<PeriodicGoodCooldownEntry>(), SimpleShopEntry.DefaultInstance, new List<int>(),
+                            CustomizeCastleState.DefaultInstance, ABTestState.DefaultInstance, false));
                 default:
-                    return new BaseResponse(BaseResponse.Types.Type.UNKNOWN, request.Number, now);
+                    return new BaseResponse(BaseResponse.Types.Type.STATUS, request.Number, now);
             }
+        }
+
+        /// <summary>
+        /// A new player's castle: the settings' rooms side by side on the ground row, no units,
+        /// no resources.
+        /// </summary>
+        private static Sh.ServerInteraction.Location CreateLocation(int now)
+        {
+            var rooms = new List<RoomEntry>();
+            for (int i = 0; i < GameResources.Rooms.Length; i++)
+            {
+                Sh.Settings.Room room = GameResources.Rooms[i];
+                rooms.Add(new RoomEntry(room.Id, room.Id, room.StackSize, room.Grade, i * GameResources.RoomCellSize, 0, now, null));
+            }
+            var noResources = new Sh.Settings.Resources(new List<Sh.Settings.Resources.Types.ResourceValue>());
+            return new Sh.ServerInteraction.Location(noResources, 0, 0, 0, rooms, new List<UnitEntry>(), new List<Sh.ServerInteraction.StoredItem>(),
+                new List<ObstacleEntry>(), 1, null, new List<AnimalEntry>(), noResources, new List<AutoClickerEntry>(), null);
+        }
+
+        /// <summary>
+        /// Session ids are "session-{game id}-{account}".
+        /// </summary>
+        private static int GameIdOf(string sessionId)
+        {
+            int id;
+            string[] parts = (sessionId ?? string.Empty).Split('-');
+            return parts.Length > 1 && int.TryParse(parts[1], out id) ? id : 0;
         }
 
         private ClientVersionInfo CreateVersionInfo()
         {
             return new ClientVersionInfo(Url + ResourcesPath, string.Empty, false, false);
+        }
+
+        private static ExtensionRegistry CreateRegistry()
+        {
+            ExtensionRegistry registry = ExtensionRegistry.CreateInstance();
+            foreach (Type type in typeof(BaseRequest).Assembly.GetTypes())
+            {
+                MethodInfo register = type.GetMethod("RegisterAllExtensions", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(ExtensionRegistry) }, null);
+                if (register != null)
+                {
+                    register.Invoke(null, new object[] { registry });
+                }
+            }
+            return registry;
         }
 
         private static byte[] ReadBody(HttpListenerRequest request)

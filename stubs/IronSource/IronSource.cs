@@ -26,6 +26,7 @@ public static class IronSourceAdUnits
 public static class IronSourceEvents
 {
 	public static event Action onRewardedVideoAdOpenedEvent;
+	public static event Action<bool> onRewardedVideoAvailabilityChangedEvent;
 	public static event Action onRewardedVideoAdRewardedEvent;
 	public static event Action onRewardedVideoAdClosedEvent;
 }

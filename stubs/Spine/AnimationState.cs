@@ -6,27 +6,10 @@ namespace Spine
 {
 	public class AnimationStateData
 	{
-		private readonly Dictionary<KeyValuePair<Animation, Animation>, float> animationToMixTime = new Dictionary<KeyValuePair<Animation, Animation>, float>();
-
 		public AnimationStateData(SkeletonData skeletonData) { SkeletonData = skeletonData; }
 
 		public SkeletonData SkeletonData { get; private set; }
 		public float DefaultMix { get; set; }
-
-		public void SetMix(string fromName, string toName, float duration)
-		{
-			Animation from = SkeletonData.FindAnimation(fromName);
-			if (from == null) throw new ArgumentException("Animation not found: " + fromName);
-			Animation to = SkeletonData.FindAnimation(toName);
-			if (to == null) throw new ArgumentException("Animation not found: " + toName);
-			animationToMixTime[new KeyValuePair<Animation, Animation>(from, to)] = duration;
-		}
-
-		public float GetMix(Animation from, Animation to)
-		{
-			float duration;
-			return animationToMixTime.TryGetValue(new KeyValuePair<Animation, Animation>(from, to), out duration) ? duration : DefaultMix;
-		}
 	}
 
 	public class TrackEntry
@@ -34,14 +17,9 @@ namespace Spine
 		internal float lastTime = -1f;
 
 		public Animation Animation { get; internal set; }
-		public int TrackIndex { get; internal set; }
 		public bool Loop { get; set; }
 		public float Time { get; set; }
-		public float LastTime { get { return lastTime; } set { lastTime = value; } }
 		public float EndTime { get; set; }
-		public float TimeScale { get; set; } = 1f;
-		public float Mix { get; set; } = 1f;
-		public float MixDuration { get; set; }
 
 		public override string ToString() { return Animation == null ? "<none>" : Animation.name; }
 	}
@@ -62,7 +40,6 @@ namespace Spine
 		public AnimationState(AnimationStateData data) { Data = data; }
 
 		public AnimationStateData Data { get; private set; }
-		public float TimeScale { get; set; } = 1f;
 
 		public TrackEntry GetCurrent(int trackIndex)
 		{
@@ -74,58 +51,35 @@ namespace Spine
 			if (animationName == null) throw new ArgumentNullException("animationName");
 			// Skeleton files are not read, so an animation the data lacks stands as a blank one of no length under its name.
 			Animation animation = Data.SkeletonData.FindAnimation(animationName) ?? new Animation(animationName, 0f);
-			return SetAnimation(trackIndex, animation, loop);
-		}
-
-		public TrackEntry SetAnimation(int trackIndex, Animation animation, bool loop)
-		{
-			if (animation == null) throw new ArgumentNullException("animation");
-			TrackEntry current = GetCurrent(trackIndex);
-			var entry = new TrackEntry
-			{
-				Animation = animation,
-				TrackIndex = trackIndex,
-				Loop = loop,
-				EndTime = animation.duration,
-				MixDuration = current != null && current.Animation != null ? Data.GetMix(current.Animation, animation) : 0f
-			};
+			var entry = new TrackEntry { Animation = animation, Loop = loop, EndTime = animation.duration };
 			SetCurrent(trackIndex, entry);
 			return entry;
 		}
 
+		// The entry on the track ends (its listeners are told) and the new one starts.
 		private void SetCurrent(int index, TrackEntry entry)
 		{
 			while (tracks.Count <= index) tracks.Add(null);
-			TrackEntry current = tracks[index];
-			if (current != null && End != null) End(this, index);
+			if (tracks[index] != null && End != null) End(this, index);
 			tracks[index] = entry;
-			if (entry != null && Start != null) Start(this, index);
+			if (Start != null) Start(this, index);
 		}
 
 		public void ClearTrack(int trackIndex)
 		{
-			if (trackIndex >= tracks.Count) return;
-			TrackEntry current = tracks[trackIndex];
-			if (current == null) return;
+			if (trackIndex >= tracks.Count || tracks[trackIndex] == null) return;
 			if (End != null) End(this, trackIndex);
 			tracks[trackIndex] = null;
-		}
-
-		public void ClearTracks()
-		{
-			for (int i = 0; i < tracks.Count; i++) ClearTrack(i);
-			tracks.Clear();
 		}
 
 		// Advances each track's time; a track that is not looped is cleared once it has run to its end.
 		public void Update(float delta)
 		{
-			delta *= TimeScale;
 			for (int i = 0; i < tracks.Count; i++)
 			{
 				TrackEntry current = tracks[i];
 				if (current == null) continue;
-				current.Time += delta * current.TimeScale;
+				current.Time += delta;
 				if (!current.Loop && current.lastTime >= current.EndTime) ClearTrack(i);
 			}
 		}
@@ -139,7 +93,7 @@ namespace Spine
 				if (current == null) continue;
 				float time = current.Time, lastTime = current.lastTime, endTime = current.EndTime;
 				bool completed = current.Loop
-					? endTime > 0f && (int)(lastTime / endTime) < (int)(time / endTime) && lastTime >= 0f
+					? endTime > 0f && lastTime >= 0f && (int)(lastTime / endTime) < (int)(time / endTime)
 					: lastTime < endTime && time >= endTime;
 				current.lastTime = time;
 				if (completed && Complete != null)

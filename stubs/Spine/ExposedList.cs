@@ -9,19 +9,11 @@ namespace Spine
 		public T[] Items = new T[4];
 		public int Count;
 
-		public T this[int index] { get { return Items[index]; } set { Items[index] = value; } }
-
 		public void Add(T item)
 		{
 			if (Count == Items.Length)
 				System.Array.Resize(ref Items, Items.Length * 2);
 			Items[Count++] = item;
-		}
-
-		public void Clear()
-		{
-			System.Array.Clear(Items, 0, Count);
-			Count = 0;
 		}
 
 		public IEnumerator<T> GetEnumerator()

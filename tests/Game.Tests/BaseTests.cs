@@ -1,6 +1,9 @@
+using System.Collections.Generic;
+using Sh;
 using Sh.Restrictions;
 using Sh.Restrictions.Context;
 using Sh.Rewards;
+using Sh.ServerInteraction;
 using Sh.Settings;
 using Xunit;
 using ResourceValue = Sh.Settings.Resources.Types.ResourceValue;
@@ -51,6 +54,36 @@ namespace Game.Tests
             Assert.False(gold.TryMerge(diamonds));
             Assert.Equal(7, gold.range.From);
             Assert.Equal(13, gold.range.To);
+        }
+
+        [Fact]
+        public void ItemStatBoundsDecideWhichUnitEntryMayWearIt()
+        {
+            // "Fighter 10 or more, but below 15", checked against a unit known by its entry the way
+            // UnitsPowerDataProvider filters the items that add power.
+            var required = StatRestriction(10, null);
+            var forbidden = StatRestriction(15, true);
+            var restrictions = new RestrictionsCollection(new[] { forbidden, required });
+
+            Assert.False(restrictions.Check(new UnitEntryRestrictionContext(EntryWithFighter(8))));
+            Assert.True(restrictions.Check(new UnitEntryRestrictionContext(EntryWithFighter(12))));
+            Assert.False(restrictions.Check(new UnitEntryRestrictionContext(EntryWithFighter(15))));
+
+            var sorted = EquipmentRestrictionsHelper.GetSortedByValueRestrictions(new List<Restriction> { forbidden, required });
+            Assert.Equal(new[] { 10, 15 }, sorted.ConvertAll(restriction => restriction.GetData().RequiredValue));
+        }
+
+        private static Restriction StatRestriction(int value, bool? negate)
+        {
+            var restriction = new Restriction(Restriction.Types.Type.UNIT_STAT, negate, null);
+            restriction.SetExtension(UnitStatRestriction.Ext, new UnitStatRestriction(UnitStat.FIGHTER, value, null, null));
+            return restriction;
+        }
+
+        private static UnitEntry EntryWithFighter(int value)
+        {
+            return new UnitEntry(1, Sex.MALE, true, "Unit", 0, new[] { new UnitStatValue(UnitStat.FIGHTER, value) },
+                null, null, null, null, null, null);
         }
     }
 }

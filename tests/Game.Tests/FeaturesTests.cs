@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Sh;
 using Sh.Clans;
 using Sh.ServerInteraction;
 using Sh.Settings;
@@ -66,7 +67,7 @@ namespace Game.Tests
 			public int MaxMembersCount { get { return 0; } }
 			public ClanInvitePolicy InvitePolicy { get { throw new NotSupportedException(); } }
 			public int MinRatingToJoin { get { return 0; } }
-			public Sh.Locale Locale { get { throw new NotSupportedException(); } }
+			public Sh.Settings.Locale Locale { get { throw new NotSupportedException(); } }
 			public ClanInfo AsProto() { throw new NotSupportedException(); }
 			public bool IsFull() { return false; }
 			public int ClanWarRating { get { return 0; } }
@@ -128,6 +129,100 @@ namespace Game.Tests
 			Assert.Same(_soldier, demote.GetNextRole());
 			demote.Perform();
 			Assert.Equal(new[] { "demote 2" }, _sent);
+		}
+	}
+
+	/// <summary>
+	/// Store (real money) purchases and limited goods, as the shops run them.
+	/// </summary>
+	public class ShopTests
+	{
+		[Fact]
+		public void StorePurchaseCompletesOnlyWhenPaid()
+		{
+			var completed = 0;
+			ShopManager.DiamondPurchaseStarted(new Sh.BuyablePresentWrapper(null, () => completed++));
+			Assert.True(ShopManager.DiamondPurchaseInProgress);
+
+			ShopManager.DiamondPurchaseCompleted(false);
+			Assert.False(ShopManager.DiamondPurchaseInProgress);
+			Assert.Equal(0, completed);
+
+			ShopManager.DiamondPurchaseStarted(new Sh.BuyablePresentWrapper(null, () => completed++));
+			ShopManager.DiamondPurchaseCompleted(true);
+			ShopManager.DiamondPurchaseCompleted(true);
+			Assert.Equal(1, completed);
+		}
+
+		[Fact]
+		public void LimitedGoodIsSoldUntilTheSmallerCountRunsOut()
+		{
+			var limits = new LimitedGoodShopBehaviour(null, new ShopEventsDispatcher.Mutable());
+			limits.Init(new List<ShopGoodCountEntry> { new ShopGoodCountEntry(7, 3) }, new List<ShopGoodCountEntry> { new ShopGoodCountEntry(7, 1) });
+			var limited = new FakeShopGoodForSearchById();
+			limited.SetId(7);
+			var free = new FakeShopGoodForSearchById();
+			free.SetId(8);
+
+			Assert.True(limits.HasLimit(limited));
+			Assert.True(limits.CanPerformPurchase(limited));
+			limits.PurchaseCompleted(limited);
+			Assert.False(limits.CanPerformPurchase(limited));
+			Assert.False(limits.IsVisibleShopGood(limited));
+			Assert.False(limits.HasLimit(free));
+			Assert.True(limits.CanPerformPurchase(free));
+		}
+	}
+
+	/// <summary>
+	/// Collection quests and rewards, counted from the harvests the server reports.
+	/// </summary>
+	public class CollectionsTests
+	{
+		private static Sh.Collections.CollectionSetManager CreateSet()
+		{
+			var card = new Sh.Collections.Data.CollectionCard(Sh.Settings.CollectionCard.DefaultInstance);
+			var cards = new List<Sh.Collections.Data.CollectionCard> { card }.AsReadOnly();
+			var first = new Sh.Collections.Data.CardsCollection(new Collection(10, 0, "c10", new List<int> { card.Id }), cards);
+			var second = new Sh.Collections.Data.CardsCollection(new Collection(11, 0, "c11", new List<int> { card.Id }), cards);
+			var groupData = new Sh.Settings.CollectionGroup(1, "g1", null, null, null);
+			var group = new Sh.Collections.Data.CollectionGroup(groupData, new List<Sh.Collections.Data.CardsCollection> { first, second }.AsReadOnly(), CollectorPassSettings.DefaultInstance);
+			var quest = new CollectionGroupReward(5, 0, "q5", new List<CollectionGroupReward.Types.HarvestGroupRule> { new CollectionGroupReward.Types.HarvestGroupRule(1, 2) }, false);
+			var setData = new Sh.Settings.CollectionSet(3, new ProgressReward(2, null), null, null, new List<CollectionGroupReward> { quest }, null);
+			return new Sh.Collections.CollectionSetManager(new Sh.Collections.Data.CollectionSet(setData, new List<Sh.Collections.Data.CollectionGroup> { group }.AsReadOnly(), CollectorPassSettings.DefaultInstance));
+		}
+
+		private static CollectionsEntry State(int cardCount, IList<int> collectedQuests, params int[] harvested)
+		{
+			var collections = new List<CollectionsEntry.Types.HarvestedCollectionInfo>();
+			foreach (var id in harvested)
+			{
+				collections.Add(new CollectionsEntry.Types.HarvestedCollectionInfo(id, false, 1));
+			}
+			var cards = new List<CollectionsEntry.Types.CardInfo> { new CollectionsEntry.Types.CardInfo(Sh.Settings.CollectionCard.DefaultInstance.Id, cardCount) };
+			return new CollectionsEntry(new CollectionsEntry.Types.GlobalReward(false, false, null, null), false, cards, collectedQuests, collections);
+		}
+
+		[Fact]
+		public void QuestAndFullRewardOpenWhenEnoughCollectionsAreHarvested()
+		{
+			var set = CreateSet();
+			set.SetState(State(0, new List<int>(), 10));
+
+			Assert.Equal(1, set.GetQuestProgress(5).Current);
+			Assert.Equal(2, set.GetQuestProgress(5).Max);
+			Assert.False(set.CanCollectRewardForQuest(5));
+			Assert.False(set.IsCollectionReadyToHarvest(11));
+			Assert.False(set.IsReadyToCollectFullReward());
+
+			set.SetState(State(1, new List<int>(), 10, 11));
+			Assert.True(set.CanCollectRewardForQuest(5));
+			Assert.True(set.IsCollectionReadyToHarvest(11));
+			Assert.True(set.IsReadyToCollectFullReward());
+
+			set.SetState(State(1, new List<int> { 5 }, 10, 11));
+			Assert.True(set.IsQuestsCollected(5));
+			Assert.False(set.CanCollectRewardForQuest(5));
 		}
 	}
 }

@@ -11,7 +11,8 @@ namespace Sh.Activities
     {
         public enum Type
         {
-            ROOM
+            ROOM,
+            OBSTACLE
         }
 
         protected readonly GameObject _entry;
@@ -27,6 +28,8 @@ namespace Sh.Activities
             {
                 case Type.ROOM:
                     return new RoomActivityEntity(entry);
+                case Type.OBSTACLE:
+                    return new ObstacleActivityEntity(entry);
                 default:
                     Utils.Log.Logger.Error("ActivityEntity.Create unknown type " + type);
                     return null;

@@ -4,7 +4,7 @@ namespace Sh.Ad
 {
     /// <summary>
     /// Rewarded videos through the IronSource SDK: availability, showing a placement, and the
-    /// SDK's open and close of the video passed on to the game.
+    /// SDK's availability changes and the open and close of a video passed on to the game.
     /// </summary>
     public class AdIronSourceVideoManager
     {
@@ -13,12 +13,14 @@ namespace Sh.Ad
         public event Action OnRewardVideoOpened;
         public event Action<string> OnRewardVideoStarted;
         public event Action OnRewardVideoCanceled;
+        public event Action<bool> OnAvailabilityChangedEvent;
 
         private bool _rewarded;
 
         private AdIronSourceVideoManager()
         {
             IronSourceEvents.onRewardedVideoAdOpenedEvent += () => OnRewardVideoOpened?.Invoke();
+            IronSourceEvents.onRewardedVideoAvailabilityChangedEvent += available => OnAvailabilityChangedEvent?.Invoke(available);
             IronSourceEvents.onRewardedVideoAdRewardedEvent += () => _rewarded = true;
             // A video closed before its reward counts as cancelled.
             IronSourceEvents.onRewardedVideoAdClosedEvent += () =>
@@ -50,6 +52,14 @@ namespace Sh.Ad
     /// The same rewarded-video manager under the name the daily quests use.
     /// </summary>
     public static class AdBrirolorIronSourceVideoManager
+    {
+        public static AdIronSourceVideoManager Instance { get { return AdIronSourceVideoManager.Instance; } }
+    }
+
+    /// <summary>
+    /// The same rewarded-video manager under the name the training rooms and ads chests use.
+    /// </summary>
+    public static class AdPiligrimIronSourceVideoManager
     {
         public static AdIronSourceVideoManager Instance { get { return AdIronSourceVideoManager.Instance; } }
     }

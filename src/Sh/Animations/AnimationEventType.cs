@@ -18,6 +18,11 @@ namespace Sh.Animations
 
         public string Name { get; private set; }
 
+        public string Type
+        {
+            get { return Name; }
+        }
+
         private AnimationEventType(string name)
         {
             Name = name;

@@ -177,7 +177,7 @@ namespace Sh.Animations
             // custom view are ignored.
             if (unit.IsPregnant())
             {
-                var pregnant = Units.UnitDefaultEquipmentContainer.Create((int)EquipmentType.TORSO_ARMOR, -1);
+                var pregnant = Units.UnitDefaultEquipmentContainer.Create((int)EquipmentType.ARMOR_EQUIPMENT, -1);
                 result.Add(pregnant);
             }
             else
@@ -299,7 +299,7 @@ namespace Sh.Animations
         }
 
         /// <summary>
-        /// A BASE item counts as a weapon when its tier defines a weapon animation. This way
+        /// A slotless (UNKNOWN_EQUIPMENT) item counts as a weapon when its tier defines a weapon animation. This way
         /// withWeapon = false also drops built-in weapon visuals.
         /// </summary>
         private static bool IsWeapon(UnitEquipment equip)
@@ -309,7 +309,7 @@ namespace Sh.Animations
                 return true;
             }
 
-            if (equip.Equipment.Type == EquipmentType.BASE)
+            if (equip.Equipment.Type == EquipmentType.UNKNOWN_EQUIPMENT)
             {
                 var tier = DataHelper.EquipmentData.GetEquipmentTier(equip.EquipmentEntry.TierId);
 

@@ -72,7 +72,7 @@ namespace Sh.Battle
 			// later through StartTimer.
 			if (!battleData.InitialState.UseNewChangeWaveVisualizer)
 			{
-				_battleTimer.Set(DataHelper.BattleData.GetBattleDurationForType(_data.InitialState.BattleType));
+				_battleTimer.Set((float)DataHelper.BattleData.GetBattleDurationForType(_data.InitialState.BattleType));
 			}
 
 			// Attacker changes are passed only when a precomputed result exists; a live battle

@@ -8,6 +8,7 @@ using Sh.Settings;
 using Sh.Utils;
 using Sh.VisualEffects;
 using UnityEngine;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Battle
 {

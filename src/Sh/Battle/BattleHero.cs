@@ -128,7 +128,7 @@ namespace Sh.Battle
         {
             if (ability.Type == Ability.Types.Type.CHAIN_PROJECTILE)
             {
-                return new ProjectileEmitter(SkeletonAnimation.GetInputProjectileWorldPosition(), AsProjectileTarget());
+                return new ProjectileEmitter(SkeletonAnimation.GetInputProjectileWorldPosition(true), AsProjectileTarget());
             }
             return new ProjectileEmitter(SkeletonAnimation.GetOutputProjectilePosition(new AnimationData(ability.Animation)), AsProjectileTarget());
         }
@@ -174,7 +174,7 @@ namespace Sh.Battle
             _effectsCollection = new EffectsByIdCollection();
 
             foreach (var a in abilities)
-                _abilities.Add(a.Id, new BattleUnitAbility(a.Ability, a.SourceType, controller: null));
+                _abilities.Add(a.Id, new BattleUnitAbility(a.Ability, a.SourceType, null));
 
             // The animation component is created here and set to update while invisible. It is
             // forced to refresh once so the hero shows idle in its default facing from the first

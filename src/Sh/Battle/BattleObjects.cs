@@ -62,7 +62,7 @@ namespace Sh.Battle
                     break;
                 }
             }
-            var abilities = battlePlayerPack != null
+            IList<BattleObject.Types.ObjectAbility> abilities = battlePlayerPack != null
                 ? battlePlayerPack.AbilitiesList
                 : new List<BattleObject.Types.ObjectAbility>();
             // The refund player uses id -100 and shares the same ability list.
@@ -94,7 +94,7 @@ namespace Sh.Battle
                 {
                     continue;
                 }
-                var defence = new DefenceTypeRecord(defType, defenceObject.Grade);
+                var defence = new DefenceTypeRecord(defType, defenceObject.Grade, true, null);
                 var subtype = defence.GetSybTypes().FirstOrDefault(record => record.Id == defenceObject.Id);
                 if (subtype != null)
                 {

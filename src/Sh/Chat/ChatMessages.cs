@@ -8,7 +8,7 @@ namespace Sh.Chat
 	/// <summary>
 	/// A plain text message.
 	/// </summary>
-	public class SimpleChatMessage : BaseChatMessage<SimpleMsgBody, SimpleChatMessage, ChatCarouselItemContentSimpleMessage>, ISimpleChatMessage
+	public class SimpleChatMessage : BaseChatMessage<SimpleMsgBody, ISimpleChatMessage, ChatCarouselItemContentSimpleMessage>, ISimpleChatMessage
 	{
 		protected override SimpleMsgBody GetExtension(ChatMsgBody message)
 		{
@@ -50,7 +50,7 @@ namespace Sh.Chat
 	/// <summary>
 	/// A shared battle replay with both sides of the battle.
 	/// </summary>
-	public class ReplayChatMessage : BaseChatMessage<ReplayMsgBody, ReplayChatMessage, ChatCarouselItemContentReplayMessage>, IReplayChatMessage
+	public class ReplayChatMessage : BaseChatMessage<ReplayMsgBody, IReplayChatMessage, ChatCarouselItemContentReplayMessage>, IReplayChatMessage
 	{
 		protected override ReplayMsgBody GetExtension(ChatMsgBody message)
 		{
@@ -107,7 +107,7 @@ namespace Sh.Chat
 		}
 	}
 
-	public class EquipmentChatMessage : BaseChatMessage<EquipmentMsgBody, EquipmentChatMessage, ChatCarouselItemContentEquipmentMessage>, IEquipmentChatMessage
+	public class EquipmentChatMessage : BaseChatMessage<EquipmentMsgBody, IEquipmentChatMessage, ChatCarouselItemContentEquipmentMessage>, IEquipmentChatMessage
 	{
 		protected override EquipmentMsgBody GetExtension(ChatMsgBody message)
 		{
@@ -130,7 +130,7 @@ namespace Sh.Chat
 		}
 	}
 
-	public class TourneyWinChatMessage : BaseChatMessage<TourneyWinMsgBody, TourneyWinChatMessage, ChatCarouselItemContentTourneyWinMessage>, ITourneyWinChatMessage
+	public class TourneyWinChatMessage : BaseChatMessage<TourneyWinMsgBody, ITourneyWinChatMessage, ChatCarouselItemContentTourneyWinMessage>, ITourneyWinChatMessage
 	{
 		protected override TourneyWinMsgBody GetExtension(ChatMsgBody message)
 		{
@@ -158,7 +158,7 @@ namespace Sh.Chat
 		}
 	}
 
-	public class EquipmentViewChatMessage : BaseChatMessage<EquipmentViewMsgBody, EquipmentViewChatMessage, ChatCarouselItemContentEquipmentViewMessage>, IEquipmentViewChatMessage
+	public class EquipmentViewChatMessage : BaseChatMessage<EquipmentViewMsgBody, IEquipmentViewChatMessage, ChatCarouselItemContentEquipmentViewMessage>, IEquipmentViewChatMessage
 	{
 		protected override EquipmentViewMsgBody GetExtension(ChatMsgBody message)
 		{
@@ -181,7 +181,7 @@ namespace Sh.Chat
 		}
 	}
 
-	public class ResourceChatMessage : BaseChatMessage<ResourceMsgBody, ResourceChatMessage, ChatCarouselItemContentResourceMessage>, IResourceChatMessage
+	public class ResourceChatMessage : BaseChatMessage<ResourceMsgBody, IResourceChatMessage, ChatCarouselItemContentResourceMessage>, IResourceChatMessage
 	{
 		protected override ResourceMsgBody GetExtension(ChatMsgBody message)
 		{
@@ -209,7 +209,7 @@ namespace Sh.Chat
 		}
 	}
 
-	public class GemstoneChatMessage : BaseChatMessage<GemstoneMsgBody, GemstoneChatMessage, ChatCarouselItemContentGemstoneMessage>, IGemstoneChatMessage
+	public class GemstoneChatMessage : BaseChatMessage<GemstoneMsgBody, IGemstoneChatMessage, ChatCarouselItemContentGemstoneMessage>, IGemstoneChatMessage
 	{
 		protected override GemstoneMsgBody GetExtension(ChatMsgBody message)
 		{
@@ -232,7 +232,7 @@ namespace Sh.Chat
 		}
 	}
 
-	public class CraftPieceChatMessage : BaseChatMessage<CraftPieceMsgBody, CraftPieceChatMessage, ChatCarouselItemContentCraftPieceMessage>, ICraftPieceChatMessage
+	public class CraftPieceChatMessage : BaseChatMessage<CraftPieceMsgBody, ICraftPieceChatMessage, ChatCarouselItemContentCraftPieceMessage>, ICraftPieceChatMessage
 	{
 		protected override CraftPieceMsgBody GetExtension(ChatMsgBody message)
 		{
@@ -263,7 +263,7 @@ namespace Sh.Chat
 		}
 	}
 
-	public class RuneChatMessage : BaseChatMessage<RuneMsgBody, RuneChatMessage, ChatCarouselItemContentRuneMessage>, IRuneChatMessage
+	public class RuneChatMessage : BaseChatMessage<RuneMsgBody, IRuneChatMessage, ChatCarouselItemContentRuneMessage>, IRuneChatMessage
 	{
 		protected override RuneMsgBody GetExtension(ChatMsgBody message)
 		{

@@ -73,15 +73,20 @@ namespace Sh.Chat
 
 	public class NewActiveCoopChatMessageCalculator : NewChatMessagesCalculator
 	{
-		private ICoopController _coops;
-
 		public NewActiveCoopChatMessageCalculator(BaseChatController coopChat) : base(coopChat)
 		{
 		}
 
+		/// <summary>
+		/// The active coop chat follows the coop's battle map from here on.
+		/// </summary>
 		public void SetCoops(ICoopController coops)
 		{
-			_coops = coops;
+			var coopChat = Chat as ActiveCoopChatController;
+			if (coopChat != null)
+			{
+				coopChat.SetCoop(coops);
+			}
 		}
 	}
 

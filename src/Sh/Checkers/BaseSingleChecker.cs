@@ -1,10 +1,19 @@
 using System;
+using Sh.UnityUI;
 
 namespace Sh.Checkers
 {
 	public abstract class BaseSingleChecker : ISingleChecker
 	{
 		protected CheckerCase Owner;
+
+		/// <summary>
+		/// The dialogs that checkers show to explain a failed check.
+		/// </summary>
+		protected static GuiManager GuiManager
+		{
+			get { return Main.Instance.GuiManager; }
+		}
         
 		/// <summary>
 		/// Subclasses put the actual test in InternalCheck; Owner links back to the case that holds

@@ -32,7 +32,7 @@ namespace Sh.Clans
 		public int MaxMembersCount { get { return DataHelper.Clans.MaxClanMembersCount; } }
 		public ClanInvitePolicy InvitePolicy { get { return Info.InvitePolicy; } }
 		public int MinRatingToJoin { get { return Info.MinRatingToJoin; } }
-		public Locale Locale { get { return DataHelper.Locales.GetLocale(Info.LocaleId); } }
+		public Settings.Locale Locale { get { return DataHelper.Locales.GetLocale(Info.LocaleId); } }
 		public int ClanWarRating { get { return Info.ClanWarRating; } }
 
 		public ClanInfo AsProto()

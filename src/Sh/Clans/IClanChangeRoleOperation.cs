@@ -61,7 +61,7 @@ namespace Sh.Clans
         ClanInvitePolicy InvitePolicy { get; }
 
         int MinRatingToJoin { get; }
-        Locale Locale { get; }
+        Settings.Locale Locale { get; }
         
         ClanInfo AsProto();
 

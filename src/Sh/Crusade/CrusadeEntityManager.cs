@@ -11,9 +11,7 @@ namespace Sh.Crusade
 	using Battle.LoadingTasks;
     using ServerInteraction.Commands;
     using Settings;
-	using Settings.CrusadeSettings.Types;
 	using static Settings.MercenaryByFighterStat.Types;
-	using Settings.PlayerLevel.Types;
 	using static Settings.Resources.Types;
     using UnityUI;
     using UnityUI.GuiSystem;
@@ -335,11 +333,11 @@ namespace Sh.Crusade
                 ResourceChanged(resourceType, _currentResources[resourceType]);
         }
 
-        public void OpenShop(Action callback)
+        public void OpenShop(Action callback = null)
         {
             // The shop opens through a queued execution after the reload back to the location; the
             // callback is not used.
-            Main.Instance.Session.BackToLocationExecutor.AddExecution(new BackToLocationExecution.OpenShopExecution(CategoryType.DIAMOND_CATEGORY));
+            Main.Instance.Session.BackToLocationExecutor.AddExecution(new Sh.Location.BackToLocationExecution.OpenShopExecution(CategoryType.DIAMOND_CATEGORY));
             ReturnToLocation();
         }
 

@@ -121,7 +121,7 @@ namespace Sh.Crusade
 			PeriodsInfo.SetFakePeriodTime(state.FakeTopRewardsPeriodEnd);
 			PeriodsInfo.UpdateTopPeriods(state.CurrentPeriod, state.PrevPeriodStartTime);
 
-			ShopManager.GetShop<CrusadeShop>().SetCurrentThroneRoomGrade(state.Throne);
+			ShopManager.GetShop<Sh.CrusadeShop>().SetCurrentThroneRoomGrade(state.Throne);
 
 			// If the mode becomes disabled while its dialog is open, dialogs are closed and the
 			// user is told.
@@ -143,7 +143,7 @@ namespace Sh.Crusade
 	    private void OnRoomConstructionComplete(RoomBase room)
 	    {
             // Only a finished throne room changes entry rules, so other rooms are ignored.
-            if (room.Room.Type != Settings.Room.Types.Type.THRONE)
+            if (room.Room.Type != Sh.Settings.Room.Types.Type.THRONE)
                 return;
 
 	        UpdateShortState();

@@ -8,6 +8,7 @@ using Sh.Utils.Log;
 using CollectionCard = Sh.Collections.Data.CollectionCard;
 using CollectionSet = Sh.Collections.Data.CollectionSet;
 using CollectionGroup = Sh.Collections.Data.CollectionGroup;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Data
 {

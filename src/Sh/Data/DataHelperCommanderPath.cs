@@ -1,5 +1,6 @@
 using Sh.Settings;
 using Sh.Utils.Log;
+using Log = Sh.Utils.Log;
 
 namespace Sh.Data
 {

@@ -89,7 +89,7 @@ namespace Sh.Data
       // unknown throne, and this line then throws.
       List<RewardElement> rewards = GetThroneSettings(throneLevel).RewardsList
         .Where(r => r.BattleNum <= lastBattleNumWon)
-        .Select(r => new RewardElement(rewardPackRef: new RewardPackRef(r.RewardPackId)))
+        .Select(r => new RewardElement(null, new RewardPackRef(r.RewardPackId), null, null))
         .ToList();
 
       var rewardPack = new RewardPack(rewards);

@@ -42,7 +42,7 @@ namespace Sh.Data
         .First(c => c.Type == category);
     }
 
-    public CustomizeCastleItemInfo GetCategoryItem(CustomizeCastleType category, int itemId, bool defaultIfNotExists)
+    public CustomizeCastleItemInfo GetCategoryItem(CustomizeCastleType category, int itemId, bool defaultIfNotExists = true)
     {
       IList<CustomizeCastleItemInfo> itemsList = GetCategoryItems(category);
       CustomizeCastleItemInfo itemInfo = itemsList.FirstOrDefault(i => i.Id == itemId);

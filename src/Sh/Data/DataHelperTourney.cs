@@ -107,10 +107,10 @@ namespace Sh.Data
 		    return null;
 	    }
 
-	    private static ShopGood CreateGeneratedEquipmentGood(TourneyShop.Types.GeneratedEquipmentGoodData data)
+	    private static ShopGood CreateGeneratedEquipmentGood(Settings.TourneyShop.Types.GeneratedEquipmentGoodData data)
 	    {
 		    var ret = new ShopGood(data.Id, ShopGood.Types.Type.GENERATED_EQUIPMENT_GOOD, data.Price, 
-			    categoryType: CategoryType.PORTAL_CATEGORY, visibilityRestrictions: data.VisibilityRestrictionsList);
+			    CategoryType.PORTAL_CATEGORY, null, data.VisibilityRestrictionsList, null, null, null, null);
 
 		    ret.SetExtension(GeneratedEquipmentGood.Ext, new GeneratedEquipmentGood());
 		    

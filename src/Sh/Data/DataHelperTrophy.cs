@@ -18,7 +18,7 @@ namespace Sh.Data
 			_data = MessagesReaderFactory.CreateForMessage(TrophySettings.DefaultInstance, 618);
 		}
 
-		private IList<Trophy> Trophies
+		private IList<Settings.Trophy> Trophies
 		{
 			get { return _data.GetMessage().TrophiesList; }
 		}
@@ -56,7 +56,7 @@ namespace Sh.Data
 			return result;
 		}
 
-		public Trophy GetTrophyById(int id)
+		public Settings.Trophy GetTrophyById(int id)
 		{
 			var result = Trophies.FirstOrDefault(trophy => trophy.Id == id);
 			if (result == null)
@@ -67,7 +67,7 @@ namespace Sh.Data
 			return result;
 		}
 
-		public IList<Trophy> GetAllTrophies()
+		public IList<Settings.Trophy> GetAllTrophies()
 		{
 			return Trophies;
 		}

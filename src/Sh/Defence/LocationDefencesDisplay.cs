@@ -134,9 +134,9 @@ namespace Sh.Defence
                 // calling into a removed wrapper.
                 Data.OnUpgrade += OnUpgrade;
                 Data.Type.UpgradeState.OnUpgradeStart += OnUpgrade;
-                // Only BODY placement registers as selectable; Destroy undoes this under the same
-                // condition.
-                if (placement == LocationDefenceObject.PlacementType.BODY)
+                // Only our own location's placement registers as selectable; Destroy undoes this
+                // under the same condition.
+                if (placement == LocationDefenceObject.PlacementType.MyLocation)
                 {
                     Game.Instance.Location.Selectables.Add(_object);
                 }
@@ -148,7 +148,7 @@ namespace Sh.Defence
 
             public void Destroy()
             {
-                if (_placement == LocationDefenceObject.PlacementType.BODY)
+                if (_placement == LocationDefenceObject.PlacementType.MyLocation)
                 {
                     Game.Instance.Location.Selectables.Remove(_object);
                 }

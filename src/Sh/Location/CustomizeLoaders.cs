@@ -227,7 +227,7 @@ namespace Sh.Location
         /// </summary>
         public static string GetFullBundleName(string textureName)
         {
-            return string.Format("assets/customizations/CastleCustomizations/Textures/{0}", MaterialsManager.GetBundleName(textureName));
+            return string.Format("assets/customizations/CastleCustomizations/Textures/{0}", ResourceLoading.MaterialsManager.GetBundleName(textureName));
         }
 
         public void Init(Material sharedMaterial)

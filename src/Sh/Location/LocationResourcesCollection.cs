@@ -111,6 +111,11 @@ namespace Sh
             }
         }
 
+        public void DeltaResources(ResourceType type, int value)
+        {
+            DeltaResources(new ResourcesCollection(type, value));
+        }
+
         public bool HasEnoughResource(ResourceType type, int value)
         {
             return LocationResourcesHelper.HasEnoughResource(Current, type, value);

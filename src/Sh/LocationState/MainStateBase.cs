@@ -12,6 +12,7 @@ using Sh.Utils.Log;
 using UnityEngine;
 using static Sh.ServerInteraction.RoomEntry.Types;
 using IMutableScreenManager = Sh.UnityUI.GuiSystem.IMutableScreenManager;
+using AchievementDialog = Sh.UnityUI.Dialogs.Achievements.AchievementDialog;
 
 namespace Sh.LocationState
 {

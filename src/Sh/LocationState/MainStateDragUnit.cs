@@ -111,7 +111,7 @@ namespace Sh.LocationState {
             }
             // Clamping can move the camera. The ghost's world position comes from a screen point,
             // so it has to be recomputed.
-            if (_cameraNavigator.ClampCameraPosition())
+            if (_cameraNavigator.ClampCameraPosition(forceClamp: false))
                 camShift = true;
             if (camShift)
                 UpdateUnitPosition();
@@ -171,7 +171,7 @@ namespace Sh.LocationState {
                     modifierIcon = _ghost.AddComponent<RoomStatModifierIcon>();
                 }
                 var ext = underlyingRoom.Room.GetExtension<TrainingRoomArticle>(TrainingRoomArticle.Ext);
-                modifierIcon.InitFromStat(ext.Stat, 0);
+                modifierIcon.InitFromStat(ext.Stat, 0, false);
             }
             else {
                 switch (underlyingRoom.Room.Type) {

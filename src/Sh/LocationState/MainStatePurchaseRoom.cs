@@ -153,8 +153,8 @@ namespace Sh.LocationState
                 uiRoomHolder.GetAnchoredUiObject().Init(Main.Instance.transform, worldCenter, roomSize);
                 // Positions are compared after truncation to int, so x 12.0 and 12.7 count as the
                 // same column.
-                uiRoomHolder.GetComponent().InitAsStackable(hasLeftSibling: availablePlaceholders.Any(item => (int)item.x == (int)(position.x + room.GetWidthInMeters()) && (int)item.y == (int)position.y),
-                                                      hasRightSibling: availablePlaceholders.Any(item => (int)item.x == (int)(position.x - roomSize.x) && (int)item.y == (int)position.y));
+                uiRoomHolder.GetComponent().InitAsStackable(leftStack: availablePlaceholders.Any(item => (int)item.x == (int)(position.x + room.GetWidthInMeters()) && (int)item.y == (int)position.y),
+                                                      rightStack: availablePlaceholders.Any(item => (int)item.x == (int)(position.x - roomSize.x) && (int)item.y == (int)position.y));
                 _selectors.Add(uiRoomHolder.GetComponent().gameObject);
             }
         }

@@ -174,7 +174,7 @@ namespace Sh.LocationState
                 if (_selectedRoom.Room.Type != Type.TRAINING ||
                     _selectedRoom.IsUnderConstruction())
                 {
-                    mainScreen.EnableButton(ButtonType.Info, new List<Action> { OnInfoClick });
+                    mainScreen.EnableButton(ButtonType.RoomInfo, new List<Action> { OnInfoClick });
                 }
             }
 
@@ -185,7 +185,7 @@ namespace Sh.LocationState
                 if (!_selectedRoom.IsUnderConstruction())
                 {
                     Sprite icon = Main.Instance.SpriteStorages.UnitStatIcons.GetTrainSpriteByStat(_selectedRoom.GetTraining().GetTrainStat());
-                    mainScreen.EnableButton(ButtonType.DecreaseTrainingTimeInRoom, new List<Action> { OnInfoClick }, icon);
+                    mainScreen.EnableButton(ButtonType.Train, new List<Action> { OnInfoClick }, icon);
 
                     List<Unit> workers = _selectedRoom.GetWorkers().ToList();
                     bool canWatchVideo = training.DecreaseTrainingAvailable && training.CanWatchDecreaseVideo;
@@ -237,13 +237,13 @@ namespace Sh.LocationState
             {
                 // A broken room shows ConstructRoom instead of UpgradeRoom. Both open the upgrade
                 // dialog.
-                mainScreen.EnableButton(_selectedRoom.IsBroken() ? ButtonType.ConstructRoom : ButtonType.UpgradeRoom, new List<Action> { OnUpgradeButtonClick });
+                mainScreen.EnableButton(_selectedRoom.IsBroken() ? ButtonType.Repair : ButtonType.UpgradeRoom, new List<Action> { OnUpgradeButtonClick });
             }
 
             bool canCancel = room.IsUnderConstruction();
             if (canCancel)
             {
-                mainScreen.EnableButton(ButtonType.CancelGuildConstruction, new List<Action> { OnCancelGradeClick });
+                mainScreen.EnableButton(ButtonType.CancelGrade, new List<Action> { OnCancelGradeClick });
                 // Called here so the force button appears at once instead of waiting for the next
                 // Update.
                 UpdateForceButton();
@@ -256,7 +256,7 @@ namespace Sh.LocationState
             {
                 if (Game.Instance.Location.EditorIsAvailableByThroneRoomGrade())
                 {
-                    mainScreen.EnableButton(ButtonType.Editor, new List<Action> { EditLocation });
+                    mainScreen.EnableButton(ButtonType.EditLocation, new List<Action> { EditLocation });
                 }
 
                 mainScreen.EnableButton(ButtonType.CustomizeCastle, new List<Action> { CustomizeCastle });
@@ -272,11 +272,11 @@ namespace Sh.LocationState
             else if (_selectedRoomType == Type.ARSENAL &&
                      (!_selectedRoom.IsBroken()))
             {
-                mainScreen.EnableButton(ButtonType.ConstructionArsenal, new List<Action> { OnArsenalClick });
+                mainScreen.EnableButton(ButtonType.Arsenal, new List<Action> { OnArsenalClick });
             }
             else if (_selectedRoomType == Type.HOSPITAL)
             {
-                mainScreen.EnableButton(ButtonType.Heal, new List<Action> { OnGlobalHeallingClick });
+                mainScreen.EnableButton(ButtonType.GlobalHealing, new List<Action> { OnGlobalHeallingClick });
             }
             else if ((!buildingFirstGrade) &&
                      _selectedRoomType == Type.SPELL_FACTORY)
@@ -296,13 +296,13 @@ namespace Sh.LocationState
             else if ((!buildingFirstGrade) &&
                      _selectedRoomType == Type.CLAN_HALL)
             {
-                mainScreen.EnableButton(ButtonType.ClanInfo, new List<Action> { OnClanClick });
-                mainScreen.EnableButton(ButtonType.Wars, new List<Action> { OnClanWarsClick });
+                mainScreen.EnableButton(ButtonType.Clan, new List<Action> { OnClanClick });
+                mainScreen.EnableButton(ButtonType.ClanWars, new List<Action> { OnClanWarsClick });
             }
             else if ((!buildingFirstGrade) &&
                      _selectedRoomType == Type.TROPHY_ROOM)
             {
-                mainScreen.EnableButton(ButtonType.Trophies, new List<Action> { OnTrophyClick });
+                mainScreen.EnableButton(ButtonType.Trophy, new List<Action> { OnTrophyClick });
             }
             else if ((!buildingFirstGrade) &&
                      _selectedRoomType == Type.GEMSTONE_ROOM)
@@ -669,7 +669,7 @@ namespace Sh.LocationState
 
         private static void OnClanWarsClick()
         {
-            Main.Instance.Session.ClanManager.ClanWars.TryOpenMainUi();
+            Main.Instance.Session.ClanManager.ClanWars.TryOpenMainUi(false);
         }
 
         private void OnTrophyClick()

@@ -111,7 +111,7 @@ namespace Sh.LocationState
                 }
                 else
                 {
-                    Main.Instance.GuiManager.ShowDialog<UnitInfoDialog>().InitOnlyView(selectedUnit);
+                    Main.Instance.GuiManager.ShowDialog<UnitInfoDialog>().InitOnlyView(selectedUnit, false);
                 }
 
                 return true;

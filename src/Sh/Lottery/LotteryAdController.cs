@@ -49,7 +49,7 @@ namespace Sh.Lottery
                 if (_lastTimeWatching < 0)
                 {
                     // Goes through the setter so the loaded value also triggers Refresh.
-                    LastTimeWatching = AccountDependent.LoadInt(LAST_TIME_WATCHING_AD_IN_LOTTERY, 0);
+                    LastTimeWatching = SharedData.AccountDependent.LoadInt(LAST_TIME_WATCHING_AD_IN_LOTTERY, 0);
                 }
                 return _lastTimeWatching;
             }
@@ -58,7 +58,7 @@ namespace Sh.Lottery
                 // Saves only on change, but Refresh runs on every set.
                 if (_lastTimeWatching != value)
                 {
-                    AccountDependent.SaveInt(LAST_TIME_WATCHING_AD_IN_LOTTERY, value);
+                    SharedData.AccountDependent.SaveInt(LAST_TIME_WATCHING_AD_IN_LOTTERY, value);
                 }
 
                 _lastTimeWatching = value;

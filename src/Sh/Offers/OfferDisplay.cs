@@ -45,7 +45,7 @@ namespace Sh.Offers
             if (settings.Display.HasReplacedDiamondId)
             {
                 var diamonds = new ResourcesCollection();
-                var rewards = offer.GetRewardsForUi();
+                var rewards = offer.GetRewardsForUi(false);
                 // Only resources rewards are summed into the diamond collection. Other reward
                 // types are logged and left out of the sum.
                 foreach (var reward in rewards)
@@ -360,7 +360,7 @@ namespace Sh.Offers
             {
                 // NONE, and any type without a case below, yield null, so Show leaves the page
                 // without a custom display.
-                if (offer.Settings.Display.CustomSchemeType == Settings.OfferDisplay.Types.Type.NONE)
+                if (offer.Settings.Display.CustomSchemeType == Settings.OfferDisplay.Types.Type.UNKNOWN_CUSTOM_DYSPLAY)
                 {
                     return null;
                 }

@@ -35,6 +35,19 @@ namespace Sh.Offers
 			OfferChanged.Call();
 		}
 
+		/// <summary>
+		/// New and changed offers from the server, and the ids of offers that ended.
+		/// </summary>
+		public void ProcessOfferChanges(IList<OfferState> newOffers, IList<int> disabledOfferIds)
+		{
+			_offers.RemoveAll(offer => disabledOfferIds.Contains(offer.GetId()));
+			foreach (var state in newOffers)
+			{
+				AddOrUpdate(state);
+			}
+			OfferChanged.Call();
+		}
+
 		private Offer AddOrUpdate(OfferState state)
 		{
 			var offer = _offers.FirstOrDefault(item => item.GetId() == state.OfferId);
@@ -167,7 +180,7 @@ namespace Sh.Offers
 		}
 
 		/// <summary>
-		/// The first live offer that grants premium time, with that premium.
+		/// The first live rewards offer shown as a premium offer, with its premium.
 		/// </summary>
 		public OfferPremiumWrapper TryGetOfferPremium()
 		{
@@ -177,10 +190,14 @@ namespace Sh.Offers
 				{
 					continue;
 				}
-				var premium = offer.GetRewardsForUi(false).FirstOrDefault(reward => reward.Type == Reward.Types.Type.PREMIUM_REWARD);
+				if (offer.Settings.Type != Settings.Offer.Types.Type.REWARDS)
+				{
+					continue;
+				}
+				var premium = Logic.OfferRewardsLogic.Instance.TryExtractPremium(offer);
 				if (premium != null)
 				{
-					return new OfferPremiumWrapper(offer, premium.GetExtension(PremiumReward.Ext));
+					return new OfferPremiumWrapper(offer, premium);
 				}
 			}
 			return null;

@@ -88,7 +88,7 @@ namespace Sh.Portal
         {
             // A level missing from the config yields a food price of 0 rather than an error, so
             // callers cannot tell it apart from a free level.
-            PortalLevel record = _portal.GetMessage().LevelsList.FirstOrDefault(element => element.Level == level);
+            Settings.PortalLevel record = _portal.GetMessage().LevelsList.FirstOrDefault(element => element.Level == level);
             return record == null ? 0 : record.FoodPrice;
         }
 
@@ -98,7 +98,7 @@ namespace Sh.Portal
         /// <param name="level">Этап</param>
         public string GetLevelBackgroundImage(int level)
         {
-            PortalLevel record = _portal.GetMessage().LevelsList.FirstOrDefault(element => element.Level == level);
+            Settings.PortalLevel record = _portal.GetMessage().LevelsList.FirstOrDefault(element => element.Level == level);
             return record == null ? string.Empty : record.BackgroundImage;
         }
 
@@ -108,7 +108,7 @@ namespace Sh.Portal
         /// <param name="level">Уровень</param>
         public ReadOnlyCollection<string> GetLevelRequiredMobImages(int level)
         {
-            PortalLevel record = _portal.GetMessage().LevelsList.FirstOrDefault(element => element.Level == level);
+            Settings.PortalLevel record = _portal.GetMessage().LevelsList.FirstOrDefault(element => element.Level == level);
             // A missing level gives a new empty read-only list, so callers can iterate without a
             // null check.
             return record == null ? new ReadOnlyCollection<string>(new List<string>()) : record.RequiredMobImagesList;
@@ -122,7 +122,7 @@ namespace Sh.Portal
         public IList<int> GetLevelWavesBosses(int level)
         {
             var resultIds = new List<int>();
-            PortalLevel record = _portal.GetMessage().LevelsList.FirstOrDefault(element => element.Level == level);
+            Settings.PortalLevel record = _portal.GetMessage().LevelsList.FirstOrDefault(element => element.Level == level);
             if (record == null)
             {
                 return resultIds;
@@ -152,7 +152,7 @@ namespace Sh.Portal
         /// <returns>Список наград</returns>
         public IList<Reward> GetLevelRewards(int level, bool firstWin)
         {
-            PortalLevel record = _portal.GetMessage().LevelsList.FirstOrDefault(element => element.Level == level);
+            Settings.PortalLevel record = _portal.GetMessage().LevelsList.FirstOrDefault(element => element.Level == level);
             var rewards = new List<Reward>();
             if (record == null)
             {
@@ -177,7 +177,7 @@ namespace Sh.Portal
         /// <returns>Сила мобов</returns>
         public int GetLevelMobsPower(int level)
         {
-            PortalLevel record = _portal.GetMessage().LevelsList.FirstOrDefault(element => element.Level == level);
+            Settings.PortalLevel record = _portal.GetMessage().LevelsList.FirstOrDefault(element => element.Level == level);
             return record == null ? 0 : record.MobsPower;
         }
 

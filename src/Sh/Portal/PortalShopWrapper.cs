@@ -19,7 +19,7 @@ namespace Sh.Portal
             _goods = new List<IShopGoodEntity>();
             foreach (ShopGood shopGood in data.GoodsList)
             {
-                _goods.Add(ShopGoodEntitiesFactory.CreateShopGoodEntityForPortal(shopGood));
+                _goods.Add(ShopGoodEntitiesFactory.CreateShopGoodEntity(shopGood, ShopManager.GetShop<PortalShop>()));
             }
         }
 
@@ -62,10 +62,10 @@ namespace Sh.Portal
     {
         private readonly List<PortalShopCategoryWrapper> _categories = new List<PortalShopCategoryWrapper>();
 
-        public PortalShopWrapper(PortalShop shopData)
+        public PortalShopWrapper(Settings.PortalShop shopData)
         {
             // Presizing from CategoriesCount avoids regrowth while the categories are added.
-            _categories.Capacity = shopData.CategoriesCount;
+            _categories.Capacity = shopData.CategoriesList.Count;
             foreach (PortalShopGoodCategory category in shopData.CategoriesList)
             {
                 _categories.Add(new PortalShopCategoryWrapper(category));

@@ -325,7 +325,7 @@ namespace Sh.Quests
 
 		public int GetTimeDependentId()
 		{
-			return (int)LocationBehaviourType.LOCATION_BEHAVIOUR_TYPE_QUESTS;
+			return TimeDependentId.Quests;
 		}
 		#endregion
 	}

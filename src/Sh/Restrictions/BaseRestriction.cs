@@ -35,6 +35,8 @@ namespace Sh.Restrictions
                     return new RestrictionPremiumPurchased(serialized);
                 case Restriction.Types.Type.CONSTELLATION_ITEM_LEVEL:
                     return new RestrictionConstellationItemLevel(serialized);
+                case Restriction.Types.Type.UNIT_STAT:
+                    return new RestrictionUnitStat(serialized);
                 default:
                     return new RestrictionNotCheckedOnClient(serialized);
             }

@@ -6,6 +6,7 @@ using Sh.Settings;
 using Sh.UI;
 using Sh.Waypoints;
 using UnityEngine;
+using ClientErrorType = Sh.Statistics.ClientErrorType;
 
 namespace Sh.Rooms
 {

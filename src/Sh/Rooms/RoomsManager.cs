@@ -678,7 +678,7 @@ namespace Sh.Rooms {
 		/// and ±4 m vertically for types that allow stacking on the same type. It then removes
 		/// near-duplicates and overlaps within each row.
 		/// </summary>
-		public List<Vector3> GetPositionsForNewRoom(Room roomProto, bool forFake) {
+		public List<Vector3> GetPositionsForNewRoom(Room roomProto, bool forFake = false) {
 			var positions = new List<Vector3>();
 			var initialPosition = new Vector3(0, 0);
 			var list = (forFake ? _fakeRooms : _rooms);
@@ -1079,7 +1079,7 @@ namespace Sh.Rooms {
 		/// Lists rooms of the same type whose merged size would exist and that have a free spot on
 		/// either side, measured by the existing room's width.
 		/// </summary>
-		public List<RoomBase> GetRoomsStackAfterPurchase(Room roomProto, bool fakes) {
+		public List<RoomBase> GetRoomsStackAfterPurchase(Room roomProto, bool fakes = false) {
 			IList<RoomBase> list = fakes ? _fakeRooms : _rooms;
 			List<RoomBase> result = new List<RoomBase>();
 			foreach (RoomBase roomBase in list) {

@@ -128,7 +128,7 @@ namespace Sh.Rooms
 				// from zero.
 				if (before < after)
 				{
-					articlesUnlockedOnThisLevel.Add(DataHelper.GetRoom(articleId));
+					articlesUnlockedOnThisLevel.Add(DataHelper.GetRoom(articleId, 1, 1));
 				}
 			}
 			return articlesUnlockedOnThisLevel;
@@ -143,7 +143,7 @@ namespace Sh.Rooms
 				int after = GetMaxGradeForArticle(articleId, current + 1);
 				if (before < after)
 				{
-					articlesUnlockedOnThisLevel.Add(DataHelper.GetRoom(articleId));
+					articlesUnlockedOnThisLevel.Add(DataHelper.GetRoom(articleId, after, 1));
 				}
 			}
 			return articlesUnlockedOnThisLevel;

@@ -1,10 +1,12 @@
+using Sh.Rooms;
 using UnityEngine;
 
-namespace Sh.Rooms
+namespace Sh
 {
     /// <summary>
-    /// A room component that is updated with game time: it registers itself with the location's
-    /// time-dependent objects when created and leaves them when destroyed.
+    /// A location object's component (a room's, an obstacle's) that is updated with game time: it
+    /// registers itself with the location's time-dependent objects when created and leaves them
+    /// when destroyed.
     /// </summary>
     public abstract class TimeDependedBehaviour : MonoBehaviour, ITimeDependentBehaviour
     {
@@ -33,13 +35,13 @@ namespace Sh.Rooms
 
         public TimeDependentType GetTimeDependentType()
         {
-            return TimeDependentType.Room;
+            return GetComponent<RoomBase>() != null ? TimeDependentType.Room : TimeDependentType.Obstacle;
         }
 
         public int GetTimeDependentId()
         {
             var room = GetComponent<RoomBase>();
-            return room != null ? room.Id : 0;
+            return room != null ? room.Id : GetInstanceID();
         }
     }
 }

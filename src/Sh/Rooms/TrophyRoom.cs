@@ -7,9 +7,10 @@ namespace Sh.Rooms
 {
     /// <summary>
     /// The trophy room: on our location it binds to the trophy manager, shows a marker while new
-    /// trophies wait, and a click on it opens them.
+    /// trophies wait, and a click on it opens them. The pedestals are the trophy manager's, so
+    /// the room entry holds nothing of its own.
     /// </summary>
-    public class TrophyRoom : MonoBehaviour
+    public class TrophyRoom : MonoBehaviour, IRoomStateHolder
     {
         private RoomBase _room;
         private AnchoredUiObjectWithComponent<RoomCompleteCraftGraphicsHolder> _display;
@@ -22,6 +23,18 @@ namespace Sh.Rooms
             {
                 Game.Instance.Location.TrophyManager.InitRoom(this);
             }
+        }
+
+        public void Load(ServerInteraction.RoomEntry roomEntry)
+        {
+        }
+
+        public void Save(ServerInteraction.RoomEntry builder)
+        {
+        }
+
+        public void InitWithRoomProto(Settings.Room roomProto)
+        {
         }
 
         public void SetNewTrophiesAvailable()

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,6 +14,11 @@ namespace Sh.Rooms
     /// </summary>
     public class WorkersContainer : MonoBehaviour, IEnumerable<Unit>
     {
+        /// <summary>
+        /// For a room that goes away: forgets its workers without telling them.
+        /// </summary>
+        public static readonly Action<WorkersContainer> DestroyActionClear = workers => workers._units.Clear();
+
         private readonly List<Unit> _units = new List<Unit>();
 
         private RoomBase _room;
@@ -63,6 +69,20 @@ namespace Sh.Rooms
         public bool Empty()
         {
             return _units.Count == 0;
+        }
+
+        public int Count()
+        {
+            return _units.Count;
+        }
+
+        /// <summary>
+        /// A random worker that stands inside the room right now, or null.
+        /// </summary>
+        public Unit GetRandomWithinRoom()
+        {
+            var inside = _units.Where(unit => unit.GetWorker().StandsInWorkingRoom()).ToList();
+            return inside.Count == 0 ? null : inside[UnityEngine.Random.Range(0, inside.Count)];
         }
 
         /// <summary>

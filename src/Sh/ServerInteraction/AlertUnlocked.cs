@@ -161,7 +161,7 @@ namespace Sh.ServerInteraction {
     /// the shared empty collection, and any other list is wrapped rather than copied, so later
     /// changes to the caller's list show through.
     /// </summary>
-    public QuestEntry(int _id, int _progress, int _limit, bool? _completed, scg::IList<global::Sh.Settings.Reward> _rewards, int? _receivedOnThroneGrade, scg::IList<global::Sh.Settings.Reward> _additionalRewards)
+    public QuestEntry(int _id, int _progress, int _limit, bool? _completed, scg::IList<global::Sh.Settings.Reward> _rewards, int? _receivedOnThroneGrade, scg::IList<global::Sh.Settings.Reward> _additionalRewards = null)
       {
         id_ = _id;
         progress_ = _progress;

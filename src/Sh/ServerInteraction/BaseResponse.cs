@@ -24,7 +24,7 @@ namespace Sh.ServerInteraction {
     public BaseResponse(
         Types.Type? _type,
         int? _number,
-        int? _currentTime) {
+        int? _currentTime = null) {
       if (_type != null) {
         type_ = _type.Value;
         hasType = true;

@@ -291,6 +291,29 @@ namespace Sh.ServerInteraction {
       pb::GeneratedMessageLite<CharacterWithClanInfo>.PrintField("character", true, character_, writer);
       pb::GeneratedMessageLite<CharacterWithClanInfo>.PrintField("clanInfo", clanInfo_ != null, clanInfo_, writer);
     }
+
+    public static new Builder CreateBuilder() {
+      return new Builder();
+    }
+
+    public new sealed class Builder {
+      private global::Sh.ServerInteraction.Character character_;
+      private global::Sh.ServerInteraction.ClanInfo clanInfo_;
+
+      public Builder SetCharacter(global::Sh.ServerInteraction.Character value) {
+        character_ = value;
+        return this;
+      }
+
+      public Builder SetClanInfo(global::Sh.ServerInteraction.ClanInfo value) {
+        clanInfo_ = value;
+        return this;
+      }
+
+      public CharacterWithClanInfo Build() {
+        return new CharacterWithClanInfo(character_, clanInfo_);
+      }
+    }
   }
 
   /// <summary>

@@ -256,6 +256,16 @@ namespace Sh.ServerInteraction {
     public sco::ReadOnlyCollection<global::Sh.ServerInteraction.OpponentChanges> AttackersChangesList {
       get { return attackersChanges_; }
     }
+
+    /// <summary>
+    /// The first listed attacker's changes, or the single changes of older data.
+    /// </summary>
+    public bool HasAttackerChanges {
+      get { return AttackerChanges != null; }
+    }
+    public global::Sh.ServerInteraction.OpponentChanges AttackerChanges {
+      get { return attackersChanges_.Count > 0 ? attackersChanges_[0] : attackerChangesDEPRECATED_; }
+    }
     
     /// <summary>
     /// Fields go out in ascending number order: 1, 2, 3.

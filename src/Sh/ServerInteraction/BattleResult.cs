@@ -260,6 +260,36 @@ namespace Sh.ServerInteraction {
     public global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.ServerInteraction.OpponentChanges> AttackersChangesList {
       get { return attackersChanges_; }
     }
+
+    public Builder ToBuilder() {
+      return new Builder(this);
+    }
+
+    /// <summary>
+    /// Copies a result so that the attacker's changes can be replaced before building again.
+    /// </summary>
+    public new sealed class Builder {
+      private readonly BattleResult prototype_;
+      private global::System.Collections.Generic.IList<global::Sh.ServerInteraction.OpponentChanges> attackersChanges_;
+
+      internal Builder(BattleResult prototype) {
+        prototype_ = prototype;
+        attackersChanges_ = prototype.attackersChanges_;
+      }
+
+      /// <summary>
+      /// The given changes become the only attacker's changes.
+      /// </summary>
+      public Builder SetAttackerChanges(global::Sh.ServerInteraction.OpponentChanges value) {
+        attackersChanges_ = new global::System.Collections.Generic.List<global::Sh.ServerInteraction.OpponentChanges> { value };
+        return this;
+      }
+
+      public BattleResult Build() {
+        return new BattleResult(prototype_.initialState_, prototype_.result_, prototype_.turns_, prototype_.attackerChangesDEPRECATED_,
+            prototype_.defenderChanges_, prototype_.stats_, prototype_.unitsHealth_, attackersChanges_);
+      }
+    }
     
     /// <summary>
     /// A constant hash stays consistent with the field-wise Equals below.

@@ -97,6 +97,7 @@ namespace Sh.ServerInteraction {
     /// </summary>
     static RewardsWithSelectionOfferState() {
       object.ReferenceEquals(global::Sh.ServerInteraction.Proto.OfferState.Descriptor, null);
+      Ext = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.ServerInteraction.OfferState, global::Sh.ServerInteraction.RewardsWithSelectionOfferState>("Sh.ServerInteraction.RewardsWithSelectionOfferState.ext", global::Sh.ServerInteraction.OfferState.DefaultInstance, null, global::Sh.ServerInteraction.RewardsWithSelectionOfferState.DefaultInstance, null, ExtFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -601,6 +602,7 @@ namespace Sh.ServerInteraction {
     
     static BuyMerchantGoodRequest() {
       object.ReferenceEquals(global::Sh.ServerInteraction.LocationRequests.Descriptor, null);
+      Cmd = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.BuyMerchantGoodRequest>("Sh.ServerInteraction.BuyMerchantGoodRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.BuyMerchantGoodRequest.DefaultInstance, null, CmdFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -702,6 +704,7 @@ namespace Sh.ServerInteraction {
     
     static CaptchaValidationResponse() {
       object.ReferenceEquals(global::Sh.ServerInteraction.LocationResponses.Descriptor, null);
+      Cmd = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.CaptchaValidationResponse>("Sh.ServerInteraction.CaptchaValidationResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.CaptchaValidationResponse.DefaultInstance, null, CmdFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

@@ -62,6 +62,7 @@ namespace Sh.ServerInteraction {
       // Touches the file descriptor so that its static initialisation runs before this type is
       // used.
       object.ReferenceEquals(global::Sh.ServerInteraction.LocationResponses.Descriptor, null);
+      Cmd = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.CaptchaResponse>("Sh.ServerInteraction.CaptchaResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.CaptchaResponse.DefaultInstance, null, CmdFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     public const int CmdFieldNumber = 517;
 

@@ -21,6 +21,7 @@ namespace Sh.ServerInteraction {
       // Reading LocationResponses.Descriptor forces that class's static initializer to run before
       // this type is used. The comparison result is discarded on purpose.
       object.ReferenceEquals(global::Sh.ServerInteraction.LocationResponses.Descriptor, null);
+      Cmd = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.CaravanStateResponse>("Sh.ServerInteraction.CaravanStateResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.CaravanStateResponse.DefaultInstance, null, CmdFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     
     /// <summary>

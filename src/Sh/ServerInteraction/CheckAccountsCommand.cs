@@ -110,7 +110,7 @@ namespace Sh.ServerInteraction
 
                 //если включено предложение перебиндиться, но его успели отобразить после этого заросу, то скрываем все
                 guiManager.DialogsQueue.RemoveDialogFromQueued<UnityUI.OfferMoveAccountDialog>();
-				guiManager.TryPerformActionOnActiveDialog<UnityUI.OfferMoveAccountDialog>(offerMoveAccountDialog => offerMoveAccountDialog.Hide(immediately: true));
+				guiManager.TryPerformActionOnActiveDialog<UnityUI.OfferMoveAccountDialog>(offerMoveAccountDialog => offerMoveAccountDialog.Hide(immediate: true));
 
 				var linkedAccount = AccountsManager.Instance.GetLinkedAccount(sentAccountData.Type);
 				if (accountDataExt.HasGameId == false && linkedAccount == null)//ситуация: аккаунт не привязан ни к какому игровому id и на клиенте такого привязанного аккаунта нет; в этом случае мы предлагаем привязать аккаунт

@@ -27,7 +27,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public ClanWarStateChanges(int _clanWarId, scg::IList<global::Sh.ServerInteraction.ClanWarSquad> _changedSquads, scg::IList<int> _removedSquadIds, scg::IList<global::Sh.ServerInteraction.ClanWarBattle> _battles, scg::IList<global::Sh.ServerInteraction.ClanWarPointBattleStateChange> _pointBattleStates, scg::IList<global::Sh.ServerInteraction.ClanWarPointChanges> _pointChanges, global::Sh.ServerInteraction.ClanWarScoresResult _clanWarResult, global::Sh.ServerInteraction.ClanSquadsInfo _clanSquadsInfo) {
+    public ClanWarStateChanges(int _clanWarId, scg::IList<global::Sh.ServerInteraction.ClanWarSquad> _changedSquads = null, scg::IList<int> _removedSquadIds = null, scg::IList<global::Sh.ServerInteraction.ClanWarBattle> _battles = null, scg::IList<global::Sh.ServerInteraction.ClanWarPointBattleStateChange> _pointBattleStates = null, scg::IList<global::Sh.ServerInteraction.ClanWarPointChanges> _pointChanges = null, global::Sh.ServerInteraction.ClanWarScoresResult _clanWarResult = null, global::Sh.ServerInteraction.ClanSquadsInfo _clanSquadsInfo = null) {
       clanWarId_ = _clanWarId;
       changedSquads_ = _changedSquads == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ClanWarSquad>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.ClanWarSquad>(_changedSquads);
       removedSquadIds_ = _removedSquadIds == null ? pb::ReadOnlyCollectionsCache.Get<int>() : new sco::ReadOnlyCollection<int>(_removedSquadIds);

@@ -466,5 +466,25 @@ namespace Sh.ServerInteraction
         }
         }
         #endregion
+
+        public static new Builder CreateBuilder() {
+            return new Builder();
+        }
+
+        /// <summary>
+        /// Collects the turns of a battle as it is shown; the other fields stay at their defaults.
+        /// </summary>
+        public new sealed class Builder {
+            private readonly global::System.Collections.Generic.List<global::Sh.ServerInteraction.ObjectTurn> turns_ = new global::System.Collections.Generic.List<global::Sh.ServerInteraction.ObjectTurn>();
+
+            public Builder AddTurns(global::Sh.ServerInteraction.ObjectTurn value) {
+                turns_.Add(value);
+                return this;
+            }
+
+            public ClientBattleResult Build() {
+                return new ClientBattleResult(global::Sh.Settings.BattleResultType.WIN, new global::System.Collections.Generic.List<global::Sh.ServerInteraction.ObjectTurn>(turns_), null, null, null, null, null);
+            }
+        }
     }
 }

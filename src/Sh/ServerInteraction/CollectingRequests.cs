@@ -570,6 +570,23 @@ namespace Sh.ServerInteraction {
     public override void PrintTo(global::System.Text.StringBuilder writer) {
       PrintField("name", true, name_, writer);
     }
+
+    public static new Builder CreateBuilder() {
+      return new Builder();
+    }
+
+    public new sealed class Builder {
+      private string name_;
+
+      public Builder SetName(string value) {
+        name_ = value;
+        return this;
+      }
+
+      public SetCharacterNameRequest Build() {
+        return new SetCharacterNameRequest(name_);
+      }
+    }
   }
   
   /// <summary>

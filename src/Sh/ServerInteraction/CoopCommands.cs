@@ -45,7 +45,7 @@ namespace Sh.ServerInteraction {
         /// </summary>
         public static void SendGeActiveCoopDetails(
             int fromVersion,
-            [CanBeNull] Coop.BattleMap.Points.ICoopPoint point,
+            [CanBeNull] Sh.Coop.BattleMap.Points.ICoopPoint point,
             Action<ActiveCoopDetailsResponse> onResponse) {
             var request = new ExtendedGameRequest<GetActiveCoopDetailsRequest>(
                 BaseRequest.Types.Type.GET_ACTIVE_COOP_DETAILS,
@@ -105,9 +105,9 @@ namespace Sh.ServerInteraction {
 
             // A missing ether modifier is passed on as null, so a response without one clears any
             // modifier kept from an earlier state.
-            Coop.EtherModifierData modifierData = null;
+            EtherModifierData modifierData = null;
             if (data.HasEtherModifier) {
-                modifierData = new Coop.EtherModifierData(data.EtherModifier.Quantity, data.EtherModifier.PercentMultiplier);
+                modifierData = new EtherModifierData(data.EtherModifier.Quantity, data.EtherModifier.PercentMultiplier);
             }
 
             // The modifier is set before the server state, so anything reacting to the state
@@ -124,7 +124,7 @@ namespace Sh.ServerInteraction {
         /// Unlike SendGeActiveCoopDetails, point must not be null here because GetId is called on
         /// it directly.
         /// </summary>
-        public static void SendSelectPoint(Coop.BattleMap.Points.ICoopPoint point, int historyVersion, Action<ActiveCoopDetailsResponse> onResponse) {
+        public static void SendSelectPoint(Sh.Coop.BattleMap.Points.ICoopPoint point, int historyVersion, Action<ActiveCoopDetailsResponse> onResponse) {
             var request = new ExtendedGameRequest<GetActiveCoopDetailsRequest>(
                                BaseRequest.Types.Type.COOP_SELECT_POINT,
                                GetActiveCoopDetailsRequest.Cmd,
@@ -141,7 +141,7 @@ namespace Sh.ServerInteraction {
         /// The ready flag and historyVersion go into one message; the reply is the full active coop
         /// details, the same as for selecting a point.
         /// </summary>
-        public static void SendSetReadyPoint(Coop.BattleMap.Points.ICoopPoint point,
+        public static void SendSetReadyPoint(Sh.Coop.BattleMap.Points.ICoopPoint point,
                 int historyVersion,
                 bool ready,
                 Action<ActiveCoopDetailsResponse> onResponse) {
@@ -211,8 +211,8 @@ namespace Sh.ServerInteraction {
             WrapAndSendRequest(request, ActiveCoopDetailsResponse.Cmd, onResponse);
         }
 
-        public static void SendChooseModifierAtPoint(Coop.BattleMap.Points.ICoopChooseModifierPoint point,
-                Coop.BattleMap.Points.ICoopBattleModifier modifier,
+        public static void SendChooseModifierAtPoint(Sh.Coop.BattleMap.Points.ICoopChooseModifierPoint point,
+                Sh.Coop.BattleMap.Points.ICoopBattleModifier modifier,
                 int historyVersion,
                 Action<ActiveCoopDetailsResponse> onResponse) {
             var request = new ExtendedGameRequest<ChooseModifierAtPointRequest>(
@@ -227,7 +227,7 @@ namespace Sh.ServerInteraction {
         /// Reuses the GetActiveCoopDetailsRequest message, carrying the version and the point id,
         /// under the COMPLETE_COOP_POINT request type.
         /// </summary>
-        public static void SendCompletePoint(Coop.BattleMap.Points.ICoopPoint point,
+        public static void SendCompletePoint(Sh.Coop.BattleMap.Points.ICoopPoint point,
                 int version,
                 Action<ActiveCoopDetailsResponse> onResponse) {
             var request = new ExtendedGameRequest<GetActiveCoopDetailsRequest>(

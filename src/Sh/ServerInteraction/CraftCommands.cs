@@ -115,7 +115,7 @@ namespace Sh.ServerInteraction
             ServerConnector.Instance.Send(new ExtendedGameRequest<DisenchantRequest>(
                 BaseRequest.Types.Type.DISENCHANT,
                 DisenchantRequest.Cmd,
-                new DisenchantRequest(storageIndex, count, gemstone: gemstone)));
+                new DisenchantRequest(storageIndex, count, null, _gemstone: gemstone)));
         }
 
         public static void SendDisenchant(int storageIndex, int count, DisenchantRequest.Types.EquipmentViewWrapper equipmentView)
@@ -123,7 +123,7 @@ namespace Sh.ServerInteraction
             ServerConnector.Instance.Send(new ExtendedGameRequest<DisenchantRequest>(
                 BaseRequest.Types.Type.DISENCHANT,
                 DisenchantRequest.Cmd,
-                new DisenchantRequest(storageIndex, count, equipmentView:equipmentView)));
+                new DisenchantRequest(storageIndex, count, null, _equipmentView: equipmentView)));
         }
         #endregion
     }

@@ -63,6 +63,7 @@ namespace Sh.ServerInteraction {
       // Touching the file descriptor runs CrusadeResponses' static initialization before this type
       // is used.
       object.ReferenceEquals(global::Sh.ServerInteraction.CrusadeResponses.Descriptor, null);
+      Cmd = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.CrusadeBuyResponse>("Sh.ServerInteraction.CrusadeBuyResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.CrusadeBuyResponse.DefaultInstance, null, CmdFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

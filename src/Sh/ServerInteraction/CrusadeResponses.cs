@@ -67,6 +67,7 @@ namespace Sh.ServerInteraction {
 
     #region Extensions
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+      registry.Add(global::Sh.ServerInteraction.CrusadeBuyResponse.Cmd);
       registry.Add(global::Sh.ServerInteraction.CrusadeBattleResultResponse.Cmd);
       registry.Add(global::Sh.ServerInteraction.CrusadeFullStateResponse.Cmd);
       registry.Add(global::Sh.ServerInteraction.CrusadeShortStateResponse.Cmd);

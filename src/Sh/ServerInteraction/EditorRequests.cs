@@ -431,7 +431,7 @@ namespace Sh.ServerInteraction {
     /// A null _additionalPieceId leaves the piece absent: the flag stays false and field 3 is never
     /// written.
     /// </summary>
-    public StartCraftRequest(int _workshopRoomId, int _craftElementId, int? _additionalPieceId) {
+    public StartCraftRequest(int _workshopRoomId, int _craftElementId, int? _additionalPieceId = null) {
       workshopRoomId_ = _workshopRoomId;
       craftElementId_ = _craftElementId;
       if (_additionalPieceId != null) {

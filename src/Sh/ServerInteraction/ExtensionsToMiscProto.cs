@@ -620,7 +620,7 @@ namespace Sh.ServerInteraction {
       get { return rewardForDissolve_; }
     }
     
-    public RelicCardReward(int _relicId, int _count, global::Sh.Settings.Reward _rewardForDissolve) {
+    public RelicCardReward(int _relicId, int _count, global::Sh.Settings.Reward _rewardForDissolve = null) {
       relicId_ = _relicId;
       count_ = _count;
       rewardForDissolve_ = _rewardForDissolve;

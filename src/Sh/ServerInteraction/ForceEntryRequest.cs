@@ -15,7 +15,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// A null _clientRestTime leaves the field absent; any value, including 0, marks it present.
     /// </summary>
-    public ForceEntryRequest(int _entryId, int _diamonds, int? _clientRestTime) {
+    public ForceEntryRequest(int _entryId, int _diamonds, int? _clientRestTime = null) {
       entryId_ = _entryId;
       diamonds_ = _diamonds;
       if(_clientRestTime != null) {

@@ -18,7 +18,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public NewWishesResponse(scg::IList<global::Sh.ServerInteraction.WishEntry> _wishEntries) {
+    public NewWishesResponse(scg::IList<global::Sh.ServerInteraction.WishEntry> _wishEntries = null) {
       wishEntries_ = _wishEntries == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.WishEntry>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.WishEntry>(_wishEntries);
     }
 
@@ -193,18 +193,21 @@ namespace Sh.ServerInteraction {
   }
 
   /// <summary>
-  /// Announces a planned server stop; it carries no field the client reads.
+  /// Announces when the server is going to stop.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class ServerStopPlannedResponse : pb::GeneratedMessageLite<ServerStopPlannedResponse> {
-    private static readonly ServerStopPlannedResponse defaultInstance = new ServerStopPlannedResponse();
+    private static readonly ServerStopPlannedResponse defaultInstance = new ServerStopPlannedResponse(0);
 
+    private readonly int stopTime_;
 
+    private ServerStopPlannedResponse() { }
 
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public ServerStopPlannedResponse() {
+    public ServerStopPlannedResponse(int _stopTime) {
+      stopTime_ = _stopTime;
     }
 
     public ServerStopPlannedResponse(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -220,6 +223,10 @@ namespace Sh.ServerInteraction {
               return;
             }
             ParseUnknownField(input, extensionRegistry, tag);
+            break;
+          }
+          case 8: {
+            input.ReadInt32(out stopTime_);
             break;
           }
         }
@@ -242,16 +249,23 @@ namespace Sh.ServerInteraction {
       get { return DefaultInstance; }
     }
 
+    public const int StopTimeFieldNumber = 1;
+    public int StopTime {
+      get { return stopTime_; }
+    }
+
     /// <summary>
     /// Plain fields are written even at their defaults; optional ones only when present; null
     /// strings and messages are absent.
     /// </summary>
     public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteInt32(1, stopTime_);
     }
 
     public override int SerializedSize {
       get {
         int size = 0;
+        size += pb::CodedOutputStream.ComputeInt32Size(1, stopTime_);
         return size;
       }
     }
@@ -263,10 +277,12 @@ namespace Sh.ServerInteraction {
     public override bool Equals(object obj) {
       ServerStopPlannedResponse other = obj as ServerStopPlannedResponse;
       if (other == null) return false;
+      if (!object.Equals(stopTime_, other.stopTime_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.Text.StringBuilder writer) {
+      PrintField("stopTime", true, stopTime_, writer);
     }
   }
 
@@ -284,7 +300,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public RateMeStateResponse(global::Sh.ServerInteraction.RateMeState _state) {
+    public RateMeStateResponse(global::Sh.ServerInteraction.RateMeState _state = null) {
       state_ = _state;
     }
 
@@ -380,7 +396,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public AdminMessagesResponse(scg::IList<global::Sh.ServerInteraction.AdminMessage> _messages) {
+    public AdminMessagesResponse(scg::IList<global::Sh.ServerInteraction.AdminMessage> _messages = null) {
       messages_ = _messages == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.AdminMessage>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.AdminMessage>(_messages);
     }
 
@@ -490,7 +506,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public ChatMessagesResponse(scg::IList<global::Sh.ServerInteraction.ChatMsg> _messages) {
+    public ChatMessagesResponse(scg::IList<global::Sh.ServerInteraction.ChatMsg> _messages = null) {
       messages_ = _messages == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ChatMsg>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.ChatMsg>(_messages);
     }
 
@@ -600,7 +616,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public ChatStatusResponse(scg::IList<global::Sh.ServerInteraction.ChatStatus> _status) {
+    public ChatStatusResponse(scg::IList<global::Sh.ServerInteraction.ChatStatus> _status = null) {
       status_ = _status == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.ChatStatus>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.ChatStatus>(_status);
     }
 
@@ -697,18 +713,24 @@ namespace Sh.ServerInteraction {
   }
 
   /// <summary>
-  /// Asks for a revenge battle; no field of it is set by the client.
+  /// Asks for a revenge (or a scouting of it) on the player who attacked in the given battle.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class RevengeBattleRequest : pb::GeneratedMessageLite<RevengeBattleRequest> {
     private static readonly RevengeBattleRequest defaultInstance = new RevengeBattleRequest();
 
+    private readonly int battleStartTime_;
+    private readonly int playerId_;
 
+    private RevengeBattleRequest() {
+    }
 
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public RevengeBattleRequest() {
+    public RevengeBattleRequest(int _battleStartTime, int _playerId) {
+      battleStartTime_ = _battleStartTime;
+      playerId_ = _playerId;
     }
 
     public RevengeBattleRequest(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -726,6 +748,14 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
+          case 8: {
+            input.ReadInt32(out battleStartTime_);
+            break;
+          }
+          case 16: {
+            input.ReadInt32(out playerId_);
+            break;
+          }
         }
       }
       input.CheckLastTagZero();
@@ -733,6 +763,13 @@ namespace Sh.ServerInteraction {
 
     public const int CmdFieldNumber = 406;
     public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.RevengeBattleRequest> Cmd;
+
+    /// <summary>
+    /// Cmd is assigned by BattleRequests' static constructor, which touching its Descriptor runs.
+    /// </summary>
+    static RevengeBattleRequest() {
+      object.ReferenceEquals(global::Sh.ServerInteraction.BattleRequests.Descriptor, null);
+    }
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new RevengeBattleRequest(input, extensionRegistry);
@@ -746,16 +783,30 @@ namespace Sh.ServerInteraction {
       get { return DefaultInstance; }
     }
 
+    public const int BattleStartTimeFieldNumber = 1;
+    public int BattleStartTime {
+      get { return battleStartTime_; }
+    }
+
+    public const int PlayerIdFieldNumber = 2;
+    public int PlayerId {
+      get { return playerId_; }
+    }
+
     /// <summary>
     /// Plain fields are written even at their defaults; optional ones only when present; null
     /// strings and messages are absent.
     /// </summary>
     public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteInt32(1, battleStartTime_);
+      output.WriteInt32(2, playerId_);
     }
 
     public override int SerializedSize {
       get {
         int size = 0;
+        size += pb::CodedOutputStream.ComputeInt32Size(1, battleStartTime_);
+        size += pb::CodedOutputStream.ComputeInt32Size(2, playerId_);
         return size;
       }
     }
@@ -767,6 +818,8 @@ namespace Sh.ServerInteraction {
     public override bool Equals(object obj) {
       RevengeBattleRequest other = obj as RevengeBattleRequest;
       if (other == null) return false;
+      if (battleStartTime_ != other.battleStartTime_) return false;
+      if (playerId_ != other.playerId_) return false;
       return true;
     }
 
@@ -775,18 +828,26 @@ namespace Sh.ServerInteraction {
   }
 
   /// <summary>
-  /// Reports the use of a player ability; no field of it is set by the client.
+  /// Reports the use of a player ability: the battle object, its ability and the battle time of use.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class UsePlayerAbilityRequest : pb::GeneratedMessageLite<UsePlayerAbilityRequest> {
     private static readonly UsePlayerAbilityRequest defaultInstance = new UsePlayerAbilityRequest();
 
+    private readonly int objectId_;
+    private readonly int objectAbilityId_;
+    private readonly float useTime_;
 
+    private UsePlayerAbilityRequest() {
+    }
 
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public UsePlayerAbilityRequest() {
+    public UsePlayerAbilityRequest(int _objectId, int _objectAbilityId, float _useTime) {
+      objectId_ = _objectId;
+      objectAbilityId_ = _objectAbilityId;
+      useTime_ = _useTime;
     }
 
     public UsePlayerAbilityRequest(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -804,6 +865,18 @@ namespace Sh.ServerInteraction {
             ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
+          case 8: {
+            input.ReadInt32(out objectId_);
+            break;
+          }
+          case 16: {
+            input.ReadInt32(out objectAbilityId_);
+            break;
+          }
+          case 29: {
+            input.ReadFloat(out useTime_);
+            break;
+          }
         }
       }
       input.CheckLastTagZero();
@@ -811,6 +884,13 @@ namespace Sh.ServerInteraction {
 
     public const int CmdFieldNumber = 407;
     public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.UsePlayerAbilityRequest> Cmd;
+
+    /// <summary>
+    /// Cmd is assigned by BattleRequests' static constructor, which touching its Descriptor runs.
+    /// </summary>
+    static UsePlayerAbilityRequest() {
+      object.ReferenceEquals(global::Sh.ServerInteraction.BattleRequests.Descriptor, null);
+    }
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new UsePlayerAbilityRequest(input, extensionRegistry);
@@ -824,16 +904,37 @@ namespace Sh.ServerInteraction {
       get { return DefaultInstance; }
     }
 
+    public const int ObjectIdFieldNumber = 1;
+    public int ObjectId {
+      get { return objectId_; }
+    }
+
+    public const int ObjectAbilityIdFieldNumber = 2;
+    public int ObjectAbilityId {
+      get { return objectAbilityId_; }
+    }
+
+    public const int UseTimeFieldNumber = 3;
+    public float UseTime {
+      get { return useTime_; }
+    }
+
     /// <summary>
     /// Plain fields are written even at their defaults; optional ones only when present; null
     /// strings and messages are absent.
     /// </summary>
     public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteInt32(1, objectId_);
+      output.WriteInt32(2, objectAbilityId_);
+      output.WriteFloat(3, useTime_);
     }
 
     public override int SerializedSize {
       get {
         int size = 0;
+        size += pb::CodedOutputStream.ComputeInt32Size(1, objectId_);
+        size += pb::CodedOutputStream.ComputeInt32Size(2, objectAbilityId_);
+        size += pb::CodedOutputStream.ComputeFloatSize(3, useTime_);
         return size;
       }
     }
@@ -845,6 +946,9 @@ namespace Sh.ServerInteraction {
     public override bool Equals(object obj) {
       UsePlayerAbilityRequest other = obj as UsePlayerAbilityRequest;
       if (other == null) return false;
+      if (objectId_ != other.objectId_) return false;
+      if (objectAbilityId_ != other.objectAbilityId_) return false;
+      if (!useTime_.Equals(other.useTime_)) return false;
       return true;
     }
 

@@ -819,7 +819,7 @@ namespace Sh.ServerInteraction {
       ;
     }
     
-    public VisitPlayerRequest(int _playerId, global::Sh.ServerInteraction.CopiedLocationChanges _locationChanges) {
+    public VisitPlayerRequest(int _playerId, global::Sh.ServerInteraction.CopiedLocationChanges _locationChanges = null) {
       playerId_ = _playerId;
       locationChanges_ = _locationChanges;
     }

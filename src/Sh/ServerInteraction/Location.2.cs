@@ -718,6 +718,34 @@ namespace Sh.ServerInteraction {
       PrintField("isOnline", hasIsOnline, isOnline_, writer);
       PrintField("power", hasPower, power_, writer);
     }
+
+    public Builder ToBuilder() {
+      return new Builder(this);
+    }
+
+    /// <summary>
+    /// Copies a character so that its name can be replaced before building again.
+    /// </summary>
+    public new sealed class Builder {
+      private readonly Character prototype_;
+      private string name_;
+
+      internal Builder(Character prototype) {
+        prototype_ = prototype;
+        name_ = prototype.name_;
+      }
+
+      public Builder SetName(string value) {
+        name_ = value;
+        return this;
+      }
+
+      public Character Build() {
+        Character p = prototype_;
+        return new Character(p.id_, name_, p.hasLevel ? p.level_ : (int?) null, p.hasRating ? p.rating_ : (int?) null,
+            p.hasThrone ? p.throne_ : (int?) null, p.clanMember_, p.hasIsOnline ? p.isOnline_ : (bool?) null, p.hasPower ? p.power_ : (int?) null);
+      }
+    }
   }
 
   #endregion

@@ -36,7 +36,7 @@ namespace Sh.ServerInteraction
 		/// A null force cost leaves the field unset. Pass a value only when the cost should be
 		/// sent, because even 0 is written once it is present.
 		/// </summary>
-		public TrainingCompleteRequest(int _unitId, int _statType, int _statValue, int? _forceCost) {
+		public TrainingCompleteRequest(int _unitId, int _statType, int _statValue, int? _forceCost = null) {
 			this.unitId_ = _unitId;
 			this.statType_ = _statType;
 			this.statValue_ = _statValue;
@@ -404,6 +404,29 @@ namespace Sh.ServerInteraction
 		}
 		#endregion
 		
+
+		public static new Builder CreateBuilder() {
+			return new Builder();
+		}
+
+		public new sealed class Builder {
+			private int timestamp_;
+			private int unitId_;
+
+			public Builder SetTimestamp(int value) {
+				timestamp_ = value;
+				return this;
+			}
+
+			public Builder SetUnitId(int value) {
+				unitId_ = value;
+				return this;
+			}
+
+			public WishSuccessRequest Build() {
+				return new WishSuccessRequest(timestamp_, unitId_);
+			}
+		}
 	}
 	
 	/// <summary>

@@ -40,7 +40,7 @@ namespace Sh.ServerInteraction {
     /// A null _count leaves count_ at 0 and hasCount false. Null sub-messages are stored as given
     /// and later read as "not present".
     /// </summary>
-    public DisenchantRequest(int _storageIndex, int? _count, Types.EquipmentWrapper _equipment, global::Sh.Settings.GemstoneEntry _gemstone, Types.EquipmentViewWrapper _equipmentView) {
+    public DisenchantRequest(int _storageIndex, int? _count, Types.EquipmentWrapper _equipment, global::Sh.Settings.GemstoneEntry _gemstone = null, Types.EquipmentViewWrapper _equipmentView = null) {
       storageIndex_ = _storageIndex;
       if (_count != null) {count_ = _count.Value; hasCount = true;}
       equipment_ = _equipment;

@@ -51,6 +51,7 @@ namespace Sh.ServerInteraction {
       // Reading the file descriptor forces the LocationRequests static initializer to run before
       // this type is first used. The comparison result is discarded.
       object.ReferenceEquals(global::Sh.ServerInteraction.LocationRequests.Descriptor, null);
+      Cmd = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.SwitchEquipmentRequest>("Sh.ServerInteraction.SwitchEquipmentRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.SwitchEquipmentRequest.DefaultInstance, null, CmdFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     
     public static SwitchEquipmentRequest DefaultInstance {
@@ -573,6 +574,7 @@ namespace Sh.ServerInteraction {
     static SendCaravanRequest() {
       // Forces the LocationRequests static initializer to run before this type is first used.
       object.ReferenceEquals(global::Sh.ServerInteraction.LocationRequests.Descriptor, null);
+      Cmd = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.SendCaravanRequest>("Sh.ServerInteraction.SendCaravanRequest.cmd", global::Sh.ServerInteraction.BaseRequest.DefaultInstance, null, global::Sh.ServerInteraction.SendCaravanRequest.DefaultInstance, null, CmdFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     
     public static SendCaravanRequest DefaultInstance {

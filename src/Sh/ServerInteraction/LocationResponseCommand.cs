@@ -29,7 +29,7 @@ namespace Sh.ServerInteraction
             return response.GetExtension(LocationResponse.Cmd).CurrentTime;
         }
 
-        private static void AfterSceneLoaded(BaseResponse fullResponse, ILocationFactory factory, LocationData locationData, Location.CustomizeCastleManager customizeCastle)
+        private static void AfterSceneLoaded(BaseResponse fullResponse, ILocationFactory factory, LocationData locationData, Sh.Location.CustomizeCastleManager customizeCastle)
         {
             var response = fullResponse.GetExtension(LocationResponse.Cmd);
             Main.Instance.GuiFactory.PreloadGuiForLocation(response);

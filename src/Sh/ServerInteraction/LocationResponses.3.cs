@@ -438,6 +438,29 @@ namespace Sh.ServerInteraction {
           PrintField("pointId", true, pointId_, writer);
           PrintField("opponent", true, opponent_, writer);
         }
+
+        public static new Builder CreateBuilder() {
+          return new Builder();
+        }
+
+        public new sealed class Builder {
+          private int pointId_;
+          private global::Sh.ServerInteraction.CharacterWithClanInfo opponent_;
+
+          public Builder SetPointId(int value) {
+            pointId_ = value;
+            return this;
+          }
+
+          public Builder SetOpponent(global::Sh.ServerInteraction.CharacterWithClanInfo value) {
+            opponent_ = value;
+            return this;
+          }
+
+          public PvpPoint Build() {
+            return new PvpPoint(pointId_, opponent_);
+          }
+        }
       }
 
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -837,6 +837,12 @@ namespace Sh.ServerInteraction {
     public global::Sh.ServerInteraction.Squad InitiatorSquad {
       get { return initiatorSquad_; }
     }
+    /// <summary>
+    /// The units of the initiator's squad; empty without a squad.
+    /// </summary>
+    public sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry> InitiatorUnitsList {
+      get { return initiatorSquad_ == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.UnitEntry>() : initiatorSquad_.UnitsList; }
+    }
 
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();

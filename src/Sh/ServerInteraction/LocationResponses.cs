@@ -136,6 +136,9 @@ namespace Sh.ServerInteraction
         /// the static constructor has already set.
         /// </summary>
         public static void RegisterAllExtensions(global::Google.ProtocolBuffers.ExtensionRegistry registry) {
+      registry.Add(global::Sh.ServerInteraction.MerchantStateResponse.Cmd);
+      registry.Add(global::Sh.ServerInteraction.CaravanStateResponse.Cmd);
+      registry.Add(global::Sh.ServerInteraction.CaptchaValidationResponse.Cmd);
             // Calling this static method triggers the static constructor first, so this read never
             // sees an unassigned Cmd.
             registry.Add(global::Sh.ServerInteraction.LocationResponse.Cmd);

@@ -61,6 +61,7 @@ namespace Sh.ServerInteraction {
     static MerchantStateResponse() {
       // Touches the file descriptor so that its static initialisation runs first.
       object.ReferenceEquals(global::Sh.ServerInteraction.LocationResponses.Descriptor, null);
+      Cmd = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.MerchantStateResponse>("Sh.ServerInteraction.MerchantStateResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.MerchantStateResponse.DefaultInstance, null, CmdFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     public const int CmdFieldNumber = 518;
 

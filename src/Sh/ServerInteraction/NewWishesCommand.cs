@@ -10,7 +10,7 @@ namespace Sh.ServerInteraction
 			// Wishes are only added while the player is in their own normal location; otherwise
 			// the message is ignored.
 			if(Game.IsOurNormalLocation())
-				Game.Instance.Location.Wishes.AddWishes(newWishesResponse.WishEntriesList);
+				Main.Instance.Session.Wishes.AddWishes(newWishesResponse.WishEntriesList);
 		}
 	}
 }

@@ -174,7 +174,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public CancelTourneySuccessNotification(global::Sh.ServerInteraction.TourneyParticipationDetails _participationDetails) {
+    public CancelTourneySuccessNotification(global::Sh.ServerInteraction.TourneyParticipationDetails _participationDetails = null) {
       participationDetails_ = _participationDetails;
     }
 
@@ -275,7 +275,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public TourneyRewardsNotification(int _place, scg::IList<global::Sh.Settings.Reward> _rewards, scg::IList<global::Sh.ServerInteraction.FestivalRewards> _festivalRewards, global::Sh.Settings.Reward _specialChestReward, scg::IList<global::Sh.Settings.Reward> _heroRewards) {
+    public TourneyRewardsNotification(int _place, scg::IList<global::Sh.Settings.Reward> _rewards = null, scg::IList<global::Sh.ServerInteraction.FestivalRewards> _festivalRewards = null, global::Sh.Settings.Reward _specialChestReward = null, scg::IList<global::Sh.Settings.Reward> _heroRewards = null) {
       place_ = _place;
       rewards_ = _rewards == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>() : new sco::ReadOnlyCollection<global::Sh.Settings.Reward>(_rewards);
       festivalRewards_ = _festivalRewards == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.ServerInteraction.FestivalRewards>() : new sco::ReadOnlyCollection<global::Sh.ServerInteraction.FestivalRewards>(_festivalRewards);

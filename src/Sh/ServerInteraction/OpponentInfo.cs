@@ -22,7 +22,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public OpponentInfo(int _id, string _name, int _level, global::Sh.ServerInteraction.ClanInfo _clan, scg::IList<global::Sh.ServerInteraction.WaveInfo> _waveInfos) {
+    public OpponentInfo(int _id, string _name, int _level, global::Sh.ServerInteraction.ClanInfo _clan = null, scg::IList<global::Sh.ServerInteraction.WaveInfo> _waveInfos = null) {
       id_ = _id;
       name_ = _name;
       level_ = _level;

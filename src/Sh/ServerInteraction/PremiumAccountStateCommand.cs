@@ -11,6 +11,7 @@ namespace Sh.ServerInteraction
             if (Main.Instance.Session != null)
             {
                 Main.Instance.Session.PremiumState.Init(DataHelper.GetPremiumAccount(state.Id), state.EndTime, true);
+                Main.Instance.Session.Features.AddFromPremiumAccount(state.Id, state.EndTime, false);
             }
         }
     }

@@ -91,6 +91,7 @@ namespace Sh.ServerInteraction {
       // Touching the descriptor forces the SystemResponses static initialization to run before
       // this type is used.
       object.ReferenceEquals(global::Sh.ServerInteraction.SystemResponses.Descriptor, null);
+      Cmd = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.PrivacyPolicyAcceptRequiredResponse>("Sh.ServerInteraction.PrivacyPolicyAcceptRequiredResponse.cmd", global::Sh.ServerInteraction.BaseResponse.DefaultInstance, null, global::Sh.ServerInteraction.PrivacyPolicyAcceptRequiredResponse.DefaultInstance, null, CmdFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

@@ -34,7 +34,7 @@ namespace Sh.ServerInteraction {
       object.ReferenceEquals(Proto.Present.Descriptor, null);
     }
 
-    public ReceievedPresentEntry(int _entryId, int _presentId, CharacterWithClanInfo _sender, global::Sh.ServerInteraction.ReceievedPresentEntry.Types.VisibilityState _senderVisiblity, int _sendTime, string _description, bool? _ignoreReward) {
+    public ReceievedPresentEntry(int _entryId, int _presentId, CharacterWithClanInfo _sender, global::Sh.ServerInteraction.ReceievedPresentEntry.Types.VisibilityState _senderVisiblity, int _sendTime, string _description, bool? _ignoreReward = null) {
       entryId_ = _entryId;
       presentId_ = _presentId;
       sender_ = _sender;

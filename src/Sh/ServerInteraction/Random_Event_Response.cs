@@ -21,7 +21,7 @@ namespace Sh.ServerInteraction {
       resolveRewards_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>();
     }
     /// <summary>Constructor to create an immutable instance with state.</summary>
-    public RandomEventResponse(int _id, int _randomEventId, bool _accepted, IList<int> _roomIds, IList<global::Sh.Settings.Reward> _resolveRewards) {
+    public RandomEventResponse(int _id, int _randomEventId, bool _accepted, IList<int> _roomIds, IList<global::Sh.Settings.Reward> _resolveRewards = null) {
       id_ = _id;
       randomEventId_ = _randomEventId;
       accepted_ = _accepted;

@@ -45,6 +45,7 @@ namespace Sh.ServerInteraction {
     static ReplayMsgCooldownStatus() {
       // Touching the field runs the Chat type's static initializer before this type is used.
       object.ReferenceEquals(global::Sh.ServerInteraction.Chat.Descriptor, null);
+      Ext = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.ServerInteraction.ChatStatus, global::Sh.ServerInteraction.ReplayMsgCooldownStatus>("Sh.ServerInteraction.ReplayMsgCooldownStatus.ext", global::Sh.ServerInteraction.ChatStatus.DefaultInstance, null, global::Sh.ServerInteraction.ReplayMsgCooldownStatus.DefaultInstance, null, ExtFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     public static ReplayMsgCooldownStatus DefaultInstance {
       get { return defaultInstance; }

@@ -9,10 +9,10 @@ namespace Sh.ServerInteraction
     {
       // Sign-in is not awaited; the reset request is sent immediately afterwards.
       if (!ServerConnector.Instance.IsOnline())
-        AuthorizeCommand.Send((Action) null, (Action) null);
+        AuthorizeCommand.Send(null, null);
       EmptyGameRequest emptyGameRequest = new EmptyGameRequest(BaseRequest.Types.Type.RESET_GAME);
       emptyGameRequest.SetAnyResponseCompleteDelegate(new Action<BaseResponse>(ResetGameCommand.OnSuccess), new Action<string>(ResetGameCommand.OnError));
-      ServerConnector.Instance.Send((BaseRequest) emptyGameRequest);
+      ServerConnector.Instance.Send(emptyGameRequest);
     }
 
     private static void OnSuccess(BaseResponse obj)

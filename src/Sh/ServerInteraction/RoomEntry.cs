@@ -29,7 +29,7 @@ namespace Sh.ServerInteraction {
     /// counted in the size.
     /// </summary>
     public RoomEntry(int _id, int _roomId, int _size, int _grade, int _x, int _y, int _createTime, Types.BuildState _buildState,
-				 int? _deactivationTime) {
+				 int? _deactivationTime = null) {
       this.id_ = _id;
       this.roomId_ = _roomId;
       this.size_ = _size;

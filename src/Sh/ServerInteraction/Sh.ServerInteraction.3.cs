@@ -193,6 +193,9 @@ namespace Sh.ServerInteraction
     /// null registry throws NullReferenceException at the first Add, before anything is registered.
     /// </summary>
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+      registry.Add(global::Sh.ServerInteraction.SwitchEquipmentRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.SendCaravanRequest.Cmd);
+      registry.Add(global::Sh.ServerInteraction.BuyMerchantGoodRequest.Cmd);
       // These calls mirror the constructor line for line: 120 assignments there and 120 Add calls
       // here. A type added to one list but not the other is either never assigned or never
       // decoded, so keep both lists in step.

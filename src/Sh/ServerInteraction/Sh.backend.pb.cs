@@ -315,7 +315,7 @@ namespace Sh.ServerInteraction {
     private readonly AccountType type_ = AccountType.WINDOWS;
     private readonly string nick_;
 
-    public AccountData(string _account, AccountType _type, string _nick) {
+    public AccountData(string _account, AccountType _type, string _nick = null) {
       account_=_account;
       type_=_type;
       nick_=_nick;

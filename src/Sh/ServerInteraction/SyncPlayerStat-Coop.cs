@@ -184,7 +184,7 @@ namespace Sh.ServerInteraction
 		/// <summary>
 		/// Time, friendId and message are always written. Only squadPower is optional.
 		/// </summary>
-		public FriendInvite(int _time, int _friendId, string _message, int? _squadPower)
+		public FriendInvite(int _time, int _friendId, string _message, int? _squadPower = null)
 		{
 			time_ = _time;
 			friendId_ = _friendId;

@@ -8,7 +8,7 @@ namespace Sh.ServerInteraction
 		/// </summary>
 		public static void Send(int unitId, int statValue)
 		{
-			GameRequest req = new ExtendedGameRequest<TrainingSkillCompleteRequest>(BaseRequest.Types.Type.TRAINING_SKILL_COMPLETE, TrainingSkillCompleteRequest.Cmd, TrainingSkillCompleteRequest.CreateBuilder().SetUnitId(unitId).SetStatValue(statValue).Build());
+			GameRequest req = new ExtendedGameRequest<TrainingSkillCompleteRequest>(BaseRequest.Types.Type.TRAINING_SKILL_COMPLETE, TrainingSkillCompleteRequest.Cmd, new TrainingSkillCompleteRequest(unitId, statValue));
 			ServerConnector.Instance.Send(req);
 		}
 	}

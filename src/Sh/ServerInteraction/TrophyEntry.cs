@@ -20,7 +20,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// Id and Grade are always set; each optional argument left null keeps its presence flag false.
     /// </summary>
-    public TrophyEntry(int _id, int _grade, int? _receiveTime, int? _progress, bool? _claimed, global::Sh.Settings.Trophy.Types.TrophyType? _type) {
+    public TrophyEntry(int _id, int _grade, int? _receiveTime, int? _progress = null, bool? _claimed = null, global::Sh.Settings.Trophy.Types.TrophyType? _type = null) {
       id_ = _id;
       grade_ = _grade;
       if (_receiveTime != null) { receiveTime_ = _receiveTime.Value; hasReceiveTime = true; }

@@ -23,7 +23,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public WorkshopRoomEntry(int? _craftElementId, global::Sh.ServerInteraction.RoomProcessPortion _craftPortion, bool? _completed) {
+    public WorkshopRoomEntry(int? _craftElementId = null, global::Sh.ServerInteraction.RoomProcessPortion _craftPortion = null, bool? _completed = null) {
       if (_craftElementId != null) {
         craftElementId_ = _craftElementId.Value;
         hasCraftElementId = true;

@@ -56,6 +56,9 @@ namespace Sh.Settings {
     public sco::ReadOnlyCollection<global::Sh.Settings.StatValueModifier> StatsModifiersList {
       get { return statsModifiers_; }
     }
+    public int StatsModifiersCount {
+      get { return statsModifiers_.Count; }
+    }
     
     public const int StatsModifiersFieldNumber = 1;
     

@@ -21,7 +21,7 @@ namespace Sh.Settings {
     /// </summary>
     public AbilityParameterEntry(
       global::Sh.Settings.AbilityEntry _abilityEntry,
-      global::Sh.Settings.AbilityRef _abilityEntryRandom)
+      global::Sh.Settings.AbilityRef _abilityEntryRandom = null)
     {
       abilityEntry_ = _abilityEntry;
       abilityEntryRandom_ = _abilityEntryRandom;

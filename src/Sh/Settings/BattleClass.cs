@@ -21,7 +21,7 @@ namespace Sh.Settings {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public BattleClass(global::Sh.Settings.BattleClassType _type, string _name, string _icon, string _description) {
+    public BattleClass(global::Sh.Settings.BattleClassType _type, string _name = null, string _icon = null, string _description = null) {
       type_ = _type;
       name_ = _name;
       icon_ = _icon;

@@ -24,6 +24,7 @@ namespace Sh.Settings {
       // Reading the descriptor forces the type initializer of Sh.Settings.Proto.Restriction to run
       // before this type is used. The comparison result is discarded.
       object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
+      Ext = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Restriction, global::Sh.Settings.BoughtDiamondsPerPeriodRestriction>("Sh.Settings.BoughtDiamondsPerPeriodRestriction.ext", global::Sh.Settings.Restriction.DefaultInstance, null, global::Sh.Settings.BoughtDiamondsPerPeriodRestriction.DefaultInstance, null, ExtFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     
     /// <summary>

@@ -29,7 +29,11 @@ namespace Sh.Settings {
     /// copied, so later changes to the caller's list show through. A null nullable leaves its Has
     /// flag false and the value at 0 or false.
     /// </summary>
-    public ChangeHealthAbility(scg::IList<global::Sh.Settings.DamageValueModifierGroup> _damageGrades, scg::IList<global::Sh.Settings.ValueModifier> _healGrades, global::Sh.Settings.FloatRandom _healthRestriction, float? _changeHealthDuration, float? _tickTime, string _targetEffectPrefab, bool? _distributed, bool? _relativeCurStat, string _extraEffectPrefab, scg::IList<global::Sh.Settings.ChangeHealthAbility.Types.Feature> _features, scg::IList<global::Sh.Settings.ValueModifierRange> _targetHealthDependedDamageBonusGrades) {
+    public ChangeHealthAbility(scg::IList<global::Sh.Settings.DamageValueModifierGroup> _damageGrades, scg::IList<global::Sh.Settings.ValueModifier> _healGrades, global::Sh.Settings.FloatRandom _healthRestriction, float? _changeHealthDuration, float? _tickTime, string _targetEffectPrefab, bool? _distributed, bool? _relativeCurStat, string _extraEffectPrefab, scg::IList<global::Sh.Settings.ChangeHealthAbility.Types.Feature> _features, scg::IList<global::Sh.Settings.ValueModifierRange> _targetHealthDependedDamageBonusGrades, float? _maxHealHealth = null) {
+      if (_maxHealHealth != null) {
+        maxHealHealth_ = _maxHealHealth.Value;
+        hasMaxHealHealth = true;
+      }
       damageGrades_ = _damageGrades == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.DamageValueModifierGroup>() : new sco::ReadOnlyCollection<global::Sh.Settings.DamageValueModifierGroup>(_damageGrades);
       healGrades_ = _healGrades == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.ValueModifier>() : new sco::ReadOnlyCollection<global::Sh.Settings.ValueModifier>(_healGrades);
       healthRestriction_ = _healthRestriction;
@@ -122,6 +126,11 @@ namespace Sh.Settings {
           }
           case 90: {
             targetHealthDependedDamageBonusGrades_ = input.ReadMessageArray<global::Sh.Settings.ValueModifierRange>(tag, global::Sh.Settings.ValueModifierRange.DefaultInstance, extensionRegistry);
+            break;
+          }
+          // Field 12, a float: the most health a heal restores.
+          case 101: {
+            hasMaxHealHealth = input.ReadFloat(out maxHealHealth_);
             break;
           }
         }
@@ -245,6 +254,14 @@ namespace Sh.Settings {
     }
     private readonly bool hasRelativeCurStat;
     private readonly bool relativeCurStat_;
+    private readonly bool hasMaxHealHealth;
+    private readonly float maxHealHealth_;
+    public bool HasMaxHealHealth {
+      get { return hasMaxHealHealth; }
+    }
+    public float MaxHealHealth {
+      get { return maxHealHealth_; }
+    }
     public bool RelativeCurStat {
       get { return relativeCurStat_; }
     }
@@ -304,6 +321,9 @@ namespace Sh.Settings {
       if (targetHealthDependedDamageBonusGrades_ != null && targetHealthDependedDamageBonusGrades_.Count > 0) {
         output.WriteMessageArray(11, targetHealthDependedDamageBonusGrades_);
       }
+      if (hasMaxHealHealth) {
+        output.WriteFloat(12, maxHealHealth_);
+      }
     }
     
     public override int SerializedSize {
@@ -337,6 +357,9 @@ namespace Sh.Settings {
       }
       if (hasRelativeCurStat) {
         size += pb::CodedOutputStream.ComputeBoolSize(8, relativeCurStat_);
+      }
+      if (hasMaxHealHealth) {
+        size += pb::CodedOutputStream.ComputeFloatSize(12, maxHealHealth_);
       }
       size += pb::CodedOutputStream.ComputeStringSize(9, extraEffectPrefab_);
       // Counts one tag byte per enum element, matching a non-packed layout in which tag 80 fits in
@@ -395,6 +418,7 @@ namespace Sh.Settings {
       if (targetEffectPrefab_ != other.targetEffectPrefab_) return false;
       if (hasDistributed != other.hasDistributed || (hasDistributed && !distributed_.Equals(other.distributed_))) return false;
       if (hasRelativeCurStat != other.hasRelativeCurStat || (hasRelativeCurStat && !relativeCurStat_.Equals(other.relativeCurStat_))) return false;
+      if (hasMaxHealHealth != other.hasMaxHealHealth || (hasMaxHealHealth && !maxHealHealth_.Equals(other.maxHealHealth_))) return false;
       if (extraEffectPrefab_ != other.extraEffectPrefab_) return false;
       if (features_ != other.features_) {
         if (features_.Count != other.features_.Count) return false;
@@ -423,6 +447,7 @@ namespace Sh.Settings {
       PrintField("targetEffectPrefab", true, targetEffectPrefab_, writer);
       PrintField("distributed", hasDistributed, distributed_, writer);
       PrintField("relativeCurStat", hasRelativeCurStat, relativeCurStat_, writer);
+      PrintField("maxHealHealth", hasMaxHealHealth, maxHealHealth_, writer);
       PrintField("extraEffectPrefab", true, extraEffectPrefab_, writer);
       PrintField("features", features_, writer);
       PrintField("targetHealthDependedDamageBonusGrades", targetHealthDependedDamageBonusGrades_, writer);

@@ -103,6 +103,9 @@ namespace Sh.Settings {
     public sco::ReadOnlyCollection<global::Sh.Settings.DamageValueModifier> DamageList {
       get { return damage_; }
     }
+    public int DamageCount {
+      get { return damage_.Count; }
+    }
     
     public bool HasHeal {
       get { return heal_ != null; }

@@ -60,6 +60,7 @@ public enum ClanWarMapBackground {
     static CompositeTrophy() {
       // Touching the Trophy descriptor forces its static setup to run before this type is used.
       object.ReferenceEquals(Sh.Settings.Proto.Trophy.Descriptor, null);
+      Ext = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Trophy, global::Sh.Settings.CompositeTrophy>("Sh.Settings.CompositeTrophy.ext", global::Sh.Settings.Trophy.DefaultInstance, null, global::Sh.Settings.CompositeTrophy.DefaultInstance, null, ExtFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

@@ -5,18 +5,21 @@ using scg = global::System.Collections.Generic;
 
 namespace Sh.Settings {
   /// <summary>
-  /// A cooperative mission reward description; no fields are read by the client.
+  /// A cooperative mission reward description, found by its id.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class CoopRewardInfo : pb::GeneratedMessageLite<CoopRewardInfo> {
-    private static readonly CoopRewardInfo defaultInstance = new CoopRewardInfo();
+    private static readonly CoopRewardInfo defaultInstance = new CoopRewardInfo(0);
 
+    private readonly int id_;
 
+    private CoopRewardInfo() { }
 
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public CoopRewardInfo() {
+    public CoopRewardInfo(int _id) {
+      id_ = _id;
     }
 
     public CoopRewardInfo(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -32,6 +35,10 @@ namespace Sh.Settings {
               return;
             }
             ParseUnknownField(input, extensionRegistry, tag);
+            break;
+          }
+          case 8: {
+            input.ReadInt32(out id_);
             break;
           }
         }
@@ -51,16 +58,23 @@ namespace Sh.Settings {
       get { return DefaultInstance; }
     }
 
+    public const int IdFieldNumber = 1;
+    public int Id {
+      get { return id_; }
+    }
+
     /// <summary>
     /// Plain fields are written even at their defaults; optional ones only when present; null
     /// strings and messages are absent.
     /// </summary>
     public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteInt32(1, id_);
     }
 
     public override int SerializedSize {
       get {
         int size = 0;
+        size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
         return size;
       }
     }
@@ -72,10 +86,12 @@ namespace Sh.Settings {
     public override bool Equals(object obj) {
       CoopRewardInfo other = obj as CoopRewardInfo;
       if (other == null) return false;
+      if (!object.Equals(id_, other.id_)) return false;
       return true;
     }
 
     public override void PrintTo(global::System.Text.StringBuilder writer) {
+      PrintField("id", true, id_, writer);
     }
   }
 }

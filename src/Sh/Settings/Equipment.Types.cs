@@ -36,7 +36,7 @@ namespace Sh.Settings {
     /// empty collection. ReadOnlyCollection wraps the caller's list without copying it, so later
     /// changes to that list show through this record.
     /// </summary>
-    public EquipmentEntry(int _equipmentId, int _tierId, scg::IList<global::Sh.Settings.Restriction> _restrictions, scg::IList<global::Sh.Settings.ParameterEntry> _parameters, int? _viewId, scg::IList<global::Sh.Settings.EquipmentGemstoneSlot> _gemstones, scg::IList<global::Sh.Settings.Gemstone.Types.GemstoneType> _gemstoneSlots, int? _runeId, scg::IList<global::Sh.Settings.EquipmentEntry.Types.ApplyRuneResult> _applyRuneResults) {
+    public EquipmentEntry(int _equipmentId, int _tierId, scg::IList<global::Sh.Settings.Restriction> _restrictions = null, scg::IList<global::Sh.Settings.ParameterEntry> _parameters = null, int? _viewId = null, scg::IList<global::Sh.Settings.EquipmentGemstoneSlot> _gemstones = null, scg::IList<global::Sh.Settings.Gemstone.Types.GemstoneType> _gemstoneSlots = null, int? _runeId = null, scg::IList<global::Sh.Settings.EquipmentEntry.Types.ApplyRuneResult> _applyRuneResults = null) {
       equipmentId_ = _equipmentId;
       tierId_ = _tierId;
       restrictions_ = _restrictions == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>() : new pbc::ReadOnlyCollection<global::Sh.Settings.Restriction>(_restrictions);

@@ -12,7 +12,8 @@ namespace Sh.Settings {
     /// A null nullable argument leaves its has flag false, and the field keeps its initializer
     /// value: 1 for the stack size, 0 or false otherwise.
     /// </summary>
-    public Equipment(int _id, global::Sh.Settings.EquipmentType _type, global::Sh.Settings.Rarity _rarity, string _tierTag, scg::IList<global::Sh.Settings.Restriction> _restrictions, int? _maxUnitStackSize, global::Sh.Settings.EquipmentParameters _parameters, int? _sortIndex, bool? _battleEquipment, global::Sh.Settings.BattleClassType? _battleClass, global::Sh.Settings.IntRange _power, int? _viewId, int? _gemstoneSlotGenerationRuleId) {
+    public Equipment(int _id, global::Sh.Settings.EquipmentType _type, global::Sh.Settings.Rarity _rarity, string _tierTag, scg::IList<global::Sh.Settings.Restriction> _restrictions, int? _maxUnitStackSize, global::Sh.Settings.EquipmentParameters _parameters, int? _sortIndex, bool? _battleEquipment, global::Sh.Settings.BattleClassType? _battleClass, global::Sh.Settings.IntRange _power, int? _viewId, int? _gemstoneSlotGenerationRuleId, global::Sh.Settings.Resources _sellPrice = null) {
+      sellPrice_ = _sellPrice;
       this.id_ = _id;
       this.type_ = _type;
       this.rarity_ = _rarity;
@@ -129,6 +130,11 @@ namespace Sh.Settings {
           }
           case 272: {
             hasGemstoneSlotGenerationRuleId = input.ReadInt32(out gemstoneSlotGenerationRuleId_);
+            break;
+          }
+          // Field 35, a message: what the equipment sells for.
+          case 282: {
+            sellPrice_ = input.ReadMessage<global::Sh.Settings.Resources>(global::Sh.Settings.Resources.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -268,6 +274,14 @@ namespace Sh.Settings {
       get { return gemstoneSlotGenerationRuleId_; }
     }
 
+    private readonly global::Sh.Settings.Resources sellPrice_;
+    public bool HasSellPrice {
+      get { return sellPrice_ != null; }
+    }
+    public global::Sh.Settings.Resources SellPrice {
+      get { return sellPrice_; }
+    }
+
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       // Fields 1 to 4 are written on every call, even at their default values. Later fields are
@@ -303,6 +317,9 @@ namespace Sh.Settings {
       }
       if (hasGemstoneSlotGenerationRuleId) {
         output.WriteInt32(34, gemstoneSlotGenerationRuleId_);
+      }
+      if (sellPrice_ != null) {
+        output.WriteMessage(35, sellPrice_);
       }
     }
 
@@ -355,6 +372,9 @@ namespace Sh.Settings {
       if (hasGemstoneSlotGenerationRuleId) {
         size += pb::CodedOutputStream.ComputeInt32Size(34, GemstoneSlotGenerationRuleId);
       }
+      if (sellPrice_ != null) {
+        size += pb::CodedOutputStream.ComputeMessageSize(35, sellPrice_);
+      }
       return size;
     }
 
@@ -394,6 +414,7 @@ namespace Sh.Settings {
       if ((power_ == null && other.power_ != null) || (power_ != null && !power_.Equals(other.power_))) return false;
       if (hasViewId != other.hasViewId || (hasViewId && !viewId_.Equals(other.viewId_))) return false;
       if (hasGemstoneSlotGenerationRuleId != other.hasGemstoneSlotGenerationRuleId || (hasGemstoneSlotGenerationRuleId && !gemstoneSlotGenerationRuleId_.Equals(other.gemstoneSlotGenerationRuleId_))) return false;
+      if (!object.Equals(sellPrice_, other.sellPrice_)) return false;
       return true;
     }
 
@@ -413,6 +434,7 @@ namespace Sh.Settings {
       PrintField("power", power_ != null, power_, writer);
       PrintField("viewId", hasViewId, viewId_, writer);
       PrintField("gemstoneSlotGenerationRuleId", hasGemstoneSlotGenerationRuleId, gemstoneSlotGenerationRuleId_, writer);
+      PrintField("sellPrice", sellPrice_ != null, sellPrice_, writer);
     }
   }
 }

@@ -19,7 +19,7 @@ namespace Sh.Settings {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public EquipmentDisenchant(global::Sh.Settings.Rarity _rarity, scg::IList<global::Sh.Settings.PiecePack> _pieces) {
+    public EquipmentDisenchant(global::Sh.Settings.Rarity _rarity, scg::IList<global::Sh.Settings.PiecePack> _pieces = null) {
       rarity_ = _rarity;
       pieces_ = _pieces == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.PiecePack>() : new sco::ReadOnlyCollection<global::Sh.Settings.PiecePack>(_pieces);
     }

@@ -22,7 +22,7 @@ namespace Sh.Settings {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public GeneratedUnit(int _id, global::Sh.Settings.IntRange _potential, scg::IList<global::Sh.Settings.StatInterval> _stats, scg::IList<global::Sh.Settings.SexWeight> _sexWeights, scg::IList<global::Sh.Settings.DefaultItemGroup> _defaultItemGroups) {
+    public GeneratedUnit(int _id, global::Sh.Settings.IntRange _potential = null, scg::IList<global::Sh.Settings.StatInterval> _stats = null, scg::IList<global::Sh.Settings.SexWeight> _sexWeights = null, scg::IList<global::Sh.Settings.DefaultItemGroup> _defaultItemGroups = null) {
       id_ = _id;
       potential_ = _potential;
       stats_ = _stats == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.StatInterval>() : new sco::ReadOnlyCollection<global::Sh.Settings.StatInterval>(_stats);
@@ -219,7 +219,7 @@ namespace Sh.Settings {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public DefaultItemGroup(scg::IList<global::Sh.Settings.RestrictedItem> _items) {
+    public DefaultItemGroup(scg::IList<global::Sh.Settings.RestrictedItem> _items = null) {
       items_ = _items == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.RestrictedItem>() : new sco::ReadOnlyCollection<global::Sh.Settings.RestrictedItem>(_items);
     }
 

@@ -42,6 +42,7 @@ namespace Sh.Settings {
       // Reading this static property runs the static initializer of Proto.Restriction before this
       // class is used. The comparison result itself is discarded.
       object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
+      Ext = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Restriction, global::Sh.Settings.LastPaymentTimeRestriction>("Sh.Settings.LastPaymentTimeRestriction.ext", global::Sh.Settings.Restriction.DefaultInstance, null, global::Sh.Settings.LastPaymentTimeRestriction.DefaultInstance, null, ExtFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     
     private LastPaymentTimeRestriction() { }

@@ -20,7 +20,7 @@ namespace Sh.Settings {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public Merchant(int _id, scg::IList<global::Sh.Settings.Category> _categories, global::Sh.Settings.MobSkeletonVisual _visual) {
+    public Merchant(int _id, scg::IList<global::Sh.Settings.Category> _categories = null, global::Sh.Settings.MobSkeletonVisual _visual = null) {
       id_ = _id;
       categories_ = _categories == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Category>() : new sco::ReadOnlyCollection<global::Sh.Settings.Category>(_categories);
       visual_ = _visual;

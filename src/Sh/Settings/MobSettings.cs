@@ -22,7 +22,7 @@ namespace Sh.Settings {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public MobSettings(int _id, global::Sh.Settings.BattleClassType _battleClass, string _icon, string _description, scg::IList<int> _power) {
+    public MobSettings(int _id, global::Sh.Settings.BattleClassType _battleClass, string _icon = null, string _description = null, scg::IList<int> _power = null) {
       id_ = _id;
       battleClass_ = _battleClass;
       icon_ = _icon;

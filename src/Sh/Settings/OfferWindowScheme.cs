@@ -32,7 +32,7 @@ namespace Sh.Settings {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public OfferWindowScheme(scg::IList<global::Sh.Settings.OfferWindowScheme.Types.TextScheme> _description, scg::IList<global::Sh.Settings.OfferWindowScheme.Types.Cell> _rewardCells, global::Sh.Settings.OfferWindowScheme.Types.AutoShowType _autoShowType, string _buyText, string _oldPriceDescriptionLid, global::Sh.Settings.RealPurchase _oldPriceSkusInfo, float _oldPriceMultiplier, string _mainScreenIcon, string _background, string _smallIcon, string _title, scg::IList<global::Sh.Settings.OfferWindowScheme.Types.DisplayByRestrictions> _displayByRestrictions, bool? _infoTooltip) {
+    public OfferWindowScheme(scg::IList<global::Sh.Settings.OfferWindowScheme.Types.TextScheme> _description, scg::IList<global::Sh.Settings.OfferWindowScheme.Types.Cell> _rewardCells, global::Sh.Settings.OfferWindowScheme.Types.AutoShowType _autoShowType, string _buyText, string _oldPriceDescriptionLid, global::Sh.Settings.RealPurchase _oldPriceSkusInfo, float _oldPriceMultiplier, string _mainScreenIcon = null, string _background = null, string _smallIcon = null, string _title = null, scg::IList<global::Sh.Settings.OfferWindowScheme.Types.DisplayByRestrictions> _displayByRestrictions = null, bool? _infoTooltip = null) {
       description_ = _description == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.OfferWindowScheme.Types.TextScheme>() : new sco::ReadOnlyCollection<global::Sh.Settings.OfferWindowScheme.Types.TextScheme>(_description);
       rewardCells_ = _rewardCells == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.OfferWindowScheme.Types.Cell>() : new sco::ReadOnlyCollection<global::Sh.Settings.OfferWindowScheme.Types.Cell>(_rewardCells);
       autoShowType_ = _autoShowType;
@@ -626,7 +626,7 @@ namespace Sh.Settings {
       /// <summary>
       /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
       /// </summary>
-      public TextPlace(global::Sh.Settings.OfferWindowScheme.Types.CellSize _size, global::Sh.Settings.OfferWindowScheme.Types.CellPosition _upperLeftPosition, global::Sh.Settings.OfferWindowScheme.Types.CellPosition _lowerRightPosition) {
+      public TextPlace(global::Sh.Settings.OfferWindowScheme.Types.CellSize _size, global::Sh.Settings.OfferWindowScheme.Types.CellPosition _upperLeftPosition = null, global::Sh.Settings.OfferWindowScheme.Types.CellPosition _lowerRightPosition = null) {
         size_ = _size;
         upperLeftPosition_ = _upperLeftPosition;
         lowerRightPosition_ = _lowerRightPosition;
@@ -751,7 +751,7 @@ namespace Sh.Settings {
       /// <summary>
       /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
       /// </summary>
-      public TextScheme(string _text, global::Sh.Settings.OfferWindowScheme.Types.TextAnchor _textAnchor, global::Sh.Settings.OfferWindowScheme.Types.TextPlace _place) {
+      public TextScheme(string _text, global::Sh.Settings.OfferWindowScheme.Types.TextAnchor _textAnchor, global::Sh.Settings.OfferWindowScheme.Types.TextPlace _place = null) {
         text_ = _text;
         textAnchor_ = _textAnchor;
         place_ = _place;
@@ -884,7 +884,7 @@ namespace Sh.Settings {
       /// <summary>
       /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
       /// </summary>
-      public DisplayByRestrictions(scg::IList<global::Sh.Settings.Restriction> _restrictions, string _title, string _mainScreenIcon, string _background, string _smallIcon) {
+      public DisplayByRestrictions(scg::IList<global::Sh.Settings.Restriction> _restrictions = null, string _title = null, string _mainScreenIcon = null, string _background = null, string _smallIcon = null) {
         restrictions_ = _restrictions == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Restriction>() : new sco::ReadOnlyCollection<global::Sh.Settings.Restriction>(_restrictions);
         title_ = _title;
         mainScreenIcon_ = _mainScreenIcon;

@@ -36,7 +36,7 @@ namespace Sh.Settings {
 
     public ParameterEntry(
       ParameterEntry.Types.Type _type,
-      int? _id)
+      int? _id = null)
     {
       type_ = _type;
       if (_id != null) {

@@ -39,6 +39,8 @@ namespace Sh.Settings
 		HERO_TOKEN_MAGE = 0x1D,
 		TORCH = 0x1E,
 		ETHER = 0x1F,
-		RESURRECTION_SCROLL = 0x20
+		RESURRECTION_SCROLL = 0x20,
+		// No resource: what an empty resource list reports.
+		UNKNOWN = 0
 	}
 }

@@ -682,6 +682,13 @@ namespace Sh.Settings {
       PrintField("storage", storage_ != null, storage_, writer);
       PrintField("stuffCapacity", hasStuffCapacity, stuffCapacity_, writer);
     }
+
+    /// <summary>
+    /// How much of one resource the storage holds; 0 for a resource it does not store.
+    /// </summary>
+    public int GetCapacity(global::Sh.Settings.ResourceType type) {
+      return global::Sh.Settings.ThroneRoomArticle.GetValue(storage_, type);
+    }
   }
   
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

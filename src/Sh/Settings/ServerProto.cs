@@ -81,6 +81,7 @@ namespace Sh.Settings {
       // Touching the file descriptor forces the Restriction proto file's static setup to run
       // before this type is used, so Ext is registered.
       object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
+      Ext = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Restriction, global::Sh.Settings.InactivePremiumRestriction>("Sh.Settings.InactivePremiumRestriction.ext", global::Sh.Settings.Restriction.DefaultInstance, null, global::Sh.Settings.InactivePremiumRestriction.DefaultInstance, null, ExtFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -231,6 +232,7 @@ namespace Sh.Settings {
     }
     static ResourceAmountRestriction() { 
       object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
+      Ext = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Restriction, global::Sh.Settings.ResourceAmountRestriction>("Sh.Settings.ResourceAmountRestriction.ext", global::Sh.Settings.Restriction.DefaultInstance, null, global::Sh.Settings.ResourceAmountRestriction.DefaultInstance, null, ExtFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -358,6 +360,7 @@ namespace Sh.Settings {
     }
     static CompletedTourneyCountRestriction() { 
       object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
+      Ext = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Restriction, global::Sh.Settings.CompletedTourneyCountRestriction>("Sh.Settings.CompletedTourneyCountRestriction.ext", global::Sh.Settings.Restriction.DefaultInstance, null, global::Sh.Settings.CompletedTourneyCountRestriction.DefaultInstance, null, ExtFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -48,6 +48,7 @@ namespace Sh.Settings {
       // Touching the descriptor forces the Proto class's static initializer to run before this
       // type is used. The comparison result is discarded on purpose.
       object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
+      Ext = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Restriction, global::Sh.Settings.ConfiguredValueRestriction>("Sh.Settings.ConfiguredValueRestriction.ext", global::Sh.Settings.Restriction.DefaultInstance, null, global::Sh.Settings.ConfiguredValueRestriction.DefaultInstance, null, ExtFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     
     public const int KeyFieldNumber = 1;
@@ -542,6 +543,7 @@ namespace Sh.Settings {
     
     static OfferActionationCountRestriction() {
       object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
+      Ext = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Restriction, global::Sh.Settings.OfferActionationCountRestriction>("Sh.Settings.OfferActionationCountRestriction.ext", global::Sh.Settings.Restriction.DefaultInstance, null, global::Sh.Settings.OfferActionationCountRestriction.DefaultInstance, null, ExtFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     
     public const int OfferIdFieldNumber = 1;

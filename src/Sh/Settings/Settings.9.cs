@@ -5,12 +5,6 @@ using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
 using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
-using global::Sh.Battle;
-using global::Sh.Clans;
-using global::Sh.Clans.ClanWars;
-using global::Sh.Crusade;
-using global::Sh.Offers;
-using global::Sh.Player;
 
 namespace Sh.Settings {
 

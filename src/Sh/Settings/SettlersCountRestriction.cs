@@ -39,6 +39,7 @@ namespace Sh.Settings {
     /// </summary>
     static SettlersCountRestriction() {
       object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
+      Ext = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Restriction, global::Sh.Settings.SettlersCountRestriction>("Sh.Settings.SettlersCountRestriction.ext", global::Sh.Settings.Restriction.DefaultInstance, null, global::Sh.Settings.SettlersCountRestriction.DefaultInstance, null, ExtFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     
     public static SettlersCountRestriction DefaultInstance {

@@ -145,7 +145,7 @@ namespace Sh.Settings {
         private readonly int value_;
         private readonly global::Sh.Settings.IntRange valueRandom_;
         private ResourceValue() { }
-        public ResourceValue(ResourceType _type, int _value, IntRange _valueRandom) {
+        public ResourceValue(ResourceType _type, int _value, IntRange _valueRandom = null) {
           type_ = _type;
           value_ = _value;
           valueRandom_ = _valueRandom;

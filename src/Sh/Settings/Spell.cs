@@ -28,7 +28,7 @@ namespace Sh.Settings {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public Spell(int _id, string _name, string _icon, int _abilityId, int _factoryRoomId, int _factoryRoomGrade, int _upgradeRoomId, bool _consumeStorageSpace, bool _isGrouped, scg::IList<global::Sh.Settings.Spell.Types.Grade> _grades) {
+    public Spell(int _id, string _name, string _icon, int _abilityId, int _factoryRoomId, int _factoryRoomGrade, int _upgradeRoomId, bool _consumeStorageSpace, bool _isGrouped, scg::IList<global::Sh.Settings.Spell.Types.Grade> _grades = null) {
       id_ = _id;
       name_ = _name;
       icon_ = _icon;

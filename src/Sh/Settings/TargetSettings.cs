@@ -25,7 +25,7 @@ namespace Sh.Settings {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public TargetSettings(bool _self, global::Sh.Settings.TargetType _type, global::Sh.Settings.TargetTypeTeam _team, global::Sh.Settings.TargetTypeGrade _typeGrade, global::Sh.Settings.Vector3Float _pos, global::Sh.Settings.WeaponRole? _weaponRole) {
+    public TargetSettings(bool _self, global::Sh.Settings.TargetType _type, global::Sh.Settings.TargetTypeTeam _team, global::Sh.Settings.TargetTypeGrade _typeGrade, global::Sh.Settings.Vector3Float _pos = null, global::Sh.Settings.WeaponRole? _weaponRole = null) {
       self_ = _self;
       type_ = _type;
       team_ = _team;

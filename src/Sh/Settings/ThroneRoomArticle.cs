@@ -122,6 +122,21 @@ namespace Sh.Settings {
       PrintField("unitsCapacity", true, unitsCapacity_, writer);
       PrintField("capacity", true, capacity_, writer);
     }
+
+    /// <summary>
+    /// How much of one resource the throne room holds; 0 for a resource it does not store.
+    /// </summary>
+    public int GetCapacity(global::Sh.Settings.ResourceType type) {
+      return GetValue(capacity_, type);
+    }
+
+    internal static int GetValue(global::Sh.Settings.Resources resources, global::Sh.Settings.ResourceType type) {
+      if (resources == null) return 0;
+      foreach (global::Sh.Settings.Resources.Types.ResourceValue value in resources.ValuesList) {
+        if (value.Type == type) return value.Value;
+      }
+      return 0;
+    }
   }
   #endregion
 }

@@ -675,7 +675,7 @@ namespace Sh.Settings {
     private readonly global::Sh.Settings.IntRangeRandom valueRangeRandom_;
     private VariableDamage() { }
 
-    public VariableDamage(global::Sh.Settings.DamageType _type, global::Sh.Settings.IntRange _valueRange, global::Sh.Settings.IntRangeRandom _valueRangeRandom) {
+    public VariableDamage(global::Sh.Settings.DamageType _type, global::Sh.Settings.IntRange _valueRange, global::Sh.Settings.IntRangeRandom _valueRangeRandom = null) {
       this.type_ = _type;
       this.valueRange_ = _valueRange;
       this.valueRangeRandom_ = _valueRangeRandom;

@@ -326,7 +326,7 @@ namespace Sh.Settings {
     private TutorialAction() { }
     public TutorialAction(
       global::Sh.Settings.TutorialAction.Types.Type _type,
-      int? _maxDurationSec) {
+      int? _maxDurationSec = null) {
         type_ = _type;
         
         // A null duration leaves HasMaxDurationSec false and MaxDurationSec at 0. Any value,

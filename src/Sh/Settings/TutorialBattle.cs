@@ -19,7 +19,7 @@ namespace Sh.Settings {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public TutorialBattle(int _id, global::Sh.Settings.TutorialBattleOpponent _attacker) {
+    public TutorialBattle(int _id, global::Sh.Settings.TutorialBattleOpponent _attacker = null) {
       id_ = _id;
       attacker_ = _attacker;
     }

@@ -17,7 +17,7 @@ namespace Sh.Settings {
     /// A null nullable argument leaves its field absent, with the has-flag false. A null offset
     /// also counts as absent. The ui string is stored as given, null included.
     /// </summary>
-    public TutorialShowArrowUI(string _ui, global::Sh.Settings.ArrowOrientation _orientation, global::Sh.Settings.TutorialGameStateId? _skipFailOnStateChange, global::Sh.Settings.Pair _offset, bool? _completeOnAnyInput) {
+    public TutorialShowArrowUI(string _ui, global::Sh.Settings.ArrowOrientation _orientation, global::Sh.Settings.TutorialGameStateId? _skipFailOnStateChange, global::Sh.Settings.Pair _offset, bool? _completeOnAnyInput = null) {
       ui_ = _ui;
       orientation_ = _orientation;
       if (_skipFailOnStateChange.HasValue) {

@@ -21,7 +21,7 @@ namespace Sh.Settings {
     /// <summary>
     /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
     /// </summary>
-    public Wish(int _id, string _icon, string _text, global::Sh.Settings.Resources _cost) {
+    public Wish(int _id, string _icon = null, string _text = null, global::Sh.Settings.Resources _cost = null) {
       id_ = _id;
       icon_ = _icon;
       text_ = _text;

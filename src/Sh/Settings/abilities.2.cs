@@ -452,7 +452,7 @@ namespace Sh.Settings {
       global::System.Object.ReferenceEquals(Sh.Settings.Abilities.Descriptor, null);
     }
 
-    public DefaultAttackAbilityEntry(scg::IList<VariableDamage> _damage, float? _criticalMultiplier) {
+    public DefaultAttackAbilityEntry(scg::IList<VariableDamage> _damage, float? _criticalMultiplier = null) {
       damage_ = _damage == null ? pb::ReadOnlyCollectionsCache.Get<VariableDamage>() : new sco::ReadOnlyCollection<VariableDamage>(_damage);
       if (_criticalMultiplier.HasValue) {
         criticalMultiplier_ = _criticalMultiplier.Value;

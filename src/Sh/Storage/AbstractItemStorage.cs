@@ -21,14 +21,14 @@ namespace Sh.Storage
             _getNewIndex = getNewIndex;
         }
 
-        public abstract IEnumerable<TItem> LoadConcrete(Location location);
+        public abstract IEnumerable<TItem> LoadConcrete(ServerInteraction.Location location);
         protected abstract bool IsStackableConcrete(TItem lhs, TItem rhs);
 
         /// <summary>
         /// The whole source is materialised before clearing, so if LoadConcrete throws, the current
         /// contents stay untouched.
         /// </summary>
-        public void Load(Location location)
+        public void Load(ServerInteraction.Location location)
         {
             var items = LoadConcrete(location).ToList();
             _items.Clear();

@@ -8,7 +8,7 @@ namespace Sh.Storage
 	/// </summary>
 	public interface IItemStorage : IEnumerable<StoredItem>
 	{
-		void Load(Location location);
+		void Load(ServerInteraction.Location location);
 
 		StoredItem Add(StoredItem item);
 

@@ -81,7 +81,7 @@ namespace Sh.Storage
         /// Reads the flag before loading and saves it only after, so the mark-as-reviewed pass runs
         /// only on the first load for an account.
         /// </summary>
-        public void Load(Location location)
+        public void Load(ServerInteraction.Location location)
         {
             bool isStorageReviewed = SharedData.AccountDependent.LoadBool(SharedDataReviewedStateName);
             // Locks the change event so each sub-storage load does not fire it separately. It
@@ -260,7 +260,7 @@ namespace Sh.Storage
         {
         }
 
-        public override IEnumerable<StoredEquipment> LoadConcrete(Location location)
+        public override IEnumerable<StoredEquipment> LoadConcrete(ServerInteraction.Location location)
         {
 
             // The range is preloaded in one call so that the per-item equipment data is already
@@ -302,7 +302,7 @@ namespace Sh.Storage
         {
         }
 
-        public override IEnumerable<StoredChest> LoadConcrete(Location location)
+        public override IEnumerable<StoredChest> LoadConcrete(ServerInteraction.Location location)
         {
 
             var withEntries = location.StoredItemsList.Where(data => data.Item.Type == ItemEntry.Types.Type.CHEST_ITEM)
@@ -335,7 +335,7 @@ namespace Sh.Storage
         {
         }
 
-        public override IEnumerable<StoredCraftPiece> LoadConcrete(Location location)
+        public override IEnumerable<StoredCraftPiece> LoadConcrete(ServerInteraction.Location location)
         {
 
             var withEntries = location.StoredItemsList.Where(data => data.Item.Type == ItemEntry.Types.Type.CRAFT_PIECE_ITEM)
@@ -367,7 +367,7 @@ namespace Sh.Storage
         {
         }
 
-        public override IEnumerable<StoredEquipmentView> LoadConcrete(Location location)
+        public override IEnumerable<StoredEquipmentView> LoadConcrete(ServerInteraction.Location location)
         {
             return
                 location.StoredItemsList.Where(
@@ -392,7 +392,7 @@ namespace Sh.Storage
         {
         }
 
-        public override IEnumerable<StoredGemstone> LoadConcrete(Location location)
+        public override IEnumerable<StoredGemstone> LoadConcrete(ServerInteraction.Location location)
         {
             return location.StoredItemsList.Where(data => data.Item.Type == ItemEntry.Types.Type.GEM_STONE_ITEM)
                 .Select(data => new StoredGemstone(data.Item.GetExtension<GemstoneItemEntry>(GemstoneItemEntry.Ext).Gemstone, (StoredItemIndex) data.Index, data.Count));
@@ -411,7 +411,7 @@ namespace Sh.Storage
         {
         }
 
-        public override IEnumerable<StoredRune> LoadConcrete(Location location)
+        public override IEnumerable<StoredRune> LoadConcrete(ServerInteraction.Location location)
         {
             return
                 location.StoredItemsList.Where(data => data.Item.Type == ItemEntry.Types.Type.RUNE_ITEM)

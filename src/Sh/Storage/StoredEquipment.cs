@@ -149,6 +149,16 @@ namespace Sh.Storage
             return ItemEntry.Types.Type.EQUIPMENT_ITEM;
         }
 
+        public override bool HasSellPrice()
+        {
+            return Description.HasSellPrice;
+        }
+
+        public override ResourcesCollection GetSellPrice()
+        {
+            return ResourcesCollection.CreateFromData(Description.SellPrice);
+        }
+
         public override bool ShouldDisplayAsStack()
         {
             return true;

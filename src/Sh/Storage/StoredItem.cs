@@ -19,6 +19,11 @@ namespace Sh.Storage
 
         public int Count { get; set; }
 
+        /// <summary>
+        /// Whether the player may change the item where it is shown (e.g. not on a visited unit).
+        /// </summary>
+        public bool CanChangeStoredItem { get; set; } = true;
+
         public void SetRecalculatedIndex(StoredItemIndex index)
         {
             Index = index;
@@ -42,6 +47,19 @@ namespace Sh.Storage
         public virtual Color GetColor()
         {
             return Color.white;
+        }
+
+        /// <summary>
+        /// Items that can be sold for resources say so and give their price for one.
+        /// </summary>
+        public virtual bool HasSellPrice()
+        {
+            return false;
+        }
+
+        public virtual ResourcesCollection GetSellPrice()
+        {
+            return ResourcesCollection.CreateEmpty();
         }
 
         public string GetIcon()

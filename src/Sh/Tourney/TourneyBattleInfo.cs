@@ -48,5 +48,13 @@ namespace Sh.Tourney
         {
             return other != null && PhaseNumber == other.PhaseNumber && AttackerId == other.AttackerId && DefenderId == other.DefenderId && BattleTime == other.BattleTime;
         }
+
+        /// <summary>
+        /// The same attack as the server describes it (within one phase).
+        /// </summary>
+        public bool IsSame(TourneyBattle battle)
+        {
+            return battle != null && AttackerId == battle.AttackerId && DefenderId == battle.DefenderId && BattleTime == battle.BattleTime;
+        }
     }
 }

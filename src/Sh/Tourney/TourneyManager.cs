@@ -134,7 +134,7 @@ namespace Sh.Tourney
 
         public int GetTimeDependentId()
         {
-            return (int) TimeDependentTypeSessionBehaviour.Tourney;
+            return TimeDependentId.TourneyManager;
         }
 
         #region Load methods

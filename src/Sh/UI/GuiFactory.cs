@@ -176,6 +176,17 @@ namespace Sh.UI
 			return dialog;
 		}
 
+		/// <summary>
+		/// Opens the craft dialog on the given element (to go back to it after buying what it
+		/// lacked).
+		/// </summary>
+		public static CraftDialog ShowCraftDialog(RoomBase room, Sh.Settings.CraftRules.Types.CraftElement craftElement)
+		{
+			var dialog = ShowCraftDialog(room);
+			dialog.Refresh(craftElement);
+			return dialog;
+		}
+
 		private static BaseRoomDialog ShowRoomDialog(RoomBase room, Dictionary<RoomType, Func<BaseRoomDialog>> dialogs, Func<BaseRoomDialog> defaultShow)
 		{
 			Func<BaseRoomDialog> show;

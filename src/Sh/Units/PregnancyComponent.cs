@@ -179,7 +179,7 @@ namespace Sh.Units
 			Game.Instance.Location.Happiness.Increase(Settings.IncreaseEventType.BABY_BIRTH);
 			// A place is reserved at once so another birth cannot claim the same space before the
 			// server answers.
-			Game.Instance.Location.UnitsCounter.ReserveUnitPlace();
+			Game.Instance.Location.UnitsCounter.ReserveUnitPlace(1);
 			_unit.RecalculateBreedingCooldown();
 		}
 

@@ -325,7 +325,7 @@ namespace Sh.Units
 
 		private static bool IsExpeditiouslyMoveNeeded()
 		{
-			TutorialController tutorial = Main.Instance.Session.Tutorial;
+			Tutorial.TutorialManager tutorial = Main.Instance.Session.Tutorial;
 			return tutorial.IsUnderAnyTutorial() && !tutorial.IsUnderMainTutorial();
 		}
 

@@ -432,6 +432,28 @@ namespace Sh.Units
 			return 0;
 		}
 
+		/// <summary>
+		/// Takes every worn item whose restrictions no longer hold off into storage, one at a time
+		/// in the comparator's order, checking again after each, since taking one off can break
+		/// another's restrictions.
+		/// </summary>
+		public void RemoveEquipmentByRestrictions()
+		{
+			while (true)
+			{
+				List<UnitEquipment> sorted = new List<UnitEquipment>(_equipments);
+				sorted.Sort(RemoveEquipmentByRestrictionsComparator);
+				UnitEquipment useless = sorted.FirstOrDefault(IsItemUseless);
+				if (useless == null)
+				{
+					return;
+				}
+
+				Game.Instance.Location.Storage.Add(useless.StoredEquipmentCandidate);
+				RemoveEquipment(useless, useless.Count);
+			}
+		}
+
 		[CanBeNull]
 		public UnitEquipment GetCurrentWeapon()
 		{

@@ -151,7 +151,7 @@ namespace Sh.Units
         public static Unit CloneDummy(Unit unit, bool withWeapon)
         {
             GameObject dummy = new GameObject();
-            Unit clone = unit.CopyComponent(dummy);
+            Unit clone = ComponentUtils.CopyComponent(unit, dummy);
             // CopyComponent does not run Awake on the copied data, so ReAwake rebinds the visual
             // references to the dummy's own components.
             clone.ReAwake();
@@ -159,7 +159,7 @@ namespace Sh.Units
             PregnancyComponent pregnancy = unit.GetComponent<PregnancyComponent>();
             if (pregnancy != null)
             {
-                PregnancyComponent cloneComponent = pregnancy.CopyComponent(dummy);
+                PregnancyComponent cloneComponent = ComponentUtils.CopyComponent(pregnancy, dummy);
                 // Copied timed components are taken out of the timed collection so the ghost does
                 // not advance pregnancy or childhood timers.
                 Game.Instance.TimedGameObjectsCollection.RemoveBehaviour(cloneComponent);
@@ -171,7 +171,7 @@ namespace Sh.Units
                 // The clone's link to the original childhood component is cleared before the
                 // childhood component itself is copied onto the dummy.
                 clone.SetChildhoodComponent(null);
-                ChildhoodComponent cloneChildhoodComponent = childhoodComponent.CopyComponent(dummy);
+                ChildhoodComponent cloneChildhoodComponent = ComponentUtils.CopyComponent(childhoodComponent, dummy);
                 Game.Instance.TimedGameObjectsCollection.RemoveBehaviour(cloneChildhoodComponent);
             }
 

@@ -1,6 +1,7 @@
 using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI
 {

@@ -12,7 +12,6 @@ using Sh.UnityUI.GuiSystem;
 using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
-using Game = PerpetualDefaultNamespace.Game;
 using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh.UnityUI {

@@ -140,7 +140,7 @@ namespace Sh.UnityUI
             if (characterEntry.HasHero)
             {
                 heroSlot.SetViewModel(new DefaultHeroSlotViewModel(HeroData.CreateFromServerData(characterEntry.Hero), HeroSlotGeometryType.AttackLog)
-                    .SetBackgroundType(isEnemy ? HeroSlotIconBackgroundType.Red : HeroSlotIconBackgroundType.Normal));
+                    .SetBackgroundType(isEnemy ? HeroSlotIconBackgroundType.Enemy : HeroSlotIconBackgroundType.Player));
             }
             // The slot is hidden when there is no hero. Its old view model is left in place, but
             // it is not visible.
@@ -537,8 +537,8 @@ namespace Sh.UnityUI
             // Reopening the dialog selects the tab this entry belongs to, based on the player's
             // role in the battle.
             dialog.SelectTab(Data.BattleEntry.Attacker.Character.Id == Game.Id
-                ? AttackLogPageType.Attacks
-                : AttackLogPageType.Defenses);
+                ? AttackLogPageType.Attack
+                : AttackLogPageType.Defense);
         }
 
         /// <summary>

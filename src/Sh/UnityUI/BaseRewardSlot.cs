@@ -76,7 +76,7 @@ namespace Sh.UnityUI
 			{
 				return;
 			}
-			Options = Options.SetBackResource(value ? SlotBackResource.NonRarity : SlotBackResource.Rarity);
+			Options = Options.SetBackResource(value ? SlotBackResource.NonConvex : SlotBackResource.Convex);
 			SlotBackgroundDecorator.Decorate(new SlotDecorateElements(_background, null, null), Options, RewardRarity);
 		}
 
@@ -98,9 +98,8 @@ namespace Sh.UnityUI
 
 		protected void GenerateBackground(RewardCollectState state, Rarity? rarity)
 		{
-			// Uses Quest1 for state value 0 and Quest2 for every other state.
-			SlotColorType slotColorType = ((state != 0) ? SlotColorType.Quest2 : SlotColorType.Quest1);
-			GenerateBackground(slotColorType, rarity);
+			// Quest slots have one colour table, whatever the state.
+			GenerateBackground(SlotColorType.Quest, rarity);
 		}
 
 		protected virtual void VisualizeQuestState(RewardCollectState state)

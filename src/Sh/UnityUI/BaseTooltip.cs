@@ -7,7 +7,7 @@ namespace Sh.UnityUI
 	/// Base of every tooltip. TooltipsManager creates it (BaseInit) and the owner panel places it
 	/// (Show); a tap anywhere hides it unless its hide behaviour says otherwise.
 	/// </summary>
-	public class BaseTooltip : MonoBehaviour
+	public class BaseTooltip : MonoBehaviour, ITooltip
 	{
 		public enum HideBehavior
 		{
@@ -21,6 +21,9 @@ namespace Sh.UnityUI
 			Vertical,
 		}
 
+		[SerializeField]
+		private RectTransform _content;
+
 		private TooltipsManager _manager;
 		private HideBehavior _hideBehavior = HideBehavior.HideOnClick;
 		private TooltipAlignment _alignment = TooltipAlignment.Horizontal;
@@ -30,6 +33,39 @@ namespace Sh.UnityUI
 
 		protected virtual void Awake()
 		{
+		}
+
+		/// <summary>
+		/// The visible frame of the tooltip: the serialized content, else the tooltip itself.
+		/// </summary>
+		protected RectTransform Content
+		{
+			get { return _content != null ? _content : transform as RectTransform; }
+			set { _content = value; }
+		}
+
+		/// <summary>
+		/// Puts the content on the other side of the tooltip's point, left for right.
+		/// </summary>
+		protected void FlipHorizontal()
+		{
+			RectTransform content = Content;
+			if (content == null)
+				return;
+			content.pivot = new Vector2(1 - content.pivot.x, content.pivot.y);
+			content.anchoredPosition = new Vector2(-content.anchoredPosition.x, content.anchoredPosition.y);
+		}
+
+		/// <summary>
+		/// Puts the content on the other side of the tooltip's point, top for bottom.
+		/// </summary>
+		protected void FlipVertical()
+		{
+			RectTransform content = Content;
+			if (content == null)
+				return;
+			content.pivot = new Vector2(content.pivot.x, 1 - content.pivot.y);
+			content.anchoredPosition = new Vector2(content.anchoredPosition.x, -content.anchoredPosition.y);
 		}
 
 		public void BaseInit(TooltipsManager manager)
@@ -108,6 +144,14 @@ namespace Sh.UnityUI
 				_manager.RemoveTooltip(this);
 			else
 				Destroy(gameObject);
+		}
+
+		/// <summary>
+		/// A tooltip has no closing animation, so it goes at once either way.
+		/// </summary>
+		public void Hide(bool immediate)
+		{
+			Hide();
 		}
 
 		public void HandleBack()

@@ -178,7 +178,7 @@ namespace Sh.UnityUI
 			public void Display(Reward reward, ChatCarouselItemContentClanChestRewardMessage target)
 			{
 				// Only the first resource value is shown, and First throws on an empty list.
-				Settings.Resources.Types.ResourceValue resource = reward.GetExtension(ResourcesReward.Ext).Resources.ValuesList.First();
+				global::Sh.Settings.Resources.Types.ResourceValue resource = reward.GetExtension(ResourcesReward.Ext).Resources.ValuesList.First();
 
 				target._rewardRoot.SetActive(true);
 

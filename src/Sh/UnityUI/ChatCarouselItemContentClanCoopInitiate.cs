@@ -1,6 +1,7 @@
 namespace Sh.UnityUI
 {
 
+    using Sh.Chat;
     using UnityEngine;
     using UnityEngine.UI;
 

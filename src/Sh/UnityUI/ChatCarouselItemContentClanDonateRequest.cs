@@ -14,7 +14,7 @@ namespace Sh.UnityUI
 	/// <summary>
 	/// Donation request card with progress toward the requested total and a donate button.
 	/// </summary>
-	public class ChatCarouselItemContentClanDonateRequest : ChatCarouselItemContent<Chat.ClanRequestDonateChatMessage>
+	public class ChatCarouselItemContentClanDonateRequest : ChatCarouselItemContent<Sh.Chat.ClanRequestDonateChatMessage>
 	{
 		[SerializeField]
 		private Text _nameLabel;

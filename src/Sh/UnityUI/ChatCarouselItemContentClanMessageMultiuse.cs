@@ -3,6 +3,7 @@ using Sh.Clans;
 using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI
 {

@@ -32,7 +32,7 @@ namespace Sh.UnityUI
 
         protected override void RefreshContent()
         {
-            StoredGemstone sharedGemstone   = ChatMessage.GetGemstone();
+            GemstoneEntry sharedGemstone    = ChatMessage.GetGemstone();
             Gemstone gemstone               = DataHelper.Gemstones.GetGemstone(sharedGemstone.GemstoneId);
             _gemstoneIcon.color             = RarityColors.RewardSlot[gemstone.Rarity];
             _gemstoneNameLabel.text         = Localization.Get("LID.GemStoneInfoDialog.Header", Localization.Get(gemstone.Name));

@@ -149,7 +149,8 @@ namespace Sh.UnityUI
             _clanContent.gameObject.SetActive(_currentChatType == ChatType.CLAN);
             if (_currentChatType == ChatType.CLAN)
             {
-                _clanContent.Init(HideKeyboardAndSendMessageIfNeeded);
+                // The dialog's own panel content (if its prefab has one) handles the message of the day.
+                _clanContent.Init(GetComponentInChildren<ChatPanelContent>(), HideKeyboardAndSendMessageIfNeeded);
             }
             ManageOpenKeyboardButtonVisibility();
             TryScrollToBottom();
@@ -189,8 +190,7 @@ namespace Sh.UnityUI
             _inputPanel.RectTransform.position += offset;
 
             _inputPanel.UpdateNativeRect(keyboardArea);
-            _carousel.OnKeyboardShown(show);
-            if (_baseTooltip != null) { _baseTooltip.Hide(false); }
+            _carousel.OnKeyboardShown(show, keyboardArea.height);
         }
 
         private void ManageOpenKeyboardButtonVisibility()

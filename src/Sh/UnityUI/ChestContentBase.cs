@@ -138,7 +138,7 @@ namespace Sh.UnityUI
 
 			foreach (var reward in rewards)
 			{
-				if (reward.GetRewardType() != ResourceType.None)
+				if (reward.GetRewardType() != Reward.Types.Type.NO_REWARD)
 				{
 					sum++;
 				}

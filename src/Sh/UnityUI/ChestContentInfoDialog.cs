@@ -208,7 +208,7 @@ namespace Sh.UnityUI {
             int definitelyResourcesCount = 0,
                 definitelyOtherCount = 0;
             foreach (var reward in definitelyRewards) {
-                if (reward.GetRewardType() == Settings.Reward.Types.Type.NONE) continue;
+                if (reward.GetRewardType() == Settings.Reward.Types.Type.NO_REWARD) continue;
                 if (reward.GetRewardType() == Settings.Reward.Types.Type.CRAFT_PIECE_REWARD) {
                     definitelyResourcesCount++;
                 } else {
@@ -219,7 +219,7 @@ namespace Sh.UnityUI {
             int probablyResourcesCount = 0,
                 probablyOtherCount = 0;
             foreach (var reward in probablyRewards) {
-                if (reward.GetRewardType() == Settings.Reward.Types.Type.NONE) continue;
+                if (reward.GetRewardType() == Settings.Reward.Types.Type.NO_REWARD) continue;
                 if (reward.GetRewardType() == Settings.Reward.Types.Type.RESOURCES_REWARD) {
                     probablyResourcesCount++;
                 } else if (reward.GetRewardType() == Settings.Reward.Types.Type.CRAFT_PIECE_REWARD) {

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.Utils;
 
 namespace Sh.UnityUI
 {

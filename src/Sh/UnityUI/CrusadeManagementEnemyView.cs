@@ -14,6 +14,7 @@ using Sh.UnityUI.Dialogs.Heroes;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
+using HeroMainDialog = Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
 
 namespace Sh.UnityUI
 {

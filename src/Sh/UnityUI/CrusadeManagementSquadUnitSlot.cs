@@ -63,7 +63,7 @@ namespace Sh.UnityUI
             // For mercenaries, the class comes from their mob settings by SourceId. For other
             // units, it comes from the unit entry.
             BattleClassType battleClassType = Unit.IsMercenary ? DataHelper.GetMobSettings(Unit.Unit.SourceId).GetBattleClassType() : UnitEntryHelper.GetBattleClass(Unit.Unit);
-            if (battleClassType == BattleClassType.None)
+            if (battleClassType == BattleClassType.NONE)
             {
                 _classContainer.SetActive(false);
             }

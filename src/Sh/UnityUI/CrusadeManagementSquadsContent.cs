@@ -37,6 +37,12 @@ namespace Sh.UnityUI
         [SerializeField]
         private GameObject _promoFreeLabel = null;
         private readonly List<CrusadeManagementSquadUnitSlot> _activeSlots = new List<CrusadeManagementSquadUnitSlot>();
+        /// <summary>
+        /// How many reserve slots fit in one column before the container is pinned to the left.
+        /// </summary>
+        [SerializeField]
+        private int _reserveColumnLimit = 4;
+
         private readonly List<CrusadeManagementSquadUnitSlot> _reserveSlots = new List<CrusadeManagementSquadUnitSlot>();
         private CrusadeManagementSquadUnitSlot _reservedItemToActivate;
         private CrusadeEntityManager _crusade;
@@ -158,7 +164,7 @@ namespace Sh.UnityUI
         {
             // When there are more reserve slots than fit in one column, the container is pinned to
             // the left so it grows in one direction. Otherwise it stays centred.
-            if (_reserveSlots.Count > PrestigeSettings.Current.ReserveColumnLimit)
+            if (_reserveSlots.Count > _reserveColumnLimit)
             {
                 _substitutionsContainer.pivot = new Vector2(0, 0.5f);
                 _substitutionsContainer.anchorMin = _substitutionsContainer.anchorMax = new Vector2(0, 0.5f);

@@ -80,7 +80,7 @@ namespace Sh.UnityUI {
                     _hireLabel.SetActive(false);
                 }
 
-                _buyPrice.Init(crusade, ResourceType.DIAMOND, priceInDiamonds);
+                _buyPrice.Init(crusade, ResourceType.DIAMOND, priceInDiamonds, true);
             }
 
             CheckScrollState();

@@ -6,6 +6,7 @@ using Sh.Utils;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI
 {

@@ -7,6 +7,7 @@ using System.Collections;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI
 {

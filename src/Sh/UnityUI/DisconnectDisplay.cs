@@ -39,8 +39,8 @@ namespace Sh.UnityUI
 
         public void SetDisconnectionState(DisconnectionDisplayType type, bool disconnected)
         {
-            // NotDisplayed types never affect the icon.
-            if (type == DisconnectionDisplayType.NotDisplayed)
+            // Empty reports never affect the icon.
+            if (type == DisconnectionDisplayType.Empty)
             {
                 return;
             }

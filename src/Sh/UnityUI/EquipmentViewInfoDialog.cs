@@ -332,7 +332,7 @@ namespace Sh.UnityUI
 
         public void OnShareClicked()
         {
-            var dialog = Main.Instance.GuiManager.ShowDialog<ShareToChatDialog>();
+            var dialog = Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.ShareToChat.ShareToChatDialog>();
             dialog.Init(new ShareEquipmentViewController(_equipmentView.GetEquipmentView(), _shareButtonsType));
         }
 

@@ -103,6 +103,13 @@ namespace Sh.UnityUI {
             return _dialogsManager.ShowDialog<T>();
         }
 
+        public bool HasQueuedDialogs() => _dialogsQueue.HasQueuedDialogs();
+
+        public void ShowQueuedDialog<T>(Action<BaseDialog> onShow = null) where T : BaseDialog =>
+            _dialogsQueue.ShowQueuedDialog<T>(onShow);
+
+        public bool IsCurrentScreen<T>() where T : Screens.BaseScreen => _screenManager.IsCurrentScreen<T>();
+
         public T ShowTooltip<T>(GuiBase owner, Vector3 position) where T : BaseTooltip
             => _tooltipsManager.ShowTooltip<T>(owner, position);
 

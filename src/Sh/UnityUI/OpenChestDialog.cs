@@ -14,6 +14,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Sh.UnityUI.Dialogs.Chests;
 using StoredItem = Sh.Storage.StoredItem;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI
 {

@@ -24,7 +24,7 @@ namespace Sh.UnityUI
 		[SerializeField]
 		private Color _notEnoughColor = Color.red;
 
-		public void Init(ResourceType type, int value, bool checkHasEnough, bool showFreePrice = true, bool usePriceSizeHack = true)
+		public void Init(ResourceType type, int value, bool checkHasEnough = true, bool showFreePrice = true, bool usePriceSizeHack = true)
 		{
 			// Checks affordability against the shared LocationResourcesContext instance.
 			Init(LocationResourcesContext.Instance, type, value, checkHasEnough, showFreePrice, usePriceSizeHack);

@@ -7,6 +7,7 @@ using Sh.Utils;
 using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI
 {
@@ -118,7 +119,7 @@ namespace Sh.UnityUI
 		
 		protected override void HandleClick()
 		{
-			Rewards.RewardsHelper.ShowForReward(_reward, Rewards.ShowRewardDialogContext.CreateDefault());	
+			Sh.Rewards.RewardsHelper.ShowForReward(_reward, Sh.Rewards.ShowRewardDialogContext.CreateDefault());	
 		}
 		
 		public override void SetNameVisible(bool visible) { }

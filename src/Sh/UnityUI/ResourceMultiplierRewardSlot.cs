@@ -1,6 +1,7 @@
 using Sh.Settings;
 using Sh.Utils.Log;
 using UnityEngine;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI
 {

@@ -171,7 +171,7 @@ namespace Sh.UnityUI
 
 		protected override void VisualizeQuestState(RewardCollectState state)
 		{
-			GenerateBackground(state);
+			GenerateBackground(state, _resourceRarity);
 		}
 
 		public ResourceType GetResourceType()

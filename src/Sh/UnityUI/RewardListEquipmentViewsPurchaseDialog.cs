@@ -4,7 +4,6 @@ using System.Linq;
 using Sh.Animations;
 using Sh.Restrictions;
 using Sh.Settings;
-using Sh.Settings.Types;
 using Sh.ServerInteraction;
 using Sh.Shop.ShopGoods;
 using Sh.Storage;

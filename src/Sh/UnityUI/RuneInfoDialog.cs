@@ -142,7 +142,7 @@ namespace Sh.UnityUI
 
 		public void OnShareClicked()
 		{
-			var dialog = Main.Instance.GuiManager.ShowDialog<ShareToChatDialog>();
+			var dialog = Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.ShareToChat.ShareToChatDialog>();
 			dialog.Init(new ShareRuneController(_rune.Description, _shareButtonsType));
 		}
 

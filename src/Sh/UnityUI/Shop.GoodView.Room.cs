@@ -65,7 +65,7 @@ namespace Sh.UnityUI
 
         public override ShopGoodCommon.BackgroundStateView GetBackgroundState()
         {
-            return CanBuy() ? ShopGoodCommon.BackgroundStateView.Normal : ShopGoodCommon.BackgroundStateView.Disabled;
+            return CanBuy() ? ShopGoodCommon.BackgroundStateView.Default : ShopGoodCommon.BackgroundStateView.Disabled;
         }
 
         protected override void PrepareData(RoomGoodEntity shopGood)

@@ -64,7 +64,7 @@ namespace Sh.UnityUI {
 			} else {
 				_currentPage._addCount.text = "+" + (countNext - countCurrent).FormatInt();
 			}
-			_currentPage._progress.Init(countMax, null);
+			_currentPage._progress.Init(countMax);
 			// The dual bar is scaled to the top grade and shows the current count with the next
 			// count beyond it.
 			_currentPage._progress.SetProgress(countCurrent, countNext);

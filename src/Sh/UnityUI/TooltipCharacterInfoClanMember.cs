@@ -7,9 +7,9 @@ namespace Sh.UnityUI {
     /// </summary>
     public class TooltipCharacterInfoClanMember : ITooltipCharacterInfo {
 
-        private readonly Clans.ClanMember _member;
+        private readonly Clans.IClanMemberDataProvider _member;
 
-        public TooltipCharacterInfoClanMember(Clans.ClanMember member) {
+        public TooltipCharacterInfoClanMember(Clans.IClanMemberDataProvider member) {
             _member = member;
         }
 

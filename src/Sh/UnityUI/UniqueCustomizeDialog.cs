@@ -75,7 +75,7 @@ namespace Sh.UnityUI
             InternalInit(uniqueView, true);
         }
 
-        public void InitForLotteryReward(Rewards.ShowRewardDialogContext context)
+        public void InitForLotteryReward(Sh.Rewards.ShowRewardDialogContext context)
         {
             Reward reward = context.LotteryPrize.GetReward();
             CastleCustomizeReward customizeReward = reward.GetExtension<CastleCustomizeReward>(CastleCustomizeReward.Ext);

@@ -133,7 +133,7 @@ namespace Sh.UnityUI
 		private void Awake()
 		{
 			_style = Main.Instance.GuiManager.Styles.GetCurrentStyle();
-			if (_style != StyleType.None)
+			if (_style != StyleType.Default)
 			{
 				Main.Instance.GuiManager.Styles.PopStyle(_style);
 			}
@@ -749,7 +749,7 @@ namespace Sh.UnityUI
 				var unitStat = pair.GetStat();
 				// Class slots show base values, while health uses current and modified values.
 				int exactInt = stats.GetBase(unitStat).ExactInt();
-				slot.Init(this, unitStat, exactInt);
+				slot.Init(this, unitStat, exactInt, 0);
 			}
 		}
 
@@ -1020,7 +1020,7 @@ namespace Sh.UnityUI
 			Dispose();
 			// Restores the style that Awake popped, so every pop in Awake is matched by a push
 			// here.
-			if (_style != StyleType.None)
+			if (_style != StyleType.Default)
 			{
 				Main.Instance.GuiManager.Styles.PushStyle(_style);
 			}

@@ -112,7 +112,7 @@ namespace Sh.UnityUI
 		{
 			return this.Data.GetWorker() != null
 				&& this.Data.GetWorker().CurrentWorkingRoom != null
-				&& this.Data.GetWorker().CurrentWorkingRoom.Room.Type == Types.Type.TRAINING
+				&& this.Data.GetWorker().CurrentWorkingRoom.Room.Type == Room.Types.Type.TRAINING
 				&& (this.Data.TrainInfo.CanForceTrain || this.Data.TrainInfo.TrainCompleted());
 		}
 

@@ -4,6 +4,7 @@ using Sh.Settings;
 using Sh.Units;
 using Sh.Units.Power;
 using Sh.Units.Stats;
+using Sh.UnityUI.Dialogs.UnitInfo;
 using UnityEngine;
 using Log = Sh.Utils.Log.Logger;
 
@@ -104,7 +105,7 @@ namespace Sh.UnityUI
             // The format has no zero digit placeholders, so 0.125 gives " +12.5%" and 0.1 gives "
             // +10%".
             slot.Init("icons_parameters_time_reduction", Localization.Get("LID.Parameters.TimeReduction"), 
-                string.Format(" +{0:####.#}%", value * 100));
+                string.Format(" +{0:####.#}%", value * 100), true);
             
             list.Add(parameterView);
         }
@@ -162,7 +163,7 @@ namespace Sh.UnityUI
             var slot          = parameterView.GetComponent<ParameterSlot>();
             var attachedIcon = DataHelper.StatData.GetUnitStatDescription(stat);
             
-            slot.Init(attachedIcon.Icon, Localization.Get(attachedIcon.Name), result.ToString());
+            slot.Init(attachedIcon.Icon, Localization.Get(attachedIcon.Name), result.ToString(), true);
             list.Add(parameterView);            
         }
         
@@ -200,7 +201,7 @@ namespace Sh.UnityUI
                 var parameterView = Instantiate(parameterPrefab);
                 var slot = parameterView.GetComponent<ParameterSlot>();
                 // Each damage type gets one row, in the order GetDPS returns them.
-                slot.Init(description.Icon, Localization.Get(description.NamePerSecond), kvp.Value.ToString());
+                slot.Init(description.Icon, Localization.Get(description.NamePerSecond), kvp.Value.ToString(), true);
                 result.Add(parameterView);
             }
             

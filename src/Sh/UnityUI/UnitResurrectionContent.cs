@@ -9,6 +9,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using Resources = Sh.Settings.Resources;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI
 {

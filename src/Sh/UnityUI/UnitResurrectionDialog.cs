@@ -3,6 +3,7 @@ using Sh.UnityUI;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
+using ResourceType = Sh.Settings.ResourceType;
 
 namespace Sh.UnityUI
 {

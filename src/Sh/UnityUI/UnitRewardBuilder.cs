@@ -6,6 +6,7 @@ using Sh.Settings;
 
 namespace Sh.UnityUI
 {
+	using UnitInfo = Sh.ServerInteraction.UnitInfo;
 	/// <summary>
 	/// Builds a unit slot. A unit without base equipment is replaced by one generated from the
 	/// random-unit template.
@@ -48,7 +49,7 @@ namespace Sh.UnityUI
 		{
 			GeneratedUnit unit = DataHelper.GetGeneratedUnit(_unitReward.UnitRandom.UnitId);
 			var generatedUnitEntry = OfflineUnitGenerator.Generate(unit, false, true, OfflineUnitGenerator.RandomizeSex(unit));
-			return new UnitInfo(generatedUnitEntry.Sex, string.Empty, generatedUnitEntry.PotentialId, generatedUnitEntry.BaseStatsList, generatedUnitEntry.BaseEquipmentsList);
+			return new UnitInfo(generatedUnitEntry.Sex, string.Empty, generatedUnitEntry.PotentialId, generatedUnitEntry.BaseStatsList, generatedUnitEntry.BaseEquipmentsList, null);
 		}
 
 		public bool TryMerge(IRewardSlotBuilder builder)

@@ -6,6 +6,7 @@ using Sh.UnityUI.GuiSystem;
 using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI
 {

@@ -141,7 +141,7 @@ public class WorkersStateTooltip : BaseTooltip
         {
             var roomSettings = room.Room;
 
-            if (!roomSettings.HasNextGrade())
+            if (!DataHelper.HasNextGrade(roomSettings))
             {
                 continue;
             }

@@ -23,5 +23,7 @@ namespace Sh.VisualEffects
 
 		// Token: 0x06005EAF RID: 24239
 		void Stop();
+
+		void DestroyAfter(float time);
 	}
 }

@@ -3,6 +3,7 @@ using Sh.Festivals;
 using Sh.Festivals.RatingTop;
 using Sh.Festivals.TravelZone;
 using Sh.Settings;
+using CollectionSet = Sh.Collections.Data.CollectionSet;
 
 namespace Sh.Collections
 {

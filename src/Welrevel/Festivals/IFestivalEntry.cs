@@ -14,7 +14,7 @@ namespace Sh.Festivals
         /// </summary>
         bool ShouldStartOrRestart();
 
-        void StartOrRestart(FestivalEntry festivalEntry);
+        void StartOrRestart(Sh.ServerInteraction.FestivalEntry festivalEntry);
 
         void StartOrRestartDeactivated();
 

@@ -417,7 +417,7 @@ namespace Sh.Portal
 
 		public int GetTimeDependentId()
 		{
-			return (int)DependentId.PortalController;
+			return TimeDependentId.Portal;
 		}
 
 		private void OnResourcesChanged(ResourceType type)

@@ -206,7 +206,7 @@ namespace Sh.Premium
 
 		public int GetTimeDependentId()
 		{
-			return (int) DependentId.Premium;
+			return TimeDependentId.PremiumState;
 		}
 
 		public bool IsInitialized

@@ -17,6 +17,7 @@ public sealed class TriggerSeasonEventStarted : pb::GeneratedMessageLite<Trigger
     // This touches the Trigger descriptor, not the SeasonEvents one, because this message belongs
     // to the trigger schema.
     object.ReferenceEquals(global::Sh.Settings.Proto.Trigger.Descriptor, null);
+      Ext = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Trigger, global::Sh.Settings.TriggerSeasonEventStarted>("Sh.Settings.TriggerSeasonEventStarted.ext", global::Sh.Settings.Trigger.DefaultInstance, null, global::Sh.Settings.TriggerSeasonEventStarted.DefaultInstance, null, ExtFieldNumber, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
   }
 
   public override bool Equals(object obj) {

@@ -18,7 +18,7 @@ namespace Sh.Settings {
     public UnitStatModifier(
         global::Sh.Settings.UnitStat _stat,
         float _value,
-            bool? _isRelative) {
+            bool? _isRelative = null) {
       this.stat_ = _stat;
       this.value_ = _value;
       if (_isRelative != null) {

@@ -13,7 +13,7 @@ namespace Sh.Settings {
     private static readonly RewardElement defaultInstance = new RewardElement((int)0, (global::Sh.Settings.RewardPackRef) null, (global::Sh.Settings.RewardPack) null, (global::Sh.Settings.Reward) null, (global::System.Collections.Generic.IList<global::Sh.Settings.Restriction>) null, (bool?) false);
 
 
-    public RewardElement(int? _weight, global::Sh.Settings.RewardPackRef _packRef, global::Sh.Settings.RewardPack _pack, global::Sh.Settings.Reward _reward, global::System.Collections.Generic.IList<global::Sh.Settings.Restriction> _restrictions, bool? _hideInInfo) {
+    public RewardElement(int? _weight, global::Sh.Settings.RewardPackRef _packRef, global::Sh.Settings.RewardPack _pack, global::Sh.Settings.Reward _reward, global::System.Collections.Generic.IList<global::Sh.Settings.Restriction> _restrictions = null, bool? _hideInInfo = null) {
       // A null weight leaves HasWeight false. An explicit 0 still counts as present and is written
       // out.
       if (_weight != null) {

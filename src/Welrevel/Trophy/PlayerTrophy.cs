@@ -10,12 +10,20 @@ namespace Sh.Trophy
         public int Id { get; private set; }
         public int Grade { get; private set; }
         public bool Claimed { get; private set; }
+        public int Progress { get; private set; }
+
+        /// <summary>
+        /// Server time the trophy was won.
+        /// </summary>
+        public int ReceiveDate { get; private set; }
 
         public PlayerTrophy(TrophyEntry entry)
         {
             Id = entry.Id;
             Grade = entry.Grade;
             Claimed = entry.Claimed;
+            Progress = entry.Progress;
+            ReceiveDate = entry.ReceiveTime;
         }
 
         public bool IsNew

@@ -55,7 +55,7 @@ namespace Sh.Tutorial
                    ScheduledTutorialEntity.GetCurrentActions().Any(element => element.Type == TutorialAction.Types.Type.TUTORIAL_SHOW_NPC);
         }
 
-        public static BaseTutorialAction Create(TutorialAction action, TutorialViewController tutorialView, bool disableInput = true, bool isShadowNeeded = true)
+        public static BaseTutorialAction Create(TutorialAction action, TutorialViewController tutorialView = null, bool disableInput = true, bool isShadowNeeded = true)
         {
             BaseTutorialAction tutorialAction;
             switch (action.Type)

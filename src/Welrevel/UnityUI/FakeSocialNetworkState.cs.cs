@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using Sh.Settings;
 using static Sh.Settings.FakeWallpost.Types;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI
 {

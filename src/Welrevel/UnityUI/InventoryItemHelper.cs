@@ -26,17 +26,17 @@ namespace Sh.UnityUI
             var storedEquipment = storedItem as Storage.StoredEquipment;
             switch (storedEquipment.Description.Type)
             {
-                case Equipment.Types.EquipmentType.UNKNOWN_EQUIPMENT:
+                case EquipmentType.UNKNOWN_EQUIPMENT:
                     return InventoryItemType.None;
-                case Equipment.Types.EquipmentType.WEAPON_EQUIPMENT:
+                case EquipmentType.WEAPON_EQUIPMENT:
                     return InventoryItemType.Weapon;
-                case Equipment.Types.EquipmentType.ARMOR_EQUIPMENT:
+                case EquipmentType.ARMOR_EQUIPMENT:
                     return InventoryItemType.Armor;
-                case Equipment.Types.EquipmentType.SUPPLY_EQUIPMENT_1:
+                case EquipmentType.SUPPLY_EQUIPMENT_1:
                     return InventoryItemType.Supply1;
-                case Equipment.Types.EquipmentType.SUPPLY_EQUIPMENT_2:
+                case EquipmentType.SUPPLY_EQUIPMENT_2:
                     return InventoryItemType.Supply2;
-                case Equipment.Types.EquipmentType.SUPPLY_EQUIPMENT_3:
+                case EquipmentType.SUPPLY_EQUIPMENT_3:
                     return InventoryItemType.Supply3;
                 default:
                     // An equipment type added later lands here and throws instead of falling back
@@ -49,17 +49,17 @@ namespace Sh.UnityUI
         {
             switch (unitEquipment.Equipment.Type)
             {
-                case Equipment.Types.EquipmentType.UNKNOWN_EQUIPMENT:
+                case EquipmentType.UNKNOWN_EQUIPMENT:
                     return InventoryItemType.None;
-                case Equipment.Types.EquipmentType.WEAPON_EQUIPMENT:
+                case EquipmentType.WEAPON_EQUIPMENT:
                     return InventoryItemType.Weapon;
-                case Equipment.Types.EquipmentType.ARMOR_EQUIPMENT:
+                case EquipmentType.ARMOR_EQUIPMENT:
                     return InventoryItemType.Armor;
-                case Equipment.Types.EquipmentType.SUPPLY_EQUIPMENT_1:
+                case EquipmentType.SUPPLY_EQUIPMENT_1:
                     return InventoryItemType.Supply1;
-                case Equipment.Types.EquipmentType.SUPPLY_EQUIPMENT_2:
+                case EquipmentType.SUPPLY_EQUIPMENT_2:
                     return InventoryItemType.Supply2;
-                case Equipment.Types.EquipmentType.SUPPLY_EQUIPMENT_3:
+                case EquipmentType.SUPPLY_EQUIPMENT_3:
                     return InventoryItemType.Supply3;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -69,22 +69,22 @@ namespace Sh.UnityUI
         /// <summary>
         /// Inverse of the equipment mapping; Chest and CraftPiece have no equipment type and throw.
         /// </summary>
-        public static Equipment.Types.EquipmentType inventoryToEquipmentType(InventoryItemType type)
+        public static EquipmentType inventoryToEquipmentType(InventoryItemType type)
         {
             switch (type)
             {
                 case InventoryItemType.None:
-                    return Equipment.Types.EquipmentType.UNKNOWN_EQUIPMENT;
+                    return EquipmentType.UNKNOWN_EQUIPMENT;
                 case InventoryItemType.Weapon:
-                    return Equipment.Types.EquipmentType.WEAPON_EQUIPMENT;
+                    return EquipmentType.WEAPON_EQUIPMENT;
                 case InventoryItemType.Armor:
-                    return Equipment.Types.EquipmentType.ARMOR_EQUIPMENT;
+                    return EquipmentType.ARMOR_EQUIPMENT;
                 case InventoryItemType.Supply1:
-                    return Equipment.Types.EquipmentType.SUPPLY_EQUIPMENT_1;
+                    return EquipmentType.SUPPLY_EQUIPMENT_1;
                 case InventoryItemType.Supply2:
-                    return Equipment.Types.EquipmentType.SUPPLY_EQUIPMENT_2;
+                    return EquipmentType.SUPPLY_EQUIPMENT_2;
                 case InventoryItemType.Supply3:
-                    return Equipment.Types.EquipmentType.SUPPLY_EQUIPMENT_3;
+                    return EquipmentType.SUPPLY_EQUIPMENT_3;
                 case InventoryItemType.Chest:
                     throw new ArgumentOutOfRangeException("type", type, null);
                 default:

@@ -22,10 +22,10 @@ namespace Sh.UnityUI
         /// <summary>
         /// Received rewards get the green back, the rest the brown one.
         /// </summary>
-        public static List<BaseRewardSlot> CreateRewards(IList<Reward> rewards, bool received)
+        public static List<BaseRewardSlot> CreateRewards(IList<Reward> rewards, bool received = false)
         {
             return CreateRewards(rewards,
-                SlotVisualOptions.Default.SetBackResource(received ? SlotBackResource.Green : SlotBackResource.Brown));
+                SlotVisualOptions.Default.SetBackResource(received ? SlotBackResource.NonConvex : SlotBackResource.Convex));
         }
 
         public static List<BaseRewardSlot> CreateRewards(IList<Reward> rewards, SlotVisualOptions options)
@@ -50,7 +50,7 @@ namespace Sh.UnityUI
             var premiumBuilders = CreatePremiumRewardBuilders(rewards, isPremiumActive);
 
             var slotVisualOptions = SlotVisualOptions.Default
-                                    .SetBackResource(received ? SlotBackResource.Green : SlotBackResource.Brown)
+                                    .SetBackResource(received ? SlotBackResource.NonConvex : SlotBackResource.Convex)
                                     .SetSlotType(RewardSlotCollection.RewardSlotType.PremiumSlot);
             
             return CreateRewardSlots(premiumBuilders, slotVisualOptions);

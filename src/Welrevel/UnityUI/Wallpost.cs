@@ -67,5 +67,13 @@ namespace Sh.UnityUI
             // non-string element through the result throws ArrayTypeMismatchException.
             return _additionalText;
         }
+
+        /// <summary>
+        /// The character whose wall holds the post; null when no character has its owner id.
+        /// </summary>
+        public SocialCharacter GetCharacter()
+        {
+            return FakeSocialNetworkState.GetCharacterInfos().Find(character => character.Id == _wallpostDescription.OwnerId);
+        }
     }
 }

@@ -3,6 +3,16 @@ using System.IO;
 
 namespace Sh.VisualEffects {
   public class EmptyEffect : EffectBase, IProjectile {
+    // Not serialized, so copies made from the original do not inherit the mark.
+    private bool _isOriginal;
+
+    /// <summary>
+    /// Marks the object that serves as the template of fake effects; it stays alive.
+    /// </summary>
+    public void SetIsOriginal() {
+      _isOriginal = true;
+    }
+
     public void Init(ProjectileEmitter from, IProjectileTarget target, Action landDelegate) {
       // Lands at once, so callers go on without any flight.
       if (landDelegate != null)
@@ -10,6 +20,8 @@ namespace Sh.VisualEffects {
     }
 
     protected void Start() {
+      if (_isOriginal)
+        return;
       // Finishes on its first frame and is released 0.1 seconds later.
       Stop();
     }

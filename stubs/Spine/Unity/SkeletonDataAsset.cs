@@ -8,10 +8,8 @@ namespace Spine.Unity
 	{
 		public AtlasAsset[] atlasAssets = new AtlasAsset[0];
 		public float scale = 0.01f;
-		public TextAsset skeletonJSON;
 		public string[] fromAnimation = new string[0];
 		public string[] toAnimation = new string[0];
-		public float[] duration = new float[0];
 		public float defaultMix;
 
 		private byte[] skeletonBytes;
@@ -33,16 +31,9 @@ namespace Spine.Unity
 		public SkeletonData GetSkeletonData(bool quiet)
 		{
 			if (skeletonData != null) return skeletonData;
-			var data = new SkeletonData { name = name };
-			data.defaultSkin = new Skin("default");
-			data.skins.Add(data.defaultSkin);
-			skeletonData = data;
+			skeletonData = new SkeletonData();
+			skeletonData.skins.Add(new Skin("default"));
 			stateData = new AnimationStateData(skeletonData) { DefaultMix = defaultMix };
-			for (int i = 0; i < fromAnimation.Length && i < toAnimation.Length && i < duration.Length; i++)
-			{
-				if (fromAnimation[i].Length == 0 || toAnimation[i].Length == 0) continue;
-				stateData.SetMix(fromAnimation[i], toAnimation[i], duration[i]);
-			}
 			return skeletonData;
 		}
 
@@ -55,7 +46,6 @@ namespace Spine.Unity
 
 	public class AtlasAsset : ScriptableObject
 	{
-		public TextAsset atlasFile;
 		public Material[] materials = new Material[0];
 
 		private Atlas atlas;
@@ -67,8 +57,6 @@ namespace Spine.Unity
 		}
 
 		public void SetAtlas(Atlas atlas) { this.atlas = atlas; }
-		public Atlas GetAtlas() { return atlas; }
-		public void Reset() { atlas = null; }
 	}
 
 	// Binds each atlas page to the asset's material of the same name.

@@ -7,7 +7,6 @@ namespace Spine.Unity
 	public class SkeletonRenderer : MonoBehaviour, ISkeletonComponent
 	{
 		public SkeletonDataAsset skeletonDataAsset;
-		public string initialSkinName;
 		public Skeleton skeleton;
 		public bool valid;
 
@@ -34,8 +33,6 @@ namespace Spine.Unity
 			if (data == null) return;
 			valid = true;
 			skeleton = new Skeleton(data);
-			if (!string.IsNullOrEmpty(initialSkinName) && initialSkinName != "default")
-				skeleton.SetSkin(initialSkinName);
 		}
 
 		// Builds the skeleton unless it is already built (or always, with overwrite).
@@ -52,7 +49,6 @@ namespace Spine.Unity
 	{
 		public AnimationState state;
 		public bool loop;
-		public float timeScale = 1f;
 		[SerializeField] private string _animationName;
 
 		private float? customFrameRate;
@@ -118,12 +114,9 @@ namespace Spine.Unity
 		{
 			UpdateCalled = true;
 			if (!valid) return;
-			deltaTime *= timeScale;
-			skeleton.Update(deltaTime);
 			state.Update(deltaTime);
 			state.Apply(skeleton);
 			if (UpdateLocal != null) UpdateLocal(this);
-			skeleton.UpdateWorldTransform();
 			if (UpdateWorld != null) UpdateWorld(this);
 			if (UpdateComplete != null) UpdateComplete(this);
 		}

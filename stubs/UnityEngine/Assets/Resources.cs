@@ -58,7 +58,7 @@ namespace UnityEngine
 			if (type == typeof(Material)) return new Material((Shader)null) { name = name };
 			if (type == typeof(AudioClip)) return AudioClip.Create(name, 0, 1, 44100, false);
 			if (type == typeof(Font)) return new Font(name);
-			if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract) { var so = ScriptableObject.CreateInstance(type); so.name = name; return so; }
+			if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract) { var so = ScriptableObject.CreateInstance(type); so.name = name; Placeholders.FillFields(so, 0); return so; }
 			if (!type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null) { var o = (Object)Activator.CreateInstance(type); o.name = name; return o; }
 			return null;
 		}

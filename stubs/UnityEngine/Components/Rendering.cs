@@ -131,6 +131,13 @@ namespace UnityEngine
 		public bool ignoreParentGroups { get; set; }
 	}
 
+	// No renderer: static batching leaves the objects as they are.
+	public static class StaticBatchingUtility
+	{
+		public static void Combine(GameObject staticBatchRoot) { }
+		public static void Combine(GameObject[] gos, GameObject staticBatchRoot) { }
+	}
+
 	public static class RectTransformUtility
 	{
 		static Vector2 ToScreen(Camera cam, Vector3 world) { return cam != null ? (Vector2)cam.WorldToScreenPoint(world) : (Vector2)world; }

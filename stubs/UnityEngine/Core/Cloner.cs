@@ -133,16 +133,20 @@ namespace UnityEngine
 			return typeof(MonoBehaviour).IsAssignableFrom(type) && !type.IsAbstract && type.Assembly != typeof(Object).Assembly && !type.ContainsGenericParameters;
 		}
 
-		// Fills a project component's empty serialized fields: engine objects get blank child GameObjects,
-		// strings, arrays, lists and serializable classes get empty values, as the engine's loader would give.
-		internal static void FillFields(Component c, int depth)
+		// Fills a project component's or asset's empty serialized fields: engine objects get blank ones (on a
+		// component, new child GameObjects; on an asset, blank prefabs), strings, arrays, lists and
+		// serializable classes get empty values, as the engine's loader would give.
+		internal static void FillFields(Object target, int depth)
 		{
-			if (c.GetType().Assembly == typeof(Object).Assembly || c.go == null) return;
-			foreach (var f in Cloner.SerializedFields(c.GetType()))
+			if (target.GetType().Assembly == typeof(Object).Assembly) return;
+			var owner = (target as Component)?.gameObject;
+			if (target is Component && owner == null) return;
+			foreach (var f in Cloner.SerializedFields(target.GetType()))
 			{
-				if (f.GetValue(c) != null && !(f.GetValue(c) is Object o && !o)) continue;
-				var value = Blank(f.FieldType, f.Name, c.go, depth);
-				if (value != null) f.SetValue(c, value);
+				var current = f.GetValue(target);
+				if (current != null && !(current is Object o && !o)) continue;
+				var value = Blank(f.FieldType, f.Name, owner, depth);
+				if (value != null) f.SetValue(target, value);
 			}
 		}
 
@@ -155,12 +159,22 @@ namespace UnityEngine
 				|| (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && !type.ContainsGenericParameters))
 			{
 				if (depth >= MaxDepth) return null;
-				var child = new GameObject(name, true) { placeholder = true, asset = false };
-				child.transform.parentTransform = owner.transform;
-				owner.transform.children.Add(child.transform);
+				var child = new GameObject(name, true) { placeholder = true, asset = owner == null };
+				if (owner != null)
+				{
+					child.transform.parentTransform = owner.transform;
+					owner.transform.children.Add(child.transform);
+				}
 				if (type == typeof(GameObject)) return child;
 				if (type == typeof(Transform) || type == typeof(RectTransform)) return child.transform;
 				return child.Add(type, depth + 1);
+			}
+			if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract && depth < MaxDepth)
+			{
+				var so = ScriptableObject.CreateInstance(type);
+				so.name = name;
+				FillFields(so, depth + 1);
+				return so;
 			}
 			if (type == typeof(Sprite)) return Sprite.Blank(name);
 			if (type == typeof(Texture) || type == typeof(Texture2D)) return new Texture2D(2, 2) { name = name };

@@ -3,6 +3,9 @@
 // once a frame: it advances Time by that step, calls Start (before a behaviour's first Update), Update,
 // resumes coroutines and Invoke calls, calls LateUpdate, resumes WaitForEndOfFrame, then destroys what
 // Destroy queued. EngineHost.QuitRequested turns true when Application.Quit is called.
+// Scenes are engine assets that are not written: EngineHost.CreateSceneObject(name) gives the host a blank
+// placeholder standing for a scene's object (for example Main's), on which the components that the
+// scene would wire get blank placeholders in their serialized fields, as on a loaded prefab.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,6 +41,11 @@ namespace UnityEngine
 				if (Lifecycle.Runs(b) && b.startCalled) Lifecycle.Call(b, "LateUpdate");
 			Coroutines.Step(true);
 			FlushDestroys();
+		}
+
+		public static GameObject CreateSceneObject(string name)
+		{
+			return new GameObject(name) { placeholder = true };
 		}
 
 		// Calls OnApplicationQuit on every live behaviour (the host calls it once when it stops).

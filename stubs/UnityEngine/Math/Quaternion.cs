@@ -1,4 +1,4 @@
-// The engine's stand-in: Quaternion rotations and Matrix4x4.
+// The engine's stand-in: Quaternion rotations.
 using System;
 
 namespace UnityEngine

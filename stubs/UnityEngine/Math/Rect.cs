@@ -1,4 +1,4 @@
-// The engine's stand-in: Rect, RectInt and Bounds.
+// The engine's stand-in: Rect and Bounds.
 using System;
 using System.Globalization;
 

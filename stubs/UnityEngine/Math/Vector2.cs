@@ -1,4 +1,4 @@
-// The engine's stand-in: Vector2 and Vector2Int.
+// The engine's stand-in: Vector2.
 using System;
 using System.Globalization;
 

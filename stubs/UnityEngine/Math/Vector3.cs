@@ -1,4 +1,4 @@
-// The engine's stand-in: Vector3, Vector3Int and Vector4.
+// The engine's stand-in: Vector3 and Vector4.
 using System;
 using System.Globalization;
 

@@ -1,5 +1,5 @@
 // The engine's stand-in: the device and its services (no device: plain answers for a desktop host),
-// the immediate-mode GUI (nothing is drawn), lightmaps and quality levels.
+// the immediate-mode GUI (nothing is drawn), lightmaps, quality levels and the legacy Network.player.
 using System;
 using System.Collections.Generic;
 
@@ -106,6 +106,18 @@ namespace UnityEngine
 		public Texture image { get; set; }
 		public string tooltip { get; set; } = "";
 		public static GUIContent none { get { return new GUIContent(); } }
+	}
+
+	// The legacy networking's view of this machine: no network session, the loopback address.
+	public struct NetworkPlayer
+	{
+		public string ipAddress { get { return "127.0.0.1"; } }
+		public int port { get { return 0; } }
+	}
+
+	public static class Network
+	{
+		public static NetworkPlayer player { get { return new NetworkPlayer(); } }
 	}
 
 	// Java calls on a device that is not there: every call answers the default value.

@@ -32,7 +32,7 @@ namespace Scripts.UnityUI.Dialogs
 
         private void SetProgress()
         {
-            Settings.Room maxGradeRoom = DataHelper.GetRoomMaxGrade(room.Room);
+            Sh.Settings.Room maxGradeRoom = DataHelper.GetRoomMaxGrade(room.Room);
             // Integer division truncates the rate, e.g. Value 25 over Interval 10 gives 2.
             // Interval must be nonzero or this throws.
             int currentTimer = room.Room.HealSettings.Value / room.Room.HealSettings.Interval;

@@ -17,6 +17,7 @@ using UnityEngine;
 using ClientBattleResult = Sh.ServerInteraction.ClientBattleResult;
 using LogicPoint = BattleEmulation.Vector2d;
 using Logger = Sh.Utils.Log.Logger;
+using IMutableScreenManager = Sh.UnityUI.GuiSystem.IMutableScreenManager;
 
 namespace Sh.Battle.DisplayController
 {

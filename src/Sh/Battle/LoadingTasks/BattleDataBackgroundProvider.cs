@@ -15,7 +15,7 @@ namespace Sh.Battle.LoadingTasks
         {
             if (data.InitialState.HasTravelPointId)
             {
-                var travelPoint = DataHelper.GetTravelPointById(data.InitialState.TravelPointId);
+                var travelPoint = DataHelper.TravelMap.GetTravelPointById(data.InitialState.TravelPointId);
                 
                 // The id is the enum member's name, so renaming a Background member changes the id
                 // that is looked up.

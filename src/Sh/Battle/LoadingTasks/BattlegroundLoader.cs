@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Sh.Location;
-using Sh.Location.DualObjects;
-using Sh.Location.Portals;
 using Sh.Loading;
 using Sh.Loading.Tasks;
 using Sh.ServerInteraction.Commands;

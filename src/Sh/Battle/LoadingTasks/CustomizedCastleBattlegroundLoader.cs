@@ -2,7 +2,6 @@ using System;
 using Sh.Location;
 using Sh.Loading;
 using Sh.Loading.Tasks;
-using Sh.Location.Portals;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using UnityEngine;

@@ -71,7 +71,7 @@ namespace Sh.Battle.LoadingTasks
 
         private static BattlefieldGraphicLoader FindExistingGraphicsLoader()
         {
-            return FindObjectOfType<BattlefieldGraphicLoader>();
+            return UnityEngine.Object.FindObjectOfType<BattlefieldGraphicLoader>();
         }
 
         private GameObject GetRootObject()

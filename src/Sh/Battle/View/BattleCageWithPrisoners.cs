@@ -90,7 +90,7 @@ namespace Sh.Battle.View
                     _cageAnimator.speed = 1f;
 
                     foreach (var prisoner in _prisonerList)
-                        prisoner.SkeletonAnimation.SetAnimation(WishComponent.CreateFunAnimation(prisoner, isDead: false));
+                        prisoner.SkeletonAnimation.SetAnimation(WishComponent.CreateFunAnimation(prisoner, false));
                 }
             }
         }

@@ -37,7 +37,7 @@ namespace Sh.Battle.View
             unit.ShowArtifactEffect(icon, rarity);
         }
 
-        public static IVisualEffect ShowEffectOnTarget(IVisualizerTarget target, string effectName, bool attach, bool flipped)
+        public static IVisualEffect ShowEffectOnTarget(IVisualizerTarget target, string effectName, bool attach = false, bool flipped = false)
         {
             var effect = EffectsFactory.Instance.Create(effectName);
             // Detached effects are parented to the shared "effects" object, which must exist in

@@ -82,6 +82,12 @@ namespace Sh.Battle.Visualizers {
         // Runs even with no inner effect; this is the only place the inverted colour is undone.
         _battleUnit.SetInvertedHealthBarColor(false);
       }
+
+      public void DestroyAfter(float time) {
+        if (_internalEffect != null) {
+          _internalEffect.DestroyAfter(time);
+        }
+      }
       #endregion
     }
 

@@ -16,7 +16,7 @@ namespace Sh.Battle.Visualizers
 		private SkeletonAnimationComponent.EventHandler _animationEventHandler;
 		private readonly string _sound;
 
-		internal PlayAnimationVisualizer(ISpineAnimation animator, AnimationData animationData, string sound)
+		internal PlayAnimationVisualizer(ISpineAnimation animator, AnimationData animationData, string sound = null)
 		{
 			_animator = animator;
 			_animationData = animationData;

@@ -8,6 +8,7 @@ using Sh.Settings;
 using Sh.Units.Stats;
 using UnityEngine;
 using BattleObject = Sh.ServerInteraction.BattleObject;
+using Resources = UnityEngine.Resources;
 
 namespace Sh.Battle.Visualizers
 {
@@ -182,7 +183,7 @@ namespace Sh.Battle.Visualizers
 		}
 
 		public static BattleUnit CreateUnit(int id, Sh.ServerInteraction.BattleUnit unit, IList<BattleObject.Types.ObjectAbility> abilities,
-			Side side, bool forBattle, bool enemy, bool summon, bool isStatic, BattleUiEffectsPool pool)
+			Side side, bool forBattle, bool enemy, bool summon, bool isStatic, BattleUiEffectsPool pool = null)
 		{
 			// The name includes side and id so the scene object can be told apart.
 			var obj = new GameObject {name = "Unit_" + side + "_" + id};

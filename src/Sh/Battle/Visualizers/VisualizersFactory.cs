@@ -251,9 +251,9 @@ namespace Sh.Battle.Visualizers
                         // The zone is switched at creation time, before the returned visualizer
                         // plays.
                         _battleController.ChangeZone(changeZoneExt.ZoneNum);
-                        // SIDE_INVALID switches the zone with no transition sequence and keeps
+                        // SIDE_NONE switches the zone with no transition sequence and keeps
                         // dead units in the UI.
-                        if (changeZoneExt.Side != Side.SIDE_INVALID)
+                        if (changeZoneExt.Side != Side.SIDE_NONE)
                         {
                             // Dead units are cleared from the UI at creation time, before the
                             // transition plays.

@@ -15,7 +15,7 @@ namespace Sh.Checkers.Single
         /// </summary>
         private Action _successCallback;
 
-        public HasEnoughResourcesChecker(ILocationResourcesContext context, ResourcesCollection price, Action restoreDialogCallback)
+        public HasEnoughResourcesChecker(ILocationResourcesContext context, ResourcesCollection price, Action restoreDialogCallback = null)
         {
             _context = context;
             _price = price;

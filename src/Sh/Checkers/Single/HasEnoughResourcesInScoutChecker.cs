@@ -40,7 +40,7 @@ namespace Sh.Checkers.Single
 
 			var resourcesToBuy = GetInsufficientResources();
 			var dialog = GuiManager.ShowDialog<BuyForResourceDialog>();
-			dialog.InitBuyResources(LocationResourcesContext.Instance, resourcesToBuy, _successCallback);
+			dialog.InitBuyResources(LocationResourcesContext.Instance, resourcesToBuy, _successCallback, null);
 		}
 
 		public override bool HasDialog()

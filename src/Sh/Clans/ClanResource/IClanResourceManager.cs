@@ -12,6 +12,8 @@ namespace Sh.Clans.ClanResource
         NotEnoughResources = 1,
         Earned = 2,
         EarnedHigherChest = 3,
+        Future = 4,
+        Opened = 5,
     }
 
     /// <summary>

@@ -44,7 +44,7 @@ namespace Sh.ResourceLoading.AssetBundles
 		/// Either the callback or onError is called; doNotCancelOnReload keeps the request alive
 		/// across a game reload.
 		/// </summary>
-		IResourcesRequest<FakeRequestResult> GetAssetsFromBundleAsync<T>(string name, Action<UnityEngine.Object[]> callback, Action onError, bool doNotCancelOnReload) where T : UnityEngine.Object;
+		IResourcesRequest<FakeRequestResult> GetAssetsFromBundleAsync<T>(string name, Action<UnityEngine.Object[]> callback, Action onError = null, bool doNotCancelOnReload = false) where T : UnityEngine.Object;
 		IAssetBundleWrapper GetLocal(string name);
 
 		/// <summary>

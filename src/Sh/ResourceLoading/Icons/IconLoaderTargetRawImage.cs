@@ -23,7 +23,7 @@ namespace Sh.ResourceLoading.Icons
 
         public void SetSprite(Sprite value)
         {
-            _image.SetSpriteToRawImage(value);
+            Sh.UI.UIUtils.SetSpriteToRawImage(_image, value);
         }
     }
 }

@@ -90,7 +90,7 @@ namespace Sh.ResourceLoading.LoaderFromServer
             ClearLoader();
             _state = ResourcesRequestState.Loading;
             _attemptsCount++;
-            _loader = new HttpCommand(GameSettings.GameUrls.ResourcesUrl + _name, OnSuccess, OnProgress, OnFail, timeOutType:HttpCommandTimeoutType.NoProgressForShortTime);
+            _loader = new HttpCommand(GameSettings.GameUrls.ResourcesUrl + _name, OnSuccess, OnProgress, OnFail, 1, HttpCommandTimeoutType.NoProgressForShortTime);
             _loader.SetDisconnectDisplayType(DisconnectionDisplayType.ResourceLoader);
             if (ShouldUseGzippedResponse(_name))
             {

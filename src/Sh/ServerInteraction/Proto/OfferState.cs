@@ -25,6 +25,7 @@ namespace Sh.ServerInteraction.Proto {
           global::Sh.ServerInteraction.UpgradeSettlerPotentialOfferState.DefaultInstance, null, 103, pbd::FieldType.Message);
     }
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+      registry.Add(global::Sh.ServerInteraction.RewardsWithSelectionOfferState.Ext);
       registry.Add(global::Sh.ServerInteraction.RewardsOfferState.Ext);
       registry.Add(global::Sh.ServerInteraction.TrainUnitForEquipmentOfferState.Ext);
       registry.Add(global::Sh.ServerInteraction.UpgradeSettlerPotentialOfferState.Ext);

@@ -37,6 +37,14 @@ namespace Sh.Settings.Proto {
       RelicCardsRestriction.Ext = new global::Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.Restriction, global::Sh.Settings.RelicCardsRestriction>("Sh.Settings.RelicCardsRestriction.ext", global::Sh.Settings.Restriction.DefaultInstance, null, global::Sh.Settings.RelicCardsRestriction.DefaultInstance, null, 144, global::Google.ProtocolBuffers.Descriptors.FieldType.Message);
     }
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+      registry.Add(global::Sh.Settings.SettlersCountRestriction.Ext);
+      registry.Add(global::Sh.Settings.ResourceAmountRestriction.Ext);
+      registry.Add(global::Sh.Settings.OfferActionationCountRestriction.Ext);
+      registry.Add(global::Sh.Settings.LastPaymentTimeRestriction.Ext);
+      registry.Add(global::Sh.Settings.InactivePremiumRestriction.Ext);
+      registry.Add(global::Sh.Settings.ConfiguredValueRestriction.Ext);
+      registry.Add(global::Sh.Settings.CompletedTourneyCountRestriction.Ext);
+      registry.Add(global::Sh.Settings.BoughtDiamondsPerPeriodRestriction.Ext);
       registry.Add(global::Sh.Settings.UnitStatRestriction.Ext);
       registry.Add(global::Sh.Settings.UnitSexRestriction.Ext);
       registry.Add(global::Sh.Settings.UnitWorkingInRoomRestriction.Ext);

@@ -106,6 +106,7 @@ namespace Sh.Settings.Proto {
     /// Adding a new payload means adding both its registration here and its Ext construction above.
     /// </summary>
     public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+      registry.Add(global::Sh.Settings.TriggerSeasonEventStarted.Ext);
       registry.Add(global::Sh.Settings.TriggerBattleEnd.Ext);
       registry.Add(global::Sh.Settings.TriggerConstructionComplete.Ext);
       registry.Add(global::Sh.Settings.TriggerInvasionEvent.Ext);

@@ -25,6 +25,7 @@ namespace Sh.Settings.Proto
         /// No extensions are registered for this file, so passing a registry has no effect.
         /// </summary>
         public static void RegisterAllExtensions(ExtensionRegistry registry) {
+      registry.Add(global::Sh.Settings.CompositeTrophy.Ext);
         }
         #endregion
     }

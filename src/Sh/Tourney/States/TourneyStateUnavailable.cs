@@ -1,4 +1,5 @@
 using Sh.ServerInteraction;
+using Sh.Settings;
 using Sh.UnityUI.Dialogs.Tourney;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.Tourney.ActiveOrFinishedScreen;
@@ -122,6 +123,24 @@ namespace Sh.Tourney.States {
 
         public int GetMaxPlayersCount() {
             return _data.MaxPlayers;
+        }
+
+        /// <summary>
+        /// A free entry has nothing to give back when the player leaves.
+        /// </summary>
+        public bool IsFreeParticipation() {
+            return _data.ParticipationDetails.ParticipationType == TourneyParticipationType.FREE;
+        }
+
+        /// <summary>
+        /// What leaving gives back: the participation price for the throne grade the player joined
+        /// with (empty for a free entry).
+        /// </summary>
+        public ResourcesCollection GetRewardForCancel() {
+            if (IsFreeParticipation()) {
+                return new ResourcesCollection();
+            }
+            return DataHelper.Tourney.GetParticipationPrice(_data.ParticipationDetails.ParticipationType, _data.ParticipationDetails.ThroneRoomGrade);
         }
 
         public bool IsWaitingForLeaveTourney() {

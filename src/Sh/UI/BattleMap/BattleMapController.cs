@@ -109,7 +109,7 @@ namespace Sh.UI.BattleMap
 		public void HideMap()
 		{
 			// Assumes the screen is open.
-			_screen.Hide(true);
+			_screen.Hide();
 			_screen = null;
 			Game.Instance.Location.StateManager.SetState(LocationState.MainStateDefault.Instance);
 		}

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+using Sh.ServerInteraction;
 using Sh.Settings;
+using Reward = Sh.Settings.Reward;
 
 namespace Sh.UI.BattleMap
 {
@@ -10,11 +12,60 @@ namespace Sh.UI.BattleMap
 	public class PvEController
 	{
 		private List<int> _passedTravels = new List<int>();
+		private readonly Dictionary<int, PointState> _pvePoints = new Dictionary<int, PointState>();
+		private readonly Dictionary<int, IList<RewardInfoFromDescription>> _bossRewards = new Dictionary<int, IList<RewardInfoFromDescription>>();
 
 		public void Init(IList<int> passedTravelList)
 		{
 			// Copied, so SetTravelPassed never alters the caller's list.
 			_passedTravels = passedTravelList.ToList();
+		}
+
+		/// <summary>
+		/// The travel map's PvE state: each point's mobs and rewards, the passed points and the
+		/// boss rewards of points.
+		/// </summary>
+		public void Init(IList<PointState> pvePoints, IList<int> passedTravelList, IList<TravelMapResponse.Types.PointWithBossReward> bossRewards)
+		{
+			Init(passedTravelList);
+			_pvePoints.Clear();
+			foreach (var point in pvePoints)
+				_pvePoints[point.PointId] = point;
+			_bossRewards.Clear();
+			foreach (var point in bossRewards)
+				_bossRewards[point.PointId] = point.RewardsList;
+		}
+
+		/// <summary>
+		/// Null when the map has no state for the point.
+		/// </summary>
+		public PointState GetPvePointByTravelPointId(int travelPointId)
+		{
+			PointState point;
+			return _pvePoints.TryGetValue(travelPointId, out point) ? point : null;
+		}
+
+		public bool HasRewardsForPoint(int travelPointId)
+		{
+			return _pvePoints.ContainsKey(travelPointId);
+		}
+
+		/// <summary>
+		/// An empty list when the point has no state.
+		/// </summary>
+		public IList<Reward> GetRewardsForPoint(int travelPointId)
+		{
+			PointState point = GetPvePointByTravelPointId(travelPointId);
+			return point != null ? (IList<Reward>)point.RewardsList : new List<Reward>();
+		}
+
+		/// <summary>
+		/// Null when the point has no boss rewards.
+		/// </summary>
+		public IList<RewardInfoFromDescription> GetBossRewardsForPoint(int travelPointId)
+		{
+			IList<RewardInfoFromDescription> rewards;
+			return _bossRewards.TryGetValue(travelPointId, out rewards) ? rewards : null;
 		}
 
 		public void SetTravelPassed(int travelId)

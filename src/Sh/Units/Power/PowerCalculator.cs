@@ -32,5 +32,13 @@ namespace Sh.Units.Power
 		}
 
 		protected abstract PowerDataProvider CreateDataProvider();
+
+		/// <summary>
+		/// The power of a battle object's unit, from the settings the battle reads.
+		/// </summary>
+		public static int FromBattleUnit(ServerInteraction.BattleObject battleObject)
+		{
+			return new BattleObjectPowerCalculator(battleObject.Unit, DataHelper.BattleDataProvider).Calculate();
+		}
 	}
 }

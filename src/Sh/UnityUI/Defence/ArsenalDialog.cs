@@ -76,7 +76,7 @@ namespace Sh.UnityUI.Defence
             IDefenceSubtypeRecord subtypeRecord = _selectedDefenceType.GetSybTypes().FirstOrDefault(record => record.Id == subtypeId);
             if (subtypeRecord == null)
             {
-                _subtypes.SetUnavailable(string.Empty);
+                _subtypes.SetUnavailable(string.Empty, null);
                 Logger.Error("SelectDefenceSubtype no subtype " + subtypeId + " in selected type");
                 return;
             }

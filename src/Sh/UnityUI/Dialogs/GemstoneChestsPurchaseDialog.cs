@@ -9,7 +9,9 @@ using Sh.UnityUI.Rewards;
 using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.UnityUI.Dialogs.Components;
 using Type = Sh.Settings.Reward.Types.Type;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI.Dialogs
 {

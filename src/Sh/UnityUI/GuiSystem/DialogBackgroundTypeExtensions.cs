@@ -1,6 +1,7 @@
 using Sh.UI;
 using Sh.Utils;
 using UnityEngine;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI.GuiSystem
 {

@@ -7,6 +7,7 @@ using Sh.Utils;
 using Sh.UnityUI.Screens;
 using UnityEngine;
 using Object = UnityEngine.Object;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI.GuiSystem {
     /// <summary>

@@ -44,7 +44,7 @@ namespace Sh.UnityUI.GuiSystem {
             Main.Instance.Session.NotificationMessages.OnHideNotification -= UpdateDialogQueue;
         }
 
-        public void ShowQueuedDialog<T>(Action<BaseDialog> onShow) where T : BaseDialog {
+        public void ShowQueuedDialog<T>(Action<BaseDialog> onShow = null) where T : BaseDialog {
             // A type is queued at most once, and not at all while a dialog of that type is already
             // open.
             if (_queuedDialogs.All(x => x.Key != typeof(T)) && !_manager.HasActiveDialog<T>()) {

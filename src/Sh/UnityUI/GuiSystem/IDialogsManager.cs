@@ -58,7 +58,7 @@ namespace Sh.UnityUI.GuiSystem
 		/// </summary>
 		/// <typeparam name="T">Тип диалога</typeparam>
 		/// <param name="onShow">Колбэк с результирующим диалогом</param>
-		void ShowQueuedDialog<T>(Action<BaseDialog> onShow)
+		void ShowQueuedDialog<T>(Action<BaseDialog> onShow = null)
 			where T : BaseDialog;
 
 		void RemoveDialogFromQueued<T>() where T : BaseDialog;

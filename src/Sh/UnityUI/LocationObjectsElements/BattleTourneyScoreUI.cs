@@ -1,6 +1,6 @@
 using System;
 using Sh.Battle.DisplayController;
-using static Sh.ServerInteraction.BattleInitialState;
+using Sh.ServerInteraction;
 using Sh.UnityUI;
 using Sh.Utils;
 using UnityEngine;

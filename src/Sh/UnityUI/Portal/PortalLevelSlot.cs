@@ -70,7 +70,7 @@ namespace Sh.UnityUI.Portal
 				
 			// The soul multiplier is applied to the combined list, so it covers both additional
 			// and regular rewards.
-			RewardSlotGenerator.AddResourceMultiplier(rewards, ResourceType.SOUL, Main.Instance.Session.TravelMap.Portal.GetCurrentSoulModifier());
+			RewardSlotGenerator.AddResourceMultiplier(rewards, ResourceType.SOUL, Main.Instance.Session.TravelMap.Portal.GetCurrentSoulModifier(), false);
 
 			if (Game.Instance.Location.Heroes.HasHero())
 			{

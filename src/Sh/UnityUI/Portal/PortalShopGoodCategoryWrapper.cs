@@ -39,7 +39,7 @@ namespace Sh.UnityUI.Portal
 			{
 				// Entities are recreated on every pass, so references from an earlier pass are not
 				// reused.
-				IShopGoodEntity entity = ShopGoodEntitiesFactory.CreateShopGoodEntityForPortal(good);
+				IShopGoodEntity entity = ShopGoodEntitiesFactory.CreateShopGoodEntity(good, ShopManager.GetShop<Sh.PortalShop>());
 				if (!entity.IsVisibleGood())
 				{
 					continue;

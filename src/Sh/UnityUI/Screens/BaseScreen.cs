@@ -1,6 +1,7 @@
 using UnityEngine;
 using Sh.Utils.Log;
 using Sh.UnityUI.GuiSystem;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI.Screens
 {

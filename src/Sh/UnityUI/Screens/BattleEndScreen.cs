@@ -17,6 +17,7 @@ using Logger = Sh.Utils.Log.Logger;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
+using BattleUnit = Sh.Battle.BattleUnit;
 
 namespace Sh.UnityUI.Screens
 {
@@ -575,24 +576,24 @@ namespace Sh.UnityUI.Screens
             // PvP battles use the PvP coefficient feature. Every other type that gets this far
             // uses the PvE one.
             var feature = battleType == BattleType.PVP_BATTLE_TYPE 
-                            ? LocationFeature.Types.FeatureType.BONUS_COEFF_RESOURCES_IN_PVP 
-                            : LocationFeature.Types.FeatureType.BONUS_COEFF_RESOURCES_IN_PVE;
+                            ? LocationFeature.Types.FeatureType.ADDITIONAL_RESOURCES_FROM_PVP 
+                            : LocationFeature.Types.FeatureType.ADDITIONAL_RESOURCES_FROM_PVE;
             var isActive = Main.Instance.Session.Features.HasFeature(feature);
             
             // Without an active feature, a preview of the premium bonus is shown only if premium
             // info may be shown. PremiumAccountHelper must also be initialized before its feature
             // is read.
-            if (!isActive && !PremiumAccountHelper.IsShowPremiumInfo())
+            if (!isActive && !DataHelper.PremiumAccountHelper.IsShowPremiumInfo())
             {
                 return;
             }
             
-            if (!isActive && !PremiumAccountHelper.IsInitialized())
+            if (!isActive && !DataHelper.PremiumAccountHelper.IsInitialized())
             {
                 return;
             }
 
-            var bonusResources = isActive ? Main.Instance.Session.Features.GetFeature<BonusResourcesCoefficients>(feature): PremiumAccountHelper.GetFeature<BonusResourcesCoefficients>(feature);
+            var bonusResources = isActive ? Main.Instance.Session.Features.GetFeature<BonusResourcesCoefficients>(feature): DataHelper.PremiumAccountHelper.GetFeature<BonusResourcesCoefficients>(feature);
             var attackerChanges = _correctedResult.GetAttackerChangesForId(Game.Id);
 
             if (attackerChanges == null)

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.UnityUI.Dialogs.Coop.BattleMap;
 
 namespace Sh.UnityUI.Screens
 {

@@ -14,6 +14,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
 using BattleObject = Sh.ServerInteraction.BattleObject;
+using BattleUnit = Sh.Battle.BattleUnit;
+using BattleSettings = BattleEmulation.BattleSettings;
 
 namespace Sh.UnityUI.Screens {
     public class BattleScreen : BaseScreen {

@@ -5,6 +5,7 @@ namespace Sh.UnityUI.Screens
 	using System.Collections.Generic;
 	using System.Linq;
 	using BattleMap;
+	using Sh.BattleMap;
 	using Clans;
 	using Clans.ClanWars;
 	using Clans.ClanWars.MapInfo;

@@ -84,12 +84,12 @@ namespace Sh.UnityUI.Tutorial
 		{
 			if (Game.Instance != null && Game.Instance.Location != null)
 			{
-				Game.Instance.CameraNavigator.LockInputMovement(lockValue: false);
+				Game.Instance.CameraNavigator.LockInputMovement(false);
 				Game.Instance.TouchHandler.EnableLocationInput();
 				GlobalMapTouchHandler globalMapTouchHandler = GetGlobalMapTouchHandler();
 				if ((UnityEngine.Object)globalMapTouchHandler != (UnityEngine.Object)null)
 				{
-					globalMapTouchHandler.SetLock(locked: false);
+					globalMapTouchHandler.SetLock(false);
 				}
 			}
 			AllowAllUiElements();
@@ -99,12 +99,12 @@ namespace Sh.UnityUI.Tutorial
 		{
 			if (Game.Instance != null && Game.Instance.Location != null)
 			{
-				Game.Instance.CameraNavigator.LockInputMovement(lockValue: true);
+				Game.Instance.CameraNavigator.LockInputMovement(true);
 				Game.Instance.TouchHandler.DisableLocationInput();
 				GlobalMapTouchHandler globalMapTouchHandler = GetGlobalMapTouchHandler();
 				if ((UnityEngine.Object)globalMapTouchHandler != (UnityEngine.Object)null)
 				{
-					globalMapTouchHandler.SetLock(locked: true);
+					globalMapTouchHandler.SetLock(true);
 				}
 			}
 			DenyAllUiElements();

@@ -1,7 +1,6 @@
 using Sh.Chat;
 using Sh.Heroes;
 using Sh.ServerInteraction;
-using Sh.ServerInteraction.CoopInviteStreamNotification.Types;
 using static Sh.ServerInteraction.CoopState.Types;
 using Sh.Units;
 using System;

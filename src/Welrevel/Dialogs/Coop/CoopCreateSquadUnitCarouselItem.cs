@@ -132,7 +132,7 @@ namespace Sh.Dialogs.Coop
       UnitEntry entry = OfflineUnitGenerator.UnitToProto(Data.GetUnitData().GetUnit());
       var type = UnitEntryHelper.GetBattleClass(entry);
       
-      if (type == BattleClassType.None)
+      if (type == BattleClassType.NONE)
       {
         _classContainer.SetActive(false);
         return;

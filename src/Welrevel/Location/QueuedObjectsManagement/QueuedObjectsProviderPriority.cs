@@ -40,9 +40,11 @@ namespace Sh.Location.QueuedObjectsManagement
 		public static class PlacementOnLocation
 		{
 			/// <summary>
-			/// Placement order on the location: festivals first, then units, then the autoclicker.
+			/// Placement order on the location: festivals first, then the merchant, then units, then
+			/// the autoclicker.
 			/// </summary>
 			private const int FestivalValue = 0;
+			private const int MerchantValue = 1;
 			private const int UnitsValue = 2;
 			private const int AutoclickerValue = 3;
 
@@ -50,6 +52,8 @@ namespace Sh.Location.QueuedObjectsManagement
 			{
 				return new QueuedObjectsProviderPriority(FestivalValue, startTime, festivalId);
 			}
+
+			public static readonly QueuedObjectsProviderPriority Merchant = new QueuedObjectsProviderPriority(MerchantValue, 0);
 
 			public static readonly QueuedObjectsProviderPriority Units = new QueuedObjectsProviderPriority(UnitsValue, 0);
 			

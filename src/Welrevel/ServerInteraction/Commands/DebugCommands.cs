@@ -23,7 +23,7 @@ namespace Sh.ServerInteraction.Commands
             {
                 // Stays null when the type matches no case below, which the check after the switch
                 // relies on.
-                StoredItem candidate = null;
+                Storage.StoredItem candidate = null;
                 switch (item.Type)
                 {
                     case ItemEntry.Types.Type.EQUIPMENT_ITEM:

@@ -76,7 +76,7 @@ namespace Sh.UnityUI.Dialogs
             
             // The soul multiplier is applied after the slots are built, so it affects the soul
             // reward slots.
-            RewardSlotGenerator.AddResourceMultiplier(rewardSlots, ResourceType.SOUL, Main.Instance.Session.TravelMap.Portal.GetCurrentSoulModifier());
+            RewardSlotGenerator.AddResourceMultiplier(rewardSlots, ResourceType.SOUL, Main.Instance.Session.TravelMap.Portal.GetCurrentSoulModifier(), false);
 
             if (Game.Instance.Location.Heroes.HasHero())
             {

@@ -3,7 +3,6 @@ using Sh.ResourceLoading.Icons;
 using Sh.UI;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 
 namespace Sh.UnityUI.Portal

@@ -1,3 +1,5 @@
+using System.Linq;
+using Sh.Shop;
 using UnityEngine;
 
 namespace Sh.UnityUI.Portal
@@ -14,7 +16,10 @@ namespace Sh.UnityUI.Portal
         {
             base.Start();
 
-            _carousel.Init(DataHelper.Portal.GetShop().GetNotEmptyCategoriesList());
+            // The carousel shows the shop's categories through the generic category wrapper.
+            _carousel.Init(DataHelper.Portal.GetShop().GetNotEmptyCategoriesList()
+                .Select(category => new AdditionalShopCategoryWrapper(category.GetCategoryName(), category.GetAllGoodsList()))
+                .ToList());
         }
 
         #region BasePortalDialogContent

@@ -25,6 +25,16 @@ namespace Scripts.UnityUI.Dialogs.AdminMessages
         public LockableVoidEvent ChangedEvent = new LockableVoidEvent();
         private INewsMessage _newFeatureToShow;
 
+        /// <summary>
+        /// Drops the messages along with the location.
+        /// </summary>
+        public void Dispose()
+        {
+            _messages.Clear();
+            _news.Clear();
+            _features.Clear();
+        }
+
         public void Init(AdminMessagesResponse response)
         {
             // An unknown category throws out of Init with the event still locked and the lists
@@ -34,7 +44,7 @@ namespace Scripts.UnityUI.Dialogs.AdminMessages
             foreach (var adminMessageEntry in response.MessagesList)
             {
                 var state = new NewsState(adminMessageEntry);
-                switch (adminMessageEntry.Message.Category)
+                switch (adminMessageEntry.Category)
                 {
                     case Sh.ServerInteraction.AdminMessage.Types.Category.MESSAGE:
                         _messages.Add(state);

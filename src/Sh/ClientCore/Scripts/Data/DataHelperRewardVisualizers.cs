@@ -33,7 +33,7 @@ namespace Sh.ClientCore.Scripts.Data
         _data.TryGetValue(visualizerId, out result);
         return result;
       }
-      Utils.Log.Logger.Error("Can't find visualizer with id " + visualizerId);
+      Sh.Utils.Log.Logger.Error("Can't find visualizer with id " + visualizerId);
       return RewardVisualizer.DefaultInstance;
     }
   }

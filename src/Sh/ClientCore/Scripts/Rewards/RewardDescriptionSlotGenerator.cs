@@ -8,6 +8,7 @@ using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.Components;
 using Sh.UnityUI.Dialogs.Components.Rewards;
 using Sh.Rewards.Parser;
+using Log = Sh.Utils.Log;
 
 namespace Sh.ClientCore.Scripts.Rewards
 {

@@ -13,6 +13,7 @@ using Sh.UnityUI.Dialogs.Coop.BattleMap.SquadInfo;
 using Sh.UnityUI.Screens;
 using Sh.UnityUI.Screens.BattleMap;
 using static Sh.UnityUI.SimpleTooltip;
+using ISimpleTooltipContent = Sh.UnityUI.SimpleTooltip.ISimpleTooltipContent;
 using Sh.Utils.Log;
 
 namespace Sh.Coop.BattleMap.Presenters {

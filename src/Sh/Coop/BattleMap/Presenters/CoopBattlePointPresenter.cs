@@ -13,6 +13,7 @@ using Sh.UnityUI.Dialogs.Components.Slots.Hero;
 using Sh.UnityUI.Dialogs.Heroes;
 using Sh.UnityUI.GuiSystem;
 using Scripts.UnityUI.Dialogs;
+using HeroMainDialog = Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
 
 namespace Sh.Coop.BattleMap.Presenters {
 	/// <summary>
@@ -175,7 +176,7 @@ namespace Sh.Coop.BattleMap.Presenters {
 						HeroSlotGeometryType.Default
 					);
 					viewModel.SetBackgroundType(
-						participant.IsPlayer() ? HeroSlotIconBackgroundType.Yellow : HeroSlotIconBackgroundType.None
+						participant.IsPlayer() ? HeroSlotIconBackgroundType.Player : HeroSlotIconBackgroundType.Ally
 					);
 					if (participant.IsPlayer()) {
 						viewModel.SetOpenFriendlyImmutableDialogOnClickHandler();
@@ -192,7 +193,7 @@ namespace Sh.Coop.BattleMap.Presenters {
 			}
 
 			// One extra slot is counted only when a hero view model was actually made. Example: 4
-			// units plus a hero gives 5 slots, which selects FiveSquadMember.
+			// units plus a hero gives 5 slots, which selects Large.
 			int participantSlotCount = unitsCount + (viewModel != null ? 1 : 0);
 			bool isOtherParticipantWithHero = _point.GetAllies().IsParticipantWithHero(otherParticipant) && otherParticipant.GetHero() != null;
 			int otherParticipantSlotCount = allies.GetMaxSelectedUnitsCount(otherParticipant) + (isOtherParticipantWithHero ? 1 : 0);
@@ -203,16 +204,16 @@ namespace Sh.Coop.BattleMap.Presenters {
 		}
 
 		/// <summary>
-		/// Default width applies when both sides have at most 4 slots. Otherwise it is
-		/// FiveSquadMember when this side has 5 or more, and FourSquadMember when only the other
-		/// side is wider.
+		/// Default width applies when both sides have at most 4 slots. Otherwise it is Large when
+		/// this side has 5 or more, and Short when only the other side is wider, so the two blocks
+		/// keep the same total width.
 		/// </summary>
 		static CoopBattlePointParticipantWidth GetParticipantBlockWidth(int participantSlotCount, int otherParticipantSlotsCount) {
 			return participantSlotCount <= 4 && otherParticipantSlotsCount <= 4
 				? CoopBattlePointParticipantWidth.Default
 				: (participantSlotCount >= 5
-					? CoopBattlePointParticipantWidth.FiveSquadMember
-					: CoopBattlePointParticipantWidth.FourSquadMember);
+					? CoopBattlePointParticipantWidth.Large
+					: CoopBattlePointParticipantWidth.Short);
 		}
 
 		void PrepareParticipant(

@@ -180,7 +180,7 @@ namespace Sh.ServerInteraction.OfflineMode.Generators
 								statExt.StatsModifier.StatModifier.AbsoluteRandom.Max);
 
 							random.SetExtension(StatParameterEntry.Ext, new StatParameterEntry(
-								new StatValueModifier(statExt.StatsModifier.Type, new ValueModifier(absolute: value))));
+								new StatValueModifier(statExt.StatsModifier.Type, new ValueModifier(value, null, null, null, null))));
 						}
 						// The float Range includes both ends, unlike the integer roll above.
 						if (statExt.StatsModifier.StatModifier.HasRelativeRandom
@@ -191,7 +191,7 @@ namespace Sh.ServerInteraction.OfflineMode.Generators
 								statExt.StatsModifier.StatModifier.RelativeRandom.ValueRange.Max);
 
 							random.SetExtension(StatParameterEntry.Ext, new StatParameterEntry(
-								new StatValueModifier(statExt.StatsModifier.Type, new ValueModifier(relative: value))));
+								new StatValueModifier(statExt.StatsModifier.Type, new ValueModifier(null, value, null, null, null))));
 						}
 					}
 					if (parameter.Type == ParameterEntry.Types.Type.ABILITY_PARAMETER)
@@ -217,15 +217,15 @@ namespace Sh.ServerInteraction.OfflineMode.Generators
 			// Empty lists and unset optionals become null, so the new entry leaves those fields
 			// unset.
 			return new EquipmentEntry(
-				equipmentId: entryBuilder.EquipmentId,
-				tierId: entryBuilder.TierId,
-				restrictions: restrictions.Count == 0 ? null : restrictions,
-				parameters: parameters,
-				viewId: entryBuilder.HasViewId ? entryBuilder.ViewId : (int?) null,
-				gemstones: entryBuilder.GemstonesList.Count == 0 ? null : entryBuilder.GemstonesList,
-				gemstoneSlots: entryBuilder.GemstoneSlotsList.Count == 0 ? null : entryBuilder.GemstoneSlotsList,
-				runeId: entryBuilder.HasRuneId ? entryBuilder.RuneId : (int?) null,
-				applyRuneResults: entryBuilder.ApplyRuneResultsNullOrEmpty ? null : entryBuilder.ApplyRuneResultsList);
+				_equipmentId: entryBuilder.EquipmentId,
+				_tierId: entryBuilder.TierId,
+				_restrictions: restrictions.Count == 0 ? null : restrictions,
+				_parameters: parameters,
+				_viewId: entryBuilder.HasViewId ? entryBuilder.ViewId : (int?) null,
+				_gemstones: entryBuilder.GemstonesList.Count == 0 ? null : entryBuilder.GemstonesList,
+				_gemstoneSlots: entryBuilder.GemstoneSlotsList.Count == 0 ? null : entryBuilder.GemstoneSlotsList,
+				_runeId: entryBuilder.HasRuneId ? entryBuilder.RuneId : (int?) null,
+				_applyRuneResults: entryBuilder.ApplyRuneResultsNullOrEmpty ? null : entryBuilder.ApplyRuneResultsList);
 		}
 
 		//parameters are list of objects, which has field Weight specifying weights of choices in this list
@@ -427,7 +427,7 @@ namespace Sh.ServerInteraction.OfflineMode.Generators
 				depDamageModifier = new ValueModifierRange(FinalizeValueModifier(depDamageSource.Min, strategy), FinalizeValueModifier(depDamageSource.Max, strategy));
 			}
 			
-			abilityEntryBuilder.SetExtension(ChangeHealthAbilityEntry.Ext, new ChangeHealthAbilityEntry(damageList, healModifier, targetHealthDependedDamageBonus: depDamageModifier));
+			abilityEntryBuilder.SetExtension(ChangeHealthAbilityEntry.Ext, new ChangeHealthAbilityEntry(damageList, healModifier, null, depDamageModifier));
 		}
 
 		private static void GenerateBuffAbility(Ability ability, AbilityEntry abilityEntryBuilder, int grade, GeneratorStrategy strategy)

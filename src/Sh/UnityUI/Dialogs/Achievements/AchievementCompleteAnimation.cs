@@ -84,7 +84,7 @@ namespace Sh.UnityUI.Dialogs.Achievements
 			// The queue is rebuilt on every change. Items are marked shown as soon as they are
 			// queued, so an entry dropped by this Clear before it plays is never announced.
 			_achievementsToShow.Clear();
-			foreach (AchievementData achievement in Main.Instance.Session.Achievements)
+			foreach (AchievementData achievement in AchievementsContainer.CreateForOurLocation().AchievementList)
 			{
 				if (achievement.CanClaimReward() && !IsAchievementShown(achievement))
 				{

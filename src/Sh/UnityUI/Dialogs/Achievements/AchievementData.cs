@@ -1,6 +1,8 @@
+using System.Linq;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.Utils.Log;
+using LevelInfo = Sh.Settings.Achievement.Types.LevelInfo;
 
 namespace Sh.UnityUI.Dialogs.Achievements
 {
@@ -30,6 +32,73 @@ namespace Sh.UnityUI.Dialogs.Achievements
     public AchievementEntry Entry { get; private set; }
 
     public bool IsOurAchievement { get; private set; }
+
+    public int Id
+    {
+      get { return Data.Id; }
+    }
+
+    public Achievement Achievement
+    {
+      get { return Data; }
+    }
+
+    public int Level
+    {
+      get { return Entry.Level; }
+    }
+
+    public int Progress
+    {
+      get { return Entry.Progress; }
+    }
+
+    public int GetMaxLevel()
+    {
+      return _achievementsManager.GetMaxAchievementLevel(Data);
+    }
+
+    /// <summary>
+    /// The settings of the level at that index (level - 1).
+    /// </summary>
+    public LevelInfo GetLevelInfo(int index)
+    {
+      return Data.LevelsList[index];
+    }
+
+    /// <summary>
+    /// The level whose reward the panel shows: the lowest one waiting to be collected, else the
+    /// next level to reach (the last one once all are reached).
+    /// </summary>
+    public LevelInfo GetRewardedLevelInfo()
+    {
+      if (CanClaimReward())
+      {
+        int pendingLevel = Entry.LevelRewardsList.Min(reward => reward.Level);
+        LevelInfo pending = Data.LevelsList.FirstOrDefault(level => level.Level == pendingLevel);
+        if (pending != null)
+          return pending;
+      }
+      return Data.LevelsList[System.Math.Min(Entry.Level, Data.LevelsList.Count - 1)];
+    }
+
+    public bool IsAchievementComplete()
+    {
+      return Entry.Level >= GetMaxLevel();
+    }
+
+    public bool CanClaimReward()
+    {
+      return IsOurAchievement && _achievementsManager.CanClaimReward(Data, Entry);
+    }
+
+    /// <summary>
+    /// A reached level whose reward no longer waits to be collected.
+    /// </summary>
+    public bool IsRewardClaimed(int level)
+    {
+      return level <= Entry.Level && Entry.LevelRewardsList.All(reward => reward.Level != level);
+    }
 
     public void Refresh()
     {

@@ -9,14 +9,14 @@ namespace Sh.UnityUI.Dialogs.Achievements
   /// Achievement rows and crown progress for one dialog, either the player's own or a visited
   /// player's.
   /// </summary>
-  public class AchievementDataContainer
+  public class AchievementsContainer
   {
     private readonly List<AchievementData> _achievements;
     private readonly bool _isOurAchievements;
     private readonly int _currentProgress;
     private readonly int _totalProgress;
 
-    private AchievementDataContainer(bool isOur, int current, int total)
+    private AchievementsContainer(bool isOur, int current, int total)
     {
       _isOurAchievements = isOur;
       _currentProgress = current;
@@ -60,9 +60,9 @@ namespace Sh.UnityUI.Dialogs.Achievements
     /// Own location: progress is the session's current crowns against the total from the data.
     /// Every defined achievement gets a row whose entry is resolved live.
     /// </summary>
-    public static AchievementDataContainer CreateForOurLocation()
+    public static AchievementsContainer CreateForOurLocation()
     {
-      AchievementDataContainer achievementDataContainer = new AchievementDataContainer(true, Main.Instance.Session.Achievements.GetCurrentCrowns(), DataHelper.Achievements.GetTotalCrowns());
+      AchievementsContainer achievementDataContainer = new AchievementsContainer(true, Main.Instance.Session.Achievements.GetCurrentCrowns(), DataHelper.Achievements.GetTotalCrowns());
       // AddRange enumerates the Select at once, so every entry is looked up while the container is
       // being built.
       achievementDataContainer.AchievementList.AddRange(DataHelper.Achievements.GetAchievementList().Select<Achievement, AchievementData>(achievement => new AchievementData(achievement, null, true)));
@@ -73,9 +73,9 @@ namespace Sh.UnityUI.Dialogs.Achievements
     /// Visited location: only the received entries are shown, each paired with its definition by
     /// id. Progress numbers are taken as given.
     /// </summary>
-    public static AchievementDataContainer CreateForVisitedLocation(IEnumerable<AchievementEntry> achievements, int currentProgress, int totalProgress)
+    public static AchievementsContainer CreateForVisitedLocation(IEnumerable<AchievementEntry> achievements, int currentProgress, int totalProgress)
     {
-      AchievementDataContainer achievementDataContainer = new AchievementDataContainer(false, currentProgress, totalProgress);
+      AchievementsContainer achievementDataContainer = new AchievementsContainer(false, currentProgress, totalProgress);
       achievementDataContainer.AchievementList.AddRange(achievements.Select<AchievementEntry, AchievementData>(entry => new AchievementData(DataHelper.Achievements.GetAchievement(entry.Id), entry, false)));
       return achievementDataContainer;
     }

@@ -63,7 +63,7 @@ namespace Sh.UnityUI.Dialogs.Achievements
 
 		private void Refresh()
 		{
-			_carousel.Init(_achievementsContainer);
+			_carousel.Init(_achievementsContainer.AchievementList);
 			UpdateOverallProgress();
 		}
 

@@ -10,6 +10,7 @@ using Sh.UnityUI.GuiSystem;
 using Sh.UnityUI.Tooltips;
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.UnityUI.Dialogs.Components.Scrolls;
 using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh.UnityUI.Dialogs.ClanWars

@@ -54,8 +54,8 @@ namespace Sh.UnityUI.Dialogs.ClanWars
                 _statValue.text = UnitEntryHelper.GetFighterStat(_unitEntry).ToString();
             }
             BattleClassType battleClass = UnitEntryHelper.GetBattleClass(_unitEntry);
-            // BattleClassType.None hides the class icon instead of looking up a sprite.
-            if (battleClass == BattleClassType.None)
+            // BattleClassType.NONE hides the class icon instead of looking up a sprite.
+            if (battleClass == BattleClassType.NONE)
             {
                 _classContainer.SetActive(value: false);
             }

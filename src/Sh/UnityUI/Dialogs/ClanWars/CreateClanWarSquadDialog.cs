@@ -14,7 +14,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Button = UnityEngine.UI.Button;
 using Color = UnityEngine.Color;
-using Localization = Sh.Localization.Localization;
+using Localization = Sh.Localization;
 using Logger = Sh.Utils.Log.Logger;
 using Object = UnityEngine.Object;
 using Sh.Checkers;

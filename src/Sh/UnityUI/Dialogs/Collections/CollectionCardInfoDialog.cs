@@ -5,6 +5,7 @@ using Sh.Utils;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI.Dialogs.Collections
 {

@@ -8,6 +8,7 @@ using Sh.UnityUI.GuiSystem;
 using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI.Dialogs.Components
 {

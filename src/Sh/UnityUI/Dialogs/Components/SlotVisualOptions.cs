@@ -38,7 +38,7 @@ namespace Sh.UnityUI.Dialogs.Components {
 		/// Each access builds a fresh instance, so callers may chain setters off a preset freely.
 		/// </summary>
 		public static SlotVisualOptions Default => new SlotVisualOptions(
-				(int) SlotFlags.ShowEquipmentViewDecorator,
+				(int) SlotFlags.SHOW_EQUIPMENT_VIEW_DECORATOR,
 				SlotBackResource.NonConvex,
 				RewardSlotCollection.RewardSlotType.DefaultSlot,
 				null,
@@ -48,7 +48,7 @@ namespace Sh.UnityUI.Dialogs.Components {
 				false);
 
 		public static SlotVisualOptions CrusadeBattle => new SlotVisualOptions(
-				(int) SlotFlags.ShowEquipmentViewDecorator,
+				(int) SlotFlags.SHOW_EQUIPMENT_VIEW_DECORATOR,
 				SlotBackResource.NonConvex,
 				RewardSlotCollection.RewardSlotType.DefaultSlot,
 				Rewards.SlotCounterType.FullBottomGolden,
@@ -58,7 +58,7 @@ namespace Sh.UnityUI.Dialogs.Components {
 				false);
 
 		public static SlotVisualOptions GemstoneChests => new SlotVisualOptions(
-				(int) SlotFlags.ShowEquipmentViewDecorator,
+				(int) SlotFlags.SHOW_EQUIPMENT_VIEW_DECORATOR,
 				SlotBackResource.Convex,
 				RewardSlotCollection.RewardSlotType.DefaultSlot,
 				Rewards.SlotCounterType.FullBottomGolden,
@@ -68,7 +68,7 @@ namespace Sh.UnityUI.Dialogs.Components {
 				false);
 
 		public static SlotVisualOptions GemstoneFactory => new SlotVisualOptions(
-				(int) SlotFlags.ShowEquipmentViewDecorator,
+				(int) SlotFlags.SHOW_EQUIPMENT_VIEW_DECORATOR,
 				SlotBackResource.Convex,
 				RewardSlotCollection.RewardSlotType.DefaultSlot,
 				Rewards.SlotCounterType.FullBottomGolden,
@@ -104,15 +104,15 @@ namespace Sh.UnityUI.Dialogs.Components {
 		/// <summary>
 		/// The cast flag must be a single bit; a zero-valued flag would always read false.
 		/// </summary>
-		public bool DisenchantAllowed => (this._flags & (int) SlotFlags.DisenchantAllowed) > 0;
+		public bool DisenchantAllowed => (this._flags & (int) SlotFlags.ALLOW_DISENCHANT) > 0;
 		/// <summary>
 		/// Flash shows only on the non-convex back and never on premium slots.
 		/// </summary>
 		public bool ShowFlash => this.BackResource == SlotBackResource.NonConvex && this.SlotType != RewardSlotCollection.RewardSlotType.PremiumSlot;
-		public bool ShowEquipmentViewDecorator => (this._flags & (int) SlotFlags.ShowEquipmentViewDecorator) > 0;
-		public bool WithEmboss => (this._flags & (int) SlotFlags.WithEmboss) > 0;
-		public bool DoNotProcessClicks => (this._flags & (int) SlotFlags.DoNotProcessClicks) > 0;
-		public bool IsDefault => (this._flags & (int) SlotFlags.IsDefault) > 0;
+		public bool ShowEquipmentViewDecorator => (this._flags & (int) SlotFlags.SHOW_EQUIPMENT_VIEW_DECORATOR) > 0;
+		public bool WithEmboss => (this._flags & (int) SlotFlags.WITH_EMBOSS) > 0;
+		public bool DoNotProcessClicks => (this._flags & (int) SlotFlags.DO_NOT_PROCESS_CLICKS) > 0;
+		public bool IsDefault => (this._flags & (int) SlotFlags.DEFAULT) > 0;
 
 		/// <summary>
 		/// OR keeps the existing bits and adds the given ones.
@@ -227,6 +227,6 @@ namespace Sh.UnityUI.Dialogs.Components {
 		/// <summary>
 		/// Premium slots always keep their back, whatever the flag says.
 		/// </summary>
-		public bool NotOverrideBack() => (this._flags & (int) SlotFlags.NotOverrideBack) > 0 || this.SlotType == RewardSlotCollection.RewardSlotType.PremiumSlot;
+		public bool NotOverrideBack() => (this._flags & (int) SlotFlags.NOT_OVERRIDE_BACK) > 0 || this.SlotType == RewardSlotCollection.RewardSlotType.PremiumSlot;
 	}
 }

@@ -3,7 +3,7 @@ using Sh.UnityUI.GuiSystem;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using ArrowPointing = SimpleTooltip.ArrowPointing;
+using ArrowPointing = Sh.UnityUI.SimpleTooltip.ArrowPointing;
 
 namespace Sh.UnityUI.Dialogs.Coop
 {

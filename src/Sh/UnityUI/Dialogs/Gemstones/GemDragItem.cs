@@ -45,7 +45,8 @@ namespace Sh.UnityUI.Dialogs.Gemstones
             GemDust,
             GemScroll,
             Equipment,
-            CraftPiece
+            CraftPiece,
+            EmptyGemstone
         }
 
         private GemDragItemView _currentView;

@@ -5,6 +5,7 @@ using Sh.Settings;
 using Sh.UnityUI.Dialogs.News.CustomNews;
 using Sh.UnityUI.GuiSystem;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI.Dialogs.News
 {

@@ -57,7 +57,7 @@ namespace Sh.UnityUI.Dialogs.PveActionProgress {
         }
 
         public int GetTimeDependentId() {
-            return 26;
+            return TimeDependentId.FestvialTravelZoneProgressManager;
         }
 
         public int GetLeftTime() {

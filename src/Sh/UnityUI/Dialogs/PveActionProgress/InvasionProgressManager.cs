@@ -207,7 +207,7 @@ namespace Sh.UnityUI.Dialogs.PveActionProgress {
         }
 
         public int GetTimeDependentId() {
-            return (int) TimeDependent.Behaviour.PveActionProgress;
+            return TimeDependentId.InvasionsProgress;
         }
     }
 }

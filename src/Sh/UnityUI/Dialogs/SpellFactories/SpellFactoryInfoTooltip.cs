@@ -131,7 +131,7 @@ namespace Sh.UnityUI.Dialogs.SpellFactories
 		public void InitForBuild(Spell spell, SpellFactoryRoom room)
 		{
 			_buildLayout.SetActive(true);
-			_slot.InitAsBuildSlot(spell, room.IsSpellUnlockedForProduction(spell)); 
+			_slot.InitAsBuildSlot(spell, room.IsSpellUnlockedForProduction(spell), null); 
 			
 			_spellName.text = spell.Name.Localize();
 

@@ -70,9 +70,9 @@ namespace Sh.UnityUI.Dialogs.SpellFactories
                 {
                     _slotHandler.ClickOnReadySpell(spell, slot);
                 },
-                count: count,
-                lockImageVisible: false,
-                dropItemHandler: _slotHandler.TryDropSomethingOnSomething);
+                count,
+                false,
+                _slotHandler.TryDropSomethingOnSomething);
 
                 slot.EnableDrag(_slotHandler.AsSlotDragCallbacks());
             }

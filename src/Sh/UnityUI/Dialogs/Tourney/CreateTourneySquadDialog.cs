@@ -4,7 +4,6 @@ using System.Linq;
 using Sh.Rooms;
 using Sh.Settings;
 using static Sh.Settings.Room;
-using static Sh.Settings.Unit;
 using Sh.UI;
 using Sh.Units;
 using Sh.Units.Power;

@@ -22,6 +22,7 @@ using Sh.UnityUI.Tooltips;
 using Sh.Units;
 using Sh.Utils.Log;
 using Logger = Sh.Utils.Log.Logger;
+using HeroMainDialog = Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
 
 namespace Sh.UnityUI.Dialogs.Tourney
 {
@@ -231,7 +232,7 @@ namespace Sh.UnityUI.Dialogs.Tourney
 				if (battleData.Attacker.HasHero())
 				{
 					var slot = Instantiate(_heroSlotPrefab);
-					DefaultHeroSlotViewModel viewModel = new DefaultHeroSlotViewModel(battleData.Attacker.GetHero());
+					DefaultHeroSlotViewModel viewModel = new DefaultHeroSlotViewModel(battleData.Attacker.GetHero(), HeroSlotGeometryType.BattleInfoPanel);
 					viewModel.SetOpenFriendlyImmutableDialogOnClickHandler();
 					slot.SetViewModel(viewModel);
 
@@ -278,7 +279,7 @@ namespace Sh.UnityUI.Dialogs.Tourney
 				if (battleData.Defender.HasHero())
 				{
 					var slot = Instantiate(_heroSlotPrefab);
-					DefaultHeroSlotViewModel viewModel = new DefaultHeroSlotViewModel(battleData.Defender.GetHero());
+					DefaultHeroSlotViewModel viewModel = new DefaultHeroSlotViewModel(battleData.Defender.GetHero(), HeroSlotGeometryType.BattleInfoPanel);
 					viewModel.SetOpenEnemyImmutableDialogOnClickHandler(HeroMainDialog.DefaultHeroDialogOwnerViewModel.Create(battleData.DefenderName, battleData.DefenderClan));
 					slot.SetViewModel(viewModel);
 

@@ -51,7 +51,7 @@ namespace Sh.UnityUI.Dialogs.Trophy
 
     public event Action<TrophySlot> OnClickBySlot;
 
-    public void Init(TrophyPedestal trophyPedestal, TrophyData trophyData)
+    public void Init(TrophyPedestal trophyPedestal, TrophyData trophyData = null)
     {
       IsUnlock = trophyPedestal.IsOpen;
 

@@ -6,6 +6,7 @@ using Sh.UnityUI.Dialogs.Components;
 using Sh.UnityUI.Dialogs.PveActionProgress;
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.UnityUI.Screens.BattleMap.FestivalGlobalProgress;
 
 namespace Sh.UnityUI.Screens.BattleMap
 {

@@ -102,7 +102,7 @@ namespace Sh.UnityUI.Screens.BattleMap
 				
 			RectTransform targetRect = resourceProgressBar.GetResourcePoint();
 			
-			Tooltip tooltip = Main.Instance.GuiManager.ShowTooltip<Tooltip>(owner, targetRect.position + new Vector3(targetRect.sizeDelta.x/2,0));
+			Tooltips.ResourceTooltip tooltip = Main.Instance.GuiManager.ShowTooltip<Tooltips.ResourceTooltip>(owner, targetRect.position + new Vector3(targetRect.sizeDelta.x/2,0));
 			tooltip.SetAlignment(BaseTooltip.TooltipAlignment.Vertical);
 			tooltip.Init(resourceProgressBar.ResourceType);
 		}

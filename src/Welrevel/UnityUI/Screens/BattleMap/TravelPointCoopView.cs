@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Sh.ResourceLoading.Icons;
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.UnityUI.Dialogs.Coop.BattleMap;
 using Log = Sh.Utils.Log.Logger;
 
 namespace Sh.UnityUI.Screens.BattleMap

@@ -85,7 +85,7 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ClanRewards
                 }
             }
                 
-            BaseRewardSlot prefab = Main.Instance.SpriteStorages.RewardSlotCollection.GetPrefabByType(builder.GetRewardType());
+            BaseRewardSlot prefab = Main.Instance.SpriteStorages.RewardSlotCollection.GetPrefabByType(builder.GetRewardType(), RewardSlotCollection.RewardSlotType.DefaultSlot);
             BaseRewardSlot generatedSlotFromPrefab = Instantiate(prefab, parent, false);
             generatedSlotFromPrefab.SetBuilder(builder);
             // Newly created slots are marked as received; reused slots keep the state they had.

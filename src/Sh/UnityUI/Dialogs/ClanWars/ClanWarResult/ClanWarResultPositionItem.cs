@@ -8,6 +8,7 @@ using Sh.UnityUI;
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
+using ClanWarsSettings = Sh.Settings.ClanWarsSettings;
 
 namespace Sh.UnityUI.Dialogs.ClanWars.ClanWarResult
 {

@@ -5,6 +5,7 @@ using static Sh.Settings.ClanWarsSettings;
 using Sh.UnityUI;
 using UnityEngine;
 using UnityEngine.UI;
+using ClanWarsSettings = Sh.Settings.ClanWarsSettings;
 
 namespace Sh.UnityUI.Dialogs.ClanWars.ClanWarResult
 {

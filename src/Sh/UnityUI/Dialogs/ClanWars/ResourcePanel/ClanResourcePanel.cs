@@ -101,8 +101,8 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ResourcePanel
 			if (Manager.HasPreviousPeriodReward() && Manager.GetPreviousPeriodReward() != null)
 			{
 				string rewardLabel = Manager.HasUndistributedRewardsForPreviousPeriod()
-					? Localization.Localization.Get("LID.ClanWar.Resource.RewardCaption")
-					: Localization.Localization.Get("LID.ClanWar.Resource.RewardsDistributed");
+					? Localization.Get("LID.ClanWar.Resource.RewardCaption")
+					: Localization.Get("LID.ClanWar.Resource.RewardsDistributed");
 				_rewardPanel.SetRewardLabel(rewardLabel);
 
 				_rewardPanel.Enable(Manager.GetPreviousPeriodReward().GetSprite());
@@ -306,9 +306,9 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ResourcePanel
 
 			public void SetLeftTime(int value)
 			{
-				_leftTimeText.text = Localization.Localization.Get("LID.ClanWar.Resource.FullRewardLeftTime$1", value > 0
+				_leftTimeText.text = Localization.Get("LID.ClanWar.Resource.FullRewardLeftTime$1", value > 0
 					? DateUtils.FormatSeconds(value, 2)
-					: Localization.Localization.Get("LID.ClanWar.Resource.Wait"));
+					: Localization.Get("LID.ClanWar.Resource.Wait"));
 			}
 		}
 
@@ -334,15 +334,15 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ResourcePanel
 
 			public void SetLeftTime(int value)
 			{
-				_leftTimeText.text = Localization.Localization.Get("LID.ClanWar.Resource.LeftTime$1", value > 0
+				_leftTimeText.text = Localization.Get("LID.ClanWar.Resource.LeftTime$1", value > 0
 					? DateUtils.FormatSeconds(value, 2)
-					: Localization.Localization.Get("LID.ClanWar.Resource.Wait"));
+					: Localization.Get("LID.ClanWar.Resource.Wait"));
 			}
 
 			public void SetLeftResources(int value, bool earnedFirstReward)
 			{
 				_leftPointsText.text = StringUtils.FormatInt(value);
-				_descriptionText.text = Localization.Localization.Get(
+				_descriptionText.text = Localization.Get(
 					earnedFirstReward ? "LID.ClanWar.Resource.Collect" : "LID.ClanWar.Resource.CollectNoReward");
 			}
 		}

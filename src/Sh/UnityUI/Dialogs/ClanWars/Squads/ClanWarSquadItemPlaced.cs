@@ -9,6 +9,7 @@ using Sh.UnityUI.GuiSystem;
 using Sh.Units;
 using UnityEngine;
 using UnityEngine.UI;
+using HeroMainDialog = Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
 
 namespace Sh.UnityUI.Dialogs.ClanWars.Squads
 {

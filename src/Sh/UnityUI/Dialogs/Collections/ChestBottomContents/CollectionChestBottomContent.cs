@@ -13,6 +13,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using GameObject = UnityEngine.GameObject;
 using IDisposable = System.IDisposable;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI.Dialogs.Collections.ChestBottomContents
 {

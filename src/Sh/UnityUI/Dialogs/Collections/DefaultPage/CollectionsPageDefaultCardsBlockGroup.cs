@@ -14,6 +14,7 @@ using Sh.UI;
 using Sh.Utils;
 using Sh.UnityUI.GuiSystem;
 using Logger = Sh.Utils.Log.Logger;
+using CollectionGroup = Sh.Collections.Data.CollectionGroup;
 
 namespace Sh.UnityUI.Dialogs.Collections.DefaultPage
 {

@@ -2,6 +2,7 @@ using System.Linq;
 using Sh.Collections;
 using Sh.Collections.Data;
 using UnityEngine;
+using Sh.UnityUI.Dialogs.Components.Scrolls;
 
 namespace Sh.UnityUI.Dialogs.Collections.QuestsPage
 {

@@ -5,6 +5,7 @@ using Sh.ResourceLoading.Icons;
 using Sh.Settings;
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.UnityUI.Dialogs.Components.Scrolls;
 
 namespace Sh.UnityUI.Dialogs.Collections.QuestsPage
 {

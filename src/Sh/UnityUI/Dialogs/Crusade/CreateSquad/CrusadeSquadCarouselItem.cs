@@ -148,7 +148,7 @@ namespace Sh.UnityUI.Dialogs.Crusade.CreateSquad
             UnitEntry entry = OfflineUnitGenerator.UnitToProto(Data.GetUnitData().GetUnit());
             BattleClassType battleClassType = UnitEntryHelper.GetBattleClass(entry);
             // Units without a battle class hide the class icon.
-            if (battleClassType == BattleClassType.None)
+            if (battleClassType == BattleClassType.NONE)
             {
                 _classContainer.SetActive(false);
                 return;

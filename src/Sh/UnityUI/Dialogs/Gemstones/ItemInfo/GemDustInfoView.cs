@@ -191,7 +191,7 @@ namespace Sh.UnityUI.Dialogs.Gemstones.ItemInfo
 
 		public override void HandleShareToChat(ShareToChatDialogButtons buttonsType)
 		{
-			var dialog = Main.Instance.GuiManager.ShowDialog<ShareToChatDialog>();
+			var dialog = Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.ShareToChat.ShareToChatDialog>();
 			dialog.Init(new ShareResourceController(_dustData.GemDust.Type, _dustData.Count(), buttonsType, _dustData.GemDust.GetRarity()));
 		}
 	}

@@ -94,7 +94,7 @@ namespace Sh.UnityUI.Dialogs.Gemstones.ItemInfo
 
 		public override void HandleShareToChat(ShareToChatDialogButtons buttonsType)
 		{
-			var dialog = Main.Instance.GuiManager.ShowDialog<ShareToChatDialog>();
+			var dialog = Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.ShareToChat.ShareToChatDialog>();
 			dialog.Init(new ShareResourceController(_scrollData.GemScroll.Type, _scrollData.Count(), buttonsType, _scrollData.GemScroll.GetRarity()));
 		}
 

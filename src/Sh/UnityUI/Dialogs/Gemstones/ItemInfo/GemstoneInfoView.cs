@@ -95,7 +95,7 @@ namespace Sh.UnityUI.Dialogs.Gemstones.ItemInfo
 
 		public override void HandleShareToChat(ShareToChatDialogButtons buttonsType)
 		{
-			var dialog = Main.Instance.GuiManager.ShowDialog<ShareToChatDialog>();
+			var dialog = Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.ShareToChat.ShareToChatDialog>();
 			dialog.Init(new ShareGemstoneController(Data.Gemstone.Entry, buttonsType));
 		}
 

@@ -14,7 +14,7 @@ namespace Sh.UnityUI.Dialogs.Gemstones.UpgradeGemstones
         [SerializeField] private Text _newValue;
         [SerializeField] private GameObject _arrow;
 
-        public void UpdateView(Storage.StoredGemstone currentStone, Storage.StoredGemstone newStone)
+        public void UpdateView(Storage.StoredGemstone currentStone, Storage.StoredGemstone newStone = null)
         {
             _icon.sprite = Main.Instance.SpriteStorages.StatIcons.GetSprite(currentStone.GetStatIcon());
             _statName.text = string.Format("{0}:", Localization.Get(currentStone.GetStatName()));

@@ -5,6 +5,7 @@ using Sh.Utils;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI.Dialogs.Gemstones.UpgradeGemstones
 {

@@ -398,7 +398,7 @@ namespace Sh.UnityUI.Dialogs.Gemstones.UpgradeGemstones
 
             // A StoredGemstone at the target experience is passed only when there is a gain, so
             // the stat view previews the new stats.
-            _statView.UpdateView(_selectedGemstone.Gemstone, showUpgradeButton ? new StoredGemstone(new GemstoneEntry(_selectedGemstone.Gemstone.Entry.GemstoneId, TargetExperience)) : null);
+            _statView.UpdateView(_selectedGemstone.Gemstone, showUpgradeButton ? StoredItemFactory.CreateGemstoneCandidate(new GemstoneEntry(_selectedGemstone.Gemstone.Entry.GemstoneId, TargetExperience), 1) : null);
 
             ResourceValue price = DataHelperGemstones.GetExperiencePriceForGemstone(_selectedGemstone.Gemstone.Description, NewExperience);
 
@@ -561,7 +561,7 @@ namespace Sh.UnityUI.Dialogs.Gemstones.UpgradeGemstones
             CheckerCase checkerCase = CheckerCaseFactory.CreateForHasEnoughResources(costResourceValue);
             // The click handler is passed as the retry callback, so the whole upgrade runs again
             // once the check dialog is resolved.
-            if (!checkerCase.CheckAndShowDialog(UpgradeButtonClick)) return;
+            if (!ComplexChecker.CheckAndShowDialog(checkerCase, UpgradeButtonClick)) return;
 
             Logger.Log("[STORAGE_OPERATION] upgrade gemstone");
 
@@ -730,7 +730,7 @@ namespace Sh.UnityUI.Dialogs.Gemstones.UpgradeGemstones
 
                 // One below the level's unclamped limit shows the stats of the top of the current
                 // level.
-                var gemstone = new StoredGemstone(new GemstoneEntry(_owner._selectedGemstone.Gemstone.Entry.GemstoneId, _current.ExperienceLimitUnclamped - 1));
+                var gemstone = StoredItemFactory.CreateGemstoneCandidate(new GemstoneEntry(_owner._selectedGemstone.Gemstone.Entry.GemstoneId, _current.ExperienceLimitUnclamped - 1), 1);
                 _owner._statView.UpdateView(gemstone);
 
                 _owner._levelText.text = $"{_current.CurrentLevel}/{_owner._selectedGemstone.MaxLevel.Level}";
@@ -773,7 +773,7 @@ namespace Sh.UnityUI.Dialogs.Gemstones.UpgradeGemstones
                     _owner._mainProgressBar.SetProgress(processedExperience.CurrentLevelExperienceLimit, 0);
                     _owner._mainProgressBarValue.SetProgress(processedExperience.CurrentLevelExperienceLimit, 0);
 
-                    gemstone = new StoredGemstone(new GemstoneEntry(_owner._selectedGemstone.Gemstone.Entry.GemstoneId, processedExperience.ExperienceLimitUnclamped - 1));
+                    gemstone = StoredItemFactory.CreateGemstoneCandidate(new GemstoneEntry(_owner._selectedGemstone.Gemstone.Entry.GemstoneId, processedExperience.ExperienceLimitUnclamped - 1), 1);
                     _owner._statView.UpdateView(gemstone);
 
                     _owner._levelText.text = $"{processedExperience.CurrentLevel}/{_owner._selectedGemstone.MaxLevel.Level}";

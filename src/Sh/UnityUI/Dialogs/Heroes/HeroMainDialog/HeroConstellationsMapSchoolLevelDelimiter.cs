@@ -29,7 +29,7 @@ namespace Sh.UnityUI.Dialogs.Heroes.HeroMainDialog
             Desaturation.SetEnabled(this._requiredLevel.gameObject, !isHighlighted);
 
             HeroGuiHelper.ApplyIconType(_image,
-                isHighlighted ? HeroGuiHelper.IconType.Inverted : HeroGuiHelper.IconType.Buff);
+                isHighlighted ? HeroGuiHelper.IconType.Default : HeroGuiHelper.IconType.Disabled);
             this._requiredLevel.color = new Color(1, 1, 1, isHighlighted ? 1 : inactiveAlpha);
         }
     }

@@ -65,7 +65,7 @@ namespace Sh.UnityUI.Dialogs.Heroes.HeroMainDialog {
 
       // Slot type must match the slot's uniqueness, otherwise a unique relic could go into a
       // regular slot.
-      _onEmptyClickDelegate(slot.GetSlotIndex(), slot.IsUnique() ? SlotType.UniqueRelic : SlotType.RegularRelic);
+      _onEmptyClickDelegate(slot.GetSlotIndex(), slot.IsUnique() ? SlotType.UNIQUE : SlotType.DEFAULT);
     }
 
     /// <summary>
@@ -102,7 +102,7 @@ namespace Sh.UnityUI.Dialogs.Heroes.HeroMainDialog {
 
       //сдвиг с героя
       if (IsOnHero(candidateToInsert) && !data.IsEmptyLevel() && _controller.GetHero().GetSlots().IsItemInSlot(candidateToInsert, out heroSlot)) {
-        var needSlotType = data.IsUnique() ? SlotType.UniqueRelic : SlotType.RegularRelic;
+        var needSlotType = data.IsUnique() ? SlotType.UNIQUE : SlotType.DEFAULT;
         if (heroSlot.SlotType == needSlotType) {
           _insertRelicIdCandidate = data.GetItemData().GetId();
           _onEmptyClickDelegate(heroSlot.SlotIndex, heroSlot.SlotType);

@@ -3,6 +3,7 @@ using Sh.Heroes.SkillTree;
 using Sh.Utils;
 using UnityEngine;
 using UnityEngine.UI;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI.Dialogs.Heroes.HeroMainDialog {
   /// <summary>

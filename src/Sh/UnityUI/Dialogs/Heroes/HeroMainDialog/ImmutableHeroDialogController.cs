@@ -4,6 +4,7 @@ using Sh.Heroes.SkillTree;
 using Sh.Rooms;
 using Sh.Settings;
 using Sh.Utils;
+using Log = Sh.Utils.Log;
 
 namespace Sh.UnityUI.Dialogs.Heroes.HeroMainDialog {
   /// <summary>

@@ -6,9 +6,9 @@ using Sh.Settings;
 using Sh.Units;
 using Sh.Utils.Log;
 using Object = UnityEngine.Object;
-using Offer = Sh.Offers.Offer;
 
 namespace Sh.UnityUI.Dialogs.News.CustomNews {
+    using Offer = Sh.Offers.Offer;
     /// <summary>
     /// News item for a bought offer that points at one unit in the current location; it carries no
     /// rewards and expires once that unit is gone.

@@ -53,7 +53,7 @@ namespace Sh.UnityUI.Dialogs.Tourney.Pages
         public override void HandleInfoButton(GameObject buttonObject)
         {
             SimpleTooltipWithHeaderLeftAligned tooltip = Main.Instance.GuiManager.ShowTooltip<SimpleTooltipWithHeaderLeftAligned>(GetComponentInParent<GuiBase>(), buttonObject.GetComponent<RectTransform>().position);
-            tooltip.Init(Localization.Get(KeysClient.TourneyDialog.Tooltip.Caption), Localization.Get(KeysClient.TourneyDialog.Tooltip.Text));
+            tooltip.Init(Localization.Get("LID.TourneyDialog.Tooltip.Caption"), Localization.Get("LID.TourneyDialog.Tooltip.Text"));
         }
 
         public void OnCancelClick()
@@ -115,7 +115,7 @@ namespace Sh.UnityUI.Dialogs.Tourney.Pages
 
             if (_state.IsWaitingForLeaveTourney())
             {
-                Main.Instance.GuiManager.ShowMessage(Localization.Get(KeysClient.TourneyDialog.WaitingPage.Wait));
+                Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.TourneyDialog.WaitingPage.Wait"));
                 return;
             }
 
@@ -127,8 +127,8 @@ namespace Sh.UnityUI.Dialogs.Tourney.Pages
                     OnLeaveTourneyConfirmed(true);
                 }
             };
-            string description = Localization.Get(_state.IsFreeParticipation() ? KeysClient.Tourney.ConfirmCancelDialog.Description : KeysClient.Tourney.ConfirmCancelDialog.DescriptionWithResources);
-            simpleDialog.InitYesNoDialog(Localization.Get(KeysClient.Tourney.ConfirmCancelDialog.Caption), description, Localization.Get(KeysCommon.Yes), Localization.Get(KeysCommon.No));
+            string description = Localization.Get(_state.IsFreeParticipation() ? "LID.Tourney.ConfirmCancelDialog.Description" : "LID.Tourney.ConfirmCancelDialog.DescriptionWithResources");
+            simpleDialog.InitYesNoDialog(Localization.Get("LID.Tourney.ConfirmCancelDialog.Caption"), description, Localization.Get("LID.Yes"), Localization.Get("LID.No"));
         }
 
         /// <summary>

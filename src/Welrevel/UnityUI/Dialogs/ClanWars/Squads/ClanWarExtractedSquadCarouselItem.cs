@@ -5,6 +5,7 @@ using Sh.UnityUI.Dialogs.Components.Slots.Hero;
 using Sh.Units;
 using UnityEngine;
 using UnityEngine.UI;
+using HeroMainDialog = Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
 
 namespace Sh.UnityUI.Dialogs.ClanWars.Squads
 {

@@ -4,6 +4,7 @@ using Sh.UnityUI.Dialogs.Components.Slots.Hero;
 using Sh.UnityUI.Dialogs.Heroes;
 using Sh.Utils.Log;
 using UnityEngine;
+using Sh.UnityUI.Dialogs.Components.Scrolls;
 
 namespace Sh.UnityUI.Dialogs.ClanWars.Squads
 {

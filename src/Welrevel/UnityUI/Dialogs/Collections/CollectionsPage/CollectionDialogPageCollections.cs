@@ -2,6 +2,7 @@ using System.Linq;
 using Sh.Collections.Data;
 using Sh.UnityUI.Dialogs.Collections.CollectionsPage;
 using UnityEngine;
+using Sh.UnityUI.Dialogs.Components.Scrolls;
 
 namespace Sh.UnityUI.Dialogs.Collections.CollectionsPage
 {

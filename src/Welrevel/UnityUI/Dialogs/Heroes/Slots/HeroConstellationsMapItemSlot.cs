@@ -332,7 +332,7 @@ namespace Sh.UnityUI.Dialogs.Heroes.Slots
             else
             {
                 HeroConstellationItemInfoDialog dialog = Main.Instance.GuiManager.ShowDialog<HeroConstellationItemInfoDialog>();
-                dialog.InitNormal(_item, _controller);
+                dialog.InitNormal(_item, _controller, true);
             }
         }
 

@@ -7,6 +7,7 @@ using Sh.Coop.BattleMap;
 using Sh.UnityUI.Dialogs.Components.Slots.Hero;
 using Sh.UnityUI.Dialogs.Heroes;
 using UnityEngine;
+using HeroMainDialog = Sh.UnityUI.Dialogs.Heroes.HeroMainDialog;
 
 namespace Sh.UnityUI.Dialogs.Coop.BattleMap.SquadInfo
 {
@@ -54,7 +55,7 @@ namespace Sh.UnityUI.Dialogs.Coop.BattleMap.SquadInfo
 				var isPlayer = owner.IsPlayer();
 				// The player's hero gets a blue background and opens the friendly dialog. Others
 				// get red and open the enemy dialog with the owner's name and clan.
-				viewModel.SetBackgroundType(isPlayer ? HeroSlotIconBackgroundType.Blue : HeroSlotIconBackgroundType.Red);
+				viewModel.SetBackgroundType(isPlayer ? HeroSlotIconBackgroundType.Player : HeroSlotIconBackgroundType.Enemy);
 				if (isPlayer)
 				{
 					viewModel.SetOpenFriendlyImmutableDialogOnClickHandler();

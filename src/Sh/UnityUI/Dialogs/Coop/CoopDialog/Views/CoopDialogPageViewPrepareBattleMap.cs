@@ -6,6 +6,7 @@ using Sh.UnityUI.Dialogs.Coop.CoopDialog.ModelViews;
 using Sh.Utils.Log;
 using UnityEngine;
 using UnityEngine.UI;
+using Scripts.UnityUI.Dialogs.Clans;
 using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh.UnityUI.Dialogs.Coop.CoopDialog.Views

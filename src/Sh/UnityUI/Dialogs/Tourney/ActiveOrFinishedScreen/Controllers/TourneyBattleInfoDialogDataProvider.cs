@@ -43,8 +43,8 @@ namespace Sh.UnityUI.Dialogs.Tourney.ActiveOrFinishedScreen.Controllers
             if (_tourneyInfo.PlayerHadAttackedParticipant(_selectedTargetParticipant.Id))
             {
                 return _tourneyInfo.GetPlayerAttackResult(_selectedTargetParticipant.Id) == BattleResultType.WIN
-                    ? TourneyBattleInfoDialog.TourneyBattleState.PlayerWin
-                    : TourneyBattleInfoDialog.TourneyBattleState.PlayerLose;
+                    ? TourneyBattleInfoDialog.TourneyBattleState.BattleWin
+                    : TourneyBattleInfoDialog.TourneyBattleState.BattleLose;
             }
 
 

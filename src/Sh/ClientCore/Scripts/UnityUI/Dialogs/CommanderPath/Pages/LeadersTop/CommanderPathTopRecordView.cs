@@ -9,6 +9,7 @@ using Sh.UnityUI;
 using Sh.UnityUI.GuiSystem;
 using UnityEngine;
 using UnityEngine.UI;
+using Log = Sh.Utils.Log;
 
 namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.CommanderPath.Pages.LeadersTop
 {
