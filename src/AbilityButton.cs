@@ -76,7 +76,7 @@ public class AbilityButton : MonoBehaviour
 				var duration = end - start;
 				// Fraction of the cooldown still left. For example, timer (10, 14) at battle time
 				// 12 gives (14 - 12) / 4 = 0.5.
-				_timerImage.fillAmount = (end- _battleCalculator.BattleTime) / duration;
+				_timerImage.fillAmount = (float)((end- _battleCalculator.BattleTime) / duration);
 
 				if (_glowImage.gameObject.activeSelf)
 					_glowImage.gameObject.SetActive(false);
@@ -110,6 +110,6 @@ public class AbilityButton : MonoBehaviour
 	private bool AbilityOnCooldown()
 	{
 		// A zero vector from the calculator means no cooldown is active.
-		return _battleCalculator.GetPlayerAbilityCooldown(_abilityData.ObjectAbilityId) != Vector2.zero;
+		return _battleCalculator.GetPlayerAbilityCooldown(_abilityData.ObjectAbilityId) != Vector2d.zero;
 	}
 }

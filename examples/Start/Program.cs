@@ -38,11 +38,14 @@ namespace Start
                     }
                 };
 
+                WriteBuiltinManifest();
                 LoadScenes();
                 int frame = 0;
                 for (; frame < MaxFrames && !failed; frame++)
                 {
                     EngineHost.Step(FrameSeconds);
+                    // Frames at the engine's pace: the server's answers arrive in real time.
+                    System.Threading.Thread.Sleep((int) (FrameSeconds * 1000));
                     if (Sh.Main.Instance.SceneController != null && Sh.Main.Instance.SceneController.IsGameInitComplete)
                     {
                         break;
@@ -62,19 +65,48 @@ namespace Start
         /// </summary>
         public static void LoadScenes()
         {
+            // The assets the location's scene reads from Resources with their content: the flag
+            // settings hold the default flag meshes.
+            Sh.CustomizeFlagSettings.Load().flagMeshes = new[]
+            {
+                new Sh.CustomizeFlagSettings.FlagMeshes { name = "FlagBase", meshStatic = new Mesh(), meshWaving = new Mesh() },
+            };
+            // The default weather prefab holds its effect as its first child.
+            var weather = Resources.Load<GameObject>("Prefabs/Customize/Weather/" + GameServer.GameResources.CustomizeAssetName);
+            if (weather.transform.childCount == 0)
+            {
+                new GameObject("Effect").transform.SetParent(weather.transform, false);
+            }
+
             SceneManager.sceneLoaded += (scene, mode) =>
             {
                 if (scene.name == "Location")
                 {
-                    new GameObject("Game").AddComponent<Game>();
+                    EngineHost.CreateSceneObject("Game").AddComponent<Game>();
                 }
             };
-            var main = new GameObject("Main");
+            // The scene's object: a placeholder, so the components the scene wires get blank
+            // values in their serialized fields. Main comes first, as the scene runs its Awake
+            // before the other components' (their Awake reads Main.Instance).
+            var main = EngineHost.CreateSceneObject("Main");
             main.SetActive(false);
+            main.AddComponent<Sh.Main>();
             var audio = main.AddComponent<Sh.Audio.AudioSystem>();
             typeof(Sh.Audio.AudioSystem).GetField("_soundSourcesCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(audio, 8);
-            main.AddComponent<Sh.Main>();
+            main.AddComponent<Sh.UnityUI.GuiManager>();
             main.SetActive(true);
+        }
+
+        /// <summary>
+        /// The application's packaged files: the manifest of the files built into it
+        /// (Resources/Preload/builtin). This host packages none, so every file comes from the
+        /// server: the manifest holds only its version line.
+        /// </summary>
+        public static void WriteBuiltinManifest()
+        {
+            string folder = Path.Combine(Application.dataPath, "Resources", "Preload");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "builtin.txt"), "0\n");
         }
 
         private static void PrintGameLog()

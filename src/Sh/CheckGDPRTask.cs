@@ -1,8 +1,11 @@
+using UnityEngine;
+
 namespace Sh
 {
     /// <summary>
     /// GDPR check runs once per process; the task waits until Finish is called from outside through
-    /// Instance.
+    /// Instance (the Android activity answers through PlatformDelegate.AcceptedGDPR). Only the
+    /// Android build has the activity that asks: elsewhere the check passes at once.
     /// </summary>
     public class CheckGDPRTask : LoadingBaseTask
     {
@@ -13,7 +16,7 @@ namespace Sh
 
         protected override void Perform()
         {
-            if (_performed)
+            if (_performed || Application.platform != RuntimePlatform.Android)
             {
                 Finished();
                 return;

@@ -284,9 +284,9 @@ namespace Sh
                 MoneyUtils.ResetConvertPrices();
                 AdSettings.Init(Advertising.GetClientAdvertisings());
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                throw e;
+                throw;
             }
 	        // If the shop has no premium good, PremiumAccountHelper keeps whatever data it had
 	        // from an earlier load.

@@ -289,8 +289,24 @@ namespace Sh
             return _systemLanguage;
         }
 
+        /// <summary>
+        /// Free space for the game's files, in MB. Android asks the activity; elsewhere the drive
+        /// holding the persistent data path answers.
+        /// </summary>
         public static double GetFreeSpace()
         {
+            if (Application.platform != RuntimePlatform.Android)
+            {
+                try
+                {
+                    string root = System.IO.Path.GetPathRoot(System.IO.Path.GetFullPath(Application.persistentDataPath));
+                    return new System.IO.DriveInfo(root).AvailableFreeSpace / 1048576.0;
+                }
+                catch (Exception)
+                {
+                    return double.MaxValue;
+                }
+            }
             var clazz = new AndroidJavaClass("com.my.hustlecastle.Device");
             return clazz.CallStatic<double>("getFreeSpace", Application.persistentDataPath);
         }

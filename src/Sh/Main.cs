@@ -115,7 +115,14 @@ namespace Sh
             }
             Session = new Session(ScreenManager, authorizationResponse);
             Session.SetTimer(TimeUpdater);
+            SessionCreated?.Invoke(Session);
         }
+
+        /// <summary>
+        /// Raised with each new session (after authorization): the GUI's parts that follow the
+        /// session's controllers subscribe here, as no session exists when they wake.
+        /// </summary>
+        public event Action<Session> SessionCreated;
 
         public ILocationFactory CreateLocationFactory(BaseResponse locationResponse)
         {

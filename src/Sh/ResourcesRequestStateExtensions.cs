@@ -1,3 +1,5 @@
+using Sh.ResourceLoading.Requests;
+
 namespace Sh
 {
 	public static class ResourcesRequestStateExtensions

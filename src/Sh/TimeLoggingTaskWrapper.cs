@@ -22,6 +22,7 @@ namespace Sh
             // Times are in milliseconds and logged as seconds; a start at 1500 and finish at 4000
             // logs 2.5 at 4.
             _startTime = GameTime.MillisecondsFromStart;
+            Logger.Log($"started task {_name} at {_startTime / 1000f}");
             _task.Start(() =>
             {
                 Logger.Log($"finished task {_name} in {(GameTime.MillisecondsFromStart - _startTime) / 1000f} at {GameTime.MillisecondsFromStart / 1000f}");

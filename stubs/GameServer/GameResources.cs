@@ -1,6 +1,6 @@
 // Part of the game server stand-in: the resource files the client's boot reads, generated at the
 // server's start from the game's own classes in their plainest working form. The settings file
-// holds every single settings section of the Settings message, empty; the localization has one
+// holds two rooms and every single settings section of the Settings message, plainly filled; the localization has one
 // language (English) with no texts yet; the audio descriptions are empty lists; the bundles the
 // boot preloads are blank placeholders. The manifest lists them all with their sizes.
 using System;
@@ -25,6 +25,15 @@ namespace GameServer
         /// </summary>
         private static readonly byte[] BlankBundle = Encoding.UTF8.GetBytes("blank asset bundle placeholder");
 
+        /// <summary>
+        /// A bundle holding blank assets: the engine stand-in reads its bytes as the list of its
+        /// assets, one a line as "Type name" after an "assets" line.
+        /// </summary>
+        private static byte[] Bundle(params string[] assets)
+        {
+            return Text("assets\n" + string.Join("\n", assets) + "\n");
+        }
+
         public static Dictionary<string, byte[]> Generate()
         {
             var files = new Dictionary<string, byte[]>
@@ -37,9 +46,17 @@ namespace GameServer
                 { "assets/audio/music.json", Text("[]") },
                 { "assets/audio/sounds.json", Text("[]") },
                 { Sh.ResourceLoading.Icons.ResourcesIcons.IconsManifestFileName, Text("{}") },
+                // The icons are ready once the preloaded icon bundles are: the client waits for at
+                // least one.
+                { Sh.ResourceLoading.Icons.ResourcesIcons.PreloadIconsFolder + "/common" + Sh.ResourceLoading.Icons.ResourcesIcons.IconsFileEnding, BlankBundle },
                 { Sh.VisualEffects.Factory.BaseEffectsFactory.GetBattleEffectsBundleFileName(), BlankBundle },
                 { ChestResourcesManager.GetCommonChestBundleName(), BlankBundle },
                 { Sh.Battle.LoadingTasks.CustomizedCastleBattlegroundLoader.GetCastleBundleName(), BlankBundle },
+                // The default customization items' bundles (textures of roof and walls, prefabs of
+                // background and bridge), named as the location's loaders name them.
+                { Sh.Location.BaseCustomizeMaterialTextureLoader.GetFullBundleName(CustomizeAssetName), Bundle("Texture2D " + CustomizeAssetName) },
+                { Sh.Location.CustomizeBackgroundLoader.GetFullBundleName(CustomizeAssetName), Bundle("GameObject " + CustomizeAssetName) },
+                { Sh.Location.CustomizeBridgeLoader.GetFullBundleName(CustomizeAssetName), Bundle("GameObject " + CustomizeAssetName) },
             };
             var manifest = new StringBuilder(ManifestVersion + "\n");
             foreach (var file in files.OrderBy(pair => pair.Key, StringComparer.Ordinal))
@@ -71,7 +88,8 @@ namespace GameServer
 
         /// <summary>
         /// The settings file is the Settings message's fields, each under its tag (SettingsTags):
-        /// the rooms, and each other single section (a message, not a list) as an empty message.
+        /// the rooms, the first level, and each other single section (a message, not a list) in its plainest
+        /// filled form (Filled).
         /// </summary>
         private static byte[] CreateSettings()
         {
@@ -82,6 +100,8 @@ namespace GameServer
                 {
                     output.WriteMessage((int) (SettingsTags.Rooms >> 3), room);
                 }
+                // The first player level, from no experience.
+                output.WriteMessage((int) (SettingsTags.Levels >> 3), new Level(1, 0));
                 foreach (FieldInfo tag in typeof(SettingsTags).GetFields(BindingFlags.Public | BindingFlags.Static).OrderBy(field => (uint) field.GetValue(null)))
                 {
                     PropertyInfo section = typeof(Settings).GetProperty(tag.Name);
@@ -89,12 +109,100 @@ namespace GameServer
                     {
                         continue;
                     }
-                    output.WriteRawVarint32((uint) tag.GetValue(null));
-                    output.WriteRawVarint32(0);
+                    var message = Section(section.PropertyType);
+                    if (message == null)
+                    {
+                        output.WriteRawVarint32((uint) tag.GetValue(null));
+                        output.WriteRawVarint32(0);
+                        continue;
+                    }
+                    output.WriteMessage((int) ((uint) tag.GetValue(null) >> 3), message);
                 }
                 output.Flush();
                 return memory.ToArray();
             }
+        }
+
+        private const int MaxFillDepth = 4;
+
+        /// <summary>
+        /// A single settings section: filled plainly, except those the boot reads entries of.
+        /// </summary>
+        private static IMessageLite Section(Type type)
+        {
+            if (type == typeof(CustomizeCastleSettings))
+            {
+                return CreateCustomizeCastle();
+            }
+            return (IMessageLite) Filled(type, 0, new HashSet<Type>());
+        }
+
+        /// <summary>
+        /// The name of the default customization items' textures and prefabs.
+        /// </summary>
+        public const string CustomizeAssetName = "default";
+
+        /// <summary>
+        /// Castle customization: every category has its default item (id 1), which a new castle
+        /// shows.
+        /// </summary>
+        private static CustomizeCastleSettings CreateCustomizeCastle()
+        {
+            var categories = new List<CustomizeCastleCategory>();
+            foreach (CustomizeCastleType type in Enum.GetValues(typeof(CustomizeCastleType)))
+            {
+                var item = (CustomizeCastleItemInfo) Filled(typeof(CustomizeCastleItemInfo), 1, new HashSet<Type>(),
+                    new Dictionary<string, object> { { "_id", 1 }, { "_textureName", CustomizeAssetName }, { "_prefabName", CustomizeAssetName } });
+                categories.Add(new CustomizeCastleCategory(type, "LID.Customize." + type, new List<CustomizeCastleItemInfo> { item }));
+            }
+            return new CustomizeCastleSettings(1, categories, null, null);
+        }
+
+        /// <summary>
+        /// A message of that type in its plainest filled form: numbers zero, texts empty, lists
+        /// empty, and each single sub-message present (filled the same way, a few levels deep, no
+        /// type inside itself), as the client reads sections' sub-messages without checks. Built
+        /// through the generated constructor that takes every field.
+        /// </summary>
+        public static object Filled(Type type, int depth, HashSet<Type> path, Dictionary<string, object> values = null)
+        {
+            if (!typeof(IMessageLite).IsAssignableFrom(type) || depth > MaxFillDepth || path.Contains(type))
+            {
+                return null;
+            }
+            ConstructorInfo constructor = type.GetConstructors(BindingFlags.Public | BindingFlags.Instance)
+                .Where(candidate => candidate.GetParameters().Length > 0
+                    && !candidate.GetParameters().Any(parameter => typeof(ICodedInputStream).IsAssignableFrom(parameter.ParameterType)))
+                .OrderByDescending(candidate => candidate.GetParameters().Length)
+                .FirstOrDefault();
+            if (constructor == null)
+            {
+                PropertyInfo defaultInstance = type.GetProperty("DefaultInstance", BindingFlags.Public | BindingFlags.Static);
+                return defaultInstance != null ? defaultInstance.GetValue(null) : null;
+            }
+            path.Add(type);
+            object[] arguments = constructor.GetParameters()
+                .Select(parameter => values != null && values.ContainsKey(parameter.Name) ? values[parameter.Name] : Argument(parameter.ParameterType, depth, path))
+                .ToArray();
+            path.Remove(type);
+            return constructor.Invoke(arguments);
+        }
+
+        private static object Argument(Type type, int depth, HashSet<Type> path)
+        {
+            if (type == typeof(string))
+            {
+                return string.Empty;
+            }
+            if (typeof(IMessageLite).IsAssignableFrom(type))
+            {
+                return Filled(type, depth + 1, path);
+            }
+            if (type == typeof(ByteString))
+            {
+                return ByteString.Empty;
+            }
+            return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? Activator.CreateInstance(type) : null;
         }
 
         private static byte[] Text(string text)

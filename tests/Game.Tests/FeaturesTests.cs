@@ -224,5 +224,35 @@ namespace Game.Tests
 			Assert.True(set.IsQuestsCollected(5));
 			Assert.False(set.CanCollectRewardForQuest(5));
 		}
+
+		[Fact]
+		public void CollectorsPassGivesItsExtraRewardOnlyForListedCollectionsAndPicksTheLetterByReason()
+		{
+			var card = new Sh.Collections.Data.CollectionCard(Sh.Settings.CollectionCard.DefaultInstance);
+			var cards = new List<Sh.Collections.Data.CollectionCard> { card }.AsReadOnly();
+			var listed = new Sh.Collections.Data.CardsCollection(new Collection(10, 0, "c10", new List<int> { card.Id }), cards);
+			var other = new Sh.Collections.Data.CardsCollection(new Collection(11, 0, "c11", new List<int> { card.Id }), cards);
+			var pass = new CollectorPassSettings(3, null, "small", "borders", null, new List<CollectorPassSettings.Types.HarvestCollectionAdditionalReward>
+			{
+				new CollectorPassSettings.Types.HarvestCollectionAdditionalReward(10, 77, new CollectorPassSettings.Types.AdditionalRewardView("icon10", "desc")),
+			});
+			var group = new Sh.Collections.Data.CollectionGroup(new Sh.Settings.CollectionGroup(1, "g1", null, null, null),
+				new List<Sh.Collections.Data.CardsCollection> { listed, other }.AsReadOnly(), pass);
+
+			Assert.True(listed.HasAdditionalReward());
+			Assert.Equal(77, listed.GetAdditionalRewardPackId());
+			Assert.Equal("icon10", listed.GetAdditionalRewardIconName());
+			Assert.False(other.HasAdditionalReward());
+			Assert.Equal(0, other.GetAdditionalRewardPackId());
+			Assert.Equal(string.Empty, other.GetAdditionalRewardIconName());
+
+			var purchase = new NewsMessage("bought", "d1", "i1");
+			var harvest = new NewsMessage("harvested", "d2", "i2");
+			var setData = new Sh.Settings.CollectionSet(3, new ProgressReward(2, null), purchase, harvest, new List<CollectionGroupReward>(), null);
+			var set = new Sh.Collections.Data.CollectionSet(setData, new List<Sh.Collections.Data.CollectionGroup> { group }.AsReadOnly(), pass);
+			Assert.Equal("bought", set.GetRewardNewsDisplayMessage(RewardForCollectorsPassNotification.Types.Reason.PURCHASE_COLLECTORS_PASS).Title);
+			Assert.Equal("harvested", set.GetRewardNewsDisplayMessage(RewardForCollectorsPassNotification.Types.Reason.HARVEST_COLLECTION_WITH_COLLECTORS_PASS).Title);
+			Assert.Equal("harvested", set.GetRewardNewsDisplayMessage(RewardForCollectorsPassNotification.Types.Reason.HARVEST_FULL_REWARD_WITH_COLLECTORS_PASS).Title);
+		}
 	}
 }

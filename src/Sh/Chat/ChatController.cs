@@ -141,6 +141,22 @@ namespace Sh.Chat
             return this[chatType].TrySendReplayMessage(replayId, text, copiedLocationChanges);
         }
 
+        /// <summary>
+        /// A replay shared without location changes (a plain battle replay).
+        /// </summary>
+        public bool TrySendReplayMessage(long replayId, string text, ChatType chatType)
+        {
+            return TrySendReplayMessage(replayId, text, null, chatType);
+        }
+
+        /// <summary>
+        /// A resource shared as a kind, without an amount (the message carries a count of 0).
+        /// </summary>
+        public bool TrySendResourceMessage(ResourceType resource, string text, ChatType chatType)
+        {
+            return TrySendResourceMessage(resource, text, 0, chatType);
+        }
+
         public bool TrySendEquipmentMessage(EquipmentEntry equipment, string text, ChatType chatType)
         {
             return this[chatType].TrySendEquipmentMessage(equipment, text);

@@ -21,6 +21,8 @@ namespace Sh.Festivals
         private Vector3 _shiftPosition = Vector3.zero;
         public int FestivalId { get; private set; }
 
+        public event System.Action ProviderChanged;
+
         private IQueuedObjectNavigationProvider _navigationProvider;
 
         /// <summary>
@@ -70,7 +72,7 @@ namespace Sh.Festivals
         {
             // Queue order follows the festival start time, so several festival objects sort by
             // when they began.
-            return QueuedObjectsProviderPriority.PlacementOnLocation.CreateForFestival(_startTime);
+            return QueuedObjectsProviderPriority.PlacementOnLocation.CreateForFestival(_startTime, FestivalId);
         }
 
         public Vector3 GetShift()
@@ -93,6 +95,10 @@ namespace Sh.Festivals
             // positions are refreshed straight after.
             gameObject.SetActive(Visible());
             RefreshLocationQueue();
+            if (ProviderChanged != null)
+            {
+                ProviderChanged();
+            }
         }
 
         private static void RefreshLocationQueue()
@@ -206,14 +212,14 @@ namespace Sh.Festivals
                        && _target.gameObject.activeSelf;
             }
 
-            public void DisplayInBubble(QueuedObjectsObserver queuedObjectsObserver)
+            public void DisplayInBubble(Sh.UnityUI.Screens.MainScreenComponents.IQueuedObjectIcon queuedObjectIcon)
             {
-                queuedObjectsObserver.ShowFestivalObjectIcon(_target._content.NavigationIcon);
+                queuedObjectIcon.ShowFestivalObjectIcon(_target._content.NavigationIcon);
             }
 
             public QueuedObjectsProviderPriority GetBubblePriority()
             {
-                return QueuedObjectsProviderPriority.Bubble.CreateForFestival(_target._startTime);
+                return QueuedObjectsProviderPriority.Bubble.CreateForFestival(_target._startTime, _target.FestivalId);
             }
         }
     }

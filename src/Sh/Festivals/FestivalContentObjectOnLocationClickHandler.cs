@@ -20,6 +20,15 @@ namespace Sh.Festivals
             }
         }
 
+        /// <summary>
+        /// A festival object belongs to the player's own location; it is not clickable while
+        /// visiting someone else.
+        /// </summary>
+        public bool ShouldBeSelectedInVisit()
+        {
+            return false;
+        }
+
         public bool ContainsPoint(Vector2 screenPosition)
         {
             Ray ray = Camera.main.ScreenPointToRay(screenPosition);

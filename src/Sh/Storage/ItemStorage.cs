@@ -169,6 +169,11 @@ namespace Sh.Storage
             return (lhs.GetItemType() == rhs.GetItemType()) && _allStorages.Any(storage => storage.IsStackable(lhs, rhs));
         }
 
+        public IEnumerable<StoredItem> GetByItemType(ItemEntry.Types.Type type)
+        {
+            return this.Where(item => item.GetItemType() == type);
+        }
+
         public IEnumerator<StoredItem> GetEnumerator()
         {
             _allStoragesEnumerator.Reset();

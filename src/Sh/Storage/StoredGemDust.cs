@@ -50,7 +50,7 @@ namespace Sh.Storage {
         /// </summary>
         public override void OnClick(InventoryItem inventoryItem) {
             var iteminfoDialog = Main.Instance.GuiManager.ShowDialog<GemItemInfoDialog>();
-            iteminfoDialog.Init(new GemDustData(this), ShareToChatDialogButtons.All);
+            iteminfoDialog.Init(new GemDustData(Type, Count), ShareToChatDialogButtons.All);
             iteminfoDialog.ShowOnCenter();
         }
 

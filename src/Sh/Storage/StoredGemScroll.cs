@@ -57,7 +57,7 @@ namespace Sh.Storage {
 
         public override void OnClick(InventoryItem inventoryItem) {
             var iteminfoDialog = Main.Instance.GuiManager.ShowDialog<GemItemInfoDialog>();
-            iteminfoDialog.Init(new GemScrollData(this), ShareToChatDialogButtons.All);
+            iteminfoDialog.Init(new GemScrollData(Type, Count), ShareToChatDialogButtons.All);
             iteminfoDialog.ShowOnCenter();
         }
 

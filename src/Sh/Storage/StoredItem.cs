@@ -1,5 +1,8 @@
 using Sh.Settings;
+using Sh.UI.Helpers;
+using Sh.Units;
 using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.Components;
 using UnityEngine;
 
 namespace Sh.Storage
@@ -65,6 +68,24 @@ namespace Sh.Storage
         public string GetIcon()
         {
             return GetIconName();
+        }
+
+        public virtual IIconApplier GetIconApplier()
+        {
+            return new DynamicIconApplier(GetIconName());
+        }
+
+        /// <summary>
+        /// A stored kind that draws its slot differently changes the options here.
+        /// </summary>
+        public virtual SlotVisualOptions DecorateSlot(SlotVisualOptions options)
+        {
+            return options;
+        }
+
+        public virtual IInventoryItemRefreshAdapter CreatereViewRefreshAdapter(Unit unit)
+        {
+            return new InventoryItemStoredItemRefreshAdapter(this, unit);
         }
 
         public override string ToString()

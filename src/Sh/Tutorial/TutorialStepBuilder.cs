@@ -83,7 +83,7 @@ namespace Sh.Tutorial
 
         public TutorialStepBuilder AddActionShowNpc(string npc, string text, TutorialShowNPC.Types.Anchor anchor = TutorialShowNPC.Types.Anchor.LEFT, bool alwaysShow = true)
         {
-            TutorialShowNPC tutorialShowNpc = new TutorialShowNPC(text, npc, anchor, alwaysShow: alwaysShow);
+            TutorialShowNPC tutorialShowNpc = new TutorialShowNPC(text, npc, anchor, alwaysShow, null, null, null);
             TutorialAction tutorialAction = new TutorialAction(TutorialAction.Types.Type.TUTORIAL_SHOW_NPC);
             tutorialAction.SetExtension(TutorialShowNPC.Ext, tutorialShowNpc);
             _substeps.Last().Add(tutorialAction);

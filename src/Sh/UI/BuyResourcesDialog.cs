@@ -117,7 +117,7 @@ namespace Sh.UI
             resourcesWithHas += resourcesFromPrevAbilitys;
 
             ResourcesCollection price = new ResourcesCollection(ResourceType.DIAMOND, MoneyUtils.GetDiamondsToBuyResources(_resources));
-            CheckerCase checkerCase = CheckerCaseFactory.CreateForBuyResources(price, resourcesWithHas, _restoreDialogCallback);
+            CheckerCase checkerCase = CheckerCaseFactory.CreateForBuyResources(LocationResourcesContext.Instance, price, resourcesWithHas, _restoreDialogCallback);
             // Buy is passed as the retry action, so the checker can run the purchase again after
             // its own dialog is resolved.
             if (ComplexChecker.CheckAndShowDialog(checkerCase, Buy))

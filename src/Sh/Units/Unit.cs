@@ -304,6 +304,14 @@ namespace Sh.Units
         {
             return _stats;
         }
+
+        /// <summary>
+        /// The unit's class stats that the location shows, highest base value first.
+        /// </summary>
+        public IList<Stats.UnitStatValue> GetSortedClassesValues()
+        {
+            return DataHelper.GetSortedClassesValues(GetStats(), LocationResourcesContext.Instance);
+        }
         
         public IUnitStatsProvider GetModifiedStats()
         {

@@ -158,6 +158,15 @@ namespace Sh.Units
 		}
 
 		/// <summary>
+		/// Takes the rune out, as StoredEquipment.ExtractRune does: the view and the results of
+		/// applying runes stay.
+		/// </summary>
+		public void ExtractRune()
+		{
+			SetEntry(EquipmentEntry.HasViewId ? (int?)EquipmentEntry.ViewId : null, null, EquipmentEntry.ApplyRuneResultsList);
+		}
+
+		/// <summary>
 		/// Rebuilds the entry with another view and rune; every other field is copied unchanged.
 		/// </summary>
 		private void SetEntry(int? viewId, int? runeId, IList<EquipmentEntry.Types.ApplyRuneResult> applyRuneResults)

@@ -478,7 +478,7 @@ namespace Sh.UnityUI
 
         private void OnShareReplay()
         {
-            var dialog = Main.Instance.GuiManager.ShowDialog<ShareToChatDialog>();
+            var dialog = Main.Instance.GuiManager.ShowDialog<Dialogs.ShareToChat.ShareToChatDialog>();
             dialog.Init(new ShareReplayController(Data.BattleEntry.ReplayId, Data.BattleEntry.CopiedLocationChanges));
         }
         

@@ -90,7 +90,7 @@ namespace Sh.UnityUI
 			}
 		}
 
-		protected void GenerateBackground(SlotColorType slotColorType, Rarity? rarity)
+		protected void GenerateBackground(SlotColorType slotColorType, Rarity? rarity = null)
 		{
 			Options = Options.OverrideBackgroundType(slotColorType).SetFlag(SlotFlags.DEFAULT, !rarity.HasValue);
 			SlotBackgroundDecorator.Decorate(new SlotDecorateElements(_background, null, null), Options, rarity);

@@ -25,7 +25,7 @@ namespace Sh.UnityUI
             // The key joins owner and id with an underscore; a null owner still forms a key.
             if (!_units.TryGetValue($"{unitOwner}_{unitId}", out var value))
             {
-                value = UnitCreateVisualizer.CreateUnit(unitId, unit, new List<BattleObject.Types.ObjectAbility>(), Side.SIDE_NONE, haveHealth: true, attackVisualization: false, desaturate: false, playOutro: false);
+                value = UnitCreateVisualizer.CreateUnit(unitId, unit, new List<BattleObject.Types.ObjectAbility>(), Side.SIDE_NONE, true, false, false, false);
                 _units.Add($"{unitOwner}_{unitId}", value);
             }
             return value;

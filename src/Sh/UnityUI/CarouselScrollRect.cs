@@ -19,6 +19,15 @@ namespace Sh.UnityUI
 		/// </summary>
 		protected const float DeleteItemThresholdMultiplier = 1.5f;
 
+		/// <summary>
+		/// The rect items are measured against: the viewport, or the scroll rect itself when no
+		/// viewport is set (what ScrollRect's own viewRect gives).
+		/// </summary>
+		protected RectTransform ViewRectOrSelf
+		{
+			get { return viewport != null ? viewport : (RectTransform)transform; }
+		}
+
 		public Func<int, MonoBehaviour> RestoreOrCreateElement;
 		public Func<bool> IsStoreElementNeeded;
 		public Action<Transform> StoreElement;
@@ -134,7 +143,7 @@ namespace Sh.UnityUI
 
 		private Bounds GetViewBounds()
 		{
-			Rect rect = viewRect.rect;
+			Rect rect = ViewRectOrSelf.rect;
 			return new Bounds(rect.center, rect.size);
 		}
 
@@ -148,8 +157,8 @@ namespace Sh.UnityUI
 		/// </summary>
 		private Bounds GetBounds(RectTransform rectTransform)
 		{
-			Vector3 min = viewRect.InverseTransformPoint(rectTransform.TransformPoint(rectTransform.rect.min));
-			Vector3 max = viewRect.InverseTransformPoint(rectTransform.TransformPoint(rectTransform.rect.max));
+			Vector3 min = ViewRectOrSelf.InverseTransformPoint(rectTransform.TransformPoint(rectTransform.rect.min));
+			Vector3 max = ViewRectOrSelf.InverseTransformPoint(rectTransform.TransformPoint(rectTransform.rect.max));
 			var bounds = new Bounds(min, Vector3.zero);
 			bounds.Encapsulate(max);
 			return bounds;
@@ -399,7 +408,7 @@ namespace Sh.UnityUI
 		/// </summary>
 		public void CenterHorizontallyIfContentIsSmall()
 		{
-			if (content == null || content.rect.width >= viewRect.rect.width)
+			if (content == null || content.rect.width >= ViewRectOrSelf.rect.width)
 				return;
 			content.pivot = new Vector2(0.5f, content.pivot.y);
 			content.anchorMin = new Vector2(0.5f, content.anchorMin.y);
@@ -409,7 +418,7 @@ namespace Sh.UnityUI
 
 		public void CenterVerticallyIfContentIsSmall()
 		{
-			if (content == null || content.rect.height >= viewRect.rect.height)
+			if (content == null || content.rect.height >= ViewRectOrSelf.rect.height)
 				return;
 			content.pivot = new Vector2(content.pivot.x, 0.5f);
 			content.anchorMin = new Vector2(content.anchorMin.x, 0.5f);

@@ -100,7 +100,7 @@ namespace Sh.UnityUI
         {
             Camera portraitsCamera = Main.Instance.SceneController.PortraitsCamera;
             portraitsCamera.clearFlags = CameraClearFlags.Color;
-            Unit clone = UnitsManager.CloneDummy(_unit, deSelect: true);
+            Unit clone = UnitsManager.CloneDummy(_unit, true);
             _animationClone = clone.gameObject;
             clone.VisualController.RefreshSkin();
             _animationClone.layer = LayerMask.NameToLayer("Portraits");

@@ -254,7 +254,7 @@ namespace Sh.UnityUI
                     return;
                 }
                 TutorialStep step = TutorialStepBuilder.Create()
-                    .AddActionShowArrowOnUi("festival_button", ArrowOrientation.DOWN, pivot: new Pair(0, 75))
+                    .AddActionShowArrowOnUi("festival_button", ArrowOrientation.DOWN, offset: new Pair(0, 75))
                     .Build();
                 Main.Instance.Session.Tutorial.ScheduleSubtutorial(step);
             }

@@ -104,7 +104,7 @@ namespace Sh.UnityUI
         /// </summary>
         public void HandleShareClick()
         {
-            var dialog = Main.Instance.GuiManager.ShowDialog<ShareToChatDialog>();
+            var dialog = Main.Instance.GuiManager.ShowDialog<Dialogs.ShareToChat.ShareToChatDialog>();
             dialog.Init(new ShareCraftPieceController(_craftPiece, _count, ShareToChatDialogButtons.OnlyToClan));
         }
 

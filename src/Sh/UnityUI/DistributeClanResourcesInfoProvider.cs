@@ -100,10 +100,10 @@ namespace Sh.UnityUI
 
         public void HandleShareClick()
         {
-            var dialog = Main.Instance.GuiManager.ShowDialog<ShareToChatDialog>();
+            var dialog = Main.Instance.GuiManager.ShowDialog<Dialogs.ShareToChat.ShareToChatDialog>();
             // The share dialog gets the same type and amount that this dialog shows, limited to
             // clan chat.
-            dialog.Init(new ShareResourceController(_resource.Type, _resource.Value, ShareToChatDialogButtons.OnlyToClan));
+            dialog.Init(new ShareResourceController(_resource.Type, _resource.Value, ShareToChatDialogButtons.OnlyToClan, null));
         }
 
         public bool NeedReplaceGetDescription()

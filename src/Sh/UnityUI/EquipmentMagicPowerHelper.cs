@@ -15,5 +15,13 @@ namespace Sh.UnityUI
 		{
 			return stats != null && stats.Contains(UnitStat.MAGIC) ? stats.GetCurrent(UnitStat.MAGIC).RoundedInt() : 0;
 		}
+
+		/// <summary>
+		/// The magic power of the unit that wears the item; 0 for an item no unit wears.
+		/// </summary>
+		public static int Calculate(EquipmentDataProvider equipment)
+		{
+			return Calculate(equipment != null && equipment.Unit != null ? equipment.Unit.GetStats() : null);
+		}
 	}
 }

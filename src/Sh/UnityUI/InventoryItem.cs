@@ -268,7 +268,7 @@ namespace Sh.UnityUI
                 var decorateElements = new SlotDecorateElements(
                     background: _background,
                     glow: _newGlowImage,
-                    highlight: _newEquipmentRect != null ? _newEquipmentRect.GetComponent<Image>() : null);
+                    labelSprite: _newEquipmentRect != null ? _newEquipmentRect.GetComponent<Image>() : null);
 
                 SlotBackgroundDecorator.Decorate(decorateElements, slotVisualOptions, _refreshAdapter.GetRarity());  
 
@@ -353,7 +353,7 @@ namespace Sh.UnityUI
                     var decorateElements = new SlotDecorateElements(
                         background: _background,
                         glow: _newGlowImage,
-                        highlight: _newEquipmentRect != null ? _newEquipmentRect.GetComponent<Image>() : null);
+                        labelSprite: _newEquipmentRect != null ? _newEquipmentRect.GetComponent<Image>() : null);
 
                     SlotBackgroundDecorator.Decorate(decorateElements, slotVisualOptions, null);
                 }

@@ -134,7 +134,7 @@ namespace Sh.UnityUI
 		{
 			foreach (var unit in _allUnits)
 			{
-				foreach (var unitValue in unit.GetStats().GetSortedClassesValues(LocationResourcesContext.Instance))
+				foreach (var unitValue in DataHelper.GetSortedClassesValues(unit.GetStats(), LocationResourcesContext.Instance))
 				{
                     // Stats are deduplicated in first-seen order, which is also the tab order.
                     if (!_allUnitStats.Contains(unitValue.GetStat()))

@@ -31,7 +31,7 @@ namespace Sh.UnityUI{
             var productionArticle = room.Room.GetExtension<ProductionArticle>(ProductionArticle.Ext);
             productionStat = productionArticle.UnitStatInfluence.Stat;
 
-            _unitsPanel.SetPreferedUnitStat(productionStat, show: true);
+            _unitsPanel.SetPreferedUnitStat(productionStat, true);
             _unitsPanel.SetRoomDescription(Localization.Get(room.Room.LongDescription));
 
             InitProductionIcons();
@@ -66,10 +66,10 @@ namespace Sh.UnityUI{
                 // Workers beyond MaxWorkers get no slot.
                 if (slotId <= units.Count - 1){
                     var unit = units[slotId];
-                    unitSlot.Init(unit, UnitSlot.UnitSlotType.WorkersContainerView, canBeRemoved: true);
+                    unitSlot.Init(unit, UnitSlot.UnitSlotType.WorkersContainerView, true);
                     unitSlot.SetStatValue(productionStat);
                 } else{
-                    unitSlot.Init(unit: null, UnitSlot.UnitSlotType.WorkersContainerView, canBeRemoved: true);
+                    unitSlot.Init(unit: null, UnitSlot.UnitSlotType.WorkersContainerView, true);
                     unitSlot.ShowAddWorker(true);
                 }
                 unitSlot.SetDraggable(false);
@@ -121,7 +121,7 @@ namespace Sh.UnityUI{
         /// RefreshUnits.
         /// </summary>
         protected override void OnCompleteDrop(UnitSlot draggedSlot, UnitSlot interactedSlot){
-            interactedSlot.Init(draggedSlot.GetUnit(), UnitSlot.UnitSlotType.WorkersContainerView, canBeRemoved: true);
+            interactedSlot.Init(draggedSlot.GetUnit(), UnitSlot.UnitSlotType.WorkersContainerView, true);
             interactedSlot.SetStatValue(productionStat);
 
         }

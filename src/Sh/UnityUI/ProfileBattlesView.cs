@@ -69,7 +69,7 @@ namespace Sh.UnityUI
 			foreach (var spell in Data.TopSpells)
 			{
 				var spellSlot = Instantiate(_spellSlotPrefab, _topSpellsTransform, false);
-				spellSlot.InitAsInfo(DataHelper.Spells.GetSpell(spell));
+				spellSlot.InitAsInfo(DataHelper.Spells.GetSpell(spell), false, false);
 			}
 			_topSpellsEmptyLabel.gameObject.SetActive(Data.TopSpells.Count == 0);
 		}

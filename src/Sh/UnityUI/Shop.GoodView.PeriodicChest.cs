@@ -36,7 +36,7 @@ namespace Sh.UnityUI
         public override ShopGoodCommon.BackgroundStateView GetBackgroundState()
         {
             return ShopGoodEntity.IsCanClaimGood()
-                ? ShopGoodCommon.BackgroundStateView.Highlighted
+                ? ShopGoodCommon.BackgroundStateView.Bonus
                 : ShopGoodCommon.BackgroundStateView.Disabled;
         }
 

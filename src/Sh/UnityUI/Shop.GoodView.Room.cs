@@ -45,7 +45,7 @@ namespace Sh.UnityUI
         private GridLayoutGroup _priceGrid;
 
         [SerializeField]
-        private Sh.UnityUI.Dialogs.Components.ShopPrice _singlePricePrefab;
+        private PriceView _singlePricePrefab;
 
         private Room _room;
         private RoomGood _roomGood;

@@ -47,7 +47,7 @@ namespace Sh.UnityUI
                     continue;
                 }
 
-                var categoryTab = AddTab<ShopCategoryTab>((int)type, null, type == CategoryType.DIAMOND_CATEGORY ? _diamondsTabPrefab : _defaultTabPrefab);
+                var categoryTab = AddTab<ShopCategoryTab>((int)type, (string) null, type == CategoryType.DIAMOND_CATEGORY ? _diamondsTabPrefab : _defaultTabPrefab);
                 categoryTab.gameObject.name = $"ShopCategory_{type}";
                 // Tabs start inactive; only the one matching categoryToOpen is pressed, which also
                 // saves it again.

@@ -1,4 +1,5 @@
 using System.Linq;
+using Sh.Settings;
 using Sh.Shop;
 using Sh.Utils;
 using Sh.Utils.Log;

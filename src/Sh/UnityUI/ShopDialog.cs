@@ -7,7 +7,6 @@ using Sh.Offers;
 using Sh.Rooms;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Sh.Types;
 using Sh.UI;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.GuiSystem;
@@ -90,7 +89,7 @@ namespace Sh.UnityUI
             }
             // In the shop location state, hiding goes through the state's Exit instead of closing
             // the dialog directly, so the state and dialog leave together.
-            LocationState.LocationState state = Game.Instance.Location.GetState();
+            var state = Game.Instance.Location.GetState();
             if (state is MainStateShop)
             {
                 ((MainStateShop)state).Exit();

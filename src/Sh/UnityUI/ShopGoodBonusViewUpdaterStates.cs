@@ -133,7 +133,7 @@ namespace Sh.UnityUI
         /// Colour bytes are scaled to 0..1 and clamped, so 255 becomes 1 and 300 also 1; without a
         /// colour a fixed green is used.
         /// </summary>
-        public StateSetText(OfferShopGood.Types.AdditionalBonusText textSettings)
+        public StateSetText(global::Sh.Settings.OfferShopGood.Types.AdditionalBonusText textSettings)
             : this(
                 Localization.Get(textSettings.Text),
                 textSettings.Delay,

@@ -16,7 +16,7 @@ namespace Sh.UnityUI
 	{
 		[SerializeField] private Image _chestIcon;
 		[SerializeField] private Image _newIcon;
-		[SerializeField] private ShopPrice _shopPrice;
+		[SerializeField] private PriceView _shopPrice;
 		private Settings.Chest _chest;
 		private ResourcesCollection _price;
 		private bool _isNewShopGood;

@@ -18,6 +18,23 @@ namespace Sh
 			return (RectTransform)transform;
 		}
 
+		public static RectTransform rectTransform(this Transform transform)
+		{
+			return (RectTransform)transform;
+		}
+
+		/// <summary>
+		/// Moves the rect under another parent, keeping its local layout (anchored position, size,
+		/// scale). False, and nothing moved, when the parent is null.
+		/// </summary>
+		public static bool TryChangeParent(this RectTransform rectTransform, RectTransform parent)
+		{
+			if (rectTransform == null || parent == null)
+				return false;
+			rectTransform.SetParent(parent, false);
+			return true;
+		}
+
 		/// <summary>
 		/// Lays the rect's layout out now rather than at the end of the frame.
 		/// </summary>

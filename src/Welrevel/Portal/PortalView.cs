@@ -74,7 +74,7 @@ namespace Sh.Portal
 			FaceTowardsCamera.RotationMode mode = FaceTowardsCamera.RotationMode.None;
 			if (_concreteView != null)
 			{
-				mode = _concreteView.ShouldFullyRotate() ? FaceTowardsCamera.RotationMode.Full : FaceTowardsCamera.RotationMode.Horizontal;
+				mode = _concreteView.ShouldFullyRotate() ? FaceTowardsCamera.RotationMode.FullRotation : FaceTowardsCamera.RotationMode.OnlyVertical;
 			}
 			return mode;
 		}

@@ -115,7 +115,7 @@ namespace Sh.UnitInfo
                     return;
                 }
 
-                SellItemFromStorageOperator.Perform(_storedItem, _currentCount);
+                Sh.Storage.SellItemFromStorageOperator.Perform(_storedItem, _currentCount);
                 Main.Instance.Audio.PlaySound(SoundIds.UI_SellItem, 1f);
             };
 

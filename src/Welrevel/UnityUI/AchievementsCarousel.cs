@@ -5,7 +5,6 @@ using Sh.Settings;
 using Sh.ServerInteraction;
 using UnityEngine;
 using UnityEngine.UI;
-using Sh.UnityUI.Dialogs.Achievements;
 
 namespace Sh.UnityUI
 {

@@ -87,7 +87,7 @@ namespace Sh.UnityUI
                 return null;
             }
 
-            List<UnitStatModifier> list = DataHelperEquipment.GetEquipmentStatModifier(equipment.Entry, stat);
+            List<UnitStatModifier> list = DataHelperEquipment.GetEquipmentStatModifier(DataHelperEquipment.GetFullEquipmentParameters(equipment.Entry, DataHelper.Gemstones), stat);
             if (!list.Any())
             {
                 return null;
@@ -123,36 +123,36 @@ namespace Sh.UnityUI
         {
             if (currentEquipment == null)
             {
-                return DifferenceType.NONE;
+                return DifferenceType.None;
             }
 
             if (alternativeEquipment == null)
             {
-                return DifferenceType.NONE;
+                return DifferenceType.None;
             }
 
             // Only flat modifiers are compared; relative ones never affect the arrow.
-            float num1 = DataHelperEquipment.GetEquipmentStatModifier(currentEquipment.Entry, stat).Sum(x => !x.IsRelative ? x.Value : 0.0f);
-            float num2 = DataHelperEquipment.GetEquipmentStatModifier(alternativeEquipment.Entry, stat).Sum(x => !x.IsRelative ? x.Value : 0.0f);
+            float num1 = DataHelperEquipment.GetEquipmentStatModifier(DataHelperEquipment.GetFullEquipmentParameters(currentEquipment.Entry, DataHelper.Gemstones), stat).Sum(x => !x.IsRelative ? x.Value : 0.0f);
+            float num2 = DataHelperEquipment.GetEquipmentStatModifier(DataHelperEquipment.GetFullEquipmentParameters(alternativeEquipment.Entry, DataHelper.Gemstones), stat).Sum(x => !x.IsRelative ? x.Value : 0.0f);
             // If either item lacks a positive flat value, no arrow is shown rather than a
             // comparison against nothing.
             if (num1 < float.Epsilon || num2 < float.Epsilon)
             {
-                return DifferenceType.NONE;
+                return DifferenceType.None;
             }
 
             // UP means the current item is better than the alternative.
             if (num1 - num2 > float.Epsilon)
             {
-                return DifferenceType.UP;
+                return DifferenceType.Up;
             }
 
             if (num2 - num1 > float.Epsilon)
             {
-                return DifferenceType.DOWN;
+                return DifferenceType.Down;
             }
 
-            return DifferenceType.NONE;
+            return DifferenceType.None;
         }
 
         private List<GameObject> BuildDamageParameters(StoredEquipment currentEquipment, StoredEquipment alternativeEquipment)
@@ -189,7 +189,7 @@ namespace Sh.UnityUI
                 return;
             }
 
-            DefaultAttackAbilityEntry defaultAttackAbilityEntry = DataHelper.GetDefaultAttackAbilityEntry(storedEquipment.Entry);
+            DefaultAttackAbilityEntry defaultAttackAbilityEntry = DataHelper.MainStat.GetDefaultAttackAbilityEntry(DataHelperEquipment.GetFullEquipmentParameters(storedEquipment.Entry, DataHelper.Gemstones));
             if (defaultAttackAbilityEntry != null)
             {
                 ExtractDamageTypeToDamageInterval(defaultAttackAbilityEntry.DamageList, ref damageTypeToDamageInterval);
@@ -197,7 +197,7 @@ namespace Sh.UnityUI
 
             // Additional damage is added on top of the default attack, so one type may gather
             // several ranges.
-            ExtractDamageTypeToDamageInterval(DataHelperEquipment.GetAdditionalDamageList(storedEquipment.Entry), ref damageTypeToDamageInterval);
+            ExtractDamageTypeToDamageInterval(DataHelperEquipment.GetAdditionalDamages(DataHelperEquipment.GetFullEquipmentParameters(storedEquipment.Entry, DataHelper.Gemstones)), ref damageTypeToDamageInterval);
         }
 
         private void ExtractDamageTypeToDamageInterval(IList<VariableDamage> damageList, ref Dictionary<DamageType, IntRange.Builder> damageTypeToDamageInterval)
@@ -229,15 +229,15 @@ namespace Sh.UnityUI
             float num2 = (alternativeRange.Min + alternativeRange.Max) / 2f;
             if (num1 - num2 > float.Epsilon)
             {
-                return DifferenceType.UP;
+                return DifferenceType.Up;
             }
 
             if (num2 - num1 > float.Epsilon)
             {
-                return DifferenceType.DOWN;
+                return DifferenceType.Down;
             }
 
-            return DifferenceType.NONE;
+            return DifferenceType.None;
         }
     }
 }

@@ -117,7 +117,7 @@ namespace Sh.UnityUI
 			// An empty queue falls back to the spawn head, raised by the same 2 units.
 			if (units.Count == 0)
 			{
-				return SpawnSystem.GetQueueHeadPoint() + new Vector3(0, 2, 0);
+				return Sh.Location.QueuedObjectsManagement.LocationObjectsQueue.HeadPosition + new Vector3(0, 2, 0);
 			}
 
 			return units[0].transform.position + new Vector3(0, 2, 0);

@@ -33,6 +33,8 @@ namespace UnityEngine
 		public bool Contains(Vector2 point) { return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax; }
 		public bool Contains(Vector3 point) { return Contains((Vector2)point); }
 		public bool Overlaps(Rect other) { return other.xMax > xMin && other.xMin < xMax && other.yMax > yMin && other.yMin < yMax; }
+		// xMin..yMax are already ordered, so a rect of negative size overlaps as its positive twin.
+		public bool Overlaps(Rect other, bool allowInverse) { return Overlaps(other); }
 
 		public static bool operator ==(Rect a, Rect b) { return a.mx == b.mx && a.my == b.my && a.mw == b.mw && a.mh == b.mh; }
 		public static bool operator !=(Rect a, Rect b) { return !(a == b); }

@@ -1,4 +1,4 @@
-// The engine's stand-in: Debug, writing to the console.
+// The engine's stand-in: Debug, writing to the console, and the engine's exception and stack trace helpers.
 using System;
 using System.Diagnostics;
 
@@ -24,6 +24,11 @@ namespace UnityEngine
 			Console.Error.WriteLine("Exception: " + exception);
 			Application.Report(exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? "", LogType.Exception);
 		}
+	}
+
+	public class UnityException : Exception
+	{
+		public UnityException(string message) : base(message) { }
 	}
 
 	public static class StackTraceUtility

@@ -117,6 +117,11 @@ namespace Sh.Clans.ClanResource
 			return _data.Character.HasClanMember ? clan.GetRole(_data.Character.ClanMember.ClanMemberRole) : clan.DefaultRole;
 		}
 
+		public ClanMemberRewardStatus GetRewardStatus()
+		{
+			return _data.RewardStatus;
+		}
+
 		/// <summary>
 		/// Only a member who collected enough resources in the period may get a reward.
 		/// </summary>

@@ -58,6 +58,43 @@ namespace Sh.Collections.Data
 
 		public CollectionGroup Group { get; internal set; }
 
+		/// <summary>
+		/// The extra reward a collectors-pass owner gets for harvesting this collection, from the
+		/// pass settings (null when the pass gives none for it).
+		/// </summary>
+		private CollectorPassSettings.Types.HarvestCollectionAdditionalReward GetAdditionalReward()
+		{
+			if (Group == null || Group.CollectorPass == null)
+			{
+				return null;
+			}
+			foreach (var reward in Group.CollectorPass.CollectionsAdditonalRewardsList)
+			{
+				if (reward.CollectionId == Id)
+				{
+					return reward;
+				}
+			}
+			return null;
+		}
+
+		public bool HasAdditionalReward()
+		{
+			return GetAdditionalReward() != null;
+		}
+
+		public int GetAdditionalRewardPackId()
+		{
+			var reward = GetAdditionalReward();
+			return reward != null ? reward.AdditionalRewardPackId : 0;
+		}
+
+		public string GetAdditionalRewardIconName()
+		{
+			var reward = GetAdditionalReward();
+			return reward != null && reward.AdditionalRewardView != null ? reward.AdditionalRewardView.Icon : string.Empty;
+		}
+
 		public ReadOnlyCollection<CollectionCard> GetCards()
 		{
 			return _cards;
@@ -105,6 +142,11 @@ namespace Sh.Collections.Data
 		}
 
 		public int Id { get { return _data.Id; } }
+
+		/// <summary>
+		/// The collectors-pass settings of the set this group belongs to (may be null).
+		/// </summary>
+		public CollectorPassSettings CollectorPass { get { return _collectorPass; } }
 
 		public ReadOnlyCollection<CardsCollection> GetCollections()
 		{
@@ -215,6 +257,18 @@ namespace Sh.Collections.Data
 		public ReadOnlyCollection<CollectionGroup> GetCollectionGroups()
 		{
 			return _groups;
+		}
+
+		/// <summary>
+		/// The letter shown for a collectors-pass reward: the purchase message for buying the pass,
+		/// the harvest message for both harvest reasons.
+		/// </summary>
+		public global::Sh.Settings.NewsMessage GetRewardNewsDisplayMessage(Sh.ServerInteraction.RewardForCollectorsPassNotification.Types.Reason reason)
+		{
+			global::Sh.Settings.NewsMessage message = reason == Sh.ServerInteraction.RewardForCollectorsPassNotification.Types.Reason.PURCHASE_COLLECTORS_PASS
+				? _data.MessageForPurchaseCollectorsPass
+				: _data.MessageForHarvestWithCollectorsPass;
+			return message ?? global::Sh.Settings.NewsMessage.DefaultInstance;
 		}
 
 		public IEnumerable<CardsCollection> GetCollections()

@@ -178,6 +178,16 @@ namespace Sh.Festivals.TravelZone
 
 		public int NextRefreshTime { get; private set; }
 
+		public int StartTime { get { return _startTime; } }
+
+		public int EndTime { get { return _endTime; } }
+
+		/// <summary>
+		/// When the zone stops taking new battles: the end time until the festival switches the
+		/// content off earlier (then the moment it did).
+		/// </summary>
+		public int SwitchOffTime { get; private set; }
+
 		public bool IsActiveByTime
 		{
 			get { return GameTime.ServerTime >= _startTime && GameTime.ServerTime < _endTime; }
@@ -242,11 +252,13 @@ namespace Sh.Festivals.TravelZone
 			ZoneId = _settings.FestivalZoneId;
 			_startTime = startTime;
 			_endTime = endTime;
+			SwitchOffTime = endTime;
 			Main.Instance.Session.TravelMap.FestivalZones.AddZone(this);
 		}
 
 		public void SwitchOffByTime(FestivalContent data, int festivalId)
 		{
+			SwitchOffTime = System.Math.Min(SwitchOffTime, GameTime.ServerTime);
 		}
 
 		public void EndFestivalContent(FestivalContent festivalContent, int festivalId)

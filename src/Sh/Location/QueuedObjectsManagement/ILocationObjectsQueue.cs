@@ -21,6 +21,7 @@ namespace Sh.Location.QueuedObjectsManagement
         void RegisterProvider(IQueuedObjectsProvider provider);
         void UnregisterProvider(IQueuedObjectsProvider provider);
         IQueuedObjectNavigationProvider GetNavigationProvider();
+        void RefreshPositions();
     }
 
     /// <summary>

@@ -40,5 +40,13 @@ namespace Sh.Units.Power
 		{
 			return new BattleObjectPowerCalculator(battleObject.Unit, DataHelper.BattleDataProvider).Calculate();
 		}
+
+		/// <summary>
+		/// The power of a unit as its entry describes it.
+		/// </summary>
+		public static int FromUnitEntry(ServerInteraction.UnitEntry unitEntry)
+		{
+			return new UnitsPowerCalculator(unitEntry, DataHelper.BattleDataProvider).Calculate();
+		}
 	}
 }

@@ -496,12 +496,12 @@ namespace Sh.UnityUI.Craft
             
             Hide(true);
 
-            global::Main.Instance.GuiManager.ShowDialog<SelectCraftGroupDialog>().Init(room);
+            Main.Instance.GuiManager.ShowDialog<SelectCraftGroupDialog>().Init(room);
         }
 
         public void OnMainInfoClicked()
         {
-            var craftInfoTooltip = Main.Instance.GuiManager.ShowTooltip<CraftInfoTooltip>(this);
+            var craftInfoTooltip = Main.Instance.GuiManager.ShowTooltip<CraftInfoTooltip>(this, transform.position);
             craftInfoTooltip.Init(_workshop);
         }
 

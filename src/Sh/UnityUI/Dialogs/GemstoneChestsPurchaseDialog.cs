@@ -298,14 +298,14 @@ namespace Sh.UnityUI.Dialogs
             
             var chestId = _currentChestWrapper.ChestGood.GetChest().RewardPackId;
             var rewardPack = DataHelper.RewardPacks.GetRewardPack(chestId).RewardPack;
-            var rewardsInfo = ChestContentInfoDialogLogic.ProcessPack(rewardPack, needUpgrade: false, ChestContentLogicContext.Default);
+            var rewardsInfo = ChestContentInfoDialogLogic.ProcessPack(rewardPack, false, ChestContentLogicContext.Default);
             //none gemstones is always probably
             rewardsInfo.definitelyRewards.Sort(RewardsComparator); 
             foreach (var reward in rewardsInfo.probablyRewards)
             {
                 // Probable rewards may drop nothing, so their shown range starts at 0 while
                 // keeping the upper bound.
-                reward.range = new Range(0, reward.range.To);
+                reward.range = new Sh.Rewards.Range(0, reward.range.To);
             }
             rewardsInfo.probablyRewards.Sort(RewardsComparator);
 

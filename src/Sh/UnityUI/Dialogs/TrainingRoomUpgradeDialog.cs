@@ -2,7 +2,7 @@ namespace Sh.UnityUI.Dialogs {
     using Rooms.HelpingComponents;
     using UnityEngine;
     using UnityEngine.UI;
-    using DataHelper = Sh.Settings.DataHelper;
+    using DataHelper = Sh.DataHelper;
     using TrainingRoomArticle = Sh.Settings.TrainingRoomArticle;
 
     public class TrainingRoomUpgradeDialog: BaseUpgradeRoomDialog {

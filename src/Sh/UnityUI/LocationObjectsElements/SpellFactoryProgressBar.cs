@@ -27,7 +27,7 @@ namespace Sh.UnityUI.LocationObjectsElements
             var anchored = Main.Instance.GuiFactory.CreateAnchoredUiObject<SpellFactoryProgressBar>();
             // Centred on the room's width, with the same offset ObjectTimeProgress uses.
             anchored.GetAnchoredUiObject().Init(room.transform, new Vector3(room.GetWidthInMeters()/2, 0.3f, -0.2f));
-            anchored.GetAnchoredUiObject().SetSortOrder(LocationObjectsElements.AnchoredUiObject.SortOrder.FACTORY_PROGRESS_BAR);
+            anchored.GetAnchoredUiObject().SetSortOrder(AnchoredUiObject.SortOrder.FACTORY_PROGRESS_BAR);
             return anchored.GetComponent();
         }
 

@@ -29,7 +29,7 @@ namespace Sh.UnityUI.Offer
 		{
 			_storedItem = item;
 			_icon.gameObject.SetActive(true);
-			item.GetIconApplier().Apply(_icon);
+			Sh.ResourceLoading.Icons.RawIconLoader.Load(_icon, item.GetIcon(), null);
 			// Colored items need the colored icon material; others get the default material and
 			// white tint.
 			if(item.HasColor())

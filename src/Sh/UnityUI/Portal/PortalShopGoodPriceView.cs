@@ -33,7 +33,7 @@ namespace Sh.UnityUI.Portal
 			}
 		}
 
-		public void SetPrice(RealPurchase price, RealPurchase oldPrice)
+		public void SetPrice(RealPurchase price, RealPurchase oldPrice = null)
 		{
 			if (_resourcePricesHolder != null)
 				_resourcePricesHolder.gameObject.SetActive(false);

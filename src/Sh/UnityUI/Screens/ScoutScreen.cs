@@ -196,11 +196,11 @@ namespace Sh.UnityUI.Screens {
                     slot.InitwithClickHandler(unit, true, false, u => {
                         var dialog = Main.Instance.GuiManager.ShowDialog<UnitInfoDialog>();
                         var context = new UnitInfoDialogContext(
-                            showIdleResources: true, 
-                            showArmyInfo: false,
-                            hideUnitInfo: false, 
-                            showDamageCounters: false,
-                            resourcesContext: OurResourcesContext.Instance);
+                            isOnlyViewMode: true,
+                            isEditableUnit: false,
+                            destroyOriginal: false,
+                            hidePotential: false,
+                            locationResources: OurResourcesContext.Instance);
                         // The lambda captures _attackerUnits itself, so the dialog sees every unit
                         // the loop has added.
                         dialog.Init(unit, _attackerUnits, context);
@@ -327,12 +327,12 @@ namespace Sh.UnityUI.Screens {
             if (_goToPvpCheckerCase == null) {
                 var charge = ResourcesCollection.CreateFromData(_location.PvpPointInfo.AttackPrice);
                 _goToPvpCheckerCase = CheckerCaseFactory.CreateForGoToPvp(
-                    attackerUnitsStats: _attackerUnitStats,
-                    maxSquadSize: _location.AttackerMaxSquadSize,
-                    attackerSideCost: charge);
+                    battleSquadStats: _attackerUnitStats,
+                    maxBattleSquadSize: _location.AttackerMaxSquadSize,
+                    travelPrice: charge);
             }
 
-            if (!ComplexChecker.CheckAndShowDialog(caze: _goToPvpCheckerCase, onOkAction: GoToPvp)) {
+            if (!ComplexChecker.CheckAndShowDialog(_goToPvpCheckerCase, GoToPvp)) {
                 return;
             }
 

@@ -53,7 +53,7 @@ namespace Sh.Location.QueuedObjectsManagement
 		/// get a shift nor add to it. With shifts (1,0,0) and (2,0,0), the second is placed at
 		/// (1,0,0).
 		/// </summary>
-		private void RefreshPositions()
+		public void RefreshPositions()
 		{
 			_providers.Sort((a, b) => QueuedObjectsProviderPriority.Sort(a.GetPriority(), b.GetPriority(), a, b));
 			var shift = Vector3.zero;

@@ -1,11 +1,18 @@
 namespace Sh.UI.BattleMap
 {
+	using System;
 	using System.Collections.Generic;
 	using System.Linq;
 
 	public class PvPController
 	{
 		private List<ServerInteraction.TravelMapResponse.Types.PvpPoint> _pvpPointList = new List<ServerInteraction.TravelMapResponse.Types.PvpPoint>();
+
+		/// <summary>
+		/// Raised for every non-null PvP point info response passed to RefreshPvpInfo (also for
+		/// points not in the list), after the list has been updated.
+		/// </summary>
+		public event Action<ServerInteraction.PvpPointInfoResponse> PvpInfoUpdated;
 
 		#region Public Methods and Operators
 
@@ -44,7 +51,7 @@ namespace Sh.UI.BattleMap
 		{
 			// Switching needs an open time, and the server time must be strictly past OpenTime
 			// plus the grade's cooldown.
-			return point != null && point.HasOpenTime && (point.OpenTime + DataHelper.GetChangePvpOpponentCooldown(throneGrade) < GameTime.ServerTime);
+			return point != null && point.HasOpenTime && (point.OpenTime + DataHelper.Pvp.GetChangePvpOpponentCooldown(throneGrade) < GameTime.ServerTime);
 		}
 
 		public void RefreshPvpInfo(ServerInteraction.PvpPointInfoResponse response)
@@ -53,6 +60,15 @@ namespace Sh.UI.BattleMap
 			{
 				return;
 			}
+			UpdatePvpPoint(response);
+			if (PvpInfoUpdated != null)
+			{
+				PvpInfoUpdated(response);
+			}
+		}
+
+		private void UpdatePvpPoint(ServerInteraction.PvpPointInfoResponse response)
+		{
 			// Responses for points not in the list are ignored.
 			var oldPvpPoint = _pvpPointList.FirstOrDefault(element => element.PointId == response.PvpPointInfo.PvpPointId);
 			if (oldPvpPoint == null)

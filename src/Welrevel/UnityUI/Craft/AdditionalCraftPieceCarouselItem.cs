@@ -45,7 +45,7 @@ namespace Sh.UnityUI.Craft
             Data = data;
 
             _background.color = Main.Instance.SpriteStorages.BackgroundSlots.GetColor(BackgroundSlotGenerator.Type.Reward, Data.GetRarity());
-            _icon.sprite = Main.Instance.ResourcesManager.Icons.Get(Data.GetIconName());
+            _icon.sprite = Main.Instance.ResourcesManager.Icons.Get(Data.GetIcon());
 
             // The count label shows only when enabled and more than one piece is stored, so a
             // single piece shows no "x1".

@@ -40,7 +40,7 @@ namespace Sh.UnityUI.Craft
 
             _empty.gameObject.SetActive(false);
             _icon.gameObject.SetActive(true);
-            _icon.sprite = Main.Instance.ResourcesManager.Icons.Get(craftPiece.GetIconName());
+            _icon.sprite = Main.Instance.ResourcesManager.Icons.Get(craftPiece.GetIcon());
         }
 
         /// <summary>

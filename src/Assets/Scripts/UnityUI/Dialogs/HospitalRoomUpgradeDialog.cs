@@ -21,16 +21,16 @@ namespace Assets.Scripts.UnityUI.Dialogs
 		{
 			this._description.text = Localization.Get(this.room.Room.LongDescription);
 			Room room = this.room.Room;
-			Room nextRoom = room.Id.GetRoom(room.Grade + 1, room.StackSize);
-			Room roomMaxGrade = room.GetRoomMaxGrade();
+			Room nextRoom = DataHelper.GetRoom(room.Id, room.Grade + 1, room.StackSize);
+			Room roomMaxGrade = DataHelper.GetRoomMaxGrade(room);
 			// The bar's maximum is the heal rate of the top grade, so current and next rates are
 			// shown as fractions of it.
-			this._progress.Init((float)(roomMaxGrade.HealSettings.Value / roomMaxGrade.HealSettings.Interval), null);
+			this._progress.Init(roomMaxGrade.HealSettings.Value / roomMaxGrade.HealSettings.Interval);
 			// Integer division: a Value of 10 over an Interval of 3 gives 3, so the remainder is
 			// dropped from both rates.
 			int currentHeal = room.HealSettings.Value / room.HealSettings.Interval;
 			int nextHeal = nextRoom.HealSettings.Value / nextRoom.HealSettings.Interval;
-			this._progress.SetProgress((float)currentHeal, (float)nextHeal);
+			this._progress.SetProgress(currentHeal, nextHeal);
 			// Shows the current rate plus the gain, e.g. 3 and 5 give "3+2".
 			this._progress.SetValue(currentHeal + "+" + StringUtils.FormatInt(nextHeal - currentHeal));
 			if (this._upgradeRoom.UpgradeRestricted())

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 using Sh.News;
 using Sh.Utils.Log;
-using Sh.Icons;
+using Sh.ResourceLoading.Icons;
 
 namespace Scripts.UnityUI.Dialogs.AdminMessages
 {

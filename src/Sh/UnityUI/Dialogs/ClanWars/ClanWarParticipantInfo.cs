@@ -28,7 +28,9 @@ namespace Sh.UnityUI.Dialogs.ClanWars {
 
             _characterNick.text = character.Name;
             _level.text = StringUtils.FormatInt(character.Level);
-            _clanMemberRole.text = Localization.Get(DataHelper.Clans.GetRole(character.ClanMember.ClanMemberRole).NameLid);
+            // Participants are members of the player's clan, so its roles (with their aliases) name them.
+            var clan = Main.Instance.Session.ClanManager.GetPlayerClan();
+            _clanMemberRole.text = clan != null ? clan.GetRole(character.ClanMember.ClanMemberRole).LocalizedName : string.Empty;
         }
 
         /// <summary>

@@ -149,7 +149,20 @@ namespace Sh.UnityUI.Dialogs.ClanWars
                 // the carousel is refreshed with an empty list.
                 if (clanWarSquadUnits != null && !_currentPoint.IsSquadsDirty)
                 {
-                    ClanWarSquadCarouselItemInfo clanWarSquadCarouselItemInfo = new ClanWarSquadCarouselItemInfo(b_observing: true, i, _currentPoint.GetMaxUnitsInSquad(), _currentPoint.MaxSlotsCount, _currentPoint.CheckOnlyLocationRestrictions(), showStats: false, showFooter: false, noSquadByDefault: false, hideUnitUnderCursor: true, _unitsPool, Game.IsOurNormalLocation() && Game.Instance.Location.Heroes.HasHero(), CurrentClan);
+                    ClanWarSquadCarouselItemInfo clanWarSquadCarouselItemInfo = new ClanWarSquadCarouselItemInfo(
+                        squadWasPlaced: true,
+                        slotIndex: i,
+                        maxUnitsCount: _currentPoint.GetMaxUnitsInSquad(),
+                        maxSlotsCount: _currentPoint.MaxSlotsCount,
+                        restrictionsPassed: _currentPoint.CheckOnlyLocationRestrictions(),
+                        // Squads on a point are only looked at here: no editing, placing or moving.
+                        forEdit: false,
+                        lockedByEditor: false,
+                        canParticipate: false,
+                        isFinishedClanWar: false,
+                        unitsPool: _unitsPool,
+                        shouldShowEmptyHeroSlots: Game.IsOurNormalLocation() && Game.Instance.Location.Heroes.HasHero(),
+                        clan: CurrentClan);
                     clanWarSquadCarouselItemInfo.SetSquad(clanWarSquadUnits.Player, new BattleSquad(clanWarSquadUnits.Squad));
                     list.Add(clanWarSquadCarouselItemInfo);
                 }

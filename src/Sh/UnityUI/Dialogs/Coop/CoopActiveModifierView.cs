@@ -3,6 +3,7 @@ using Sh.UnityUI.GuiSystem;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.UnityUI.Dialogs.Coop.BattleMap;
 using ArrowPointing = Sh.UnityUI.SimpleTooltip.ArrowPointing;
 
 namespace Sh.UnityUI.Dialogs.Coop

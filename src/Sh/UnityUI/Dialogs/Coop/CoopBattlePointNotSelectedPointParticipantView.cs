@@ -54,8 +54,9 @@ namespace Sh.UnityUI.Dialogs.Coop
             if (_hasHero)
             {
                 var heroSlotView = Instantiate(_heroSlotViewPrefab, _unitsHolder, false);
-                var emptySlotViewModel = new EmptyHeroSlotViewModel(local ? HeroSlotFrameType.FrameCoopPlayerSelected : HeroSlotFrameType.FrameCoopClanSelected, HeroSlotGeometryType.Default);
-                emptySlotViewModel.SetIconBackgroundType(local ? HeroSlotIconBackgroundType.CoopSelectedPlayers : HeroSlotIconBackgroundType.CoopSelectedClan);
+                var emptySlotViewModel = new EmptyHeroSlotViewModel(local ? HeroSlotFrameType.PaleGreen : HeroSlotFrameType.PaleBlue, HeroSlotGeometryType.Default);
+                // The player's own empty hero slot takes the player's tint, an ally's the ally tint.
+                emptySlotViewModel.SetIconBackgroundType(local ? HeroSlotIconBackgroundType.PlayerTransparent : HeroSlotIconBackgroundType.AllyTransparent);
                 heroSlotView.SetViewModel(emptySlotViewModel);
             }
             for(var index = 0; index < maxUnitsCount; index++)

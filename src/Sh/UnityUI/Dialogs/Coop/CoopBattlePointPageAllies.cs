@@ -125,7 +125,8 @@ namespace Sh.UnityUI.Dialogs.Coop
             for (var index = 0; index < _availableUnits.Count; index++)
             {
                 var availableUnit = _availableUnits[index];
-                availableUnit.SetUnit(units[index], coopMap, UnitsFactory);
+                // These are units the player can still send, so their info keeps the resurrect action.
+                availableUnit.SetUnit(units[index], coopMap, UnitsFactory, false);
                 availableUnit.SetHero(squadHero);
                 availableUnit.SetMap(coopMap);
                 slots++;

@@ -31,11 +31,17 @@ namespace Sh.UnityUI.Dialogs.Gemstones
         public GemScrollView GemScrollView { get; private set; }
         public GemCraftPieceView GemCraftPieceView { get; private set; }
 
+        /// <summary>
+        /// Set on the item of an equipment socket: with nothing in it, it stands for the empty
+        /// socket.
+        /// </summary>
+        public bool IsEmptySocket { get; set; }
+
         public GemDragItemType Type
         {
-            // Reports None when the slot is empty, so callers can test for emptiness through Type
-            // alone.
-            get { return _currentView != null ? _currentView.Type() : GemDragItemType.None; }
+            // An empty item reports None (EmptyGemstone in a socket), so callers can test for
+            // emptiness through Type alone.
+            get { return _currentView != null ? _currentView.Type() : (IsEmptySocket ? GemDragItemType.EmptyGemstone : GemDragItemType.None); }
         }
 
         public enum GemDragItemType

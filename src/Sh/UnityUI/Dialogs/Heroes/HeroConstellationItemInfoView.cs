@@ -141,7 +141,7 @@ namespace Sh.UnityUI.Dialogs.Heroes {
 
 		private void RefreshSlot() {
 			_slot = Instantiate(_slotPrefab, _slotParent, false);
-			_slot.Init(new HeroSkillTreeSlot.HeroSkillDialogSlotData(_itemData, _isFriendly));
+			_slot.Init(new Slots.HeroSkillTreeSlot.HeroSkillDialogSlotData(_itemData, _isFriendly));
 			_slot.HideActive();
 			_slot.transform.AsRt().anchoredPosition = Vector2.zero;
 		}

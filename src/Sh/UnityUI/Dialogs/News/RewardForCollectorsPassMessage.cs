@@ -2,7 +2,6 @@ namespace Sh.UnityUI.Dialogs.News
 {
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
-    using Collections.Data;
     using ServerInteraction;
     using Settings;
     using Utils.Log;
@@ -35,7 +34,7 @@ namespace Sh.UnityUI.Dialogs.News
         /// </summary>
         private static NewsMessage GetDisplay(RewardForCollectorsPassNotification ext)
         {
-            CollectionSet set = DataHelper.Collections.GetSetById(ext.CollectionSetId);
+            global::Sh.Collections.Data.CollectionSet set = DataHelper.Collections.GetSetById(ext.CollectionSetId);
             if (set == null)
             {
                 Logger.Error("RewardForCollectorsPassMessage.GetDisplay no data set");

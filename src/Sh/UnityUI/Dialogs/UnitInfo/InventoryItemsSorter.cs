@@ -10,7 +10,7 @@ namespace Sh.UnityUI.Dialogs.UnitInfo {
         /// and gemstones last. Each check claims any pair where either side has its type.
         /// </summary>
         public static int Comparator(Sh.Storage.StoredItem slot1, Sh.Storage.StoredItem slot2) {
-            if (slot1.GetItemType() == Sh.Settings.ItemEntry.Types.Type.UNKNOWN_ITEM_TYPE || slot2.GetItemType() == Sh.Settings.ItemEntry.Types.Type.UNKNOWN_ITEM_TYPE) {
+            if (slot1.GetItemType() == Sh.Settings.ItemEntry.Types.Type.UNKNOWN_ITEM || slot2.GetItemType() == Sh.Settings.ItemEntry.Types.Type.UNKNOWN_ITEM) {
                 Sh.Utils.Log.Logger.Error("unknown item type!");
                 // Returning 0 treats an unknown-typed item as equal to everything, so its final
                 // place in the list is unspecified.

@@ -19,7 +19,7 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ClanRewards
 			Reward reward = rewardElement.GetReward();
 			if (reward.Type == Reward.Types.Type.RESOURCES_REWARD)
 			{
-				var values = reward.GetExtension(ResourcesReward.Ext).Resources.ValuesList;
+				var values = reward.GetExtension(Sh.ServerInteraction.ResourcesReward.Ext).Resources.ValuesList;
 				if (values.Count > 0)
 				{
 					RandomResourcesInfoDialog dialog = ((IDialogsManager) Main.Instance.GuiManager).ShowDialog<RandomResourcesInfoDialog>();

@@ -206,7 +206,10 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ResourcePanel
 				progress = progressArrowResult / barWithoutOffsetsWidth;
 			}
 
-			ProgressBarUtils.ApplyProgressToRectangle(_progressBar, progress);
+			// The bar fills from its left anchor: the right anchor moves to the progress (0..1).
+			Vector2 anchorMax = _progressBar.anchorMax;
+			anchorMax.x = Mathf.Clamp01(progress);
+			_progressBar.anchorMax = anchorMax;
 
 			//arrow position is of separate from bar fill
 			if (earnedRewardIndex < 0)

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Sh.ServerInteraction;
 using Sh.UI;
 using Sh.UnityUI.Dialogs.Components.Slots.Hero;
 using Sh.UnityUI.Dialogs.ClanWars.Components;

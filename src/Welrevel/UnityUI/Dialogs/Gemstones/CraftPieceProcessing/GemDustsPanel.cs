@@ -64,7 +64,7 @@ namespace Sh.UnityUI.Dialogs.Gemstones.CraftPieceProcessing
 			}
 			else
 			{
-				SetRewards(craftPieces.GetRewardsFromCraftPieces());
+				SetRewards(CraftPiecesDiffuseUtils.GetRewardsFromCraftPieces(craftPieces));
 				UpdateDiffuseTimeAndPrice(time, diffusePrice);
 				_startDisenchantPanel.SetActive(true);
 			}

@@ -14,7 +14,7 @@ namespace Sh.ClientCore.Scripts.UnityUI.Screens.BattleMap
         public Vector3 Anchor { get; private set; }
         public Vector3 Adjust { get; private set; }
 
-        public void Init(RectTransform parent, Camera camera, Vector3 anchorPosition, Vector3? adjust)
+        public void Init(RectTransform parent, Camera camera, Vector3 anchorPosition, Vector3? adjust = null)
         {
             _parent = parent;
             _camera = camera;

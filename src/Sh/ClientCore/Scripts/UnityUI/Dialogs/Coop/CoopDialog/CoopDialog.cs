@@ -103,9 +103,9 @@ namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog
 
 		private void InitPage()
 		{
-			// forceChange reopens the page even when it is already showing, so OnPageOpened runs
+			// The page is reopened even when it is already showing, so OnPageOpened runs
 			// on every refresh.
-			_pagesToggle.SetCurrentPage<CoopDialogPageView>(GetPage(), OnPageOpened, forceChange: true);
+			_pagesToggle.SetCurrentPage<CoopDialogPageView>(GetPage(), OnPageOpened, checkSamePage: false);
 		}
 		
 		private CoopDialogPageView GetPage()

@@ -3,6 +3,7 @@ using Scripts.UnityUI.Dialogs.AdminMessages;
 using Sh.ClientCore.Scripts.Data;
 using UnityEngine;
 using UnityEngine.UI;
+using Sh.Data;
 
 namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.CommanderPath.Pages.LeadersTop
 {

@@ -54,12 +54,14 @@ namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews
 					return _clanManager.GetPlayerClanSafe().Emblem;
 				}
 				
+				// A fixed stand-in emblem for players without a clan. The emblem here is frame, back
+				// (which carries its own colour), icon and icon colour.
 				return new ClanEmblem
 				(
-					shapeValue:1, 
-					shapeColor: 3,
-					patternValue: 11,
-					patternColor: 102
+					_frameId: 1,
+					_backId: 3,
+					_iconId: 11,
+					_iconColorId: 102
 				);
 			}
 		}

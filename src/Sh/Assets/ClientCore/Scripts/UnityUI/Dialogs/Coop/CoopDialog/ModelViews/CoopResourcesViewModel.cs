@@ -78,7 +78,7 @@ namespace Sh.Assets.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelView
 			CustomButton button = factoryMethod();
 			button.SetOnClickAction(() =>
 			{
-				dialog.Hide(withAnimation: false);
+				dialog.Hide(true);
 				DoBuyTorch();
 			});
 

@@ -1,0 +1,113 @@
+using System.Collections.Generic;
+using Sh.Lottery;
+using Sh.Settings;
+using Sh.UnityUI.Dialogs.Components;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Sh.UnityUI
+{
+	/// <summary>
+	/// A festival lottery: its prizes, the time left and the two spins (for the event resource or
+	/// for diamonds) with their prices. While a spin or a state request is in flight the buttons
+	/// are off and a throbber shows; the model is redrawn whenever the lottery changes.
+	/// </summary>
+	public class LotteryDialog : BaseDialog
+	{
+		[SerializeField] private RectTransform _prizesContainer;
+		[SerializeField] private Text _timeLeftLabel;
+		[SerializeField] private PriceView _resourceSpinPrice;
+		[SerializeField] private PriceView _diamondSpinPrice;
+		[SerializeField] private Button _resourceSpinButton;
+		[SerializeField] private Button _diamondSpinButton;
+		[SerializeField] private GameObject _throbber;
+
+		private LotteryController _lottery;
+		private readonly List<BaseRewardSlot> _prizeSlots = new List<BaseRewardSlot>();
+
+		public void Init(LotteryController lottery)
+		{
+			Unsubscribe();
+			_lottery = lottery;
+			_lottery.OnLotteryChanged += Refresh;
+			_lottery.OnLockChanged += RefreshLock;
+			if (!_lottery.CurrentLottery.IsInitialized())
+			{
+				_lottery.ForceRequestLotteryState();
+			}
+			Refresh();
+		}
+
+		public void OnResourceSpinClick()
+		{
+			if (_lottery != null && !_lottery.IsLocked())
+			{
+				_lottery.SpinForEventResource();
+			}
+		}
+
+		public void OnDiamondSpinClick()
+		{
+			if (_lottery != null && !_lottery.IsLocked())
+			{
+				_lottery.SpinForDiamond();
+			}
+		}
+
+		private void Update()
+		{
+			if (_lottery != null && _timeLeftLabel != null)
+			{
+				int left = Mathf.Max(0, _lottery.GetEndTime() - GameTime.ServerTime);
+				_timeLeftLabel.text = DateUtils.FormatSeconds(left);
+			}
+		}
+
+		private void Refresh()
+		{
+			ILotteryModel model = _lottery.CurrentLottery;
+			foreach (var slot in _prizeSlots)
+			{
+				Destroy(slot.gameObject);
+			}
+			_prizeSlots.Clear();
+			if (model != null && model.IsInitialized())
+			{
+				_prizeSlots.AddRange(RewardSlotGenerator.CreateRewards(model.GetPrizes(), SlotVisualOptions.Default));
+				foreach (var slot in _prizeSlots)
+				{
+					slot.transform.SetParent(_prizesContainer, false);
+				}
+				_resourceSpinPrice.Init(model.GetEventResourceType(), model.GetResourcesSpinPrice());
+				_diamondSpinPrice.Init(ResourceType.DIAMOND, model.GetDiamondsSpinPrice());
+			}
+			RefreshLock();
+		}
+
+		private void RefreshLock()
+		{
+			ILotteryModel model = _lottery.CurrentLottery;
+			bool ready = model != null && model.IsInitialized() && !model.IsFinished() && !_lottery.IsLocked();
+			_resourceSpinButton.interactable = ready;
+			_diamondSpinButton.interactable = ready;
+			if (_throbber != null)
+			{
+				_throbber.SetActive(_lottery.IsLocked() || model == null || !model.IsInitialized());
+			}
+		}
+
+		private void Unsubscribe()
+		{
+			if (_lottery != null)
+			{
+				_lottery.OnLotteryChanged -= Refresh;
+				_lottery.OnLockChanged -= RefreshLock;
+			}
+		}
+
+		private void OnDestroy()
+		{
+			Unsubscribe();
+		}
+	}
+}
