@@ -71,6 +71,14 @@ namespace Start
             {
                 new Sh.CustomizeFlagSettings.FlagMeshes { name = "FlagBase", meshStatic = new Mesh(), meshWaving = new Mesh() },
             };
+            // The default background prefab (from its bundle) holds its back layer.
+            var background = Resources.Load<GameObject>("memory/" + GameServer.GameResources.CustomizeAssetName);
+            if (background.transform.Find("Background_Castle/Background_Back") == null)
+            {
+                var castle = new GameObject("Background_Castle");
+                castle.transform.SetParent(background.transform, false);
+                new GameObject("Background_Back").transform.SetParent(castle.transform, false);
+            }
             // The default weather prefab holds its effect as its first child.
             var weather = Resources.Load<GameObject>("Prefabs/Customize/Weather/" + GameServer.GameResources.CustomizeAssetName);
             if (weather.transform.childCount == 0)
@@ -82,7 +90,11 @@ namespace Start
             {
                 if (scene.name == "Location")
                 {
-                    EngineHost.CreateSceneObject("Game").AddComponent<Game>();
+                    var game = EngineHost.CreateSceneObject("Game").AddComponent<Game>();
+                    // The scene's castle walls: one wall tile and one back tile to repeat.
+                    Sh.LocationViewSettings view = game.GetLocationView().GetSettings();
+                    view._verticalWallTilesPrefabs = new[] { EngineHost.CreateSceneObject("WallTile") };
+                    view._verticalBackTilesPrefabs = new[] { EngineHost.CreateSceneObject("BackTile") };
                 }
             };
             // The scene's object: a placeholder, so the components the scene wires get blank

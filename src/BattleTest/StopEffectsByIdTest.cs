@@ -1,8 +1,6 @@
 using Sh.Settings;
 
 namespace BattleTest {
-    using AbilitySystem;
-    using SharedData;
 
     /// <summary>
     /// Passes only if both defender buffs are still present between 9.7 and 11 seconds, and after
@@ -25,15 +23,16 @@ namespace BattleTest {
             AddUnit(Side.DEFENDER, "FIGHTER/100", string.Empty, "6660003, 6660006", 0);
         }
 
+        // Units are numbered from 1, attackers first, so the only defender is SECOND_UNIT.
         protected override void ExecuteTest() {
             //Проверяем, что оба баффа прожили до 10 секунд
             if (GetBattleTime() > 9.7f && GetBattleTime() < 11f) {
                 // This check runs on every call inside the window; one miss fails the test
                 // immediately.
-                if (GetAbilitiesOnUnit(BattleUnit.SIDE_DEFENDER).Count == _abilitiesOnUnitBefore) {
+                if (GetAbilitiesOnUnit(SECOND_UNIT).Count == _abilitiesOnUnitBefore) {
                     _continueTest = true;
                 } else {
-                    Finish(false, $"Было наложено {GetAbilitiesOnUnit(BattleUnit.SIDE_DEFENDER).Count} абилок, а ожидалось {_abilitiesOnUnitBefore}");
+                    Finish(false, $"Было наложено {GetAbilitiesOnUnit(SECOND_UNIT).Count} абилок, а ожидалось {_abilitiesOnUnitBefore}");
                 }
             }
 
@@ -41,12 +40,12 @@ namespace BattleTest {
             if (GetBattleTime() > 11.5f && _continueTest) {
                 // Index 0 is read only after the count equals one, so the id check never runs on
                 // an empty list.
-                if (GetAbilitiesOnUnit(BattleUnit.SIDE_DEFENDER).Count == _abilitiesOnUnitAfter && GetAbilitiesOnUnit(BattleUnit.SIDE_DEFENDER)[0].AbilityData.Ability.Id == _abilityId) {
+                if (GetAbilitiesOnUnit(SECOND_UNIT).Count == _abilitiesOnUnitAfter && GetAbilitiesOnUnit(SECOND_UNIT)[0].AbilityData.Ability.Id == _abilityId) {
                     Finish(true);
-                } else if(GetAbilitiesOnUnit(BattleUnit.SIDE_DEFENDER).Count != _abilitiesOnUnitAfter) {
-                    Finish(false, $"Осталось {GetAbilitiesOnUnit(BattleUnit.SIDE_DEFENDER).Count} абилок, а ожидалось что {_abilitiesOnUnitAfter}");
-                } else if (GetAbilitiesOnUnit(BattleUnit.SIDE_DEFENDER)[0].AbilityData.Ability.Id != _abilityId) {
-                    Finish(false, $"Осталась наложена абилка id {GetAbilitiesOnUnit(BattleUnit.SIDE_DEFENDER)[0].AbilityData.Ability.Id}, а должна была {_abilityId}");
+                } else if(GetAbilitiesOnUnit(SECOND_UNIT).Count != _abilitiesOnUnitAfter) {
+                    Finish(false, $"Осталось {GetAbilitiesOnUnit(SECOND_UNIT).Count} абилок, а ожидалось что {_abilitiesOnUnitAfter}");
+                } else if (GetAbilitiesOnUnit(SECOND_UNIT)[0].AbilityData.Ability.Id != _abilityId) {
+                    Finish(false, $"Осталась наложена абилка id {GetAbilitiesOnUnit(SECOND_UNIT)[0].AbilityData.Ability.Id}, а должна была {_abilityId}");
                 }
             }
         }

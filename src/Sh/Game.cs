@@ -34,6 +34,7 @@ namespace Sh
         public static void SetGameId(int id)
         {
             Id = id;
+            UnityUI.GameIdHolder.Instance.SetGameId(id);
         }
 
         public static bool LocationExists()
@@ -75,6 +76,9 @@ namespace Sh
         private void Awake()
         {
             MutableInstance.SetGame(this);
+            // The scene's location view: the castle customization reads it before the location
+            // is built.
+            _locationView = GetComponentInChildren<LocationView>() ?? gameObject.AddComponent<LocationView>();
         }
 
         /// <summary>
@@ -89,6 +93,8 @@ namespace Sh
             _locationView = GetComponentInChildren<LocationView>() ?? gameObject.AddComponent<LocationView>();
 
             Main.Instance.TimeUpdater.AddCollection(_timedObjects);
+            // The rooms' shared light and door materials, which the rooms' furniture uses.
+            Sh.Rooms.RoomPartsBatcher.Init();
             Location = factory.CreateLocation(customizeCastle);
             Location.Init(factory.CreateDefaultState(data), data, _timedObjects);
         }

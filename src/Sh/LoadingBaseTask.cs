@@ -33,6 +33,15 @@ namespace Sh
             OnAbort();
         }
 
+        /// <summary>
+        /// The step's name in the loading log: the task's type, or for a wrapper the task it
+        /// wraps.
+        /// </summary>
+        public virtual string Name
+        {
+            get { return GetType().Name; }
+        }
+
         protected abstract void Perform();
 
         protected virtual void OnAbort()

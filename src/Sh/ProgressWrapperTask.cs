@@ -9,6 +9,11 @@ namespace Sh
         private readonly float _from;
         private readonly float _to;
 
+        public override string Name
+        {
+            get { return _task.Name; }
+        }
+
         public ProgressWrapperTask(LoadingBaseTask task, float from, float to)
         {
             _task = task;

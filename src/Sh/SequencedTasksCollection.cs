@@ -22,7 +22,7 @@ namespace Sh
 
         public void AddTask(LoadingBaseTask task, float maxDuration)
         {
-            _tasks.Add(_logTaskTimes ? new TimeLoggingTaskWrapper(task, task.GetType().Name) : task);
+            _tasks.Add(_logTaskTimes ? new TimeLoggingTaskWrapper(task, task.Name) : task);
             _weights.Add(maxDuration);
             _totalWeight += maxDuration;
         }

@@ -13,6 +13,7 @@ using Google.ProtocolBuffers;
 using Sh;
 using Sh.ResourceLoading;
 using Sh.Settings;
+using LocationBounds = Sh.Settings.LocationBounds;
 
 namespace GameServer
 {
@@ -34,6 +35,11 @@ namespace GameServer
             return Text("assets\n" + string.Join("\n", assets) + "\n");
         }
 
+        private static string RoomBundleName(Room room)
+        {
+            return "assets/rooms/" + room.PrefabName.ToLower() + "_" + DeviceUtils.GetGraphicsQualityAsString() + "_" + DeviceUtils.Platform() + ".unity3d";
+        }
+
         public static Dictionary<string, byte[]> Generate()
         {
             var files = new Dictionary<string, byte[]>
@@ -43,7 +49,7 @@ namespace GameServer
                 { "localization/localization.lid", Text(string.Empty) },
                 { new Sh.Locale("English", "English", "en", 0).GetFile(), Text(string.Empty) },
                 { "localization/badWords.bytes", new byte[0] },
-                { "assets/audio/music.json", Text("[]") },
+                { "assets/audio/music.json", Text("[{\"id\":\"" + MainTheme + "\",\"file\":\"" + MainTheme + "\"}]") },
                 { "assets/audio/sounds.json", Text("[]") },
                 { Sh.ResourceLoading.Icons.ResourcesIcons.IconsManifestFileName, Text("{}") },
                 // The icons are ready once the preloaded icon bundles are: the client waits for at
@@ -57,6 +63,13 @@ namespace GameServer
                 { Sh.Location.BaseCustomizeMaterialTextureLoader.GetFullBundleName(CustomizeAssetName), Bundle("Texture2D " + CustomizeAssetName) },
                 { Sh.Location.CustomizeBackgroundLoader.GetFullBundleName(CustomizeAssetName), Bundle("GameObject " + CustomizeAssetName) },
                 { Sh.Location.CustomizeBridgeLoader.GetFullBundleName(CustomizeAssetName), Bundle("GameObject " + CustomizeAssetName) },
+                { Sh.Battle.LoadingTasks.CustomizedCastleBattlegroundLoader.GetBackgroundBundleName(CustomizeAssetName), Bundle("GameObject " + CustomizeAssetName) },
+                { Sh.Battle.LoadingTasks.CustomizedCastleBattlegroundLoader.GetBridgeBundleName(CustomizeAssetName), Bundle("GameObject " + CustomizeAssetName) },
+                // The rooms' graphics, one bundle a room, named as GraphicUtils names them.
+                { RoomBundleName(Rooms[0]), Bundle("GameObject " + Rooms[0].PrefabName) },
+                { RoomBundleName(Rooms[1]), Bundle("GameObject " + Rooms[1].PrefabName) },
+                // The rooms' texture atlas (the rooms' shared materials take it).
+                { "assets/rooms/Atlases/" + Sh.ResourceLoading.MaterialsManager.GetBundleName("atlas"), Bundle("Texture2D atlas") },
             };
             var manifest = new StringBuilder(ManifestVersion + "\n");
             foreach (var file in files.OrderBy(pair => pair.Key, StringComparer.Ordinal))
@@ -82,8 +95,12 @@ namespace GameServer
         private static Room CreateRoom(int id, Room.Types.Type type, string name)
         {
             string lid = "LID.Room." + name;
-            return new Room(id, type, 1, 1, lid + ".Name", 0, name, lid + ".LongDescription", lid + ".ShortDescription", 0,
+            var room = new Room(id, type, 1, 1, lid + ".Name", 0, name, lid + ".LongDescription", lid + ".ShortDescription", 0,
                 new Resources(new List<Resources.Types.ResourceValue>()), RoomCellSize, 0, false, name, null, null, null, null, null);
+            // The throne room's own part (its storage capacity and the rest), plainly filled.
+            return type == Room.Types.Type.THRONE
+                ? room.SetExtension(ThroneRoomArticle.Ext, (ThroneRoomArticle) Filled(typeof(ThroneRoomArticle), 0, new HashSet<Type>()))
+                : room;
         }
 
         /// <summary>
@@ -134,6 +151,24 @@ namespace GameServer
             {
                 return CreateCustomizeCastle();
             }
+            if (type == typeof(Happiness))
+            {
+                // One happiness scale grade over the whole range, and at the first throne grade
+                // one point lost an hour while online.
+                return new Happiness(0, 100,
+                    new List<HappinessScaleGrade> { new HappinessScaleGrade(0, 100, string.Empty, null, null) },
+                    new List<HappinessByThroneLevel> { new HappinessByThroneLevel(1, new IntervalValue(3600, 1), null) },
+                    null);
+            }
+            if (type == typeof(LocationBounds))
+            {
+                // The castle's bounds at the first throne grade: room for the rooms on the
+                // ground row and a few rows up.
+                return new LocationBounds(0, 0, 0, new List<LocationBounds.Types.SizeFromThroneDependency>
+                {
+                    new LocationBounds.Types.SizeFromThroneDependency(1, RoomCellSize * 6, 6),
+                });
+            }
             return (IMessageLite) Filled(type, 0, new HashSet<Type>());
         }
 
@@ -141,6 +176,11 @@ namespace GameServer
         /// The name of the default customization items' textures and prefabs.
         /// </summary>
         public const string CustomizeAssetName = "default";
+
+        /// <summary>
+        /// The location's music (the client's MusicIds.MainTheme).
+        /// </summary>
+        private const string MainTheme = "ambience";
 
         /// <summary>
         /// Castle customization: every category has its default item (id 1), which a new castle
@@ -152,7 +192,7 @@ namespace GameServer
             foreach (CustomizeCastleType type in Enum.GetValues(typeof(CustomizeCastleType)))
             {
                 var item = (CustomizeCastleItemInfo) Filled(typeof(CustomizeCastleItemInfo), 1, new HashSet<Type>(),
-                    new Dictionary<string, object> { { "_id", 1 }, { "_textureName", CustomizeAssetName }, { "_prefabName", CustomizeAssetName } });
+                    new Dictionary<string, object> { { "_id", 1 }, { "_textureName", CustomizeAssetName }, { "_prefabName", CustomizeAssetName }, { "_battlePrefabName", CustomizeAssetName } });
                 categories.Add(new CustomizeCastleCategory(type, "LID.Customize." + type, new List<CustomizeCastleItemInfo> { item }));
             }
             return new CustomizeCastleSettings(1, categories, null, null);

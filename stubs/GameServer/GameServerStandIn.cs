@@ -196,7 +196,15 @@ namespace GameServer
             }
             var noResources = new Sh.Settings.Resources(new List<Sh.Settings.Resources.Types.ResourceValue>());
             return new Sh.ServerInteraction.Location(noResources, 0, 0, 0, rooms, new List<UnitEntry>(), new List<Sh.ServerInteraction.StoredItem>(),
-                new List<ObstacleEntry>(), 1, null, new List<AnimalEntry>(), noResources, new List<AutoClickerEntry>(), null);
+                new List<ObstacleEntry>(), 1, Plain<HappinessEntry>(), new List<AnimalEntry>(), noResources, new List<AutoClickerEntry>(), new HeroState(null, null));
+        }
+
+        /// <summary>
+        /// A part of the castle in its plainest filled form (see GameResources.Filled).
+        /// </summary>
+        private static T Plain<T>()
+        {
+            return (T) GameResources.Filled(typeof(T), 0, new HashSet<Type>());
         }
 
         /// <summary>

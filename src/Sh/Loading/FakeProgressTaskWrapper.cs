@@ -16,9 +16,17 @@ namespace Sh.Loading
 
         private long _startMilliseconds;
 
+        private readonly string _name;
+
+        public override string Name
+        {
+            get { return _name; }
+        }
+
         public FakeProgressTaskWrapper(LoadingBaseTask task, string sharedDataSuffix, float defaultTime)
         {
             _task = task;
+            _name = task.Name;
             _sharedDataKey = SharedDataPrefix + "_" + sharedDataSuffix;
             // At least 1 ms avoids dividing by zero; default 4 seconds is stored as 4000.
             _previousCompleteTime = UnityEngine.Mathf.Max(1, SharedData.Common.LoadInt(_sharedDataKey, (int) (defaultTime * 1000)));

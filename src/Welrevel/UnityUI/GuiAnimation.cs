@@ -5,6 +5,7 @@ using Logger = Sh.Utils.Log.Logger;
 
 namespace Sh.UnityUI
 {
+    [RequireComponent(typeof(Animation))]
     public class GuiAnimation : MonoBehaviour
     {
         private bool animInProgress;

@@ -101,7 +101,27 @@ namespace UnityEngine
 			loaded.Add(b);
 			return b;
 		}
-		public static AssetBundle LoadFromMemory(byte[] binary) { return binary != null && binary.Length > 0 ? Open("memory") : null; }
+		// A bundle's bytes may list its assets, one a line as "Type name" (for example "GameObject
+		// background" or "Texture2D roof"); the bundle then gives placeholders of those, as Resources
+		// gives. Other bytes make a bundle without assets.
+		public static AssetBundle LoadFromMemory(byte[] binary)
+		{
+			if (binary == null || binary.Length == 0) return null;
+			var b = Open("memory");
+			const string header = "assets\n";
+			var text = System.Text.Encoding.UTF8.GetString(binary);
+			if (!text.StartsWith(header)) return b;
+			foreach (var line in text.Substring(header.Length).Split('\n'))
+			{
+				var parts = line.Trim().Split(' ');
+				if (parts.Length != 2) continue;
+				var type = typeof(Object).Assembly.GetTypes().FirstOrDefault(t => t.Name == parts[0] && typeof(Object).IsAssignableFrom(t));
+				if (type != null) b.assets.Add(new KeyValuePair<string, Type>(parts[1], type));
+			}
+			b.assetNames = b.assets.Select(a => a.Key).ToArray();
+			return b;
+		}
+		readonly List<KeyValuePair<string, Type>> assets = new List<KeyValuePair<string, Type>>();
 		public static AssetBundle LoadFromMemory(byte[] binary, uint crc) { return LoadFromMemory(binary); }
 		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return Request(LoadFromMemory(binary)); }
 		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc) { return LoadFromMemoryAsync(binary); }
@@ -112,11 +132,15 @@ namespace UnityEngine
 		public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
 		public Object LoadAsset(string name, Type type) { return AssetLoader.Load(this.name + "/" + name, type); }
 		public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
-		public Object[] LoadAllAssets() { return new Object[0]; }
-		public T[] LoadAllAssets<T>() where T : Object { return new T[0]; }
-		public Object[] LoadAllAssets(Type type) { return new Object[0]; }
-		public AssetBundleRequest LoadAllAssetsAsync() { var r = new AssetBundleRequest(); r.Complete(); return r; }
-		public AssetBundleRequest LoadAllAssetsAsync<T>() { return LoadAllAssetsAsync(); }
+		public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
+		public T[] LoadAllAssets<T>() where T : Object { return LoadAllAssets(typeof(T)).Cast<T>().ToArray(); }
+		public Object[] LoadAllAssets(Type type)
+		{
+			return assets.Where(a => type.IsAssignableFrom(a.Value)).Select(a => AssetLoader.Load(name + "/" + a.Key, a.Value)).Where(o => o != null).ToArray();
+		}
+		public AssetBundleRequest LoadAllAssetsAsync() { return LoadAllAssetsAsync(typeof(Object)); }
+		public AssetBundleRequest LoadAllAssetsAsync<T>() { return LoadAllAssetsAsync(typeof(T)); }
+		public AssetBundleRequest LoadAllAssetsAsync(Type type) { var r = new AssetBundleRequest(); r.loadedAll = LoadAllAssets(type); r.loaded = r.loadedAll.FirstOrDefault(); r.Complete(); return r; }
 		public void Unload(bool unloadAllLoadedObjects) { loaded.Remove(this); }
 	}
 }

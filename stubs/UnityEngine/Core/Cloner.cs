@@ -65,7 +65,7 @@ namespace UnityEngine
 			}
 			if (parent != null) { rect.parentTransform = parent; parent.children.Add(rect); }
 			foreach (var child in source.transform.children) CopyTree(child.go, rect, map);
-			foreach (var c in g.components) if (!(c is Transform)) Lifecycle.Attached(c);
+			foreach (var c in g.components) if (!(c is Transform)) Lifecycle.Attached(c, false);
 			return g;
 		}
 
@@ -130,7 +130,10 @@ namespace UnityEngine
 		// On a placeholder, GetComponent of a project component adds it.
 		internal static bool AddsOnDemand(Type type)
 		{
-			return typeof(MonoBehaviour).IsAssignableFrom(type) && !type.IsAbstract && type.Assembly != typeof(Object).Assembly && !type.ContainsGenericParameters;
+			// A placeholder carries what the code asks of it: the project's behaviours, and the
+			// engine's concrete components (Animation, MeshRenderer, ...) a prefab would hold.
+			if (type.IsAbstract || type.ContainsGenericParameters || type == typeof(Transform) || type == typeof(RectTransform)) return false;
+			return type.Assembly != typeof(Object).Assembly ? typeof(MonoBehaviour).IsAssignableFrom(type) : typeof(Component).IsAssignableFrom(type);
 		}
 
 		// Fills a project component's or asset's empty serialized fields: engine objects get blank ones (on a
@@ -167,7 +170,7 @@ namespace UnityEngine
 				}
 				if (type == typeof(GameObject)) return child;
 				if (type == typeof(Transform) || type == typeof(RectTransform)) return child.transform;
-				return child.Add(type, depth + 1);
+				return child.Add(type, depth + 1, true);
 			}
 			if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract && depth < MaxDepth)
 			{

@@ -118,10 +118,35 @@ namespace UnityEngine
 			if (Call(b, "Start") is System.Collections.IEnumerator routine) Coroutines.Start(b, routine, null);
 		}
 
-		internal static void Attached(Component c)
+		static int awakeDepth;
+		static readonly List<Component> loaded = new List<Component>();
+
+		internal static void Attached(Component c, bool asLoaded)
 		{
 			if (c is MonoBehaviour mb) behaviours.Add(mb);
-			Update(c);
+			if (asLoaded && awakeDepth > 0) loaded.Add(c);
+			else { Update(c); Flush(); }
+		}
+
+		internal static void Hold(bool hold) { awakeDepth += hold ? 1 : -1; }
+
+		static void CallWaking(Component c, string name)
+		{
+			awakeDepth++;
+			try { Call(c, name); }
+			finally { awakeDepth--; }
+			Flush();
+		}
+
+		static void Flush()
+		{
+			if (awakeDepth > 0) return;
+			while (loaded.Count > 0)
+			{
+				var next = loaded[0];
+				loaded.RemoveAt(0);
+				Update(next);
+			}
 		}
 
 		internal static void EnabledChanged(Behaviour b) { if (b.go != null) Update(b); }
@@ -141,14 +166,15 @@ namespace UnityEngine
 			if (live && !c.awoken)
 			{
 				c.awoken = true;
-				Call(c, "Awake");
+				CallWaking(c, "Awake");
 				if (c.destroyed || g.destroyed) return;
 			}
 			bool on = live && (!(c is Behaviour b) || b.enabled);
 			if (on == c.onEnabledState) return;
 			c.onEnabledState = on;
 			if (!live && c is MonoBehaviour mb) Coroutines.StopAll(mb);
-			Call(c, on ? "OnEnable" : "OnDisable");
+			if (on) CallWaking(c, "OnEnable");
+			else Call(c, "OnDisable");
 		}
 
 		internal static void Destroying(Component c)

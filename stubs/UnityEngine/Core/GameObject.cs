@@ -53,21 +53,30 @@ namespace UnityEngine
 		}
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-		public Component AddComponent(Type type) { return Add(type, 0); }
+		public Component AddComponent(Type type) { return Add(type, 0, false); }
 
 		// Adds the components that the type requires first, as the engine does; on a placeholder the new
 		// component's empty serialized fields get blank placeholders before Awake.
-		internal Component Add(Type type, int placeholderDepth)
+		// asLoaded: the component stands for one that the prefab or scene already held; while another
+		// component's Awake or OnEnable runs, its own Awake waits until that call returns, as when the engine
+		// loads a scene or prefab.
+		internal Component Add(Type type, int placeholderDepth, bool asLoaded)
 		{
 			if (type == typeof(Transform) || type == typeof(RectTransform)) return tr;
 			foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
 				foreach (var needed in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-					if (needed != null && !needed.IsAbstract && !components.Any(x => !x.destroyed && needed.IsInstanceOfType(x))) Add(needed, placeholderDepth);
+					if (needed != null && !needed.IsAbstract && !components.Any(x => !x.destroyed && needed.IsInstanceOfType(x))) Add(needed, placeholderDepth, asLoaded);
 			var c = (Component)Activator.CreateInstance(type, true);
 			c.go = this;
 			components.Add(c);
-			if (IsPlaceholder) Placeholders.FillFields(c, placeholderDepth);
-			Lifecycle.Attached(c);
+			if (IsPlaceholder)
+			{
+				// The blank parts stand for what the prefab held: they wake after this component's Awake.
+				Lifecycle.Hold(true);
+				try { Placeholders.FillFields(c, placeholderDepth); }
+				finally { Lifecycle.Hold(false); }
+			}
+			Lifecycle.Attached(c, asLoaded);
 			return c;
 		}
 
@@ -80,7 +89,7 @@ namespace UnityEngine
 		Component Find(Type type)
 		{
 			foreach (var c in components) if (!c.destroyed && type.IsInstanceOfType(c)) return c;
-			if (IsPlaceholder && Placeholders.AddsOnDemand(type)) return AddComponent(type);
+			if (IsPlaceholder && Placeholders.AddsOnDemand(type)) return Add(type, 0, true);
 			return null;
 		}
 

@@ -69,7 +69,9 @@ namespace Sh.Tourney.States {
         }
 
         public virtual void OnEnter() {
-            Main.Instance.Session.Chat.Tourney.CheckState();
+            // The first state is set while the session is being built (Main.Instance.Session is not
+            // yet this one): its chat follows the state once the session is in place.
+            Main.Instance.Session?.Chat.Tourney.CheckState();
         }
 
         public virtual void OnExit() {

@@ -36,12 +36,17 @@ namespace Sh.UnityUI.GuiSystem {
             Main.Instance.SceneController.OnGameInitComplete += UpdateDialogQueue;
             Main.Instance.ScreenManager.ActiveScreenChanged += UpdateDialogQueue;
             Main.Instance.GuiManager.OnHideDialog += dialog => UpdateDialogQueue();
-            Main.Instance.Session.NotificationMessages.OnHideNotification += UpdateDialogQueue;
+            // No session exists yet when the GUI wakes: each new session's notifications are
+            // followed as it is created.
+            Main.Instance.SessionCreated += session => session.NotificationMessages.OnHideNotification += UpdateDialogQueue;
         }
 
         public void Clear() {
             _queuedDialogs.Clear();
-            Main.Instance.Session.NotificationMessages.OnHideNotification -= UpdateDialogQueue;
+            if (Main.Instance.Session != null)
+            {
+                Main.Instance.Session.NotificationMessages.OnHideNotification -= UpdateDialogQueue;
+            }
         }
 
         public void ShowQueuedDialog<T>(Action<BaseDialog> onShow = null) where T : BaseDialog {
