@@ -35,6 +35,20 @@ namespace GameServer
             return Text("assets\n" + string.Join("\n", assets) + "\n");
         }
 
+        /// <summary>
+        /// A room's graphics: its model, its lightmap, the lightmap's scale and offset (four
+        /// floats: scale 1, 1, offset 0, 0) and the materials' description (no renderers).
+        /// </summary>
+        private static byte[] RoomBundle(Room room)
+        {
+            var scaleOffset = new byte[16];
+            BitConverter.GetBytes(1f).CopyTo(scaleOffset, 0);
+            BitConverter.GetBytes(1f).CopyTo(scaleOffset, 4);
+            return Bundle("GameObject " + room.PrefabName + "_model", "Texture2D " + room.PrefabName + "_lm",
+                "TextAsset " + room.PrefabName + "_lmScaleOffset " + Convert.ToBase64String(scaleOffset),
+                "TextAsset " + room.PrefabName + "_matInfo " + Convert.ToBase64String(new byte[4]));
+        }
+
         private static string RoomBundleName(Room room)
         {
             return "assets/rooms/" + room.PrefabName.ToLower() + "_" + DeviceUtils.GetGraphicsQualityAsString() + "_" + DeviceUtils.Platform() + ".unity3d";
@@ -66,8 +80,8 @@ namespace GameServer
                 { Sh.Battle.LoadingTasks.CustomizedCastleBattlegroundLoader.GetBackgroundBundleName(CustomizeAssetName), Bundle("GameObject " + CustomizeAssetName) },
                 { Sh.Battle.LoadingTasks.CustomizedCastleBattlegroundLoader.GetBridgeBundleName(CustomizeAssetName), Bundle("GameObject " + CustomizeAssetName) },
                 // The rooms' graphics, one bundle a room, named as GraphicUtils names them.
-                { RoomBundleName(Rooms[0]), Bundle("GameObject " + Rooms[0].PrefabName) },
-                { RoomBundleName(Rooms[1]), Bundle("GameObject " + Rooms[1].PrefabName) },
+                { RoomBundleName(Rooms[0]), RoomBundle(Rooms[0]) },
+                { RoomBundleName(Rooms[1]), RoomBundle(Rooms[1]) },
                 // The rooms' texture atlas (the rooms' shared materials take it).
                 { "assets/rooms/Atlases/" + Sh.ResourceLoading.MaterialsManager.GetBundleName("atlas"), Bundle("Texture2D atlas") },
             };

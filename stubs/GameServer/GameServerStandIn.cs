@@ -135,7 +135,8 @@ namespace GameServer
             {
                 responses.Add(Respond(command));
             }
-            return new BaseResponse(BaseResponse.Types.Type.COMMANDS_PACK, request.Number, Now())
+            // The pack itself carries no number (the client numbers only the commands in it).
+            return new BaseResponse(BaseResponse.Types.Type.COMMANDS_PACK, null, Now())
                 .SetExtension(CommandsPackResponse.Cmd, new CommandsPackResponse(responses));
         }
 

@@ -102,7 +102,7 @@ namespace UnityEngine
 			return b;
 		}
 		// A bundle's bytes may list its assets, one a line as "Type name" (for example "GameObject
-		// background" or "Texture2D roof"); the bundle then gives placeholders of those, as Resources
+		// background" or "Texture2D roof"; a TextAsset may add its bytes in base64); the bundle then gives placeholders of those, as Resources
 		// gives. Other bytes make a bundle without assets.
 		public static AssetBundle LoadFromMemory(byte[] binary)
 		{
@@ -114,14 +114,18 @@ namespace UnityEngine
 			foreach (var line in text.Substring(header.Length).Split('\n'))
 			{
 				var parts = line.Trim().Split(' ');
-				if (parts.Length != 2) continue;
+				if (parts.Length != 2 && parts.Length != 3) continue;
 				var type = typeof(Object).Assembly.GetTypes().FirstOrDefault(t => t.Name == parts[0] && typeof(Object).IsAssignableFrom(t));
-				if (type != null) b.assets.Add(new KeyValuePair<string, Type>(parts[1], type));
+				if (type == null) continue;
+				b.assets.Add(new KeyValuePair<string, Type>(parts[1], type));
+				if (parts.Length == 3 && type == typeof(TextAsset)) b.texts[parts[1]] = Convert.FromBase64String(parts[2]);
 			}
 			b.assetNames = b.assets.Select(a => a.Key).ToArray();
 			return b;
 		}
 		readonly List<KeyValuePair<string, Type>> assets = new List<KeyValuePair<string, Type>>();
+		// A text asset's line may end with its bytes in base64.
+		readonly Dictionary<string, byte[]> texts = new Dictionary<string, byte[]>();
 		public static AssetBundle LoadFromMemory(byte[] binary, uint crc) { return LoadFromMemory(binary); }
 		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return Request(LoadFromMemory(binary)); }
 		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc) { return LoadFromMemoryAsync(binary); }
@@ -136,7 +140,9 @@ namespace UnityEngine
 		public T[] LoadAllAssets<T>() where T : Object { return LoadAllAssets(typeof(T)).Cast<T>().ToArray(); }
 		public Object[] LoadAllAssets(Type type)
 		{
-			return assets.Where(a => type.IsAssignableFrom(a.Value)).Select(a => AssetLoader.Load(name + "/" + a.Key, a.Value)).Where(o => o != null).ToArray();
+			return assets.Where(a => type.IsAssignableFrom(a.Value))
+				.Select(a => texts.ContainsKey(a.Key) ? new TextAsset(texts[a.Key]) { name = a.Key } : AssetLoader.Load(name + "/" + a.Key, a.Value))
+				.Where(o => o != null).ToArray();
 		}
 		public AssetBundleRequest LoadAllAssetsAsync() { return LoadAllAssetsAsync(typeof(Object)); }
 		public AssetBundleRequest LoadAllAssetsAsync<T>() { return LoadAllAssetsAsync(typeof(T)); }
