@@ -3,6 +3,8 @@
 // holds two rooms and every single settings section of the Settings message, plainly filled; the localization has one
 // language (English) with no texts yet; the audio descriptions are empty lists; the bundles the
 // boot preloads are blank placeholders. The manifest lists them all with their sizes.
+// Each part of the game adds the entries its jobs read in GameResources.<Part>.cs: its files
+// (Files<Part>), the castle's rooms (CastleRooms<Part>) and its settings (Settings<Part>).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,7 +19,7 @@ using LocationBounds = Sh.Settings.LocationBounds;
 
 namespace GameServer
 {
-    public static class GameResources
+    public static partial class GameResources
     {
         public const string ManifestVersion = "1";
 
@@ -85,6 +87,11 @@ namespace GameServer
                 // The rooms' texture atlas (the rooms' shared materials take it).
                 { "assets/rooms/Atlases/" + Sh.ResourceLoading.MaterialsManager.GetBundleName("atlas"), Bundle("Texture2D atlas") },
             };
+            FilesBase(files);
+            FilesBattle(files);
+            FilesSocial(files);
+            FilesCommerce(files);
+            FilesEvents(files);
             var manifest = new StringBuilder(ManifestVersion + "\n");
             foreach (var file in files.OrderBy(pair => pair.Key, StringComparer.Ordinal))
             {
@@ -98,11 +105,64 @@ namespace GameServer
         /// The rooms of a new player's castle: a throne room and barracks, first grade, three cells
         /// wide each, side by side on the ground row.
         /// </summary>
-        public static readonly Room[] Rooms =
+        public static readonly Room[] Rooms = CreateCastleRooms();
+
+        private static Room[] CreateCastleRooms()
         {
-            CreateRoom(1, Room.Types.Type.THRONE, "Throne"),
-            CreateRoom(2, Room.Types.Type.BARRACKS, "Barracks"),
-        };
+            var rooms = new List<Room>
+            {
+                CreateRoom(1, Room.Types.Type.THRONE, "Throne"),
+                CreateRoom(2, Room.Types.Type.BARRACKS, "Barracks"),
+            };
+            CastleRoomsBase(rooms);
+            CastleRoomsBattle(rooms);
+            CastleRoomsSocial(rooms);
+            CastleRoomsCommerce(rooms);
+            CastleRoomsEvents(rooms);
+            return rooms.ToArray();
+        }
+
+        static partial void FilesBase(Dictionary<string, byte[]> files);
+        static partial void FilesBattle(Dictionary<string, byte[]> files);
+        static partial void FilesSocial(Dictionary<string, byte[]> files);
+        static partial void FilesCommerce(Dictionary<string, byte[]> files);
+        static partial void FilesEvents(Dictionary<string, byte[]> files);
+
+        static partial void CastleRoomsBase(List<Room> rooms);
+        static partial void CastleRoomsBattle(List<Room> rooms);
+        static partial void CastleRoomsSocial(List<Room> rooms);
+        static partial void CastleRoomsCommerce(List<Room> rooms);
+        static partial void CastleRoomsEvents(List<Room> rooms);
+
+        static partial void SettingsBase(SettingsEntries settings);
+        static partial void SettingsBattle(SettingsEntries settings);
+        static partial void SettingsSocial(SettingsEntries settings);
+        static partial void SettingsCommerce(SettingsEntries settings);
+        static partial void SettingsEvents(SettingsEntries settings);
+
+        /// <summary>
+        /// The settings entries the parts add: entries of a list section under its tag
+        /// (SettingsTags), and single sections in place of their plain form.
+        /// </summary>
+        public class SettingsEntries
+        {
+            public readonly Dictionary<uint, List<IMessageLite>> Lists = new Dictionary<uint, List<IMessageLite>>();
+            public readonly Dictionary<Type, IMessageLite> Sections = new Dictionary<Type, IMessageLite>();
+
+            public void Add(uint tag, IMessageLite entry)
+            {
+                if (!Lists.ContainsKey(tag))
+                {
+                    Lists[tag] = new List<IMessageLite>();
+                }
+                Lists[tag].Add(entry);
+            }
+
+            public void Set(IMessageLite section)
+            {
+                Sections[section.GetType()] = section;
+            }
+        }
 
         public const int RoomCellSize = 3;
 
@@ -124,6 +184,12 @@ namespace GameServer
         /// </summary>
         private static byte[] CreateSettings()
         {
+            var entries = new SettingsEntries();
+            SettingsBase(entries);
+            SettingsBattle(entries);
+            SettingsSocial(entries);
+            SettingsCommerce(entries);
+            SettingsEvents(entries);
             using (var memory = new MemoryStream())
             {
                 CodedOutputStream output = CodedOutputStream.CreateInstance(memory);
@@ -133,6 +199,13 @@ namespace GameServer
                 }
                 // The first player level, from no experience.
                 output.WriteMessage((int) (SettingsTags.Levels >> 3), new Level(1, 0));
+                foreach (var list in entries.Lists.OrderBy(pair => pair.Key))
+                {
+                    foreach (IMessageLite entry in list.Value)
+                    {
+                        output.WriteMessage((int) (list.Key >> 3), entry);
+                    }
+                }
                 foreach (FieldInfo tag in typeof(SettingsTags).GetFields(BindingFlags.Public | BindingFlags.Static).OrderBy(field => (uint) field.GetValue(null)))
                 {
                     PropertyInfo section = typeof(Settings).GetProperty(tag.Name);
@@ -140,7 +213,11 @@ namespace GameServer
                     {
                         continue;
                     }
-                    var message = Section(section.PropertyType);
+                    IMessageLite message;
+                    if (!entries.Sections.TryGetValue(section.PropertyType, out message))
+                    {
+                        message = Section(section.PropertyType);
+                    }
                     if (message == null)
                     {
                         output.WriteRawVarint32((uint) tag.GetValue(null));

@@ -2,6 +2,9 @@
 // 127.0.0.1 that answers the requests of the client's boot with BaseResponse messages built from
 // the game's own message classes and the values each request carries, and serves the resources
 // (manifest, settings) from its resources folder.
+// Each part of the game puts its answers in GameServerStandIn.<Part>.cs (Answer<Part>: sets the
+// answer to the request types its jobs send; Pushes<Part>: the answers the server sends with the
+// location, without a request) and its settings in GameResources.<Part>.cs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,7 +18,7 @@ using Sh.ServerInteraction;
 
 namespace GameServer
 {
-    public class GameServerStandIn : IDisposable
+    public partial class GameServerStandIn : IDisposable
     {
         public const string ResourcesPath = "/resources/";
 
@@ -122,19 +125,28 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A pack of commands is answered with a pack of their answers, in their order.
+        /// A pack of commands is answered with a pack of their answers, in their order; the
+        /// game's waiting pushes follow them.
         /// </summary>
         private BaseResponse RespondToPack(BaseRequest request)
         {
             if (request.Type != BaseRequest.Types.Type.COMMANDS_PACK)
             {
-                return Respond(request);
+                BaseResponse answer = Respond(request, request.SessionId);
+                List<BaseResponse> pushes = TakePushes(GameIdOf(request.SessionId));
+                if (pushes.Count == 0)
+                {
+                    return answer;
+                }
+                pushes.Insert(0, answer);
+                return Pack(pushes);
             }
             var responses = new List<BaseResponse>();
             foreach (BaseRequest command in request.GetExtension(CommandsPackRequest.Cmd).CommandsList)
             {
-                responses.Add(Respond(command));
+                responses.Add(Respond(command, string.IsNullOrEmpty(command.SessionId) ? request.SessionId : command.SessionId));
             }
+            responses.AddRange(TakePushes(GameIdOf(request.SessionId)));
             // The pack itself carries no number (the client numbers only the commands in it).
             return new BaseResponse(BaseResponse.Types.Type.COMMANDS_PACK, null, Now())
                 .SetExtension(CommandsPackResponse.Cmd, new CommandsPackResponse(responses));
@@ -145,7 +157,73 @@ namespace GameServer
             return (int) DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         }
 
-        private BaseResponse Respond(BaseRequest request)
+        private readonly Dictionary<int, List<BaseResponse>> _pushes = new Dictionary<int, List<BaseResponse>>();
+
+        /// <summary>
+        /// An answer the server sends a game without a request: it goes with the game's next answer.
+        /// </summary>
+        public void Push(int gameId, BaseResponse push)
+        {
+            lock (_pushes)
+            {
+                if (!_pushes.ContainsKey(gameId))
+                {
+                    _pushes[gameId] = new List<BaseResponse>();
+                }
+                _pushes[gameId].Add(push);
+            }
+        }
+
+        private List<BaseResponse> TakePushes(int gameId)
+        {
+            lock (_pushes)
+            {
+                List<BaseResponse> pushes;
+                if (!_pushes.TryGetValue(gameId, out pushes))
+                {
+                    return new List<BaseResponse>();
+                }
+                _pushes.Remove(gameId);
+                return pushes;
+            }
+        }
+
+        /// <summary>
+        /// Several answers in one: a pack, its answers handled in their order.
+        /// </summary>
+        public static BaseResponse Pack(IEnumerable<BaseResponse> responses)
+        {
+            return new BaseResponse(BaseResponse.Types.Type.COMMANDS_PACK, null, Now())
+                .SetExtension(CommandsPackResponse.Cmd, new CommandsPackResponse(new List<BaseResponse>(responses)));
+        }
+
+        partial void AnswerBase(BaseRequest request, int gameId, int now, ref BaseResponse answer);
+        partial void AnswerBattle(BaseRequest request, int gameId, int now, ref BaseResponse answer);
+        partial void AnswerSocial(BaseRequest request, int gameId, int now, ref BaseResponse answer);
+        partial void AnswerCommerce(BaseRequest request, int gameId, int now, ref BaseResponse answer);
+        partial void AnswerEvents(BaseRequest request, int gameId, int now, ref BaseResponse answer);
+
+        partial void PushesBase(int gameId, int now, List<BaseResponse> pushes);
+        partial void PushesBattle(int gameId, int now, List<BaseResponse> pushes);
+        partial void PushesSocial(int gameId, int now, List<BaseResponse> pushes);
+        partial void PushesCommerce(int gameId, int now, List<BaseResponse> pushes);
+        partial void PushesEvents(int gameId, int now, List<BaseResponse> pushes);
+
+        /// <summary>
+        /// The answer of the part whose jobs send that request type; STATUS where none answers.
+        /// </summary>
+        private BaseResponse AnswerByParts(BaseRequest request, int gameId, int now)
+        {
+            BaseResponse answer = null;
+            AnswerBase(request, gameId, now, ref answer);
+            if (answer == null) AnswerBattle(request, gameId, now, ref answer);
+            if (answer == null) AnswerSocial(request, gameId, now, ref answer);
+            if (answer == null) AnswerCommerce(request, gameId, now, ref answer);
+            if (answer == null) AnswerEvents(request, gameId, now, ref answer);
+            return answer ?? new BaseResponse(BaseResponse.Types.Type.STATUS, request.Number, now);
+        }
+
+        private BaseResponse Respond(BaseRequest request, string sessionId)
         {
             int now = (int) (DateTimeOffset.UtcNow.ToUnixTimeSeconds());
             switch (request.Type)
@@ -172,32 +250,66 @@ namespace GameServer
                 case BaseRequest.Types.Type.RELOAD_GAME:
                     // A new player's location: the game's defaults, the player's character named
                     // after the game id.
-                    int id = GameIdOf(request.SessionId);
-                    return new BaseResponse(BaseResponse.Types.Type.LOCATION, request.Number, now)
-                        .SetExtension(LocationResponse.Cmd, new LocationResponse(CreateLocation(now), now,
-                            new Character(id, "Player" + id, 1, 0, 1, null, true, 0), PlayerExtendedInfo.DefaultInstance,
-                            new List<OfferState>(), new List<PeriodicGoodCooldownEntry>(), SimpleShopEntry.DefaultInstance, new List<int>(),
-                            CustomizeCastleState.DefaultInstance, ABTestState.DefaultInstance, false));
+                    // The parts' pushes follow it.
+                    int id = GameIdOf(sessionId);
+                    var withLocation = new List<BaseResponse>
+                    {
+                        new BaseResponse(BaseResponse.Types.Type.LOCATION, request.Number, now)
+                            .SetExtension(LocationResponse.Cmd, new LocationResponse(CreateLocation(now), now,
+                                new Character(id, "Player" + id, 1, 0, 1, null, true, 0), PlayerExtendedInfo.DefaultInstance,
+                                new List<OfferState>(), new List<PeriodicGoodCooldownEntry>(), SimpleShopEntry.DefaultInstance, new List<int>(),
+                                CustomizeCastleState.DefaultInstance, ABTestState.DefaultInstance, false)),
+                    };
+                    PushesBase(id, now, withLocation);
+                    PushesBattle(id, now, withLocation);
+                    PushesSocial(id, now, withLocation);
+                    PushesCommerce(id, now, withLocation);
+                    PushesEvents(id, now, withLocation);
+                    return withLocation.Count == 1 ? withLocation[0] : Pack(withLocation);
                 default:
-                    return new BaseResponse(BaseResponse.Types.Type.STATUS, request.Number, now);
+                    return AnswerByParts(request, GameIdOf(sessionId), now);
             }
         }
 
         /// <summary>
-        /// A new player's castle: the settings' rooms side by side on the ground row, no units,
-        /// no resources.
+        /// A new player's castle, as the parts fill it in: the castle's rooms side by side on the
+        /// ground row.
         /// </summary>
+        public class NewLocation
+        {
+            public readonly List<Sh.Settings.Resources.Types.ResourceValue> Resources = new List<Sh.Settings.Resources.Types.ResourceValue>();
+            public int Experience;
+            public int WorkersCount;
+            public readonly List<RoomEntry> Rooms = new List<RoomEntry>();
+            public readonly List<UnitEntry> Units = new List<UnitEntry>();
+            public readonly List<Sh.ServerInteraction.StoredItem> StoredItems = new List<Sh.ServerInteraction.StoredItem>();
+            public readonly List<ObstacleEntry> Obstacles = new List<ObstacleEntry>();
+            public HeroState Hero = new HeroState(null, null);
+        }
+
+        static partial void LocationBase(NewLocation location, int now);
+        static partial void LocationBattle(NewLocation location, int now);
+        static partial void LocationSocial(NewLocation location, int now);
+        static partial void LocationCommerce(NewLocation location, int now);
+        static partial void LocationEvents(NewLocation location, int now);
+
         private static Sh.ServerInteraction.Location CreateLocation(int now)
         {
-            var rooms = new List<RoomEntry>();
+            var location = new NewLocation();
             for (int i = 0; i < GameResources.Rooms.Length; i++)
             {
                 Sh.Settings.Room room = GameResources.Rooms[i];
-                rooms.Add(new RoomEntry(room.Id, room.Id, room.StackSize, room.Grade, i * GameResources.RoomCellSize, 0, now, null));
+                location.Rooms.Add(new RoomEntry(room.Id, room.Id, room.StackSize, room.Grade, i * GameResources.RoomCellSize, 0, now, null));
             }
+            LocationBase(location, now);
+            LocationBattle(location, now);
+            LocationSocial(location, now);
+            LocationCommerce(location, now);
+            LocationEvents(location, now);
             var noResources = new Sh.Settings.Resources(new List<Sh.Settings.Resources.Types.ResourceValue>());
-            return new Sh.ServerInteraction.Location(noResources, 0, 0, 0, rooms, new List<UnitEntry>(), new List<Sh.ServerInteraction.StoredItem>(),
-                new List<ObstacleEntry>(), 1, Plain<HappinessEntry>(), new List<AnimalEntry>(), noResources, new List<AutoClickerEntry>(), new HeroState(null, null));
+            return new Sh.ServerInteraction.Location(new Sh.Settings.Resources(location.Resources), 0, location.Experience, location.WorkersCount,
+                location.Rooms, location.Units, location.StoredItems, location.Obstacles, 1, Plain<HappinessEntry>(), new List<AnimalEntry>(),
+                noResources, new List<AutoClickerEntry>(), location.Hero);
         }
 
         /// <summary>

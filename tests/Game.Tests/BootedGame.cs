@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The game booted once from the start, as the start command boots it, against the game server
+    /// stand-in: the engine holds one game a process, so the job tests share it (collection
+    /// "Game", run one after another) and each leaves it on the castle's main screen.
+    /// </summary>
+    public class BootedGame : IDisposable
+    {
+        public const string Name = "Game";
+        public const float FrameSeconds = 1f / 30f;
+
+        public readonly GameServerStandIn Server;
+
+        public BootedGame()
+        {
+            Server = new GameServerStandIn(18085, Path.Combine(Path.GetTempPath(), "game-boot-resources"));
+            Server.Start();
+            PlayerPrefs.SetString("GameUrls.LastServerUrlKey", Server.Url);
+            Start.Program.WriteBuiltinManifest();
+            Start.Program.LoadScenes();
+            StepUntil(() => Sh.Main.Instance.SceneController.IsGameInitComplete, 30 * 60);
+        }
+
+        /// <summary>
+        /// Frames at the engine's pace (the server's answers arrive in real time) until the
+        /// condition holds or the frames run out; whether it holds.
+        /// </summary>
+        public bool StepUntil(Func<bool> condition, int maxFrames)
+        {
+            for (int frame = 0; frame < maxFrames && !condition(); frame++)
+            {
+                EngineHost.Step(FrameSeconds);
+                System.Threading.Thread.Sleep(10);
+            }
+            return condition();
+        }
+
+        public void Step(int frames)
+        {
+            StepUntil(() => false, frames);
+        }
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+    }
+
+    [CollectionDefinition(BootedGame.Name)]
+    public class BootedGameCollection : ICollectionFixture<BootedGame>
+    {
+    }
+}
