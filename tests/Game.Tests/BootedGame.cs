@@ -10,6 +10,7 @@ namespace Game.Tests
     /// The game booted once from the start, as the start command boots it, against the game server
     /// stand-in: the engine holds one game a process, so the job tests share it (collection
     /// "Game", run one after another) and each leaves it on the castle's main screen.
+    /// The server listens on GAME_SERVER_PORT, else 8085.
     /// </summary>
     public class BootedGame : IDisposable
     {
@@ -20,7 +21,7 @@ namespace Game.Tests
 
         public BootedGame()
         {
-            Server = new GameServerStandIn(18085, Path.Combine(Path.GetTempPath(), "game-boot-resources"));
+            Server = new GameServerStandIn(GameServer.Program.DefaultPort(), Path.Combine(Path.GetTempPath(), "game-boot-resources"));
             Server.Start();
             PlayerPrefs.SetString("GameUrls.LastServerUrlKey", Server.Url);
             Start.Program.WriteBuiltinManifest();
