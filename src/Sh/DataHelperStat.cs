@@ -6,7 +6,7 @@ using Sh.Settings;
 
 namespace Sh
 {
-	public class DataHelperStat : IDataHelperStat
+	public class DataHelperStat : IDataHelperStat, IDataHelperElement
 	{
 		private readonly IMessagesCollection<UnitStatDescription> _unitStats;
 		private readonly IMessageWrapper<HiddenStatsSettings> _hiddenStatsSettings;

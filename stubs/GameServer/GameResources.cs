@@ -142,12 +142,24 @@ namespace GameServer
 
         /// <summary>
         /// The settings entries the parts add: entries of a list section under its tag
-        /// (SettingsTags), and single sections in place of their plain form.
+        /// (SettingsTags), single sections in place of their plain form, and values of a single
+        /// section's fields (by the generated constructor's parameter name, such as "_id") that
+        /// several parts set in its plain form.
         /// </summary>
         public class SettingsEntries
         {
             public readonly Dictionary<uint, List<IMessageLite>> Lists = new Dictionary<uint, List<IMessageLite>>();
             public readonly Dictionary<Type, IMessageLite> Sections = new Dictionary<Type, IMessageLite>();
+            public readonly Dictionary<Type, Dictionary<string, object>> Values = new Dictionary<Type, Dictionary<string, object>>();
+
+            public void SetValue(Type section, string parameter, object value)
+            {
+                if (!Values.ContainsKey(section))
+                {
+                    Values[section] = new Dictionary<string, object>();
+                }
+                Values[section][parameter] = value;
+            }
 
             public void Add(uint tag, IMessageLite entry)
             {
@@ -214,9 +226,12 @@ namespace GameServer
                         continue;
                     }
                     IMessageLite message;
+                    Dictionary<string, object> values;
                     if (!entries.Sections.TryGetValue(section.PropertyType, out message))
                     {
-                        message = Section(section.PropertyType);
+                        message = entries.Values.TryGetValue(section.PropertyType, out values)
+                            ? (IMessageLite) Filled(section.PropertyType, 0, new HashSet<Type>(), values)
+                            : Section(section.PropertyType);
                     }
                     if (message == null)
                     {

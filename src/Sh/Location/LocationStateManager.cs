@@ -33,12 +33,15 @@ namespace Sh.Location
                 return;
             }
 
-            if (_state != null)
+            // The new state is current while the old one leaves, so what its OnExit closes
+            // (a dialog that goes through the current state) finds the new one.
+            ILocationState previous = _state;
+            _state = state;
+            if (previous != null)
             {
-                _state.OnExit();
+                previous.OnExit();
             }
 
-            _state = state;
             _state.Init(_screenManager);
             _state.OnEnter();
 
