@@ -210,6 +210,37 @@ namespace GameServer
         partial void PushesEvents(int gameId, int now, List<BaseResponse> pushes);
 
         /// <summary>
+        /// The travel map's state as the parts fill it in: the PvE points and invasions (battle),
+        /// the PvP and festival points (events and map).
+        /// </summary>
+        public class NewTravelMap
+        {
+            public readonly List<int> CompletedPveIds = new List<int>();
+            public readonly List<PointState> Invasions = new List<PointState>();
+            public readonly List<TravelMapResponse.Types.PvpPoint> PvpPoints = new List<TravelMapResponse.Types.PvpPoint>();
+            public readonly List<PointState> PvePoints = new List<PointState>();
+            public readonly List<FestivalPoint> FestivalPoints = new List<FestivalPoint>();
+            public readonly List<TravelMapResponse.Types.PointWithBossReward> BossRewards = new List<TravelMapResponse.Types.PointWithBossReward>();
+        }
+
+        partial void TravelMapBattle(int gameId, int now, NewTravelMap map);
+        partial void TravelMapEvents(int gameId, int now, NewTravelMap map);
+
+        /// <summary>
+        /// TRAVEL_MAP: the server sends the travel map's state with the location (the client never
+        /// asks for it).
+        /// </summary>
+        public BaseResponse CreateTravelMap(int gameId, int now)
+        {
+            var map = new NewTravelMap();
+            TravelMapBattle(gameId, now, map);
+            TravelMapEvents(gameId, now, map);
+            return new BaseResponse(BaseResponse.Types.Type.TRAVEL_MAP, null, now)
+                .SetExtension(TravelMapResponse.Cmd, new TravelMapResponse(map.CompletedPveIds, map.Invasions, map.PvpPoints,
+                    map.PvePoints, map.FestivalPoints, map.BossRewards));
+        }
+
+        /// <summary>
         /// The answer of the part whose jobs send that request type; STATUS where none answers.
         /// </summary>
         private BaseResponse AnswerByParts(BaseRequest request, int gameId, int now)
@@ -260,6 +291,7 @@ namespace GameServer
                                 new List<OfferState>(), new List<PeriodicGoodCooldownEntry>(), SimpleShopEntry.DefaultInstance, new List<int>(),
                                 CustomizeCastleState.DefaultInstance, ABTestState.DefaultInstance, false)),
                     };
+                    withLocation.Add(CreateTravelMap(id, now));
                     PushesBase(id, now, withLocation);
                     PushesBattle(id, now, withLocation);
                     PushesSocial(id, now, withLocation);
