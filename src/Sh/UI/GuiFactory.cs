@@ -32,6 +32,7 @@ namespace Sh.UI
 		{
 			{RoomType.PRODUCTION, () => Main.Instance.GuiManager.ShowDialog<ProductionRoomInfoDialog>()},
 			{RoomType.STORAGE, () => Main.Instance.GuiManager.ShowDialog<StorageInfoDialog>()},
+			{RoomType.BARRACKS, () => Main.Instance.GuiManager.ShowDialog<BaseRoomDialogWithUnitsPanel>()},
 			{RoomType.LIVING_ROOM, () => Main.Instance.GuiManager.ShowDialog<LivingRoomInfoDialog>()},
 			{RoomType.HOSPITAL, () => Main.Instance.GuiManager.ShowDialog<HospitalRoomInfoDialog>()},
 			{RoomType.TRAINING, () => Main.Instance.GuiManager.ShowDialog<TrainingRoomInfoDialog>()},

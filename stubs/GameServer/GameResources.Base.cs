@@ -1,0 +1,351 @@
+// Part of the game server stand-in: the base and units part's settings (rooms, their grades and
+// limits, the castle's bounds and happiness, units, the hero, equipment, resources, obstacles and
+// the tutorials) and the new castle's rooms beside the throne and the barracks.
+// What other parts may rely on (ids in the base range 1-99):
+// - Rooms (article ids): 1 throne (grades 1-3: upgrades instant, ThroneUpgradeGold gold each),
+//   2 barracks (grade 2 for BarracksUpgradeGold gold, more than a new castle holds), 3 training
+//   room (strength), 4 production room (gold), 5 living room, 6 workshop; 7 hospital, sold in the
+//   shop (good 1) and built in BuildTime seconds. Each throne grade allows one room of each article
+//   (and of any article another part adds to the castle); the editor opens from throne grade 3.
+// - Resources: GOLD, FOOD and DIAMOND have descriptions (diamonds unlimited); the new castle holds
+//   StartGold gold, StartFood food and StartDiamonds diamonds.
+// - Units: generated unit 1 (UnitKind), its stats StatsOfUnits (strength, agility, health...);
+//   the new castle has NewCastleUnits units, ids 1 up, all accepted.
+// - Equipment: 1 sword and 2 shield (common), both in the new castle's storage.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Google.ProtocolBuffers;
+using Sh;
+using Sh.Settings;
+using LocationBounds = Sh.Settings.LocationBounds;
+
+namespace GameServer
+{
+    public static partial class GameResources
+    {
+        public const int ThroneUpgradeGold = 100;
+        public const int BarracksUpgradeGold = 5000;
+        public const int StartGold = 1000;
+        public const int StartFood = 500;
+        public const int StartDiamonds = 100;
+        public const int HospitalGood = 1;
+        public const int HospitalId = 7;
+        public const int HospitalBuildTime = 2;
+        public const int MaxThroneGrade = 3;
+        public const int TrainingId = 3;
+        public const int ProductionId = 4;
+        public const int LivingId = 5;
+        public const int WorkshopId = 6;
+        public const int StorageId = 8;
+        public const int TrainSeconds = 3;
+        public const int GoldPerHour = 3600;
+
+        /// <summary>
+        /// Seconds between two productions of a production room.
+        /// </summary>
+        public const int ProductionInterval = 2;
+
+        /// <summary>
+        /// The rooms of the castle beside the throne and the barracks: a training room, a
+        /// production room, a living room and a workshop, first grade.
+        /// </summary>
+        static partial void CastleRoomsBase(List<Room> rooms)
+        {
+            rooms.Add(BaseRoom(TrainingId, Room.Types.Type.TRAINING, 1, "Training", 0, 0, 2));
+            rooms.Add(BaseRoom(ProductionId, Room.Types.Type.PRODUCTION, 1, "Production", 0, 0, 2));
+            rooms.Add(BaseRoom(LivingId, Room.Types.Type.LIVING_ROOM, 1, "Living", 0, 0, 2));
+            rooms.Add(BaseRoom(WorkshopId, Room.Types.Type.WORKSHOP, 1, "Workshop", 0, 0, 2));
+            rooms.Add(BaseRoom(StorageId, Room.Types.Type.STORAGE, 1, "Storage", 0, 0, 0));
+        }
+
+        /// <summary>
+        /// A room of the base part: its grade, its build time, the price of its next grade, how
+        /// many units work in it, and its type's own part.
+        /// </summary>
+        private static Room BaseRoom(int id, Room.Types.Type type, int grade, string name, int buildTime, int upgradeGold, int maxWorkers)
+        {
+            string lid = "LID.Room." + name;
+            var room = new Room(id, type, 1, grade, lid + ".Name", buildTime, name, lid + ".LongDescription", lid + ".ShortDescription", 0,
+                Gold(upgradeGold), RoomCellSize, maxWorkers, false, name, null, null, null, null, null);
+            switch (type)
+            {
+                case Room.Types.Type.THRONE:
+                    return room.SetExtension(ThroneRoomArticle.Ext, (ThroneRoomArticle) Filled(typeof(ThroneRoomArticle), 0, new HashSet<Type>()));
+                case Room.Types.Type.LIVING_ROOM:
+                    return room.SetExtension(LivingRoomArticle.Ext, new LivingRoomArticle(4 * grade));
+                case Room.Types.Type.STORAGE:
+                    // The castle's stock: what it holds of gold and food, and how many stored items.
+                    return room.SetExtension(StorageArticle.Ext, new StorageArticle(new Resources(new List<Resources.Types.ResourceValue>
+                    {
+                        new Resources.Types.ResourceValue(ResourceType.GOLD, 5000 * grade), new Resources.Types.ResourceValue(ResourceType.FOOD, 5000 * grade),
+                    }), 20 * grade));
+                case Room.Types.Type.TRAINING:
+                    // Fighters train up to 10 (a few seconds a point), then up to 20.
+                    return room.SetExtension(TrainingRoomArticle.Ext, new TrainingRoomArticle(UnitStat.FIGHTER, new List<TrainingRoomArticle.Types.StatTrainDuration>
+                    {
+                        new TrainingRoomArticle.Types.StatTrainDuration(10, TrainSeconds), new TrainingRoomArticle.Types.StatTrainDuration(20, 2 * TrainSeconds),
+                    }));
+                case Room.Types.Type.PRODUCTION:
+                    // Gold: an hour's production, plus one an hour per treasurer point of the workers;
+                    // collected from one coin, up to 100 stored.
+                    return room.SetExtension(ProductionArticle.Ext, new ProductionArticle(ResourceType.GOLD,
+                        new UnitStatInfluence(UnitStat.TREASURER, 1), GoldPerHour, 100, 1, string.Empty));
+            }
+            return room;
+        }
+
+        /// <summary>
+        /// The rooms of the settings beside the castle's first grades: the throne's grades up to
+        /// MaxThroneGrade, the barracks' second, the hospital. A room's upgrade price is its
+        /// current grade's UpgradePrice.
+        /// </summary>
+        public static readonly Room[] FurtherRooms = Enumerable.Range(2, MaxThroneGrade - 1)
+            .Select(grade => BaseRoom(1, Room.Types.Type.THRONE, grade, "Throne", 0, grade < MaxThroneGrade ? ThroneUpgradeGold : 0, 0))
+            .Concat(new[]
+            {
+                BaseRoom(2, Room.Types.Type.BARRACKS, 2, "Barracks", 60, 0, 0),
+                BaseRoom(HospitalId, Room.Types.Type.HOSPITAL, 1, "Hospital", HospitalBuildTime, 0, 0),
+            }).ToArray();
+
+        /// <summary>
+        /// A room of the settings by article and grade; null where there is none.
+        /// </summary>
+        public static Room FindRoom(int id, int grade)
+        {
+            return Rooms.Concat(FurtherRooms).FirstOrDefault(room => room.Id == id && room.Grade == grade);
+        }
+
+        /// <summary>
+        /// The stats a unit has (a new castle's units have each at UnitStatValue).
+        /// </summary>
+        public static readonly UnitStat[] StatsOfUnits =
+        {
+            UnitStat.FIGHTER, UnitStat.HEALTH, UnitStat.SPEED, UnitStat.TREASURER, UnitStat.BLACKSMITH, UnitStat.COOK, UnitStat.HAPPINESS,
+        };
+
+        public const int UnitStatValue = 5;
+
+        /// <summary>
+        /// The kind of unit that comes to the castle: first potential, each stat from 1 to 10, men
+        /// and women alike.
+        /// </summary>
+        public static readonly GeneratedUnit UnitKind = new GeneratedUnit(1, new IntRange(1),
+            StatsOfUnits.Select(stat => new StatInterval(stat, new FloatRandom(new FloatRange(1, 10), 1))).ToList(),
+            new List<SexWeight> { new SexWeight(Sex.MALE, 1), new SexWeight(Sex.FEMALE, 1) });
+
+        /// <summary>
+        /// The shop's goods of the base part: the hospital, sold in the economy category for
+        /// nothing.
+        /// </summary>
+        public static readonly ShopGood[] Goods =
+        {
+            new ShopGood(HospitalGood, ShopGood.Types.Type.ROOM_GOOD, new Resources(new List<Resources.Types.ResourceValue>()),
+                    CategoryType.ECONOMY_CATEGORY, null, null, null, null, null, null)
+                .SetExtension(RoomGood.Ext, new RoomGood(HospitalId, 1, 1, null, null)),
+        };
+
+        /// <summary>
+        /// The room that a room good of the shop builds; null for another good.
+        /// </summary>
+        public static RoomGood FindGood(int id)
+        {
+            ShopGood good = Goods.FirstOrDefault(candidate => candidate.Id == id && candidate.Type == ShopGood.Types.Type.ROOM_GOOD);
+            return good == null ? null : good.GetExtension(RoomGood.Ext);
+        }
+
+        /// <summary>
+        /// The client indexes the settings file by runs of one tag (LazyCodedInputStreamReader),
+        /// while the generated file writes the castle's rooms first and the parts' further rooms
+        /// after the levels: the file's fields are put in tag order, each tag's in their order.
+        /// Beside it, the graphics of the base part's rooms and the units' skeletons.
+        /// </summary>
+        static partial void FilesBase(Dictionary<string, byte[]> files)
+        {
+            foreach (Room room in Rooms.Concat(FurtherRooms).Where(room => room.Id > 2 && room.Id < 100))
+            {
+                files[RoomBundleName(room)] = RoomBundle(room);
+            }
+            UnitSkeletons(files);
+            files["assets/waypoints/waypoints.bytes"] = Waypoints();
+            var fields = new List<KeyValuePair<uint, ByteString>>();
+            CodedInputStream input = CodedInputStream.CreateInstance(files[LoadStaticDataTask.SettingsFileName]);
+            uint tag;
+            while (input.ReadTag(out tag))
+            {
+                ByteString bytes;
+                input.ReadBytes(out bytes);
+                fields.Add(new KeyValuePair<uint, ByteString>(tag, bytes));
+            }
+            using (var memory = new MemoryStream())
+            {
+                CodedOutputStream output = CodedOutputStream.CreateInstance(memory);
+                foreach (var field in fields.OrderBy(field => field.Key))
+                {
+                    output.WriteBytes((int) (field.Key >> 3), field.Value);
+                }
+                output.Flush();
+                files[LoadStaticDataTask.SettingsFileName] = memory.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// The ways of the units in the rooms (PathsContainer), by the rooms' graphics names (their
+        /// prefab names): two a room, each from the back door at the room's middle to a place left
+        /// or right of it on the walking plane, relative to the room.
+        /// </summary>
+        private static byte[] Waypoints()
+        {
+            var memory = new MemoryStream();
+            using (var writer = new BinaryWriter(memory, Encoding.ASCII))
+            {
+                List<Room> rooms = Rooms.Concat(FurtherRooms).GroupBy(room => room.PrefabName).Select(group => group.First()).ToList();
+                writer.Write(rooms.Count);
+                foreach (Room room in rooms)
+                {
+                    writer.Write((byte) room.PrefabName.Length);
+                    writer.Write(Encoding.ASCII.GetBytes(room.PrefabName));
+                    float middle = room.CellSize * room.StackSize;
+                    writer.Write((byte) 2);
+                    foreach (float place in new[] { middle - 1, middle + 1 })
+                    {
+                        writer.Write((byte) 2);
+                        writer.Write((byte) 0);
+                        WritePoint(writer, middle, 1f);
+                        writer.Write(Sh.Waypoints.Point.IS_ENDPOINT);
+                        WritePoint(writer, place, 1.3f);
+                        // No animations of its own; facing left (0).
+                        writer.Write((byte) 0);
+                        writer.Write((byte) 0);
+                    }
+                }
+            }
+            return memory.ToArray();
+        }
+
+        private static void WritePoint(BinaryWriter writer, float x, float z)
+        {
+            writer.Write(x);
+            writer.Write(0.2f);
+            writer.Write(z);
+        }
+
+        /// <summary>
+        /// The skeletons of the hero and the units (a man, a woman, a boy and a girl), as the client's animation
+        /// utilities read them: a bundle each with the skeleton's data (blank) and its descriptor
+        /// (for each graphics quality the atlas's name and its textures' names), and for each
+        /// quality one atlas (no regions) and one texture that all skeletons share.
+        /// </summary>
+        private static void UnitSkeletons(Dictionary<string, byte[]> files)
+        {
+            string platform = "_" + DeviceUtils.Platform() + ".unity3d";
+            var descriptor = new MemoryStream();
+            using (var writer = new BinaryWriter(descriptor, Encoding.UTF8))
+            {
+                foreach (string quality in new[] { "high", "mid", "low" })
+                {
+                    writer.Write("units_" + quality);
+                    writer.Write(1);
+                    writer.Write("units_" + quality + "_texture");
+                    files["assets/units/units_" + quality + platform] = Bundle("TextAsset units_" + quality + ".atlas " + Convert.ToBase64String(Encoding.UTF8.GetBytes("\n")));
+                    files["assets/units/units_" + quality + "_texture" + platform] = Bundle("Texture2D units_" + quality + "_texture");
+                }
+            }
+            var names = new List<string> { "hero" };
+            foreach (Sex sex in new[] { Sex.MALE, Sex.FEMALE })
+            {
+                names.Add(Sh.Animations.AnimationUtils.GetSkeletonModelName(sex, false));
+                names.Add(Sh.Animations.AnimationUtils.GetSkeletonModelName(sex, true));
+            }
+            foreach (string name in names)
+            {
+                files["assets/units/" + name + ".skel" + platform] = Bundle("TextAsset " + name + ".skel.bytes " + Convert.ToBase64String(new byte[1]),
+                    "TextAsset " + name + ".descr.bytes " + Convert.ToBase64String(descriptor.ToArray()));
+            }
+        }
+
+        static partial void SettingsBase(SettingsEntries settings)
+        {
+            foreach (Room room in FurtherRooms)
+            {
+                settings.Add(SettingsTags.Rooms, room);
+            }
+
+            // What each throne grade allows: one room of each article of the castle and the
+            // hospital; the throne up to its last grade, the others up to grade 2.
+            List<int> articles = Rooms.Select(room => room.Id).Concat(new[] { HospitalId }).Distinct().ToList();
+            for (int level = 1; level <= MaxThroneGrade; level++)
+            {
+                settings.Add(SettingsTags.ThroneRoom, new ThroneRoomRestriction(level, null,
+                    articles.Select(id => new RoomLimits(id, 1, id == 1 ? MaxThroneGrade : 2)).ToList()));
+            }
+
+            // The castle's bounds at each throne grade: the ground row holds every castle room and
+            // two more; a few rows above it.
+            settings.Set(new LocationBounds(0, 0, 0, Enumerable.Range(1, MaxThroneGrade)
+                .Select(grade => new LocationBounds.Types.SizeFromThroneDependency(grade, (Rooms.Length + 2) * RoomCellSize, 6)).ToList()));
+            // One happiness scale grade over the whole range; at each throne grade one point lost
+            // an hour while online.
+            settings.Set(new Happiness(0, 100,
+                new List<HappinessScaleGrade> { new HappinessScaleGrade(0, 100, string.Empty, null, null) },
+                Enumerable.Range(1, MaxThroneGrade).Select(grade => new HappinessByThroneLevel(grade, new IntervalValue(3600, 1), null)).ToList(),
+                null));
+            // The upgrade dialog's premium offer shows from a throne grade the castle never reaches.
+            settings.SetValue(typeof(GlobalSettings), "_premiumSettings", new PremiumSettings(MaxThroneGrade + 1));
+            settings.SetValue(typeof(GlobalSettings), "_roomProductionInterval", ProductionInterval);
+            // A unit's potential caps what it trains to: the first up to 20, the next up to 30.
+            settings.SetValue(typeof(GlobalSettings), "_potentials", new List<Potential> { new Potential(1, 20, null), new Potential(2, 30, 50) });
+
+            // The units' stats, and the one kind of unit that comes to the castle.
+            foreach (UnitStat stat in StatsOfUnits)
+            {
+                string lid = "LID.UnitStat." + stat;
+                settings.Add(SettingsTags.UnitStats, new UnitStatDescription(stat, lid + ".Name", 0, stat == UnitStat.HEALTH, 100, stat.ToString().ToLower(), null, lid + ".Description"));
+            }
+            settings.Set(new UnitsSettings(60, new List<GeneratedUnit> { UnitKind }));
+
+            foreach (ResourceType type in new[] { ResourceType.GOLD, ResourceType.FOOD, ResourceType.DIAMOND })
+            {
+                string lid = "LID.Resource." + type;
+                settings.Add(SettingsTags.Resources, new ResourceDescription(type, lid + ".Name", type.ToString().ToLower(), 0,
+                    type == ResourceType.DIAMOND, lid + ".Description", null, null, null));
+            }
+
+            settings.SetValue(typeof(Shop), "_goods", Goods.ToList());
+            settings.SetValue(typeof(Shop), "_categories", new List<CategoryDescription> { new CategoryDescription("LID.Shop.Economy", CategoryType.ECONOMY_CATEGORY) });
+
+            // Obstacles: a stone and a tree, one cell wide, removed in a few seconds for gold.
+            settings.Add(SettingsTags.Obstacles, new Obstacle(1, "LID.Obstacle.Stone", 2, Gold(10), "Stone", 1));
+            settings.Add(SettingsTags.Obstacles, new Obstacle(2, "LID.Obstacle.Tree", 2, Gold(10), "Tree", 1));
+
+            // The new player's tutorial, started with the game, and one that the throne's second
+            // grade starts; each has one step that ends once no window is open.
+            settings.Set(new TutorialSettings(new List<Sh.Settings.Tutorial>
+            {
+                BaseTutorial(2, new Trigger(Trigger.Types.Type.ON_START_GAME)),
+                BaseTutorial(3, new Trigger(Trigger.Types.Type.ON_CONSTRUCTION_COMPLETE)
+                    .SetExtension(TriggerConstructionComplete.Ext, new TriggerConstructionComplete(Room.Types.Type.THRONE, null, 2))),
+            }));
+        }
+
+        private static Resources Gold(int value)
+        {
+            return new Resources(value == 0
+                ? new List<Resources.Types.ResourceValue>()
+                : new List<Resources.Types.ResourceValue> { new Resources.Types.ResourceValue(ResourceType.GOLD, value) });
+        }
+
+        private static Sh.Settings.Tutorial BaseTutorial(int id, Trigger trigger)
+        {
+            return new Sh.Settings.Tutorial(id, new List<Trigger> { trigger }, new List<TutorialStep>
+            {
+                new TutorialStep(1, TutorialShowUiState.TUTORIAL_UI_ALL, new List<TutorialActionsContainer>
+                {
+                    new TutorialActionsContainer(new List<TutorialAction> { new TutorialAction(TutorialAction.Types.Type.TUTORIAL_WAIT_CLOSE_ALL_WINDOWS) }),
+                }, null),
+            }, null, null, null);
+        }
+    }
+}

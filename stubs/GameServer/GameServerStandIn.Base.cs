@@ -1,0 +1,202 @@
+// Part of the game server stand-in: the base and units part's answers (rooms built and upgraded,
+// the editor's layout, obstacles, the tutorial's steps) and the new player's castle (builders,
+// resources, units, obstacles, the hero and the stored equipment; see GameResources.Base.cs).
+// Per game it keeps only what a later answer reads: the tutorials' steps (sent back with the
+// location as TUTORIAL_STATE) and the constructions under way (a ROOM_CONSTRUCTED push each when
+// its time is up).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Room = Sh.Settings.Room;
+
+namespace GameServer
+{
+    public partial class GameServerStandIn
+    {
+        /// <summary>
+        /// The builders of a new castle: two rooms may be under construction at once.
+        /// </summary>
+        public const int NewCastleWorkers = 2;
+
+        /// <summary>
+        /// Each game's tutorials and the step each is at (-1 once finished).
+        /// </summary>
+        private readonly Dictionary<int, Dictionary<int, int>> _tutorialSteps = new Dictionary<int, Dictionary<int, int>>();
+
+        /// <summary>
+        /// Each game's rooms under construction and when each is done.
+        /// </summary>
+        private readonly Dictionary<int, Dictionary<int, int>> _constructions = new Dictionary<int, Dictionary<int, int>>();
+
+        /// <summary>
+        /// Each game's rooms that were bought or upgraded, by room id: the room of the settings
+        /// each now is (the others stand as the new castle has them).
+        /// </summary>
+        private readonly Dictionary<int, Dictionary<int, Room>> _builtRooms = new Dictionary<int, Dictionary<int, Room>>();
+
+        static partial void LocationBase(NewLocation location, int now)
+        {
+            location.WorkersCount = NewCastleWorkers;
+            // The training room's state: nobody trains yet.
+            foreach (RoomEntry room in location.Rooms.Where(room => room.RoomId == GameResources.TrainingId))
+            {
+                room.SetExtension(TrainingRoomEntry.Ext, new TrainingRoomEntry(null, null));
+            }
+            location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.GOLD, GameResources.StartGold));
+            location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.FOOD, GameResources.StartFood));
+            location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.DIAMOND, GameResources.StartDiamonds));
+            // Four units: a man working in the production room, a woman in the workshop, and a man
+            // and a woman without work; each stat at GameResources.UnitStatValue.
+            location.Units.Add(NewUnit(1, "Arnold", Sex.MALE, GameResources.ProductionId));
+            location.Units.Add(NewUnit(2, "Berta", Sex.FEMALE, GameResources.WorkshopId));
+            location.Units.Add(NewUnit(3, "Conrad", Sex.MALE, null));
+            location.Units.Add(NewUnit(4, "Dora", Sex.FEMALE, null));
+            // The hero, by the settings' defaults.
+            location.Hero = new HeroState(new HeroView(string.Empty, null, null), null);
+            // Two obstacles on the ground row right of the castle's rooms.
+            int freeX = GameResources.Rooms.Length * GameResources.RoomCellSize;
+            location.Obstacles.Add(new ObstacleEntry(1, 1, freeX, 0, null));
+            location.Obstacles.Add(new ObstacleEntry(2, 2, freeX + 2, 0, null));
+        }
+
+        /// <summary>
+        /// An accepted unit of the first potential, each stat at GameResources.UnitStatValue (its
+        /// health full), working in the room of that id or without work.
+        /// </summary>
+        private static UnitEntry NewUnit(int id, string name, Sex sex, int? workingRoomId)
+        {
+            List<UnitStatValue> stats = GameResources.StatsOfUnits.Select(stat => new UnitStatValue(stat, GameResources.UnitStatValue)).ToList();
+            return new UnitEntry(id, sex, true, name, 1, stats, null, workingRoomId, null,
+                new List<UnitStatValue> { new UnitStatValue(UnitStat.HEALTH, GameResources.UnitStatValue) }, null, null);
+        }
+
+        partial void PushesBase(int gameId, int now, List<BaseResponse> pushes)
+        {
+            // The tutorials' steps as the game last set them (none for a new player).
+            var states = new List<TutorialStateResponse.Types.TutorialState>();
+            lock (_tutorialSteps)
+            {
+                Dictionary<int, int> steps;
+                if (_tutorialSteps.TryGetValue(gameId, out steps))
+                {
+                    states.AddRange(steps.Select(step => new TutorialStateResponse.Types.TutorialState(step.Key, step.Value)));
+                }
+            }
+            pushes.Add(new BaseResponse(BaseResponse.Types.Type.TUTORIAL_STATE, null, now)
+                .SetExtension(TutorialStateResponse.Cmd, new TutorialStateResponse(states)));
+        }
+
+        partial void AnswerBase(BaseRequest request, int gameId, int now, ref BaseResponse answer)
+        {
+            PushConstructed(gameId, now);
+            switch (request.Type)
+            {
+                case BaseRequest.Types.Type.SET_TUTORIAL_STEP:
+                    SetTutorialStepRequest step = request.GetExtension(SetTutorialStepRequest.Cmd);
+                    lock (_tutorialSteps)
+                    {
+                        if (!_tutorialSteps.ContainsKey(gameId))
+                        {
+                            _tutorialSteps[gameId] = new Dictionary<int, int>();
+                        }
+                        _tutorialSteps[gameId][step.TutorialId] = step.CurrentStepId;
+                    }
+                    break;
+                case BaseRequest.Types.Type.UPGRADE_ROOM:
+                    int upgraded = request.GetExtension(ProcessRoomRequest.Cmd).RoomId;
+                    Room current = RoomOf(gameId, upgraded);
+                    if (current != null)
+                    {
+                        StartConstruction(gameId, upgraded, GameResources.FindRoom(current.Id, current.Grade + 1), now);
+                    }
+                    break;
+                case BaseRequest.Types.Type.BUY_ROOM:
+                    BuyRoomRequest bought = request.GetExtension(BuyRoomRequest.Cmd);
+                    RoomGood good = GameResources.FindGood(bought.ShopGoodId);
+                    if (good != null)
+                    {
+                        StartConstruction(gameId, bought.RoomId, GameResources.FindRoom(good.RoomId, good.Grade), now);
+                    }
+                    break;
+                case BaseRequest.Types.Type.REMOVE_OBSTACLE:
+                    // The obstacle's removal is under way: what it gives once removed.
+                    ProcessObstacleRequest removed = request.GetExtension(ProcessObstacleRequest.Cmd);
+                    answer = new BaseResponse(BaseResponse.Types.Type.REMOVE_OBSTACLE, request.Number, now)
+                        .SetExtension(RemoveObstacleResponse.Cmd, new RemoveObstacleResponse(removed.ObstacleId, new List<Reward>()));
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The room of the settings that the game's room is: as built or upgraded, else as the new
+        /// castle has it (its room ids are the rooms' article ids); null for an unknown room.
+        /// </summary>
+        private Room RoomOf(int gameId, int roomId)
+        {
+            lock (_builtRooms)
+            {
+                Dictionary<int, Room> rooms;
+                if (_builtRooms.TryGetValue(gameId, out rooms) && rooms.ContainsKey(roomId))
+                {
+                    return rooms[roomId];
+                }
+            }
+            return GameResources.Rooms.FirstOrDefault(room => room.Id == roomId);
+        }
+
+        /// <summary>
+        /// The game's room becomes that room of the settings once its build time is up.
+        /// </summary>
+        private void StartConstruction(int gameId, int roomId, Room room, int now)
+        {
+            if (room == null)
+            {
+                return;
+            }
+            lock (_builtRooms)
+            {
+                if (!_builtRooms.ContainsKey(gameId))
+                {
+                    _builtRooms[gameId] = new Dictionary<int, Room>();
+                }
+                _builtRooms[gameId][roomId] = room;
+            }
+            lock (_constructions)
+            {
+                if (!_constructions.ContainsKey(gameId))
+                {
+                    _constructions[gameId] = new Dictionary<int, int>();
+                }
+                _constructions[gameId][roomId] = now + room.BuildTime;
+            }
+        }
+
+        /// <summary>
+        /// ROOM_CONSTRUCTED for each of the game's constructions whose time is up.
+        /// </summary>
+        private void PushConstructed(int gameId, int now)
+        {
+            var done = new List<int>();
+            lock (_constructions)
+            {
+                Dictionary<int, int> constructions;
+                if (!_constructions.TryGetValue(gameId, out constructions))
+                {
+                    return;
+                }
+                done.AddRange(constructions.Where(construction => construction.Value <= now).Select(construction => construction.Key));
+                foreach (int roomId in done)
+                {
+                    constructions.Remove(roomId);
+                }
+            }
+            foreach (int roomId in done)
+            {
+                Push(gameId, new BaseResponse(BaseResponse.Types.Type.ROOM_CONSTRUCTED, null, now)
+                    .SetExtension(RoomConstructedResponse.Cmd, new RoomConstructedResponse(roomId, new List<Reward>())));
+            }
+        }
+    }
+}
