@@ -35,6 +35,8 @@ namespace GameServer
         public const int HospitalId = 7;
         public const int HospitalBuildTime = 2;
         public const int MaxThroneGrade = 3;
+        public const int ThroneUnits = 6;
+        public const int BarracksPlaces = 4;
         public const int TrainingId = 3;
         public const int ProductionId = 4;
         public const int LivingId = 5;
@@ -54,6 +56,10 @@ namespace GameServer
         /// </summary>
         static partial void CastleRoomsBase(List<Room> rooms)
         {
+            // The throne and the barracks as the base part has them: with the price of their next
+            // grade, the throne's capacity, the barracks' places.
+            rooms[rooms.FindIndex(room => room.Type == Room.Types.Type.THRONE)] = BaseRoom(1, Room.Types.Type.THRONE, 1, "Throne", 0, ThroneUpgradeGold, 0);
+            rooms[rooms.FindIndex(room => room.Type == Room.Types.Type.BARRACKS)] = BaseRoom(2, Room.Types.Type.BARRACKS, 1, "Barracks", 0, BarracksUpgradeGold, BarracksPlaces);
             rooms.Add(BaseRoom(TrainingId, Room.Types.Type.TRAINING, 1, "Training", 0, 0, 2));
             rooms.Add(BaseRoom(ProductionId, Room.Types.Type.PRODUCTION, 1, "Production", 0, 0, 2));
             rooms.Add(BaseRoom(LivingId, Room.Types.Type.LIVING_ROOM, 1, "Living", 0, 0, 2));
@@ -73,7 +79,8 @@ namespace GameServer
             switch (type)
             {
                 case Room.Types.Type.THRONE:
-                    return room.SetExtension(ThroneRoomArticle.Ext, (ThroneRoomArticle) Filled(typeof(ThroneRoomArticle), 0, new HashSet<Type>()));
+                    // Room for ThroneUnits units a grade; the throne stores no resources.
+                    return room.SetExtension(ThroneRoomArticle.Ext, new ThroneRoomArticle(ThroneUnits * grade, new Resources(new List<Resources.Types.ResourceValue>())));
                 case Room.Types.Type.LIVING_ROOM:
                     return room.SetExtension(LivingRoomArticle.Ext, new LivingRoomArticle(4 * grade));
                 case Room.Types.Type.STORAGE:
@@ -106,7 +113,7 @@ namespace GameServer
             .Select(grade => BaseRoom(1, Room.Types.Type.THRONE, grade, "Throne", 0, grade < MaxThroneGrade ? ThroneUpgradeGold : 0, 0))
             .Concat(new[]
             {
-                BaseRoom(2, Room.Types.Type.BARRACKS, 2, "Barracks", 60, 0, 0),
+                BaseRoom(2, Room.Types.Type.BARRACKS, 2, "Barracks", 60, 0, BarracksPlaces + 1),
                 BaseRoom(HospitalId, Room.Types.Type.HOSPITAL, 1, "Hospital", HospitalBuildTime, 0, 0),
             }).ToArray();
 

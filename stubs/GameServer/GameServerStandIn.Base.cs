@@ -47,12 +47,12 @@ namespace GameServer
             location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.GOLD, GameResources.StartGold));
             location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.FOOD, GameResources.StartFood));
             location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.DIAMOND, GameResources.StartDiamonds));
-            // Four units: a man working in the production room, a woman in the workshop, and a man
-            // and a woman without work; each stat at GameResources.UnitStatValue.
+            // Four units: a man working in the production room, a woman in the workshop, a man and
+            // a woman in the barracks; each stat at GameResources.UnitStatValue.
             location.Units.Add(NewUnit(1, "Arnold", Sex.MALE, GameResources.ProductionId));
             location.Units.Add(NewUnit(2, "Berta", Sex.FEMALE, GameResources.WorkshopId));
-            location.Units.Add(NewUnit(3, "Conrad", Sex.MALE, null));
-            location.Units.Add(NewUnit(4, "Dora", Sex.FEMALE, null));
+            location.Units.Add(NewUnit(3, "Conrad", Sex.MALE, 2));
+            location.Units.Add(NewUnit(4, "Dora", Sex.FEMALE, 2));
             // The hero, by the settings' defaults.
             location.Hero = new HeroState(new HeroView(string.Empty, null, null), null);
             // Two obstacles on the ground row right of the castle's rooms.
