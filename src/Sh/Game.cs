@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Sh.Settings;
 using Sh.UnityUI;
 using Sh.UnityUI.Screens;
+using Sh.VisualEffects;
 using UnityEngine;
 using CustomizeCastleManager = Sh.Location.CustomizeCastleManager;
 
@@ -147,12 +148,33 @@ namespace Sh
         /// The flying resource and sprite effects are visual only; the location has no effect
         /// layer to play them on, so they show nothing.
         /// </summary>
+        /// <summary>
+        /// The sprite flies from one point of the screen to another, over the dialog that plays it
+        /// or else over the main screen.
+        /// </summary>
         public void TryToPlayEffectWithSprite(Vector3 from, Vector3 to, Sprite sprite, GameObject parentGui = null)
         {
+            CreateFlightEffect(parentGui).SetPointsWithCustomSprite(sprite, from, to);
         }
 
+        /// <summary>
+        /// Up to max pieces of the resource fly from its bar on the main screen to what spends it.
+        /// </summary>
         public void TryToPlayResourceSpendEffect(ResourceType? resource, GameObject consumer, int max, GameObject parentGui = null)
         {
+            var bar = resource.HasValue && GetMainScreen() != null ? GetMainScreen().GetProgressBar(resource.Value) : null;
+            if (bar == null || consumer == null)
+            {
+                return;
+            }
+
+            CreateFlightEffect(parentGui).SetPoints(max, resource, bar.transform.position, consumer);
+        }
+
+        private ResourceCollectEffect CreateFlightEffect(GameObject parentGui)
+        {
+            var parent = parentGui != null ? parentGui.transform : GetMainScreen().transform;
+            return Main.Instance.GuiFactory.CreateGuiInParent<ResourceCollectEffect>(parent);
         }
 
         public void TryToPlayResourceCollectEffect(ResourceType? resource, Vector3 screenPos, int max, GameObject parentGui = null)

@@ -95,6 +95,24 @@ namespace Sh
         private void Update()
         {
             TimeUpdater.Update();
+            // Triggers that fired during play (a construction completing, ...) reach their
+            // listeners.
+            if (Session != null)
+            {
+                Session.Tutorial.DispatchTriggers();
+            }
+        }
+
+        /// <summary>
+        /// Pausing the application leaves a location state that asks for it (a selected room, a
+        /// dragged unit) for the default state.
+        /// </summary>
+        private void OnApplicationPause(bool paused)
+        {
+            if (paused && Game.LocationExists() && Game.Instance.Location.GetState().SwitchToMainStateDefaultOnApplicationPause)
+            {
+                Game.Instance.Location.SetState(Sh.LocationState.MainStateDefault.Instance);
+            }
         }
 
         private void OnApplicationQuit()

@@ -289,8 +289,8 @@ namespace GameServer
                     articles.Select(id => new RoomLimits(id, 1, id == 1 ? MaxThroneGrade : 2)).ToList()));
             }
 
-            // The castle's bounds at each throne grade: the ground row holds every castle room and
-            // two more; a few rows above it.
+            // The castle's bounds at each throne grade: the ground row holds every castle room, a
+            // free spot for one more and the obstacles' cells; a few rows above it.
             settings.Set(new LocationBounds(0, 0, 0, Enumerable.Range(1, MaxThroneGrade)
                 .Select(grade => new LocationBounds.Types.SizeFromThroneDependency(grade, (Rooms.Length + 2) * RoomCellSize, 6)).ToList()));
             // One happiness scale grade over the whole range; at each throne grade one point lost

@@ -53,10 +53,9 @@ namespace GameServer
             location.Units.Add(NewUnit(2, "Berta", Sex.FEMALE, GameResources.WorkshopId));
             location.Units.Add(NewUnit(3, "Conrad", Sex.MALE, 2));
             location.Units.Add(NewUnit(4, "Dora", Sex.FEMALE, 2));
-            // The hero, by the settings' defaults.
-            location.Hero = new HeroState(new HeroView(string.Empty, null, null), null);
-            // Two obstacles on the ground row right of the castle's rooms.
-            int freeX = GameResources.Rooms.Length * GameResources.RoomCellSize;
+            // Two obstacles on the ground row right of the castle's rooms, past a room's free spot,
+            // a cell apart.
+            int freeX = GameResources.Rooms.Length * GameResources.RoomCellSize + GameResources.RoomCellSize;
             location.Obstacles.Add(new ObstacleEntry(1, 1, freeX, 0, null));
             location.Obstacles.Add(new ObstacleEntry(2, 2, freeX + 2, 0, null));
         }

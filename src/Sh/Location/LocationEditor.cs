@@ -20,8 +20,9 @@ namespace Sh
     /// extracted rooms and is placed again on a free spot, where it stacks with its neighbours;
     /// a stacked copy can be unstacked. Apply moves the real rooms to the new layout, replays the
     /// stack and unstack actions on them and sends the changes to the server; Close drops the
-    /// copies and puts the real rooms back where they were. Constructions that complete meanwhile
-    /// are finished once the editor is gone.
+    /// copies and puts the real rooms back where they were, keeping the copies' layout, which the
+    /// editor saves as it changes and opens with again. Constructions that complete meanwhile are
+    /// finished once the editor is gone.
     /// </summary>
     public class LocationEditor
     {
@@ -30,6 +31,7 @@ namespace Sh
         private readonly Dictionary<RoomBase, Vector3> _originalPositions = new Dictionary<RoomBase, Vector3>();
         private readonly List<Action> _delayedConstructions = new List<Action>();
         private EditorStateHolder _stateHolder;
+        private bool _layoutChanged;
 
         public event Action OnClose;
 
@@ -73,7 +75,7 @@ namespace Sh
         }
 
         /// <summary>
-        /// Leaves the editor without changes.
+        /// Leaves the editor without changes to the rooms; the copies' layout stays saved.
         /// </summary>
         public void Close()
         {
@@ -82,6 +84,8 @@ namespace Sh
                 return;
             }
 
+            // A change of this frame is saved before the copies go.
+            Update();
             DropFakes();
             foreach (var pair in _originalPositions)
             {
@@ -91,7 +95,6 @@ namespace Sh
                 }
             }
 
-            _stateHolder.RemoveSavedState();
             Finish();
         }
 
@@ -161,6 +164,7 @@ namespace Sh
 
             Rooms.ExtractRoom(room);
             _extractedRooms.Add(room);
+            _layoutChanged = true;
             if (!silent)
             {
                 Main.Instance.Audio.PlaySound(SoundIds.Click, 1f);
@@ -198,6 +202,7 @@ namespace Sh
             }
 
             _stateHolder.AddUnstackAction(source, results);
+            _layoutChanged = true;
         }
 
         /// <summary>
@@ -221,16 +226,22 @@ namespace Sh
         }
 
         /// <summary>
-        /// Everything the editor does answers the player's input, so there is nothing to step.
+        /// Saves the copies' layout once a frame after it changed.
         /// </summary>
         public void Update()
         {
+            if (_layoutChanged)
+            {
+                _layoutChanged = false;
+                _stateHolder.SaveState();
+            }
         }
 
         private void PlaceRoom(RoomBase room, Vector3 position)
         {
             Rooms.InsertRoom(room, position);
             _extractedRooms.Remove(room);
+            _layoutChanged = true;
             RefreshExtractedRooms();
 
             var stackInfo = Rooms.GetPossibleStackInfo(room);
@@ -261,15 +272,39 @@ namespace Sh
         }
 
         /// <summary>
-        /// The real rooms leave the location; a copy of each stands in its place.
+        /// The real rooms leave the location; a copy of each stands in its place, or where the
+        /// saved layout has it (taken off when it was off the location), as long as the saved
+        /// layout still holds every room as it is or stacked into another.
         /// </summary>
         private void CreateFakes()
         {
             _extractedRooms.Clear();
+            var saved = _stateHolder.Location.ToDictionary(room => room.Id);
+            var stacked = _stateHolder.GetActions().Where(action => action.Type == EditorState.ActionType.STACK)
+                .SelectMany(action => action.SourceRooms).Select(room => room.Id).ToList();
+            if (!_originalPositions.Keys.All(room => stacked.Contains(room.Id)
+                    || saved.ContainsKey(room.Id) && saved[room.Id].Proto.ArticleId == room.Room.Id && saved[room.Id].Proto.Grade == room.Room.Grade))
+            {
+                _stateHolder.RemoveSavedState();
+                saved.Clear();
+            }
+
             foreach (var pair in _originalPositions)
             {
                 Rooms.ExtractRoom(pair.Key);
-                Rooms.CreateFakeRoom(pair.Key, pair.Value);
+                if (saved.Count == 0)
+                {
+                    Rooms.CreateFakeRoom(pair.Key, pair.Value);
+                }
+            }
+
+            foreach (var room in saved.Values)
+            {
+                var fake = Rooms.CreateFakeRoom(DataHelper.GetRoom(room.Proto.ArticleId, room.Proto.Grade, room.Proto.Size), room.Position.Pos, room.Id);
+                if (!LocationUtils.InLocationBounds(fake))
+                {
+                    ExtractRoom(fake, true, false);
+                }
             }
         }
 
