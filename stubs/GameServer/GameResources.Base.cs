@@ -37,6 +37,7 @@ namespace GameServer
         public const int MaxThroneGrade = 3;
         public const int ThroneUnits = 6;
         public const int BarracksPlaces = 4;
+        public const int LivingUnits = 2;
         public const int TrainingId = 3;
         public const int ProductionId = 4;
         public const int LivingId = 5;
@@ -44,6 +45,9 @@ namespace GameServer
         public const int StorageId = 8;
         public const int TrainSeconds = 3;
         public const int GoldPerHour = 3600;
+        public const int LivingUpgradeGold = 100;
+        public const int LivingBuildTime = 2;
+        public const int CraftSeconds = 2;
 
         /// <summary>
         /// Seconds between two productions of a production room.
@@ -62,7 +66,7 @@ namespace GameServer
             rooms[rooms.FindIndex(room => room.Type == Room.Types.Type.BARRACKS)] = BaseRoom(2, Room.Types.Type.BARRACKS, 1, "Barracks", 0, BarracksUpgradeGold, BarracksPlaces);
             rooms.Add(BaseRoom(TrainingId, Room.Types.Type.TRAINING, 1, "Training", 0, 0, 2));
             rooms.Add(BaseRoom(ProductionId, Room.Types.Type.PRODUCTION, 1, "Production", 0, 0, 2));
-            rooms.Add(BaseRoom(LivingId, Room.Types.Type.LIVING_ROOM, 1, "Living", 0, 0, 2));
+            rooms.Add(BaseRoom(LivingId, Room.Types.Type.LIVING_ROOM, 1, "Living", 0, LivingUpgradeGold, 2));
             rooms.Add(BaseRoom(WorkshopId, Room.Types.Type.WORKSHOP, 1, "Workshop", 0, 0, 2));
             rooms.Add(BaseRoom(StorageId, Room.Types.Type.STORAGE, 1, "Storage", 0, 0, 0));
         }
@@ -82,7 +86,8 @@ namespace GameServer
                     // Room for ThroneUnits units a grade; the throne stores no resources.
                     return room.SetExtension(ThroneRoomArticle.Ext, new ThroneRoomArticle(ThroneUnits * grade, new Resources(new List<Resources.Types.ResourceValue>())));
                 case Room.Types.Type.LIVING_ROOM:
-                    return room.SetExtension(LivingRoomArticle.Ext, new LivingRoomArticle(4 * grade));
+                    // Homes for LivingUnits units a grade.
+                    return room.SetExtension(LivingRoomArticle.Ext, new LivingRoomArticle(LivingUnits * grade));
                 case Room.Types.Type.STORAGE:
                     // The castle's stock: what it holds of gold and food, and how many stored items.
                     return room.SetExtension(StorageArticle.Ext, new StorageArticle(new Resources(new List<Resources.Types.ResourceValue>
@@ -114,6 +119,7 @@ namespace GameServer
             .Concat(new[]
             {
                 BaseRoom(2, Room.Types.Type.BARRACKS, 2, "Barracks", 60, 0, BarracksPlaces + 1),
+                BaseRoom(LivingId, Room.Types.Type.LIVING_ROOM, 2, "Living", LivingBuildTime, 0, 2),
                 BaseRoom(HospitalId, Room.Types.Type.HOSPITAL, 1, "Hospital", HospitalBuildTime, 0, 0),
             }).ToArray();
 
@@ -142,6 +148,27 @@ namespace GameServer
         public static readonly GeneratedUnit UnitKind = new GeneratedUnit(1, new IntRange(1),
             StatsOfUnits.Select(stat => new StatInterval(stat, new FloatRandom(new FloatRange(1, 10), 1))).ToList(),
             new List<SexWeight> { new SexWeight(Sex.MALE, 1), new SexWeight(Sex.FEMALE, 1) });
+
+        /// <summary>
+        /// Equipment: 1 a sword (weapon), 2 a shield (armour), common, each of one tier (1 and 2);
+        /// a new castle stores one of each.
+        /// </summary>
+        public static readonly Equipment[] Equipments =
+        {
+            new Equipment(1, EquipmentType.WEAPON_EQUIPMENT, Rarity.COMMON, "sword", null, 1, null, 1, true, null, new IntRange(1), null, null),
+            new Equipment(2, EquipmentType.ARMOR_EQUIPMENT, Rarity.COMMON, "shield", null, 1, null, 2, true, null, new IntRange(1), null, null),
+        };
+
+        /// <summary>
+        /// The workshop's crafts: a sword and a shield for gold, CraftSeconds each; what a craft
+        /// gives is the equipment of its element's id.
+        /// </summary>
+        public static readonly CraftRules WorkshopCrafts = new CraftRules(WorkshopId, 1, "craft", "LID.Workshop.Header", "LID.Workshop.Description",
+            new List<CraftRules.Types.CraftElementGroup>
+            {
+                new CraftRules.Types.CraftElementGroup("weapons", "LID.Workshop.Weapons", Equipments.Select(equipment =>
+                    new CraftRules.Types.CraftElement(equipment.Id, equipment.Rarity, new IntRange(0, 100), equipment.TierTag, null, Gold(50), CraftSeconds)).ToList()),
+            });
 
         /// <summary>
         /// The shop's goods of the base part: the hospital, sold in the economy category for
@@ -322,6 +349,14 @@ namespace GameServer
 
             settings.SetValue(typeof(Shop), "_goods", Goods.ToList());
             settings.SetValue(typeof(Shop), "_categories", new List<CategoryDescription> { new CategoryDescription("LID.Shop.Economy", CategoryType.ECONOMY_CATEGORY) });
+
+            foreach (Equipment equipment in Equipments)
+            {
+                settings.Add(SettingsTags.Equipments, equipment);
+                settings.Add(SettingsTags.EquipmentTiers, new EquipmentTier(equipment.Id, equipment.TierTag, equipment.TierTag, null, null, string.Empty, null, null,
+                    "LID.Equipment." + equipment.TierTag, null, null, string.Empty, null));
+            }
+            settings.Add(SettingsTags.CraftRules, WorkshopCrafts);
 
             // Obstacles: a stone and a tree, one cell wide, removed in a few seconds for gold.
             settings.Add(SettingsTags.Obstacles, new Obstacle(1, "LID.Obstacle.Stone", 2, Gold(10), "Stone", 1));

@@ -20,6 +20,8 @@ namespace GameServer
         /// </summary>
         public const int NewCastleWorkers = 2;
 
+        public const int NewCastleUnits = 4;
+
         /// <summary>
         /// Each game's tutorials and the step each is at (-1 once finished).
         /// </summary>
@@ -29,6 +31,16 @@ namespace GameServer
         /// Each game's rooms under construction and when each is done.
         /// </summary>
         private readonly Dictionary<int, Dictionary<int, int>> _constructions = new Dictionary<int, Dictionary<int, int>>();
+
+        /// <summary>
+        /// Each game's crafts under way, by game and workshop ("game/room"): the element crafted.
+        /// </summary>
+        private readonly Dictionary<string, int> _crafts = new Dictionary<string, int>();
+
+        private static string CraftKey(int gameId, int roomId)
+        {
+            return gameId + "/" + roomId;
+        }
 
         /// <summary>
         /// Each game's rooms that were bought or upgraded, by room id: the room of the settings
@@ -52,7 +64,12 @@ namespace GameServer
             location.Units.Add(NewUnit(1, "Arnold", Sex.MALE, GameResources.ProductionId));
             location.Units.Add(NewUnit(2, "Berta", Sex.FEMALE, GameResources.WorkshopId));
             location.Units.Add(NewUnit(3, "Conrad", Sex.MALE, 2));
-            location.Units.Add(NewUnit(4, "Dora", Sex.FEMALE, 2));
+            location.Units.Add(NewUnit(NewCastleUnits, "Dora", Sex.FEMALE, 2));
+            // The storage holds one of each equipment of the settings.
+            foreach (Equipment equipment in GameResources.Equipments)
+            {
+                location.StoredItems.Add(new Sh.ServerInteraction.StoredItem(EquipmentItem(equipment), location.StoredItems.Count, 1));
+            }
             // Two obstacles on the ground row right of the castle's rooms, past a room's free spot,
             // a cell apart.
             int freeX = GameResources.Rooms.Length * GameResources.RoomCellSize + GameResources.RoomCellSize;
@@ -69,6 +86,14 @@ namespace GameServer
             List<UnitStatValue> stats = GameResources.StatsOfUnits.Select(stat => new UnitStatValue(stat, GameResources.UnitStatValue)).ToList();
             return new UnitEntry(id, sex, true, name, 1, stats, null, workingRoomId, null,
                 new List<UnitStatValue> { new UnitStatValue(UnitStat.HEALTH, GameResources.UnitStatValue) }, null, null);
+        }
+
+        /// <summary>
+        /// A stored item of the equipment, of its tier.
+        /// </summary>
+        private static ItemEntry EquipmentItem(Equipment equipment)
+        {
+            return new ItemEntry(ItemEntry.Types.Type.EQUIPMENT_ITEM).SetExtension(EquipmentEntry.Ext, new EquipmentEntry(equipment.Id, equipment.Id));
         }
 
         partial void PushesBase(int gameId, int now, List<BaseResponse> pushes)
@@ -118,6 +143,37 @@ namespace GameServer
                     {
                         StartConstruction(gameId, bought.RoomId, GameResources.FindRoom(good.RoomId, good.Grade), now);
                     }
+                    break;
+                case BaseRequest.Types.Type.START_CRAFT:
+                    StartCraftRequest craft = request.GetExtension(StartCraftRequest.Cmd);
+                    lock (_crafts)
+                    {
+                        _crafts[CraftKey(gameId, craft.WorkshopRoomId)] = craft.CraftElementId;
+                    }
+                    break;
+                case BaseRequest.Types.Type.COMPLETE_CRAFT:
+                    // The workshop's craft is done: the equipment of its element's id goes to the
+                    // storage.
+                    int workshop = request.GetExtension(CompleteCraftRequest.Cmd).WorkshopRoomId;
+                    int element;
+                    lock (_crafts)
+                    {
+                        if (!_crafts.TryGetValue(CraftKey(gameId, workshop), out element))
+                        {
+                            break;
+                        }
+                        _crafts.Remove(CraftKey(gameId, workshop));
+                    }
+                    var rewards = GameResources.Equipments.Where(equipment => equipment.Id == element)
+                        .Select(equipment => new Reward(Reward.Types.Type.EQUIPMENT_REWARD)
+                            .SetExtension(EquipmentReward.Ext, new EquipmentReward(EquipmentItem(equipment).GetExtension(EquipmentEntry.Ext), null)))
+                        .ToList();
+                    answer = new BaseResponse(BaseResponse.Types.Type.COMPLETE_CRAFT, request.Number, now)
+                        .SetExtension(CompleteCraftResponse.Cmd, new CompleteCraftResponse(workshop, element, rewards));
+                    break;
+                case BaseRequest.Types.Type.TRAINING_COMPLETE:
+                    answer = new BaseResponse(BaseResponse.Types.Type.TRAINING_COMPLETE, request.Number, now)
+                        .SetExtension(TrainingCompleteResponse.Cmd, new TrainingCompleteResponse(request.GetExtension(TrainingCompleteRequest.Cmd).UnitId));
                     break;
                 case BaseRequest.Types.Type.REMOVE_OBSTACLE:
                     // The obstacle's removal is under way: what it gives once removed.
@@ -195,7 +251,41 @@ namespace GameServer
             {
                 Push(gameId, new BaseResponse(BaseResponse.Types.Type.ROOM_CONSTRUCTED, null, now)
                     .SetExtension(RoomConstructedResponse.Cmd, new RoomConstructedResponse(roomId, new List<Reward>())));
+                // A living room that houses more units brings as many settlers, waiting at the gate.
+                Room room = RoomOf(gameId, roomId);
+                if (room.Type == Room.Types.Type.LIVING_ROOM)
+                {
+                    Room before = GameResources.FindRoom(room.Id, room.Grade - 1);
+                    int settlers = room.GetExtension(LivingRoomArticle.Ext).Capacity - (before == null ? 0 : before.GetExtension(LivingRoomArticle.Ext).Capacity);
+                    Push(gameId, new BaseResponse(BaseResponse.Types.Type.NEW_UNITS, null, now)
+                        .SetExtension(NewUnitsResponse.Cmd, new NewUnitsResponse(Enumerable.Range(0, settlers).Select(i => NewSettler(gameId)).ToList())));
+                }
             }
+        }
+
+        /// <summary>
+        /// Each game's next unit id (the new castle's units have the first ones).
+        /// </summary>
+        private readonly Dictionary<int, int> _nextUnitIds = new Dictionary<int, int>();
+
+        /// <summary>
+        /// A settler of the settings' kind of unit (GameResources.UnitKind): its stats and sex
+        /// drawn as the kind gives them, not yet accepted into the castle.
+        /// </summary>
+        private UnitEntry NewSettler(int gameId)
+        {
+            int id;
+            lock (_nextUnitIds)
+            {
+                id = _nextUnitIds.TryGetValue(gameId, out id) ? id : NewCastleUnits + 1;
+                _nextUnitIds[gameId] = id + 1;
+            }
+            GeneratedUnit kind = GameResources.UnitKind;
+            List<UnitStatValue> stats = kind.StatsList.Select(stat => new UnitStatValue(stat.Stat, (float) Math.Round(stat.Range.GenerateRandom()))).ToList();
+            int weight = UnityEngine.Random.Range(0, kind.SexWeightsList.Sum(sex => sex.Weight));
+            Sex sex = kind.SexWeightsList.First(candidate => (weight -= candidate.Weight) < 0).Sex;
+            return new UnitEntry(id, sex, false, "Settler " + id, kind.Potential.Min, stats, null, null, null,
+                stats.Where(stat => stat.Type == UnitStat.HEALTH).ToList(), null, null);
         }
     }
 }

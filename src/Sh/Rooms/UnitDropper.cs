@@ -9,9 +9,10 @@ using UnityEngine;
 namespace Sh.Rooms
 {
     /// <summary>
-    /// Puts a dragged unit to work in the room it is dropped on. A full room sends its least
-    /// suited worker to the unit's former room (or out of work); leaving a training or a
-    /// breeding half done is confirmed by the player first.
+    /// Puts a dragged unit to work in the room it is dropped on (a unit from the queue at the gate
+    /// is accepted into the castle). A full room sends its least suited worker to the unit's former
+    /// room (or out of work); leaving a training or a breeding half done is confirmed by the player
+    /// first.
     /// </summary>
     public static class UnitDropper
     {
@@ -22,7 +23,7 @@ namespace Sh.Rooms
         {
             return unit != null && room != null && room.GetWorkers() != null &&
                    room.Room.Type != Room.Types.Type.ELEVATOR &&
-                   !unit.IsChild() && !unit.InQueue;
+                   !unit.IsChild();
         }
 
         public static bool TryDrop(Unit unit, Vector3 worldPosition)
@@ -68,6 +69,11 @@ namespace Sh.Rooms
                 {
                     displaced.GetWorker().RemoveFromWork();
                 }
+            }
+
+            if (unit.InQueue)
+            {
+                Game.Instance.Location.Units.TakeFromQueue(unit);
             }
 
             unit.GetWorker().AssignNewWork(workers);
