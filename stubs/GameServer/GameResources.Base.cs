@@ -46,6 +46,7 @@ namespace GameServer
         public const int TrainSeconds = 3;
         public const int GoldPerHour = 3600;
         public const int LivingUpgradeGold = 100;
+        public const int StorageUpgradeGold = 100;
         public const int LivingBuildTime = 2;
         public const int CraftSeconds = 2;
 
@@ -68,7 +69,7 @@ namespace GameServer
             rooms.Add(BaseRoom(ProductionId, Room.Types.Type.PRODUCTION, 1, "Production", 0, 0, 2));
             rooms.Add(BaseRoom(LivingId, Room.Types.Type.LIVING_ROOM, 1, "Living", 0, LivingUpgradeGold, 2));
             rooms.Add(BaseRoom(WorkshopId, Room.Types.Type.WORKSHOP, 1, "Workshop", 0, 0, 2));
-            rooms.Add(BaseRoom(StorageId, Room.Types.Type.STORAGE, 1, "Storage", 0, 0, 0));
+            rooms.Add(BaseRoom(StorageId, Room.Types.Type.STORAGE, 1, "Storage", 0, StorageUpgradeGold, 0));
         }
 
         /// <summary>
@@ -120,6 +121,7 @@ namespace GameServer
             {
                 BaseRoom(2, Room.Types.Type.BARRACKS, 2, "Barracks", 60, 0, BarracksPlaces + 1),
                 BaseRoom(LivingId, Room.Types.Type.LIVING_ROOM, 2, "Living", LivingBuildTime, 0, 2),
+                BaseRoom(StorageId, Room.Types.Type.STORAGE, 2, "Storage", 0, 0, 0),
                 BaseRoom(HospitalId, Room.Types.Type.HOSPITAL, 1, "Hospital", HospitalBuildTime, 0, 0),
             }).ToArray();
 
@@ -150,14 +152,40 @@ namespace GameServer
             new List<SexWeight> { new SexWeight(Sex.MALE, 1), new SexWeight(Sex.FEMALE, 1) });
 
         /// <summary>
-        /// Equipment: 1 a sword (weapon), 2 a shield (armour), common, each of one tier (1 and 2);
-        /// a new castle stores one of each.
+        /// Equipment: 1 a sword (weapon), 2 a shield (armour), common, each of its own tier (1 and
+        /// 2); a new castle stores one of each. 3 the fists, every unit's default equipment (tier
+        /// 3). A weapon's entry carries the default attack (EquipmentEntryOf).
         /// </summary>
         public static readonly Equipment[] Equipments =
         {
-            new Equipment(1, EquipmentType.WEAPON_EQUIPMENT, Rarity.COMMON, "sword", null, 1, null, 1, true, null, new IntRange(1), null, null),
-            new Equipment(2, EquipmentType.ARMOR_EQUIPMENT, Rarity.COMMON, "shield", null, 1, null, 2, true, null, new IntRange(1), null, null),
+            new Equipment(1, EquipmentType.WEAPON_EQUIPMENT, Rarity.COMMON, "sword", null, 1, NoParameters, 1, true, null, new IntRange(1), null, null),
+            new Equipment(2, EquipmentType.ARMOR_EQUIPMENT, Rarity.COMMON, "shield", null, 1, NoParameters, 2, true, null, new IntRange(1), null, null),
         };
+
+        public static readonly Equipment Fists = new Equipment(3, EquipmentType.WEAPON_EQUIPMENT, Rarity.COMMON, "fists", null, 1, NoParameters, 3, true, null, new IntRange(1), null, null);
+
+        private static EquipmentParameters NoParameters
+        {
+            get { return new EquipmentParameters(0, null, null, null, null); }
+        }
+
+        /// <summary>
+        /// The default attack (ability 1: a blow of 1 to 2 physical damage) that weapons carry;
+        /// the battle part owns abilities, this is the least the units need to hold a weapon.
+        /// </summary>
+        public const int DefaultAttackId = 1;
+
+        /// <summary>
+        /// An equipment's entry of its own tier; a weapon's with the default attack.
+        /// </summary>
+        public static EquipmentEntry EquipmentEntryOf(Equipment equipment)
+        {
+            var attack = new ParameterEntry(ParameterEntry.Types.Type.ABILITY_PARAMETER).SetExtension(AbilityParameterEntry.Ext,
+                new AbilityParameterEntry(new AbilityEntry(DefaultAttackId, null, null, null).SetExtension(DefaultAttackAbilityEntry.Ext,
+                    new DefaultAttackAbilityEntry(new List<VariableDamage> { new VariableDamage(DamageType.PHYSICAL, new IntRange(1, 2)) }))));
+            return new EquipmentEntry(equipment.Id, equipment.Id,
+                _parameters: equipment.Type == EquipmentType.WEAPON_EQUIPMENT ? new List<ParameterEntry> { attack } : null);
+        }
 
         /// <summary>
         /// The workshop's crafts: a sword and a shield for gold, CraftSeconds each; what a craft
@@ -350,9 +378,16 @@ namespace GameServer
             settings.SetValue(typeof(Shop), "_goods", Goods.ToList());
             settings.SetValue(typeof(Shop), "_categories", new List<CategoryDescription> { new CategoryDescription("LID.Shop.Economy", CategoryType.ECONOMY_CATEGORY) });
 
-            foreach (Equipment equipment in Equipments)
+            settings.Add(SettingsTags.Abilities, ((Ability) Filled(typeof(Ability), 0, new HashSet<Type>(),
+                    new Dictionary<string, object> { { "_id", DefaultAttackId }, { "_type", Ability.Types.Type.DEFAULT_ATTACK } }))
+                .SetExtension(DefaultAttackAbility.Ext, new DefaultAttackAbility(null, null, string.Empty, null, null)));
+            settings.Add(SettingsTags.DefaultEquipments, Fists);
+            foreach (Equipment equipment in Equipments.Concat(new[] { Fists }))
             {
-                settings.Add(SettingsTags.Equipments, equipment);
+                if (equipment != Fists)
+                {
+                    settings.Add(SettingsTags.Equipments, equipment);
+                }
                 settings.Add(SettingsTags.EquipmentTiers, new EquipmentTier(equipment.Id, equipment.TierTag, equipment.TierTag, null, null, string.Empty, null, null,
                     "LID.Equipment." + equipment.TierTag, null, null, string.Empty, null));
             }

@@ -85,7 +85,8 @@ namespace GameServer
         {
             List<UnitStatValue> stats = GameResources.StatsOfUnits.Select(stat => new UnitStatValue(stat, GameResources.UnitStatValue)).ToList();
             return new UnitEntry(id, sex, true, name, 1, stats, null, workingRoomId, null,
-                new List<UnitStatValue> { new UnitStatValue(UnitStat.HEALTH, GameResources.UnitStatValue) }, null, null);
+                new List<UnitStatValue> { new UnitStatValue(UnitStat.HEALTH, GameResources.UnitStatValue) }, null,
+                new List<EquipmentEntry> { GameResources.EquipmentEntryOf(GameResources.Fists) });
         }
 
         /// <summary>
@@ -93,7 +94,7 @@ namespace GameServer
         /// </summary>
         private static ItemEntry EquipmentItem(Equipment equipment)
         {
-            return new ItemEntry(ItemEntry.Types.Type.EQUIPMENT_ITEM).SetExtension(EquipmentEntry.Ext, new EquipmentEntry(equipment.Id, equipment.Id));
+            return new ItemEntry(ItemEntry.Types.Type.EQUIPMENT_ITEM).SetExtension(EquipmentEntry.Ext, GameResources.EquipmentEntryOf(equipment));
         }
 
         partial void PushesBase(int gameId, int now, List<BaseResponse> pushes)
@@ -285,7 +286,7 @@ namespace GameServer
             int weight = UnityEngine.Random.Range(0, kind.SexWeightsList.Sum(sex => sex.Weight));
             Sex sex = kind.SexWeightsList.First(candidate => (weight -= candidate.Weight) < 0).Sex;
             return new UnitEntry(id, sex, false, "Settler " + id, kind.Potential.Min, stats, null, null, null,
-                stats.Where(stat => stat.Type == UnitStat.HEALTH).ToList(), null, null);
+                stats.Where(stat => stat.Type == UnitStat.HEALTH).ToList(), null, new List<EquipmentEntry> { GameResources.EquipmentEntryOf(GameResources.Fists) });
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Sh.Settings {
       _id_ = _id;
       _name_ = _name;
       _removeTime_ = _removeTime;
-      _removePrice = _removePrice;
+      this._removePrice = _removePrice;
       // A null cell size leaves HasCellSize false and CellSize at 1.
       if (_cellSize.HasValue) {
         _cellSize_ = _cellSize.Value;

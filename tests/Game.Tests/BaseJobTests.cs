@@ -1,0 +1,331 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using GameServer;
+using Sh;
+using Sh.LocationState;
+using Sh.Obstacles;
+using Sh.Rooms;
+using Sh.Settings;
+using Sh.Tutorial;
+using Sh.UI;
+using Sh.UnityUI;
+using Sh.Units;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+using RoomType = Sh.Settings.Room.Types.Type;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The base and units jobs on the booted game, as the player plays them: a tap goes to the
+    /// location's touch handler, a button's press to what the button calls. Each test starts and
+    /// ends on the castle's main screen; what a test builds stays for the next ones, so each
+    /// takes the castle as it finds it.
+    /// </summary>
+    [Collection(BootedGame.Name)]
+    public class BaseJobTests
+    {
+        private readonly BootedGame _game;
+
+        /// <summary>
+        /// The game's exceptions since the booted game's start, for the failures' messages.
+        /// </summary>
+        private static readonly System.Collections.Generic.List<string> Exceptions = new System.Collections.Generic.List<string>();
+
+        static BaseJobTests()
+        {
+            Application.logMessageReceived += (message, stack, type) =>
+            {
+                if (type == LogType.Exception)
+                {
+                    lock (Exceptions) Exceptions.Add(message + " " + stack);
+                }
+            };
+        }
+
+        public BaseJobTests(BootedGame game)
+        {
+            _game = game;
+        }
+
+        /// <summary>
+        /// Steps frames until the condition holds, for at most that many seconds.
+        /// </summary>
+        private void WaitFor(Func<bool> condition, int seconds)
+        {
+            Assert.True(_game.StepUntil(condition, Seconds(seconds)), "the game's exceptions: " + string.Join("\n", Exceptions.Distinct().Take(5)));
+        }
+
+        private static BaseLocation Location
+        {
+            get { return Sh.Game.Instance.Location; }
+        }
+
+        private static RoomBase RoomOf(RoomType type)
+        {
+            return Location.Rooms.FirstOrDefault(room => room.Room.Type == type);
+        }
+
+        private static int Gold
+        {
+            get { return Location.OurResources.Current[ResourceType.GOLD]; }
+        }
+
+        /// <summary>
+        /// Frames enough for that many seconds: the game's clock is the real one, a frame of the
+        /// booted game at least 10 ms of it.
+        /// </summary>
+        private static int Seconds(int seconds)
+        {
+            return seconds * 100;
+        }
+
+        private void Tap(Vector3 world)
+        {
+            Vector3 screen = Sh.Game.Instance.MainCamera.WorldToScreenPoint(world);
+            Sh.Game.Instance.TouchHandler.OnPointerClick(new PointerEventData(EventSystem.current) { position = screen });
+            _game.Step(5);
+        }
+
+        private void BackToMainScreen()
+        {
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            Location.SetState(MainStateDefault.Instance);
+            _game.Step(3);
+        }
+
+        /// <summary>
+        /// What the selected room's upgrade button calls, then the upgrade dialog's button.
+        /// </summary>
+        private void Upgrade(RoomBase room)
+        {
+            BackToMainScreen();
+            GuiFactory.ShowRoomUpgradeDialog(room).GetComponentInChildren<UpgradeRoomComponent>(true).OnUpgradeClick();
+            _game.Step(10);
+        }
+
+        /// <summary>
+        /// The game's log of this session, as its error handler keeps it (requests sent, answers
+        /// handled).
+        /// </summary>
+        private static string SessionLog()
+        {
+            Type handler = typeof(Main).Assembly.GetType("Sh.ErrorHandler");
+            object instance = handler.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            object flusher = handler.GetField("_fileLogFlusher", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(instance);
+            return (string) flusher.GetType().GetMethod("GetCurSessionLog").Invoke(flusher, null);
+        }
+
+        /// <summary>
+        /// Where the game's log of this session stands now.
+        /// </summary>
+        private static int Mark()
+        {
+            return SessionLog().Length;
+        }
+
+        /// <summary>
+        /// How many requests of the type the game has sent since the mark (the log may have begun
+        /// a new file meanwhile).
+        /// </summary>
+        private static int SentSince(int mark, string requestType)
+        {
+            string log = SessionLog();
+            return Regex.Matches(log.Substring(log.Length < mark ? 0 : mark), "type: " + requestType + @"\s+number").Count;
+        }
+
+        /// <summary>
+        /// The tutorials the game has started (and maybe finished) in this session.
+        /// </summary>
+        private static int[] StartedTutorials()
+        {
+            var states = (IDictionary) typeof(TutorialManager).GetField("_states", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main.Instance.Session.Tutorial);
+            return states.Keys.Cast<Sh.Settings.Tutorial>().Select(tutorial => tutorial.Id).ToArray();
+        }
+
+        [Fact]
+        public void RoomUpgradesThroughItsDialogAndIsRefusedWithTooFewResources()
+        {
+            RoomBase storage = RoomOf(RoomType.STORAGE);
+            RoomBase barracks = RoomOf(RoomType.BARRACKS);
+            int gold = Gold, mark = Mark();
+
+            Upgrade(storage);
+            Assert.Equal(2, storage.Room.Grade);
+            Assert.Equal(gold - GameResources.StorageUpgradeGold, Gold);
+            WaitFor(() => SentSince(mark, "UPGRADE_ROOM") == 1, 5);
+
+            Upgrade(barracks);
+            Assert.Equal(1, barracks.Room.Grade);
+            Assert.False(barracks.IsUnderConstruction());
+            Assert.Equal(gold - GameResources.StorageUpgradeGold, Gold);
+            Assert.True(Main.Instance.GuiManager.HasDialog<BuyForResourceDialog>());
+            _game.Step(30);
+            Assert.Equal(1, SentSince(mark, "UPGRADE_ROOM"));
+            BackToMainScreen();
+        }
+
+        [Fact]
+        public void RoomBoughtFromTheShopIsPlacedAndFinished()
+        {
+            BackToMainScreen();
+            int rooms = Location.Rooms.Count(), mark = Mark();
+            // The shop card's click.
+            RoomGoodEntity good = DataHelper.Shop.GetAllGoods().OfType<RoomGoodEntity>().First();
+            good.TryPurchase();
+            _game.Step(5);
+            Assert.Equal("MainStatePurchaseRoom", Location.GetState().GetType().Name);
+
+            Room proto = good.GetRoom();
+            Vector3 spot = Location.Rooms.GetPositionsForNewRoom(proto).First();
+            Tap(spot + new Vector3(proto.CellSize * proto.StackSize, 1f));
+            RoomBase hospital = RoomOf(RoomType.HOSPITAL);
+            Assert.Equal(rooms + 1, Location.Rooms.Count());
+            Assert.Equal(spot, hospital.transform.position);
+            Assert.True(hospital.IsUnderConstruction());
+            WaitFor(() => SentSince(mark, "BUY_ROOM") == 1, 5);
+            WaitFor(() => !hospital.IsUnderConstruction(), GameResources.HospitalBuildTime + 5);
+            BackToMainScreen();
+        }
+
+        [Fact]
+        public void RoomMovedInTheEditorStaysMovedAfterTheEditorIsClosedAndOpenedAgain()
+        {
+            RoomBase throne = RoomOf(RoomType.THRONE);
+            while (throne.Room.Grade < GameResources.MaxThroneGrade)
+            {
+                Upgrade(throne);
+            }
+            BackToMainScreen();
+            Assert.True(Location.EditorIsAvailableByThroneRoomGrade());
+            LocationEditor editor = Location.Editor;
+            // The throne's edit button.
+            editor.Open();
+            RoomBase workshop = RoomOf(RoomType.WORKSHOP);
+            RoomBase copy = Location.Rooms.GetFakeRooms().First(room => room.Id == workshop.Id);
+            Vector3 from = copy.transform.position;
+            // The copy taken off and placed again, on the free spot farthest from it.
+            editor.ExtractRoom(copy, false, true);
+            editor.StartPlacingRoom(copy.Room, false);
+            Vector3 spot = Location.Rooms.GetPositionsForNewRoom(copy.Room, true).OrderByDescending(position => (position - from).sqrMagnitude).First();
+            Tap(spot + new Vector3(copy.Room.CellSize * copy.Room.StackSize, 2f));
+            Assert.Equal(spot, copy.transform.position);
+
+            editor.Close();
+            Assert.Equal(from, workshop.transform.position);
+            editor.Open();
+            copy = Location.Rooms.GetFakeRooms().First(room => room.Id == workshop.Id);
+            Assert.Equal(spot, copy.transform.position);
+
+            int mark = Mark();
+            editor.Apply();
+            Assert.False(editor.IsActive);
+            Assert.Equal(spot, workshop.transform.position);
+            WaitFor(() => SentSince(mark, "APPLY_EDITOR_CHANGES") == 1, 5);
+            BackToMainScreen();
+        }
+
+        [Fact]
+        public void SettlerIsAcceptedIntoTheTrainingRoomTrainsAndTheProductionIsCollected()
+        {
+            BackToMainScreen();
+            // The living room's next grade houses more units: settlers come to the gate.
+            RoomBase living = RoomOf(RoomType.LIVING_ROOM);
+            int units = Location.Units.Count();
+            Upgrade(living);
+            WaitFor(() => Location.Units.Count() > units, 20);
+            Unit settler = Location.Units.First(unit => unit.InQueue);
+
+            // Dragged from the gate into the training room, where it trains.
+            RoomBase training = RoomOf(RoomType.TRAINING);
+            int mark = Mark();
+            Assert.True(UnitDropper.TryDrop(settler, training.GetCenter()));
+            Assert.False(settler.InQueue);
+            Assert.Contains(settler, training.GetWorkers());
+            WaitFor(() => SentSince(mark, "MOVE_UNIT_TO_ROOM") == 1, 5);
+            WaitFor(() => settler.GetComponent<global::Units.TrainingCompleteComponent>() != null, GameResources.TrainSeconds + 5);
+            int fighter = settler.GetStats().GetBase(UnitStat.FIGHTER).RoundedInt();
+            mark = Mark();
+            Tap(settler.GetSkeletonFollower().position);
+            Assert.Equal(fighter + 1, settler.GetStats().GetBase(UnitStat.FIGHTER).RoundedInt());
+            WaitFor(() => SentSince(mark, "TRAINING_COMPLETE") == 1, 5);
+
+            // The production room's gold, collected with a tap on the room.
+            BackToMainScreen();
+            RoomBase production = RoomOf(RoomType.PRODUCTION);
+            WaitFor(() => production.GetResourceProducer().IsReadyToCollect(), GameResources.ProductionInterval + 5);
+            int gold = Gold;
+            mark = Mark();
+            Tap(production.GetCenter());
+            Assert.True(Gold > gold);
+            WaitFor(() => SentSince(mark, "COLLECT_RESOURCES") == 1, 5);
+            BackToMainScreen();
+        }
+
+        [Fact]
+        public void UnitWearsStoredEquipmentAndTheWorkshopCraftsMore()
+        {
+            BackToMainScreen();
+            // A stored sword dropped on a unit.
+            Unit unit = RoomOf(RoomType.BARRACKS).GetWorkers().First();
+            var sword = Location.Storage.Equipments.First(equipment => equipment.Description.Type == EquipmentType.WEAPON_EQUIPMENT);
+            int swords = Location.Storage.Equipments.Count(equipment => equipment.Description.Id == sword.Description.Id), mark = Mark();
+            MoveEquipmentToUnitOperator.Perform(unit, sword, 1);
+            Assert.NotNull(unit.GetEquipmentContainer().FindEquipment(EquipmentType.WEAPON_EQUIPMENT));
+            Assert.Equal(swords - 1, Location.Storage.Equipments.Count(equipment => equipment.Description.Id == sword.Description.Id));
+            WaitFor(() => SentSince(mark, "EQUIP_UNIT") == 1, 5);
+
+            // The workshop crafts a sword: started from its dialog, collected with a tap on it.
+            RoomBase workshop = RoomOf(RoomType.WORKSHOP);
+            var holder = workshop.GetComponent<WorkshopRoomStateHolder>();
+            var element = holder.ActiveCraftRules.ElementGroupsList[0].ElementsList.First(item => item.Id == sword.Description.Id);
+            int gold = Gold;
+            GuiFactory.ShowCraftDialog(workshop, element).OnStartCraftClicked();
+            Assert.True(holder.IsCraftPerformed());
+            Assert.Equal(gold - element.CraftResources.ValuesList[0].Value, Gold);
+            BackToMainScreen();
+            WaitFor(holder.CanCollectCraft, GameResources.CraftSeconds + 5);
+            Tap(workshop.GetCenter());
+            WaitFor(() => !holder.HasActiveCraftElement(), 5);
+            Assert.Equal(swords, Location.Storage.Equipments.Count(equipment => equipment.Description.Id == sword.Description.Id));
+            BackToMainScreen();
+        }
+
+        [Fact]
+        public void NewPlayersTutorialStartsWithTheGameAndAnotherWhenTheThroneGrows()
+        {
+            // The location's tutorial state has no step yet: the new player's tutorial starts.
+            Assert.Contains(2, StartedTutorials());
+            // The throne's second grade is the trigger of the next one.
+            RoomBase throne = RoomOf(RoomType.THRONE);
+            if (throne.Room.Grade < 2)
+            {
+                Upgrade(throne);
+            }
+            WaitFor(() => StartedTutorials().Contains(3), 10);
+            BackToMainScreen();
+        }
+
+        [Fact]
+        public void ObstacleIsRemovedOnceItsTimeIsUp()
+        {
+            BackToMainScreen();
+            ObstacleBase obstacle = Location.Obstacles.GetAllObstacles().First();
+            int count = Location.Obstacles.GetAllObstacles().Count, gold = Gold, mark = Mark();
+            // The selected obstacle's remove button.
+            new ObstacleWorkHelper(obstacle.gameObject).RemoveObstacle();
+            Assert.Equal(gold - obstacle.Obstacle.RemovePrice.ValuesList[0].Value, Gold);
+            WaitFor(() => SentSince(mark, "REMOVE_OBSTACLE") == 1, 5);
+            WaitFor(() => obstacle.GetComponent<RemoveStateHolder>().IsReadyToRemove(), obstacle.Obstacle.RemoveTime + 5);
+            mark = Mark();
+            Tap(obstacle.GetCenter());
+            Assert.Equal(count - 1, Location.Obstacles.GetAllObstacles().Count);
+            WaitFor(() => SentSince(mark, "REMOVING_OBSTACLE_COMPLETE") == 1, 5);
+            BackToMainScreen();
+        }
+    }
+}
