@@ -24,6 +24,8 @@ namespace UnityEngine
 			var map = new Dictionary<Object, Object>();
 			var clone = CopyTree(sourceGo, null, map);
 			clone.name = sourceGo.name + "(Clone)";
+			clone.activeFlag |= sourceGo.template;
+			clone.template = false;
 			foreach (var pair in map)
 				if (pair.Key is Component c && !(c is Transform)) CopyFields(c, pair.Value, map);
 			var placeholder = sourceGo.IsPlaceholder;
@@ -47,7 +49,7 @@ namespace UnityEngine
 		// Copies the GameObject and its children outside the scene: no Awake runs until it is placed.
 		static GameObject CopyTree(GameObject source, Transform parent, Dictionary<Object, Object> map)
 		{
-			var g = new GameObject(source.name, true) { layer = source.layer, tag = source.tag, activeFlag = source.activeFlag, asset = parent == null, placeholder = source.placeholder };
+			var g = new GameObject(source.name, true) { layer = source.layer, tag = source.tag, activeFlag = source.activeFlag, asset = parent == null, placeholder = source.placeholder, template = source.template };
 			map[source] = g;
 			var srcRect = (RectTransform)source.transform;
 			var rect = (RectTransform)g.transform;
@@ -120,7 +122,10 @@ namespace UnityEngine
 	// Blank placeholders for engine assets (prefabs, art, sounds) that are not written.
 	internal static class Placeholders
 	{
+		// Parts of parts are made this deep at once; deeper ones get their own parts when they wake.
 		const int MaxDepth = 3;
+		// No deeper than this in the tree: a part that holds its own type would never end.
+		const int MaxTreeDepth = 24;
 
 		internal static GameObject Prefab(string name)
 		{
@@ -136,41 +141,138 @@ namespace UnityEngine
 			return type.Assembly != typeof(Object).Assembly ? typeof(MonoBehaviour).IsAssignableFrom(type) : typeof(Component).IsAssignableFrom(type);
 		}
 
-		// Fills a project component's or asset's empty serialized fields: engine objects get blank ones (on a
+		static readonly Dictionary<Type, Type> concrete = new Dictionary<Type, Type>();
+
+		// The component a prefab holds in a field of that type: for an abstract type, one of its concrete
+		// subclasses (from the type's own assembly first, then the nearest, then by name); null if none.
+		internal static Type Concrete(Type type)
+		{
+			if (!type.IsAbstract) return type.ContainsGenericParameters ? null : type;
+			if (concrete.TryGetValue(type, out var found)) return found;
+			found = Subclasses(type).OrderBy(t => t.Assembly == type.Assembly ? 0 : 1).ThenBy(t => Distance(t, type))
+				.ThenBy(t => t.FullName, StringComparer.Ordinal).FirstOrDefault();
+			concrete[type] = found;
+			return found;
+		}
+
+		static readonly Dictionary<Type, List<Type>> subclasses = new Dictionary<Type, List<Type>>();
+
+		// The concrete classes of that type in the engine and the assemblies that use it.
+		static List<Type> Subclasses(Type type)
+		{
+			if (subclasses.TryGetValue(type, out var found)) return found;
+			var engine = typeof(Object).Assembly;
+			found = new List<Type>();
+			foreach (var a in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				if (a != engine && !a.GetReferencedAssemblies().Any(n => n.Name == engine.GetName().Name)) continue;
+				Type[] types;
+				try { types = a.GetTypes(); }
+				catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+				found.AddRange(types.Where(t => !t.IsAbstract && !t.ContainsGenericParameters && type.IsAssignableFrom(t)));
+			}
+			subclasses[type] = found;
+			return found;
+		}
+
+		static int Distance(Type sub, Type type)
+		{
+			int d = 0;
+			for (var t = sub; t != null && t != type; t = t.BaseType) d++;
+			return d;
+		}
+
+		// The fields a placeholder fills: a project type's serialized fields; of the engine's own
+		// components, the parts their prefab holds (a scroll's content, a control's target graphic, a
+		// field's text), but not the group a toggle may join.
+		static IEnumerable<FieldInfo> Parts(Type type)
+		{
+			var engine = typeof(Object).Assembly;
+			for (var t = type; t != null && t != typeof(Object) && t != typeof(object); t = t.BaseType)
+				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
+					if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), true))) continue;
+					if (t.Assembly == engine && (!typeof(Component).IsAssignableFrom(f.FieldType) || f.FieldType == typeof(UI.ToggleGroup))) continue;
+					yield return f;
+				}
+		}
+
+		// Fills a component's or asset's empty serialized fields: engine objects get blank ones (on a
 		// component, new child GameObjects; on an asset, blank prefabs), strings, arrays, lists and
-		// serializable classes get empty values, as the engine's loader would give.
+		// serializable classes and structs get blank values, as the engine's loader would give. A
+		// component deeper than MaxDepth gets its parts when it wakes.
 		internal static void FillFields(Object target, int depth)
 		{
-			if (target.GetType().Assembly == typeof(Object).Assembly) return;
 			var owner = (target as Component)?.gameObject;
-			if (target is Component && owner == null) return;
-			foreach (var f in Cloner.SerializedFields(target.GetType()))
+			if (target is Component c)
+			{
+				if (owner == null) return;
+				if (depth >= MaxDepth) { c.blankPending = true; return; }
+			}
+			Fill(target, Parts(target.GetType()), owner, depth, "");
+		}
+
+		// Before a blank part wakes: its own parts, when it was made too deep to have them.
+		internal static void FillPending(Component c)
+		{
+			if (!c.blankPending) return;
+			c.blankPending = false;
+			int treeDepth = 0;
+			for (var t = c.transform; t != null; t = t.parentTransform) treeDepth++;
+			if (treeDepth > MaxTreeDepth) return;
+			Lifecycle.Hold(true);
+			try { FillFields(c, 0); }
+			finally { Lifecycle.Hold(false); }
+		}
+
+		static void Fill(object target, IEnumerable<FieldInfo> fields, GameObject owner, int depth, string prefix)
+		{
+			foreach (var f in fields)
 			{
 				var current = f.GetValue(target);
-				if (current != null && !(current is Object o && !o)) continue;
-				var value = Blank(f.FieldType, f.Name, owner, depth);
+				if (IsPlain(f.FieldType) && (f.FieldType.IsValueType || (current != null && depth < MaxDepth)))
+				{
+					Fill(current, Cloner.SerializedFields(f.FieldType), owner, depth + 1, prefix + f.Name + ".");
+					if (f.FieldType.IsValueType) f.SetValue(target, current);
+					continue;
+				}
+				if (current != null && !(current is Object o && !o) && !(current is ICollection list && list.Count == 0)) continue;
+				var value = Blank(f.FieldType, prefix + f.Name, owner, depth);
 				if (value != null) f.SetValue(target, value);
 			}
 		}
 
+		// A serializable class or struct of the project's, which the engine stores inline in its owner.
+		static bool IsPlain(Type type)
+		{
+			return type.IsDefined(typeof(SerializableAttribute), false) && type.Assembly != typeof(Object).Assembly && !type.IsEnum && !type.IsPrimitive
+				&& !typeof(Object).IsAssignableFrom(type) && !typeof(Delegate).IsAssignableFrom(type) && (type.IsValueType || type.GetConstructor(Type.EmptyTypes) != null);
+		}
+
 		static object Blank(Type type, string name, GameObject owner, int depth)
 		{
+			// A field named as a prefab holds what the code copies (a prefab, or a hidden template in the
+			// owner): a hidden part, whose copies come out shown as a prefab's do.
+			var field = name.Substring(name.LastIndexOf('.') + 1);
+			bool template = field.EndsWith("Prefab", StringComparison.OrdinalIgnoreCase) || field.EndsWith("Prefabs", StringComparison.OrdinalIgnoreCase);
 			if (type == typeof(string)) return "";
-			if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
-			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(type);
-			if (type == typeof(GameObject) || type == typeof(Transform) || type == typeof(RectTransform)
-				|| (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && !type.ContainsGenericParameters))
+			if (type.IsArray) return Elements(type.GetElementType(), name, owner, depth, template);
+			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
 			{
-				if (depth >= MaxDepth) return null;
-				var child = new GameObject(name, true) { placeholder = true, asset = owner == null };
-				if (owner != null)
-				{
-					child.transform.parentTransform = owner.transform;
-					owner.transform.children.Add(child.transform);
-				}
+				var list = (IList)Activator.CreateInstance(type);
+				foreach (var item in Elements(type.GetGenericArguments()[0], name, owner, depth, template)) list.Add(item);
+				return list;
+			}
+			if (type == typeof(GameObject) || type == typeof(Transform) || type == typeof(RectTransform)
+				|| (typeof(Component).IsAssignableFrom(type) && Concrete(type) != null))
+			{
+				var held = Held(type, owner);
+				if (held != null) return held;
+				var child = Part(name, owner, template);
 				if (type == typeof(GameObject)) return child;
 				if (type == typeof(Transform) || type == typeof(RectTransform)) return child.transform;
-				return child.Add(type, depth + 1, true);
+				return child.Add(Concrete(type), depth + 1, true);
 			}
 			if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract && depth < MaxDepth)
 			{
@@ -183,10 +285,116 @@ namespace UnityEngine
 			if (type == typeof(Texture) || type == typeof(Texture2D)) return new Texture2D(2, 2) { name = name };
 			if (type == typeof(Material)) return new Material((Shader)null) { name = name };
 			if (type == typeof(AudioClip)) return AudioClip.Create(name, 0, 1, 44100, false);
-			if (type.IsClass && type.IsDefined(typeof(SerializableAttribute), false) && !typeof(Object).IsAssignableFrom(type) && !typeof(Delegate).IsAssignableFrom(type)
-				&& type.GetConstructor(Type.EmptyTypes) != null && depth < MaxDepth)
-				return Activator.CreateInstance(type);
+			if (IsPlain(type) && !type.IsValueType && depth < MaxDepth)
+			{
+				var plain = Activator.CreateInstance(type);
+				Fill(plain, Cloner.SerializedFields(type), owner, depth + 1, name + ".");
+				return plain;
+			}
 			return null;
+		}
+
+		// What a prefab holds in an array that the code looks its parts up in: one element of each kind
+		// (a serialized enum field of the element: a button a button type, a slot a reward type, a page a
+		// page type), or, of an abstract project component without a kind, one of each concrete subclass
+		// (a dialog's pages). Where what stands for a kind is abstract (a page, a plain element's slot), it
+		// is the subclass named for that kind, and a kind without one has no element. Other arrays come empty.
+		static Array Elements(Type element, string name, GameObject owner, int depth, bool template)
+		{
+			bool component = typeof(Component).IsAssignableFrom(element);
+			var kind = component || IsPlain(element) ? Cloner.SerializedFields(element).FirstOrDefault(f => f.FieldType.IsEnum) : null;
+			var items = new List<object>();
+			if (kind != null)
+			{
+				var part = component ? null : Cloner.SerializedFields(element).FirstOrDefault(f => typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType.IsAbstract);
+				var values = Enum.GetValues(kind.FieldType).Cast<object>().Distinct().ToList();
+				var named = component && element.IsAbstract ? ByKind(element, values) : part != null ? ByKind(part.FieldType, values) : null;
+				foreach (var value in values)
+				{
+					Type type = named == null ? Concrete(element) : named.TryGetValue(value, out var t) ? t : null;
+					if (type != null) items.Add(Element(element, type, kind, value, part, name + "." + value, owner, depth, template));
+				}
+			}
+			else if (component && element.IsAbstract && !element.ContainsGenericParameters && element.Assembly != typeof(Object).Assembly)
+				foreach (var t in Subclasses(element).OrderBy(t => t.FullName, StringComparer.Ordinal))
+					items.Add(Element(element, t, null, null, null, name + "." + t.Name, owner, depth, template));
+			items.RemoveAll(item => item == null);
+			var array = Array.CreateInstance(element, items.Count);
+			for (int i = 0; i < items.Count; i++) array.SetValue(items[i], i);
+			return array;
+		}
+
+		// type: the component (of a component element) or the part's (of a plain element).
+		static object Element(Type element, Type type, FieldInfo kind, object value, FieldInfo part, string name, GameObject owner, int depth, bool template)
+		{
+			bool component = typeof(Component).IsAssignableFrom(element);
+			if (!component && depth >= MaxDepth) return null;
+			Lifecycle.Hold(true);
+			try
+			{
+				if (component)
+				{
+					var c = Part(name, owner, template).Add(type, depth + 1, true);
+					kind?.SetValue(c, value);
+					return c;
+				}
+				var plain = Activator.CreateInstance(element);
+				kind.SetValue(plain, value);
+				if (part != null) part.SetValue(plain, Part(name + "." + part.Name, owner, template).Add(type, depth + 2, true));
+				Fill(plain, Cloner.SerializedFields(element), owner, depth + 1, name + ".");
+				return plain;
+			}
+			finally { Lifecycle.Hold(false); }
+		}
+
+		// The concrete subclass named for each kind: the one whose name holds every word of the kind's
+		// (ResourceRewardSlot for RESOURCES_REWARD), the kinds of most words choosing first, the shortest
+		// name winning, and each subclass standing for one kind.
+		static Dictionary<object, Type> ByKind(Type type, List<object> kinds)
+		{
+			var classes = Subclasses(type).ToList();
+			var named = new Dictionary<object, Type>();
+			foreach (var value in kinds.OrderByDescending(v => Words(v.ToString()).Count))
+			{
+				var words = Words(value.ToString());
+				var match = classes.Where(t => words.IsSubsetOf(Words(t.Name))).OrderBy(t => Words(t.Name).Count)
+					.ThenBy(t => t.FullName, StringComparer.Ordinal).FirstOrDefault();
+				if (match == null) continue;
+				named[value] = match;
+				classes.Remove(match);
+			}
+			return named;
+		}
+
+		// The words of a name, in lower case and singular: "RESOURCES_REWARD" and "ResourceRewardSlot" share
+		// "resource" and "reward".
+		static HashSet<string> Words(string name)
+		{
+			return new HashSet<string>(System.Text.RegularExpressions.Regex.Matches(name, "[A-Z]+(?![a-z])|[A-Z]?[a-z]+|[0-9]+")
+				.Select(m => m.Value.ToLowerInvariant()).Select(w => w.Length > 3 && w.EndsWith("s") ? w.Substring(0, w.Length - 1) : w));
+		}
+
+		// A part's reference to the prefab's behaviour that holds it (a page's dialog, a carousel's page):
+		// the project's component of that type on a placeholder above the owner.
+		static Component Held(Type type, GameObject owner)
+		{
+			if (owner == null || type.Assembly == typeof(Object).Assembly) return null;
+			for (var t = owner.transform.parentTransform; t != null && t.go.placeholder; t = t.parentTransform)
+				foreach (var c in t.go.components)
+					if (!c.destroyed && type.IsInstanceOfType(c)) return c;
+			return null;
+		}
+
+		// A blank child of the owner (of a component), or a blank prefab (of an asset).
+		static GameObject Part(string name, GameObject owner, bool template)
+		{
+			var child = new GameObject(name, true) { placeholder = true, asset = owner == null, activeFlag = !template, template = template };
+			if (owner != null)
+			{
+				child.transform.parentTransform = owner.transform;
+				owner.transform.children.Add(child.transform);
+			}
+			return child;
 		}
 	}
 }

@@ -9,6 +9,8 @@ namespace UnityEngine
 	{
 		internal GameObject go;
 		internal bool awoken, onEnabledState, startCalled;
+		// A blank part made too deep in its placeholder to get its own parts yet: it gets them when it wakes.
+		internal bool blankPending;
 
 		public GameObject gameObject { get { return go; } }
 		public Transform transform { get { return go?.transform; } }

@@ -166,6 +166,7 @@ namespace UnityEngine
 			if (live && !c.awoken)
 			{
 				c.awoken = true;
+				Placeholders.FillPending(c);
 				CallWaking(c, "Awake");
 				if (c.destroyed || g.destroyed) return;
 			}

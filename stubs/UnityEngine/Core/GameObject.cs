@@ -13,6 +13,8 @@ namespace UnityEngine
 		internal bool dontDestroy;
 		// A blank stand-in for a prefab or a part of one (assets are not written): GetComponent of a project component adds it.
 		internal bool placeholder;
+		// A blank template the code copies (a field named as a prefab): hidden, its copies shown.
+		internal bool template;
 		// An asset (a loaded prefab): outside the scene, its components get no Awake, Update or coroutines.
 		internal bool asset;
 		Transform tr;
