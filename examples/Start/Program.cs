@@ -86,6 +86,20 @@ namespace Start
                 new GameObject("Effect").transform.SetParent(weather.transform, false);
             }
 
+            // The global map prefab holds its 18 zone colliders, each with its collider, named as the
+            // map's zones look them up (Collider_01 ... Collider_18).
+            var globalMap = Resources.Load<GameObject>("Prefabs/BattleMap/GlobalMap").GetComponent<Sh.BattleMap.GlobalMapView>();
+            if (globalMap.zoneColliders.Length == 0)
+            {
+                globalMap.zoneColliders = Enumerable.Range(1, 18).Select(zone =>
+                {
+                    var zoneCollider = new GameObject("Collider_" + (zone > 10 ? zone.ToString() : "0" + zone));
+                    zoneCollider.transform.SetParent(globalMap.transform, false);
+                    zoneCollider.AddComponent<BoxCollider>();
+                    return zoneCollider.AddComponent<Sh.UnityUI.Screens.BattleMap.TravelZoneCollider>();
+                }).ToArray();
+            }
+
             SceneManager.sceneLoaded += (scene, mode) =>
             {
                 if (scene.name == "Location")
