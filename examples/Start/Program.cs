@@ -100,6 +100,22 @@ namespace Start
                 }).ToArray();
             }
 
+            // The portal dialog's animator, on the dialog's own object, plays its page clips: the end
+            // event of the close clip puts the next page in, that of the open clip ends the switch.
+            GameObject portal = Resources.Load<GameObject>("Prefabs/Gui/PortalDialog");
+            var portalDialog = portal.GetComponent<Sh.UnityUI.Portal.PortalDialog>();
+            FieldInfo portalAnimator = typeof(Sh.UnityUI.Portal.PortalDialog).GetField("_animator", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (portalAnimator.GetValue(portalDialog) != portal.GetComponent<Animator>())
+            {
+                UnityEngine.Object.DestroyImmediate(((Animator) portalAnimator.GetValue(portalDialog)).gameObject);
+                var animator = portal.GetComponent<Animator>();
+                animator.runtimeAnimatorController = new RuntimeAnimatorController
+                {
+                    animationClips = new[] { Clip("PortalDialogClosePage", "OnClosePageAnimationComplete"), Clip("PortalDialogOpenPage", "OnOpenAnimationComplete") },
+                };
+                portalAnimator.SetValue(portalDialog, animator);
+            }
+
             SceneManager.sceneLoaded += (scene, mode) =>
             {
                 if (scene.name == "Location")
@@ -121,6 +137,16 @@ namespace Start
             typeof(Sh.Audio.AudioSystem).GetField("_soundSourcesCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(audio, 8);
             main.AddComponent<Sh.UnityUI.GuiManager>();
             main.SetActive(true);
+        }
+
+        /// <summary>
+        /// A blank clip that calls the behaviour's method when it ends.
+        /// </summary>
+        private static AnimationClip Clip(string name, string endEvent)
+        {
+            var clip = new AnimationClip { name = name };
+            clip.AddEvent(new AnimationEvent { functionName = endEvent, time = clip.length });
+            return clip;
         }
 
         /// <summary>

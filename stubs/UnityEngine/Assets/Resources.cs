@@ -32,27 +32,26 @@ namespace UnityEngine
 	{
 		static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
 
-		// The asset of that type for the path: the same object each time, as the engine gives.
+		// The asset of that type for the path: the same object each time, as the engine gives; a prefab is
+		// one GameObject whether it is asked for as an Object, a GameObject or one of its components.
 		internal static Object Load(string path, Type type)
 		{
-			var key = type.FullName + "|" + path;
-			if (cache.TryGetValue(key, out var found) && found) return found;
-			var asset = Create(path, type);
-			if (asset != null) cache[key] = asset;
-			return asset;
+			bool prefab = type == typeof(Object) || typeof(GameObject) == type || typeof(Component).IsAssignableFrom(type);
+			var key = (prefab ? typeof(GameObject) : type).FullName + "|" + path;
+			if (!cache.TryGetValue(key, out var found) || !found)
+			{
+				found = prefab ? Placeholders.Prefab(Path.GetFileName(path ?? "")) : Create(path, type);
+				if (found != null) cache[key] = found;
+			}
+			if (!(found is GameObject go) || !typeof(Component).IsAssignableFrom(type)) return found;
+			if (type.IsAbstract || type.ContainsGenericParameters) return null;
+			return go.GetComponent(type) ?? go.AddComponent(type);
 		}
 
 		static Object Create(string path, Type type)
 		{
 			var name = Path.GetFileName(path ?? "");
 			if (type == typeof(TextAsset)) return LoadText(path);
-			if (type == typeof(Object) || type == typeof(GameObject)) return Placeholders.Prefab(name);
-			if (typeof(Component).IsAssignableFrom(type))
-			{
-				if (type.IsAbstract || type.ContainsGenericParameters) return null;
-				var go = Placeholders.Prefab(name);
-				return go.GetComponent(type) ?? go.AddComponent(type);
-			}
 			if (type == typeof(Sprite)) return Sprite.Blank(name);
 			if (type == typeof(Texture) || type == typeof(Texture2D)) return new Texture2D(2, 2) { name = name };
 			if (type == typeof(Material)) return new Material((Shader)null) { name = name };

@@ -1,5 +1,7 @@
-// The engine's stand-in: Animator, Animation and curves. No animation is played: states and parameters
-// are kept so that what is set can be read back; AnimationCurve evaluates for real.
+// The engine's stand-in: Animator, Animation and curves. Nothing is animated: parameters are kept so that
+// what is set can be read back; an Animator's played state runs for its clip's length (the state is the
+// controller's clip of that name) and the clip's events reach the behaviours on the Animator's object;
+// AnimationCurve evaluates for real.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -70,7 +72,18 @@ namespace UnityEngine
 
 	public sealed class AnimationClip : Motion
 	{
+		readonly List<AnimationEvent> clipEvents = new List<AnimationEvent>();
+
 		public float length { get; set; }
+		public AnimationEvent[] events { get { return clipEvents.ToArray(); } }
+		public void AddEvent(AnimationEvent evt) { clipEvents.Add(evt); }
+	}
+
+	// A call the clip makes, by name, on the behaviours of the animated object when it plays past the time.
+	public sealed class AnimationEvent
+	{
+		public string functionName { get; set; }
+		public float time { get; set; }
 	}
 
 	public class RuntimeAnimatorController : Object
@@ -97,12 +110,22 @@ namespace UnityEngine
 		public AnimatorControllerParameterType type { get; set; }
 	}
 
-	// Keeps the parameters and the state last played per layer; a played state lasts no time.
+	// Keeps the parameters and the state last played per layer. A state plays its clip (the controller's clip
+	// of the state's name) for the clip's length, the engine's frames advancing it after the behaviours'
+	// Update, and sends the clip's events it passes to its own object; a state without a clip lasts no time.
 	public class Animator : Behaviour
 	{
+		sealed class State
+		{
+			public int hash;
+			public AnimationClip clip;
+			public float time, passed;
+		}
+
 		static readonly Dictionary<int, string> names = new Dictionary<int, string>();
+		static readonly List<Animator> playing = new List<Animator>();
 		readonly Dictionary<int, object> values = new Dictionary<int, object>();
-		readonly Dictionary<int, int> layerState = new Dictionary<int, int>();
+		readonly Dictionary<int, State> layerState = new Dictionary<int, State>();
 
 		public float speed { get; set; } = 1f;
 		public RuntimeAnimatorController runtimeAnimatorController { get; set; }
@@ -138,13 +161,47 @@ namespace UnityEngine
 		public void Play(string stateName, int layer, float normalizedTime) { Play(StringToHash(stateName), layer, normalizedTime); }
 		public void Play(int stateNameHash) { Play(stateNameHash, -1, 0f); }
 		public void Play(int stateNameHash, int layer) { Play(stateNameHash, layer, 0f); }
-		public void Play(int stateNameHash, int layer, float normalizedTime) { layerState[Math.Max(0, layer)] = stateNameHash; }
-		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { hash = layerState.TryGetValue(layerIndex, out var h) ? h : 0 }; }
+		public void Play(int stateNameHash, int layer, float normalizedTime)
+		{
+			var clip = runtimeAnimatorController?.animationClips.FirstOrDefault(c => c != null && StringToHash(c.name) == stateNameHash);
+			float time = clip != null ? normalizedTime * clip.length : 0f;
+			layerState[Math.Max(0, layer)] = new State { hash = stateNameHash, clip = clip, time = time, passed = time - 1e-4f };
+			if (clip != null && !playing.Contains(this)) playing.Add(this);
+		}
+		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
+		{
+			return layerState.TryGetValue(layerIndex, out var s) ? new AnimatorStateInfo { hash = s.hash, time = s.time, stateLength = s.clip != null ? s.clip.length : 0f } : new AnimatorStateInfo();
+		}
 		public bool IsInTransition(int layerIndex) { return false; }
 		public bool HasState(int layerIndex, int stateID) { return true; }
 		public void Rebind() { values.Clear(); layerState.Clear(); }
-		public void Update(float deltaTime) { }
+		public void Update(float deltaTime) { Advance(deltaTime); }
 		public void StopPlayback() { }
+
+		// The engine's frame: the playing animators of active objects in the scene advance.
+		internal static void StepAll(float deltaTime)
+		{
+			foreach (var a in playing.ToArray())
+			{
+				if (!a) playing.Remove(a);
+				else if (a.isActiveAndEnabled && a.go.IsLive) a.Advance(deltaTime);
+			}
+		}
+
+		void Advance(float deltaTime)
+		{
+			foreach (var s in layerState.Values.ToList())
+			{
+				if (s.clip == null || s.passed >= s.clip.length) continue;
+				s.time = Math.Min(s.time + deltaTime * speed, s.clip.length);
+				float from = s.passed;
+				s.passed = s.time;
+				foreach (var e in s.clip.events)
+					if (e.time > from && e.time <= s.time && this && layerState.ContainsValue(s))
+						go.SendMessage(e.functionName, null, SendMessageOptions.RequireReceiver);
+			}
+			if (layerState.Values.All(s => s.clip == null || s.passed >= s.clip.length)) playing.Remove(this);
+		}
 	}
 
 	public abstract class StateMachineBehaviour : ScriptableObject

@@ -1,7 +1,7 @@
 // The engine's stand-in: the frame loop. The host program drives the engine by calling
 //     UnityEngine.EngineHost.Step(float deltaSeconds)
 // once a frame: it advances Time by that step, calls Start (before a behaviour's first Update), Update,
-// resumes coroutines and Invoke calls, calls LateUpdate, resumes WaitForEndOfFrame, then destroys what
+// resumes coroutines and Invoke calls, advances the playing animators, calls LateUpdate, resumes WaitForEndOfFrame, then destroys what
 // Destroy queued. EngineHost.QuitRequested turns true when Application.Quit is called.
 // Scenes are engine assets that are not written: EngineHost.CreateSceneObject(name) gives the host a blank
 // placeholder standing for a scene's object (for example Main's), on which the components that the
@@ -37,6 +37,7 @@ namespace UnityEngine
 				if (Lifecycle.Runs(b) && b.startCalled) Lifecycle.Call(b, "Update");
 			Invokes.Step();
 			Coroutines.Step(false);
+			Animator.StepAll(Time.deltaTime);
 			foreach (var b in Lifecycle.Snapshot())
 				if (Lifecycle.Runs(b) && b.startCalled) Lifecycle.Call(b, "LateUpdate");
 			Coroutines.Step(true);
