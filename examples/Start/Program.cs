@@ -61,7 +61,8 @@ namespace Start
 
         /// <summary>
         /// The engine's scenes: the first one holds Main's object (its audio system with the
-        /// sound sources count the scene sets), the "Location" scene holds the Game behaviour.
+        /// sound sources count the scene sets) and the main canvas, the "Location" scene holds the
+        /// Game behaviour.
         /// </summary>
         public static void LoadScenes()
         {
@@ -127,6 +128,9 @@ namespace Start
                     view._verticalBackTilesPrefabs = new[] { EngineHost.CreateSceneObject("BackTile") };
                 }
             };
+            // Main's scene holds the main canvas, which the game's DontDestroyOnLoad keeps: the screens
+            // and dialogs under it stay loaded between locations.
+            new GameObject("MainCanvas", typeof(Canvas), typeof(DontDestroyOnLoad));
             // The scene's object: a placeholder, so the components the scene wires get blank
             // values in their serialized fields. Main comes first, as the scene runs its Awake
             // before the other components' (their Awake reads Main.Instance).

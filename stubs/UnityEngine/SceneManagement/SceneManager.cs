@@ -1,5 +1,6 @@
-// The engine's stand-in: scenes. Engine scenes are not written: loading a scene by name or index makes it
-// the active scene and destroys the root objects that were not kept by DontDestroyOnLoad.
+// The engine's stand-in: scenes. Engine scenes are not written: loading a scene by name or index, at the
+// start of the next frame, destroys the root objects that were not kept by DontDestroyOnLoad, makes it the
+// active scene and raises sceneLoaded (where the host puts the scene's objects); then the load is done.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,21 +39,31 @@ namespace UnityEngine.SceneManagement
 
 		public static Scene GetActiveScene() { return active; }
 		public static Scene GetSceneByName(string name) { return name == active.name ? active : new Scene(); }
-		public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) { Load(new Scene { handleValue = sceneBuildIndex + 1, sceneName = "Scene" + sceneBuildIndex }, mode); }
-		public static void LoadScene(string sceneName, LoadSceneMode mode) { Load(new Scene { handleValue = Math.Abs(sceneName.GetHashCode()) % 100000 + 2, sceneName = sceneName }, mode); }
+		public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) { LoadSceneAsync(sceneBuildIndex, mode); }
+		public static void LoadScene(string sceneName, LoadSceneMode mode) { LoadSceneAsync(sceneName, mode); }
 		public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
 		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { return LoadSceneAsync(sceneBuildIndex, LoadSceneMode.Single); }
-		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { LoadScene(sceneName, mode); return Done(); }
-		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode) { LoadScene(sceneBuildIndex, mode); return Done(); }
+		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { return Load(new Scene { handleValue = Math.Abs(sceneName.GetHashCode()) % 100000 + 2, sceneName = sceneName }, mode); }
+		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode) { return Load(new Scene { handleValue = sceneBuildIndex + 1, sceneName = "Scene" + sceneBuildIndex }, mode); }
 
-		static AsyncOperation Done() { var op = new AsyncOperation(); op.Complete(); return op; }
+		static AsyncOperation Load(Scene scene, LoadSceneMode mode)
+		{
+			var op = new AsyncOperation();
+			EngineHost.Post(() =>
+			{
+				try { Switch(scene, mode); }
+				finally { op.Complete(); }
+			});
+			return op;
+		}
 
-		static void Load(Scene scene, LoadSceneMode mode)
+		// The old scene's objects are gone before the new scene's appear.
+		static void Switch(Scene scene, LoadSceneMode mode)
 		{
 			var old = active;
 			if (mode == LoadSceneMode.Single)
 			{
-				foreach (var root in SceneRegistry.Roots.ToArray().Where(r => !r.dontDestroy)) Object.Destroy(root);
+				foreach (var root in SceneRegistry.Roots.ToArray().Where(r => !r.dontDestroy)) Object.DestroyImmediate(root);
 				sceneUnloaded?.Invoke(old);
 				active = scene;
 				Time.levelLoadTime = Time.timeAsDouble;
