@@ -226,11 +226,25 @@ namespace UnityEngine
 			finally { Lifecycle.Hold(false); }
 		}
 
+		// prefix: "" for a component or asset; for a plain class or struct, its name: a plain object whose
+		// first part is a GameObject (its root, as in a view's Root, Portrait and Bubble) holds its other
+		// parts under that root.
 		static void Fill(object target, IEnumerable<FieldInfo> fields, GameObject owner, int depth, string prefix)
 		{
+			bool first = prefix != "";
 			foreach (var f in fields)
 			{
 				var current = f.GetValue(target);
+				if (first && (f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(f.FieldType)))
+				{
+					first = false;
+					if (f.FieldType == typeof(GameObject) && owner != null)
+					{
+						if (!(current is GameObject root && root)) f.SetValue(target, root = (GameObject)Blank(f.FieldType, prefix + f.Name, owner, depth));
+						owner = root;
+						continue;
+					}
+				}
 				if (IsPlain(f.FieldType) && (f.FieldType.IsValueType || (current != null && depth < MaxDepth)))
 				{
 					Fill(current, Cloner.SerializedFields(f.FieldType), owner, depth + 1, prefix + f.Name + ".");
