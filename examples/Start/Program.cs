@@ -117,6 +117,11 @@ namespace Start
                 portalAnimator.SetValue(portalDialog, animator);
             }
 
+            // The battle screen holds its hero's ability button hidden until the battle shows it.
+            var battleScreen = Resources.Load<Sh.UnityUI.Screens.BattleScreen>("Prefabs/Gui/BattleScreen");
+            ((Component) typeof(Sh.UnityUI.Screens.BattleScreen).GetField("_heroAbilityButton", BindingFlags.NonPublic | BindingFlags.Instance)
+                .GetValue(battleScreen)).gameObject.SetActive(false);
+
             SceneManager.sceneLoaded += (scene, mode) =>
             {
                 if (scene.name == "Location")
