@@ -1,8 +1,9 @@
 // The engine's stand-in: the frame loop. The host program drives the engine by calling
 //     UnityEngine.EngineHost.Step(float deltaSeconds)
 // once a frame: it advances Time by that step, calls Start (before a behaviour's first Update), Update,
-// resumes coroutines and Invoke calls, advances the playing animators, calls LateUpdate, resumes WaitForEndOfFrame, then destroys what
-// Destroy queued. EngineHost.QuitRequested turns true when Application.Quit is called.
+// resumes coroutines and Invoke calls, advances the playing animators, calls LateUpdate, resumes
+// WaitForEndOfFrame, then destroys what Destroy queued. EngineHost.QuitRequested turns true when
+// Application.Quit is called. EngineHost.Press and Release put the player's fingers on the screen.
 // Scenes are engine assets that are not written: EngineHost.CreateSceneObject(name) gives the host a blank
 // placeholder standing for a scene's object (for example Main's), on which the components that the
 // scene would wire get blank placeholders in their serialized fields, as on a loaded prefab.
@@ -42,7 +43,13 @@ namespace UnityEngine
 				if (Lifecycle.Runs(b) && b.startCalled) Lifecycle.Call(b, "LateUpdate");
 			Coroutines.Step(true);
 			FlushDestroys();
+			Input.EndFrame();
 		}
+
+		// The player's finger on the screen (there is no device): down at the position, or moved there,
+		// from the next frame until released.
+		public static void Press(int fingerId, Vector2 position) { Input.Press(fingerId, position); }
+		public static void Release(int fingerId) { Input.Release(fingerId); }
 
 		public static GameObject CreateSceneObject(string name)
 		{

@@ -1,5 +1,9 @@
-// The engine's stand-in: Input (no device: nothing is pressed or touched), Screen and LayerMask.
+// The engine's stand-in: Input, Screen and LayerMask. There is no device: no key is pressed; the touches
+// are the fingers the host puts on the screen (EngineHost.Press) and lifts (EngineHost.Release), a touch
+// beginning on the frame after its press and ending on the frame after its release, and the first finger's
+// press is the mouse button's, as the engine simulates the mouse with touches.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -45,14 +49,48 @@ namespace UnityEngine
 
 	public static class Input
 	{
+		sealed class Finger
+		{
+			public int id;
+			public Vector2 position;
+			public TouchPhase phase;
+		}
+
+		static readonly List<Finger> fingers = new List<Finger>();
+
 		public static Gyroscope gyro { get; } = new Gyroscope();
 		public static bool GetKeyDown(KeyCode key) { return false; }
 		public static bool GetKeyDown(string name) { return false; }
-		public static bool GetMouseButtonDown(int button) { return false; }
+		public static bool GetMouseButtonDown(int button) { return button == 0 && fingers.Count > 0 && fingers[0].phase == TouchPhase.Began; }
 		public static bool GetButton(string buttonName) { return false; }
 		public static float GetAxis(string axisName) { return 0f; }
-		public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
-		public static int touchCount { get { return 0; } }
+		public static Touch GetTouch(int index)
+		{
+			if (index < 0 || index >= fingers.Count) throw new ArgumentException("Index out of bounds.");
+			return new Touch { position = fingers[index].position, phase = fingers[index].phase, deltaTime = Time.deltaTime };
+		}
+		public static int touchCount { get { return fingers.Count; } }
+
+		// A finger put down, or moved while down.
+		internal static void Press(int fingerId, Vector2 position)
+		{
+			var finger = fingers.Find(f => f.id == fingerId && f.phase != TouchPhase.Ended);
+			if (finger == null) fingers.Add(new Finger { id = fingerId, position = position, phase = TouchPhase.Began });
+			else if (finger.position != position) { finger.position = position; if (finger.phase != TouchPhase.Began) finger.phase = TouchPhase.Moved; }
+		}
+
+		internal static void Release(int fingerId)
+		{
+			var finger = fingers.Find(f => f.id == fingerId && f.phase != TouchPhase.Ended);
+			if (finger != null) finger.phase = TouchPhase.Ended;
+		}
+
+		// At the end of a frame: ended touches are gone, the others held still.
+		internal static void EndFrame()
+		{
+			fingers.RemoveAll(f => f.phase == TouchPhase.Ended);
+			foreach (var f in fingers) f.phase = TouchPhase.Stationary;
+		}
 	}
 
 	public static class Screen
