@@ -61,7 +61,8 @@ namespace Start
 
         /// <summary>
         /// The engine's scenes: the first one holds Main's object (its audio system with the
-        /// sound sources count the scene sets), the "Location" scene holds the Game behaviour.
+        /// sound sources count the scene sets) and the main canvas, the "Location" scene holds the
+        /// Game behaviour.
         /// </summary>
         public static void LoadScenes()
         {
@@ -86,6 +87,41 @@ namespace Start
                 new GameObject("Effect").transform.SetParent(weather.transform, false);
             }
 
+            // The global map prefab holds its 18 zone colliders, each with its collider, named as the
+            // map's zones look them up (Collider_01 ... Collider_18).
+            var globalMap = Resources.Load<GameObject>("Prefabs/BattleMap/GlobalMap").GetComponent<Sh.BattleMap.GlobalMapView>();
+            if (globalMap.zoneColliders.Length == 0)
+            {
+                globalMap.zoneColliders = Enumerable.Range(1, 18).Select(zone =>
+                {
+                    var zoneCollider = new GameObject("Collider_" + (zone > 10 ? zone.ToString() : "0" + zone));
+                    zoneCollider.transform.SetParent(globalMap.transform, false);
+                    zoneCollider.AddComponent<BoxCollider>();
+                    return zoneCollider.AddComponent<Sh.UnityUI.Screens.BattleMap.TravelZoneCollider>();
+                }).ToArray();
+            }
+
+            // The portal dialog's animator, on the dialog's own object, plays its page clips: the end
+            // event of the close clip puts the next page in, that of the open clip ends the switch.
+            GameObject portal = Resources.Load<GameObject>("Prefabs/Gui/PortalDialog");
+            var portalDialog = portal.GetComponent<Sh.UnityUI.Portal.PortalDialog>();
+            FieldInfo portalAnimator = typeof(Sh.UnityUI.Portal.PortalDialog).GetField("_animator", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (portalAnimator.GetValue(portalDialog) != portal.GetComponent<Animator>())
+            {
+                UnityEngine.Object.DestroyImmediate(((Animator) portalAnimator.GetValue(portalDialog)).gameObject);
+                var animator = portal.GetComponent<Animator>();
+                animator.runtimeAnimatorController = new RuntimeAnimatorController
+                {
+                    animationClips = new[] { Clip("PortalDialogClosePage", "OnClosePageAnimationComplete"), Clip("PortalDialogOpenPage", "OnOpenAnimationComplete") },
+                };
+                portalAnimator.SetValue(portalDialog, animator);
+            }
+
+            // The battle screen holds its hero's ability button hidden until the battle shows it.
+            var battleScreen = Resources.Load<Sh.UnityUI.Screens.BattleScreen>("Prefabs/Gui/BattleScreen");
+            ((Component) typeof(Sh.UnityUI.Screens.BattleScreen).GetField("_heroAbilityButton", BindingFlags.NonPublic | BindingFlags.Instance)
+                .GetValue(battleScreen)).gameObject.SetActive(false);
+
             SceneManager.sceneLoaded += (scene, mode) =>
             {
                 if (scene.name == "Location")
@@ -97,6 +133,9 @@ namespace Start
                     view._verticalBackTilesPrefabs = new[] { EngineHost.CreateSceneObject("BackTile") };
                 }
             };
+            // Main's scene holds the main canvas, which the game's DontDestroyOnLoad keeps: the screens
+            // and dialogs under it stay loaded between locations.
+            new GameObject("MainCanvas", typeof(Canvas), typeof(DontDestroyOnLoad));
             // The scene's object: a placeholder, so the components the scene wires get blank
             // values in their serialized fields. Main comes first, as the scene runs its Awake
             // before the other components' (their Awake reads Main.Instance).
@@ -107,6 +146,16 @@ namespace Start
             typeof(Sh.Audio.AudioSystem).GetField("_soundSourcesCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(audio, 8);
             main.AddComponent<Sh.UnityUI.GuiManager>();
             main.SetActive(true);
+        }
+
+        /// <summary>
+        /// A blank clip that calls the behaviour's method when it ends.
+        /// </summary>
+        private static AnimationClip Clip(string name, string endEvent)
+        {
+            var clip = new AnimationClip { name = name };
+            clip.AddEvent(new AnimationEvent { functionName = endEvent, time = clip.length });
+            return clip;
         }
 
         /// <summary>
