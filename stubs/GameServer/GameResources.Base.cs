@@ -1,17 +1,22 @@
-// Part of the game server stand-in: the base and units part's settings (rooms, their grades and
-// limits, the castle's bounds and happiness, units, the hero, equipment, resources, obstacles and
-// the tutorials) and the new castle's rooms beside the throne and the barracks.
-// What other parts may rely on (ids in the base range 1-99):
-// - Rooms (article ids): 1 throne (grades 1-3: upgrades instant, ThroneUpgradeGold gold each),
-//   2 barracks (grade 2 for BarracksUpgradeGold gold, more than a new castle holds), 3 training
-//   room (strength), 4 production room (gold), 5 living room, 6 workshop; 7 hospital, sold in the
-//   shop (good 1) and built in BuildTime seconds. Each throne grade allows one room of each article
-//   (and of any article another part adds to the castle); the editor opens from throne grade 3.
-// - Resources: GOLD, FOOD and DIAMOND have descriptions (diamonds unlimited); the new castle holds
-//   StartGold gold, StartFood food and StartDiamonds diamonds.
-// - Units: generated unit 1 (UnitKind), its stats StatsOfUnits (strength, agility, health...);
-//   the new castle has NewCastleUnits units, ids 1 up, all accepted.
-// - Equipment: 1 sword and 2 shield (common), both in the new castle's storage.
+// Part of the game server stand-in: the base and units part's settings and files: the rooms, their
+// grades and limits, the castle's bounds and happiness, units and their stats, equipment and the
+// workshop's crafts, resources, obstacles, the tutorials, and the new castle's rooms.
+// What other parts may rely on (ids of the base range 1-99; the constants below):
+// - Rooms (article = the new castle's room id): 1 throne (grades 1-3, upgrades instant for
+//   ThroneUpgradeGold; the editor opens from grade 3), 2 barracks (BarracksPlaces units; grade 2
+//   costs BarracksUpgradeGold, more than a new castle holds), 3 training (fighter), 4 production
+//   (gold), 5 living room (grade 2 in LivingBuildTime s), 6 workshop, 8 storage (gold and food,
+//   grade 2 instant); 7 hospital, sold in the shop (good HospitalGood), built in HospitalBuildTime
+//   s. Each throne grade allows one room of each article of the castle (other parts' too).
+// - Resources: GOLD, FOOD, DIAMOND described (diamonds unlimited); the new castle holds StartGold,
+//   StartFood, StartDiamonds.
+// - Units: the kind of unit UnitKind (generated unit 1) with the stats StatsOfUnits; the new
+//   castle's units (GameServerStandIn.NewCastleUnits, ids 1 up) each have UnitStatValue of every
+//   stat and the fists (default equipment 3) with the default attack (ability 1).
+// - Equipment: 1 sword, 2 shield (tiers 1, 2), one of each in the new castle's storage; the
+//   workshop crafts both.
+// - Obstacles: 1 stone, 2 tree (one cell, removed in 2 s for 10 gold).
+// - Tutorials: 2 starts with the game, 3 with the throne's grade 2; one step each.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -57,7 +62,7 @@ namespace GameServer
 
         /// <summary>
         /// The rooms of the castle beside the throne and the barracks: a training room, a
-        /// production room, a living room and a workshop, first grade.
+        /// production room, a living room, a workshop and a storage, first grade.
         /// </summary>
         static partial void CastleRoomsBase(List<Room> rooms)
         {

@@ -1,9 +1,11 @@
-// Part of the game server stand-in: the base and units part's answers (rooms built and upgraded,
-// the editor's layout, obstacles, the tutorial's steps) and the new player's castle (builders,
-// resources, units, obstacles, the hero and the stored equipment; see GameResources.Base.cs).
+// Part of the game server stand-in: the base and units part's answers (rooms bought and upgraded,
+// crafts, trainings, obstacles, the tutorials' steps) and the new player's castle: builders,
+// resources, units, the stored equipment and obstacles (the settings: GameResources.Base.cs). The
+// castle has no hero: it wanders in the throne room, where a tap on the room would select it.
 // Per game it keeps only what a later answer reads: the tutorials' steps (sent back with the
-// location as TUTORIAL_STATE) and the constructions under way (a ROOM_CONSTRUCTED push each when
-// its time is up).
+// location as TUTORIAL_STATE), the rooms under construction (ROOM_CONSTRUCTED pushed when each is
+// done; a living room that houses more units brings as many settlers, NEW_UNITS) and the crafts
+// under way (COMPLETE_CRAFT gives the crafted equipment).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,6 +22,10 @@ namespace GameServer
         /// </summary>
         public const int NewCastleWorkers = 2;
 
+        /// <summary>
+        /// The new castle's units: a man working in the production room, a woman in the workshop,
+        /// a man and a woman in the barracks.
+        /// </summary>
         public const int NewCastleUnits = 4;
 
         /// <summary>
