@@ -83,21 +83,26 @@ namespace Sh.ServerInteraction {
   }
 
   /// <summary>
-  /// Greets a player who came back; the client reads no field of it.
+  /// Greets a player who came back: the player-back group of the settings whose letter is shown,
+  /// and the rewards it gives.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class PlayerBackNotification : pb::GeneratedMessageLite<PlayerBackNotification> {
-    private static readonly PlayerBackNotification defaultInstance = new PlayerBackNotification();
+    private static readonly PlayerBackNotification defaultInstance = new PlayerBackNotification(0, null);
 
-
+    private int groupId_;
+    private sco::ReadOnlyCollection<global::Sh.Settings.Reward> rewards_;
 
     /// <summary>
-    /// A null list becomes the shared empty collection; a null optional value leaves its Has flag false.
+    /// A null list becomes the shared empty collection.
     /// </summary>
-    public PlayerBackNotification() {
+    public PlayerBackNotification(int _groupId, scg::IList<global::Sh.Settings.Reward> _rewards) {
+      groupId_ = _groupId;
+      rewards_ = _rewards == null ? pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>() : new sco::ReadOnlyCollection<global::Sh.Settings.Reward>(_rewards);
     }
 
     public PlayerBackNotification(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      rewards_ = pb::ReadOnlyCollectionsCache.Get<global::Sh.Settings.Reward>();
       uint tag;
       while (input.ReadTag(out tag)) {
         switch (tag) {
@@ -110,6 +115,14 @@ namespace Sh.ServerInteraction {
               return;
             }
             ParseUnknownField(input, extensionRegistry, tag);
+            break;
+          }
+          case 8: {
+            input.ReadInt32(out groupId_);
+            break;
+          }
+          case 18: {
+            rewards_ = input.ReadMessageArray(tag, global::Sh.Settings.Reward.DefaultInstance, extensionRegistry);
             break;
           }
         }
@@ -132,31 +145,43 @@ namespace Sh.ServerInteraction {
       get { return DefaultInstance; }
     }
 
-    /// <summary>
-    /// Plain fields are written even at their defaults; optional ones only when present; null
-    /// strings and messages are absent.
-    /// </summary>
+    public int GroupId {
+      get { return groupId_; }
+    }
+
+    public sco::ReadOnlyCollection<global::Sh.Settings.Reward> RewardsList {
+      get { return rewards_; }
+    }
+
     public override void WriteTo(pb::ICodedOutputStream output) {
+      output.WriteInt32(1, groupId_);
+      if (rewards_.Count > 0) {
+        output.WriteMessageArray(2, rewards_);
+      }
     }
 
     public override int SerializedSize {
       get {
-        int size = 0;
+        int size = pb::CodedOutputStream.ComputeInt32Size(1, groupId_);
+        foreach (global::Sh.Settings.Reward element in rewards_) {
+          size += pb::CodedOutputStream.ComputeMessageSize(2, element);
+        }
         return size;
       }
     }
 
     public override int GetHashCode() {
-      return 0;
+      return groupId_.GetHashCode() ^ rewards_.Count;
     }
 
     public override bool Equals(object obj) {
       PlayerBackNotification other = obj as PlayerBackNotification;
-      if (other == null) return false;
-      return true;
+      return other != null && groupId_ == other.groupId_ && global::System.Linq.Enumerable.SequenceEqual(rewards_, other.rewards_);
     }
 
     public override void PrintTo(global::System.Text.StringBuilder writer) {
+      PrintField("groupId", true, groupId_, writer);
+      PrintField("rewards", rewards_, writer);
     }
   }
 

@@ -227,6 +227,7 @@ namespace Sh.UnityUI
 
         public void OnOpenKeyboardClicked()
         {
+            _inputPanel.SetCharacterLimit(DataHelper.GlobalSettings.MaxChatMessageLength);
             _inputPanel.SetVisibility(true, true);
             if (!IsTouchScreenKeyboardSupported()) { ManageKeyboard(true, new Rect(), true); }
         }

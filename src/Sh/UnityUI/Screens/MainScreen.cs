@@ -14,8 +14,8 @@ namespace Sh.UnityUI.Screens
 {
 	/// <summary>
 	/// The screen over our location: the buttons that the location states enable with their
-	/// actions, the context buttons of a selected room, the resource bars and the room and unit
-	/// info panels.
+	/// actions, the context buttons of a selected room, the resource bars, the room and unit
+	/// info panels and the chat panel (in the gui's universal chat holder).
 	/// </summary>
 	public class MainScreen : BaseScreen
 	{
@@ -49,6 +49,12 @@ namespace Sh.UnityUI.Screens
 		{
 			_resources = Main.Instance.AddResourceProgressBarsTo(_resourcesHolder != null ? _resourcesHolder : transform, Game.Instance.Location.OurResources, ShouldHaveHorizontalScreenSafeFields());
 			RefreshWorkers();
+			Main.Instance.GuiManager.Chat.AddChatToUniversalChatHolder();
+		}
+
+		protected void OnDestroy()
+		{
+			Main.Instance.GuiManager.Chat.DestroyChatsOnSpecialTransform();
 		}
 
 		public override bool ShouldBeCached()

@@ -5,19 +5,18 @@ using Sh.Settings;
 namespace Sh.UnityUI.Dialogs.News
 {
 	/// <summary>
-	/// "Welcome back" letter for a player who returns after a long absence. The notification as
-	/// this client's proto has it carries no group and no rewards, so the letter shows the texts of
-	/// the default player-back group and is applied as soon as it is shown.
+	/// "Welcome back" letter for a player who returns after a long absence: the texts of the
+	/// notification's player-back group, and its rewards, given when collected.
 	/// </summary>
 	public class PlayerIsBackNewsMessage : AdvancedRewardsNewsMessage
 	{
-		private const int DefaultGroupId = 0;
-
 		private readonly NewsMessage _displaySettings;
+		private readonly PlayerBackNotification _data;
 
 		public PlayerIsBackNewsMessage(Notification notification, PlayerBackNotification data) : base(notification)
 		{
-			_displaySettings = DataHelper.GetPlayerBackGroupSettings(DefaultGroupId);
+			_data = data;
+			_displaySettings = DataHelper.GetPlayerBackGroupSettings(data.GroupId);
 			RewardWasClaimed = false;
 			WasRead = SharedData.AccountDependent.LoadBool(WasReadSharedDataKey, false);
 		}
@@ -28,7 +27,7 @@ namespace Sh.UnityUI.Dialogs.News
 
 		public override string Image { get { return _displaySettings.Image; } }
 
-		public override IList<Reward> Rewards { get { return new List<Reward>(); } }
+		public override IList<Reward> Rewards { get { return _data.RewardsList; } }
 
 		public override void SetWasRead()
 		{
@@ -41,21 +40,11 @@ namespace Sh.UnityUI.Dialogs.News
 
 		public override void CollectRewards()
 		{
-			Apply();
-		}
-
-		public override void OnShow()
-		{
-			base.OnShow();
-			Apply();
-		}
-
-		private void Apply()
-		{
 			if (RewardWasClaimed)
 			{
 				return;
 			}
+			RewardsManager.GiveWithoutCheck(Rewards);
 			NotificationCommand.Apply(GetNotificationId());
 			RewardWasClaimed = true;
 			SharedData.AccountDependent.Delete(WasReadSharedDataKey);

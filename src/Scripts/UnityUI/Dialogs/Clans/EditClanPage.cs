@@ -1,0 +1,32 @@
+using Sh.Clans;
+using Sh.UnityUI.Dialogs.Clans;
+
+namespace Scripts.UnityUI.Dialogs.Clans
+{
+	/// <summary>
+	/// Page for editing the player's clan: what the create page sets but its name, starting from the
+	/// clan as it is. Saving or cancelling returns to the clan.
+	/// </summary>
+	public class EditClanPage : CreateClanPage
+	{
+		protected override void Fill()
+		{
+			IClanData clan = _context.ClanData;
+			Description = clan.Description;
+			InvitePolicy = clan.InvitePolicy;
+			MinRating = clan.MinRatingToJoin;
+			LocaleId = clan.Locale.Id;
+		}
+
+		public void OnSaveClick()
+		{
+			_context.Manager.EditClan(new EditClanInfo(Description, MinRating, InvitePolicy, LocaleId, _context.ClanInfo.Emblem));
+			OnCancelClick();
+		}
+
+		public void OnCancelClick()
+		{
+			_context.Dialog.SetPages(_context.BackContext, ClanPageType.Info);
+		}
+	}
+}

@@ -1,0 +1,121 @@
+// Part of the game server stand-in: the social part's settings (clans, their roles, emblems and
+// regions, chat, push notifications, the player-back letters, advertising and the ads chest) and
+// the clan hall of the new castle.
+// What other parts may rely on (ids in the social range 200-299):
+// - Rooms: 200 the clan hall, first grade, built.
+// - Clans: names of NameLength letters, roles SOLDIER < OFFICER < SUBSTITUTION < HEAD, emblem
+//   backs, icons and colours 201-202, the region (locale) 201.
+// - Advertising 201 (a video a watch, its main reward the chest 201 after AdsChestWatches
+//   watches), sold as the shop's ads chest good 201; reward pack 201 (empty) for the chest. The
+//   good joins the shop's goods that an earlier part set (GameResources.Base).
+// - Push notifications: YOU_WHERE_ATTACKED and NEW_PVP_OPPONENTS; player-back group 201.
+// - Friends' gifts: 20 gold each at throne grade 1, TakeGiftsLimit of them a day.
+using System;
+using System.Collections.Generic;
+using Sh;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Locale = Sh.Settings.Locale;
+using Reward = Sh.Settings.Reward;
+using Shop = Sh.Settings.Shop;
+
+namespace GameServer
+{
+    public static partial class GameResources
+    {
+        public const int ClanHallId = 200;
+        public static readonly IntRange ClanNameLength = new IntRange(3, 20);
+        public const int MaxClanMembers = 30;
+        public const int ClanRegion = 201;
+        public const int MaxChatMessageLength = 150;
+        public const int AdvertisingId = 201;
+        public const int AdsChestGoodId = 201;
+        public const int AdsChestId = 201;
+        public const int AdsChestWatches = 3;
+        public const int PlayerBackGroup = 201;
+        public const int TakeGiftsLimit = 3;
+
+        /// <summary>
+        /// Clan roles, lowest first: a role's Next is the one above it.
+        /// </summary>
+        public static readonly ClanMemberRole[] ClanRoles = { ClanMemberRole.SOLDIER, ClanMemberRole.OFFICER, ClanMemberRole.SUBSTITUTION, ClanMemberRole.HEAD };
+
+        static partial void CastleRoomsSocial(List<Room> rooms)
+        {
+            rooms.Add(CreateRoom(ClanHallId, Room.Types.Type.CLAN_HALL, "ClanHall"));
+        }
+
+        static partial void FilesSocial(Dictionary<string, byte[]> files)
+        {
+            Room hall = Array.Find(Rooms, room => room.Id == ClanHallId);
+            files[RoomBundleName(hall)] = RoomBundle(hall);
+        }
+
+        static partial void SettingsSocial(SettingsEntries settings)
+        {
+            var roles = new List<GlobalClanSettings.Types.ClanRoleDefinition>();
+            for (int i = 0; i < ClanRoles.Length; i++)
+            {
+                // Each role may do what the ones below it may, and more.
+                bool officer = i >= 1, substitution = i >= 2, head = i >= 3;
+                roles.Add(new GlobalClanSettings.Types.ClanRoleDefinition(ClanRoles[i], "LID.Clans.Role." + ClanRoles[i], i + 1,
+                    new GlobalClanSettings.Types.RoleAuthorities(substitution, officer, head, substitution, head, substitution, head)));
+            }
+            settings.Set(new GlobalClanSettings(ClanNameLength, new IntRange(0, 200), new Resources(new List<Resources.Types.ResourceValue>()),
+                MaxClanMembers, 5, 86400, 86400, 86400, 86400, 200, new IntRange(3, 20), roles, new List<int> { 0, 100, 500 },
+                new ClanDonateSettings(0, 0, null), null, new ClanDuelSettings(3600)));
+            settings.Set(new ClanEmblemsAndColors(new List<ClanEmblemFrame> { new ClanEmblemFrame(1) },
+                new List<ClanEmblemBack> { new ClanEmblemBack(201, "emblemBack201", 201), new ClanEmblemBack(202, "emblemBack202", 202) },
+                new List<ClanEmblemIcon> { new ClanEmblemIcon(201, new List<int> { 201, 202 }, null, null, null), new ClanEmblemIcon(202, null, null, null, null) },
+                new List<ClanColor> { new ClanColor(201, "#C03030"), new ClanColor(202, "#3050C0") }));
+            settings.Add(SettingsTags.Locales, new Locale(ClanRegion, "LID.Clans.Region.Europe"));
+
+            settings.SetValue(typeof(GlobalSettings), "_maxChatMessageLength", MaxChatMessageLength);
+
+            settings.Add(SettingsTags.PushNotifications, new PushNotification(PushNotificationType.YOU_WHERE_ATTACKED, "LID.Push.Attacked.Title",
+                "LID.Push.Attacked.Text", string.Empty, null, null, null, null));
+            settings.Add(SettingsTags.PushNotifications, new PushNotification(PushNotificationType.NEW_PVP_OPPONENTS, "LID.Push.NewOpponents.Title",
+                "LID.Push.NewOpponents.Text", string.Empty, null, null, null, null));
+            settings.Set(new PlayerBackSettings(new List<PlayerBackGroup>
+            {
+                new PlayerBackGroup(PlayerBackGroup, new NewsMessage("LID.News.PlayerBack.Title", "LID.News.PlayerBack.Text", "newsPlayerBack")),
+            }));
+
+            settings.Set(new FriendsGiftsSettings(new List<FriendsGiftsByLevel> { new FriendsGiftsByLevel(1, new Resources(new List<Resources.Types.ResourceValue>
+                { new Resources.Types.ResourceValue(ResourceType.GOLD, 20) }), 0) }, 5, 5, TakeGiftsLimit));
+
+            // The ads chest: a video a watch gives gold, AdsChestWatches of them the chest.
+            var chestReward = new Reward(Reward.Types.Type.CHEST_REWARD).SetExtension(ChestReward.Ext, new ChestReward(AdsChestId, 1));
+            var goldReward = new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(ResourcesReward.Ext,
+                new ResourcesReward(new Resources(new List<Resources.Types.ResourceValue> { new Resources.Types.ResourceValue(ResourceType.GOLD, 10) })));
+            settings.Set(new AdvertisingSettings(
+                new List<AdvertisingOnClient> { new AdvertisingOnClient(AdvertisingOnClient.Types.AdType.IRON_SOURCE, true, null, null) },
+                new List<Advertising> { new Advertising(AdvertisingId, null, "ShopAdsChest", null, 3600, new List<Advertising.Types.WatchRewardsByThrone>
+                {
+                    new Advertising.Types.WatchRewardsByThrone(0, new Advertising.Types.MainReward(AdsChestWatches, new List<Reward> { chestReward }), new List<Reward> { goldReward }),
+                }) },
+                null, null, null, null, null, null));
+            settings.Add(SettingsTags.Chests, new Chest(AdsChestId, "LID.Chest.Ads.Name", "LID.Chest.Ads.Description", "chestAds", AdsChestId, null, "chestAds", string.Empty, "chestAds"));
+            settings.Add(SettingsTags.RewardPacks, new ReusableRewardPack(AdsChestId, new RewardPack(null)));
+            var adsChest = new ShopGood(AdsChestGoodId, ShopGood.Types.Type.ADS_CHEST, new Resources(new List<Resources.Types.ResourceValue>()),
+                    CategoryType.CHEST_CATEGORY, null, null, null, null, null, null)
+                .SetExtension(AdsChestGood.Ext, new AdsChestGood(AdsChestId, 3600, AdsChestWatches, "ShopAdsChest", AdvertisingId, null));
+            AddToList(settings, typeof(Shop), "_goods", adsChest);
+            AddToList(settings, typeof(Shop), "_categories", new CategoryDescription("LID.Shop.Chests", CategoryType.CHEST_CATEGORY));
+        }
+
+        /// <summary>
+        /// Adds an entry to a list field of a single section that several parts fill.
+        /// </summary>
+        private static void AddToList<T>(SettingsEntries settings, Type section, string parameter, T entry)
+        {
+            Dictionary<string, object> values;
+            object list;
+            var entries = settings.Values.TryGetValue(section, out values) && values.TryGetValue(parameter, out list)
+                ? new List<T>((IEnumerable<T>) list)
+                : new List<T>();
+            entries.Add(entry);
+            settings.SetValue(section, parameter, entries);
+        }
+    }
+}

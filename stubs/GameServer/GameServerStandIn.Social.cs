@@ -1,0 +1,537 @@
+// Part of the game server stand-in: the social part's answers (clans, clan wars, chat, news and
+// notifications, push settings, accounts, visits and gifts), built from the requests' values and
+// the settings (GameResources.Social.cs). The server's clans are shared by its games: the other
+// players' clans it starts with (Knights, open and at war with Knights of Night, which takes
+// requests) and those its players create; each game's notifications, gifts, push settings and
+// linked accounts are kept for its later answers.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using ClanMember = Sh.ServerInteraction.ClanMember;
+using Reward = Sh.Settings.Reward;
+
+namespace GameServer
+{
+    public partial class GameServerStandIn
+    {
+        /// <summary>
+        /// A clan of the server: its info as players edit it, its members with their roles (game
+        /// ids, or the other players it starts with), the join requests it holds and its war.
+        /// </summary>
+        private class ServerClan
+        {
+            public ClanInfo Info;
+            public readonly Dictionary<int, ClanMemberRole> Members = new Dictionary<int, ClanMemberRole>();
+            public readonly HashSet<int> JoinRequests = new HashSet<int>();
+            public long WarId;
+            public int EnemyId;
+        }
+
+        private const int ClanWarPoints = 2;
+        private const int ClanWarSlots = 3;
+        private const int PlayerBackGold = 100;
+
+        private readonly object _social = new object();
+        private readonly Dictionary<int, ServerClan> _clans = CreateClans();
+        private readonly Dictionary<int, string> _otherPlayers = new Dictionary<int, string> { { 1001, "Ann" }, { 1002, "Bob" }, { 1003, "Cid" } };
+        private int _nextClanId = 200;
+        private long _nextChatMessageId = 1;
+        private int _nextNotificationId = 1;
+        private readonly Dictionary<int, List<Notification>> _notifications = new Dictionary<int, List<Notification>>();
+        private readonly Dictionary<int, List<GiftsStateResponse.Types.InboundGift>> _gifts = new Dictionary<int, List<GiftsStateResponse.Types.InboundGift>>();
+        private readonly Dictionary<int, int> _giftsTaken = new Dictionary<int, int>();
+        private readonly Dictionary<int, List<PushNotificationType>> _disabledPushes = new Dictionary<int, List<PushNotificationType>>();
+        private readonly Dictionary<string, int> _linkedAccounts = new Dictionary<string, int>();
+        private readonly HashSet<int> _loadedGames = new HashSet<int>();
+
+        private static Dictionary<int, ServerClan> CreateClans()
+        {
+            var knights = new ServerClan { Info = NewClanInfo(7, "Knights", ClanInvitePolicy.OPEN, 201), WarId = 55, EnemyId = 8 };
+            knights.Members[1001] = ClanMemberRole.HEAD;
+            knights.Members[1002] = ClanMemberRole.SOLDIER;
+            var night = new ServerClan { Info = NewClanInfo(8, "Knights of Night", ClanInvitePolicy.BY_REQUEST, 202), WarId = 55, EnemyId = 7 };
+            night.Members[1003] = ClanMemberRole.HEAD;
+            return new Dictionary<int, ServerClan> { { 7, knights }, { 8, night } };
+        }
+
+        private static ClanInfo NewClanInfo(int id, string name, ClanInvitePolicy policy, int back)
+        {
+            return new ClanInfo(id, name, 0, policy, new ClanInfo.Types.ClanEmblem(1, back, 201, 201), string.Empty, 0, null, GameResources.ClanRegion, 0, null);
+        }
+
+        partial void AnswerSocial(BaseRequest request, int gameId, int now, ref BaseResponse answer)
+        {
+            lock (_social)
+            {
+                switch (request.Type)
+                {
+                    case BaseRequest.Types.Type.SEARCH_FOR_CLANS:
+                        string pattern = request.GetExtension(SearchForClansRequest.Cmd).Pattern;
+                        answer = ClansFound(request, now, clan => clan.Info.Name.IndexOf(pattern, StringComparison.OrdinalIgnoreCase) >= 0);
+                        break;
+                    case BaseRequest.Types.Type.GET_CLANS_FOR_JOIN:
+                        answer = ClansFound(request, now, clan => clan.Info.InvitePolicy != ClanInvitePolicy.PRIVATE && clan.Members.Count < GameResources.MaxClanMembers);
+                        break;
+                    case BaseRequest.Types.Type.GET_CLAN_INFO:
+                        answer = FullClanInfo(request, now);
+                        break;
+                    case BaseRequest.Types.Type.CREATE_CLAN:
+                        answer = CreateClan(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.EDIT_CLAN:
+                        answer = EditClan(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.JOIN_CLAN:
+                    case BaseRequest.Types.Type.SEND_JOIN_CLAN_REQUEST:
+                        answer = JoinClan(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.ACCEPT_JOIN_CLAN_REQUEST:
+                    case BaseRequest.Types.Type.DECLINE_JOIN_CLAN_REQUEST:
+                        answer = AnswerJoinRequest(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.CHANGE_CLAN_MEMBER_ROLE:
+                        answer = ChangeRole(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.LEAVE_CLAN:
+                        answer = LeaveClan(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.GET_SHORT_CLAN_WAR_STATE:
+                        answer = new BaseResponse(BaseResponse.Types.Type.CLAN_WAR_SHORT_STATE, request.Number, now)
+                            .SetExtension(ShortClanWarStateResponse.Cmd, new ShortClanWarStateResponse(ClanWarsOperationResult.SUCCESS, ShortWarState(ClanOf(gameId), now)));
+                        break;
+                    case BaseRequest.Types.Type.GET_CLAN_WAR_STATE:
+                        answer = ClanWarState(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.GET_CLAN_WAR_SQUAD_UNITS_IN_POINT:
+                        answer = SquadsInPoint(request, now);
+                        break;
+                    case BaseRequest.Types.Type.SEND_CHAT_MSG:
+                        answer = SendChatMessage(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.APPLY_NOTIFICATION:
+                        int applied = request.GetExtension(ApplyNotificationRequest.Cmd).NotificationId;
+                        NotificationsOf(gameId).RemoveAll(notification => notification.Id == applied);
+                        answer = new BaseResponse(BaseResponse.Types.Type.STATUS, request.Number, now);
+                        break;
+                    case BaseRequest.Types.Type.UPDATE_PUSH_NOTIFICATION_SETTINGS:
+                        _disabledPushes[gameId] = request.GetExtension(UpdatePushNotificationSettingsRequest.Cmd).DisabledTypesList
+                            .Select(type => (PushNotificationType) type).ToList();
+                        answer = PushSettings(gameId, request.Number, now);
+                        break;
+                    case BaseRequest.Types.Type.CHECK_ACCOUNTS:
+                        answer = CheckAccount(request, now);
+                        break;
+                    case BaseRequest.Types.Type.LINK_GAME:
+                        answer = LinkGame(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.VISIT_PLAYER:
+                        int visited = request.GetExtension(VisitPlayerRequest.Cmd).PlayerId;
+                        answer = new BaseResponse(BaseResponse.Types.Type.VISIT_PLAYER, request.Number, now).SetExtension(VisitPlayerResponse.Cmd, VisitPlayer(visited, now));
+                        break;
+                    case BaseRequest.Types.Type.SEND_GIFT:
+                        int target = request.GetExtension(SendGiftRequest.Cmd).TargetGameId;
+                        GiftsTo(target).RemoveAll(gift => gift.Donor.Character.Id == gameId);
+                        GiftsTo(target).Add(new GiftsStateResponse.Types.InboundGift(PlayerWithClan(gameId), 1, null, null));
+                        Push(target, GiftsState(target, null, now));
+                        answer = GiftsState(gameId, request.Number, now);
+                        break;
+                    case BaseRequest.Types.Type.TAKE_GIFT:
+                        int donor = request.GetExtension(TakeGiftRequest.Cmd).DonorGameId;
+                        if (GiftsTo(gameId).RemoveAll(gift => gift.Donor.Character.Id == donor) > 0)
+                            _giftsTaken[gameId] = GiftsTaken(gameId) + 1;
+                        answer = GiftsState(gameId, request.Number, now);
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// With the location: the administration's news, the game's notifications (a player-back
+        /// letter when the game was loaded before), its gifts, push settings and clan.
+        /// </summary>
+        partial void PushesSocial(int gameId, int now, List<BaseResponse> pushes)
+        {
+            lock (_social)
+            {
+                if (!_loadedGames.Add(gameId))
+                    Notify(gameId, now, Notification.Types.NotificationType.PLAYER_BACK, PlayerBackNotification.Ext, new PlayerBackNotification(GameResources.PlayerBackGroup,
+                        new List<Reward> { new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(ResourcesReward.Ext, new ResourcesReward(Gold(PlayerBackGold))) }));
+                pushes.Add(new BaseResponse(BaseResponse.Types.Type.ADMIN_MESSAGES, null, now).SetExtension(AdminMessagesResponse.Cmd, new AdminMessagesResponse(new List<AdminMessage>
+                {
+                    new AdminMessage(201, AdminMessage.Types.Category.NEWS, "LID.News.Welcome.Header", "LID.News.Welcome.Text", "newsWelcome", null, null, null, null),
+                })));
+                pushes.Add(new BaseResponse(BaseResponse.Types.Type.NOTIFICATIONS, null, now).SetExtension(NotificationsResponse.Cmd, new NotificationsResponse(NotificationsOf(gameId).ToList())));
+                pushes.Add(GiftsState(gameId, null, now));
+                pushes.Add(PushSettings(gameId, null, now));
+                if (ClanOf(gameId) != null)
+                    pushes.Add(PlayerClan(gameId, now));
+            }
+        }
+
+        // ---- clans ------------------------------------------------------------------------------
+
+        private ServerClan ClanOf(int playerId)
+        {
+            return _clans.Values.FirstOrDefault(clan => clan.Members.ContainsKey(playerId));
+        }
+
+        private string NameOf(int playerId)
+        {
+            string name;
+            return _otherPlayers.TryGetValue(playerId, out name) ? name : "Player" + playerId;
+        }
+
+        private Character Member(ServerClan clan, int playerId)
+        {
+            ClanMember member = clan != null ? new ClanMember(clan.Info.Id, clan.Members[playerId], 0, null) : null;
+            return new Character(playerId, NameOf(playerId), 1, 0, 1, member, !_otherPlayers.ContainsKey(playerId), 0);
+        }
+
+        private CharacterWithClanInfo PlayerWithClan(int playerId)
+        {
+            ServerClan clan = ClanOf(playerId);
+            return new CharacterWithClanInfo(Member(clan, playerId), clan != null ? Info(clan) : null);
+        }
+
+        private static ClanInfo Info(ServerClan clan)
+        {
+            ClanInfo info = clan.Info;
+            return new ClanInfo(info.Id, info.Name, info.Rating, info.InvitePolicy, info.Standard, info.Description, info.MinRatingToJoin,
+                clan.Members.Count, info.LocaleId, info.ClanWarRating, null);
+        }
+
+        private List<Character> Members(ServerClan clan)
+        {
+            return clan.Members.Keys.Select(id => Member(clan, id)).ToList();
+        }
+
+        private BaseResponse ClansFound(BaseRequest request, int now, Func<ServerClan, bool> which)
+        {
+            return new BaseResponse(BaseResponse.Types.Type.SEARCH_FOR_CLANS_RESULT, request.Number, now)
+                .SetExtension(SearchForClansResponse.Cmd, new SearchForClansResponse(_clans.Values.Where(which).Select(Info).ToList()));
+        }
+
+        private BaseResponse FullClanInfo(BaseRequest request, int now)
+        {
+            ServerClan clan;
+            _clans.TryGetValue(request.GetExtension(ClanIdRequest.Cmd).ClanId, out clan);
+            return new BaseResponse(BaseResponse.Types.Type.FULL_CLAN_INFO, request.Number, now)
+                .SetExtension(FullClanInfoResponse.Cmd, new FullClanInfoResponse(clan != null ? Info(clan) : null, clan != null ? Members(clan) : null, null));
+        }
+
+        /// <summary>
+        /// PLAYER_CLAN: the player's clan, its members and its war; no clan when the player has none.
+        /// </summary>
+        private BaseResponse PlayerClan(int gameId, int now)
+        {
+            ServerClan clan = ClanOf(gameId);
+            // Its events, donations and rewards in their plainest form: none yet.
+            return new BaseResponse(BaseResponse.Types.Type.PLAYER_CLAN, null, now).SetExtension(PlayerClanResponse.Cmd, clan == null
+                ? new PlayerClanResponse(null, null, null, null, null, null, null)
+                : (PlayerClanResponse) GameResources.Filled(typeof(PlayerClanResponse), 0, new HashSet<Type>(), new Dictionary<string, object>
+                    { { "_clan", Info(clan) }, { "_clanWarState", ShortWarState(clan, now) }, { "_members", Members(clan) } }));
+        }
+
+        private static BaseResponse OperationResult(BaseRequest request, int now, ClanOperationResult.Types.Type result)
+        {
+            return new BaseResponse(BaseResponse.Types.Type.CLAN_OPERATION_RESULT, request.Number, now)
+                .SetExtension(ClanOperationResult.Cmd, new ClanOperationResult(result));
+        }
+
+        /// <summary>
+        /// A clan change: its result, then the player's clan as it is now; the other members'
+        /// games get their clan with their next answer.
+        /// </summary>
+        private BaseResponse ClanChanged(BaseRequest request, int gameId, int now, ServerClan clan)
+        {
+            if (clan != null)
+            {
+                foreach (int member in clan.Members.Keys.Where(id => id != gameId && !_otherPlayers.ContainsKey(id)))
+                    Push(member, PlayerClan(member, now));
+            }
+            return Pack(new[] { OperationResult(request, now, ClanOperationResult.Types.Type.SUCCESS), PlayerClan(gameId, now) });
+        }
+
+        private BaseResponse CreateClan(BaseRequest request, int gameId, int now)
+        {
+            ClanInfo info = request.GetExtension(CreateOrEditClanRequest.Cmd).Clan;
+            if (ClanOf(gameId) != null)
+                return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_ALREADY_AT_ANOTHER_CLAN);
+            string name = (info.Name ?? string.Empty).Trim();
+            if (name.Length < GameResources.ClanNameLength.Min || name.Length > GameResources.ClanNameLength.Max
+                || _clans.Values.Any(other => string.Equals(other.Info.Name, name, StringComparison.OrdinalIgnoreCase)))
+                return OperationResult(request, now, ClanOperationResult.Types.Type.INVALID_CLAN_MSG);
+            var clan = new ServerClan { Info = new ClanInfo(_nextClanId++, name, 0, info.InvitePolicy, info.Standard, info.Description, info.MinRatingToJoin, null, info.LocaleId, 0, null) };
+            clan.Members[gameId] = ClanMemberRole.HEAD;
+            _clans[clan.Info.Id] = clan;
+            return ClanChanged(request, gameId, now, clan);
+        }
+
+        private BaseResponse EditClan(BaseRequest request, int gameId, int now)
+        {
+            ClanInfo info = request.GetExtension(CreateOrEditClanRequest.Cmd).Clan;
+            ServerClan clan = ClanOf(gameId);
+            if (clan == null)
+                return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_HAS_NOT_CLAN);
+            if (Rank(clan.Members[gameId]) < Rank(ClanMemberRole.SUBSTITUTION))
+                return OperationResult(request, now, ClanOperationResult.Types.Type.NOT_ENOUGH_RIGHTS);
+            ClanInfo old = clan.Info;
+            clan.Info = new ClanInfo(old.Id, old.Name, old.Rating, info.InvitePolicy, info.Standard, info.Description, info.MinRatingToJoin, null, info.LocaleId, old.ClanWarRating, null);
+            return ClanChanged(request, gameId, now, clan);
+        }
+
+        private BaseResponse JoinClan(BaseRequest request, int gameId, int now)
+        {
+            bool byRequest = request.Type == BaseRequest.Types.Type.SEND_JOIN_CLAN_REQUEST;
+            ServerClan clan;
+            if (ClanOf(gameId) != null)
+                return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_ALREADY_AT_ANOTHER_CLAN);
+            if (!_clans.TryGetValue(request.GetExtension(ClanIdRequest.Cmd).ClanId, out clan))
+                return OperationResult(request, now, ClanOperationResult.Types.Type.CLAN_NOT_FOUND);
+            if (clan.Info.InvitePolicy != (byRequest ? ClanInvitePolicy.BY_REQUEST : ClanInvitePolicy.OPEN))
+                return OperationResult(request, now, ClanOperationResult.Types.Type.THE_INVITE_POLICY_FAILED);
+            if (clan.Members.Count >= GameResources.MaxClanMembers)
+                return OperationResult(request, now, ClanOperationResult.Types.Type.THE_CLAN_IS_FULL);
+            // The server's players have no rating yet.
+            if (clan.Info.MinRatingToJoin > 0)
+                return OperationResult(request, now, ClanOperationResult.Types.Type.NOT_ENOUGH_RATING_TO_JOIN);
+            if (byRequest)
+            {
+                return OperationResult(request, now, clan.JoinRequests.Add(gameId)
+                    ? ClanOperationResult.Types.Type.SUCCESS
+                    : ClanOperationResult.Types.Type.YOUR_JOIN_REQUEST_ALREDY_EXISTS);
+            }
+            clan.Members[gameId] = ClanMemberRole.SOLDIER;
+            return ClanChanged(request, gameId, now, clan);
+        }
+
+        /// <summary>
+        /// An officer or higher accepts a join request (the player joins as a soldier) or declines it
+        /// (the player gets a notification).
+        /// </summary>
+        private BaseResponse AnswerJoinRequest(BaseRequest request, int gameId, int now)
+        {
+            int player = request.GetExtension(ClanPlayerIdRequest.Cmd).TargetPlayerId;
+            ServerClan clan = ClanOf(gameId);
+            if (clan == null)
+                return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_HAS_NOT_CLAN);
+            if (Rank(clan.Members[gameId]) < Rank(ClanMemberRole.OFFICER))
+                return OperationResult(request, now, ClanOperationResult.Types.Type.NOT_ENOUGH_RIGHTS);
+            if (!clan.JoinRequests.Remove(player))
+                return OperationResult(request, now, ClanOperationResult.Types.Type.THE_JOIN_REQUEST_NOT_FOUND);
+            if (request.Type == BaseRequest.Types.Type.DECLINE_JOIN_CLAN_REQUEST)
+            {
+                Notify(player, now, Notification.Types.NotificationType.JOIN_CLAN_REQUEST_DECLINED, JoinClanRequestDeclinedNotification.Ext,
+                    new JoinClanRequestDeclinedNotification(Info(clan)));
+                Push(player, new BaseResponse(BaseResponse.Types.Type.NOTIFICATIONS, null, now)
+                    .SetExtension(NotificationsResponse.Cmd, new NotificationsResponse(new List<Notification> { NotificationsOf(player).Last() })));
+                return OperationResult(request, now, ClanOperationResult.Types.Type.SUCCESS);
+            }
+            if (ClanOf(player) != null)
+                return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_ALREADY_AT_ANOTHER_CLAN);
+            clan.Members[player] = ClanMemberRole.SOLDIER;
+            return ClanChanged(request, gameId, now, clan);
+        }
+
+        private static int Rank(ClanMemberRole role)
+        {
+            return Array.IndexOf(GameResources.ClanRoles, role);
+        }
+
+        /// <summary>
+        /// A member outranking another may give them a role up to their own; giving the head's
+        /// role, the head becomes the substitution.
+        /// </summary>
+        private BaseResponse ChangeRole(BaseRequest request, int gameId, int now)
+        {
+            ChangeClanMemberRoleRequest change = request.GetExtension(ChangeClanMemberRoleRequest.Cmd);
+            ServerClan clan = ClanOf(gameId);
+            if (clan == null)
+                return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_HAS_NOT_CLAN);
+            if (!clan.Members.ContainsKey(change.MemberId))
+                return OperationResult(request, now, ClanOperationResult.Types.Type.COULD_NOT_FIND_PLAYER);
+            if (clan.Members[change.MemberId] != change.SourceRole)
+                return OperationResult(request, now, ClanOperationResult.Types.Type.THE_EXPECTED_ROLE_WAS_CHANGED);
+            int own = Rank(clan.Members[gameId]);
+            if (Rank(change.NewRole) < 0 || own <= Rank(change.SourceRole) || Rank(change.NewRole) > own)
+                return OperationResult(request, now, ClanOperationResult.Types.Type.NOT_ENOUGH_RIGHTS);
+            if (change.NewRole == ClanMemberRole.HEAD)
+                clan.Members[gameId] = ClanMemberRole.SUBSTITUTION;
+            clan.Members[change.MemberId] = change.NewRole;
+            return ClanChanged(request, gameId, now, clan);
+        }
+
+        /// <summary>
+        /// A leaving head hands the clan to the highest member left; the last member's leaving ends
+        /// the clan.
+        /// </summary>
+        private BaseResponse LeaveClan(BaseRequest request, int gameId, int now)
+        {
+            ServerClan clan = ClanOf(gameId);
+            if (clan == null)
+                return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_HAS_NOT_CLAN);
+            bool head = clan.Members[gameId] == ClanMemberRole.HEAD;
+            clan.Members.Remove(gameId);
+            if (clan.Members.Count == 0)
+                _clans.Remove(clan.Info.Id);
+            else if (head)
+                clan.Members[clan.Members.OrderByDescending(member => Rank(member.Value)).First().Key] = ClanMemberRole.HEAD;
+            return ClanChanged(request, gameId, now, clan);
+        }
+
+        // ---- clan wars --------------------------------------------------------------------------
+
+        private static ShortClanWarState ShortWarState(ServerClan clan, int now)
+        {
+            return clan == null || clan.WarId == 0
+                ? new ShortClanWarState(ShortClanWarState.Types.ActiveClanWarState.NO, null, null, null)
+                : new ShortClanWarState(ShortClanWarState.Types.ActiveClanWarState.FIGHTING, now + 3600, clan.WarId, false);
+        }
+
+        /// <summary>
+        /// The war's map: its points, and the two clans at war.
+        /// </summary>
+        private BaseResponse ClanWarState(BaseRequest request, int gameId, int now)
+        {
+            long warId = request.GetExtension(GetClanWarStateRequest.Cmd).ClanWarId;
+            List<ServerClan> clans = _clans.Values.Where(clan => clan.WarId == warId).ToList();
+            var response = clans.Count == 0
+                ? new ClanWarStateResponse(0, ClanWarsOperationResult.WRONG_CLAN, null, null)
+                : new ClanWarStateResponse(1, ClanWarsOperationResult.SUCCESS, (ClanWarState) GameResources.Filled(typeof(ClanWarState), 0, new HashSet<Type>(),
+                    new Dictionary<string, object>
+                    {
+                        { "_clanWarId", warId }, { "_editorState", null }, { "_battleState", null }, { "_finishedState", null },
+                        { "_clans", clans.Select(Info).ToList() },
+                        { "_points", Enumerable.Range(1, ClanWarPoints).Select(id => (ClanWarPoint) GameResources.Filled(typeof(ClanWarPoint), 0, new HashSet<Type>(),
+                            new Dictionary<string, object> { { "_id", id }, { "_maxSlotsCount", ClanWarSlots } })).ToList() },
+                    }), null);
+            return new BaseResponse(BaseResponse.Types.Type.CLAN_WAR_STATE, request.Number, now).SetExtension(ClanWarStateResponse.Cmd, response);
+        }
+
+        /// <summary>
+        /// The squads each clan of the war placed on the point: none are placed.
+        /// </summary>
+        private BaseResponse SquadsInPoint(BaseRequest request, int now)
+        {
+            GetClanWarSquadUnitsInPointRequest point = request.GetExtension(GetClanWarSquadUnitsInPointRequest.Cmd);
+            var squads = _clans.Values.Where(clan => clan.WarId == point.ClanWarId)
+                .Select(clan => new ClanWarSquadUnitsInPointResponse.Types.SquadsForClan(clan.Info.Id, null)).ToList();
+            return new BaseResponse(BaseResponse.Types.Type.CLAN_WAR_SQUAD_UNITS_IN_POINT, request.Number, now)
+                .SetExtension(ClanWarSquadUnitsInPointResponse.Cmd, new ClanWarSquadUnitsInPointResponse(point.ClanWarId, point.PointId, squads));
+        }
+
+        // ---- chat -------------------------------------------------------------------------------
+
+        /// <summary>
+        /// The line sent goes to the sender in the answer and to the other games with their next one.
+        /// </summary>
+        private BaseResponse SendChatMessage(BaseRequest request, int gameId, int now)
+        {
+            var author = new ChatMsgAuthor(ChatMsgAuthor.Types.Type.PLAYER_AUTHOR).SetExtension(PlayerChatMsgAuthor.Ext, new PlayerChatMsgAuthor(PlayerWithClan(gameId)));
+            var line = new ChatMsg(_nextChatMessageId++, now, request.GetExtension(SendChatMsgRequest.Cmd).Msg, author);
+            Func<int?, BaseResponse> messages = number => new BaseResponse(BaseResponse.Types.Type.CHAT_MESSAGES, number, now)
+                .SetExtension(ChatMessagesResponse.Cmd, new ChatMessagesResponse(new List<ChatMsg> { line }));
+            lock (_gameIds)
+            {
+                foreach (int other in _gameIds.Values.Where(id => id != gameId))
+                    Push(other, messages(null));
+            }
+            return messages(request.Number);
+        }
+
+        // ---- news, notifications and push settings ----------------------------------------------
+
+        private List<Notification> NotificationsOf(int gameId)
+        {
+            if (!_notifications.ContainsKey(gameId))
+                _notifications[gameId] = new List<Notification>();
+            return _notifications[gameId];
+        }
+
+        private void Notify<T>(int gameId, int now, Notification.Types.NotificationType type, Google.ProtocolBuffers.GeneratedExtensionLite<Notification, T> extension, T value)
+            where T : Google.ProtocolBuffers.IMessageLite
+        {
+            NotificationsOf(gameId).Add(new Notification(_nextNotificationId++, now, type).SetExtension(extension, value));
+        }
+
+        private BaseResponse PushSettings(int gameId, int? number, int now)
+        {
+            List<PushNotificationType> disabled;
+            return new BaseResponse(BaseResponse.Types.Type.PUSH_NOTIFICATION_SETTINGS, number, now).SetExtension(PushNotificationSettingsResponse.Cmd,
+                new PushNotificationSettingsResponse(_disabledPushes.TryGetValue(gameId, out disabled) ? disabled : new List<PushNotificationType>(), false));
+        }
+
+        // ---- accounts ---------------------------------------------------------------------------
+
+        private static string AccountKey(AccountData account)
+        {
+            return account.Type + ":" + account.Account;
+        }
+
+        private BaseResponse CheckAccount(BaseRequest request, int now)
+        {
+            AccountData account = request.GetExtension(CheckAccountRequest.Cmd).AccountData;
+            int gameId;
+            bool linked = _linkedAccounts.TryGetValue(AccountKey(account), out gameId);
+            return new BaseResponse(BaseResponse.Types.Type.CHECK_ACCOUNTS, request.Number, now).SetExtension(CheckAccountResponse.Cmd, new CheckAccountResponse(
+                new CheckAccountResponse.Types.AccountDataExt(account, linked ? gameId : (int?) null, linked ? NameOf(gameId) : null, linked ? 1 : (int?) null, null, null)));
+        }
+
+        /// <summary>
+        /// An account links to one game; a game links one account of each type.
+        /// </summary>
+        private BaseResponse LinkGame(BaseRequest request, int gameId, int now)
+        {
+            AccountData account = request.GetExtension(LinkGameRequest.Cmd).ToAccount;
+            bool taken = _linkedAccounts.ContainsKey(AccountKey(account))
+                || _linkedAccounts.Any(link => link.Value == gameId && link.Key.StartsWith(account.Type + ":", StringComparison.Ordinal));
+            if (!taken)
+                _linkedAccounts[AccountKey(account)] = gameId;
+            return new BaseResponse(BaseResponse.Types.Type.LINK_GAME, request.Number, now).SetExtension(LinkGameResponse.Cmd,
+                new LinkGameResponse(taken ? LinkGameResponse.Types.LinkGameResponseStatus.LINKED_ALREADY : LinkGameResponse.Types.LinkGameResponseStatus.OK, account));
+        }
+
+        // ---- visits and gifts ------------------------------------------------------------------------------
+
+        /// <summary>
+        /// The visited player's castle (as new as the visitor's) and, of the visitor, what the visit
+        /// reads of its own castle: the first throne grade.
+        /// </summary>
+        private VisitPlayerResponse VisitPlayer(int visited, int now)
+        {
+            var visitor = (VisitorLocationInfo) GameResources.Filled(typeof(VisitorLocationInfo), 0, new HashSet<Type>(), new Dictionary<string, object> { { "_throneLevel", 1 } });
+            return (VisitPlayerResponse) GameResources.Filled(typeof(VisitPlayerResponse), 0, new HashSet<Type>(), new Dictionary<string, object>
+                { { "_location", CreateLocation(now) }, { "_currentTime", now }, { "_characterWithClanInfo", PlayerWithClan(visited) }, { "_visitorInfo", visitor }, { "_locationChanges", null } });
+        }
+
+        private List<GiftsStateResponse.Types.InboundGift> GiftsTo(int gameId)
+        {
+            if (!_gifts.ContainsKey(gameId))
+                _gifts[gameId] = new List<GiftsStateResponse.Types.InboundGift>();
+            return _gifts[gameId];
+        }
+
+        private int GiftsTaken(int gameId)
+        {
+            int taken;
+            return _giftsTaken.TryGetValue(gameId, out taken) ? taken : 0;
+        }
+
+        /// <summary>
+        /// The gifts waiting for the game and how many more it may take.
+        /// </summary>
+        private BaseResponse GiftsState(int gameId, int? number, int now)
+        {
+            int dayStart = now - now % 86400;
+            return new BaseResponse(BaseResponse.Types.Type.GIFTS_STATE, number, now).SetExtension(GiftsStateResponse.Cmd, new GiftsStateResponse(0,
+                Math.Max(0, GameResources.TakeGiftsLimit - GiftsTaken(gameId)), dayStart, dayStart + 86400, null, null, GiftsTo(gameId).ToList()));
+        }
+
+        private static Resources Gold(int value)
+        {
+            return new Resources(new List<Resources.Types.ResourceValue> { new Resources.Types.ResourceValue(ResourceType.GOLD, value) });
+        }
+    }
+}
