@@ -33,6 +33,12 @@ namespace GameServer
         private const int ClanWarSlots = 3;
         private const int PlayerBackGold = 100;
 
+        /// <summary>
+        /// Seconds without a request after which a game loaded again greets its player back (short,
+        /// as the stand-in's games live for minutes).
+        /// </summary>
+        private const int PlayerBackAbsence = 5;
+
         private readonly object _social = new object();
         private readonly Dictionary<int, ServerClan> _clans = CreateClans();
         private readonly Dictionary<int, string> _otherPlayers = new Dictionary<int, string> { { 1001, "Ann" }, { 1002, "Bob" }, { 1003, "Cid" } };
@@ -44,7 +50,7 @@ namespace GameServer
         private readonly Dictionary<int, int> _giftsTaken = new Dictionary<int, int>();
         private readonly Dictionary<int, List<PushNotificationType>> _disabledPushes = new Dictionary<int, List<PushNotificationType>>();
         private readonly Dictionary<string, int> _linkedAccounts = new Dictionary<string, int>();
-        private readonly HashSet<int> _loadedGames = new HashSet<int>();
+        private readonly Dictionary<int, int> _lastRequestTimes = new Dictionary<int, int>();
 
         private static Dictionary<int, ServerClan> CreateClans()
         {
@@ -65,6 +71,7 @@ namespace GameServer
         {
             lock (_social)
             {
+                _lastRequestTimes[gameId] = now;
                 switch (request.Type)
                 {
                     case BaseRequest.Types.Type.SEARCH_FOR_CLANS:
@@ -149,13 +156,14 @@ namespace GameServer
 
         /// <summary>
         /// With the location: the administration's news, the game's notifications (a player-back
-        /// letter when the game was loaded before), its gifts, push settings and clan.
+        /// letter when the game comes back after an absence), its gifts, push settings and clan.
         /// </summary>
         partial void PushesSocial(int gameId, int now, List<BaseResponse> pushes)
         {
             lock (_social)
             {
-                if (!_loadedGames.Add(gameId))
+                int lastRequest;
+                if (_lastRequestTimes.TryGetValue(gameId, out lastRequest) && now - lastRequest >= PlayerBackAbsence)
                     Notify(gameId, now, Notification.Types.NotificationType.PLAYER_BACK, PlayerBackNotification.Ext, new PlayerBackNotification(GameResources.PlayerBackGroup,
                         new List<Reward> { new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(ResourcesReward.Ext, new ResourcesReward(Gold(PlayerBackGold))) }));
                 pushes.Add(new BaseResponse(BaseResponse.Types.Type.ADMIN_MESSAGES, null, now).SetExtension(AdminMessagesResponse.Cmd, new AdminMessagesResponse(new List<AdminMessage>

@@ -1,4 +1,5 @@
 using System;
+using Sh.ServerInteraction;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -27,10 +28,15 @@ namespace Sh.UnityUI
 			return Main.Instance.GuiFactory.CreateGuiInParent<ChatPanel>(parent);
 		}
 
+		/// <summary>
+		/// The chat dialog opens on the global chat.
+		/// </summary>
 		public void Show()
 		{
-			if (!IsShowNow())
-				_dialog = Main.Instance.GuiManager.ShowDialog<ChatDialog>();
+			if (IsShowNow())
+				return;
+			_dialog = Main.Instance.GuiManager.ShowDialog<ChatDialog>();
+			_dialog.SetChatType(ChatType.GLOBAL);
 		}
 
 		public void Hide()

@@ -102,6 +102,7 @@ namespace Scripts.UnityUI.Dialogs.AdminMessages
             }
             INewsMessage message = items[_currentIndex];
             _content.Show(message, OnClaimReward);
+            message.SetWasRead();
             message.OnShow();
             if (_onChangeNewsCount != null)
                 _onChangeNewsCount();

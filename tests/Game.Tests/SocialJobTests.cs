@@ -1,0 +1,353 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using Google.ProtocolBuffers;
+using Scripts.UnityUI.Dialogs.AdminMessages;
+using Scripts.UnityUI.Dialogs.Clans;
+using Sh;
+using Sh.Clans;
+using Sh.LocationState;
+using Sh.Rooms;
+using Sh.ServerInteraction;
+using Sh.UI;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.Chests;
+using Sh.UnityUI.Dialogs.Clans;
+using Sh.UnityUI.Dialogs.ClanWars;
+using Sh.UnityUI.Dialogs.News;
+using Sh.UnityUI.Screens;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The social jobs in the booted game, each from the castle's main screen and back: clans, the
+    /// clan war map, the chat, news and push settings, accounts, the ads chest, gifts and visits.
+    /// Another player of the server, where a job needs one, is a game of its own sending its
+    /// requests to the server as the client does.
+    /// </summary>
+    [Collection(BootedGame.Name)]
+    public class SocialJobTests
+    {
+        private readonly BootedGame _game;
+
+        public SocialJobTests(BootedGame game)
+        {
+            _game = game;
+        }
+
+        private static IClanManager Clans
+        {
+            get { return Main.Instance.Session.ClanManager; }
+        }
+
+        private static T Dialog<T>() where T : BaseDialog
+        {
+            T found = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<T>(dialog => found = dialog);
+            return found;
+        }
+
+        /// <summary>
+        /// The main screen's button of that type, as the location's state enabled it.
+        /// </summary>
+        private void Press(ButtonType type)
+        {
+            MainScreen.ContextButton? button = Main.Instance.ScreenManager.GetScreen<MainScreen>().GetContextButton(type);
+            Assert.True(button != null && button.Value.button.gameObject.activeSelf, type + " button shown");
+            button.Value.button.onClick.Invoke();
+            _game.Step(10);
+        }
+
+        private void BackToCastle()
+        {
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            Sh.Game.Instance.Location.StateManager.SetState(MainStateDefault.Instance);
+            _game.Step(5);
+        }
+
+        private void LeaveClan()
+        {
+            if (Clans.IsPlayerInClan())
+            {
+                Clans.LeaveClan();
+                Assert.True(_game.StepUntil(() => !Clans.IsLocked() && !Clans.IsPlayerInClan(), 100));
+            }
+        }
+
+        private void JoinKnights()
+        {
+            LeaveClan();
+            var found = new List<IClanData>();
+            Action<IEnumerable<IClanData>> got = found.AddRange;
+            Clans.EventDispatcher.ClanSearchResult += got;
+            Clans.RequestSearch("Knights");
+            _game.StepUntil(() => found.Count > 0, 100);
+            Clans.EventDispatcher.ClanSearchResult -= got;
+            Clans.TryJoinClan(found.First(clan => clan.Name == "Knights"));
+            Assert.True(_game.StepUntil(() => Clans.IsPlayerInClan(), 100));
+        }
+
+        /// <summary>
+        /// Another player of the server: a game of its own, its commands numbered as the client
+        /// numbers them.
+        /// </summary>
+        private class OtherPlayer
+        {
+            private readonly string _url;
+            private readonly string _session;
+            private int _number;
+
+            public OtherPlayer(BootedGame game, string account)
+            {
+                _url = game.Server.Url;
+                AuthorizationResponse authorization = Send(BaseRequest.Types.Type.AUTHORIZE, AuthorizationRequest.Cmd,
+                    new AuthorizationRequest(account, AccountType.WINDOWS, PlatformType.WINDOWS_PLATFORM, "1", 0, "en")).GetExtension(AuthorizationResponse.Cmd);
+                _session = authorization.SessionId;
+                Id = authorization.GameId;
+            }
+
+            public int Id { get; private set; }
+
+            public BaseResponse Send<T>(BaseRequest.Types.Type type, GeneratedExtensionLite<BaseRequest, T> extension, T value) where T : IMessageLite
+            {
+                var request = new BaseRequest(type, 0, ++_number, _session, null).SetExtension(extension, value);
+                using (var client = new HttpClient())
+                {
+                    byte[] bytes = client.PostAsync(_url, new ByteArrayContent(request.ToByteArray())).Result.Content.ReadAsByteArrayAsync().Result;
+                    return new BaseResponse(CodedInputStream.CreateInstance(bytes), SharedProtoRegistry.instance);
+                }
+            }
+        }
+
+        [Fact]
+        public void Clans_SearchedCreatedJoinedMemberPromotedLeft()
+        {
+            LeaveClan();
+            RoomBase hall = Sh.Game.Instance.Location.Rooms.GetRoomByType(Sh.Settings.Room.Types.Type.CLAN_HALL);
+            Sh.Game.Instance.Location.SetState(MainStateSelectedRoom.Create(hall));
+            _game.Step(5);
+            Press(ButtonType.Clan);
+            var dialog = Dialog<ClanDialog>();
+            var create = Object.FindObjectOfType<CreateClanPage>();
+            Assert.True(create.gameObject.activeSelf);
+
+            // The search page of a player without a clan lists the clans to join; a search finds by name.
+            var found = new List<IClanData>();
+            Action<IEnumerable<IClanData>> got = clans => found = clans.ToList();
+            Clans.EventDispatcher.ClanSearchResult += got;
+            dialog.SetPages(ClanDialogStateContext.CreateDefault(dialog, null), ClanPageType.SearchToJoin);
+            var search = Object.FindObjectOfType<SearchToJoinClanPage>();
+            Assert.True(_game.StepUntil(() => found.Count == 2, 100));
+            search.GetComponentInChildren<UnityEngine.UI.InputField>().text = "of Night";
+            search.OnSearchClick();
+            Assert.True(_game.StepUntil(() => found.Count == 1, 100));
+            Assert.Equal("Knights of Night", found[0].Name);
+            Clans.EventDispatcher.ClanSearchResult -= got;
+
+            // A name too short is refused on the page; a good one makes the player its head.
+            dialog.SetPages(ClanDialogStateContext.CreateDefault(dialog, null), ClanPageType.Create);
+            var name = create.GetComponentsInChildren<UnityEngine.UI.InputField>().First();
+            name.text = "Dr";
+            create.OnCreateClick();
+            _game.Step(20);
+            Assert.False(Clans.IsPlayerInClan());
+            name.text = "Dragons";
+            create.OnCreateClick();
+            Assert.True(_game.StepUntil(() => Clans.IsPlayerInClan(), 100));
+            Assert.Equal("Dragons", Clans.GetPlayerClan().Name);
+            Assert.Equal(ClanMemberRole.HEAD, Clans.GetPlayerRole().Role);
+
+            // Ann joins the open clan; the head promotes her from the member's tooltip.
+            var ann = new OtherPlayer(_game, "social-test-ann");
+            ann.Send(BaseRequest.Types.Type.JOIN_CLAN, ClanIdRequest.Cmd, new ClanIdRequest(Clans.GetPlayerClan().Id));
+            Assert.True(_game.StepUntil(() => Clans.GetPlayerClan().ContainsMember(ann.Id), 200));
+            new Sh.UnityUI.CharacterTooltipButtonLogic.ChangeRole(new TooltipCharacterInfoClanMember(Clans.GetPlayerClan().GetMember(ann.Id)), true).PerformClick();
+            Assert.True(_game.StepUntil(() => Clans.GetPlayerClan().GetMember(ann.Id).Role.Role == ClanMemberRole.OFFICER, 100));
+
+            // Left, the player may join another clan: Knights takes anyone.
+            LeaveClan();
+            JoinKnights();
+            Assert.Equal(ClanMemberRole.SOLDIER, Clans.GetPlayerRole().Role);
+            LeaveClan();
+            BackToCastle();
+        }
+
+        [Fact]
+        public void ClanWars_MapOfTheClansWarLoadsWithAPointsSquads()
+        {
+            JoinKnights();
+            Assert.True(Clans.ClanWars.ShortInfo.IsFighting());
+            Clans.ClanWars.TryOpenMainUi(false);
+            _game.Step(10);
+            Object.FindObjectsOfType(typeof(FightingStatePage), false).Cast<FightingStatePage>().First(page => page.name.EndsWith("(Clone)")).OnClick();
+            Assert.True(_game.StepUntil(() => Main.Instance.Session.ClanWarMaps.GetOrCreate(Clans.ClanWars.ShortInfo.ClanWarId).IsLoaded(), 100));
+            var map = Main.Instance.Session.ClanWarMaps.GetOrCreate(Clans.ClanWars.ShortInfo.ClanWarId);
+            Assert.Equal(2, map.Points.Count);
+            Assert.True(Main.Instance.GuiManager.IsCurrentScreen<ClanWarMapScreen>());
+
+            ((Sh.UI.BattleMap.IMapPointConcreteView) Object.FindObjectsOfType(typeof(ClanWarMapPointView), false)[0]).HandleClick();
+            _game.Step(20);
+            var pointDialog = Dialog<ClanWarPointDialog>();
+            Assert.NotNull(Object.FindObjectsOfType(typeof(ClanWarPointProgressPage), false).SingleOrDefault());
+            pointDialog.OnSwitchButtonClicked();
+            Assert.NotNull(Object.FindObjectsOfType(typeof(ClanWarPointSquadsPage), false).SingleOrDefault());
+            BackToCastle();
+            LeaveClan();
+        }
+
+        [Fact]
+        public void Chat_TwoLinesSentAndShown_BlankLineNotSent()
+        {
+            var panel = Object.FindObjectOfType<ChatPanel>();
+            panel.OnChatClick();
+            _game.Step(5);
+            var dialog = Dialog<ChatDialog>();
+            var input = dialog.GetComponentInChildren<NativeEditBox>(true);
+            var messages = Main.Instance.Session.Chat.GetMessages(ChatType.GLOBAL);
+            int before = messages.AsList().OfType<Sh.Chat.SimpleChatMessage>().Count();
+            foreach (string text in new[] { "Hello, castle!", "Who joins the Knights?", "   " })
+            {
+                dialog.OnOpenKeyboardClicked();
+                input.Text = text;
+                dialog.OnMessageTextChanged(text);
+                dialog.OnSubmitClicked();
+                _game.Step(20);
+            }
+            Func<List<string>> lines = () => messages.AsList().OfType<Sh.Chat.SimpleChatMessage>().Select(line => line.GetText()).ToList();
+            Assert.True(_game.StepUntil(() => lines().Count == before + 2, 100));
+            Assert.Equal(new[] { "Hello, castle!", "Who joins the Knights?" }, lines().Skip(before).OrderBy(line => line));
+            dialog.Hide(true);
+            BackToCastle();
+        }
+        [Fact]
+        public void News_ReadAndItsRewardCollected_NotificationShown_PushSettingsChanged()
+        {
+            LeaveClan();
+            var news = Sh.Game.Instance.Location.News;
+            Assert.True(_game.StepUntil(() => news.GetNonReadNewsCount() > 0, 100));
+            int unread = news.GetNonReadNewsCount();
+            Press(ButtonType.News);
+            Dialog<NewsDialog>().OnNewsTabClick();
+            Assert.Equal(unread - 1, news.GetNonReadNewsCount());
+            BackToCastle();
+
+            // Bob declines the player's request to join his clan: the player is told by a letter.
+            var bob = new OtherPlayer(_game, "social-test-bob");
+            bob.Send(BaseRequest.Types.Type.CREATE_CLAN, CreateOrEditClanRequest.Cmd, new CreateOrEditClanRequest(
+                new ClanInfo(0, "Bob's Guard", 0, ClanInvitePolicy.BY_REQUEST, new ClanInfo.Types.ClanEmblem(1, 201, 201, 201), "", 0, null, 201, null, null)));
+            var found = new List<IClanData>();
+            Action<IEnumerable<IClanData>> got = found.AddRange;
+            Clans.EventDispatcher.ClanSearchResult += got;
+            Clans.RequestSearch("Bob's");
+            _game.StepUntil(() => found.Count > 0, 100);
+            Clans.EventDispatcher.ClanSearchResult -= got;
+            Clans.TryJoinClan(found[0]);
+            Assert.True(_game.StepUntil(() => !Clans.IsLocked(), 100));
+            bob.Send(BaseRequest.Types.Type.DECLINE_JOIN_CLAN_REQUEST, ClanPlayerIdRequest.Cmd, new ClanPlayerIdRequest(Sh.Game.Id));
+            bob.Send(BaseRequest.Types.Type.LEAVE_CLAN, ClanIdRequest.Cmd, new ClanIdRequest(found[0].Id));
+            Assert.True(_game.StepUntil(() => news.GetNonReadNewsCount() == unread, 100));
+            Press(ButtonType.News);
+            Assert.Equal(unread - 1, news.GetNonReadNewsCount());
+            BackToCastle();
+
+            // Back after an absence, the player finds a letter with a reward.
+            System.Threading.Thread.Sleep(6000);
+            Main.Instance.SceneController.Reload(ReloadReason.ReturnFromVisit);
+            Assert.True(_game.StepUntil(() => Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 30 * 60));
+            news = Sh.Game.Instance.Location.News;
+            Assert.True(_game.StepUntil(() => news.GetNonReadNewsCount() > 0, 100));
+            int gold = Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD];
+            Press(ButtonType.News);
+            ((Scripts.UnityUI.Dialogs.AdminMessages.OneNewsContent) Object.FindObjectsOfType(typeof(OneNewsContent), false)[0]).ClaimRewardButtonClicked();
+            Assert.Equal(gold + 100, Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD]);
+            BackToCastle();
+
+            // A push notification turned off in the settings is turned off on the server.
+            Press(ButtonType.Settings);
+            Dialog<SettingsDialog>().OnNotificationsClick();
+            _game.Step(5);
+            var push = Dialog<NotificationsSettingsDialog>();
+            push.OnItemClicked(Sh.Settings.PushNotificationType.YOU_WHERE_ATTACKED, false);
+            push.Hide(false);
+            PushNotificationsManager.DisabledNotifications = new HashSet<Sh.Settings.PushNotificationType>();
+            Assert.True(_game.StepUntil(() => PushNotificationsManager.DisabledNotifications.Contains(Sh.Settings.PushNotificationType.YOU_WHERE_ATTACKED), 100));
+            BackToCastle();
+        }
+
+        [Fact]
+        public void Accounts_FacebookSignInCancelled_AccountLinkedWhereTheFlowReachesIt()
+        {
+            Press(ButtonType.Settings);
+            Dialog<SettingsDialog>().OnAccountsClick();
+            _game.Step(5);
+            Dialog<AccountsDialogLinkage>().OnFacebookClick();
+            _game.Step(30);
+            Assert.Empty(AccountsManager.Instance.LinkedAccounts);
+
+            // What a facebook sign-in hands on: an account of no game is offered to be linked.
+            CheckAccountsCommand.Send("social-test-facebook", AccountType.FACEBOOK, CheckAccountsCommand.SendContext.UserAction);
+            Assert.True(_game.StepUntil(() => Dialog<AccountsDialogConfirmLink>() != null, 100));
+            Dialog<AccountsDialogConfirmLink>().OnConfirmClick();
+            Assert.True(_game.StepUntil(() => AccountsManager.Instance.IsLinkedAccount(AccountType.FACEBOOK, "social-test-facebook"), 100));
+            BackToCastle();
+        }
+
+        [Fact]
+        public void Ads_ChestOfferedInTheShop_AnsweredNotAvailable()
+        {
+            Press(ButtonType.Shop);
+            var chest = ShopManager.GetShop<NormalShop>().GetShopGoods().OfType<AdsChestGoodEntity>().Single();
+            chest.TryPurchase();
+            _game.Step(5);
+            var info = Dialog<AdsChestContentInfoDialog>();
+            Assert.Equal(AdsChestGoodEntity.AdsChestState.NotAvailable, chest.State);
+            info.OnButtonClick();
+            _game.Step(5);
+            Assert.Contains(Object.FindObjectsOfType(typeof(UI.Helpers.TextSetter), true).Cast<UI.Helpers.TextSetter>(),
+                setter => setter.GetComponentInChildren<UnityEngine.UI.Text>(true).text == "LID.Shop.AdsChest.NotAvailable");
+            BackToCastle();
+        }
+
+        [Fact]
+        public void Friends_GiftTaken_PlayerVisitedAndBackHome()
+        {
+            Press(ButtonType.Rating);
+            Dialog<RatingAndFriendsDialog>().SelectTab(RatingAndFriendsDialog.PageType.Friends);
+            _game.Step(5);
+            Assert.NotNull(Object.FindObjectsOfType(typeof(FriendsPage), false).SingleOrDefault());
+            BackToCastle();
+
+            var cid = new OtherPlayer(_game, "social-test-cid");
+            cid.Send(BaseRequest.Types.Type.SEND_GIFT, SendGiftRequest.Cmd, new SendGiftRequest(Sh.Game.Id, new AccountData("", AccountType.WINDOWS)));
+            var gifts = Main.Instance.Session.GiftsManager;
+            Assert.True(_game.StepUntil(() => gifts.ReceivedGifts.Any(gift => gift.Donor.Character.Id == cid.Id), 100));
+            int takes = gifts.LeastTakeAmount;
+            Main.Instance.GuiManager.ShowDialog<FriendsGiftsDialog>().TakeGift(gifts.ReceivedGifts.First(gift => gift.Donor.Character.Id == cid.Id));
+            Assert.True(_game.StepUntil(() => gifts.LeastTakeAmount == takes - 1 && gifts.ReceivedGifts.All(gift => gift.Donor.Character.Id != cid.Id), 100));
+            BackToCastle();
+
+            new Sh.UnityUI.CharacterTooltipButtonLogic.Visit(new TooltipCharacterInfo(new Character(cid.Id, "Cid", 1, 0, 1, null, true, 0))).PerformClick();
+            Assert.True(_game.StepUntil(() => Sh.Game.IsVisitLocation() && Main.Instance.SceneController.IsGameInitComplete, 30 * 60));
+            Main.Instance.ScreenManager.GetScreen<VisitScreen>().HandleGoHome();
+            Assert.True(_game.StepUntil(() => Sh.Game.IsOurNormalLocation() && Main.Instance.SceneController.IsGameInitComplete, 30 * 60));
+            BackToCastle();
+        }
+
+        [Fact]
+        public void PlayerBackLetter_GroupAndRewardsCrossTheWire()
+        {
+            var reward = new Sh.Settings.Reward(Sh.Settings.Reward.Types.Type.CHEST_REWARD).SetExtension(ChestReward.Ext, new ChestReward(7, 2));
+            var sent = new Notification(3, 100, Notification.Types.NotificationType.PLAYER_BACK)
+                .SetExtension(PlayerBackNotification.Ext, new PlayerBackNotification(201, new List<Sh.Settings.Reward> { reward }));
+            var registry = ExtensionRegistry.CreateInstance();
+            Notifications.RegisterAllExtensions(registry);
+            Sh.ServerInteraction.Proto.Reward.RegisterAllExtensions(registry);
+            var got = new Notification(CodedInputStream.CreateInstance(sent.ToByteArray()), registry).GetExtension(PlayerBackNotification.Ext);
+            Assert.Equal(201, got.GroupId);
+            Assert.Equal(7, got.RewardsList.Single().GetExtension(ChestReward.Ext).ChestId);
+        }
+    }
+}
