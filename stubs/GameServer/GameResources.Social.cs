@@ -12,6 +12,7 @@
 // - Friends' gifts: 20 gold each at throne grade 1, TakeGiftsLimit of them a day.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Sh;
 using Sh.ServerInteraction;
 using Sh.Settings;
@@ -34,6 +35,12 @@ namespace GameServer
         public const int AdsChestWatches = 3;
         public const int PlayerBackGroup = 201;
         public const int TakeGiftsLimit = 3;
+
+        /// <summary>
+        /// Clan emblems: the backs, and the icons with the colours each may take.
+        /// </summary>
+        public static readonly int[] EmblemBacks = { 201, 202 };
+        public static readonly Dictionary<int, int[]> EmblemIcons = new Dictionary<int, int[]> { { 201, new[] { 201, 202 } }, { 202, new int[0] } };
 
         /// <summary>
         /// Clan roles, lowest first: a role's Next is the one above it.
@@ -65,8 +72,8 @@ namespace GameServer
                 MaxClanMembers, 5, 86400, 86400, 86400, 86400, 200, new IntRange(3, 20), roles, new List<int> { 0, 100, 500 },
                 new ClanDonateSettings(0, 0, null), null, new ClanDuelSettings(3600)));
             settings.Set(new ClanEmblemsAndColors(new List<ClanEmblemFrame> { new ClanEmblemFrame(1) },
-                new List<ClanEmblemBack> { new ClanEmblemBack(201, "emblemBack201", 201), new ClanEmblemBack(202, "emblemBack202", 202) },
-                new List<ClanEmblemIcon> { new ClanEmblemIcon(201, new List<int> { 201, 202 }, null, null, null), new ClanEmblemIcon(202, null, null, null, null) },
+                EmblemBacks.Select(back => new ClanEmblemBack(back, "emblemBack" + back, back)).ToList(),
+                EmblemIcons.Select(icon => new ClanEmblemIcon(icon.Key, icon.Value.ToList(), null, null, null)).ToList(),
                 new List<ClanColor> { new ClanColor(201, "#C03030"), new ClanColor(202, "#3050C0") }));
             settings.Add(SettingsTags.Locales, new Locale(ClanRegion, "LID.Clans.Region.Europe"));
 

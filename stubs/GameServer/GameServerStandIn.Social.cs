@@ -48,6 +48,7 @@ namespace GameServer
         private readonly Dictionary<int, List<Notification>> _notifications = new Dictionary<int, List<Notification>>();
         private readonly Dictionary<int, List<GiftsStateResponse.Types.InboundGift>> _gifts = new Dictionary<int, List<GiftsStateResponse.Types.InboundGift>>();
         private readonly Dictionary<int, int> _giftsTaken = new Dictionary<int, int>();
+        private readonly Dictionary<int, List<int>> _giftsSent = new Dictionary<int, List<int>>();
         private readonly Dictionary<int, List<PushNotificationType>> _disabledPushes = new Dictionary<int, List<PushNotificationType>>();
         private readonly Dictionary<string, int> _linkedAccounts = new Dictionary<string, int>();
         private readonly Dictionary<int, int> _lastRequestTimes = new Dictionary<int, int>();
@@ -141,6 +142,9 @@ namespace GameServer
                         int target = request.GetExtension(SendGiftRequest.Cmd).TargetGameId;
                         GiftsTo(target).RemoveAll(gift => gift.Donor.Character.Id == gameId);
                         GiftsTo(target).Add(new GiftsStateResponse.Types.InboundGift(PlayerWithClan(gameId), 1, null, null));
+                        if (!_giftsSent.ContainsKey(gameId))
+                            _giftsSent[gameId] = new List<int>();
+                        _giftsSent[gameId].Add(target);
                         Push(target, GiftsState(target, null, now));
                         answer = GiftsState(gameId, request.Number, now);
                         break;
@@ -268,13 +272,24 @@ namespace GameServer
             if (ClanOf(gameId) != null)
                 return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_ALREADY_AT_ANOTHER_CLAN);
             string name = (info.Name ?? string.Empty).Trim();
-            if (name.Length < GameResources.ClanNameLength.Min || name.Length > GameResources.ClanNameLength.Max
+            if (name.Length < GameResources.ClanNameLength.Min || name.Length > GameResources.ClanNameLength.Max || !IsValidEmblem(info.Standard)
                 || _clans.Values.Any(other => string.Equals(other.Info.Name, name, StringComparison.OrdinalIgnoreCase)))
                 return OperationResult(request, now, ClanOperationResult.Types.Type.INVALID_CLAN_MSG);
             var clan = new ServerClan { Info = new ClanInfo(_nextClanId++, name, 0, info.InvitePolicy, info.Standard, info.Description, info.MinRatingToJoin, null, info.LocaleId, 0, null) };
             clan.Members[gameId] = ClanMemberRole.HEAD;
             _clans[clan.Info.Id] = clan;
             return ClanChanged(request, gameId, now, clan);
+        }
+
+        /// <summary>
+        /// An emblem of the settings' first frame, backs and icons, in a colour its icon takes.
+        /// </summary>
+        private static bool IsValidEmblem(ClanInfo.Types.ClanEmblem emblem)
+        {
+            int[] colours;
+            return emblem != null && emblem.FrameId == 1 && GameResources.EmblemBacks.Contains(emblem.BackId)
+                && GameResources.EmblemIcons.TryGetValue(emblem.IconId, out colours)
+                && (emblem.HasIconColorId ? colours.Contains(emblem.IconColorId) : colours.Length == 0);
         }
 
         private BaseResponse EditClan(BaseRequest request, int gameId, int now)
@@ -285,6 +300,8 @@ namespace GameServer
                 return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_HAS_NOT_CLAN);
             if (Rank(clan.Members[gameId]) < Rank(ClanMemberRole.SUBSTITUTION))
                 return OperationResult(request, now, ClanOperationResult.Types.Type.NOT_ENOUGH_RIGHTS);
+            if (!IsValidEmblem(info.Standard))
+                return OperationResult(request, now, ClanOperationResult.Types.Type.INVALID_CLAN_MSG);
             ClanInfo old = clan.Info;
             clan.Info = new ClanInfo(old.Id, old.Name, old.Rating, info.InvitePolicy, info.Standard, info.Description, info.MinRatingToJoin, null, info.LocaleId, old.ClanWarRating, null);
             return ClanChanged(request, gameId, now, clan);
@@ -528,13 +545,15 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The gifts waiting for the game and how many more it may take.
+        /// The gifts waiting for the game, how many more it may take and whom it sent gifts.
         /// </summary>
         private BaseResponse GiftsState(int gameId, int? number, int now)
         {
             int dayStart = now - now % 86400;
+            List<int> sent;
             return new BaseResponse(BaseResponse.Types.Type.GIFTS_STATE, number, now).SetExtension(GiftsStateResponse.Cmd, new GiftsStateResponse(0,
-                Math.Max(0, GameResources.TakeGiftsLimit - GiftsTaken(gameId)), dayStart, dayStart + 86400, null, null, GiftsTo(gameId).ToList()));
+                Math.Max(0, GameResources.TakeGiftsLimit - GiftsTaken(gameId)), dayStart, dayStart + 86400,
+                _giftsSent.TryGetValue(gameId, out sent) ? sent.ToList() : null, null, GiftsTo(gameId).ToList()));
         }
 
         private static Resources Gold(int value)
