@@ -34,8 +34,8 @@ namespace GameServer
         private const int PlayerBackGold = 100;
 
         /// <summary>
-        /// Seconds without a request after which a game loaded again greets its player back (short,
-        /// as the stand-in's games live for minutes).
+        /// Seconds without a request after which a game is back and greets its player (short, as the
+        /// stand-in's games live for minutes).
         /// </summary>
         private const int PlayerBackAbsence = 5;
 
@@ -72,7 +72,9 @@ namespace GameServer
         {
             lock (_social)
             {
-                _lastRequestTimes[gameId] = now;
+                if (CameBack(gameId, now))
+                    Push(gameId, new BaseResponse(BaseResponse.Types.Type.NOTIFICATIONS, null, now)
+                        .SetExtension(NotificationsResponse.Cmd, new NotificationsResponse(new List<Notification> { NotificationsOf(gameId).Last() })));
                 switch (request.Type)
                 {
                     case BaseRequest.Types.Type.SEARCH_FOR_CLANS:
@@ -159,17 +161,15 @@ namespace GameServer
         }
 
         /// <summary>
-        /// With the location: the administration's news, the game's notifications (a player-back
-        /// letter when the game comes back after an absence), its gifts, push settings and clan.
+        /// With the location: the administration's news, the game's notifications (with a
+        /// player-back letter when the game is back after an absence), its gifts, push settings and
+        /// clan.
         /// </summary>
         partial void PushesSocial(int gameId, int now, List<BaseResponse> pushes)
         {
             lock (_social)
             {
-                int lastRequest;
-                if (_lastRequestTimes.TryGetValue(gameId, out lastRequest) && now - lastRequest >= PlayerBackAbsence)
-                    Notify(gameId, now, Notification.Types.NotificationType.PLAYER_BACK, PlayerBackNotification.Ext, new PlayerBackNotification(GameResources.PlayerBackGroup,
-                        new List<Reward> { new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(ResourcesReward.Ext, new ResourcesReward(Gold(PlayerBackGold))) }));
+                CameBack(gameId, now);
                 pushes.Add(new BaseResponse(BaseResponse.Types.Type.ADMIN_MESSAGES, null, now).SetExtension(AdminMessagesResponse.Cmd, new AdminMessagesResponse(new List<AdminMessage>
                 {
                     new AdminMessage(201, AdminMessage.Types.Category.NEWS, "LID.News.Welcome.Header", "LID.News.Welcome.Text", "newsWelcome", null, null, null, null),
@@ -180,6 +180,21 @@ namespace GameServer
                 if (ClanOf(gameId) != null)
                     pushes.Add(PlayerClan(gameId, now));
             }
+        }
+
+        /// <summary>
+        /// A game whose last request is PlayerBackAbsence seconds old is back: its player gets the
+        /// player-back letter with its reward.
+        /// </summary>
+        private bool CameBack(int gameId, int now)
+        {
+            int last;
+            bool back = _lastRequestTimes.TryGetValue(gameId, out last) && now - last >= PlayerBackAbsence;
+            _lastRequestTimes[gameId] = now;
+            if (back)
+                Notify(gameId, now, Notification.Types.NotificationType.PLAYER_BACK, PlayerBackNotification.Ext, new PlayerBackNotification(GameResources.PlayerBackGroup,
+                    new List<Reward> { new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(ResourcesReward.Ext, new ResourcesReward(Gold(PlayerBackGold))) }));
+            return back;
         }
 
         // ---- clans ------------------------------------------------------------------------------

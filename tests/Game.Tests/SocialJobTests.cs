@@ -255,13 +255,11 @@ namespace Game.Tests
 
             // Back after an absence, the player finds a letter with a reward.
             System.Threading.Thread.Sleep(6000);
-            Main.Instance.SceneController.Reload(ReloadReason.ReturnFromVisit);
-            Assert.True(_game.StepUntil(() => Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 30 * 60));
-            news = Sh.Game.Instance.Location.News;
-            Assert.True(_game.StepUntil(() => news.GetNonReadNewsCount() > 0, 100));
+            Assert.True(_game.StepUntil(() => news.GetNonReadNewsCount() == unread, 100));
             int gold = Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD];
             Press(ButtonType.News);
-            ((Scripts.UnityUI.Dialogs.AdminMessages.OneNewsContent) Object.FindObjectsOfType(typeof(OneNewsContent), false)[0]).ClaimRewardButtonClicked();
+            ((OneNewsContent) Object.FindObjectsOfType(typeof(OneNewsContent), false)[0]).ClaimRewardButtonClicked();
+            Assert.Equal(unread - 1, news.GetNonReadNewsCount());
             Assert.Equal(gold + 100, Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD]);
             BackToCastle();
 
@@ -271,7 +269,7 @@ namespace Game.Tests
             _game.Step(5);
             var push = Dialog<NotificationsSettingsDialog>();
             push.OnItemClicked(Sh.Settings.PushNotificationType.YOU_WHERE_ATTACKED, false);
-            push.Hide(false);
+            push.Hide(true);
             PushNotificationsManager.DisabledNotifications = new HashSet<Sh.Settings.PushNotificationType>();
             Assert.True(_game.StepUntil(() => PushNotificationsManager.DisabledNotifications.Contains(Sh.Settings.PushNotificationType.YOU_WHERE_ATTACKED), 100));
             BackToCastle();
@@ -325,7 +323,8 @@ namespace Game.Tests
             var gifts = Main.Instance.Session.GiftsManager;
             Assert.True(_game.StepUntil(() => gifts.ReceivedGifts.Any(gift => gift.Donor.Character.Id == cid.Id), 100));
             int takes = gifts.LeastTakeAmount;
-            Main.Instance.GuiManager.ShowDialog<FriendsGiftsDialog>().TakeGift(gifts.ReceivedGifts.First(gift => gift.Donor.Character.Id == cid.Id));
+            // Taken whatever the storage holds, as the no-place question's Take does.
+            Main.Instance.GuiManager.ShowDialog<FriendsGiftsDialog>().TakeGift(gifts.ReceivedGifts.First(gift => gift.Donor.Character.Id == cid.Id), true);
             Assert.True(_game.StepUntil(() => gifts.LeastTakeAmount == takes - 1 && gifts.ReceivedGifts.All(gift => gift.Donor.Character.Id != cid.Id), 100));
             BackToCastle();
 
