@@ -427,7 +427,7 @@ namespace GameServer
                 {
                     new TutorialActionsContainer(new List<TutorialAction> { new TutorialAction(TutorialAction.Types.Type.TUTORIAL_WAIT_CLOSE_ALL_WINDOWS) }),
                 }, null),
-            }, null, null, null);
+            }, null, false, null);
         }
     }
 }
