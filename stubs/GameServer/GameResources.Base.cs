@@ -403,7 +403,8 @@ namespace GameServer
             settings.Add(SettingsTags.Obstacles, new Obstacle(2, "LID.Obstacle.Tree", 2, Gold(10), "Tree", 1));
 
             // The new player's tutorial, started with the game, and one that the throne's second
-            // grade starts; each has one step that ends once no window is open.
+            // grade starts; each has one step that ends once no window is open, and leaves the
+            // location's state as it is.
             settings.Set(new TutorialSettings(new List<Sh.Settings.Tutorial>
             {
                 BaseTutorial(2, new Trigger(Trigger.Types.Type.ON_START_GAME)),

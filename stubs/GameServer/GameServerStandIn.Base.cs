@@ -115,9 +115,7 @@ namespace GameServer
                     states.AddRange(steps.Select(step => new TutorialStateResponse.Types.TutorialState(step.Key, step.Value)));
                 }
             }
-            // Before the location, so the tutorials' triggers are there when the game's init
-            // completes: the new player's tutorial starts with it.
-            pushes.Insert(0, new BaseResponse(BaseResponse.Types.Type.TUTORIAL_STATE, null, now)
+            pushes.Add(new BaseResponse(BaseResponse.Types.Type.TUTORIAL_STATE, null, now)
                 .SetExtension(TutorialStateResponse.Cmd, new TutorialStateResponse(states)));
         }
 
