@@ -16,7 +16,8 @@
 // - Equipment: 1 sword, 2 shield (tiers 1, 2), one of each in the new castle's storage; the
 //   workshop crafts both.
 // - Obstacles: 1 stone, 2 tree (one cell, removed in 2 s for 10 gold).
-// - Tutorials: 2 starts with the game, 3 with the throne's grade 2; one step each.
+// - Tutorials: 2 starts with the game, 3 when the throne reaches grade 2; one step each, which
+//   closes the open windows and ends.
 using System;
 using System.Collections.Generic;
 using System.IO;
