@@ -123,7 +123,7 @@ namespace UnityEngine
 	internal static class Placeholders
 	{
 		// Parts of parts are made this deep at once; deeper ones get their own parts when they wake.
-		const int MaxDepth = 3;
+		const int MaxDepth = 8;
 		// No deeper than this in the tree: a part that holds its own type would never end.
 		const int MaxTreeDepth = 24;
 
@@ -266,16 +266,17 @@ namespace UnityEngine
 
 		static object Blank(Type type, string name, GameObject owner, int depth)
 		{
-			// A field named as a prefab holds what the code copies (a prefab, or a hidden template in the
-			// owner): a hidden part, whose copies come out shown as a prefab's do.
+			// A field named as a prefab holds what the code copies, whose copies come out shown as a
+			// prefab's do: one is a hidden template in the owner (where its parent may hold the copies),
+			// an array holds prefabs outside the scene.
 			var field = name.Substring(name.LastIndexOf('.') + 1);
 			bool template = field.EndsWith("Prefab", StringComparison.OrdinalIgnoreCase) || field.EndsWith("Prefabs", StringComparison.OrdinalIgnoreCase);
 			if (type == typeof(string)) return "";
-			if (type.IsArray) return Elements(type.GetElementType(), name, owner, depth, template);
+			if (type.IsArray) return Elements(type.GetElementType(), name, template ? null : owner, depth, template);
 			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
 			{
 				var list = (IList)Activator.CreateInstance(type);
-				foreach (var item in Elements(type.GetGenericArguments()[0], name, owner, depth, template)) list.Add(item);
+				foreach (var item in Elements(type.GetGenericArguments()[0], name, template ? null : owner, depth, template)) list.Add(item);
 				return list;
 			}
 			if (type == typeof(GameObject) || type == typeof(Transform) || type == typeof(RectTransform)
@@ -312,7 +313,9 @@ namespace UnityEngine
 		// (a serialized enum field of the element: a button a button type, a slot a reward type, a page a
 		// page type), or, of an abstract project component without a kind, one of each concrete subclass
 		// (a dialog's pages). Where what stands for a kind is abstract (a page, a plain element's slot), it
-		// is the subclass named for that kind, and a kind without one has no element. Other arrays come empty.
+		// is the subclass named for that kind, and a kind without one has no element. Pages by kind or
+		// subclass are hidden until the code shows them; the prefabs of an array named as prefabs, and a
+		// plain element's prefab by kind, are prefabs outside the scene. Other arrays come empty.
 		static Array Elements(Type element, string name, GameObject owner, int depth, bool template)
 		{
 			bool component = typeof(Component).IsAssignableFrom(element);
@@ -326,12 +329,12 @@ namespace UnityEngine
 				foreach (var value in values)
 				{
 					Type type = named == null ? Concrete(element) : named.TryGetValue(value, out var t) ? t : null;
-					if (type != null) items.Add(Element(element, type, kind, value, part, name + "." + value, owner, depth, template));
+					if (type != null) items.Add(Element(element, type, kind, value, part, name + "." + value, owner, depth, template || named != null));
 				}
 			}
 			else if (component && element.IsAbstract && !element.ContainsGenericParameters && element.Assembly != typeof(Object).Assembly)
 				foreach (var t in Subclasses(element).OrderBy(t => t.FullName, StringComparer.Ordinal))
-					items.Add(Element(element, t, null, null, null, name + "." + t.Name, owner, depth, template));
+					items.Add(Element(element, t, null, null, null, name + "." + t.Name, owner, depth, true));
 			items.RemoveAll(item => item == null);
 			var array = Array.CreateInstance(element, items.Count);
 			for (int i = 0; i < items.Count; i++) array.SetValue(items[i], i);
@@ -354,7 +357,7 @@ namespace UnityEngine
 				}
 				var plain = Activator.CreateInstance(element);
 				kind.SetValue(plain, value);
-				if (part != null) part.SetValue(plain, Part(name + "." + part.Name, owner, template).Add(type, depth + 2, true));
+				if (part != null) part.SetValue(plain, Part(name + "." + part.Name, null, true).Add(type, depth + 2, true));
 				Fill(plain, Cloner.SerializedFields(element), owner, depth + 1, name + ".");
 				return plain;
 			}
