@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Sh.Settings;
 using Sh.UnityUI;
+using Sh.UnityUI.ProgressBars;
 using Sh.UnityUI.Screens;
 using Sh.VisualEffects;
 using UnityEngine;
@@ -145,10 +146,6 @@ namespace Sh
         }
 
         /// <summary>
-        /// The flying resource and sprite effects are visual only; the location has no effect
-        /// layer to play them on, so they show nothing.
-        /// </summary>
-        /// <summary>
         /// The sprite flies from one point of the screen to another, over the dialog that plays it
         /// or else over the main screen.
         /// </summary>
@@ -162,7 +159,7 @@ namespace Sh
         /// </summary>
         public void TryToPlayResourceSpendEffect(ResourceType? resource, GameObject consumer, int max, GameObject parentGui = null)
         {
-            var bar = resource.HasValue && GetMainScreen() != null ? GetMainScreen().GetProgressBar(resource.Value) : null;
+            var bar = GetResourceBar(resource);
             if (bar == null || consumer == null)
             {
                 return;
@@ -171,14 +168,30 @@ namespace Sh
             CreateFlightEffect(parentGui).SetPoints(max, resource, bar.transform.position, consumer);
         }
 
+        /// <summary>
+        /// Up to max pieces of the resource fly from the point of the screen to its bar on the main
+        /// screen; the happiness (no type) has no bar to fly to.
+        /// </summary>
+        public void TryToPlayResourceCollectEffect(ResourceType? resource, Vector3 screenPos, int max, GameObject parentGui = null)
+        {
+            var bar = GetResourceBar(resource);
+            if (bar == null)
+            {
+                return;
+            }
+
+            CreateFlightEffect(parentGui).SetPoints(max, resource, screenPos, bar.gameObject);
+        }
+
+        private ResourceProgressBar GetResourceBar(ResourceType? resource)
+        {
+            return resource.HasValue && GetMainScreen() != null ? GetMainScreen().GetProgressBar(resource.Value) : null;
+        }
+
         private ResourceCollectEffect CreateFlightEffect(GameObject parentGui)
         {
             var parent = parentGui != null ? parentGui.transform : GetMainScreen().transform;
             return Main.Instance.GuiFactory.CreateGuiInParent<ResourceCollectEffect>(parent);
-        }
-
-        public void TryToPlayResourceCollectEffect(ResourceType? resource, Vector3 screenPos, int max, GameObject parentGui = null)
-        {
         }
 
         public void PauseAllActivity()
