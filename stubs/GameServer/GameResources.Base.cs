@@ -225,10 +225,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The client indexes the settings file by runs of one tag (LazyCodedInputStreamReader),
-        /// while the generated file writes the castle's rooms first and the parts' further rooms
-        /// after the levels: the file's fields are put in tag order, each tag's in their order.
-        /// Beside it, the graphics of the base part's rooms and the units' skeletons.
+        /// The graphics of the base part's rooms, the units' skeletons and the units' ways.
         /// </summary>
         static partial void FilesBase(Dictionary<string, byte[]> files)
         {
@@ -238,25 +235,6 @@ namespace GameServer
             }
             UnitSkeletons(files);
             files["assets/waypoints/waypoints.bytes"] = Waypoints();
-            var fields = new List<KeyValuePair<uint, ByteString>>();
-            CodedInputStream input = CodedInputStream.CreateInstance(files[LoadStaticDataTask.SettingsFileName]);
-            uint tag;
-            while (input.ReadTag(out tag))
-            {
-                ByteString bytes;
-                input.ReadBytes(out bytes);
-                fields.Add(new KeyValuePair<uint, ByteString>(tag, bytes));
-            }
-            using (var memory = new MemoryStream())
-            {
-                CodedOutputStream output = CodedOutputStream.CreateInstance(memory);
-                foreach (var field in fields.OrderBy(field => field.Key))
-                {
-                    output.WriteBytes((int) (field.Key >> 3), field.Value);
-                }
-                output.Flush();
-                files[LoadStaticDataTask.SettingsFileName] = memory.ToArray();
-            }
         }
 
         /// <summary>

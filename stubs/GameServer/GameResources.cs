@@ -197,49 +197,52 @@ namespace GameServer
         private static byte[] CreateSettings()
         {
             var entries = new SettingsEntries();
+            foreach (Room room in Rooms)
+            {
+                entries.Add(SettingsTags.Rooms, room);
+            }
+            // The first player level, from no experience.
+            entries.Add(SettingsTags.Levels, new Level(1, 0));
             SettingsBase(entries);
             SettingsBattle(entries);
             SettingsSocial(entries);
             SettingsCommerce(entries);
             SettingsEvents(entries);
+            // The client indexes the file by runs of one tag (LazyCodedInputStreamReader): the
+            // fields go in tag order, a list's entries together.
+            var fields = new SortedDictionary<uint, List<IMessageLite>>(entries.Lists);
+            foreach (FieldInfo tag in typeof(SettingsTags).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                PropertyInfo section = typeof(Settings).GetProperty(tag.Name);
+                if (section == null || !typeof(IMessageLite).IsAssignableFrom(section.PropertyType))
+                {
+                    continue;
+                }
+                IMessageLite message;
+                Dictionary<string, object> values;
+                if (!entries.Sections.TryGetValue(section.PropertyType, out message))
+                {
+                    message = entries.Values.TryGetValue(section.PropertyType, out values)
+                        ? (IMessageLite) Filled(section.PropertyType, 0, new HashSet<Type>(), values)
+                        : Section(section.PropertyType);
+                }
+                fields[(uint) tag.GetValue(null)] = new List<IMessageLite> { message };
+            }
             using (var memory = new MemoryStream())
             {
                 CodedOutputStream output = CodedOutputStream.CreateInstance(memory);
-                foreach (Room room in Rooms)
+                foreach (var field in fields)
                 {
-                    output.WriteMessage((int) (SettingsTags.Rooms >> 3), room);
-                }
-                // The first player level, from no experience.
-                output.WriteMessage((int) (SettingsTags.Levels >> 3), new Level(1, 0));
-                foreach (var list in entries.Lists.OrderBy(pair => pair.Key))
-                {
-                    foreach (IMessageLite entry in list.Value)
+                    foreach (IMessageLite message in field.Value)
                     {
-                        output.WriteMessage((int) (list.Key >> 3), entry);
+                        if (message == null)
+                        {
+                            output.WriteRawVarint32(field.Key);
+                            output.WriteRawVarint32(0);
+                            continue;
+                        }
+                        output.WriteMessage((int) (field.Key >> 3), message);
                     }
-                }
-                foreach (FieldInfo tag in typeof(SettingsTags).GetFields(BindingFlags.Public | BindingFlags.Static).OrderBy(field => (uint) field.GetValue(null)))
-                {
-                    PropertyInfo section = typeof(Settings).GetProperty(tag.Name);
-                    if (section == null || !typeof(IMessageLite).IsAssignableFrom(section.PropertyType))
-                    {
-                        continue;
-                    }
-                    IMessageLite message;
-                    Dictionary<string, object> values;
-                    if (!entries.Sections.TryGetValue(section.PropertyType, out message))
-                    {
-                        message = entries.Values.TryGetValue(section.PropertyType, out values)
-                            ? (IMessageLite) Filled(section.PropertyType, 0, new HashSet<Type>(), values)
-                            : Section(section.PropertyType);
-                    }
-                    if (message == null)
-                    {
-                        output.WriteRawVarint32((uint) tag.GetValue(null));
-                        output.WriteRawVarint32(0);
-                        continue;
-                    }
-                    output.WriteMessage((int) ((uint) tag.GetValue(null) >> 3), message);
                 }
                 output.Flush();
                 return memory.ToArray();

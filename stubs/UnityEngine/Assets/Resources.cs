@@ -133,7 +133,7 @@ namespace UnityEngine
 		public bool Contains(string name) { return true; }
 		public string[] GetAllAssetNames() { return assetNames; }
 		public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
-		public Object LoadAsset(string name, Type type) { return AssetLoader.Load(this.name + "/" + name, type); }
+		public Object LoadAsset(string name, Type type) { return texts.ContainsKey(name) && type.IsAssignableFrom(typeof(TextAsset)) ? new TextAsset(texts[name]) { name = name } : AssetLoader.Load(this.name + "/" + name, type); }
 		public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
 		public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
 		public T[] LoadAllAssets<T>() where T : Object { return LoadAllAssets(typeof(T)).Cast<T>().ToArray(); }
