@@ -112,10 +112,15 @@ namespace Sh
 		}
 
 		/// <summary>
-		/// Behaviours first (limits, cooldowns), then the shop's own step, then the listeners.
+		/// The price is taken, then behaviours (limits, cooldowns), then the shop's own step, then
+		/// the listeners.
 		/// </summary>
 		public void PurchaseCompleted(IShopGoodEntity shopGood)
 		{
+			if (shopGood.GetPrice() != null)
+			{
+				Game.Instance.Location.OurResources.DeltaResources(shopGood.GetPrice().Invert());
+			}
 			foreach (var behaviour in _behaviours)
 			{
 				behaviour.PurchaseCompleted(shopGood);

@@ -94,11 +94,12 @@ namespace Sh.UnityUI
 		}
 
 		/// <summary>
-		/// Collects a reward that waits and shows the page anew.
+		/// Collects the reward of a quest whose task is done and shows the page anew.
 		/// </summary>
 		private void OnTaskClick(IQuestInfo questInfo)
 		{
-			if (_currentManager == null || _currentManager.GetRewardCollectState(questInfo) != RewardCollectState.Available)
+			if (_currentManager == null || _currentManager.GetRewardCollectState(questInfo) != RewardCollectState.Available
+				|| _currentManager.GetProgress(questInfo) < _currentManager.GetLimit(questInfo))
 				return;
 			_currentManager.ClaimReward(questInfo);
 			if (_currentManager is DailyQuestManager)

@@ -1,0 +1,201 @@
+// Part of the game server stand-in: the settings of commerce and progression (shop, chests and
+// their reward packs, diamond packs, offers, premium account, levels, quests, achievements, rate-me)
+// in their plainest working form, and the chests' graphics. Ids 300-399 (the lottery that the
+// festival runs is lottery 1: lotteries are only commerce's).
+using System.Collections.Generic;
+using Google.ProtocolBuffers;
+using Sh;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using RealPurchase = Sh.Settings.RealPurchase;
+using Resources = Sh.Settings.Resources;
+using Shop = Sh.Settings.Shop;
+
+namespace GameServer
+{
+    public static partial class GameResources
+    {
+        public const int ChestId = 301;
+        public const int CheapChestGoodId = 301;
+        public const int DearChestGoodId = 302;
+        public const int DiamondGoodId = 303;
+        public const int PremiumGoodId = 304;
+        public const int PremiumId = 301;
+        public const int OfferId = 301;
+        public const int ChapterId = 301;
+        /// <summary>
+        /// The quests' tasks count what the server keeps: the castle's rooms, the chests opened.
+        /// </summary>
+        public const string RoomsTag = "rooms";
+        public const string OpenedChestsTag = "opened_chests";
+        public const string ChestPrefab = "commerce_chest";
+        public const int OfferRewardPackId = 310;
+
+        public static int LevelRewardPackId(int level)
+        {
+            return 300 + level;
+        }
+
+        public static readonly Chest[] Chests =
+        {
+            (Chest) Filled(typeof(Chest), 0, new HashSet<System.Type>(), new Dictionary<string, object>
+            {
+                { "_id", ChestId }, { "_name", "LID.Chest.Name" }, { "_rewardPackId", ChestId }, { "_prefab", ChestPrefab },
+            }),
+        };
+
+        /// <summary>
+        /// Reward packs: the chest's (a few diamonds always, and one of two food rewards), and one
+        /// a level from level 2 (id 300 + level), and the offer's.
+        /// </summary>
+        public static readonly ReusableRewardPack[] RewardPacks =
+        {
+            new ReusableRewardPack(ChestId, new RewardPack(new List<RewardElement>
+            {
+                new RewardElement(null, null, null, ResourceReward(ResourceType.DIAMOND, 5)),
+                new RewardElement(1, null, null, ResourceReward(ResourceType.FOOD, 20)),
+                new RewardElement(1, null, null, ResourceReward(ResourceType.FOOD, 40)),
+            })),
+            new ReusableRewardPack(302, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 25)) })),
+            new ReusableRewardPack(303, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.DIAMOND, 10)) })),
+            new ReusableRewardPack(OfferRewardPackId, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 500)) })),
+        };
+
+        public static readonly Level[] Levels = { new Level(2, 10), new Level(3, 25) };
+
+        public static readonly Quest[] Quests =
+        {
+            new Quest(301, new CounterInfo(2, "LID.Quest.Rooms", new List<string> { RoomsTag }), new List<Reward> { ResourceReward(ResourceType.GOLD, 10), ExperienceReward(10) }, null, null, null, 1, "", null),
+            new Quest(302, new CounterInfo(3, "LID.Quest.OpenChests", new List<string> { OpenedChestsTag }), new List<Reward> { ResourceReward(ResourceType.GOLD, 20) }, null, null, null, 2, "", null),
+        };
+
+        public static readonly Chapter Chapter = new Chapter(ChapterId, new List<Chapter.Types.QuestList>
+        {
+            new Chapter.Types.QuestList(new List<int> { 301 }), new Chapter.Types.QuestList(new List<int> { 302 }),
+        }, null);
+
+        public static readonly Achievement[] Achievements =
+        {
+            new Achievement(301, new List<string> { RoomsTag }, new List<Achievement.Types.LevelInfo>
+            {
+                new Achievement.Types.LevelInfo(1, 2, "LID.Achievement.Rooms", new List<Reward> { ResourceReward(ResourceType.DIAMOND, 5) }, "", "", ""),
+                new Achievement.Types.LevelInfo(2, 5, "LID.Achievement.Rooms", new List<Reward> { ResourceReward(ResourceType.DIAMOND, 10) }, "", "", ""),
+            }, "LID.Achievement.Rooms", 1, null),
+        };
+
+        static partial void SettingsCommerce(SettingsEntries settings)
+        {
+            var premium = new RealPurchase(4.99f, "commerce.premium", "commerce.premium", "commerce.premium");
+            settings.Set(new Shop(new List<ShopGood>
+            {
+                Good(CheapChestGoodId, ShopGood.Types.Type.CHEST_GOOD, Price(ResourceType.GOLD, 50), CategoryType.CHEST_CATEGORY).SetExtension(ChestGood.Ext, new ChestGood(ChestId, null, null, null, null)),
+                Good(DearChestGoodId, ShopGood.Types.Type.CHEST_GOOD, Price(ResourceType.GOLD, 5000), CategoryType.CHEST_CATEGORY).SetExtension(ChestGood.Ext, new ChestGood(ChestId, null, null, null, null)),
+                Good(DiamondGoodId, ShopGood.Types.Type.DIAMOND_GOOD, null, CategoryType.DIAMOND_CATEGORY).SetExtension(DiamondGood.Ext, new DiamondGood(301)),
+                Good(PremiumGoodId, ShopGood.Types.Type.PREMIUM_GOOD, null, CategoryType.ECONOMY_CATEGORY).SetExtension(PremiumGood.Ext,
+                    new PremiumGood(PremiumId, new DurationPrice(premium, 86400, null), new DurationPrice(premium, 7 * 86400, null), "LID.Premium.Name")),
+            }, new List<CategoryDescription>
+            {
+                new CategoryDescription("LID.Shop.Chests", CategoryType.CHEST_CATEGORY),
+                new CategoryDescription("LID.Shop.Economy", CategoryType.ECONOMY_CATEGORY),
+                new CategoryDescription("LID.Shop.Diamonds", CategoryType.DIAMOND_CATEGORY),
+            }));
+            foreach (Chest chest in Chests)
+            {
+                settings.Add(SettingsTags.Chests, chest);
+            }
+            foreach (ReusableRewardPack pack in RewardPacks)
+            {
+                settings.Add(SettingsTags.RewardPacks, pack);
+            }
+            settings.Add(SettingsTags.Diamonds, new Diamond(301, "LID.Diamond.Name", "", Price(ResourceType.DIAMOND, 100),
+                new RealPurchase(0.99f, "commerce.diamonds", "commerce.diamonds", "commerce.diamonds"), ""));
+            settings.Add(SettingsTags.PremiumAccount, new PremiumAccount(PremiumId, 3600, null, null));
+            settings.Set(new OfferSettings(new List<Offer>
+            {
+                new Offer(OfferId, Offer.Types.Type.REWARDS, (OfferDisplay) Filled(typeof(OfferDisplay), 0, new HashSet<System.Type>()),
+                    new RealPurchase(1.99f, "commerce.offer", "commerce.offer", "commerce.offer"), null, null, null)
+                    .SetExtension(RewardsOffer.Ext, new RewardsOffer(null, null)),
+            }));
+            foreach (Level level in Levels)
+            {
+                settings.Add(SettingsTags.Levels, level);
+            }
+            foreach (Quest quest in Quests)
+            {
+                settings.Add(SettingsTags.Quests, quest);
+            }
+            settings.Add(SettingsTags.QuestsChapter, Chapter);
+            foreach (Achievement achievement in Achievements)
+            {
+                settings.Add(SettingsTags.Achievements, achievement);
+            }
+            // The rate-me dialog is asked for after a won PvE battle on any point.
+            settings.SetValue(typeof(GlobalSettings), "_rateMeDialogSettings", new GlobalSettings.Types.RateMeDialogSettings(4, 86400, 3, 3, 0, true));
+        }
+
+        static partial void FilesCommerce(Dictionary<string, byte[]> files)
+        {
+            // The client indexes each settings section at its first field, so a list's entries must
+            // stand together: the first level (written before the parts' lists) joins the others.
+            files[LoadStaticDataTask.SettingsFileName] = GroupSections(files[LoadStaticDataTask.SettingsFileName]);
+            // The chest's graphics, one blank prefab in the chest's bundle (as ChestResourcesManager
+            // names it).
+            files["assets/chests/" + DeviceUtils.Platform() + "/" + ChestPrefab + "_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("GameObject " + ChestPrefab);
+        }
+
+        /// <summary>
+        /// The settings' fields, those of one tag together, in the order their tags first come.
+        /// </summary>
+        private static byte[] GroupSections(byte[] settings)
+        {
+            var sections = new Dictionary<uint, List<byte[]>>();
+            var order = new List<uint>();
+            CodedInputStream input = CodedInputStream.CreateInstance(settings);
+            uint tag;
+            while (input.ReadTag(out tag))
+            {
+                if (!sections.ContainsKey(tag))
+                {
+                    sections[tag] = new List<byte[]>();
+                    order.Add(tag);
+                }
+                sections[tag].Add(input.ReadRawBytes((int) input.ReadRawVarint32()));
+            }
+            using (var memory = new System.IO.MemoryStream())
+            {
+                CodedOutputStream output = CodedOutputStream.CreateInstance(memory);
+                foreach (uint each in order)
+                {
+                    foreach (byte[] field in sections[each])
+                    {
+                        output.WriteRawVarint32(each);
+                        output.WriteRawVarint32((uint) field.Length);
+                        output.WriteRawBytes(field);
+                    }
+                }
+                output.Flush();
+                return memory.ToArray();
+            }
+        }
+
+        private static ShopGood Good(int id, ShopGood.Types.Type type, Resources price, CategoryType category)
+        {
+            return new ShopGood(id, type, price ?? new Resources(new List<Resources.Types.ResourceValue>()), category, null, null, null, null, null, null);
+        }
+
+        public static Resources Price(ResourceType type, int value)
+        {
+            return new Resources(new List<Resources.Types.ResourceValue> { new Resources.Types.ResourceValue(type, value) });
+        }
+
+        public static Reward ResourceReward(ResourceType type, int value)
+        {
+            return new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(ResourcesReward.Ext, new ResourcesReward(Price(type, value)));
+        }
+
+        public static Reward ExperienceReward(int experience)
+        {
+            return new Reward(Reward.Types.Type.EXPERIENCE_REWARD).SetExtension(Sh.ServerInteraction.ExperienceReward.Ext, new Sh.ServerInteraction.ExperienceReward(experience));
+        }
+    }
+}

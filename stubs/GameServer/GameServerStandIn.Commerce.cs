@@ -1,0 +1,186 @@
+// Part of the game server stand-in: the answers of commerce and progression. Chests open with
+// rewards drawn from their reward packs, quests and achievements progress by what the server
+// counts (the castle's rooms, the chests opened), rewards are claimed once, levels are rewarded one
+// at a time; the premium account, the offers, the achievements and the rate-me state go with the
+// location.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Sh.ServerInteraction;
+using Sh.Settings;
+
+namespace GameServer
+{
+    public partial class GameServerStandIn
+    {
+        /// <summary>
+        /// What the server keeps of a game's progression.
+        /// </summary>
+        private class CommerceState
+        {
+            public int OpenedChests;
+            public readonly HashSet<int> ClaimedQuests = new HashSet<int>();
+            public int LastRewardedLevel = 1;
+        }
+
+        private readonly Dictionary<int, CommerceState> _commerce = new Dictionary<int, CommerceState>();
+        private readonly Random _random = new Random();
+
+        private CommerceState CommerceOf(int gameId)
+        {
+            lock (_commerce)
+            {
+                CommerceState state;
+                if (!_commerce.TryGetValue(gameId, out state))
+                {
+                    state = new CommerceState();
+                    _commerce[gameId] = state;
+                }
+                return state;
+            }
+        }
+
+        static partial void LocationCommerce(NewLocation location, int now)
+        {
+            // The gold the shop's chest asks for (the base part gives the starting resources).
+            location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.GOLD, 100));
+            // Two chests in the storage, to open.
+            location.StoredItems.Add(new StoredItem(new ItemEntry(ItemEntry.Types.Type.CHEST_ITEM).SetExtension(ChestEntry.Ext, new ChestEntry(GameResources.ChestId)), 300, 2));
+        }
+
+        partial void PushesCommerce(int gameId, int now, List<BaseResponse> pushes)
+        {
+            pushes.Add(new BaseResponse(BaseResponse.Types.Type.PREMIUM_ACCOUNT_STATE, null, now)
+                .SetExtension(PremiumAccountStateResponse.Cmd, new PremiumAccountStateResponse(GameResources.PremiumId, 0)));
+            pushes.Add(new BaseResponse(BaseResponse.Types.Type.OFFER_CHANGES, null, now)
+                .SetExtension(OfferChangesResponse.Cmd, new OfferChangesResponse(new List<OfferState>
+                {
+                    new OfferState(GameResources.OfferId, now + 3 * 86400, now).SetExtension(RewardsOfferState.Ext,
+                        new RewardsOfferState(Draw(GameResources.OfferRewardPackId), null, null)),
+                }, new List<int>())));
+            pushes.Add(new BaseResponse(BaseResponse.Types.Type.ACHIEVEMENT_STATE, null, now)
+                .SetExtension(AchievementStateResponse.Cmd, new AchievementStateResponse(GameResources.Achievements.Select(AchievementEntryOf).ToList())));
+            pushes.Add(new BaseResponse(BaseResponse.Types.Type.RATE_ME_STATE, null, now)
+                .SetExtension(RateMeStateResponse.Cmd, new RateMeStateResponse(new RateMeState(null, null, null, null, null, null))));
+        }
+
+        partial void AnswerCommerce(BaseRequest request, int gameId, int now, ref BaseResponse answer)
+        {
+            CommerceState state = CommerceOf(gameId);
+            switch (request.Type)
+            {
+                case BaseRequest.Types.Type.OPEN_CHEST:
+                    int chestId = request.GetExtension(OpenChestRequest.Cmd).ChestId;
+                    state.OpenedChests++;
+                    answer = Pack(new[]
+                    {
+                        new BaseResponse(BaseResponse.Types.Type.OPEN_CHEST_RESULT, request.Number, now)
+                            .SetExtension(OpenChestResponse.Cmd, new OpenChestResponse(chestId, Draw(GameResources.Chests.First(chest => chest.Id == chestId).RewardPackId))),
+                        // A quest counts the chests opened.
+                        new BaseResponse(BaseResponse.Types.Type.QUEST_CHANGES, null, now).SetExtension(QuestChangesResponse.Cmd, new QuestChangesResponse()),
+                    });
+                    break;
+                case BaseRequest.Types.Type.GET_QUEST_STATE:
+                    answer = new BaseResponse(BaseResponse.Types.Type.QUEST_STATE, request.Number, now)
+                        .SetExtension(QuestStateResponse.Cmd, new QuestStateResponse(GameResources.ChapterId, new List<Reward>(), QuestEntries(state), null, now + 86400));
+                    break;
+                case BaseRequest.Types.Type.CLAIM_QUEST_REWARD:
+                    int questId = request.GetExtension(ClaimQuestRewardRequest.Cmd).QuestId;
+                    QuestEntry entry = QuestEntries(state).FirstOrDefault(quest => quest.Id == questId);
+                    if (entry != null && entry.Progress >= entry.Limit)
+                    {
+                        state.ClaimedQuests.Add(questId);
+                    }
+                    answer = new BaseResponse(BaseResponse.Types.Type.QUEST_CHANGES, request.Number, now).SetExtension(QuestChangesResponse.Cmd, new QuestChangesResponse());
+                    break;
+                case BaseRequest.Types.Type.CLAIM_LEVEL_REWARD:
+                    int level = request.GetExtension(ClaimLevelRewardRequest.Cmd).Level;
+                    if (level != state.LastRewardedLevel + 1 || GameResources.Levels.All(each => each.Level_ != level))
+                    {
+                        break;
+                    }
+                    state.LastRewardedLevel = level;
+                    answer = new BaseResponse(BaseResponse.Types.Type.LEVEL_REWARDS, request.Number, now)
+                        .SetExtension(LevelRewardsResponse.Cmd, new LevelRewardsResponse(level, Draw(GameResources.LevelRewardPackId(level))));
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The chapter's quests not yet claimed, the first of each chain, with the progress the
+        /// server counts for their task.
+        /// </summary>
+        private static List<QuestEntry> QuestEntries(CommerceState state)
+        {
+            var entries = new List<QuestEntry>();
+            foreach (Chapter.Types.QuestList chain in GameResources.Chapter.QuestListsList)
+            {
+                Quest quest = chain.QuestsList.Where(id => !state.ClaimedQuests.Contains(id))
+                    .Select(id => GameResources.Quests.First(each => each.Id == id)).FirstOrDefault();
+                if (quest != null)
+                {
+                    int progress = Math.Min(Counter(quest.Task.TagsList, state), quest.Task.Limit);
+                    entries.Add(new QuestEntry(quest.Id, progress, quest.Task.Limit, false, quest.RewardsList, null));
+                }
+            }
+            return entries;
+        }
+
+        private static int Counter(IList<string> tags, CommerceState state)
+        {
+            return tags.Contains(GameResources.RoomsTag) ? GameResources.Rooms.Length
+                : tags.Contains(GameResources.OpenedChestsTag) ? state.OpenedChests : 0;
+        }
+
+        /// <summary>
+        /// The achievement at the highest level its counter reached, the rewards of the reached
+        /// levels waiting.
+        /// </summary>
+        private static AchievementEntry AchievementEntryOf(Achievement achievement)
+        {
+            int progress = Counter(achievement.TagsList, new CommerceState());
+            var reached = achievement.LevelsList.Where(level => progress >= level.Limit).ToList();
+            return new AchievementEntry(achievement.Id, reached.Count == 0 ? 0 : reached.Max(level => level.Level), progress,
+                reached.Select(level => new LevelReward(level.Level, level.RewardsList)).ToList());
+        }
+
+        /// <summary>
+        /// The rewards of a reward pack: every element without weight, and one of the weighted
+        /// elements by weight; an element's pack is drawn the same way.
+        /// </summary>
+        private List<Reward> Draw(int packId)
+        {
+            ReusableRewardPack pack = GameResources.RewardPacks.FirstOrDefault(each => each.Id == packId);
+            return pack == null ? new List<Reward>() : Draw(pack.RewardPack);
+        }
+
+        private List<Reward> Draw(RewardPack pack)
+        {
+            var rewards = new List<Reward>();
+            var weighted = pack.ElementsList.Where(element => element.Weight > 0).ToList();
+            var drawn = pack.ElementsList.Where(element => element.Weight <= 0).ToList();
+            if (weighted.Count > 0)
+            {
+                int roll;
+                lock (_random) roll = _random.Next(weighted.Sum(element => element.Weight));
+                drawn.Add(weighted.First(element => (roll -= element.Weight) < 0));
+            }
+            foreach (RewardElement element in drawn)
+            {
+                if (element.HasPackRef)
+                {
+                    rewards.AddRange(Draw(element.PackRef.PackId));
+                }
+                else if (element.HasPack)
+                {
+                    rewards.AddRange(Draw(element.Pack));
+                }
+                else if (element.Reward != null)
+                {
+                    rewards.Add(element.Reward);
+                }
+            }
+            return rewards;
+        }
+    }
+}
