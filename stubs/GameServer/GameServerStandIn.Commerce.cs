@@ -1,8 +1,8 @@
 // Part of the game server stand-in: the answers of commerce and progression. Chests open with
 // rewards drawn from their reward packs, quests and achievements progress by what the server
 // counts (the castle's rooms, the chests opened), rewards are claimed once, levels are rewarded one
-// at a time; the premium account, the offers, the achievements and the rate-me state go with the
-// location.
+// at a time; the premium account, the offers (in the location), the achievements and the rate-me
+// state go with the location.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -52,12 +52,16 @@ namespace GameServer
         {
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.PREMIUM_ACCOUNT_STATE, null, now)
                 .SetExtension(PremiumAccountStateResponse.Cmd, new PremiumAccountStateResponse(GameResources.PremiumId, 0)));
-            pushes.Add(new BaseResponse(BaseResponse.Types.Type.OFFER_CHANGES, null, now)
-                .SetExtension(OfferChangesResponse.Cmd, new OfferChangesResponse(new List<OfferState>
+            // The active offers go with the location (the client takes the location's list as the
+            // whole of them once the location is shown).
+            LocationResponse location = pushes[0].GetExtension(LocationResponse.Cmd);
+            pushes[0] = new BaseResponse(pushes[0].Type, pushes[0].Number, now).SetExtension(LocationResponse.Cmd, new LocationResponse(location.Location,
+                location.CurrentTime, location.Character, location.PlayerExtendedInfo, location.OffersList.Concat(new[]
                 {
                     new OfferState(GameResources.OfferId, now + 3 * 86400, now).SetExtension(RewardsOfferState.Ext,
                         new RewardsOfferState(Draw(GameResources.OfferRewardPackId), null, null)),
-                }, new List<int>())));
+                }).ToList(), location.PeriodicGoodsCooldownsDEPRECATEDList, location.ShopEntry, location.AdsEnabledTrainRoomIdsList,
+                location.CustomizeCastleState, location.AbTests, location.HeroEnabled));
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.ACHIEVEMENT_STATE, null, now)
                 .SetExtension(AchievementStateResponse.Cmd, new AchievementStateResponse(GameResources.Achievements.Select(AchievementEntryOf).ToList())));
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.RATE_ME_STATE, null, now)
