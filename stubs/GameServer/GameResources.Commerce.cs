@@ -7,6 +7,8 @@ using Google.ProtocolBuffers;
 using Sh;
 using Sh.ServerInteraction;
 using Sh.Settings;
+using Festival = Sh.Settings.Festival;
+using Lottery = Sh.Settings.Lottery;
 using RealPurchase = Sh.Settings.RealPurchase;
 using Resources = Sh.Settings.Resources;
 using Shop = Sh.Settings.Shop;
@@ -46,7 +48,7 @@ namespace GameServer
 
         /// <summary>
         /// Reward packs: the chest's (a few diamonds always, and one of two food rewards), and one
-        /// a level from level 2 (id 300 + level), and the offer's.
+        /// a level from level 2 (id 300 + level), the lottery's prizes', and the offer's.
         /// </summary>
         public static readonly ReusableRewardPack[] RewardPacks =
         {
@@ -58,6 +60,8 @@ namespace GameServer
             })),
             new ReusableRewardPack(302, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 25)) })),
             new ReusableRewardPack(303, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.DIAMOND, 10)) })),
+            new ReusableRewardPack(320, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 30)) })),
+            new ReusableRewardPack(321, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.DIAMOND, 20)) })),
             new ReusableRewardPack(OfferRewardPackId, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 500)) })),
         };
 
@@ -82,6 +86,30 @@ namespace GameServer
                 new Achievement.Types.LevelInfo(2, 5, "LID.Achievement.Rooms", new List<Reward> { ResourceReward(ResourceType.DIAMOND, 10) }, "", "", ""),
             }, "LID.Achievement.Rooms", 1, null),
         };
+
+        /// <summary>
+        /// The festival that runs the collections, the collectors' pass, the commander path and the
+        /// lottery (the events part owns the festivals' zones).
+        /// </summary>
+        public const int FestivalId = 300;
+        public const int LotteryId = 1;
+
+        /// <summary>
+        /// The lottery's prizes at the first throne grade; the server draws a prize's reward from
+        /// the reward pack of its id.
+        /// </summary>
+        public static readonly Lottery Lottery = new Lottery(LotteryId, ResourceType.PRETZEL, "", new List<Lottery.Types.ThroneLotteryPrizes>
+        {
+            new Lottery.Types.ThroneLotteryPrizes(1, 10, 5, new List<Lottery.Types.LotteryPrize>
+            {
+                new Lottery.Types.LotteryPrize(320, 3, 1, null, null), new Lottery.Types.LotteryPrize(321, 1, 2, null, null),
+            }, new List<int> { 321 }),
+        });
+
+        public static readonly Festival Festival = new Festival(FestivalId, null, new List<FestivalContent>
+        {
+            new FestivalContent(FestivalContentType.LOTTERY, null, null).SetExtension(LotteryFestivalContent.Ext, new LotteryFestivalContent(LotteryId)),
+        });
 
         static partial void SettingsCommerce(SettingsEntries settings)
         {
@@ -129,6 +157,8 @@ namespace GameServer
             {
                 settings.Add(SettingsTags.Achievements, achievement);
             }
+            settings.Add(SettingsTags.FestivalSettings, Festival);
+            settings.Add(SettingsTags.LotterySettings, Lottery);
             // The rate-me dialog is asked for after a won PvE battle on any point.
             settings.SetValue(typeof(GlobalSettings), "_rateMeDialogSettings", new GlobalSettings.Types.RateMeDialogSettings(4, 86400, 3, 3, 0, true));
         }

@@ -21,6 +21,10 @@ namespace GameServer
             public int OpenedChests;
             public readonly HashSet<int> ClaimedQuests = new HashSet<int>();
             public int LastRewardedLevel = 1;
+            /// <summary>
+            /// The lottery's prizes as drawn for the game, and how often each was won.
+            /// </summary>
+            public List<LotteryStateResponse.Types.LotteryPrizeEntry> Prizes;
         }
 
         private readonly Dictionary<int, CommerceState> _commerce = new Dictionary<int, CommerceState>();
@@ -64,6 +68,12 @@ namespace GameServer
                 location.CustomizeCastleState, location.AbTests, location.HeroEnabled));
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.ACHIEVEMENT_STATE, null, now)
                 .SetExtension(AchievementStateResponse.Cmd, new AchievementStateResponse(GameResources.Achievements.Select(AchievementEntryOf).ToList())));
+            // The festival runs from a day ago for a week.
+            pushes.Add(new BaseResponse(BaseResponse.Types.Type.FESTIVAL_STATE, null, now)
+                .SetExtension(FestivalStateResponse.Cmd, new FestivalStateResponse(null, new List<FestivalEntry>
+                {
+                    new FestivalEntry(GameResources.FestivalId, now - 86400, now + 6 * 86400, null),
+                }, null)));
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.RATE_ME_STATE, null, now)
                 .SetExtension(RateMeStateResponse.Cmd, new RateMeStateResponse(new RateMeState(null, null, null, null, null, null))));
         }
@@ -107,7 +117,40 @@ namespace GameServer
                     answer = new BaseResponse(BaseResponse.Types.Type.LEVEL_REWARDS, request.Number, now)
                         .SetExtension(LevelRewardsResponse.Cmd, new LevelRewardsResponse(level, Draw(GameResources.LevelRewardPackId(level))));
                     break;
+                case BaseRequest.Types.Type.GET_LOTTERY_STATE:
+                    answer = LotteryState(request.Number, now, state);
+                    break;
+                case BaseRequest.Types.Type.SPIN_LOTTERY:
+                    // One of the prizes not yet won as often as it may be.
+                    LotteryState(null, now, state);
+                    var open = GameResources.Lottery.ThroneGradePrizesList[0].PrizesList
+                        .Where(prize => state.Prizes.First(each => each.PrizeId == prize.Id).GivenCount < prize.MaxReceiveCount).ToList();
+                    int won;
+                    lock (_random) won = open[_random.Next(open.Count)].Id;
+                    int index = state.Prizes.FindIndex(each => each.PrizeId == won);
+                    LotteryStateResponse.Types.LotteryPrizeEntry prize = state.Prizes[index];
+                    state.Prizes[index] = new LotteryStateResponse.Types.LotteryPrizeEntry(won, prize.GeneratedReward, null, prize.GivenCount + 1);
+                    answer = new BaseResponse(BaseResponse.Types.Type.SPIN_LOTTERY_REWARD, request.Number, now)
+                        .SetExtension(SpinLotteryRewardResponse.Cmd, new SpinLotteryRewardResponse(GameResources.LotteryId, won, prize.GeneratedReward));
+                    break;
             }
+        }
+
+        /// <summary>
+        /// The lottery at the castle's throne grade, its prizes' rewards drawn once for the game.
+        /// </summary>
+        private BaseResponse LotteryState(int? number, int now, CommerceState state)
+        {
+            Lottery.Types.ThroneLotteryPrizes grade = GameResources.Lottery.ThroneGradePrizesList[0];
+            lock (state)
+            {
+                if (state.Prizes == null)
+                {
+                    state.Prizes = grade.PrizesList.Select(prize => new LotteryStateResponse.Types.LotteryPrizeEntry(prize.Id, Draw(prize.Id).First(), null, 0)).ToList();
+                }
+            }
+            return new BaseResponse(BaseResponse.Types.Type.LOTTERY_STATE, number, now)
+                .SetExtension(LotteryStateResponse.Cmd, new LotteryStateResponse(GameResources.LotteryId, grade.ThroneGrade, state.Prizes));
         }
 
         /// <summary>

@@ -1,5 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using Sh.Checkers;
 using Sh.Lottery;
+using Sh.Rewards;
+using Sh.ServerInteraction;
 using Sh.Settings;
 using Sh.UnityUI.Dialogs.Components;
 using UnityEngine;
@@ -10,7 +15,8 @@ namespace Sh.UnityUI
 	/// <summary>
 	/// A festival lottery: its prizes, the time left and the two spins (for the event resource or
 	/// for diamonds) with their prices. While a spin or a state request is in flight the buttons
-	/// are off and a throbber shows; the model is redrawn whenever the lottery changes.
+	/// are off and a throbber shows; the model is redrawn whenever the lottery changes. A spin is
+	/// paid when its prize comes, which its reward dialog then gives.
 	/// </summary>
 	public class LotteryDialog : BaseDialog
 	{
@@ -24,6 +30,7 @@ namespace Sh.UnityUI
 
 		private LotteryController _lottery;
 		private readonly List<BaseRewardSlot> _prizeSlots = new List<BaseRewardSlot>();
+		private ResourcesCollection _spinPrice;
 
 		public void Init(LotteryController lottery)
 		{
@@ -31,6 +38,7 @@ namespace Sh.UnityUI
 			_lottery = lottery;
 			_lottery.OnLotteryChanged += Refresh;
 			_lottery.OnLockChanged += RefreshLock;
+			_lottery.OnResponse += OnSpinResponse;
 			if (!_lottery.CurrentLottery.IsInitialized())
 			{
 				_lottery.ForceRequestLotteryState();
@@ -40,7 +48,8 @@ namespace Sh.UnityUI
 
 		public void OnResourceSpinClick()
 		{
-			if (_lottery != null && !_lottery.IsLocked())
+			if (_lottery != null && !_lottery.IsLocked()
+				&& CanPay(_lottery.CurrentLottery.GetEventResourceType(), _lottery.CurrentLottery.GetResourcesSpinPrice(), OnResourceSpinClick))
 			{
 				_lottery.SpinForEventResource();
 			}
@@ -48,10 +57,27 @@ namespace Sh.UnityUI
 
 		public void OnDiamondSpinClick()
 		{
-			if (_lottery != null && !_lottery.IsLocked())
+			if (_lottery != null && !_lottery.IsLocked() && CanPay(ResourceType.DIAMOND, _lottery.CurrentLottery.GetDiamondsSpinPrice(), OnDiamondSpinClick))
 			{
 				_lottery.SpinForDiamond();
 			}
+		}
+
+		private bool CanPay(ResourceType type, int price, Action onSuccess)
+		{
+			_spinPrice = new ResourcesCollection(type, price);
+			return ComplexChecker.CheckAndShowDialog(CheckerCaseFactory.CreateForHasEnoughResources(_spinPrice), onSuccess);
+		}
+
+		private void OnSpinResponse(SpinLotteryRewardResponse response)
+		{
+			if (response == null)
+			{
+				return;
+			}
+			Game.Instance.Location.OurResources.DeltaResources(_spinPrice.Invert());
+			ILotteryPrize prize = _lottery.CurrentLottery.GetPrizes().FirstOrDefault(each => each.Id == response.PrizeId);
+			RewardsHelper.ShowForReward(response.Reward, ShowRewardDialogContext.CreateForLottery(prize, _lottery.GetLotteryId(), response.Reward, _lottery));
 		}
 
 		private void Update()
@@ -102,6 +128,7 @@ namespace Sh.UnityUI
 			{
 				_lottery.OnLotteryChanged -= Refresh;
 				_lottery.OnLockChanged -= RefreshLock;
+				_lottery.OnResponse -= OnSpinResponse;
 			}
 		}
 
