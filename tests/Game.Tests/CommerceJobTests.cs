@@ -1,32 +1,196 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using GameServer;
 using Sh;
+using Sh.LocationState;
+using Sh.Quests;
+using Sh.Settings;
+using Sh.UI;
+using Sh.UnityUI;
+using Sh.UnityUI.Offer;
+using Sh.UnityUI.Screens;
+using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Game.Tests
 {
+    using Game = Sh.Game;
+
+    /// <summary>
+    /// The commerce and progression jobs on the booted game: the shop, offers and premium, quests,
+    /// achievements and levels, chests and the lottery, as the player's buttons run them.
+    /// </summary>
     [Collection(BootedGame.Name)]
     public class CommerceJobTests
     {
         private readonly BootedGame _game;
-        private readonly ITestOutputHelper _output;
+        private readonly List<string> _shown = new List<string>();
 
-        public CommerceJobTests(BootedGame game, ITestOutputHelper output)
+        public CommerceJobTests(BootedGame game)
         {
             _game = game;
-            _output = output;
+        }
+
+        private static ResourcesCollection Resources
+        {
+            get { return Game.Instance.Location.OurResources.Current.Clone(); }
+        }
+
+        private static GuiManager Gui
+        {
+            get { return Main.Instance.GuiManager; }
+        }
+
+        /// <summary>
+        /// The main screen's button as its prefab holds it (one a type), pressed once the location
+        /// state has enabled it.
+        /// </summary>
+        private void Press(ButtonType type)
+        {
+            MainScreen screen = Game.Instance.GetMainScreen();
+            if (screen.GetContextButton(type) == null)
+            {
+                var holder = new GameObject(type + "Button");
+                holder.transform.SetParent(screen.transform, false);
+                var field = typeof(MainScreen).GetField("_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
+                var buttons = ((MainScreen.ContextButton[]) field.GetValue(screen)).ToList();
+                buttons.Add(new MainScreen.ContextButton { type = type, button = holder.AddComponent<Button>() });
+                field.SetValue(screen, buttons.ToArray());
+                ((MainStateBase) Game.Instance.Location.GetState()).RefreshMainButtons();
+            }
+            Button button = screen.GetContextButton(type).Value.button;
+            Assert.True(button.gameObject.activeSelf, type + " button enabled");
+            button.OnPointerClick(null);
+            _game.Step(10);
+        }
+
+        private void Watch()
+        {
+            Gui.OnShowDialog += dialog => _shown.Add(dialog.GetType().Name);
+        }
+
+        private void Continue()
+        {
+            Assert.True(_game.StepUntil(() => Gui.TryPerformActionOnActiveDialog<OpenChestDialog>(dialog => { }), 300), "the open-chest dialog shows");
+            Gui.TryPerformActionOnActiveDialog<OpenChestDialog>(dialog => dialog.ContinueClick());
+            _game.StepUntil(() => !Gui.HasDialog<OpenChestDialog>(), 300);
         }
 
         [Fact]
-        public void Debug()
+        public void ShopTakesAPriceOnceRefusesTooDearAndLeavesARealMoneyPurchaseUnpaid()
         {
-            var offers = Main.Instance.Session.Offers;
-            var all = (System.Collections.IEnumerable) typeof(Sh.Offers.OffersManager).GetField("_offers", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(offers);
-            foreach (Sh.Offers.Offer o in all)
-            {
-                _output.WriteLine("offer " + o.GetId() + " show " + o.CanShowInDialog() + " deadtime " + o.IsDeadByTime(0) + " custom " + o.IsDeadByCustomLogic() + " scheme " + o.Settings.Display.HasOfferWindowScheme);
-            }
-            _output.WriteLine("settings offer " + DataHelper.Offers.GetById(301));
+            Watch();
+            Press(ButtonType.Shop);
+            Assert.IsType<MainStateShop>(Game.Instance.Location.GetState());
+            Assert.True(Gui.HasDialog<ShopDialog>());
+            var goods = ShopManager.GetShop<NormalShop>().GetAllVisibleGoods();
+            var chest = (BaseShopGoodEntity) goods.First(good => good.GetId().AsInt() == GameResources.CheapChestGoodId);
+            var before = Resources;
+            // The purchase dialog's buy button.
+            Assert.True(chest.TryCompletePurchase());
+            Assert.Equal(before[ResourceType.GOLD] - 50, Game.Instance.Location.OurResources.Current[ResourceType.GOLD]);
+            // The chest opens at once: its five diamonds always come.
+            Assert.True(_game.StepUntil(() => Game.Instance.Location.OurResources.Current[ResourceType.DIAMOND] >= before[ResourceType.DIAMOND] + 5, 300));
+            Continue();
+            Assert.Equal(before[ResourceType.GOLD] - 50, Game.Instance.Location.OurResources.Current[ResourceType.GOLD]);
+
+            before = Resources;
+            var dear = (BaseShopGoodEntity) goods.First(good => good.GetId().AsInt() == GameResources.DearChestGoodId);
+            Assert.False(dear.TryCompletePurchase());
+            Assert.True(Gui.HasDialog<BuyForResourceDialog>());
+            Gui.TryPerformActionOnActiveDialog<BuyForResourceDialog>(dialog => dialog.Hide(true));
+            var diamonds = goods.First(good => good.GetId().AsInt() == GameResources.DiamondGoodId);
+            diamonds.TryPurchase();
+            _game.Step(30);
+            Assert.True((Resources - before).IsEmpty());
+            Assert.False(ShopManager.DiamondPurchaseInProgress);
+
+            Gui.TryPerformActionOnActiveDialog<ShopDialog>(dialog => dialog.Hide());
+            _game.Step(10);
+            Assert.IsType<MainStateDefault>(Game.Instance.Location.GetState());
+        }
+
+        [Fact]
+        public void OfferAndPremiumAreShownAndTheirRealMoneyPurchasesStayUnpaid()
+        {
+            Press(ButtonType.Offers);
+            Assert.True(Gui.HasDialog<OfferDialog>());
+            var before = Resources;
+            var offer = Main.Instance.Session.Offers.GetOffersForDialog().OfType<Sh.Offers.Offer>().First();
+            // The offer page's buy button.
+            Main.Instance.Session.Offers.PurchaseOffer(offer);
+            _game.Step(30);
+            Assert.True((Resources - before).IsEmpty());
+            Assert.True(Main.Instance.Session.Offers.HasAnyOffersForDialog());
+            Gui.TryPerformActionOnActiveDialog<OfferDialog>(dialog => dialog.OnCloseClick());
+
+            PremiumGoodEntity premium = DataHelper.Shop.GetPremiumShopGoodEntity();
+            premium.TryPurchase();
+            _game.Step(10);
+            Assert.True(Gui.TryPerformActionOnActiveDialog<Sh.UnityUI.Dialogs.Premium.PremiumShopDialog>(dialog => dialog.OnShortPremiumButton()));
+            _game.Step(30);
+            Assert.False(Main.Instance.Session.PremiumState.IsPremiumActive());
+            Gui.CloseActiveDialogs();
+            _game.Step(10);
+        }
+
+        [Fact]
+        public void AFinishedQuestsRewardIsClaimedAndTakesThePlayerToTheNextLevelWhoseRewardComes()
+        {
+            Watch();
+            var quests = Game.Instance.Location.Quests;
+            Assert.True(_game.StepUntil(() => quests.ChapterQuests.QuestEntryList.Count > 0, 300), "the quest state came");
+            Assert.True(Main.Instance.Session.Achievements.IsInited());
+            Press(ButtonType.Quests);
+            Gui.TryPerformActionOnActiveDialog<QuestDialog>(dialog => dialog.OnSelectChapterQuests());
+            var tasks = new List<QuestTask>();
+            Gui.TryPerformActionOnActiveDialog<QuestDialog>(dialog =>
+                tasks = (List<QuestTask>) typeof(QuestDialog).GetField("_tasks", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog));
+            QuestTask unfinished = tasks.First(task => task.QuestInfo.GetQuest().Id == 302);
+            QuestTask finished = tasks.First(task => task.QuestInfo.GetQuest().Id == 301);
+            int level = Game.Instance.Location.LevelManager.CurrentLevel.Level_;
+            var before = Resources;
+
+            unfinished.OnClick();
+            Assert.True((Resources - before).IsEmpty());
+            finished.OnClick();
+            Assert.Equal(before[ResourceType.GOLD] + 10, Game.Instance.Location.OurResources.Current[ResourceType.GOLD]);
+            Assert.Equal(RewardCollectState.Collected, quests.ChapterQuests.GetRewardCollectState(finished.QuestInfo));
+            Assert.Equal(level + 1, Game.Instance.Location.LevelManager.CurrentLevel.Level_);
+            Gui.CloseActiveDialogs();
+            // The level's reward, claimed from the server, comes with the level-up dialog.
+            Assert.True(_game.StepUntil(() => _shown.Contains("LevelUpDialog"), 300));
+            Assert.Equal(before[ResourceType.GOLD] + 10 + 25, Game.Instance.Location.OurResources.Current[ResourceType.GOLD]);
+            Gui.CloseActiveDialogs();
+            _game.Step(10);
+        }
+
+        [Fact]
+        public void AStoredChestOpensWithItsRewardsAndTheLotterySpinsForItsPrice()
+        {
+            var chest = Game.Instance.Location.Storage.Chests.First();
+            var before = Resources;
+            Sh.ServerInteraction.OpenChestCommand.Send(chest, null);
+            Continue();
+            Assert.Equal(before[ResourceType.DIAMOND] + 5, Game.Instance.Location.OurResources.Current[ResourceType.DIAMOND]);
+
+            Assert.True(Main.Instance.Session.Lotteries.HasLottery(GameResources.LotteryId));
+            var lottery = Main.Instance.Session.Lotteries.GetLottery(GameResources.LotteryId);
+            Assert.True(_game.StepUntil(() => lottery.CurrentLottery.IsInitialized(), 300));
+            Gui.ShowDialog<LotteryDialog>().Init(lottery);
+            before = Resources;
+            Gui.TryPerformActionOnActiveDialog<LotteryDialog>(dialog => dialog.OnDiamondSpinClick());
+            Assert.True(_game.StepUntil(() => !lottery.IsLocked(), 300));
+            _game.Step(10);
+            Gui.CloseActiveDialogs();
+            _game.Step(10);
+            // Five diamonds paid; a prize of 30 gold or of 20 diamonds won.
+            var won = Resources - before;
+            Assert.True(won[ResourceType.GOLD] == 30 && won[ResourceType.DIAMOND] == -5 || won[ResourceType.GOLD] == 0 && won[ResourceType.DIAMOND] == 15,
+                "won " + won[ResourceType.GOLD] + " gold, " + won[ResourceType.DIAMOND] + " diamonds");
         }
     }
 }
