@@ -3,10 +3,14 @@
 // in their plainest working form, and the chests' graphics. Ids 300-399 (the lottery that the
 // festival runs is lottery 1: lotteries are only commerce's).
 using System.Collections.Generic;
+using System.Linq;
 using Google.ProtocolBuffers;
 using Sh;
 using Sh.ServerInteraction;
 using Sh.Settings;
+using CollectionCard = Sh.Settings.CollectionCard;
+using CollectionGroup = Sh.Settings.CollectionGroup;
+using CollectionSet = Sh.Settings.CollectionSet;
 using Festival = Sh.Settings.Festival;
 using Lottery = Sh.Settings.Lottery;
 using RealPurchase = Sh.Settings.RealPurchase;
@@ -106,10 +110,55 @@ namespace GameServer
             }, new List<int> { 321 }),
         });
 
+        public const int CollectionSetId = 301;
+        public const int CollectionId = 301;
+        public const int CommanderPathId = 301;
+        public const ResourceType FestivalResource = ResourceType.PRETZEL;
+
         public static readonly Festival Festival = new Festival(FestivalId, null, new List<FestivalContent>
         {
             new FestivalContent(FestivalContentType.LOTTERY, null, null).SetExtension(LotteryFestivalContent.Ext, new LotteryFestivalContent(LotteryId)),
+            new FestivalContent(FestivalContentType.COLLECTION, null, null).SetExtension(CollectionFestivalContent.Ext, new CollectionFestivalContent(CollectionSetId)),
+            new FestivalContent(FestivalContentType.COMMANDER_PATH, null, null).SetExtension(CommanderPathFestivalContent.Ext, new CommanderPathFestivalContent(CommanderPathId)),
+            // The festival's currency: where it drops, the shop selling it for diamonds, the ad
+            // that gives some.
+            new FestivalContent(FestivalContentType.CURRENCY_DROP, null, null).SetExtension(CurrencyDropFestivalContent.Ext,
+                new CurrencyDropFestivalContent(FestivalResource, null, null, null, null, "")),
+            new FestivalContent(FestivalContentType.CURRENCY_SHOP, null, null).SetExtension(CurrencyShopFestivalContent.Ext,
+                new CurrencyShopFestivalContent(301, new CurrencyShopFestivalContent.Types.GuiDependency(CurrencyShopFestivalContent.Types.GuiType.COMMANDER_PATH),
+                    FestivalResource, "LID.CommanderPath.ResourcesPurchased", new List<CurrencyShopFestivalContent.Types.ResourcesPack>
+                    {
+                        new CurrencyShopFestivalContent.Types.ResourcesPack(1, Rarity.COMMON, new List<CurrencyShopFestivalContent.Types.CostAndRewardPerThrone>
+                        {
+                            new CurrencyShopFestivalContent.Types.CostAndRewardPerThrone(1, Price(ResourceType.DIAMOND, 5), 10),
+                        }, null),
+                    })),
+            new FestivalContent(FestivalContentType.SHOW_ADS, null, null).SetExtension(ShowAdsFestivalContent.Ext,
+                new ShowAdsFestivalContent(0, 86400, 1, "commerce_festival", "commerce_festival", ShowAdsFestivalContent.Types.GuiType.COMMANDER_PATH,
+                    new List<Reward> { ResourceReward(FestivalResource, 5) }, null)),
         });
+
+        /// <summary>
+        /// A collection of two cards in one group; its harvest gives the chest.
+        /// </summary>
+        public static readonly CollectionSet CollectionSet = new CollectionSet(CollectionSetId, null, null, null, null, new List<CollectionGroup>
+        {
+            new CollectionGroup(301, "LID.Collections.Group", null, null, new List<Collection> { new Collection(CollectionId, ChestId, "LID.Collections.Collection", new List<int> { 301, 302 }) }),
+        });
+
+        /// <summary>
+        /// Two prizes on the path, the second unlocked by the first, paid in the festival's currency.
+        /// </summary>
+        public static readonly CommanderPathSettings CommanderPath = new CommanderPathSettings(CommanderPathId,
+            new List<CommanderPathRewardNode> { new CommanderPathRewardNode(1, null), new CommanderPathRewardNode(2, new List<int> { 1 }) },
+            new List<CommanderPathNodeContentsSettings>
+            {
+                new CommanderPathNodeContentsSettings(1, new List<CommanderPathNodeContent>
+                {
+                    new CommanderPathNodeContent(1, new RewardInfo(new Reward(Reward.Types.Type.CHEST_REWARD).SetExtension(ChestReward.Ext, new ChestReward(ChestId, null))), null, Price(FestivalResource, 10), null, null),
+                    new CommanderPathNodeContent(2, new RewardInfo(ResourceReward(ResourceType.DIAMOND, 10)), null, Price(FestivalResource, 20), true, null),
+                }),
+            }, FestivalResource, "", "LID.CommanderPath.Title", "", "", "", "", "", null);
 
         static partial void SettingsCommerce(SettingsEntries settings)
         {
@@ -159,6 +208,24 @@ namespace GameServer
             }
             settings.Add(SettingsTags.FestivalSettings, Festival);
             settings.Add(SettingsTags.LotterySettings, Lottery);
+            settings.Add(SettingsTags.CollectionCards, new CollectionCard(301, "", "LID.Collections.Card1"));
+            settings.Add(SettingsTags.CollectionCards, new CollectionCard(302, "", "LID.Collections.Card2"));
+            settings.Add(SettingsTags.CollectionSets, CollectionSet);
+            settings.Add(SettingsTags.CollectorPasses, (IMessageLite) Filled(typeof(CollectorPassSettings), 0, new HashSet<System.Type>(),
+                new Dictionary<string, object> { { "_collectionSetId", CollectionSetId } }));
+            settings.Add(SettingsTags.CommanderPathSettings, CommanderPath);
+            // Two limited flags, won in the lottery or harvested from the collection, beside the
+            // default customization.
+            CustomizeCastleSettings customize = CreateCustomizeCastle();
+            settings.Set(new CustomizeCastleSettings(customize.MinThroneRoomGrade, customize.CategoriesList.Select(category =>
+                category.Type != CustomizeCastleType.CUSTOMIZE_FLAG ? category : new CustomizeCastleCategory(category.Type, category.NameLid, category.ItemsList.Concat(new[]
+                {
+                    LimitedItem(category.ItemsList[0], LotteryFlagId, 301), LimitedItem(category.ItemsList[0], CollectionFlagId, 302),
+                }).ToList())).ToList(), customize.GroupsList, customize.SourceGroupsList.Concat(new[]
+                {
+                    new CustomizeSourceGroup(301, CustomizeSourceType.CUSTOMIZE_SOURCE_LOTTERY, LotteryId, "LID.CustomizeCastle.Lottery"),
+                    new CustomizeSourceGroup(302, CustomizeSourceType.CUSTOMIZE_SOURCE_COLLECTIONS, CollectionSetId, "LID.CustomizeCastle.Collections"),
+                }).ToList()));
             // The rate-me dialog is asked for after a won PvE battle on any point.
             settings.SetValue(typeof(GlobalSettings), "_rateMeDialogSettings", new GlobalSettings.Types.RateMeDialogSettings(4, 86400, 3, 3, 0, true));
         }
@@ -206,6 +273,18 @@ namespace GameServer
                 output.Flush();
                 return memory.ToArray();
             }
+        }
+
+        public const int LotteryFlagId = 301;
+        public const int CollectionFlagId = 302;
+
+        /// <summary>
+        /// A customization item like the default one, obtained from a source group.
+        /// </summary>
+        private static CustomizeCastleItemInfo LimitedItem(CustomizeCastleItemInfo like, int id, int sourceGroupId)
+        {
+            return new CustomizeCastleItemInfo(id, new CustomizeCastleItemObtainRules(null, sourceGroupId), null, like.FlagType, like.IconName, like.MeshName,
+                like.TextureName, like.PrefabName, like.BattlePrefabName, like.MainSound, like.SkySound, like.WaterfallSound, like.BackgroundSound, like.BadgeIcon, null);
         }
 
         private static ShopGood Good(int id, ShopGood.Types.Type type, Resources price, CategoryType category)

@@ -25,6 +25,13 @@ namespace GameServer
             /// The lottery's prizes as drawn for the game, and how often each was won.
             /// </summary>
             public List<LotteryStateResponse.Types.LotteryPrizeEntry> Prizes;
+            /// <summary>
+            /// The collection's cards (a new player has one of each) and its harvests.
+            /// </summary>
+            public readonly Dictionary<int, int> Cards = GameResources.CollectionSet.CollectionGroupsList
+                .SelectMany(group => group.CollectionsList).SelectMany(collection => collection.CardIdsList).Distinct().ToDictionary(card => card, card => 1);
+            public readonly Dictionary<int, int> Harvests = new Dictionary<int, int>();
+            public readonly List<FestivalCommanderPathState.Types.UnlockedSlot> UnlockedSlots = new List<FestivalCommanderPathState.Types.UnlockedSlot>();
         }
 
         private readonly Dictionary<int, CommerceState> _commerce = new Dictionary<int, CommerceState>();
@@ -46,8 +53,10 @@ namespace GameServer
 
         static partial void LocationCommerce(NewLocation location, int now)
         {
-            // The gold the shop's chest asks for (the base part gives the starting resources).
+            // The gold the shop's chest asks for and the diamonds of a lottery spin and a pack of
+            // the festival's currency (the base part gives the starting resources).
             location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.GOLD, 100));
+            location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.DIAMOND, 10));
             // Two chests in the storage, to open.
             location.StoredItems.Add(new StoredItem(new ItemEntry(ItemEntry.Types.Type.CHEST_ITEM).SetExtension(ChestEntry.Ext, new ChestEntry(GameResources.ChestId)), 300, 2));
         }
@@ -72,7 +81,7 @@ namespace GameServer
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.FESTIVAL_STATE, null, now)
                 .SetExtension(FestivalStateResponse.Cmd, new FestivalStateResponse(null, new List<FestivalEntry>
                 {
-                    new FestivalEntry(GameResources.FestivalId, now - 86400, now + 6 * 86400, null),
+                    new FestivalEntry(GameResources.FestivalId, now - 86400, now + 6 * 86400, FestivalContentStates(CommerceOf(gameId), null)),
                 }, null)));
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.RATE_ME_STATE, null, now)
                 .SetExtension(RateMeStateResponse.Cmd, new RateMeStateResponse(new RateMeState(null, null, null, null, null, null))));
@@ -133,7 +142,62 @@ namespace GameServer
                     answer = new BaseResponse(BaseResponse.Types.Type.SPIN_LOTTERY_REWARD, request.Number, now)
                         .SetExtension(SpinLotteryRewardResponse.Cmd, new SpinLotteryRewardResponse(GameResources.LotteryId, won, prize.GeneratedReward));
                     break;
+                case BaseRequest.Types.Type.HARVEST_COLLECTION_REWARD:
+                    // One card of each is spent for the collection's chest, opened at once.
+                    Collection collection = GameResources.CollectionSet.CollectionGroupsList.SelectMany(group => group.CollectionsList)
+                        .First(each => each.Id == request.GetExtension(HarvestCollectionRewardRequest.Cmd).Id);
+                    if (collection.CardIdsList.Any(card => state.Cards[card] == 0))
+                    {
+                        break;
+                    }
+                    foreach (int card in collection.CardIdsList)
+                    {
+                        state.Cards[card]--;
+                    }
+                    int harvests;
+                    state.Harvests.TryGetValue(collection.Id, out harvests);
+                    state.Harvests[collection.Id] = harvests + 1;
+                    answer = new BaseResponse(BaseResponse.Types.Type.OPEN_CHEST_RESULT, request.Number, now).SetExtension(OpenChestResponse.Cmd,
+                        new OpenChestResponse(collection.RewardChestId, Draw(GameResources.Chests.First(chest => chest.Id == collection.RewardChestId).RewardPackId)));
+                    break;
+                case BaseRequest.Types.Type.UNLOCK_COMMANDER_PATH_SLOT:
+                    int slot = request.GetExtension(UnlockCommanderPathSlotRequest.Cmd).SlotId;
+                    Reward slotReward = GameResources.CommanderPath.NodeContentsByThroneLevelList[0].ContentsList.First(content => content.NodeId == slot).RewardInfo.Reward;
+                    state.UnlockedSlots.Add(new FestivalCommanderPathState.Types.UnlockedSlot(slot, slotReward));
+                    // The prize, then the path's state with it unlocked.
+                    answer = Pack(new[]
+                    {
+                        new BaseResponse(BaseResponse.Types.Type.COMMANDER_PATH_SLOT_REWARD, request.Number, now)
+                            .SetExtension(CommanderPathSlotRewardResponse.Cmd, new CommanderPathSlotRewardResponse(GameResources.CommanderPathId, slot, slotReward)),
+                        new BaseResponse(BaseResponse.Types.Type.FESTIVAL_CONTENT_STATE_BY_TYPE, null, now).SetExtension(FestivalContentStateByTypeResponse.Cmd,
+                            new FestivalContentStateByTypeResponse(GameResources.FestivalId, FestivalContentStates(state, FestivalContentType.COMMANDER_PATH))),
+                    });
+                    break;
+                case BaseRequest.Types.Type.GET_FESTIVAL_CONTENT_STATE_BY_TYPE:
+                    var asked = request.GetExtension(GetFestivalContentStateByTypeRequest.Cmd);
+                    if (asked.FestivalId == GameResources.FestivalId)
+                    {
+                        answer = new BaseResponse(BaseResponse.Types.Type.FESTIVAL_CONTENT_STATE_BY_TYPE, request.Number, now).SetExtension(FestivalContentStateByTypeResponse.Cmd,
+                            new FestivalContentStateByTypeResponse(asked.FestivalId, FestivalContentStates(state, asked.ContentType)));
+                    }
+                    break;
             }
+        }
+
+        /// <summary>
+        /// The states of the festival's collection and commander path (of one type, or all).
+        /// </summary>
+        private static List<FestivalContentState> FestivalContentStates(CommerceState state, FestivalContentType? type)
+        {
+            var states = new List<FestivalContentState>
+            {
+                new FestivalContentState(FestivalContentType.COLLECTION).SetExtension(FestivalCollectionsState.Ext, new FestivalCollectionsState(new CollectionsEntry(null, false,
+                    state.Cards.Select(card => new CollectionsEntry.Types.CardInfo(card.Key, card.Value)).ToList(), null,
+                    state.Harvests.Select(harvest => new CollectionsEntry.Types.HarvestedCollectionInfo(harvest.Key, false, harvest.Value)).ToList()))),
+                new FestivalContentState(FestivalContentType.COMMANDER_PATH).SetExtension(FestivalCommanderPathState.Ext,
+                    new FestivalCommanderPathState(GameResources.CommanderPathId, null, state.UnlockedSlots)),
+            };
+            return states.Where(each => type == null || each.Type == type).ToList();
         }
 
         /// <summary>

@@ -168,6 +168,65 @@ namespace Game.Tests
             _game.Step(10);
         }
 
+        private static T Field<T>(object owner, string name)
+        {
+            return (T) owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
+        /// The customization dialog's block for a locked limited item (as its items' view shows
+        /// it), and the block's button that opens where the item is won.
+        /// </summary>
+        private void OpenLimitedItem(int flagId)
+        {
+            var block = Field<CustomizeCastleItemLimitedBlock>(Gui.ShowDialog<CustomizeCastleDialog>(), "_limitedBlock");
+            Assert.True(Game.Instance.Location.CustomizeCastleManager.IsItemLocked(CustomizeCastleType.CUSTOMIZE_FLAG, flagId));
+            block.gameObject.SetActive(true);
+            block.Init(DataHelper.CastleCustomize.GetCategoryItem(CustomizeCastleType.CUSTOMIZE_FLAG, flagId, false));
+            Field<Button>(Field<DesaturatableButton>(block, "_button"), "_button").OnPointerClick(null);
+            _game.Step(10);
+        }
+
+        [Fact]
+        public void TheFestivalsCommanderPathSellsItsCurrencyItsLotteryOpensAndItsCollectionIsHarvested()
+        {
+            // A commander path prize the player cannot pay opens the currency shop; a pack of the
+            // festival's currency bought for diamonds pays it.
+            Assert.True(_game.StepUntil(() => Main.Instance.Session.Festival.HasActiveFestival(GameResources.FestivalId), 300), "the festival runs");
+            var path = Main.Instance.Session.CommanderPaths.GetCommanderPath(GameResources.CommanderPathId);
+            Assert.False(path.UnlockPrize(1, null));
+            Assert.True(Gui.HasDialog<CurrencyShopDialog>());
+            var before = Resources;
+            Gui.TryPerformActionOnActiveDialog<CurrencyShopDialog>(shop => Field<List<CurrencyShopItem>>(shop, "_items")[0].OnClick());
+            Assert.Equal(before[GameResources.FestivalResource] + 10, Game.Instance.Location.OurResources.Current[GameResources.FestivalResource]);
+            Assert.Equal(before[ResourceType.DIAMOND] - 5, Game.Instance.Location.OurResources.Current[ResourceType.DIAMOND]);
+            Gui.CloseActiveDialogs();
+            int chests = Game.Instance.Location.Storage.Chests.Sum(chest => chest.Count);
+            Assert.True(path.UnlockPrize(1, null));
+            Assert.True(_game.StepUntil(() => path.GetNode(1).IsPurchased, 300), "the prize is unlocked");
+            // The prize, a chest, goes to the storage.
+            Assert.Equal(chests + 1, Game.Instance.Location.Storage.Chests.Sum(chest => chest.Count));
+            Assert.Equal(before[GameResources.FestivalResource], Game.Instance.Location.OurResources.Current[GameResources.FestivalResource]);
+
+            OpenLimitedItem(GameResources.LotteryFlagId);
+            Assert.True(Gui.HasDialog<LotteryDialog>());
+            Gui.CloseActiveDialogs();
+
+            var set = Main.Instance.Session.Collections.GetCollectionSet(GameResources.CollectionSetId);
+            Assert.True(set.GetProgress().IsCollectionReadyToHarvest(GameResources.CollectionId), "the collection's cards came");
+            OpenLimitedItem(GameResources.CollectionFlagId);
+            Assert.True(Gui.HasDialog<CollectionsDialog>());
+            before = Resources;
+            // The collection page's harvest button: the cards go, the collection's chest opens.
+            set.GetProgress().CollectRewardsForCollection(GameResources.CollectionId);
+            Continue();
+            Assert.Equal(before[ResourceType.DIAMOND] + 5, Game.Instance.Location.OurResources.Current[ResourceType.DIAMOND]);
+            Assert.False(set.GetProgress().IsCollectionReadyToHarvest(GameResources.CollectionId));
+            Assert.True(set.GetProgress().IsCollectionHarvestedAtLeastOnce(GameResources.CollectionId));
+            Gui.CloseActiveDialogs();
+            _game.Step(10);
+        }
+
         [Fact]
         public void AStoredChestOpensWithItsRewardsAndTheLotterySpinsForItsPrice()
         {
