@@ -114,6 +114,8 @@ namespace GameServer
         public const int CollectionId = 301;
         public const int CommanderPathId = 301;
         public const ResourceType FestivalResource = ResourceType.PRETZEL;
+        public const int CollectionShopId = 301;
+        public const int CollectorsPassGoodId = 330;
 
         public static readonly Festival Festival = new Festival(FestivalId, null, new List<FestivalContent>
         {
@@ -133,6 +135,8 @@ namespace GameServer
                             new CurrencyShopFestivalContent.Types.CostAndRewardPerThrone(1, Price(ResourceType.DIAMOND, 5), 10),
                         }, null),
                     })),
+            // The collection's shop, which sells the collectors' pass.
+            new FestivalContent(FestivalContentType.SHOP, null, null).SetExtension(ShopFestivalContent.Ext, new ShopFestivalContent(CollectionShopId)),
             new FestivalContent(FestivalContentType.SHOW_ADS, null, null).SetExtension(ShowAdsFestivalContent.Ext,
                 new ShowAdsFestivalContent(0, 86400, 1, "commerce_festival", "commerce_festival", ShowAdsFestivalContent.Types.GuiType.COMMANDER_PATH,
                     new List<Reward> { ResourceReward(FestivalResource, 5) }, null)),
@@ -214,6 +218,13 @@ namespace GameServer
             settings.Add(SettingsTags.CollectorPasses, (IMessageLite) Filled(typeof(CollectorPassSettings), 0, new HashSet<System.Type>(),
                 new Dictionary<string, object> { { "_collectionSetId", CollectionSetId } }));
             settings.Add(SettingsTags.CommanderPathSettings, CommanderPath);
+            settings.Add(SettingsTags.FestivalShops, new Sh.Settings.FestivalShop(CollectionShopId, new FestivalShopVisual(FestivalShopVisual.Types.Type.COLLECTION),
+                new List<Group> { new Group(301, new List<Group.Types.Category> { new Group.Types.Category("LID.Collections.Shop", new List<Group.Types.SimpleGood> { new Group.Types.SimpleGood(CollectorsPassGoodId) }, null, null, null) }, null) }));
+            settings.Add(SettingsTags.FestivalGoods, Good(CollectorsPassGoodId, ShopGood.Types.Type.REWARDS_LIST_GOOD, null, CategoryType.ECONOMY_CATEGORY).SetExtension(RewardListGood.Ext,
+                new RewardListGood("", new RealPurchase(2.99f, "commerce.pass", "commerce.pass", "commerce.pass"), new List<Reward>
+                {
+                    new Reward(Reward.Types.Type.COLLECTOR_PASS_REWARD).SetExtension(CollectorPassReward.Ext, new CollectorPassReward(CollectionSetId)),
+                }, new RewardListGoodView(RewardListGoodView.Types.ViewType.COLLECTORS_PASS))));
             // Two limited flags, won in the lottery or harvested from the collection, beside the
             // default customization.
             CustomizeCastleSettings customize = CreateCustomizeCastle();

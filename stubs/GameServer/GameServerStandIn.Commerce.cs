@@ -185,7 +185,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The states of the festival's collection and commander path (of one type, or all).
+        /// The states of the festival's collection, its shop and the commander path (of one type, or all).
         /// </summary>
         private static List<FestivalContentState> FestivalContentStates(CommerceState state, FestivalContentType? type)
         {
@@ -194,6 +194,8 @@ namespace GameServer
                 new FestivalContentState(FestivalContentType.COLLECTION).SetExtension(FestivalCollectionsState.Ext, new FestivalCollectionsState(new CollectionsEntry(null, false,
                     state.Cards.Select(card => new CollectionsEntry.Types.CardInfo(card.Key, card.Value)).ToList(), null,
                     state.Harvests.Select(harvest => new CollectionsEntry.Types.HarvestedCollectionInfo(harvest.Key, false, harvest.Value)).ToList()))),
+                new FestivalContentState(FestivalContentType.SHOP).SetExtension(FestivalShopContentState.Ext, new FestivalShopContentState(GameResources.CollectionShopId,
+                    301, true, null, null, new List<int> { GameResources.CollectorsPassGoodId }, null, null)),
                 new FestivalContentState(FestivalContentType.COMMANDER_PATH).SetExtension(FestivalCommanderPathState.Ext,
                     new FestivalCommanderPathState(GameResources.CommanderPathId, null, state.UnlockedSlots)),
             };

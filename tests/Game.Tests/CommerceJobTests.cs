@@ -188,7 +188,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheFestivalsCommanderPathSellsItsCurrencyItsLotteryOpensAndItsCollectionIsHarvested()
+        public void TheFestivalsCommanderPathSellsItsCurrencyItsPassStaysUnpaidItsLotteryOpensAndItsCollectionIsHarvested()
         {
             // A commander path prize the player cannot pay opens the currency shop; a pack of the
             // festival's currency bought for diamonds pays it.
@@ -208,11 +208,20 @@ namespace Game.Tests
             Assert.Equal(chests + 1, Game.Instance.Location.Storage.Chests.Sum(chest => chest.Count));
             Assert.Equal(before[GameResources.FestivalResource], Game.Instance.Location.OurResources.Current[GameResources.FestivalResource]);
 
+            // The collectors' pass, sold in the collection's shop for real money, stays unpaid.
+            var set = Main.Instance.Session.Collections.GetCollectionSet(GameResources.CollectionSetId);
+            set.GetCollectorsPass().OpenCollectorPassDialog();
+            BuyShopGoodEntityButton buy = null;
+            Assert.True(Gui.TryPerformActionOnActiveDialog<Sh.UnityUI.Dialogs.Collections.CollectorPassDialog>(dialog => buy = dialog.GetPurchaseButton()));
+            Field<Button>(buy, "_button").OnPointerClick(null);
+            _game.Step(30);
+            Assert.False(set.GetCollectorsPass().IsCollectorsPassEnabled());
+            Gui.CloseActiveDialogs();
+
             OpenLimitedItem(GameResources.LotteryFlagId);
             Assert.True(Gui.HasDialog<LotteryDialog>());
             Gui.CloseActiveDialogs();
 
-            var set = Main.Instance.Session.Collections.GetCollectionSet(GameResources.CollectionSetId);
             Assert.True(set.GetProgress().IsCollectionReadyToHarvest(GameResources.CollectionId), "the collection's cards came");
             OpenLimitedItem(GameResources.CollectionFlagId);
             Assert.True(Gui.HasDialog<CollectionsDialog>());
