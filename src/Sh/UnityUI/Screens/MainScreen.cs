@@ -116,15 +116,25 @@ namespace Sh.UnityUI.Screens
 		}
 
 		/// <summary>
-		/// Under a tutorial only the buttons it allows can be pressed.
+		/// The current main state enables its buttons anew, the conditional ones (offers, captcha,
+		/// server stop) as their conditions now hold; under a tutorial only the buttons it allows
+		/// can be pressed.
 		/// </summary>
 		public void TryRefreshMainButtons()
 		{
-			foreach (var contextButton in _buttons)
-			{
-				if (contextButton.button != null && _enabledButtons.Contains(contextButton.type))
-					RefreshButton(contextButton);
-			}
+			var state = Game.LocationExists() ? Game.Instance.Location.GetState() as LocationState.MainStateBase : null;
+			if (state != null)
+				state.RefreshMainButtons();
+		}
+
+		protected void OnEnable()
+		{
+			Main.Instance.Session.Offers.OfferChanged.Add(TryRefreshMainButtons);
+		}
+
+		protected void OnDisable()
+		{
+			Main.Instance.Session.Offers.OfferChanged.Remove(TryRefreshMainButtons);
 		}
 
 		private static void RefreshButton(ContextButton contextButton)
