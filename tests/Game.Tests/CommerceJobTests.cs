@@ -237,6 +237,31 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AChestNotStoredIsNotOpenedAndASpinThePlayerCannotPayIsNotSent()
+        {
+            var before = Resources;
+            int chests = Game.Instance.Location.Storage.Chests.Sum(chest => chest.Count);
+            Sh.ServerInteraction.OpenChestCommand.Send(99);
+            _game.Step(30);
+            Assert.False(Gui.HasDialog<OpenChestDialog>());
+            Assert.Equal(chests, Game.Instance.Location.Storage.Chests.Sum(chest => chest.Count));
+
+            var lottery = Main.Instance.Session.Lotteries.GetLottery(GameResources.LotteryId);
+            Assert.True(_game.StepUntil(() => lottery.CurrentLottery.IsInitialized(), 300));
+            Gui.ShowDialog<LotteryDialog>().Init(lottery);
+            Watch();
+            // Too little of the festival's currency: what the checker offers shows instead.
+            Assert.True(before[GameResources.FestivalResource] < lottery.CurrentLottery.GetResourcesSpinPrice());
+            Gui.TryPerformActionOnActiveDialog<LotteryDialog>(dialog => dialog.OnResourceSpinClick());
+            Assert.False(lottery.IsLocked());
+            Assert.NotEmpty(_shown);
+            _game.Step(30);
+            Assert.True((Resources - before).IsEmpty());
+            Gui.CloseActiveDialogs();
+            _game.Step(10);
+        }
+
+        [Fact]
         public void AStoredChestOpensWithItsRewardsAndTheLotterySpinsForItsPrice()
         {
             var chest = Game.Instance.Location.Storage.Chests.First();
