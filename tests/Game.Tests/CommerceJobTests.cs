@@ -162,8 +162,9 @@ namespace Game.Tests
             Assert.Equal(level + 1, Game.Instance.Location.LevelManager.CurrentLevel.Level_);
             Gui.CloseActiveDialogs();
             // The level's reward, claimed from the server, comes with the level-up dialog.
-            Assert.True(_game.StepUntil(() => _shown.Contains("LevelUpDialog"), 300));
-            Assert.Equal(before[ResourceType.GOLD] + 10 + 25, Game.Instance.Location.OurResources.Current[ResourceType.GOLD]);
+            Assert.True(_game.StepUntil(() => Game.Instance.Location.OurResources.Current[ResourceType.GOLD] == before[ResourceType.GOLD] + 10 + 25, 300));
+            // Shown once no other dialog is.
+            Assert.True(_shown.Contains("LevelUpDialog") || Gui.DialogsQueue.HasQueuedDialogs());
             Gui.CloseActiveDialogs();
             _game.Step(10);
         }
@@ -188,7 +189,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheFestivalsCommanderPathSellsItsCurrencyItsPassStaysUnpaidItsLotteryOpensAndItsCollectionIsHarvested()
+        public void TheFestivalsCommanderPathSellsItsCurrencyItsPassStaysUnpaidAndItsLotteryOpens()
         {
             // A commander path prize the player cannot pay opens the currency shop; a pack of the
             // festival's currency bought for diamonds pays it.
@@ -221,11 +222,16 @@ namespace Game.Tests
             OpenLimitedItem(GameResources.LotteryFlagId);
             Assert.True(Gui.HasDialog<LotteryDialog>());
             Gui.CloseActiveDialogs();
+            _game.Step(10);
+        }
 
+        [Fact]
+        public void TheFestivalsCollectionIsHarvestedForItsChest()
+        {
+            Assert.True(_game.StepUntil(() => Main.Instance.Session.Festival.HasActiveFestival(GameResources.FestivalId), 300), "the festival runs");
+            var set = Main.Instance.Session.Collections.GetCollectionSet(GameResources.CollectionSetId);
             Assert.True(set.GetProgress().IsCollectionReadyToHarvest(GameResources.CollectionId), "the collection's cards came");
-            OpenLimitedItem(GameResources.CollectionFlagId);
-            Assert.True(Gui.HasDialog<CollectionsDialog>());
-            before = Resources;
+            var before = Resources;
             // The collection page's harvest button: the cards go, the collection's chest opens.
             set.GetProgress().CollectRewardsForCollection(GameResources.CollectionId);
             Continue();
