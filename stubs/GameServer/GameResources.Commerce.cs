@@ -167,19 +167,22 @@ namespace GameServer
         static partial void SettingsCommerce(SettingsEntries settings)
         {
             var premium = new RealPurchase(4.99f, "commerce.premium", "commerce.premium", "commerce.premium");
-            settings.Set(new Shop(new List<ShopGood>
+            // The shop's goods and categories join those the other parts set (the base part's
+            // rooms).
+            JoinShop(settings, "_goods", new List<ShopGood>
             {
                 Good(CheapChestGoodId, ShopGood.Types.Type.CHEST_GOOD, Price(ResourceType.GOLD, 50), CategoryType.CHEST_CATEGORY).SetExtension(ChestGood.Ext, new ChestGood(ChestId, null, null, null, null)),
                 Good(DearChestGoodId, ShopGood.Types.Type.CHEST_GOOD, Price(ResourceType.GOLD, 5000), CategoryType.CHEST_CATEGORY).SetExtension(ChestGood.Ext, new ChestGood(ChestId, null, null, null, null)),
                 Good(DiamondGoodId, ShopGood.Types.Type.DIAMOND_GOOD, null, CategoryType.DIAMOND_CATEGORY).SetExtension(DiamondGood.Ext, new DiamondGood(301)),
                 Good(PremiumGoodId, ShopGood.Types.Type.PREMIUM_GOOD, null, CategoryType.ECONOMY_CATEGORY).SetExtension(PremiumGood.Ext,
                     new PremiumGood(PremiumId, new DurationPrice(premium, 86400, null), new DurationPrice(premium, 7 * 86400, null), "LID.Premium.Name")),
-            }, new List<CategoryDescription>
+            }, good => good.Id);
+            JoinShop(settings, "_categories", new List<CategoryDescription>
             {
                 new CategoryDescription("LID.Shop.Chests", CategoryType.CHEST_CATEGORY),
                 new CategoryDescription("LID.Shop.Economy", CategoryType.ECONOMY_CATEGORY),
                 new CategoryDescription("LID.Shop.Diamonds", CategoryType.DIAMOND_CATEGORY),
-            }));
+            }, category => (int) category.Type);
             foreach (Chest chest in Chests)
             {
                 settings.Add(SettingsTags.Chests, chest);
@@ -284,6 +287,19 @@ namespace GameServer
                 output.Flush();
                 return memory.ToArray();
             }
+        }
+
+        /// <summary>
+        /// A list of the shop's section with these entries added, those of a key already there left
+        /// out.
+        /// </summary>
+        private static void JoinShop<T>(SettingsEntries settings, string parameter, List<T> entries, System.Func<T, int> key)
+        {
+            Dictionary<string, object> values;
+            object set;
+            var joined = settings.Values.TryGetValue(typeof(Shop), out values) && values.TryGetValue(parameter, out set) ? ((IEnumerable<T>) set).ToList() : new List<T>();
+            joined.AddRange(entries.Where(entry => joined.All(other => key(other) != key(entry))));
+            settings.SetValue(typeof(Shop), parameter, joined);
         }
 
         public const int LotteryFlagId = 301;

@@ -32,6 +32,21 @@ namespace GameServer
                 .SelectMany(group => group.CollectionsList).SelectMany(collection => collection.CardIdsList).Distinct().ToDictionary(card => card, card => 1);
             public readonly Dictionary<int, int> Harvests = new Dictionary<int, int>();
             public readonly List<FestivalCommanderPathState.Types.UnlockedSlot> UnlockedSlots = new List<FestivalCommanderPathState.Types.UnlockedSlot>();
+            /// <summary>
+            /// What the player last answered the rate-me dialog (nothing yet for a new player).
+            /// </summary>
+            public RateMeState RateMe = new RateMeState(null, null, null, null, null, null);
+        }
+
+        /// <summary>
+        /// RATE_ME_STATE: the game's rate-me state. It goes with the location; the client asks the
+        /// player after a won PvE battle once it comes again (the answer to BATTLE_RESULT may push
+        /// it: Push(gameId, RateMeStateOf(gameId, now))).
+        /// </summary>
+        public BaseResponse RateMeStateOf(int gameId, int now)
+        {
+            return new BaseResponse(BaseResponse.Types.Type.RATE_ME_STATE, null, now)
+                .SetExtension(RateMeStateResponse.Cmd, new RateMeStateResponse(CommerceOf(gameId).RateMe));
         }
 
         private readonly Dictionary<int, CommerceState> _commerce = new Dictionary<int, CommerceState>();
@@ -83,8 +98,7 @@ namespace GameServer
                 {
                     new FestivalEntry(GameResources.FestivalId, now - 86400, now + 6 * 86400, FestivalContentStates(CommerceOf(gameId), null)),
                 }, null)));
-            pushes.Add(new BaseResponse(BaseResponse.Types.Type.RATE_ME_STATE, null, now)
-                .SetExtension(RateMeStateResponse.Cmd, new RateMeStateResponse(new RateMeState(null, null, null, null, null, null))));
+            pushes.Add(RateMeStateOf(gameId, now));
         }
 
         partial void AnswerCommerce(BaseRequest request, int gameId, int now, ref BaseResponse answer)
@@ -125,6 +139,9 @@ namespace GameServer
                     state.LastRewardedLevel = level;
                     answer = new BaseResponse(BaseResponse.Types.Type.LEVEL_REWARDS, request.Number, now)
                         .SetExtension(LevelRewardsResponse.Cmd, new LevelRewardsResponse(level, Draw(GameResources.LevelRewardPackId(level))));
+                    break;
+                case BaseRequest.Types.Type.SET_RATE_ME_STATE:
+                    state.RateMe = request.GetExtension(SetRateMeStateRequest.Cmd).State;
                     break;
                 case BaseRequest.Types.Type.GET_LOTTERY_STATE:
                     answer = LotteryState(request.Number, now, state);
