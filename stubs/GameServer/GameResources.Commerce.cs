@@ -1,7 +1,8 @@
 // Part of the game server stand-in: the settings of commerce and progression (shop, chests and
-// their reward packs, diamond packs, offers, premium account, levels, quests, achievements, rate-me)
-// in their plainest working form, and the chests' graphics. Ids 300-399 (the lottery that the
-// festival runs is lottery 1: lotteries are only commerce's).
+// their reward packs, diamond packs, offers, premium account, levels, quests, achievements, rate-me,
+// and festival 300's lottery, collection, collectors' pass and commander path, which two limited
+// flags of the castle customization lead to) in their plainest working form, and the chests'
+// graphics. Ids 300-399 (the festival's lottery is lottery 1: lotteries are only commerce's).
 using System.Collections.Generic;
 using System.Linq;
 using Google.ProtocolBuffers;
@@ -16,154 +17,12 @@ using Lottery = Sh.Settings.Lottery;
 using RealPurchase = Sh.Settings.RealPurchase;
 using Resources = Sh.Settings.Resources;
 using Shop = Sh.Settings.Shop;
+using static GameServer.GameResources.Commerce;
 
 namespace GameServer
 {
     public static partial class GameResources
     {
-        public const int ChestId = 301;
-        public const int CheapChestGoodId = 301;
-        public const int DearChestGoodId = 302;
-        public const int DiamondGoodId = 303;
-        public const int PremiumGoodId = 304;
-        public const int PremiumId = 301;
-        public const int OfferId = 301;
-        public const int ChapterId = 301;
-        /// <summary>
-        /// The quests' tasks count what the server keeps: the castle's rooms, the chests opened.
-        /// </summary>
-        public const string RoomsTag = "rooms";
-        public const string OpenedChestsTag = "opened_chests";
-        public const string ChestPrefab = "commerce_chest";
-        public const int OfferRewardPackId = 310;
-
-        public static int LevelRewardPackId(int level)
-        {
-            return 300 + level;
-        }
-
-        public static readonly Chest[] Chests =
-        {
-            (Chest) Filled(typeof(Chest), 0, new HashSet<System.Type>(), new Dictionary<string, object>
-            {
-                { "_id", ChestId }, { "_name", "LID.Chest.Name" }, { "_rewardPackId", ChestId }, { "_prefab", ChestPrefab },
-            }),
-        };
-
-        /// <summary>
-        /// Reward packs: the chest's (a few diamonds always, and one of two food rewards), and one
-        /// a level from level 2 (id 300 + level), the lottery's prizes', and the offer's.
-        /// </summary>
-        public static readonly ReusableRewardPack[] RewardPacks =
-        {
-            new ReusableRewardPack(ChestId, new RewardPack(new List<RewardElement>
-            {
-                new RewardElement(null, null, null, ResourceReward(ResourceType.DIAMOND, 5)),
-                new RewardElement(1, null, null, ResourceReward(ResourceType.FOOD, 20)),
-                new RewardElement(1, null, null, ResourceReward(ResourceType.FOOD, 40)),
-            })),
-            new ReusableRewardPack(302, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 25)) })),
-            new ReusableRewardPack(303, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.DIAMOND, 10)) })),
-            new ReusableRewardPack(320, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 30)) })),
-            new ReusableRewardPack(321, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.DIAMOND, 20)) })),
-            new ReusableRewardPack(OfferRewardPackId, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 500)) })),
-        };
-
-        public static readonly Level[] Levels = { new Level(2, 10), new Level(3, 25) };
-
-        public static readonly Quest[] Quests =
-        {
-            new Quest(301, new CounterInfo(2, "LID.Quest.Rooms", new List<string> { RoomsTag }), new List<Reward> { ResourceReward(ResourceType.GOLD, 10), ExperienceReward(10) }, null, null, null, 1, "", null),
-            new Quest(302, new CounterInfo(3, "LID.Quest.OpenChests", new List<string> { OpenedChestsTag }), new List<Reward> { ResourceReward(ResourceType.GOLD, 20) }, null, null, null, 2, "", null),
-        };
-
-        public static readonly Chapter Chapter = new Chapter(ChapterId, new List<Chapter.Types.QuestList>
-        {
-            new Chapter.Types.QuestList(new List<int> { 301 }), new Chapter.Types.QuestList(new List<int> { 302 }),
-        }, null);
-
-        public static readonly Achievement[] Achievements =
-        {
-            new Achievement(301, new List<string> { RoomsTag }, new List<Achievement.Types.LevelInfo>
-            {
-                new Achievement.Types.LevelInfo(1, 2, "LID.Achievement.Rooms", new List<Reward> { ResourceReward(ResourceType.DIAMOND, 5) }, "", "", ""),
-                new Achievement.Types.LevelInfo(2, 5, "LID.Achievement.Rooms", new List<Reward> { ResourceReward(ResourceType.DIAMOND, 10) }, "", "", ""),
-            }, "LID.Achievement.Rooms", 1, null),
-        };
-
-        /// <summary>
-        /// The festival that runs the collections, the collectors' pass, the commander path and the
-        /// lottery (the events part owns the festivals' zones).
-        /// </summary>
-        public const int FestivalId = 300;
-        public const int LotteryId = 1;
-
-        /// <summary>
-        /// The lottery's prizes at the first throne grade; the server draws a prize's reward from
-        /// the reward pack of its id.
-        /// </summary>
-        public static readonly Lottery Lottery = new Lottery(LotteryId, ResourceType.PRETZEL, "", new List<Lottery.Types.ThroneLotteryPrizes>
-        {
-            new Lottery.Types.ThroneLotteryPrizes(1, 10, 5, new List<Lottery.Types.LotteryPrize>
-            {
-                new Lottery.Types.LotteryPrize(320, 3, 1, null, null), new Lottery.Types.LotteryPrize(321, 1, 2, null, null),
-            }, new List<int> { 321 }),
-        });
-
-        public const int CollectionSetId = 301;
-        public const int CollectionId = 301;
-        public const int CommanderPathId = 301;
-        public const ResourceType FestivalResource = ResourceType.PRETZEL;
-        public const int CollectionShopId = 301;
-        public const int CollectorsPassGoodId = 330;
-
-        public static readonly Festival Festival = new Festival(FestivalId, null, new List<FestivalContent>
-        {
-            new FestivalContent(FestivalContentType.LOTTERY, null, null).SetExtension(LotteryFestivalContent.Ext, new LotteryFestivalContent(LotteryId)),
-            new FestivalContent(FestivalContentType.COLLECTION, null, null).SetExtension(CollectionFestivalContent.Ext, new CollectionFestivalContent(CollectionSetId)),
-            new FestivalContent(FestivalContentType.COMMANDER_PATH, null, null).SetExtension(CommanderPathFestivalContent.Ext, new CommanderPathFestivalContent(CommanderPathId)),
-            // The festival's currency: where it drops, the shop selling it for diamonds, the ad
-            // that gives some.
-            new FestivalContent(FestivalContentType.CURRENCY_DROP, null, null).SetExtension(CurrencyDropFestivalContent.Ext,
-                new CurrencyDropFestivalContent(FestivalResource, null, null, null, null, "")),
-            new FestivalContent(FestivalContentType.CURRENCY_SHOP, null, null).SetExtension(CurrencyShopFestivalContent.Ext,
-                new CurrencyShopFestivalContent(301, new CurrencyShopFestivalContent.Types.GuiDependency(CurrencyShopFestivalContent.Types.GuiType.COMMANDER_PATH),
-                    FestivalResource, "LID.CommanderPath.ResourcesPurchased", new List<CurrencyShopFestivalContent.Types.ResourcesPack>
-                    {
-                        new CurrencyShopFestivalContent.Types.ResourcesPack(1, Rarity.COMMON, new List<CurrencyShopFestivalContent.Types.CostAndRewardPerThrone>
-                        {
-                            new CurrencyShopFestivalContent.Types.CostAndRewardPerThrone(1, Price(ResourceType.DIAMOND, 5), 10),
-                        }, null),
-                    })),
-            // The collection's shop, which sells the collectors' pass.
-            new FestivalContent(FestivalContentType.SHOP, null, null).SetExtension(ShopFestivalContent.Ext, new ShopFestivalContent(CollectionShopId)),
-            new FestivalContent(FestivalContentType.SHOW_ADS, null, null).SetExtension(ShowAdsFestivalContent.Ext,
-                new ShowAdsFestivalContent(0, 86400, 1, "commerce_festival", "commerce_festival", ShowAdsFestivalContent.Types.GuiType.COMMANDER_PATH,
-                    new List<Reward> { ResourceReward(FestivalResource, 5) }, null)),
-        });
-
-        /// <summary>
-        /// A collection of two cards in one group; its harvest gives the chest.
-        /// </summary>
-        public static readonly CollectionSet CollectionSet = new CollectionSet(CollectionSetId, null, null, null, null, new List<CollectionGroup>
-        {
-            new CollectionGroup(301, "LID.Collections.Group", null, null, new List<Collection> { new Collection(CollectionId, ChestId, "LID.Collections.Collection", new List<int> { 301, 302 }) }),
-        });
-
-        /// <summary>
-        /// Two prizes on the path, the second unlocked by the first, paid in the festival's currency.
-        /// </summary>
-        public static readonly CommanderPathSettings CommanderPath = new CommanderPathSettings(CommanderPathId,
-            new List<CommanderPathRewardNode> { new CommanderPathRewardNode(1, null), new CommanderPathRewardNode(2, new List<int> { 1 }) },
-            new List<CommanderPathNodeContentsSettings>
-            {
-                new CommanderPathNodeContentsSettings(1, new List<CommanderPathNodeContent>
-                {
-                    new CommanderPathNodeContent(1, new RewardInfo(new Reward(Reward.Types.Type.CHEST_REWARD).SetExtension(ChestReward.Ext, new ChestReward(ChestId, null))), null, Price(FestivalResource, 10), null, null),
-                    new CommanderPathNodeContent(2, new RewardInfo(ResourceReward(ResourceType.DIAMOND, 10)), null, Price(FestivalResource, 20), true, null),
-                }),
-            }, FestivalResource, "", "LID.CommanderPath.Title", "", "", "", "", "", null);
-
         static partial void SettingsCommerce(SettingsEntries settings)
         {
             var premium = new RealPurchase(4.99f, "commerce.premium", "commerce.premium", "commerce.premium");
@@ -208,19 +67,19 @@ namespace GameServer
             {
                 settings.Add(SettingsTags.Quests, quest);
             }
-            settings.Add(SettingsTags.QuestsChapter, Chapter);
+            settings.Add(SettingsTags.QuestsChapter, QuestChapter);
             foreach (Achievement achievement in Achievements)
             {
                 settings.Add(SettingsTags.Achievements, achievement);
             }
-            settings.Add(SettingsTags.FestivalSettings, Festival);
-            settings.Add(SettingsTags.LotterySettings, Lottery);
+            settings.Add(SettingsTags.FestivalSettings, CommerceFestival);
+            settings.Add(SettingsTags.LotterySettings, FestivalLottery);
             settings.Add(SettingsTags.CollectionCards, new CollectionCard(301, "", "LID.Collections.Card1"));
             settings.Add(SettingsTags.CollectionCards, new CollectionCard(302, "", "LID.Collections.Card2"));
-            settings.Add(SettingsTags.CollectionSets, CollectionSet);
+            settings.Add(SettingsTags.CollectionSets, FestivalCollectionSet);
             settings.Add(SettingsTags.CollectorPasses, (IMessageLite) Filled(typeof(CollectorPassSettings), 0, new HashSet<System.Type>(),
                 new Dictionary<string, object> { { "_collectionSetId", CollectionSetId } }));
-            settings.Add(SettingsTags.CommanderPathSettings, CommanderPath);
+            settings.Add(SettingsTags.CommanderPathSettings, FestivalCommanderPath);
             settings.Add(SettingsTags.FestivalShops, new Sh.Settings.FestivalShop(CollectionShopId, new FestivalShopVisual(FestivalShopVisual.Types.Type.COLLECTION),
                 new List<Group> { new Group(301, new List<Group.Types.Category> { new Group.Types.Category("LID.Collections.Shop", new List<Group.Types.SimpleGood> { new Group.Types.SimpleGood(CollectorsPassGoodId) }, null, null, null) }, null) }));
             settings.Add(SettingsTags.FestivalGoods, Good(CollectorsPassGoodId, ShopGood.Types.Type.REWARDS_LIST_GOOD, null, CategoryType.ECONOMY_CATEGORY).SetExtension(RewardListGood.Ext,
@@ -255,83 +114,232 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The settings' fields, those of one tag together, in the order their tags first come.
+        /// Commerce's entries, ids and helpers (apart from the other parts' names).
         /// </summary>
-        private static byte[] GroupSections(byte[] settings)
+        public static class Commerce
         {
-            var sections = new Dictionary<uint, List<byte[]>>();
-            var order = new List<uint>();
-            CodedInputStream input = CodedInputStream.CreateInstance(settings);
-            uint tag;
-            while (input.ReadTag(out tag))
+            public const int ChestId = 301;
+            public const int CheapChestGoodId = 301;
+            public const int DearChestGoodId = 302;
+            public const int DiamondGoodId = 303;
+            public const int PremiumGoodId = 304;
+            public const int PremiumId = 301;
+            public const int OfferId = 301;
+            public const int ChapterId = 301;
+            /// <summary>
+            /// The quests' tasks count what the server keeps: the castle's rooms, the chests opened.
+            /// </summary>
+            public const string RoomsTag = "rooms";
+            public const string OpenedChestsTag = "opened_chests";
+            public const string ChestPrefab = "commerce_chest";
+            public const int OfferRewardPackId = 310;
+
+            public static int LevelRewardPackId(int level)
             {
-                if (!sections.ContainsKey(tag))
-                {
-                    sections[tag] = new List<byte[]>();
-                    order.Add(tag);
-                }
-                sections[tag].Add(input.ReadRawBytes((int) input.ReadRawVarint32()));
+                return 300 + level;
             }
-            using (var memory = new System.IO.MemoryStream())
+
+            public static readonly Chest[] Chests =
             {
-                CodedOutputStream output = CodedOutputStream.CreateInstance(memory);
-                foreach (uint each in order)
+                (Chest) Filled(typeof(Chest), 0, new HashSet<System.Type>(), new Dictionary<string, object>
                 {
-                    foreach (byte[] field in sections[each])
+                    { "_id", ChestId }, { "_name", "LID.Chest.Name" }, { "_rewardPackId", ChestId }, { "_prefab", ChestPrefab },
+                }),
+            };
+
+            /// <summary>
+            /// Reward packs: the chest's (a few diamonds always, and one of two food rewards), and one
+            /// a level from level 2 (id 300 + level), the lottery's prizes', and the offer's.
+            /// </summary>
+            public static readonly ReusableRewardPack[] RewardPacks =
+            {
+                new ReusableRewardPack(ChestId, new RewardPack(new List<RewardElement>
+                {
+                    new RewardElement(null, null, null, ResourceReward(ResourceType.DIAMOND, 5)),
+                    new RewardElement(1, null, null, ResourceReward(ResourceType.FOOD, 20)),
+                    new RewardElement(1, null, null, ResourceReward(ResourceType.FOOD, 40)),
+                })),
+                new ReusableRewardPack(302, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 25)) })),
+                new ReusableRewardPack(303, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.DIAMOND, 10)) })),
+                new ReusableRewardPack(320, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 30)) })),
+                new ReusableRewardPack(321, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.DIAMOND, 20)) })),
+                new ReusableRewardPack(OfferRewardPackId, new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 500)) })),
+            };
+
+            public static readonly Level[] Levels = { new Level(2, 10), new Level(3, 25) };
+
+            public static readonly Quest[] Quests =
+            {
+                new Quest(301, new CounterInfo(2, "LID.Quest.Rooms", new List<string> { RoomsTag }), new List<Reward> { ResourceReward(ResourceType.GOLD, 10), ExperienceReward(10) }, null, null, null, 1, "", null),
+                new Quest(302, new CounterInfo(3, "LID.Quest.OpenChests", new List<string> { OpenedChestsTag }), new List<Reward> { ResourceReward(ResourceType.GOLD, 20) }, null, null, null, 2, "", null),
+            };
+
+            public static readonly Chapter QuestChapter = new Chapter(ChapterId, new List<Chapter.Types.QuestList>
+            {
+                new Chapter.Types.QuestList(new List<int> { 301 }), new Chapter.Types.QuestList(new List<int> { 302 }),
+            }, null);
+
+            public static readonly Achievement[] Achievements =
+            {
+                new Achievement(301, new List<string> { RoomsTag }, new List<Achievement.Types.LevelInfo>
+                {
+                    new Achievement.Types.LevelInfo(1, 2, "LID.Achievement.Rooms", new List<Reward> { ResourceReward(ResourceType.DIAMOND, 5) }, "", "", ""),
+                    new Achievement.Types.LevelInfo(2, 5, "LID.Achievement.Rooms", new List<Reward> { ResourceReward(ResourceType.DIAMOND, 10) }, "", "", ""),
+                }, "LID.Achievement.Rooms", 1, null),
+            };
+
+            /// <summary>
+            /// The festival that runs the collections, the collectors' pass, the commander path and the
+            /// lottery (the events part owns the festivals' zones).
+            /// </summary>
+            public const int CommerceFestivalId = 300;
+            public const int LotteryId = 1;
+
+            /// <summary>
+            /// The lottery's prizes at the first throne grade; the server draws a prize's reward from
+            /// the reward pack of its id.
+            /// </summary>
+            public static readonly Lottery FestivalLottery = new Lottery(LotteryId, ResourceType.PRETZEL, "", new List<Lottery.Types.ThroneLotteryPrizes>
+            {
+                new Lottery.Types.ThroneLotteryPrizes(1, 10, 5, new List<Lottery.Types.LotteryPrize>
+                {
+                    new Lottery.Types.LotteryPrize(320, 3, 1, null, null), new Lottery.Types.LotteryPrize(321, 1, 2, null, null),
+                }, new List<int> { 321 }),
+            });
+
+            public const int CollectionSetId = 301;
+            public const int CollectionId = 301;
+            public const int CommanderPathId = 301;
+            public const ResourceType FestivalResource = ResourceType.PRETZEL;
+            public const int CollectionShopId = 301;
+            public const int CollectorsPassGoodId = 330;
+
+            public static readonly Festival CommerceFestival = new Festival(CommerceFestivalId, null, new List<FestivalContent>
+            {
+                new FestivalContent(FestivalContentType.LOTTERY, null, null).SetExtension(LotteryFestivalContent.Ext, new LotteryFestivalContent(LotteryId)),
+                new FestivalContent(FestivalContentType.COLLECTION, null, null).SetExtension(CollectionFestivalContent.Ext, new CollectionFestivalContent(CollectionSetId)),
+                new FestivalContent(FestivalContentType.COMMANDER_PATH, null, null).SetExtension(CommanderPathFestivalContent.Ext, new CommanderPathFestivalContent(CommanderPathId)),
+                // The festival's currency: where it drops, the shop selling it for diamonds, the ad
+                // that gives some.
+                new FestivalContent(FestivalContentType.CURRENCY_DROP, null, null).SetExtension(CurrencyDropFestivalContent.Ext,
+                    new CurrencyDropFestivalContent(FestivalResource, null, null, null, null, "")),
+                new FestivalContent(FestivalContentType.CURRENCY_SHOP, null, null).SetExtension(CurrencyShopFestivalContent.Ext,
+                    new CurrencyShopFestivalContent(301, new CurrencyShopFestivalContent.Types.GuiDependency(CurrencyShopFestivalContent.Types.GuiType.COMMANDER_PATH),
+                        FestivalResource, "LID.CommanderPath.ResourcesPurchased", new List<CurrencyShopFestivalContent.Types.ResourcesPack>
+                        {
+                            new CurrencyShopFestivalContent.Types.ResourcesPack(1, Rarity.COMMON, new List<CurrencyShopFestivalContent.Types.CostAndRewardPerThrone>
+                            {
+                                new CurrencyShopFestivalContent.Types.CostAndRewardPerThrone(1, Price(ResourceType.DIAMOND, 5), 10),
+                            }, null),
+                        })),
+                // The collection's shop, which sells the collectors' pass.
+                new FestivalContent(FestivalContentType.SHOP, null, null).SetExtension(ShopFestivalContent.Ext, new ShopFestivalContent(CollectionShopId)),
+                new FestivalContent(FestivalContentType.SHOW_ADS, null, null).SetExtension(ShowAdsFestivalContent.Ext,
+                    new ShowAdsFestivalContent(0, 86400, 1, "commerce_festival", "commerce_festival", ShowAdsFestivalContent.Types.GuiType.COMMANDER_PATH,
+                        new List<Reward> { ResourceReward(FestivalResource, 5) }, null)),
+            });
+
+            /// <summary>
+            /// A collection of two cards in one group; its harvest gives the chest.
+            /// </summary>
+            public static readonly CollectionSet FestivalCollectionSet = new CollectionSet(CollectionSetId, null, null, null, null, new List<CollectionGroup>
+            {
+                new CollectionGroup(301, "LID.Collections.Group", null, null, new List<Collection> { new Collection(CollectionId, ChestId, "LID.Collections.Collection", new List<int> { 301, 302 }) }),
+            });
+
+            /// <summary>
+            /// Two prizes on the path, the second unlocked by the first, paid in the festival's currency.
+            /// </summary>
+            public static readonly CommanderPathSettings FestivalCommanderPath = new CommanderPathSettings(CommanderPathId,
+                new List<CommanderPathRewardNode> { new CommanderPathRewardNode(1, null), new CommanderPathRewardNode(2, new List<int> { 1 }) },
+                new List<CommanderPathNodeContentsSettings>
+                {
+                    new CommanderPathNodeContentsSettings(1, new List<CommanderPathNodeContent>
                     {
-                        output.WriteRawVarint32(each);
-                        output.WriteRawVarint32((uint) field.Length);
-                        output.WriteRawBytes(field);
+                        new CommanderPathNodeContent(1, new RewardInfo(new Reward(Reward.Types.Type.CHEST_REWARD).SetExtension(ChestReward.Ext, new ChestReward(ChestId, null))), null, Price(FestivalResource, 10), null, null),
+                        new CommanderPathNodeContent(2, new RewardInfo(ResourceReward(ResourceType.DIAMOND, 10)), null, Price(FestivalResource, 20), true, null),
+                    }),
+                }, FestivalResource, "", "LID.CommanderPath.Title", "", "", "", "", "", null);
+
+            /// <summary>
+            /// The settings' fields, those of one tag together, in the order their tags first come.
+            /// </summary>
+            internal static byte[] GroupSections(byte[] settings)
+            {
+                var sections = new Dictionary<uint, List<byte[]>>();
+                var order = new List<uint>();
+                CodedInputStream input = CodedInputStream.CreateInstance(settings);
+                uint tag;
+                while (input.ReadTag(out tag))
+                {
+                    if (!sections.ContainsKey(tag))
+                    {
+                        sections[tag] = new List<byte[]>();
+                        order.Add(tag);
                     }
+                    sections[tag].Add(input.ReadRawBytes((int) input.ReadRawVarint32()));
                 }
-                output.Flush();
-                return memory.ToArray();
+                using (var memory = new System.IO.MemoryStream())
+                {
+                    CodedOutputStream output = CodedOutputStream.CreateInstance(memory);
+                    foreach (uint each in order)
+                    {
+                        foreach (byte[] field in sections[each])
+                        {
+                            output.WriteRawVarint32(each);
+                            output.WriteRawVarint32((uint) field.Length);
+                            output.WriteRawBytes(field);
+                        }
+                    }
+                    output.Flush();
+                    return memory.ToArray();
+                }
             }
-        }
 
-        /// <summary>
-        /// A list of the shop's section with these entries added, those of a key already there left
-        /// out.
-        /// </summary>
-        private static void JoinShop<T>(SettingsEntries settings, string parameter, List<T> entries, System.Func<T, int> key)
-        {
-            Dictionary<string, object> values;
-            object set;
-            var joined = settings.Values.TryGetValue(typeof(Shop), out values) && values.TryGetValue(parameter, out set) ? ((IEnumerable<T>) set).ToList() : new List<T>();
-            joined.AddRange(entries.Where(entry => joined.All(other => key(other) != key(entry))));
-            settings.SetValue(typeof(Shop), parameter, joined);
-        }
+            /// <summary>
+            /// A list of the shop's section with these entries added, those of a key already there left
+            /// out.
+            /// </summary>
+            internal static void JoinShop<T>(SettingsEntries settings, string parameter, List<T> entries, System.Func<T, int> key)
+            {
+                Dictionary<string, object> values;
+                object set;
+                var joined = settings.Values.TryGetValue(typeof(Shop), out values) && values.TryGetValue(parameter, out set) ? ((IEnumerable<T>) set).ToList() : new List<T>();
+                joined.AddRange(entries.Where(entry => joined.All(other => key(other) != key(entry))));
+                settings.SetValue(typeof(Shop), parameter, joined);
+            }
 
-        public const int LotteryFlagId = 301;
-        public const int CollectionFlagId = 302;
+            public const int LotteryFlagId = 301;
+            public const int CollectionFlagId = 302;
 
-        /// <summary>
-        /// A customization item like the default one, obtained from a source group.
-        /// </summary>
-        private static CustomizeCastleItemInfo LimitedItem(CustomizeCastleItemInfo like, int id, int sourceGroupId)
-        {
-            return new CustomizeCastleItemInfo(id, new CustomizeCastleItemObtainRules(null, sourceGroupId), null, like.FlagType, like.IconName, like.MeshName,
-                like.TextureName, like.PrefabName, like.BattlePrefabName, like.MainSound, like.SkySound, like.WaterfallSound, like.BackgroundSound, like.BadgeIcon, null);
-        }
+            /// <summary>
+            /// A customization item like the default one, obtained from a source group.
+            /// </summary>
+            internal static CustomizeCastleItemInfo LimitedItem(CustomizeCastleItemInfo like, int id, int sourceGroupId)
+            {
+                return new CustomizeCastleItemInfo(id, new CustomizeCastleItemObtainRules(null, sourceGroupId), null, like.FlagType, like.IconName, like.MeshName,
+                    like.TextureName, like.PrefabName, like.BattlePrefabName, like.MainSound, like.SkySound, like.WaterfallSound, like.BackgroundSound, like.BadgeIcon, null);
+            }
 
-        private static ShopGood Good(int id, ShopGood.Types.Type type, Resources price, CategoryType category)
-        {
-            return new ShopGood(id, type, price ?? new Resources(new List<Resources.Types.ResourceValue>()), category, null, null, null, null, null, null);
-        }
+            internal static ShopGood Good(int id, ShopGood.Types.Type type, Resources price, CategoryType category)
+            {
+                return new ShopGood(id, type, price ?? new Resources(new List<Resources.Types.ResourceValue>()), category, null, null, null, null, null, null);
+            }
 
-        public static Resources Price(ResourceType type, int value)
-        {
-            return new Resources(new List<Resources.Types.ResourceValue> { new Resources.Types.ResourceValue(type, value) });
-        }
+            public static Resources Price(ResourceType type, int value)
+            {
+                return new Resources(new List<Resources.Types.ResourceValue> { new Resources.Types.ResourceValue(type, value) });
+            }
 
-        public static Reward ResourceReward(ResourceType type, int value)
-        {
-            return new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(ResourcesReward.Ext, new ResourcesReward(Price(type, value)));
-        }
+            public static Reward ResourceReward(ResourceType type, int value)
+            {
+                return new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(ResourcesReward.Ext, new ResourcesReward(Price(type, value)));
+            }
 
-        public static Reward ExperienceReward(int experience)
-        {
-            return new Reward(Reward.Types.Type.EXPERIENCE_REWARD).SetExtension(Sh.ServerInteraction.ExperienceReward.Ext, new Sh.ServerInteraction.ExperienceReward(experience));
+            public static Reward ExperienceReward(int experience)
+            {
+                return new Reward(Reward.Types.Type.EXPERIENCE_REWARD).SetExtension(Sh.ServerInteraction.ExperienceReward.Ext, new Sh.ServerInteraction.ExperienceReward(experience));
+            }
         }
     }
 }

@@ -28,7 +28,7 @@ namespace GameServer
             /// <summary>
             /// The collection's cards (a new player has one of each) and its harvests.
             /// </summary>
-            public readonly Dictionary<int, int> Cards = GameResources.CollectionSet.CollectionGroupsList
+            public readonly Dictionary<int, int> Cards = GameResources.Commerce.FestivalCollectionSet.CollectionGroupsList
                 .SelectMany(group => group.CollectionsList).SelectMany(collection => collection.CardIdsList).Distinct().ToDictionary(card => card, card => 1);
             public readonly Dictionary<int, int> Harvests = new Dictionary<int, int>();
             public readonly List<FestivalCommanderPathState.Types.UnlockedSlot> UnlockedSlots = new List<FestivalCommanderPathState.Types.UnlockedSlot>();
@@ -73,30 +73,30 @@ namespace GameServer
             location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.GOLD, 100));
             location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.DIAMOND, 10));
             // Two chests in the storage, to open.
-            location.StoredItems.Add(new StoredItem(new ItemEntry(ItemEntry.Types.Type.CHEST_ITEM).SetExtension(ChestEntry.Ext, new ChestEntry(GameResources.ChestId)), 300, 2));
+            location.StoredItems.Add(new StoredItem(new ItemEntry(ItemEntry.Types.Type.CHEST_ITEM).SetExtension(ChestEntry.Ext, new ChestEntry(GameResources.Commerce.ChestId)), 300, 2));
         }
 
         partial void PushesCommerce(int gameId, int now, List<BaseResponse> pushes)
         {
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.PREMIUM_ACCOUNT_STATE, null, now)
-                .SetExtension(PremiumAccountStateResponse.Cmd, new PremiumAccountStateResponse(GameResources.PremiumId, 0)));
+                .SetExtension(PremiumAccountStateResponse.Cmd, new PremiumAccountStateResponse(GameResources.Commerce.PremiumId, 0)));
             // The active offers go with the location (the client takes the location's list as the
             // whole of them once the location is shown).
             LocationResponse location = pushes[0].GetExtension(LocationResponse.Cmd);
             pushes[0] = new BaseResponse(pushes[0].Type, pushes[0].Number, now).SetExtension(LocationResponse.Cmd, new LocationResponse(location.Location,
                 location.CurrentTime, location.Character, location.PlayerExtendedInfo, location.OffersList.Concat(new[]
                 {
-                    new OfferState(GameResources.OfferId, now + 3 * 86400, now).SetExtension(RewardsOfferState.Ext,
-                        new RewardsOfferState(Draw(GameResources.OfferRewardPackId), null, null)),
+                    new OfferState(GameResources.Commerce.OfferId, now + 3 * 86400, now).SetExtension(RewardsOfferState.Ext,
+                        new RewardsOfferState(Draw(GameResources.Commerce.OfferRewardPackId), null, null)),
                 }).ToList(), location.PeriodicGoodsCooldownsDEPRECATEDList, location.ShopEntry, location.AdsEnabledTrainRoomIdsList,
                 location.CustomizeCastleState, location.AbTests, location.HeroEnabled));
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.ACHIEVEMENT_STATE, null, now)
-                .SetExtension(AchievementStateResponse.Cmd, new AchievementStateResponse(GameResources.Achievements.Select(AchievementEntryOf).ToList())));
+                .SetExtension(AchievementStateResponse.Cmd, new AchievementStateResponse(GameResources.Commerce.Achievements.Select(AchievementEntryOf).ToList())));
             // The festival runs from a day ago for a week.
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.FESTIVAL_STATE, null, now)
                 .SetExtension(FestivalStateResponse.Cmd, new FestivalStateResponse(null, new List<FestivalEntry>
                 {
-                    new FestivalEntry(GameResources.FestivalId, now - 86400, now + 6 * 86400, FestivalContentStates(CommerceOf(gameId), null)),
+                    new FestivalEntry(GameResources.Commerce.CommerceFestivalId, now - 86400, now + 6 * 86400, FestivalContentStates(CommerceOf(gameId), null)),
                 }, null)));
             pushes.Add(RateMeStateOf(gameId, now));
         }
@@ -112,14 +112,14 @@ namespace GameServer
                     answer = Pack(new[]
                     {
                         new BaseResponse(BaseResponse.Types.Type.OPEN_CHEST_RESULT, request.Number, now)
-                            .SetExtension(OpenChestResponse.Cmd, new OpenChestResponse(chestId, Draw(GameResources.Chests.First(chest => chest.Id == chestId).RewardPackId))),
+                            .SetExtension(OpenChestResponse.Cmd, new OpenChestResponse(chestId, Draw(GameResources.Commerce.Chests.First(chest => chest.Id == chestId).RewardPackId))),
                         // A quest counts the chests opened.
                         new BaseResponse(BaseResponse.Types.Type.QUEST_CHANGES, null, now).SetExtension(QuestChangesResponse.Cmd, new QuestChangesResponse()),
                     });
                     break;
                 case BaseRequest.Types.Type.GET_QUEST_STATE:
                     answer = new BaseResponse(BaseResponse.Types.Type.QUEST_STATE, request.Number, now)
-                        .SetExtension(QuestStateResponse.Cmd, new QuestStateResponse(GameResources.ChapterId, new List<Reward>(), QuestEntries(state), null, now + 86400));
+                        .SetExtension(QuestStateResponse.Cmd, new QuestStateResponse(GameResources.Commerce.ChapterId, new List<Reward>(), QuestEntries(state), null, now + 86400));
                     break;
                 case BaseRequest.Types.Type.CLAIM_QUEST_REWARD:
                     int questId = request.GetExtension(ClaimQuestRewardRequest.Cmd).QuestId;
@@ -132,13 +132,13 @@ namespace GameServer
                     break;
                 case BaseRequest.Types.Type.CLAIM_LEVEL_REWARD:
                     int level = request.GetExtension(ClaimLevelRewardRequest.Cmd).Level;
-                    if (level != state.LastRewardedLevel + 1 || GameResources.Levels.All(each => each.Level_ != level))
+                    if (level != state.LastRewardedLevel + 1 || GameResources.Commerce.Levels.All(each => each.Level_ != level))
                     {
                         break;
                     }
                     state.LastRewardedLevel = level;
                     answer = new BaseResponse(BaseResponse.Types.Type.LEVEL_REWARDS, request.Number, now)
-                        .SetExtension(LevelRewardsResponse.Cmd, new LevelRewardsResponse(level, Draw(GameResources.LevelRewardPackId(level))));
+                        .SetExtension(LevelRewardsResponse.Cmd, new LevelRewardsResponse(level, Draw(GameResources.Commerce.LevelRewardPackId(level))));
                     break;
                 case BaseRequest.Types.Type.SET_RATE_ME_STATE:
                     state.RateMe = request.GetExtension(SetRateMeStateRequest.Cmd).State;
@@ -149,7 +149,7 @@ namespace GameServer
                 case BaseRequest.Types.Type.SPIN_LOTTERY:
                     // One of the prizes not yet won as often as it may be.
                     LotteryState(null, now, state);
-                    var open = GameResources.Lottery.ThroneGradePrizesList[0].PrizesList
+                    var open = GameResources.Commerce.FestivalLottery.ThroneGradePrizesList[0].PrizesList
                         .Where(prize => state.Prizes.First(each => each.PrizeId == prize.Id).GivenCount < prize.MaxReceiveCount).ToList();
                     int won;
                     lock (_random) won = open[_random.Next(open.Count)].Id;
@@ -157,11 +157,11 @@ namespace GameServer
                     LotteryStateResponse.Types.LotteryPrizeEntry prize = state.Prizes[index];
                     state.Prizes[index] = new LotteryStateResponse.Types.LotteryPrizeEntry(won, prize.GeneratedReward, null, prize.GivenCount + 1);
                     answer = new BaseResponse(BaseResponse.Types.Type.SPIN_LOTTERY_REWARD, request.Number, now)
-                        .SetExtension(SpinLotteryRewardResponse.Cmd, new SpinLotteryRewardResponse(GameResources.LotteryId, won, prize.GeneratedReward));
+                        .SetExtension(SpinLotteryRewardResponse.Cmd, new SpinLotteryRewardResponse(GameResources.Commerce.LotteryId, won, prize.GeneratedReward));
                     break;
                 case BaseRequest.Types.Type.HARVEST_COLLECTION_REWARD:
                     // One card of each is spent for the collection's chest, opened at once.
-                    Collection collection = GameResources.CollectionSet.CollectionGroupsList.SelectMany(group => group.CollectionsList)
+                    Collection collection = GameResources.Commerce.FestivalCollectionSet.CollectionGroupsList.SelectMany(group => group.CollectionsList)
                         .First(each => each.Id == request.GetExtension(HarvestCollectionRewardRequest.Cmd).Id);
                     if (collection.CardIdsList.Any(card => state.Cards[card] == 0))
                     {
@@ -175,24 +175,24 @@ namespace GameServer
                     state.Harvests.TryGetValue(collection.Id, out harvests);
                     state.Harvests[collection.Id] = harvests + 1;
                     answer = new BaseResponse(BaseResponse.Types.Type.OPEN_CHEST_RESULT, request.Number, now).SetExtension(OpenChestResponse.Cmd,
-                        new OpenChestResponse(collection.RewardChestId, Draw(GameResources.Chests.First(chest => chest.Id == collection.RewardChestId).RewardPackId)));
+                        new OpenChestResponse(collection.RewardChestId, Draw(GameResources.Commerce.Chests.First(chest => chest.Id == collection.RewardChestId).RewardPackId)));
                     break;
                 case BaseRequest.Types.Type.UNLOCK_COMMANDER_PATH_SLOT:
                     int slot = request.GetExtension(UnlockCommanderPathSlotRequest.Cmd).SlotId;
-                    Reward slotReward = GameResources.CommanderPath.NodeContentsByThroneLevelList[0].ContentsList.First(content => content.NodeId == slot).RewardInfo.Reward;
+                    Reward slotReward = GameResources.Commerce.FestivalCommanderPath.NodeContentsByThroneLevelList[0].ContentsList.First(content => content.NodeId == slot).RewardInfo.Reward;
                     state.UnlockedSlots.Add(new FestivalCommanderPathState.Types.UnlockedSlot(slot, slotReward));
                     // The prize, then the path's state with it unlocked.
                     answer = Pack(new[]
                     {
                         new BaseResponse(BaseResponse.Types.Type.COMMANDER_PATH_SLOT_REWARD, request.Number, now)
-                            .SetExtension(CommanderPathSlotRewardResponse.Cmd, new CommanderPathSlotRewardResponse(GameResources.CommanderPathId, slot, slotReward)),
+                            .SetExtension(CommanderPathSlotRewardResponse.Cmd, new CommanderPathSlotRewardResponse(GameResources.Commerce.CommanderPathId, slot, slotReward)),
                         new BaseResponse(BaseResponse.Types.Type.FESTIVAL_CONTENT_STATE_BY_TYPE, null, now).SetExtension(FestivalContentStateByTypeResponse.Cmd,
-                            new FestivalContentStateByTypeResponse(GameResources.FestivalId, FestivalContentStates(state, FestivalContentType.COMMANDER_PATH))),
+                            new FestivalContentStateByTypeResponse(GameResources.Commerce.CommerceFestivalId, FestivalContentStates(state, FestivalContentType.COMMANDER_PATH))),
                     });
                     break;
                 case BaseRequest.Types.Type.GET_FESTIVAL_CONTENT_STATE_BY_TYPE:
                     var asked = request.GetExtension(GetFestivalContentStateByTypeRequest.Cmd);
-                    if (asked.FestivalId == GameResources.FestivalId)
+                    if (asked.FestivalId == GameResources.Commerce.CommerceFestivalId)
                     {
                         answer = new BaseResponse(BaseResponse.Types.Type.FESTIVAL_CONTENT_STATE_BY_TYPE, request.Number, now).SetExtension(FestivalContentStateByTypeResponse.Cmd,
                             new FestivalContentStateByTypeResponse(asked.FestivalId, FestivalContentStates(state, asked.ContentType)));
@@ -211,10 +211,10 @@ namespace GameServer
                 new FestivalContentState(FestivalContentType.COLLECTION).SetExtension(FestivalCollectionsState.Ext, new FestivalCollectionsState(new CollectionsEntry(null, false,
                     state.Cards.Select(card => new CollectionsEntry.Types.CardInfo(card.Key, card.Value)).ToList(), null,
                     state.Harvests.Select(harvest => new CollectionsEntry.Types.HarvestedCollectionInfo(harvest.Key, false, harvest.Value)).ToList()))),
-                new FestivalContentState(FestivalContentType.SHOP).SetExtension(FestivalShopContentState.Ext, new FestivalShopContentState(GameResources.CollectionShopId,
-                    301, true, null, null, new List<int> { GameResources.CollectorsPassGoodId }, null, null)),
+                new FestivalContentState(FestivalContentType.SHOP).SetExtension(FestivalShopContentState.Ext, new FestivalShopContentState(GameResources.Commerce.CollectionShopId,
+                    301, true, null, null, new List<int> { GameResources.Commerce.CollectorsPassGoodId }, null, null)),
                 new FestivalContentState(FestivalContentType.COMMANDER_PATH).SetExtension(FestivalCommanderPathState.Ext,
-                    new FestivalCommanderPathState(GameResources.CommanderPathId, null, state.UnlockedSlots)),
+                    new FestivalCommanderPathState(GameResources.Commerce.CommanderPathId, null, state.UnlockedSlots)),
             };
             return states.Where(each => type == null || each.Type == type).ToList();
         }
@@ -224,7 +224,7 @@ namespace GameServer
         /// </summary>
         private BaseResponse LotteryState(int? number, int now, CommerceState state)
         {
-            Lottery.Types.ThroneLotteryPrizes grade = GameResources.Lottery.ThroneGradePrizesList[0];
+            Lottery.Types.ThroneLotteryPrizes grade = GameResources.Commerce.FestivalLottery.ThroneGradePrizesList[0];
             lock (state)
             {
                 if (state.Prizes == null)
@@ -233,7 +233,7 @@ namespace GameServer
                 }
             }
             return new BaseResponse(BaseResponse.Types.Type.LOTTERY_STATE, number, now)
-                .SetExtension(LotteryStateResponse.Cmd, new LotteryStateResponse(GameResources.LotteryId, grade.ThroneGrade, state.Prizes));
+                .SetExtension(LotteryStateResponse.Cmd, new LotteryStateResponse(GameResources.Commerce.LotteryId, grade.ThroneGrade, state.Prizes));
         }
 
         /// <summary>
@@ -243,10 +243,10 @@ namespace GameServer
         private static List<QuestEntry> QuestEntries(CommerceState state)
         {
             var entries = new List<QuestEntry>();
-            foreach (Chapter.Types.QuestList chain in GameResources.Chapter.QuestListsList)
+            foreach (Chapter.Types.QuestList chain in GameResources.Commerce.QuestChapter.QuestListsList)
             {
                 Quest quest = chain.QuestsList.Where(id => !state.ClaimedQuests.Contains(id))
-                    .Select(id => GameResources.Quests.First(each => each.Id == id)).FirstOrDefault();
+                    .Select(id => GameResources.Commerce.Quests.First(each => each.Id == id)).FirstOrDefault();
                 if (quest != null)
                 {
                     int progress = Math.Min(Counter(quest.Task.TagsList, state), quest.Task.Limit);
@@ -258,8 +258,8 @@ namespace GameServer
 
         private static int Counter(IList<string> tags, CommerceState state)
         {
-            return tags.Contains(GameResources.RoomsTag) ? GameResources.Rooms.Length
-                : tags.Contains(GameResources.OpenedChestsTag) ? state.OpenedChests : 0;
+            return tags.Contains(GameResources.Commerce.RoomsTag) ? GameResources.Rooms.Length
+                : tags.Contains(GameResources.Commerce.OpenedChestsTag) ? state.OpenedChests : 0;
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace GameServer
         /// </summary>
         private List<Reward> Draw(int packId)
         {
-            ReusableRewardPack pack = GameResources.RewardPacks.FirstOrDefault(each => each.Id == packId);
+            ReusableRewardPack pack = GameResources.Commerce.RewardPacks.FirstOrDefault(each => each.Id == packId);
             return pack == null ? new List<Reward>() : Draw(pack.RewardPack);
         }
 

@@ -87,7 +87,7 @@ namespace Game.Tests
             Assert.IsType<MainStateShop>(Game.Instance.Location.GetState());
             Assert.True(Gui.HasDialog<ShopDialog>());
             var goods = ShopManager.GetShop<NormalShop>().GetAllVisibleGoods();
-            var chest = (BaseShopGoodEntity) goods.First(good => good.GetId().AsInt() == GameResources.CheapChestGoodId);
+            var chest = (BaseShopGoodEntity) goods.First(good => good.GetId().AsInt() == GameResources.Commerce.CheapChestGoodId);
             var before = Resources;
             // The purchase dialog's buy button.
             Assert.True(chest.TryCompletePurchase());
@@ -98,11 +98,11 @@ namespace Game.Tests
             Assert.Equal(before[ResourceType.GOLD] - 50, Game.Instance.Location.OurResources.Current[ResourceType.GOLD]);
 
             before = Resources;
-            var dear = (BaseShopGoodEntity) goods.First(good => good.GetId().AsInt() == GameResources.DearChestGoodId);
+            var dear = (BaseShopGoodEntity) goods.First(good => good.GetId().AsInt() == GameResources.Commerce.DearChestGoodId);
             Assert.False(dear.TryCompletePurchase());
             Assert.True(Gui.HasDialog<BuyForResourceDialog>());
             Gui.TryPerformActionOnActiveDialog<BuyForResourceDialog>(dialog => dialog.Hide(true));
-            var diamonds = goods.First(good => good.GetId().AsInt() == GameResources.DiamondGoodId);
+            var diamonds = goods.First(good => good.GetId().AsInt() == GameResources.Commerce.DiamondGoodId);
             diamonds.TryPurchase();
             _game.Step(30);
             Assert.True((Resources - before).IsEmpty());
@@ -193,13 +193,13 @@ namespace Game.Tests
         {
             // A commander path prize the player cannot pay opens the currency shop; a pack of the
             // festival's currency bought for diamonds pays it.
-            Assert.True(_game.StepUntil(() => Main.Instance.Session.Festival.HasActiveFestival(GameResources.FestivalId), 300), "the festival runs");
-            var path = Main.Instance.Session.CommanderPaths.GetCommanderPath(GameResources.CommanderPathId);
+            Assert.True(_game.StepUntil(() => Main.Instance.Session.Festival.HasActiveFestival(GameResources.Commerce.CommerceFestivalId), 300), "the festival runs");
+            var path = Main.Instance.Session.CommanderPaths.GetCommanderPath(GameResources.Commerce.CommanderPathId);
             Assert.False(path.UnlockPrize(1, null));
             Assert.True(Gui.HasDialog<CurrencyShopDialog>());
             var before = Resources;
             Gui.TryPerformActionOnActiveDialog<CurrencyShopDialog>(shop => Field<List<CurrencyShopItem>>(shop, "_items")[0].OnClick());
-            Assert.Equal(before[GameResources.FestivalResource] + 10, Game.Instance.Location.OurResources.Current[GameResources.FestivalResource]);
+            Assert.Equal(before[GameResources.Commerce.FestivalResource] + 10, Game.Instance.Location.OurResources.Current[GameResources.Commerce.FestivalResource]);
             Assert.Equal(before[ResourceType.DIAMOND] - 5, Game.Instance.Location.OurResources.Current[ResourceType.DIAMOND]);
             Gui.CloseActiveDialogs();
             int chests = Game.Instance.Location.Storage.Chests.Sum(chest => chest.Count);
@@ -207,10 +207,10 @@ namespace Game.Tests
             Assert.True(_game.StepUntil(() => path.GetNode(1).IsPurchased, 300), "the prize is unlocked");
             // The prize, a chest, goes to the storage.
             Assert.Equal(chests + 1, Game.Instance.Location.Storage.Chests.Sum(chest => chest.Count));
-            Assert.Equal(before[GameResources.FestivalResource], Game.Instance.Location.OurResources.Current[GameResources.FestivalResource]);
+            Assert.Equal(before[GameResources.Commerce.FestivalResource], Game.Instance.Location.OurResources.Current[GameResources.Commerce.FestivalResource]);
 
             // The collectors' pass, sold in the collection's shop for real money, stays unpaid.
-            var set = Main.Instance.Session.Collections.GetCollectionSet(GameResources.CollectionSetId);
+            var set = Main.Instance.Session.Collections.GetCollectionSet(GameResources.Commerce.CollectionSetId);
             set.GetCollectorsPass().OpenCollectorPassDialog();
             BuyShopGoodEntityButton buy = null;
             Assert.True(Gui.TryPerformActionOnActiveDialog<Sh.UnityUI.Dialogs.Collections.CollectorPassDialog>(dialog => buy = dialog.GetPurchaseButton()));
@@ -219,7 +219,7 @@ namespace Game.Tests
             Assert.False(set.GetCollectorsPass().IsCollectorsPassEnabled());
             Gui.CloseActiveDialogs();
 
-            OpenLimitedItem(GameResources.LotteryFlagId);
+            OpenLimitedItem(GameResources.Commerce.LotteryFlagId);
             Assert.True(Gui.HasDialog<LotteryDialog>());
             Gui.CloseActiveDialogs();
             _game.Step(10);
@@ -228,16 +228,16 @@ namespace Game.Tests
         [Fact]
         public void TheFestivalsCollectionIsHarvestedForItsChest()
         {
-            Assert.True(_game.StepUntil(() => Main.Instance.Session.Festival.HasActiveFestival(GameResources.FestivalId), 300), "the festival runs");
-            var set = Main.Instance.Session.Collections.GetCollectionSet(GameResources.CollectionSetId);
-            Assert.True(set.GetProgress().IsCollectionReadyToHarvest(GameResources.CollectionId), "the collection's cards came");
+            Assert.True(_game.StepUntil(() => Main.Instance.Session.Festival.HasActiveFestival(GameResources.Commerce.CommerceFestivalId), 300), "the festival runs");
+            var set = Main.Instance.Session.Collections.GetCollectionSet(GameResources.Commerce.CollectionSetId);
+            Assert.True(set.GetProgress().IsCollectionReadyToHarvest(GameResources.Commerce.CollectionId), "the collection's cards came");
             var before = Resources;
             // The collection page's harvest button: the cards go, the collection's chest opens.
-            set.GetProgress().CollectRewardsForCollection(GameResources.CollectionId);
+            set.GetProgress().CollectRewardsForCollection(GameResources.Commerce.CollectionId);
             Continue();
             Assert.Equal(before[ResourceType.DIAMOND] + 5, Game.Instance.Location.OurResources.Current[ResourceType.DIAMOND]);
-            Assert.False(set.GetProgress().IsCollectionReadyToHarvest(GameResources.CollectionId));
-            Assert.True(set.GetProgress().IsCollectionHarvestedAtLeastOnce(GameResources.CollectionId));
+            Assert.False(set.GetProgress().IsCollectionReadyToHarvest(GameResources.Commerce.CollectionId));
+            Assert.True(set.GetProgress().IsCollectionHarvestedAtLeastOnce(GameResources.Commerce.CollectionId));
             Gui.CloseActiveDialogs();
             _game.Step(10);
         }
@@ -252,12 +252,12 @@ namespace Game.Tests
             Assert.False(Gui.HasDialog<OpenChestDialog>());
             Assert.Equal(chests, Game.Instance.Location.Storage.Chests.Sum(chest => chest.Count));
 
-            var lottery = Main.Instance.Session.Lotteries.GetLottery(GameResources.LotteryId);
+            var lottery = Main.Instance.Session.Lotteries.GetLottery(GameResources.Commerce.LotteryId);
             Assert.True(_game.StepUntil(() => lottery.CurrentLottery.IsInitialized(), 300));
             Gui.ShowDialog<LotteryDialog>().Init(lottery);
             Watch();
             // Too little of the festival's currency: what the checker offers shows instead.
-            Assert.True(before[GameResources.FestivalResource] < lottery.CurrentLottery.GetResourcesSpinPrice());
+            Assert.True(before[GameResources.Commerce.FestivalResource] < lottery.CurrentLottery.GetResourcesSpinPrice());
             Gui.TryPerformActionOnActiveDialog<LotteryDialog>(dialog => dialog.OnResourceSpinClick());
             Assert.False(lottery.IsLocked());
             Assert.NotEmpty(_shown);
@@ -276,8 +276,8 @@ namespace Game.Tests
             Continue();
             Assert.Equal(before[ResourceType.DIAMOND] + 5, Game.Instance.Location.OurResources.Current[ResourceType.DIAMOND]);
 
-            Assert.True(Main.Instance.Session.Lotteries.HasLottery(GameResources.LotteryId));
-            var lottery = Main.Instance.Session.Lotteries.GetLottery(GameResources.LotteryId);
+            Assert.True(Main.Instance.Session.Lotteries.HasLottery(GameResources.Commerce.LotteryId));
+            var lottery = Main.Instance.Session.Lotteries.GetLottery(GameResources.Commerce.LotteryId);
             Assert.True(_game.StepUntil(() => lottery.CurrentLottery.IsInitialized(), 300));
             Gui.ShowDialog<LotteryDialog>().Init(lottery);
             before = Resources;
