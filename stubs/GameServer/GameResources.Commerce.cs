@@ -333,7 +333,7 @@ namespace GameServer
 
             public static Reward ResourceReward(ResourceType type, int value)
             {
-                return new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(ResourcesReward.Ext, new ResourcesReward(Price(type, value)));
+                return new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(Sh.ServerInteraction.ResourcesReward.Ext, new Sh.ServerInteraction.ResourcesReward(Price(type, value)));
             }
 
             public static Reward ExperienceReward(int experience)
