@@ -105,9 +105,6 @@ namespace GameServer
 
         static partial void FilesCommerce(Dictionary<string, byte[]> files)
         {
-            // The client indexes each settings section at its first field, so a list's entries must
-            // stand together: the first level (written before the parts' lists) joins the others.
-            files[LoadStaticDataTask.SettingsFileName] = GroupSections(files[LoadStaticDataTask.SettingsFileName]);
             // The chest's graphics, one blank prefab in the chest's bundle (as ChestResourcesManager
             // names it).
             files["assets/chests/" + DeviceUtils.Platform() + "/" + ChestPrefab + "_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("GameObject " + ChestPrefab);
@@ -260,41 +257,6 @@ namespace GameServer
                         new CommanderPathNodeContent(2, new RewardInfo(ResourceReward(ResourceType.DIAMOND, 10)), null, Price(FestivalResource, 20), true, null),
                     }),
                 }, FestivalResource, "", "LID.CommanderPath.Title", "", "", "", "", "", null);
-
-            /// <summary>
-            /// The settings' fields, those of one tag together, in the order their tags first come.
-            /// </summary>
-            internal static byte[] GroupSections(byte[] settings)
-            {
-                var sections = new Dictionary<uint, List<byte[]>>();
-                var order = new List<uint>();
-                CodedInputStream input = CodedInputStream.CreateInstance(settings);
-                uint tag;
-                while (input.ReadTag(out tag))
-                {
-                    if (!sections.ContainsKey(tag))
-                    {
-                        sections[tag] = new List<byte[]>();
-                        order.Add(tag);
-                    }
-                    sections[tag].Add(input.ReadRawBytes((int) input.ReadRawVarint32()));
-                }
-                using (var memory = new System.IO.MemoryStream())
-                {
-                    CodedOutputStream output = CodedOutputStream.CreateInstance(memory);
-                    foreach (uint each in order)
-                    {
-                        foreach (byte[] field in sections[each])
-                        {
-                            output.WriteRawVarint32(each);
-                            output.WriteRawVarint32((uint) field.Length);
-                            output.WriteRawBytes(field);
-                        }
-                    }
-                    output.Flush();
-                    return memory.ToArray();
-                }
-            }
 
             /// <summary>
             /// A list of the shop's section with these entries added, those of a key already there left

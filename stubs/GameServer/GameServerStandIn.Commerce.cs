@@ -68,10 +68,6 @@ namespace GameServer
 
         static partial void LocationCommerce(NewLocation location, int now)
         {
-            // The gold the shop's chest asks for and the diamonds of a lottery spin and a pack of
-            // the festival's currency (the base part gives the starting resources).
-            location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.GOLD, 100));
-            location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.DIAMOND, 10));
             // Two chests in the storage, to open.
             location.StoredItems.Add(new StoredItem(new ItemEntry(ItemEntry.Types.Type.CHEST_ITEM).SetExtension(ChestEntry.Ext, new ChestEntry(GameResources.Commerce.ChestId)), 300, 2));
         }
@@ -80,16 +76,6 @@ namespace GameServer
         {
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.PREMIUM_ACCOUNT_STATE, null, now)
                 .SetExtension(PremiumAccountStateResponse.Cmd, new PremiumAccountStateResponse(GameResources.Commerce.PremiumId, 0)));
-            // The active offers go with the location (the client takes the location's list as the
-            // whole of them once the location is shown).
-            LocationResponse location = pushes[0].GetExtension(LocationResponse.Cmd);
-            pushes[0] = new BaseResponse(pushes[0].Type, pushes[0].Number, now).SetExtension(LocationResponse.Cmd, new LocationResponse(location.Location,
-                location.CurrentTime, location.Character, location.PlayerExtendedInfo, location.OffersList.Concat(new[]
-                {
-                    new OfferState(GameResources.Commerce.OfferId, now + 3 * 86400, now).SetExtension(RewardsOfferState.Ext,
-                        new RewardsOfferState(Draw(GameResources.Commerce.OfferRewardPackId), null, null)),
-                }).ToList(), location.PeriodicGoodsCooldownsDEPRECATEDList, location.ShopEntry, location.AdsEnabledTrainRoomIdsList,
-                location.CustomizeCastleState, location.AbTests, location.HeroEnabled));
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.ACHIEVEMENT_STATE, null, now)
                 .SetExtension(AchievementStateResponse.Cmd, new AchievementStateResponse(GameResources.Commerce.Achievements.Select(AchievementEntryOf).ToList())));
             // The festival runs from a day ago for a week.
@@ -99,6 +85,16 @@ namespace GameServer
                     new FestivalEntry(GameResources.Commerce.CommerceFestivalId, now - 86400, now + 6 * 86400, FestivalContentStates(CommerceOf(gameId), null)),
                 }, null)));
             pushes.Add(RateMeStateOf(gameId, now));
+        }
+
+        /// <summary>
+        /// The active offer goes with the location (the client takes the location's list as the
+        /// whole of them once the location is shown).
+        /// </summary>
+        partial void OffersCommerce(int gameId, int now, List<OfferState> offers)
+        {
+            offers.Add(new OfferState(GameResources.Commerce.OfferId, now + 3 * 86400, now).SetExtension(RewardsOfferState.Ext,
+                new RewardsOfferState(Draw(GameResources.Commerce.OfferRewardPackId), null, null)));
         }
 
         partial void AnswerCommerce(BaseRequest request, int gameId, int now, ref BaseResponse answer)

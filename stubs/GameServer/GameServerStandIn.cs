@@ -203,6 +203,11 @@ namespace GameServer
         partial void AnswerCommerce(BaseRequest request, int gameId, int now, ref BaseResponse answer);
         partial void AnswerEvents(BaseRequest request, int gameId, int now, ref BaseResponse answer);
 
+        /// <summary>
+        /// The offers active for the game, which go with its location.
+        /// </summary>
+        partial void OffersCommerce(int gameId, int now, List<OfferState> offers);
+
         partial void PushesBase(int gameId, int now, List<BaseResponse> pushes);
         partial void PushesBattle(int gameId, int now, List<BaseResponse> pushes);
         partial void PushesSocial(int gameId, int now, List<BaseResponse> pushes);
@@ -283,12 +288,14 @@ namespace GameServer
                     // after the game id.
                     // The parts' pushes follow it.
                     int id = GameIdOf(sessionId);
+                    var offers = new List<OfferState>();
+                    OffersCommerce(id, now, offers);
                     var withLocation = new List<BaseResponse>
                     {
                         new BaseResponse(BaseResponse.Types.Type.LOCATION, request.Number, now)
                             .SetExtension(LocationResponse.Cmd, new LocationResponse(CreateLocation(now), now,
                                 new Character(id, "Player" + id, 1, 0, 1, null, true, 0), PlayerExtendedInfo.DefaultInstance,
-                                new List<OfferState>(), new List<PeriodicGoodCooldownEntry>(), SimpleShopEntry.DefaultInstance, new List<int>(),
+                                offers, new List<PeriodicGoodCooldownEntry>(), SimpleShopEntry.DefaultInstance, new List<int>(),
                                 CustomizeCastleState.DefaultInstance, ABTestState.DefaultInstance, false)),
                     };
                     withLocation.Add(CreateTravelMap(id, now));

@@ -122,6 +122,23 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>
+        /// Steps until the condition holds, the client pinging every second meanwhile, so what
+        /// the server pushes comes with the next ping.
+        /// </summary>
+        private bool StepUntilPushed(Func<bool> condition)
+        {
+            ServerConnector.Instance.FastPing();
+            try
+            {
+                return _game.StepUntil(condition, 30 * 5);
+            }
+            finally
+            {
+                ServerConnector.Instance.StandardPing();
+            }
+        }
+
         [Fact]
         public void Clans_SearchedCreatedJoinedMemberPromotedLeft()
         {
@@ -227,7 +244,7 @@ namespace Game.Tests
         {
             LeaveClan();
             var news = Sh.Game.Instance.Location.News;
-            Assert.True(_game.StepUntil(() => news.GetNonReadNewsCount() > 0, 100));
+            Assert.True(StepUntilPushed(() => news.GetNonReadNewsCount() > 0));
             int unread = news.GetNonReadNewsCount();
             Press(ButtonType.News);
             Dialog<NewsDialog>().OnNewsTabClick();
@@ -248,14 +265,14 @@ namespace Game.Tests
             Assert.True(_game.StepUntil(() => !Clans.IsLocked(), 100));
             bob.Send(BaseRequest.Types.Type.DECLINE_JOIN_CLAN_REQUEST, ClanPlayerIdRequest.Cmd, new ClanPlayerIdRequest(Sh.Game.Id));
             bob.Send(BaseRequest.Types.Type.LEAVE_CLAN, ClanIdRequest.Cmd, new ClanIdRequest(found[0].Id));
-            Assert.True(_game.StepUntil(() => news.GetNonReadNewsCount() == unread, 100));
+            Assert.True(StepUntilPushed(() => news.GetNonReadNewsCount() == unread));
             Press(ButtonType.News);
             Assert.Equal(unread - 1, news.GetNonReadNewsCount());
             BackToCastle();
 
             // Back after an absence, the player finds a letter with a reward.
             System.Threading.Thread.Sleep(6000);
-            Assert.True(_game.StepUntil(() => news.GetNonReadNewsCount() == unread, 100));
+            Assert.True(StepUntilPushed(() => news.GetNonReadNewsCount() == unread));
             int gold = Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD];
             Press(ButtonType.News);
             ((OneNewsContent) Object.FindObjectsOfType(typeof(OneNewsContent), false)[0]).ClaimRewardButtonClicked();
@@ -321,7 +338,7 @@ namespace Game.Tests
             var cid = new OtherPlayer(_game, "social-test-cid");
             cid.Send(BaseRequest.Types.Type.SEND_GIFT, SendGiftRequest.Cmd, new SendGiftRequest(Sh.Game.Id, new AccountData("", AccountType.WINDOWS)));
             var gifts = Main.Instance.Session.GiftsManager;
-            Assert.True(_game.StepUntil(() => gifts.ReceivedGifts.Any(gift => gift.Donor.Character.Id == cid.Id), 100));
+            Assert.True(StepUntilPushed(() => gifts.ReceivedGifts.Any(gift => gift.Donor.Character.Id == cid.Id)));
             int takes = gifts.LeastTakeAmount;
             // Taken whatever the storage holds, as the no-place question's Take does.
             Main.Instance.GuiManager.ShowDialog<FriendsGiftsDialog>().TakeGift(gifts.ReceivedGifts.First(gift => gift.Donor.Character.Id == cid.Id), true);
