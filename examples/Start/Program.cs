@@ -117,6 +117,22 @@ namespace Start
                 portalAnimator.SetValue(portalDialog, animator);
             }
 
+            // The chests' reward card (from the common chest bundle), hidden until the chest shows it,
+            // plays its card clip on its own object: the clip's events show the next card, move and
+            // relocate the cards, and end the card.
+            GameObject card = Resources.Load<GameObject>("memory/SingleCard");
+            card.SetActive(false);
+            var chestCard = card.GetComponent<Sh.UnityUI.Dialogs.Chests.OpenChestRewardSlot>();
+            if (chestCard.Animator != card.GetComponent<Animator>())
+            {
+                UnityEngine.Object.DestroyImmediate(chestCard.Animator.gameObject);
+                chestCard.Animator = card.GetComponent<Animator>();
+                chestCard.Animator.runtimeAnimatorController = new RuntimeAnimatorController
+                {
+                    animationClips = new[] { Clip("card", "ShowNextSlot", "MoveToStartPos", "RelocateSlots", "AnimationFinished") },
+                };
+            }
+
             // The battle screen holds its hero's ability button hidden until the battle shows it.
             var battleScreen = Resources.Load<Sh.UnityUI.Screens.BattleScreen>("Prefabs/Gui/BattleScreen");
             ((Component) typeof(Sh.UnityUI.Screens.BattleScreen).GetField("_heroAbilityButton", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -149,12 +165,15 @@ namespace Start
         }
 
         /// <summary>
-        /// A blank clip that calls the behaviour's method when it ends.
+        /// A blank clip that calls the behaviour's methods, in their order, when it ends.
         /// </summary>
-        private static AnimationClip Clip(string name, string endEvent)
+        private static AnimationClip Clip(string name, params string[] endEvents)
         {
             var clip = new AnimationClip { name = name };
-            clip.AddEvent(new AnimationEvent { functionName = endEvent, time = clip.length });
+            foreach (string endEvent in endEvents)
+            {
+                clip.AddEvent(new AnimationEvent { functionName = endEvent, time = clip.length });
+            }
             return clip;
         }
 

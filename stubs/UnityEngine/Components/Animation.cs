@@ -164,7 +164,7 @@ namespace UnityEngine
 		public void Play(int stateNameHash, int layer, float normalizedTime)
 		{
 			var clip = runtimeAnimatorController?.animationClips.FirstOrDefault(c => c != null && StringToHash(c.name) == stateNameHash);
-			float time = clip != null ? normalizedTime * clip.length : 0f;
+			float time = clip != null ? Mathf.Clamp01(normalizedTime) * clip.length : 0f;
 			layerState[Math.Max(0, layer)] = new State { hash = stateNameHash, clip = clip, time = time, passed = time - 1e-4f };
 			if (clip != null && !playing.Contains(this)) playing.Add(this);
 		}
