@@ -133,6 +133,10 @@ namespace Start
                 };
             }
 
+            // An obstacle's prefab is its art: a renderer with its material, which the selection and the
+            // end of the removal outline. The game adds the obstacle's behaviours itself.
+            EngineHost.BuildPrefabs("Prefabs/Obstacles", obstacle => obstacle.AddComponent<MeshRenderer>().material = new Material((Shader) null));
+
             // The battle screen holds its hero's ability button hidden until the battle shows it.
             var battleScreen = Resources.Load<Sh.UnityUI.Screens.BattleScreen>("Prefabs/Gui/BattleScreen");
             ((Component) typeof(Sh.UnityUI.Screens.BattleScreen).GetField("_heroAbilityButton", BindingFlags.NonPublic | BindingFlags.Instance)

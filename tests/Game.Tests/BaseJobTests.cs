@@ -310,7 +310,7 @@ namespace Game.Tests
             BackToMainScreen();
         }
 
-        [Fact(Skip = "engine stand-in: an obstacle's placeholder prefab holds no Renderer (RemoveStateHolder.OnTimeCompleted)")]
+        [Fact]
         public void ObstacleIsRemovedOnceItsTimeIsUp()
         {
             BackToMainScreen();

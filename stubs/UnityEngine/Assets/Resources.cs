@@ -31,6 +31,8 @@ namespace UnityEngine
 	internal static class AssetLoader
 	{
 		static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
+		// The host's builders of the prefabs of a folder whose content only the game knows.
+		internal static readonly Dictionary<string, Action<GameObject>> builders = new Dictionary<string, Action<GameObject>>();
 
 		// The asset of that type for the path: the same object each time, as the engine gives; a prefab is
 		// one GameObject whether it is asked for as an Object, a GameObject or one of its components.
@@ -40,12 +42,22 @@ namespace UnityEngine
 			var key = (prefab ? typeof(GameObject) : type).FullName + "|" + path;
 			if (!cache.TryGetValue(key, out var found) || !found)
 			{
-				found = prefab ? Placeholders.Prefab(Path.GetFileName(path ?? "")) : Create(path, type);
+				found = prefab ? Prefab(path ?? "") : Create(path, type);
 				if (found != null) cache[key] = found;
 			}
 			if (!(found is GameObject go) || !typeof(Component).IsAssignableFrom(type)) return found;
 			if (type.IsAbstract || type.ContainsGenericParameters) return null;
 			return go.GetComponent(type) ?? go.AddComponent(type);
+		}
+
+		// A blank placeholder, or, in a folder whose prefabs the host builds, what the host puts in it.
+		static GameObject Prefab(string path)
+		{
+			var builder = builders.FirstOrDefault(b => path.StartsWith(b.Key + "/")).Value;
+			if (builder == null) return Placeholders.Prefab(Path.GetFileName(path));
+			var go = new GameObject(Path.GetFileName(path), true);
+			builder(go);
+			return go;
 		}
 
 		static Object Create(string path, Type type)
