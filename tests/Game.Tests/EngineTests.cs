@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Reflection;
 using Sh.UnityUI;
+using Sh.UI;
 using Sh.UnityUI.Portal;
 using Xunit;
 
@@ -67,6 +68,17 @@ namespace Game.Tests
                 Sh.Main.Instance.GuiManager.CloseActiveDialogs();
                 _game.Step(3);
             }
+        }
+
+        [Fact]
+        public void DialogHiddenWithItsCloseClipLeavesTheDialogs()
+        {
+            SimpleDialog dialog = GuiFactory.ShowMessage("", "", "");
+            dialog.Hide(false);
+            Assert.True(dialog.AnimInProgress());
+            Assert.True(Sh.Main.Instance.GuiManager.HasDialog<SimpleDialog>());
+            _game.Step(3);
+            Assert.False(Sh.Main.Instance.GuiManager.HasDialog<SimpleDialog>());
         }
     }
 }

@@ -225,7 +225,9 @@ namespace UnityEngine
 		public int layer { get; set; }
 	}
 
-	// The legacy Animation component: clips by name; a played clip is done at once (nothing animates).
+	// The legacy Animation component: clips by name; a played clip is done at once (nothing animates). On a
+	// placeholder it holds a blank clip of each name played on it, as the prefab holds the clips its
+	// behaviours play (a dialog's open and close clips).
 	public sealed class Animation : Behaviour, IEnumerable
 	{
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
@@ -238,6 +240,7 @@ namespace UnityEngine
 			get
 			{
 				if (!states.TryGetValue(name, out var s) && clip != null && clip.name == name) states[name] = s = new AnimationState(name, clip);
+				if (s == null && !string.IsNullOrEmpty(name) && go.IsPlaceholder) states[name] = s = new AnimationState(name, new AnimationClip { name = name });
 				return s;
 			}
 		}
