@@ -16,8 +16,9 @@
 // - Equipment: 1 sword, 2 shield (tiers 1, 2), one of each in the new castle's storage; the
 //   workshop crafts both.
 // - Obstacles: 1 stone, 2 tree (one cell, removed in 2 s for 10 gold).
-// - Tutorials: 2 starts with the game, 3 when the throne reaches grade 2; one step each, which
-//   closes the open windows and ends.
+// - Tutorials: 2 starts and ends as the game's init completes, when no window is open yet, so it
+//   closes and blocks nothing the player opens later; 3 starts when the throne reaches grade 2
+//   and closes the windows open then. One step each, which ends once no window is open.
 using System;
 using System.Collections.Generic;
 using System.IO;

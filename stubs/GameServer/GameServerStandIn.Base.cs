@@ -1,11 +1,12 @@
 // Part of the game server stand-in: the base and units part's answers (rooms bought and upgraded,
 // crafts, trainings, obstacles, the tutorials' steps) and the new player's castle: builders,
 // resources, units, the stored equipment and obstacles (the settings: GameResources.Base.cs). The
-// castle has no hero: it wanders in the throne room, where a tap on the room would select it.
-// Per game it keeps only what a later answer reads: the tutorials' steps (sent back with the
-// location as TUTORIAL_STATE), the rooms under construction (ROOM_CONSTRUCTED pushed when each is
-// done; a living room that houses more units brings as many settlers, NEW_UNITS) and the crafts
-// under way (COMPLETE_CRAFT gives the crafted equipment).
+// castle has no hero: the game puts a hero in the throne room, where it walks over the room's
+// middle, and a tap on a hero is taken before a tap on the room under it.
+// Per game it keeps only what a later answer reads: the tutorials' steps (sent back as
+// TUTORIAL_STATE just before the location), the rooms under construction (ROOM_CONSTRUCTED pushed
+// when each is done; a living room that houses more units brings as many settlers, NEW_UNITS) and
+// the crafts under way (COMPLETE_CRAFT gives the crafted equipment).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -105,7 +106,10 @@ namespace GameServer
 
         partial void PushesBase(int gameId, int now, List<BaseResponse> pushes)
         {
-            // The tutorials' steps as the game last set them (none for a new player).
+            // The tutorials' steps as the game last set them (none for a new player), before the
+            // location: the game knows its tutorials while the location loads, and their triggers
+            // are checked as its init completes, so the new player's tutorial starts and ends then,
+            // before the player can open anything.
             var states = new List<TutorialStateResponse.Types.TutorialState>();
             lock (_tutorialSteps)
             {
@@ -115,7 +119,7 @@ namespace GameServer
                     states.AddRange(steps.Select(step => new TutorialStateResponse.Types.TutorialState(step.Key, step.Value)));
                 }
             }
-            pushes.Add(new BaseResponse(BaseResponse.Types.Type.TUTORIAL_STATE, null, now)
+            pushes.Insert(0, new BaseResponse(BaseResponse.Types.Type.TUTORIAL_STATE, null, now)
                 .SetExtension(TutorialStateResponse.Cmd, new TutorialStateResponse(states)));
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -143,8 +142,16 @@ namespace Game.Tests
         /// </summary>
         private static int[] StartedTutorials()
         {
-            var states = (IDictionary) typeof(TutorialManager).GetField("_states", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main.Instance.Session.Tutorial);
-            return states.Keys.Cast<Sh.Settings.Tutorial>().Select(tutorial => tutorial.Id).ToArray();
+            return TutorialStates().Keys.Select(tutorial => tutorial.Id).ToArray();
+        }
+
+        /// <summary>
+        /// The tutorials the game has started in this session and the step each is at (none once
+        /// finished).
+        /// </summary>
+        private static System.Collections.Generic.Dictionary<Sh.Settings.Tutorial, TutorialStep> TutorialStates()
+        {
+            return (System.Collections.Generic.Dictionary<Sh.Settings.Tutorial, TutorialStep>) typeof(TutorialManager).GetField("_states", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main.Instance.Session.Tutorial);
         }
 
         [Fact]
@@ -298,8 +305,9 @@ namespace Game.Tests
         [Fact]
         public void NewPlayersTutorialStartsWithTheGameAndAnotherWhenTheThroneGrows()
         {
-            // The location's tutorial state has no step yet: the new player's tutorial starts.
-            Assert.Contains(2, StartedTutorials());
+            // The tutorials' state came before the location with no step yet: the new player's
+            // tutorial started as the game's init completed, before anything was open, and ended.
+            Assert.Null(TutorialStates().Single(state => state.Key.Id == 2).Value);
             // The throne's second grade is the trigger of the next one.
             RoomBase throne = RoomOf(RoomType.THRONE);
             if (throne.Room.Grade < 2)

@@ -115,7 +115,7 @@ namespace Sh.Triggers {
 
             // Location-dependent handlers are initialised only if a location already exists.
             // Otherwise Init waits for OnGameInitComplete.
-            if (!handler.IsLocationDepended || (object)Game.Instance != null && Game.Instance.Location != null) {
+            if (!handler.IsLocationDepended || Game.Instance != null && Game.Instance.Location != null) {
                 handler.Init();
             }
 
