@@ -78,7 +78,7 @@ namespace GameServer
             settings.Add(SettingsTags.CollectionCards, new CollectionCard(302, "", "LID.Collections.Card2"));
             settings.Add(SettingsTags.CollectionSets, FestivalCollectionSet);
             settings.Add(SettingsTags.CollectorPasses, (IMessageLite) Filled(typeof(CollectorPassSettings), 0, new HashSet<System.Type>(),
-                new Dictionary<string, object> { { "_collectionSetId", CollectionSetId } }));
+                new Dictionary<string, object> { { "_collectionSetId", CollectionSetId }, { "_mainRewardAddititonalChestId", ChestId } }));
             settings.Add(SettingsTags.CommanderPathSettings, FestivalCommanderPath);
             settings.Add(SettingsTags.FestivalShops, new Sh.Settings.FestivalShop(CollectionShopId, new FestivalShopVisual(FestivalShopVisual.Types.Type.COLLECTION),
                 new List<Group> { new Group(301, new List<Group.Types.Category> { new Group.Types.Category("LID.Collections.Shop", new List<Group.Types.SimpleGood> { new Group.Types.SimpleGood(CollectorsPassGoodId) }, null, null, null) }, null) }));

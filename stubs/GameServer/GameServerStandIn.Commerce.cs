@@ -204,7 +204,9 @@ namespace GameServer
         {
             var states = new List<FestivalContentState>
             {
-                new FestivalContentState(FestivalContentType.COLLECTION).SetExtension(FestivalCollectionsState.Ext, new FestivalCollectionsState(new CollectionsEntry(null, false,
+                // The set's full prize, not yet won, previews the base part's sword (of its own tier).
+                new FestivalContentState(FestivalContentType.COLLECTION).SetExtension(FestivalCollectionsState.Ext, new FestivalCollectionsState(new CollectionsEntry(
+                    new CollectionsEntry.Types.GlobalReward(false, false, new EquipmentTemplate(GameResources.Equipments[0].Id, GameResources.Equipments[0].Id, null), null), false,
                     state.Cards.Select(card => new CollectionsEntry.Types.CardInfo(card.Key, card.Value)).ToList(), null,
                     state.Harvests.Select(harvest => new CollectionsEntry.Types.HarvestedCollectionInfo(harvest.Key, false, harvest.Value)).ToList()))),
                 new FestivalContentState(FestivalContentType.SHOP).SetExtension(FestivalShopContentState.Ext, new FestivalShopContentState(GameResources.Commerce.CollectionShopId,

@@ -226,14 +226,34 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheFestivalsCollectionIsHarvestedForItsChest()
+        public void TheFestivalsCollectionOpensOnItsCardsAndIsHarvestedForItsChest()
         {
             Assert.True(_game.StepUntil(() => Main.Instance.Session.Festival.HasActiveFestival(GameResources.Commerce.CommerceFestivalId), 300), "the festival runs");
             var set = Main.Instance.Session.Collections.GetCollectionSet(GameResources.Commerce.CollectionSetId);
-            Assert.True(set.GetProgress().IsCollectionReadyToHarvest(GameResources.Commerce.CollectionId), "the collection's cards came");
+            OpenLimitedItem(GameResources.Commerce.CollectionFlagId);
+            CollectionsDialog dialog = null;
+            Assert.True(Gui.TryPerformActionOnActiveDialog<CollectionsDialog>(each => dialog = each));
+            // The first open shows the set's cards, new to the player; a card opens its info.
+            var page = Field<CollectionDialogPageBase>(dialog, "_currentPage");
+            Assert.IsType<Sh.UnityUI.Dialogs.Collections.DefaultPage.CollectionDialogPageDefault>(page);
+            var cards = page.GetComponentsInChildren<Sh.UnityUI.Dialogs.Collections.CollectionCardSlot>();
+            Assert.Equal(2, cards.Length);
+            Assert.All(cards, card => Assert.True(Field<GameObject>(card, "_newIcon").activeSelf));
+            Field<Button>(cards[0], "_button").OnPointerClick(null);
+            _game.Step(10);
+            BaseDialog info = null;
+            Gui.TryPerformActionOnActiveDialog<BaseDialog>(top => info = top);
+            Assert.Equal("CollectionCardInfoDialog", info.GetType().Name);
+            Assert.False(Field<GameObject>(cards[0], "_newIcon").activeSelf);
+            info.Hide(true);
+            _game.Step(10);
+
+            // The collections tab, then the collection's harvest button: the cards go, its chest opens.
+            dialog.GetComponentsInChildren<CollectionCategoryTab>().First(tab => tab.name == "CollectionPageCollections").OnClick();
+            page = Field<CollectionDialogPageBase>(dialog, "_currentPage");
+            Assert.IsType<Sh.UnityUI.Dialogs.Collections.CollectionsPage.CollectionDialogPageCollections>(page);
             var before = Resources;
-            // The collection page's harvest button: the cards go, the collection's chest opens.
-            set.GetProgress().CollectRewardsForCollection(GameResources.Commerce.CollectionId);
+            page.GetComponentsInChildren<Sh.UnityUI.Dialogs.Collections.CollectionsPage.CollectionsPageCarouselItem>().Single().OnHarvestClick();
             Continue();
             Assert.Equal(before[ResourceType.DIAMOND] + 5, Game.Instance.Location.OurResources.Current[ResourceType.DIAMOND]);
             Assert.False(set.GetProgress().IsCollectionReadyToHarvest(GameResources.Commerce.CollectionId));
