@@ -164,7 +164,7 @@ namespace Game.Tests
             // The level's reward, claimed from the server, comes with the level-up dialog.
             Assert.True(_game.StepUntil(() => Game.Instance.Location.OurResources.Current[ResourceType.GOLD] == before[ResourceType.GOLD] + 10 + 25, 300));
             // Shown once no other dialog is.
-            Assert.True(_shown.Contains("LevelUpDialog") || Gui.DialogsQueue.HasQueuedDialogs());
+            Assert.True(_game.StepUntil(() => _shown.Contains("LevelUpDialog"), 300), "the level-up dialog shows");
             Gui.CloseActiveDialogs();
             _game.Step(10);
         }
