@@ -6,9 +6,10 @@ using Sh.ResourceLoading.Requests;
 namespace Sh
 {
     /// <summary>
-    /// Brings onto the disk every manifest file under the given folders whose name contains all
-    /// the given parts (e.g. the platform's bundle ending and the graphics quality). A failure
-    /// stops the loading.
+    /// Brings onto the disk every manifest file under the given folders whose name holds the first
+    /// given part (e.g. the platform's bundle ending) and, when more are given, one of the others
+    /// (e.g. the graphics quality of an atlas, or a skeleton's ".skel_"). A failure stops the
+    /// loading.
     /// </summary>
     public class PreloadResourcesTask : LoadingBaseTask
     {
@@ -29,7 +30,7 @@ namespace Sh
             {
                 foreach (string file in resourcesVersions.GetAllFilesInFolder(folder))
                 {
-                    if (_nameParts.All(file.Contains))
+                    if (_nameParts.Take(1).All(file.Contains) && (_nameParts.Length < 2 || _nameParts.Skip(1).Any(file.Contains)))
                     {
                         _requests.Add(Main.Instance.ResourcesManager.PreloadAsync(file));
                     }

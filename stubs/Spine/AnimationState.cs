@@ -49,7 +49,7 @@ namespace Spine
 		public TrackEntry SetAnimation(int trackIndex, string animationName, bool loop)
 		{
 			if (animationName == null) throw new ArgumentNullException("animationName");
-			// Skeleton files are not read, so an animation the data lacks stands as a blank one of no length under its name.
+			// An animation the data lacks stands as a blank one of no length under its name.
 			Animation animation = Data.SkeletonData.FindAnimation(animationName) ?? new Animation(animationName, 0f);
 			var entry = new TrackEntry { Animation = animation, Loop = loop, EndTime = animation.duration };
 			SetCurrent(trackIndex, entry);

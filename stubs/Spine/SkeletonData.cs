@@ -1,4 +1,4 @@
-// Stand-in for the Spine runtime (a renderer): skeleton data, skins, animations and events. Skeleton files are not read, so the data holds only its default skin.
+// Stand-in for the Spine runtime (a renderer): skeleton data, skins, animations and events. Of skeleton files only a JSON skeleton's animations are read (SkeletonDataAsset), so the data holds those and its default skin.
 namespace Spine
 {
 	public class SkeletonData

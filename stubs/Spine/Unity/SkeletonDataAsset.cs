@@ -1,5 +1,8 @@
-// Stand-in for the Spine runtime (a renderer): the skeleton and atlas assets. Skeleton files are kept but not read, so the skeleton data is blank (one empty default skin).
+// Stand-in for the Spine runtime (a renderer): the skeleton and atlas assets. Of a skeleton file only a JSON skeleton's animations are read (each lasts as long as its last key), so the skeleton data has those and one empty default skin.
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using UnityEngine;
 
 namespace Spine.Unity
@@ -33,8 +36,29 @@ namespace Spine.Unity
 			if (skeletonData != null) return skeletonData;
 			skeletonData = new SkeletonData();
 			skeletonData.skins.Add(new Skin("default"));
+			var json = skeletonBytes != null && skeletonBytes.Length > 0 && skeletonBytes[0] == '{'
+				? Json.Deserialize(new StringReader(Encoding.UTF8.GetString(skeletonBytes))) as Dictionary<string, object> : null;
+			object animations;
+			if (json != null && json.TryGetValue("animations", out animations))
+				foreach (var animation in (Dictionary<string, object>)animations)
+					skeletonData.animations.Add(new Animation(animation.Key, LastKeyTime(animation.Value)));
 			stateData = new AnimationStateData(skeletonData) { DefaultMix = defaultMix };
 			return skeletonData;
+		}
+
+		// The latest "time" of the keys under an animation's timelines.
+		private static float LastKeyTime(object value)
+		{
+			float last = 0f;
+			var map = value as Dictionary<string, object>;
+			var list = value as List<object>;
+			if (map != null)
+				foreach (var pair in map)
+					last = Math.Max(last, pair.Key == "time" && !(pair.Value is string) ? Convert.ToSingle(pair.Value) : LastKeyTime(pair.Value));
+			else if (list != null)
+				foreach (object item in list)
+					last = Math.Max(last, LastKeyTime(item));
+			return last;
 		}
 
 		public AnimationStateData GetAnimationStateData()

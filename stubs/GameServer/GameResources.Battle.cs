@@ -1,0 +1,219 @@
+// Part of the game server stand-in: the battle part's settings and files, in their plainest
+// working form. The default travel zone (id 1) with its PvE points and an invasion point, the
+// mobs that hold them, the melee attack that units and mobs strike with (through the sword, a
+// default weapon, with its tier and view), stat descriptions, the battle duration and the fighter
+// level's hidden stats, the invasion, the arsenal room; the battlegrounds' and skeletons' bundles
+// as blank placeholders, and the battle music in the audio list.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Sh;
+using Sh.Settings;
+
+namespace GameServer
+{
+    public static partial class GameResources
+    {
+        public const int ZoneId = 1;
+        public const int WeakPointId = 100, StrongPointId = 101, InvasionPointId = 102;
+        public const int WeakMobId = 100, StrongMobId = 101;
+        public const int MeleeAttackId = 100, SwordId = 100, SwordTierId = 100, SwordViewId = 100;
+        public const int InvasionId = 100, ArsenalRoomId = 100;
+        public const int FighterLevel = 1, FirstUnitId = 100;
+
+        /// <summary>
+        /// The skeleton of the units (a man's) and of the mobs: their bundles hold blank skeletons.
+        /// </summary>
+        public const string UnitSkeleton = "man", MobSkeleton = "goblin";
+
+        /// <summary>
+        /// The PvE points of the default zone: the weak one in the forest, the strong one in the dark
+        /// forest; and the point the invasion takes.
+        /// </summary>
+        public static readonly TravelPoint[] BattlePoints =
+        {
+            Point(WeakPointId, TravelPoint.Types.Background.FOREST, 5),
+            Point(StrongPointId, TravelPoint.Types.Background.DARK_FOREST, 10),
+            Point(InvasionPointId, TravelPoint.Types.Background.FOREST, 5),
+        };
+
+        /// <summary>
+        /// The mobs each point holds (their ids, one a mob).
+        /// </summary>
+        public static int[] MobsOfPoint(int pointId)
+        {
+            return pointId == StrongPointId ? new[] { StrongMobId, StrongMobId } : new[] { WeakMobId };
+        }
+
+        private static TravelPoint Point(int id, TravelPoint.Types.Background background, int food)
+        {
+            return new TravelPoint(id, TravelPoint.Types.Type.PVE, id, 0, 0, food, "LID.TravelPoint." + id, background,
+                new List<Restriction>(), null, null, null, null);
+        }
+
+        /// <summary>
+        /// The mobs: their power at level 1 is their health.
+        /// </summary>
+        public static readonly MobSettings[] Mobs =
+        {
+            new MobSettings(WeakMobId, BattleClassType.MOBTANK, MobSkeleton, "LID.Mob.Weak", new List<int> { 40 }),
+            new MobSettings(StrongMobId, BattleClassType.MOBTANK, MobSkeleton, "LID.Mob.Strong", new List<int> { 120 }),
+        };
+
+        /// <summary>
+        /// The melee attack: the nearest enemy within 1.5, once a second.
+        /// </summary>
+        public static readonly Ability[] Abilities = { MeleeAttack() };
+
+        private static Ability MeleeAttack()
+        {
+            var nearestEnemy = new TargetSettings(false, TargetType.DISTANCE, TargetTypeTeam.ENEMY, TargetTypeGrade.LEAST);
+            var attack = new Ability(MeleeAttackId, Ability.Types.Type.DEFAULT_ATTACK, 0, 1f, new List<TargetSettings> { nearestEnemy }, 1.5f,
+                null, 1f, null, null, null, null, null, null, "LID.Ability.MeleeAttack", null, null, null, null, null, null, null, null, null, null,
+                null, null, null, null, null, null, null, null, null, null, null, null, null, null, null);
+            attack.SetExtension(DefaultAttackAbility.Ext, new DefaultAttackAbility(null, null, null, null, null));
+            return attack;
+        }
+
+        /// <summary>
+        /// The invasion: a day long, a new point every ten minutes, two points to complete at the
+        /// first throne grade.
+        /// </summary>
+        public static readonly Invasion InvasionSettings = new Invasion(InvasionId, 600, 24 * 3600, new List<Invasion.Types.InvasionSettingsForThroneGrade>
+        {
+            new Invasion.Types.InvasionSettingsForThroneGrade(1, 5, new List<Invasion.Types.CompletedZonesPointCount>
+            {
+                new Invasion.Types.CompletedZonesPointCount(0, 2, null),
+            }),
+        }, null);
+
+        /// <summary>
+        /// A unit's sword, as its items list it.
+        /// </summary>
+        public static EquipmentEntry SwordEntry()
+        {
+            return new EquipmentEntry(SwordId, SwordTierId, null, Sword().Parameters.BaseList);
+        }
+
+        /// <summary>
+        /// The sword: a default weapon whose ability parameter is the melee attack, hitting for 10 to 14.
+        /// </summary>
+        public static Equipment Sword()
+        {
+            var attack = new AbilityEntry(MeleeAttackId, null, null, null);
+            attack.SetExtension(DefaultAttackAbilityEntry.Ext, new DefaultAttackAbilityEntry(
+                new List<VariableDamage> { new VariableDamage(DamageType.PHYSICAL, new IntRange(10, 14)) }));
+            var parameter = new ParameterEntry(ParameterEntry.Types.Type.ABILITY_PARAMETER, 1);
+            parameter.SetExtension(AbilityParameterEntry.Ext, new AbilityParameterEntry(attack));
+            return new Equipment(SwordId, EquipmentType.WEAPON_EQUIPMENT, Rarity.COMMON, "sword", new List<Restriction>(), null,
+                new EquipmentParameters(1, new List<ParameterEntry> { parameter }, null, null, null), null, true, null, null, SwordViewId, null);
+        }
+
+        static partial void SettingsBattle(SettingsEntries settings)
+        {
+            settings.Add(SettingsTags.TravelMap, new TravelZone(ZoneId, TravelZone.Types.ZoneType.DEFAULT, "LID.TravelZone.1",
+                new List<Restriction>(), BattlePoints, "TravelZone1"));
+            foreach (MobSettings mob in Mobs)
+            {
+                settings.Add(SettingsTags.MobSettings, mob);
+            }
+            foreach (Ability ability in Abilities)
+            {
+                settings.Add(SettingsTags.Abilities, ability);
+            }
+            settings.Add(SettingsTags.DefaultEquipments, Sword());
+            settings.Add(SettingsTags.EquipmentTiers, new EquipmentTier(SwordTierId, "sword", "sword", null, null, "sword", WeaponRole.MELEE_ROLE, null,
+                "LID.Tier.Sword", null, null, null, null));
+            settings.Add(SettingsTags.EquipmentViews, new EquipmentView(SwordViewId, SwordTierId, "LID.EquipmentView.Sword", null));
+
+            // Each stat's description, unless the base part (which owns unit stats) gave them.
+            if (!settings.Lists.ContainsKey(SettingsTags.UnitStats))
+            {
+                foreach (UnitStat stat in Enum.GetValues(typeof(UnitStat)))
+                {
+                    if (stat != UnitStat.NONE)
+                    {
+                        settings.Add(SettingsTags.UnitStats, new UnitStatDescription(stat, "LID.Stat." + stat, 0f, null, null, null, null, null));
+                    }
+                }
+            }
+            settings.SetValue(typeof(Sh.Settings.BattleSettings), "_defaultBattleDuration", 90f);
+            // A fighter of level 1 pierces armour up to 10, and gets no health on top of his own.
+            settings.Set(new HiddenStatsSettings(UnitStat.FIGHTER, new List<HiddenStatsSettings.Types.HiddenStatValues>
+            {
+                new HiddenStatsSettings.Types.HiddenStatValues(FighterLevel, 0, null, null,
+                    new List<UnitStatValue> { new UnitStatValue(UnitStat.PHYSICAL_ARMOR, 10) }),
+            }));
+            settings.Set(new FighterToHealthRelation(new List<FighterToHealthRelation.Types.Relation> { new FighterToHealthRelation.Types.Relation(FighterLevel, 0) }, 0));
+
+            settings.Add(SettingsTags.Invasions, InvasionSettings);
+        }
+
+        static partial void CastleRoomsBattle(List<Room> rooms)
+        {
+            rooms.Add(CreateRoom(ArsenalRoomId, Room.Types.Type.ARSENAL, "Arsenal").SetExtension(ArsenalRoomArticle.Ext, new ArsenalRoomArticle(new List<int>())));
+        }
+
+        static partial void FilesBattle(Dictionary<string, byte[]> files)
+        {
+            foreach (string background in new[] { "battle_background_01", "battle_background_02" })
+            {
+                files["assets/battlefields/" + background + "_" + DeviceUtils.GetGraphicsQualityAsString() + "_" + DeviceUtils.Platform() + ".unity3d"] =
+                    Bundle("GameObject " + background);
+            }
+            Room arsenal = Rooms.First(room => room.Id == ArsenalRoomId);
+            files[RoomBundleName(arsenal)] = RoomBundle(arsenal);
+            foreach (string skeleton in new[] { UnitSkeleton, MobSkeleton })
+            {
+                SkeletonBundles(skeleton, files);
+            }
+            // The battle's music beside the location's, and its sounds: a unit's death, a won and a
+            // lost battle.
+            AddAudio(files, "assets/audio/music.json", "Music_Battle_main");
+            AddAudio(files, "assets/audio/sounds.json", "Battle_die_male", "Battle_die_female", "UI_Battle_Win", "UI_Battle_Lose");
+        }
+
+        private static void AddAudio(Dictionary<string, byte[]> files, string list, params string[] ids)
+        {
+            string entries = string.Join(",", ids.Select(id => "{\"id\":\"" + id + "\",\"file\":\"" + id + "\"}"));
+            string json = Encoding.GetString(files[list]).TrimEnd();
+            files[list] = Text(json.Substring(0, json.Length - 1) + (json.EndsWith("[]") ? string.Empty : ",") + entries + "]");
+        }
+
+        private static readonly System.Text.Encoding Encoding = System.Text.Encoding.UTF8;
+
+        /// <summary>
+        /// A unit skeleton's bundles, as AnimationUtils reads them: the skeleton's bundle holds its
+        /// skeleton data (no bones, the animations) and the descriptor naming its atlas and the atlas's textures for each
+        /// quality (none); the atlas's bundle (of this quality) holds the atlas text (no pages). Blank
+        /// data is a line break.
+        /// </summary>
+        private const string Blank = "Cg==";
+
+        /// <summary>
+        /// A skeleton (JSON) with no bones, slots or attachments, and the animations that units play,
+        /// each a second long (an attack half a second).
+        /// </summary>
+        private static readonly string SkeletonJson = "{\"animations\":{" + string.Join(",",
+            new[] { "idle", "idle_head", "walk", "run", "panic", "fun", "attack", "attack_down", "death", "win", "lose" }
+                .Select(name => "\"" + name + "\":{\"events\":[{\"time\":" + (name == "attack" ? "0.5" : "1") + ",\"name\":\"end\"}]}")) + "}}";
+
+        private static void SkeletonBundles(string skeleton, Dictionary<string, byte[]> files)
+        {
+            var descriptor = new MemoryStream();
+            using (var writer = new BinaryWriter(descriptor, Encoding))
+            {
+                foreach (string quality in new[] { "high", "mid", "low" })
+                {
+                    writer.Write(skeleton + "_" + quality);
+                    writer.Write(0);
+                }
+            }
+            files["assets/units/" + skeleton + ".skel_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("TextAsset " + skeleton + ".skel.bytes " + Convert.ToBase64String(Encoding.GetBytes(SkeletonJson)),
+                "TextAsset " + skeleton + ".descr.bytes " + Convert.ToBase64String(descriptor.ToArray()));
+            string atlas = skeleton + "_" + DeviceUtils.GetGraphicsQualityAsString();
+            files["assets/units/" + atlas + "_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("TextAsset " + atlas + " " + Blank);
+        }
+    }
+}

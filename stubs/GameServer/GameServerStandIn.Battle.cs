@@ -1,0 +1,357 @@
+// Part of the game server stand-in: the battle part's answers. Battles are built from the request
+// and the settings (GameResources.Battle): the player's attackers are the units in the barracks of
+// the castle, a PvE point's defenders its mobs, a custom battle's sides as the request lists them.
+// Each game keeps the battle it is in, the battles it fought (its attack log and their replays),
+// its invasion and the attacks on its castle it has not yet been told of.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using BattleObject = Sh.ServerInteraction.BattleObject;
+using BattleUnit = Sh.ServerInteraction.BattleUnit;
+using CustomBattleUnit = Sh.ServerInteraction.StartCustomBattleRequest.Types.CustomBattleUnit;
+
+namespace GameServer
+{
+    public partial class GameServerStandIn
+    {
+        /// <summary>
+        /// A battle fought: when, how it began (its initial state), how it ended, and its replay's id.
+        /// </summary>
+        private class FoughtBattle
+        {
+            public int Time;
+            public BattleInitialState Battle;
+            public ClientBattleResult Result;
+            public long ReplayId;
+        }
+
+        private readonly Dictionary<int, BattleInitialState> _battles = new Dictionary<int, BattleInitialState>();
+        private readonly Dictionary<int, List<FoughtBattle>> _foughtBattles = new Dictionary<int, List<FoughtBattle>>();
+        private readonly Dictionary<int, List<NewDefendsResponse.Types.Defend>> _newDefends = new Dictionary<int, List<NewDefendsResponse.Types.Defend>>();
+        private readonly Dictionary<int, int> _invasionStarts = new Dictionary<int, int>();
+        private long _lastReplayId;
+
+        partial void AnswerBattle(BaseRequest request, int gameId, int now, ref BaseResponse answer)
+        {
+            lock (_battles)
+            {
+                switch (request.Type)
+                {
+                    case BaseRequest.Types.Type.ATTACK_PVE_POINT:
+                        answer = AttackPvePoint(request.GetExtension(TravelPointRequest.Cmd).PointId, gameId, now, request.Number);
+                        break;
+                    case BaseRequest.Types.Type.START_CUSTOM_BATTLE:
+                        answer = AttackResult(gameId, now, request.Number, CustomBattle(request.GetExtension(StartCustomBattleRequest.Cmd), gameId, now));
+                        break;
+                    case BaseRequest.Types.Type.BATTLE_RESULT:
+                        answer = BattleResult(request.GetExtension(BattleResultRequest.Cmd).BattleResult, gameId, now, request.Number);
+                        break;
+                    case BaseRequest.Types.Type.GET_BATTLE_HISTORY:
+                        answer = new BaseResponse(BaseResponse.Types.Type.BATTLE_HISTORY, request.Number, now)
+                            .SetExtension(BattleHistoryResponse.Cmd, new BattleHistoryResponse(FoughtBattles(gameId).Select(HistoryEntry).ToList()));
+                        break;
+                    case BaseRequest.Types.Type.GET_BATTLE_REPLAY:
+                        long replayId = request.GetExtension(GetBattleReplayRequest.Cmd).ReplayId;
+                        FoughtBattle fought = _foughtBattles.Values.SelectMany(battles => battles).FirstOrDefault(battle => battle.ReplayId == replayId);
+                        answer = new BaseResponse(BaseResponse.Types.Type.BATTLE_REPLAY, request.Number, now)
+                            .SetExtension(BattleReplayResponse.Cmd, new BattleReplayResponse(fought == null ? null : new BattleResult(fought.Battle,
+                                fought.Result.Result, fought.Result.TurnsList, null, null, fought.Result.Stats, fought.Result.UnitsHealthList, null)));
+                        break;
+                    case BaseRequest.Types.Type.GET_TRAVEL_MAP:
+                        answer = new BaseResponse(BaseResponse.Types.Type.TRAVEL_MAP, request.Number, now)
+                            .SetExtension(TravelMapResponse.Cmd, CreateTravelMap(gameId, now).GetExtension(TravelMapResponse.Cmd));
+                        break;
+                    case BaseRequest.Types.Type.GET_INVASION:
+                        answer = Invasion(gameId, now, request.Number);
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A new castle's arsenal (no defences yet) and its fighters: two men with swords in the
+        /// barracks.
+        /// </summary>
+        static partial void LocationBattle(NewLocation location, int now)
+        {
+            location.Rooms.First(room => room.RoomId == GameResources.ArsenalRoomId)
+                .SetExtension(ArsenalRoomEntry.Ext, new ArsenalRoomEntry(new List<ArsenalRoomEntry.Types.DefenceTypeState>()));
+            int barracks = location.Rooms.First(room => GameResources.Rooms.Any(kind => kind.Id == room.RoomId && kind.Type == Room.Types.Type.BARRACKS)).Id;
+            foreach (int id in new[] { GameResources.FirstUnitId, GameResources.FirstUnitId + 1 })
+            {
+                var stats = new List<UnitStatValue>
+                {
+                    new UnitStatValue(UnitStat.HEALTH, 100),
+                    new UnitStatValue(UnitStat.SPEED, 3),
+                    new UnitStatValue(UnitStat.FIGHTER, GameResources.FighterLevel),
+                };
+                location.Units.Add(new UnitEntry(id, Sex.MALE, true, "Fighter" + id, 0, stats, null, barracks, null, stats, null,
+                    new List<EquipmentEntry> { GameResources.SwordEntry() }));
+            }
+        }
+
+        /// <summary>
+        /// With the location: the game's invasion, and the attacks on its castle since it was last
+        /// told of them.
+        /// </summary>
+        partial void PushesBattle(int gameId, int now, List<BaseResponse> pushes)
+        {
+            lock (_battles)
+            {
+                pushes.Add(Invasion(gameId, now, null));
+                List<NewDefendsResponse.Types.Defend> defends;
+                if (_newDefends.TryGetValue(gameId, out defends))
+                {
+                    pushes.Add(NewDefends(defends, now));
+                    _newDefends.Remove(gameId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The default zone's PvE points with their mobs, and the invasion's point while the
+        /// invasion is on.
+        /// </summary>
+        partial void TravelMapBattle(int gameId, int now, NewTravelMap map)
+        {
+            lock (_battles)
+            {
+                TravelMapPoints(gameId, now, map);
+            }
+        }
+
+        private void TravelMapPoints(int gameId, int now, NewTravelMap map)
+        {
+            foreach (TravelPoint point in GameResources.BattlePoints)
+            {
+                var state = new PointState(point.Id, new List<Reward>(), Mobs(point.Id, Side.SIDE_DEFENDER, 1));
+                if (point.Id != GameResources.InvasionPointId)
+                {
+                    map.PvePoints.Add(state);
+                }
+                else if (InvasionOn(gameId, now))
+                {
+                    map.Invasions.Add(state);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The battle the game began: a BATTLE_RESULT from the game ends it. Other parts' battles
+        /// (a PvP attack) begin here too.
+        /// </summary>
+        public void BattleStarted(int gameId, BattleInitialState battle)
+        {
+            lock (_battles)
+            {
+                _battles[gameId] = battle;
+            }
+        }
+
+        private BaseResponse AttackResult(int gameId, int now, int number, BattleInitialState battle)
+        {
+            BattleStarted(gameId, battle);
+            return new BaseResponse(BaseResponse.Types.Type.ATTACK_RESULT, number, now)
+                .SetExtension(AttackResultResponse.Cmd, new AttackResultResponse(battle));
+        }
+
+        /// <summary>
+        /// ATTACK_PVE_POINT: the units in the barracks attack the point's mobs. A point the settings
+        /// do not hold, or a castle with no units in its barracks, fails the attack.
+        /// </summary>
+        private BaseResponse AttackPvePoint(int pointId, int gameId, int now, int number)
+        {
+            TravelPoint point = GameResources.BattlePoints.FirstOrDefault(candidate => candidate.Id == pointId);
+            bool invasion = pointId == GameResources.InvasionPointId;
+            List<BattleObject> attackers = Attackers(1);
+            if (point == null || attackers.Count == 0 || invasion && !InvasionOn(gameId, now))
+            {
+                return new BaseResponse(BaseResponse.Types.Type.ATTACK_FAILED, number, now);
+            }
+            List<BattleObject> objects = attackers.Concat(Mobs(pointId, Side.SIDE_DEFENDER, attackers.Count + 1)).ToList();
+            var battle = new BattleInitialState(invasion ? BattleType.INVASION_BATTLE_TYPE : BattleType.PVE_BATTLE_TYPE,
+                new OpponentInfo(0, point.Title, 1), null, pointId, objects, null, now, null, point.BattleBackground.ToString(),
+                null, null, null, null, null, null, new List<OpponentInfo> { Player(gameId) });
+            return AttackResult(gameId, now, number, battle);
+        }
+
+        private static OpponentInfo Player(int gameId)
+        {
+            return new OpponentInfo(gameId, "Player" + gameId, 1);
+        }
+
+        /// <summary>
+        /// The player's attackers: the units in the barracks of the castle, numbered from the given
+        /// object id.
+        /// </summary>
+        private static List<BattleObject> Attackers(int firstId)
+        {
+            Sh.ServerInteraction.Location castle = CreateLocation(0);
+            int barracks = castle.RoomsList.First(room => GameResources.Rooms.Any(kind => kind.Id == room.RoomId && kind.Type == Room.Types.Type.BARRACKS)).Id;
+            return castle.UnitsList.Where(unit => unit.HasWorkingRoomId && unit.WorkingRoomId == barracks)
+                .Select((unit, index) => Object(firstId + index, Side.SIDE_ATTACKER, 0, new BattleUnit(unit.Sex, null, 1f, unit.BaseStatsList,
+                    unit.BaseStatsList, unit.SlotsList, unit.BaseEquipmentsList, unit.Name, null, null, null, null, unit.Id, null,
+                    BattleUnit.Types.Type.UNIT, null, null, null)))
+                .ToList();
+        }
+
+        /// <summary>
+        /// A point's mobs at the given level, numbered from the given object id.
+        /// </summary>
+        private static List<BattleObject> Mobs(int pointId, Side side, int firstId)
+        {
+            return GameResources.MobsOfPoint(pointId).Select((mob, index) => Mob(firstId + index, side, mob, 1, 0)).ToList();
+        }
+
+        /// <summary>
+        /// A mob of the settings at a level: its power at that level is its health, and it strikes
+        /// with the sword; null for a mob the settings do not hold.
+        /// </summary>
+        private static BattleObject Mob(int id, Side side, int mobId, int level, int wave)
+        {
+            MobSettings mob = GameResources.Mobs.FirstOrDefault(candidate => candidate.Id == mobId);
+            if (mob == null)
+            {
+                return null;
+            }
+            int power = mob.PowerList[Math.Max(0, Math.Min(level, mob.PowerList.Count) - 1)];
+            var stats = new List<UnitStatValue>
+            {
+                new UnitStatValue(UnitStat.HEALTH, power),
+                new UnitStatValue(UnitStat.SPEED, 3),
+                new UnitStatValue(UnitStat.FIGHTER, GameResources.FighterLevel),
+            };
+            return Object(id, side, wave, new BattleUnit(Sex.MALE, mob.Icon, 1f, stats, stats, null, new List<EquipmentEntry> { GameResources.SwordEntry() },
+                mob.Description, null, null, null, null, mobId, null, BattleUnit.Types.Type.MOB, level, true, null));
+        }
+
+        /// <summary>
+        /// A unit on the battlefield: its abilities are those its items give (the weapon's attack)
+        /// and those it was given.
+        /// </summary>
+        private static BattleObject Object(int id, Side side, int wave, BattleUnit unit, IEnumerable<AbilityEntry> given = null)
+        {
+            var abilities = unit.DefaultItemsList.Concat(unit.SlotsList.Where(slot => slot.Equipment != null).Select(slot => slot.Equipment))
+                .SelectMany(item => item.ParametersList)
+                .Where(parameter => parameter.Type == ParameterEntry.Types.Type.ABILITY_PARAMETER)
+                .Select(parameter => parameter.GetExtension(AbilityParameterEntry.Ext).AbilityEntry)
+                .Concat(given ?? new AbilityEntry[0])
+                .Select((ability, index) => new BattleObject.Types.ObjectAbility(index + 1, ability, null, null, null, null))
+                .ToList();
+            return new BattleObject(id, side, abilities, wave, null, null, null, unit, null, null);
+        }
+
+        /// <summary>
+        /// START_CUSTOM_BATTLE (the in-game battle tests): each side as the request lists it, a mob
+        /// of the settings or a unit with the given stats and abilities, striking with the sword (the
+        /// only weapon of the settings); abilities the settings do not hold are left out.
+        /// </summary>
+        private static BattleInitialState CustomBattle(StartCustomBattleRequest request, int gameId, int now)
+        {
+            var objects = new List<BattleObject>();
+            foreach (var side in new[] { Side.SIDE_ATTACKER, Side.SIDE_DEFENDER })
+            {
+                foreach (CustomBattleUnit unit in side == Side.SIDE_ATTACKER ? request.AttackersList : request.DefendersList)
+                {
+                    BattleObject battleObject = unit.HasMob
+                        ? Mob(objects.Count + 1, side, unit.Mob.MobId, unit.Mob.Level, unit.WaveNum)
+                        : Object(objects.Count + 1, side, unit.WaveNum, new BattleUnit(Sex.MALE, null, 1f, unit.StatsList, unit.StatsList, null,
+                                new List<EquipmentEntry> { GameResources.SwordEntry() },
+                                unit.UnitName, null, null, null, null, unit.HasUnitId ? unit.UnitId : (int?) null, null, BattleUnit.Types.Type.CUSTOM, null, null, null),
+                            unit.AbilitiesList.Where(ability => GameResources.Abilities.Any(known => known.Id == ability.Id))
+                                .Select(ability => new AbilityEntry(ability.Id, null, null, null)));
+                    if (battleObject != null)
+                    {
+                        objects.Add(battleObject);
+                    }
+                }
+            }
+            return new BattleInitialState(request.HasBattleType ? request.BattleType : BattleType.PVE_BATTLE_TYPE, new OpponentInfo(0, "Custom", 1), null,
+                null, objects, null, request.HasRandomSeed ? request.RandomSeed : now, null, TravelPoint.Types.Background.FOREST.ToString(),
+                null, null, null, null, null, null, new List<OpponentInfo> { Player(gameId) });
+        }
+
+        /// <summary>
+        /// BATTLE_RESULT: ends the game's battle; it goes into the attack log of both sides with its
+        /// replay, and the defending player (when the defender is one) is told of the attack.
+        /// </summary>
+        private BaseResponse BattleResult(ClientBattleResult result, int gameId, int now, int number)
+        {
+            BattleInitialState battle;
+            if (!_battles.TryGetValue(gameId, out battle))
+            {
+                return null;
+            }
+            _battles.Remove(gameId);
+            var fought = new FoughtBattle { Time = now, Battle = battle, Result = result, ReplayId = ++_lastReplayId };
+            FoughtBattles(gameId).Add(fought);
+            int defender = battle.Defender.Id;
+            if (defender != gameId && _gameIds.ContainsValue(defender))
+            {
+                FoughtBattles(defender).Add(fought);
+                if (!_newDefends.ContainsKey(defender))
+                {
+                    _newDefends[defender] = new List<NewDefendsResponse.Types.Defend>();
+                }
+                _newDefends[defender].Add(new NewDefendsResponse.Types.Defend(Character(battle.AttackersList.FirstOrDefault()), now, result.Result, null));
+                Push(defender, NewDefends(_newDefends[defender], now));
+            }
+            var changes = new OpponentChanges(null, null, null, null, null, null, null, gameId, null);
+            return new BaseResponse(BaseResponse.Types.Type.BATTLE_RESULT, number, now)
+                .SetExtension(BattleResultResponse.Cmd, new BattleResultResponse(null, false, new List<OpponentChanges> { changes }));
+        }
+
+        private List<FoughtBattle> FoughtBattles(int gameId)
+        {
+            if (!_foughtBattles.ContainsKey(gameId))
+            {
+                _foughtBattles[gameId] = new List<FoughtBattle>();
+            }
+            return _foughtBattles[gameId];
+        }
+
+        private static Character Character(OpponentInfo opponent)
+        {
+            return opponent == null ? new Character(0, string.Empty, 1, 0, 1, null, false, 0)
+                : new Character(opponent.Id, opponent.Name, opponent.Level, 0, 1, null, false, 0);
+        }
+
+        private static BattleHistoryResponse.Types.HistoryEntry HistoryEntry(FoughtBattle fought)
+        {
+            Func<OpponentInfo, BattleEntry.Types.CharacterEntry> side = opponent => new BattleEntry.Types.CharacterEntry(Character(opponent), null, null, null, null, null, null);
+            var entry = new BattleEntry(fought.Time, side(fought.Battle.AttackersList.FirstOrDefault()), side(fought.Battle.Defender), fought.Result.Result,
+                fought.ReplayId, null, null, null, null, fought.Battle.BattleType, null, null);
+            return new BattleHistoryResponse.Types.HistoryEntry(entry, true, null);
+        }
+
+        private static BaseResponse NewDefends(List<NewDefendsResponse.Types.Defend> defends, int now)
+        {
+            return new BaseResponse(BaseResponse.Types.Type.NEW_DEFENDS, null, now)
+                .SetExtension(NewDefendsResponse.Cmd, new NewDefendsResponse(new List<NewDefendsResponse.Types.Defend>(defends)));
+        }
+
+        /// <summary>
+        /// The invasion of the settings starts for a game when the game is first loaded, and lasts
+        /// its duration.
+        /// </summary>
+        private bool InvasionOn(int gameId, int now)
+        {
+            if (!_invasionStarts.ContainsKey(gameId))
+            {
+                _invasionStarts[gameId] = now;
+            }
+            return now <= _invasionStarts[gameId] + GameResources.InvasionSettings.Duration;
+        }
+
+        private BaseResponse Invasion(int gameId, int now, int? number)
+        {
+            bool on = InvasionOn(gameId, now);
+            int start = _invasionStarts[gameId];
+            return new BaseResponse(BaseResponse.Types.Type.INVASION, number, now)
+                .SetExtension(InvasionResponse.Cmd, new InvasionResponse(on ? GameResources.InvasionId : 0, 0, start,
+                    start + GameResources.InvasionSettings.Duration, 1, 0, null, null, null, start, null));
+        }
+    }
+}
