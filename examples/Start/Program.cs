@@ -51,6 +51,12 @@ namespace Start
                         break;
                     }
                 }
+#if BATTLETEST
+                if (Sh.Main.Instance.SceneController != null && Sh.Main.Instance.SceneController.IsGameInitComplete)
+                {
+                    RunBattleTests();
+                }
+#endif
                 EngineHost.Quit();
                 PrintGameLog();
                 bool complete = Sh.Main.Instance.SceneController != null && Sh.Main.Instance.SceneController.IsGameInitComplete;
@@ -58,6 +64,41 @@ namespace Start
                 return complete ? 0 : 1;
             }
         }
+
+#if BATTLETEST
+        /// <summary>
+        /// The BATTLETEST build's start: once init completes, the in-game battle test cases run group
+        /// by group until the runner reports (its log names each group, then the counts passed and
+        /// failed and each failed group's reasons); then the mob tests, a battle a mob of the
+        /// settings, five seconds each.
+        /// </summary>
+        private static void RunBattleTests()
+        {
+            bool finished = false;
+            Application.logMessageReceived += (message, stack, type) =>
+            {
+                if (message.Contains("Case group") || message.Contains("TEST RUN") || message.Contains("MOB TEST"))
+                {
+                    Console.WriteLine(message);
+                }
+                finished |= message.Contains("TEST RUN IS FINISHED");
+            };
+            new BattleTest.BattleTestRunner().RunTests();
+            for (int frame = 0; frame < MaxFrames * 5 && !finished; frame++)
+            {
+                EngineHost.Step(FrameSeconds);
+                System.Threading.Thread.Sleep((int) (FrameSeconds * 1000));
+            }
+            Type mobTests = typeof(Sh.Main).Assembly.GetType("BattleTest.MobTestRunner");
+            Component runner = EngineHost.CreateSceneObject("MobTestRunner").AddComponent(mobTests);
+            mobTests.GetMethod("Run").Invoke(runner, null);
+            for (int frame = 0; frame < DataHelper.BattleDataProvider.GetMobSettingsList(true).Count * 5 * 30; frame++)
+            {
+                EngineHost.Step(FrameSeconds);
+                System.Threading.Thread.Sleep((int) (FrameSeconds * 1000));
+            }
+        }
+#endif
 
         /// <summary>
         /// The engine's scenes: the first one holds Main's object (its audio system with the

@@ -357,7 +357,7 @@ namespace BattleTest
         /// <param name="itmes">Unit items to fill, only <color="white">int[5]</color>, <color="white">int[7]</color> are supported</param>
         /// <param name="abilities">Unit abilities to fill, only <color="white">int[]</color> is supported</param>
         /// <param name="waveNum">BattleUnit's wave number where unit will be started</param>
-        protected void AddUnit(Side side, string stat = null, string itmes = null, string abilities = null, int waveNum = 0)
+        protected void AddUnit(Side side, string stat = "", string itmes = null, string abilities = null, int waveNum = 0)
         {
             if (side == Side.SIDE_ATTACKER)
             {

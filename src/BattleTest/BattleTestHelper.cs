@@ -12,6 +12,11 @@ namespace BattleTest
 	{
 		public static void StartBattle(BattleTestSettings battleSettings, System.Action<AttackResultResponse> onAttackResult)
 		{
+			var request = new ExtendedGameRequest<StartCustomBattleRequest>(BaseRequest.Types.Type.START_CUSTOM_BATTLE, StartCustomBattleRequest.Cmd,
+				new StartCustomBattleRequest(battleSettings.AttackerUnits, battleSettings.DefenderUnits, null, null, battleSettings.TestBattleType,
+					battleSettings.BattleModifiers, null, null, null));
+			request.SetCustomCompleteDelegate(AttackResultResponse.Cmd, onAttackResult, OnTravelPointError, response => OnTravelPointError(response.Type.ToString()));
+			ServerConnector.Instance.Send(request);
 		}
 
 		static void OnTravelPointResponse(AttackResultResponse attackResultResponse)
