@@ -78,7 +78,7 @@ namespace GameServer
 
         /// <summary>
         /// The invasion: a day long, a new point every ten minutes, two points to complete at the
-        /// first throne grade.
+        /// first throne grade; its look (title, description, icon) is its one profile's.
         /// </summary>
         public static readonly Invasion InvasionSettings = new Invasion(InvasionId, 600, 24 * 3600, new List<Invasion.Types.InvasionSettingsForThroneGrade>
         {
@@ -86,7 +86,10 @@ namespace GameServer
             {
                 new Invasion.Types.CompletedZonesPointCount(0, 2, null),
             }),
-        }, null);
+        }, new List<Invasion.Types.InvasionSettingProfile>
+        {
+            new Invasion.Types.InvasionSettingProfile(1, "LID.Invasion.Title", "LID.Invasion.Description", "invasion", "LID.Invasion.Info"),
+        });
 
         /// <summary>
         /// A unit's sword, as its items list it.
