@@ -6,10 +6,9 @@ using Sh.ResourceLoading.Requests;
 namespace Sh
 {
     /// <summary>
-    /// Brings onto the disk every manifest file under the given folders whose name holds the first
-    /// given part (e.g. the platform's bundle ending) and, when more are given, one of the others
-    /// (e.g. the graphics quality of an atlas, or a skeleton's ".skel_"). A failure stops the
-    /// loading.
+    /// Brings onto the disk every manifest file under the given folders whose name contains the
+    /// first given part (e.g. the platform's bundle ending) and any of the others (e.g. the
+    /// graphics quality, or a skeleton's name part). A failure stops the loading.
     /// </summary>
     public class PreloadResourcesTask : LoadingBaseTask
     {
