@@ -121,6 +121,7 @@ namespace GameServer
             {
                 settings.Add(SettingsTags.MobSettings, mob);
             }
+            settings.Add(SettingsTags.BattleClasses, new BattleClass(BattleClassType.MOBTANK, "LID.BattleClass.MobTank", "mobtank", "LID.BattleClass.MobTank.Description"));
             foreach (Ability ability in Abilities)
             {
                 settings.Add(SettingsTags.Abilities, ability);

@@ -168,7 +168,8 @@ namespace GameServer
             List<BattleObject> attackers = Attackers(1);
             if (point == null || attackers.Count == 0 || invasion && !InvasionOn(gameId, now))
             {
-                return new BaseResponse(BaseResponse.Types.Type.ATTACK_FAILED, number, now);
+                return new BaseResponse(BaseResponse.Types.Type.ATTACK_FAILED, number, now)
+                    .SetExtension(AttackFailResponse.Cmd, new AttackFailResponse(EAttackFailReason.UNKNOWN_FAIL));
             }
             List<BattleObject> objects = attackers.Concat(Mobs(pointId, Side.SIDE_DEFENDER, attackers.Count + 1)).ToList();
             var battle = new BattleInitialState(invasion ? BattleType.INVASION_BATTLE_TYPE : BattleType.PVE_BATTLE_TYPE,
@@ -192,9 +193,28 @@ namespace GameServer
             int barracks = castle.RoomsList.First(room => GameResources.Rooms.Any(kind => kind.Id == room.RoomId && kind.Type == Room.Types.Type.BARRACKS)).Id;
             return castle.UnitsList.Where(unit => unit.HasWorkingRoomId && unit.WorkingRoomId == barracks)
                 .Select((unit, index) => Object(firstId + index, Side.SIDE_ATTACKER, 0, new BattleUnit(unit.Sex, null, 1f, unit.BaseStatsList,
-                    unit.BaseStatsList, unit.SlotsList, unit.BaseEquipmentsList, unit.Name, null, null, null, null, unit.Id, null,
-                    BattleUnit.Types.Type.UNIT, null, null, null)))
+                    unit.BaseStatsList, unit.SlotsList, Armed(unit.BaseEquipmentsList, unit.SlotsList.Select(slot => slot.Equipment)),
+                    unit.Name, null, null, null, null, unit.Id, null, BattleUnit.Types.Type.UNIT, null, null, null)))
                 .ToList();
+        }
+
+        /// <summary>
+        /// A unit's default items: those it has, and the sword (the default weapon of the settings)
+        /// when neither they nor its equipped items give it an attack.
+        /// </summary>
+        private static List<EquipmentEntry> Armed(IEnumerable<EquipmentEntry> defaults, IEnumerable<EquipmentEntry> equipped)
+        {
+            List<EquipmentEntry> armed = defaults.ToList();
+            if (!armed.Concat(equipped).Where(item => item != null).SelectMany(item => item.ParametersList).Any(Attack))
+            {
+                armed.Add(GameResources.SwordEntry());
+            }
+            return armed;
+        }
+
+        private static bool Attack(ParameterEntry parameter)
+        {
+            return parameter.Type == ParameterEntry.Types.Type.ABILITY_PARAMETER;
         }
 
         /// <summary>
@@ -233,9 +253,8 @@ namespace GameServer
         /// </summary>
         private static BattleObject Object(int id, Side side, int wave, BattleUnit unit, IEnumerable<AbilityEntry> given = null)
         {
-            var abilities = unit.DefaultItemsList.Concat(unit.SlotsList.Where(slot => slot.Equipment != null).Select(slot => slot.Equipment))
-                .SelectMany(item => item.ParametersList)
-                .Where(parameter => parameter.Type == ParameterEntry.Types.Type.ABILITY_PARAMETER)
+            var abilities = unit.DefaultItemsList.Concat(unit.SlotsList.Select(slot => slot.Equipment)).Where(item => item != null)
+                .SelectMany(item => item.ParametersList).Where(Attack)
                 .Select(parameter => parameter.GetExtension(AbilityParameterEntry.Ext).AbilityEntry)
                 .Concat(given ?? new AbilityEntry[0])
                 .Select((ability, index) => new BattleObject.Types.ObjectAbility(index + 1, ability, null, null, null, null))
@@ -258,7 +277,7 @@ namespace GameServer
                     BattleObject battleObject = unit.HasMob
                         ? Mob(objects.Count + 1, side, unit.Mob.MobId, unit.Mob.Level, unit.WaveNum)
                         : Object(objects.Count + 1, side, unit.WaveNum, new BattleUnit(Sex.MALE, null, 1f, unit.StatsList, unit.StatsList, null,
-                                new List<EquipmentEntry> { GameResources.SwordEntry() },
+                                Armed(new EquipmentEntry[0], new EquipmentEntry[0]),
                                 unit.UnitName, null, null, null, null, unit.HasUnitId ? unit.UnitId : (int?) null, null, BattleUnit.Types.Type.CUSTOM, null, null, null),
                             unit.AbilitiesList.Where(ability => GameResources.Abilities.Any(known => known.Id == ability.Id))
                                 .Select(ability => new AbilityEntry(ability.Id, null, null, null)));
