@@ -40,6 +40,7 @@ namespace Sh
             Logger.Log("SceneController.Reload " + reloadReason.GetName());
             ReloadReason = reloadReason;
             IsGameInitComplete = false;
+            Main.Instance.PauseAllActivity();
             ErrorHandler.Instance.GetState().StartReloading();
             ErrorHandler.Instance.StartSubsession();
             if (reloadReason.ShouldResetServerConnector())

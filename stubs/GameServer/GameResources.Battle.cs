@@ -28,8 +28,8 @@ namespace GameServer
         public const string UnitSkeleton = "man", MobSkeleton = "goblin";
 
         /// <summary>
-        /// The PvE points of the default zone: the weak one in the forest, the strong one in the dark
-        /// forest; and the point the invasion takes.
+        /// The PvE points of the default zone (travelling there costs food): the weak one in the
+        /// forest, the strong one in the dark forest; and the point the invasion takes.
         /// </summary>
         public static readonly TravelPoint[] BattlePoints =
         {

@@ -72,10 +72,14 @@ namespace GameServer
 
         /// <summary>
         /// A new castle's arsenal (no defences yet) and its fighters: two men with swords in the
-        /// barracks.
+        /// barracks; and food to travel with, unless the base part (which owns resources) gave some.
         /// </summary>
         static partial void LocationBattle(NewLocation location, int now)
         {
+            if (!location.Resources.Any(resource => resource.Type == ResourceType.FOOD))
+            {
+                location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.FOOD, 100));
+            }
             location.Rooms.First(room => room.RoomId == GameResources.ArsenalRoomId)
                 .SetExtension(ArsenalRoomEntry.Ext, new ArsenalRoomEntry(new List<ArsenalRoomEntry.Types.DefenceTypeState>()));
             int barracks = location.Rooms.First(room => GameResources.Rooms.Any(kind => kind.Id == room.RoomId && kind.Type == Room.Types.Type.BARRACKS)).Id;
