@@ -20,7 +20,7 @@ namespace GameServer
         public const int WeakMobId = 100, StrongMobId = 101;
         public const int MeleeAttackId = 100, SwordId = 100, SwordTierId = 100, SwordViewId = 100;
         public const int InvasionId = 100, ArsenalRoomId = 100;
-        public const int FighterLevel = 1, FirstUnitId = 100;
+        public const int FighterLevel = 1, FirstUnitId = 100, PotentialId = 100;
 
         /// <summary>
         /// The skeleton of the units (a man's) and of the mobs: their bundles hold blank skeletons.
@@ -143,6 +143,12 @@ namespace GameServer
                 }
             }
             settings.SetValue(typeof(Sh.Settings.BattleSettings), "_defaultBattleDuration", 90f);
+            // The fighters' potential, unless the base part (which owns units) gave potentials.
+            Dictionary<string, object> global;
+            if (!settings.Values.TryGetValue(typeof(GlobalSettings), out global) || !global.ContainsKey("_potentials"))
+            {
+                settings.SetValue(typeof(GlobalSettings), "_potentials", new List<Potential> { new Potential(PotentialId, 20, null) });
+            }
             // A fighter of level 1 pierces armour up to 10, and gets no health on top of his own.
             settings.Set(new HiddenStatsSettings(UnitStat.FIGHTER, new List<HiddenStatsSettings.Types.HiddenStatValues>
             {
@@ -154,9 +160,21 @@ namespace GameServer
             settings.Add(SettingsTags.Invasions, InvasionSettings);
         }
 
+        /// <summary>
+        /// The arsenal (no defences yet): its first grade is a ruin, so the new castle's stands
+        /// repaired, at the second.
+        /// </summary>
+        public static Room Arsenal(int grade)
+        {
+            return new Room(ArsenalRoomId, Room.Types.Type.ARSENAL, 1, grade, "LID.Room.Arsenal.Name", 0, "Arsenal", "LID.Room.Arsenal.LongDescription",
+                    "LID.Room.Arsenal.ShortDescription", 0, new Resources(new List<Resources.Types.ResourceValue>()), RoomCellSize, 0, false, "Arsenal",
+                    null, null, null, null, null)
+                .SetExtension(ArsenalRoomArticle.Ext, new ArsenalRoomArticle(new List<int>()));
+        }
+
         static partial void CastleRoomsBattle(List<Room> rooms)
         {
-            rooms.Add(CreateRoom(ArsenalRoomId, Room.Types.Type.ARSENAL, "Arsenal").SetExtension(ArsenalRoomArticle.Ext, new ArsenalRoomArticle(new List<int>())));
+            rooms.Add(Arsenal(2));
         }
 
         static partial void FilesBattle(Dictionary<string, byte[]> files)
@@ -165,6 +183,11 @@ namespace GameServer
             {
                 files["assets/battlefields/" + background + "_" + DeviceUtils.GetGraphicsQualityAsString() + "_" + DeviceUtils.Platform() + ".unity3d"] =
                     Bundle("GameObject " + background);
+            }
+            // The units' ways in the rooms: none, unless the base part (which owns the rooms) gave them.
+            if (!files.ContainsKey("assets/waypoints/waypoints.bytes"))
+            {
+                files["assets/waypoints/waypoints.bytes"] = new byte[4];
             }
             Room arsenal = Rooms.First(room => room.Id == ArsenalRoomId);
             files[RoomBundleName(arsenal)] = RoomBundle(arsenal);

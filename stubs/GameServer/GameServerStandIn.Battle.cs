@@ -71,28 +71,32 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A new castle's arsenal (no defences yet) and its fighters: two men with swords in the
-        /// barracks; and food to travel with, unless the base part (which owns resources) gave some.
+        /// A new castle's arsenal (no defences yet); and, unless the base part (which owns units and
+        /// resources) gave them, fighters to attack with, two men in the barracks, and food to
+        /// travel with.
         /// </summary>
         static partial void LocationBattle(NewLocation location, int now)
         {
-            if (!location.Resources.Any(resource => resource.Type == ResourceType.FOOD))
-            {
-                location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.FOOD, 100));
-            }
             location.Rooms.First(room => room.RoomId == GameResources.ArsenalRoomId)
                 .SetExtension(ArsenalRoomEntry.Ext, new ArsenalRoomEntry(new List<ArsenalRoomEntry.Types.DefenceTypeState>()));
             int barracks = location.Rooms.First(room => GameResources.Rooms.Any(kind => kind.Id == room.RoomId && kind.Type == Room.Types.Type.BARRACKS)).Id;
-            foreach (int id in new[] { GameResources.FirstUnitId, GameResources.FirstUnitId + 1 })
+            if (!location.Units.Any(unit => unit.HasWorkingRoomId && unit.WorkingRoomId == barracks))
             {
-                var stats = new List<UnitStatValue>
+                foreach (int id in new[] { GameResources.FirstUnitId, GameResources.FirstUnitId + 1 })
                 {
-                    new UnitStatValue(UnitStat.HEALTH, 100),
-                    new UnitStatValue(UnitStat.SPEED, 3),
-                    new UnitStatValue(UnitStat.FIGHTER, GameResources.FighterLevel),
-                };
-                location.Units.Add(new UnitEntry(id, Sex.MALE, true, "Fighter" + id, 0, stats, null, barracks, null, stats, null,
-                    new List<EquipmentEntry> { GameResources.SwordEntry() }));
+                    var stats = new List<UnitStatValue>
+                    {
+                        new UnitStatValue(UnitStat.HEALTH, 100),
+                        new UnitStatValue(UnitStat.SPEED, 3),
+                        new UnitStatValue(UnitStat.FIGHTER, GameResources.FighterLevel),
+                    };
+                    location.Units.Add(new UnitEntry(id, Sex.MALE, true, "Fighter" + id, GameResources.PotentialId, stats, null, barracks, null, stats, null,
+                        new List<EquipmentEntry> { GameResources.SwordEntry() }));
+                }
+            }
+            if (!location.Resources.Any(resource => resource.Type == ResourceType.FOOD))
+            {
+                location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.FOOD, 100));
             }
         }
 

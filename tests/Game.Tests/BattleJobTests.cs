@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using GameServer;
+using Sh;
+using Sh.Battle;
+using Sh.ServerInteraction;
+using Sh.Settings;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs;
+using Sh.UnityUI.Dialogs.Invasions;
+using Sh.UnityUI.Screens;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The battle part's jobs from the booted game: PvE points of the travel map attacked and their
+    /// battles played to the end screen, the attack log and a replay, the arsenal's defence screen,
+    /// the invasion and the attacks on the castle. Each leaves the game on the castle's main screen.
+    /// </summary>
+    [Collection(BootedGame.Name)]
+    public class BattleJobTests
+    {
+        private const int BattleFrames = 30 * 120;
+        private readonly BootedGame _game;
+
+        public BattleJobTests(BootedGame game)
+        {
+            _game = game;
+        }
+
+        private static T Dialog<T>() where T : class
+        {
+            T found = null;
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<T>(dialog => found = dialog);
+            return found;
+        }
+
+        /// <summary>
+        /// The texts of the messages on screen.
+        /// </summary>
+        private static List<string> Messages()
+        {
+            return UnityEngine.Object.FindObjectsOfType(typeof(UI.Helpers.TextSetter), true).Cast<UI.Helpers.TextSetter>()
+                .Select(setter => setter.GetComponentInChildren<UnityEngine.UI.Text>(true).text).ToList();
+        }
+
+        private static void Press(ButtonType type)
+        {
+            Sh.Game.Instance.GetMainScreen().GetContextButton(type).Value.button.onClick.Invoke();
+        }
+
+        private static BattleEndScreen EndScreen()
+        {
+            return Main.Instance.ScreenManager.IsCurrentScreen<BattleEndScreen>() ? Main.Instance.ScreenManager.GetScreen<BattleEndScreen>() : null;
+        }
+
+        /// <summary>
+        /// The player taps a PvE point of the default zone (its view opens the travel info dialog)
+        /// and presses attack.
+        /// </summary>
+        private void Attack(int pointId)
+        {
+            // The travel map's state comes with the location.
+            Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvE.GetPvePointByTravelPointId(pointId) != null, 100));
+            var dialog = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
+            dialog.InitSimple(DataHelper.TravelMap.GetTravelPointById(pointId), GameResources.ZoneId);
+            dialog.AttackButtonClick();
+            // A squad short of the barracks' places is warned of; the player goes on.
+            _game.Step(2);
+            Dialog<SimpleDialog>()?.OnYesButton();
+        }
+
+        /// <summary>
+        /// Plays the battle begun to its end screen (shown once the server accepted its result),
+        /// presses "back" and waits for the castle.
+        /// </summary>
+        private BattleResult PlayToTheEnd()
+        {
+            Assert.True(_game.StepUntil(() => EndScreen() != null, BattleFrames), "the battle ends on its end screen");
+            BattleResult result = Main.Instance.Session.LastBattleResult.Get();
+            EndScreen().BackClicked();
+            Assert.True(_game.StepUntil(() => !Main.Instance.BattleState.IsInBattle() && Main.Instance.SceneController.IsGameInitComplete
+                && Sh.Game.IsOurNormalLocation(), BattleFrames), "back in the castle");
+            return result;
+        }
+
+        [Fact]
+        public void TwoPvePointsAreFoughtAndTheirResultsAccepted()
+        {
+            // With the barracks emptied, the attack is refused with the reason and sends nothing.
+            var barracks = Sh.Game.Instance.Location.Rooms.GetRoomByType(Room.Types.Type.BARRACKS).GetWorkers();
+            Func<int> fighters = () => Sh.Game.Instance.Location.Units.Count(unit => unit.GetWorker() != null && unit.GetWorker().CurrentWorkingRoom == barracks);
+            Assert.True(_game.StepUntil(() => fighters() > 0 && barracks.Count() == fighters(), 300), "the fighters are in the barracks");
+            var units = barracks.ToList();
+            units.ForEach(unit => barracks.Remove(unit));
+            Attack(GameResources.WeakPointId);
+            _game.Step(10);
+            units.ForEach(barracks.Add);
+            Assert.Contains("LID.Barracks.GoToBattleFailed.NoWorkers", Messages());
+            Assert.False(Main.Instance.BattleState.IsInBattle());
+            Assert.Null(Dialog<TravelInfoDialog>());
+
+            foreach (int pointId in new[] { GameResources.WeakPointId, GameResources.StrongPointId })
+            {
+                Attack(pointId);
+                BattleResult result = PlayToTheEnd();
+                Assert.Equal(pointId, result.InitialState.TravelPointId);
+                Assert.Equal(GameResources.MobsOfPoint(pointId).Length, result.InitialState.ObjectsList.Count(o => o.Side == Side.SIDE_DEFENDER));
+                Assert.Equal(Sh.Game.Id, result.AttackersChangesList.Single().OpponentId);
+                // The castle's fighters beat the weak point's one mob of 40 health.
+                Assert.True(pointId != GameResources.WeakPointId || result.Result == BattleResultType.WIN);
+            }
+        }
+
+        [Fact]
+        public void TheAttackLogListsABattleFoughtAndReplaysIt()
+        {
+            Attack(GameResources.WeakPointId);
+            BattleResult fought = PlayToTheEnd();
+
+            Press(ButtonType.AttackLog);
+            Assert.True(_game.StepUntil(() => Dialog<AttackLogDialog>() != null, 100));
+            // The player picks the attacks tab.
+            Dialog<AttackLogDialog>().SelectTab(AttackLogPageType.Attack);
+            AttackLogPanel panel = null;
+            Assert.True(_game.StepUntil(() => (panel = UnityEngine.Object.FindObjectsOfType(typeof(AttackLogPanel), false).Cast<AttackLogPanel>()
+                .Where(candidate => candidate.Data != null && candidate.Data.BattleEntry.Attacker.Character.Id == Sh.Game.Id)
+                .OrderByDescending(candidate => candidate.Data.BattleEntry.ReplayId).FirstOrDefault()) != null, 100), "the attack log lists the player's attacks");
+            Assert.Equal(fought.Result, panel.Data.BattleEntry.Result);
+            Assert.Equal(BattleType.PVE_BATTLE_TYPE, panel.Data.BattleEntry.BattleType);
+
+            panel.OnClickReplay();
+            Assert.True(_game.StepUntil(() => Main.Instance.BattleState.IsInBattle(), 300), "the replay is shown");
+            Assert.True(Main.Instance.BattleState.IsReplay());
+            PlayToTheEnd();
+
+            // A replay the server no longer holds is told of.
+            BattleCommands.SendGetReplayWithDefaultErrorMessage(panel.Data.BattleEntry.ReplayId + 1000);
+            Assert.True(_game.StepUntil(() => Messages().Contains("LID.AttackLog.Replay.Not.Exists"), 100));
+            Assert.False(Main.Instance.BattleState.IsInBattle());
+        }
+
+        [Fact]
+        public void TheArsenalOpensAndAnInvasionAndAnAttackOnTheCastleArrive()
+        {
+            var location = Sh.Game.Instance.Location;
+            // The player taps the arsenal and its button: the defence screen.
+            location.StateManager.SetState(Sh.LocationState.MainStateSelectedRoom.Create(location.Rooms.GetRoomByType(Room.Types.Type.ARSENAL)));
+            Press(ButtonType.Arsenal);
+            _game.Step(2);
+            var arsenal = Dialog<Sh.UnityUI.Defence.ArsenalDialog>();
+            Assert.NotNull(arsenal);
+            arsenal.Hide(true);
+            location.StateManager.SetState(Sh.LocationState.MainStateDefault.Instance);
+
+            // The invasion of the settings came with the location; the map shows its point and its
+            // progress.
+            Assert.True(_game.StepUntil(() => location.Invasions.HasActive(), 100));
+            Assert.Equal(GameResources.InvasionId, location.Invasions.GetCurrentInvasion().InvasionId);
+            Assert.Contains(GameResources.InvasionPointId, location.Invasions.GetAvailableInvasionList());
+            Main.Instance.Session.TravelMap.ShowInvasions();
+            _game.Step(5);
+            Assert.IsType<Sh.LocationState.MainStateBattleMap>(location.StateManager.GetState());
+            var progress = Dialog<PveActivityProgressDialog>();
+            Assert.NotNull(progress);
+            progress.Hide(true);
+            location.StateManager.SetState(Sh.LocationState.MainStateDefault.Instance);
+
+            // Another player attacks the castle (their PvP battle, begun as the events part's
+            // answer begins it, and its result sent from their client): the player is told.
+            int rival = Sh.Game.Id + 1000;
+            _game.Server.BattleStarted(rival, new BattleInitialState(BattleType.PVP_BATTLE_TYPE, new OpponentInfo(Sh.Game.Id, "Player", 1), null, null,
+                null, null, 1, null, null, null, null, null, null, null, null, new List<OpponentInfo> { new OpponentInfo(rival, "Rival", 1) }));
+            var request = new BaseRequest(BaseRequest.Types.Type.BATTLE_RESULT, GameTime.ServerTime, 1, "session-" + rival + "-rival", null)
+                .SetExtension(BattleResultRequest.Cmd, new BattleResultRequest(new ClientBattleResult(BattleResultType.WIN, null, null, null, null, null, null)));
+            using (var client = new HttpClient())
+            {
+                Assert.True(client.PostAsync(_game.Server.Url, new ByteArrayContent(request.ToByteArray())).Result.IsSuccessStatusCode);
+            }
+            Assert.True(_game.StepUntil(() => AttackLogCommand.NewDefends.NewDefendsCount == 1, 30 * 20), "the attack arrives with a reply");
+            Assert.Equal(rival, AttackLogCommand.NewDefends.GetNewDefends()[0].Attacker.Id);
+            Assert.True(_game.StepUntil(() => Dialog<NewDefencesDialog>() != null, 100), "the new defences are shown");
+            Dialog<NewDefencesDialog>().OnOkClick();
+            _game.Step(2);
+        }
+    }
+}
