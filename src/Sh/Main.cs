@@ -85,6 +85,18 @@ namespace Sh
             // The screens are the gui manager's.
             ScreenManager = (ScreenManager) GuiManager.ScreenManager;
             SceneController = new SceneController();
+            // The camera that draws the unit a dialog shows: the scene's, else a new one, on only
+            // while a dialog uses it.
+            Transform portraits = transform.Find("PortraitsCamera");
+            SceneController.PortraitsCamera = portraits != null ? portraits.GetComponent<Camera>() : CreatePortraitsCamera();
+        }
+
+        private Camera CreatePortraitsCamera()
+        {
+            var camera = new GameObject("PortraitsCamera").AddComponent<Camera>();
+            camera.transform.SetParent(transform, false);
+            camera.enabled = false;
+            return camera;
         }
 
         private void Start()
@@ -95,6 +107,24 @@ namespace Sh
         private void Update()
         {
             TimeUpdater.Update();
+            // Triggers that fired during play (a construction completing, ...) reach their
+            // listeners.
+            if (Session != null)
+            {
+                Session.Tutorial.DispatchTriggers();
+            }
+        }
+
+        /// <summary>
+        /// Pausing the application leaves a location state that asks for it (a selected room, a
+        /// dragged unit) for the default state.
+        /// </summary>
+        private void OnApplicationPause(bool paused)
+        {
+            if (paused && Game.LocationExists() && Game.Instance.Location.GetState().SwitchToMainStateDefaultOnApplicationPause)
+            {
+                Game.Instance.Location.SetState(Sh.LocationState.MainStateDefault.Instance);
+            }
         }
 
         private void OnApplicationQuit()
