@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Google.ProtocolBuffers;
 using Sh;
 using Sh.Settings;
 
@@ -23,9 +24,10 @@ namespace GameServer
         public const int FighterLevel = 1, FirstUnitId = 100, PotentialId = 100;
 
         /// <summary>
-        /// The skeleton of the units (a man's) and of the mobs: their bundles hold blank skeletons.
+        /// The skeletons of the fighters (a man's, a woman's) and of the mobs: their bundles hold
+        /// skeletons with the animations they play (in place of the base part's unanimated ones).
         /// </summary>
-        public const string UnitSkeleton = "man", MobSkeleton = "goblin";
+        public const string UnitSkeleton = "man", WomanSkeleton = "woman", MobSkeleton = "goblin";
 
         /// <summary>
         /// The PvE points of the default zone (travelling there costs food): the weak one in the
@@ -53,23 +55,23 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The mobs: their power at level 1 is their health.
+        /// The mobs: their power at level 1 is their health; they hit for a tenth of it.
         /// </summary>
         public static readonly MobSettings[] Mobs =
         {
-            new MobSettings(WeakMobId, BattleClassType.MOBTANK, MobSkeleton, "LID.Mob.Weak", new List<int> { 40 }),
+            new MobSettings(WeakMobId, BattleClassType.MOBTANK, MobSkeleton, "LID.Mob.Weak", new List<int> { 6 }),
             new MobSettings(StrongMobId, BattleClassType.MOBTANK, MobSkeleton, "LID.Mob.Strong", new List<int> { 120 }),
         };
 
         /// <summary>
         /// The melee attack: the nearest enemy within 1.5, once a second.
         /// </summary>
-        public static readonly Ability[] Abilities = { MeleeAttack() };
+        public static readonly Ability[] Abilities = { MeleeAttack(MeleeAttackId) };
 
-        private static Ability MeleeAttack()
+        private static Ability MeleeAttack(int id)
         {
             var nearestEnemy = new TargetSettings(false, TargetType.DISTANCE, TargetTypeTeam.ENEMY, TargetTypeGrade.LEAST);
-            var attack = new Ability(MeleeAttackId, Ability.Types.Type.DEFAULT_ATTACK, 0, 1f, new List<TargetSettings> { nearestEnemy }, 1.5f,
+            var attack = new Ability(id, Ability.Types.Type.DEFAULT_ATTACK, 0, 1f, new List<TargetSettings> { nearestEnemy }, 1.5f,
                 null, 1f, null, null, null, null, null, null, "LID.Ability.MeleeAttack", null, null, null, null, null, null, null, null, null, null,
                 null, null, null, null, null, null, null, null, null, null, null, null, null, null, null);
             attack.SetExtension(DefaultAttackAbility.Ext, new DefaultAttackAbility(null, null, null, null, null));
@@ -92,25 +94,29 @@ namespace GameServer
         });
 
         /// <summary>
-        /// A unit's sword, as its items list it.
+        /// A unit's sword, as its items list it; a mob's hits for a tenth of its power (to two more).
         /// </summary>
-        public static EquipmentEntry SwordEntry()
+        public static EquipmentEntry SwordEntry(int? power = null)
         {
-            return new EquipmentEntry(SwordId, SwordTierId, null, Sword().Parameters.BaseList);
+            return new EquipmentEntry(SwordId, SwordTierId, null, power == null ? Sword().Parameters.BaseList : new List<ParameterEntry> { Attack(power.Value / 10) });
         }
 
-        /// <summary>
-        /// The sword: a default weapon whose ability parameter is the melee attack, hitting for 10 to 14.
-        /// </summary>
-        public static Equipment Sword()
+        private static ParameterEntry Attack(int damage)
         {
             var attack = new AbilityEntry(MeleeAttackId, null, null, null);
             attack.SetExtension(DefaultAttackAbilityEntry.Ext, new DefaultAttackAbilityEntry(
-                new List<VariableDamage> { new VariableDamage(DamageType.PHYSICAL, new IntRange(10, 14)) }));
+                new List<VariableDamage> { new VariableDamage(DamageType.PHYSICAL, new IntRange(damage, damage + 2)) }));
             var parameter = new ParameterEntry(ParameterEntry.Types.Type.ABILITY_PARAMETER, 1);
-            parameter.SetExtension(AbilityParameterEntry.Ext, new AbilityParameterEntry(attack));
+            return parameter.SetExtension(AbilityParameterEntry.Ext, new AbilityParameterEntry(attack));
+        }
+
+        /// <summary>
+        /// The sword: a default weapon whose ability parameter is the melee attack, hitting for 10 to 12.
+        /// </summary>
+        public static Equipment Sword()
+        {
             return new Equipment(SwordId, EquipmentType.WEAPON_EQUIPMENT, Rarity.COMMON, "sword", new List<Restriction>(), null,
-                new EquipmentParameters(1, new List<ParameterEntry> { parameter }, null, null, null), null, true, null, null, SwordViewId, null);
+                new EquipmentParameters(1, new List<ParameterEntry> { Attack(10) }, null, null, null), null, true, null, null, SwordViewId, null);
         }
 
         static partial void SettingsBattle(SettingsEntries settings)
@@ -126,6 +132,7 @@ namespace GameServer
             {
                 settings.Add(SettingsTags.Abilities, ability);
             }
+            CompleteWeapons(settings);
             settings.Add(SettingsTags.DefaultEquipments, Sword());
             settings.Add(SettingsTags.EquipmentTiers, new EquipmentTier(SwordTierId, "sword", "sword", null, null, "sword", WeaponRole.MELEE_ROLE, null,
                 "LID.Tier.Sword", null, null, null, null));
@@ -172,6 +179,38 @@ namespace GameServer
                 .SetExtension(ArsenalRoomArticle.Ext, new ArsenalRoomArticle(new List<int>()));
         }
 
+        /// <summary>
+        /// The battle part owns abilities and equipment tiers: a default attack that another part
+        /// put in with no targets strikes as the melee attack does, and the tier of another part's
+        /// weapon with no role is a melee weapon's.
+        /// </summary>
+        private static void CompleteWeapons(SettingsEntries settings)
+        {
+            List<IMessageLite> abilities = settings.Lists[SettingsTags.Abilities];
+            for (int i = 0; i < abilities.Count; i++)
+            {
+                var ability = (Ability) abilities[i];
+                if (ability.Type == Ability.Types.Type.DEFAULT_ATTACK && ability.TargetSettingsList.Count == 0)
+                {
+                    abilities[i] = MeleeAttack(ability.Id);
+                }
+            }
+            var weapons = new HashSet<string>(new[] { SettingsTags.DefaultEquipments, SettingsTags.Equipments }
+                .SelectMany(tag => settings.Lists.ContainsKey(tag) ? settings.Lists[tag] : new List<IMessageLite>())
+                .Cast<Equipment>().Where(equipment => equipment.Type == EquipmentType.WEAPON_EQUIPMENT).Select(equipment => equipment.TierTag));
+            List<IMessageLite> tiers = settings.Lists[SettingsTags.EquipmentTiers];
+            for (int i = 0; i < tiers.Count; i++)
+            {
+                var tier = (EquipmentTier) tiers[i];
+                if (weapons.Contains(tier.Tag) && !tier.HasWeaponRole)
+                {
+                    tiers[i] = new EquipmentTier(tier.Id, tier.Tag, tier.Icon, tier.UnitSkinList, tier.AbilityRefList, tier.WeaponAnimation, WeaponRole.MELEE_ROLE,
+                        tier.HasArmorType ? tier.ArmorType : (ArmorType?) null, tier.Name, tier.StartAttackSoundsList, tier.ResultAttackSoundsList, tier.SkinColor,
+                        tier.HasWeaponSubRole ? tier.WeaponSubRole : (WeaponSubRole?) null);
+                }
+            }
+        }
+
         static partial void CastleRoomsBattle(List<Room> rooms)
         {
             rooms.Add(Arsenal(2));
@@ -191,7 +230,7 @@ namespace GameServer
             }
             Room arsenal = Rooms.First(room => room.Id == ArsenalRoomId);
             files[RoomBundleName(arsenal)] = RoomBundle(arsenal);
-            foreach (string skeleton in new[] { UnitSkeleton, MobSkeleton })
+            foreach (string skeleton in new[] { UnitSkeleton, WomanSkeleton, MobSkeleton })
             {
                 SkeletonBundles(skeleton, files);
             }

@@ -235,7 +235,7 @@ namespace GameServer
 
         /// <summary>
         /// A mob of the settings at a level: its power at that level is its health, and it strikes
-        /// with the sword; null for a mob the settings do not hold.
+        /// with a sword for a tenth of it; null for a mob the settings do not hold.
         /// </summary>
         private static BattleObject Mob(int id, Side side, int mobId, int level, int wave)
         {
@@ -251,7 +251,7 @@ namespace GameServer
                 new UnitStatValue(UnitStat.SPEED, 3),
                 new UnitStatValue(UnitStat.FIGHTER, GameResources.FighterLevel),
             };
-            return Object(id, side, wave, new BattleUnit(Sex.MALE, mob.Icon, 1f, stats, stats, null, new List<EquipmentEntry> { GameResources.SwordEntry() },
+            return Object(id, side, wave, new BattleUnit(Sex.MALE, mob.Icon, 1f, stats, stats, null, new List<EquipmentEntry> { GameResources.SwordEntry(power) },
                 mob.Description, null, null, null, null, mobId, null, BattleUnit.Types.Type.MOB, level, true, null));
         }
 

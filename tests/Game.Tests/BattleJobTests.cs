@@ -110,7 +110,7 @@ namespace Game.Tests
                 Assert.Equal(pointId, result.InitialState.TravelPointId);
                 Assert.Equal(GameResources.MobsOfPoint(pointId).Length, result.InitialState.ObjectsList.Count(o => o.Side == Side.SIDE_DEFENDER));
                 Assert.Equal(Sh.Game.Id, result.AttackersChangesList.Single().OpponentId);
-                // The castle's fighters beat the weak point's one mob of 40 health.
+                // The castle's fighters beat the weak point's one mob of 6 health.
                 Assert.True(pointId != GameResources.WeakPointId || result.Result == BattleResultType.WIN);
             }
         }
