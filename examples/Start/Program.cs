@@ -68,30 +68,30 @@ namespace Start
 #if BATTLETEST
         /// <summary>
         /// The BATTLETEST build's start: once init completes, the in-game battle test cases run group
-        /// by group until the runner reports (its log names each group, then the counts passed and
-        /// failed and each failed group's reasons); then the mob tests, a battle a mob of the
-        /// settings, five seconds each.
+        /// by group until the runner has counted them all, and each group's result is printed; then
+        /// the mob tests, a battle a mob of the settings, five seconds each. The runner keeps its
+        /// groups and counts to itself (a debug menu shows its report), so they are read as such.
         /// </summary>
         private static void RunBattleTests()
         {
-            bool finished = false;
-            Application.logMessageReceived += (message, stack, type) =>
-            {
-                if (message.Contains("Case group") || message.Contains("TEST RUN") || message.Contains("MOB TEST"))
-                {
-                    Console.WriteLine(message);
-                }
-                finished |= message.Contains("TEST RUN IS FINISHED");
-            };
-            new BattleTest.BattleTestRunner().RunTests();
-            for (int frame = 0; frame < MaxFrames * 5 && !finished; frame++)
+            var runner = new BattleTest.BattleTestRunner();
+            runner.RunTests();
+            Func<string, object> field = name => typeof(BattleTest.BattleTestRunner).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(runner);
+            var groups = (System.Collections.IList) field("_testCaseGroup");
+            for (int frame = 0; frame < MaxFrames * 5 && (int) field("_passedCount") + (int) field("_failedCount") < groups.Count; frame++)
             {
                 EngineHost.Step(FrameSeconds);
                 System.Threading.Thread.Sleep((int) (FrameSeconds * 1000));
             }
+            foreach (object group in groups)
+            {
+                Func<string, object> property = name => group.GetType().GetProperty(name).GetValue(group);
+                Console.WriteLine("Battle test " + property("GroupClassName") + ": " + ((bool) property("IsPassed") ? "passed" : "FAILED " + property("FailReasons")));
+            }
+            Console.WriteLine("Battle tests: passed " + field("_passedCount") + ", failed " + field("_failedCount") + " of " + groups.Count);
             Type mobTests = typeof(Sh.Main).Assembly.GetType("BattleTest.MobTestRunner");
-            Component runner = EngineHost.CreateSceneObject("MobTestRunner").AddComponent(mobTests);
-            mobTests.GetMethod("Run").Invoke(runner, null);
+            Component mobRunner = EngineHost.CreateSceneObject("MobTestRunner").AddComponent(mobTests);
+            mobTests.GetMethod("Run").Invoke(mobRunner, null);
             for (int frame = 0; frame < DataHelper.BattleDataProvider.GetMobSettingsList(true).Count * 5 * 30; frame++)
             {
                 EngineHost.Step(FrameSeconds);

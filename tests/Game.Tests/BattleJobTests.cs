@@ -186,5 +186,22 @@ namespace Game.Tests
             Dialog<NewDefencesDialog>().OnOkClick();
             _game.Step(2);
         }
+
+#if BATTLETEST
+        /// <summary>
+        /// The in-game battle tests (dotnet test -p:BattleTest=true): each case's battle comes from
+        /// the server's START_CUSTOM_BATTLE and is computed, until the runner has counted every
+        /// group passed or failed (it keeps its counts to itself).
+        /// </summary>
+        [Fact]
+        public void TheInGameBattleTestsRunToTheirCounts()
+        {
+            var runner = new BattleTest.BattleTestRunner();
+            runner.RunTests();
+            Func<string, int> count = name => (int) typeof(BattleTest.BattleTestRunner)
+                .GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(runner);
+            Assert.True(_game.StepUntil(() => count("_passedCount") + count("_failedCount") == 26, 30 * 600));
+        }
+#endif
     }
 }
