@@ -301,29 +301,34 @@ namespace GameServer
         }
 
         /// <summary>
-        /// BATTLE_RESULT: ends the game's battle; it goes into the attack log of both sides with its
-        /// replay, and the defending player (when the defender is one) is told of the attack.
+        /// BATTLE_RESULT: the result is taken. The battle the game began (BattleStarted) ends: it
+        /// goes into the attack log of both sides with its replay, and the defending player (when
+        /// the defender is one) is told of the attack.
         /// </summary>
         private BaseResponse BattleResult(ClientBattleResult result, int gameId, int now, int number)
         {
             BattleInitialState battle;
-            if (!_battles.TryGetValue(gameId, out battle))
+            if (_battles.TryGetValue(gameId, out battle))
             {
-                return null;
-            }
-            _battles.Remove(gameId);
-            var fought = new FoughtBattle { Time = now, Battle = battle, Result = result, ReplayId = ++_lastReplayId };
-            FoughtBattles(gameId).Add(fought);
-            int defender = battle.Defender.Id;
-            if (defender != gameId && _gameIds.ContainsValue(defender))
-            {
-                FoughtBattles(defender).Add(fought);
-                if (!_newDefends.ContainsKey(defender))
+                _battles.Remove(gameId);
+                var fought = new FoughtBattle { Time = now, Battle = battle, Result = result, ReplayId = ++_lastReplayId };
+                FoughtBattles(gameId).Add(fought);
+                int defender = battle.Defender.Id;
+                bool player;
+                lock (_gameIds)
                 {
-                    _newDefends[defender] = new List<NewDefendsResponse.Types.Defend>();
+                    player = _gameIds.ContainsValue(defender);
                 }
-                _newDefends[defender].Add(new NewDefendsResponse.Types.Defend(Character(battle.AttackersList.FirstOrDefault()), now, result.Result, null));
-                Push(defender, NewDefends(_newDefends[defender], now));
+                if (defender != gameId && player)
+                {
+                    FoughtBattles(defender).Add(fought);
+                    if (!_newDefends.ContainsKey(defender))
+                    {
+                        _newDefends[defender] = new List<NewDefendsResponse.Types.Defend>();
+                    }
+                    _newDefends[defender].Add(new NewDefendsResponse.Types.Defend(Character(battle.AttackersList.FirstOrDefault()), now, result.Result, null));
+                    Push(defender, NewDefends(_newDefends[defender], now));
+                }
             }
             var changes = new OpponentChanges(null, null, null, null, null, null, null, gameId, null);
             return new BaseResponse(BaseResponse.Types.Type.BATTLE_RESULT, number, now)
