@@ -138,15 +138,15 @@ namespace GameServer
                 "LID.Tier.Sword", null, null, null, null));
             settings.Add(SettingsTags.EquipmentViews, new EquipmentView(SwordViewId, SwordTierId, "LID.EquipmentView.Sword", null));
 
-            // Each stat's description, unless the base part (which owns unit stats) gave them.
-            if (!settings.Lists.ContainsKey(SettingsTags.UnitStats))
+            // The description of each stat (the battle's too) that the base part (which owns unit
+            // stats) did not describe.
+            List<IMessageLite> described;
+            settings.Lists.TryGetValue(SettingsTags.UnitStats, out described);
+            foreach (UnitStat stat in Enum.GetValues(typeof(UnitStat)))
             {
-                foreach (UnitStat stat in Enum.GetValues(typeof(UnitStat)))
+                if (stat != UnitStat.NONE && (described == null || !described.Cast<UnitStatDescription>().Any(description => description.Type == stat)))
                 {
-                    if (stat != UnitStat.NONE)
-                    {
-                        settings.Add(SettingsTags.UnitStats, new UnitStatDescription(stat, "LID.Stat." + stat, 0f, null, null, null, null, null));
-                    }
+                    settings.Add(SettingsTags.UnitStats, new UnitStatDescription(stat, "LID.Stat." + stat, 0f, null, null, null, null, null));
                 }
             }
             settings.SetValue(typeof(Sh.Settings.BattleSettings), "_defaultBattleDuration", 90f);
