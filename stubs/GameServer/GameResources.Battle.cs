@@ -2,8 +2,9 @@
 // working form. The default travel zone (id 1) with its PvE points and an invasion point, the
 // mobs that hold them, the melee attack that units and mobs strike with (through the sword, a
 // default weapon, with its tier and view), stat descriptions, the battle duration and the fighter
-// level's hidden stats, the invasion, the arsenal room; the battlegrounds' and skeletons' bundles
-// as blank placeholders, and the battle music in the audio list.
+// level's hidden stats, the invasion, the arsenal room; the battlegrounds' bundles as blank
+// placeholders, the fighters' and mobs' skeletons (no bones, their animations), and the battle's
+// music and sounds in the audio lists.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -41,7 +42,7 @@ namespace GameServer
         };
 
         /// <summary>
-        /// The mobs each point holds (their ids, one a mob).
+        /// The mobs each point holds, by their ids.
         /// </summary>
         public static int[] MobsOfPoint(int pointId)
         {
