@@ -18,7 +18,7 @@ namespace GameServer
     public static partial class GameResources
     {
         public const int ZoneId = 1;
-        public const int WeakPointId = 100, StrongPointId = 101, InvasionPointId = 102;
+        public const int WeakPointId = 1, StrongPointId = 2, InvasionPointId = 3;
         public const int WeakMobId = 100, StrongMobId = 101;
         public const int MeleeAttackId = 100, SwordId = 100, SwordTierId = 100, SwordViewId = 100;
         public const int InvasionId = 100, ArsenalRoomId = 100;

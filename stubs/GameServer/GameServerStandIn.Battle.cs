@@ -330,6 +330,8 @@ namespace GameServer
                     Push(defender, NewDefends(_newDefends[defender], now));
                 }
             }
+            // The rate-me state comes again after a battle: the client asks the player after a won one.
+            Push(gameId, RateMeStateOf(gameId, now));
             var changes = new OpponentChanges(null, null, null, null, null, null, null, gameId, null);
             return new BaseResponse(BaseResponse.Types.Type.BATTLE_RESULT, number, now)
                 .SetExtension(BattleResultResponse.Cmd, new BattleResultResponse(null, false, new List<OpponentChanges> { changes }));
