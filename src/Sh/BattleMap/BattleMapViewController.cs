@@ -36,6 +36,12 @@ namespace Sh.BattleMap
             if (_globalMap != null)
             {
                 _globalMap.gameObject.SetActive(false);
+                _globalMap.OnZoneClicked += OnZoneClicked;
+                _globalMap.OnPortalClicked += OnPortalClicked;
+                _globalMap.OnTourneyClicked += OnTourneyClicked;
+                _globalMap.OnCrusadeShipClicked += OnCrusadeShipClicked;
+                _globalMap.OnCoopZoneClicked += OnCoopZoneClicked;
+                _globalMap.OnFestivalZoneClicked += OnFestivalZoneClicked;
                 var animation = Resources.Load<GameObject>(PrefabsPath + TourneyFightAnimationPrefab);
                 if (animation != null)
                 {
@@ -147,27 +153,37 @@ namespace Sh.BattleMap
 
         public void OnPortalClicked()
         {
-            ((IDialogsManager) Main.Instance.GuiManager).ShowDialog<PortalDialog>();
+            Main.Instance.Session.TravelMap.Portal.TryOpenUi();
         }
 
         public void OnTourneyClicked()
         {
-            Logger.Error("BattleMapViewController.OnTourneyClicked: no tourney entry is wired");
+            Main.Instance.Session.TourneyManager.TryOpenUi();
         }
 
         public void OnCrusadeShipClicked()
         {
-            Logger.Error("BattleMapViewController.OnCrusadeShipClicked: no crusade entry is wired");
+            Main.Instance.Session.CrusadeManager.TryOpenUi();
         }
 
         public void OnCoopZoneClicked()
         {
-            Logger.Error("BattleMapViewController.OnCoopZoneClicked: no coop entry is wired");
+            Main.Instance.Session.Coop.ViewHolder.ShowCurrentView();
         }
 
+        /// <summary>
+        /// Opens the map of the festival zone that is active now; none is active: nothing happens.
+        /// </summary>
         public void OnFestivalZoneClicked()
         {
-            Logger.Error("BattleMapViewController.OnFestivalZoneClicked: no festival entry is wired");
+            foreach (var zone in Main.Instance.Session.TravelMap.FestivalZones.GetFestivalZones())
+            {
+                if (zone.IsActiveByTime)
+                {
+                    OnZoneClicked(zone.ZoneId);
+                    return;
+                }
+            }
         }
 
         private BattleMapView Show(BattleMapView view)
