@@ -111,14 +111,24 @@ namespace Start
 
         /// <summary>
         /// The application's packaged files: the manifest of the files built into it
-        /// (Resources/Preload/builtin). This host packages none, so every file comes from the
-        /// server: the manifest holds only its version line.
+        /// (Resources/Preload/builtin). Online, this host packages none, so every file comes from
+        /// the server: the manifest holds only its version line. An offline build
+        /// (GameSettings.OfflineData) packages the settings, stored as Preload/name.version.
         /// </summary>
         public static void WriteBuiltinManifest()
         {
             string folder = Path.Combine(Application.dataPath, "Resources", "Preload");
             Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "builtin.txt"), "0\n");
+            string manifest = "0\n";
+            if (GameSettings.OfflineData)
+            {
+                byte[] settings = GameResources.Generate()[LoadStaticDataTask.SettingsFileName];
+                string file = Path.Combine(folder, LoadStaticDataTask.SettingsFileName + "." + GameResources.ManifestVersion + ".bytes");
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllBytes(file, settings);
+                manifest += LoadStaticDataTask.SettingsFileName + " " + GameResources.ManifestVersion + " " + settings.Length + "\n";
+            }
+            File.WriteAllText(Path.Combine(folder, "builtin.txt"), manifest);
         }
 
         private static void PrintGameLog()

@@ -33,6 +33,124 @@ namespace GameServer
             {
                 settings.Add(SettingsTags.TravelMap, zone);
             }
+            settings.Set(CreateTourneySettings());
+            settings.Set((CrusadeSettings) Filled(typeof(CrusadeSettings), 0, new HashSet<System.Type>(), new Dictionary<string, object>
+            {
+                { "_maxUnitsCount", 5 }, { "_maxSpellsCount", 2 }, { "_minThroneRoomGrade", 1 }, { "_minUnitsCount", 1 },
+                { "_settingsByThrone", new List<SettingsByThrone> { new SettingsByThrone(1, null, CrusadeBattles()) } },
+            }));
+            // Coop at the first throne grade: a torch or ten food, squads of one to five units.
+            settings.Set(new Coop(60, new List<CoopSettingsPerThroneRoomGrade> { new CoopSettingsPerThroneRoomGrade(1, 1, 10, 5, 0, new IntRange(1), 1, null, null) },
+                string.Empty, null));
+            settings.Set(new Portal(1, PortalOpenPeriod, PortalBattlesDuration, PortalShopPhase, (PortalTop) Filled(typeof(PortalTop), 0, new HashSet<System.Type>()),
+                (Sh.Settings.PortalShop) Filled(typeof(Sh.Settings.PortalShop), 0, new HashSet<System.Type>()), 2,
+                new List<PortalLevel> { new PortalLevel(1, 1, string.Empty, 10, null, null, null, null), new PortalLevel(2, 2, string.Empty, 20, null, null, null, null) }));
+            SettingsFestival(settings);
+            SettingsGeneratedUnits(settings);
+            settings.Set(new RandomEvents(new List<RandomEvents.Types.RandomRoomEvent>
+            {
+                new RandomEvents.Types.RandomRoomEvent(RandomEventId, RandomEvents.Types.RandomRoomEventType.FIRE,
+                    // Its boss: a man with no equipment.
+                    new MobSkeletonVisual("man", null, 1f), 5,
+                    string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, null),
+            }));
+        }
+
+        /// <summary>
+        /// The crusade's battles: three opponents, the last one special.
+        /// </summary>
+        public const int CrusadeOpponents = 3;
+
+        private static List<SettingsByThrone.Types.BattleSettings> CrusadeBattles()
+        {
+            var battles = new List<SettingsByThrone.Types.BattleSettings>();
+            for (int battle = 1; battle <= CrusadeOpponents; battle++)
+            {
+                battles.Add((SettingsByThrone.Types.BattleSettings) Filled(typeof(SettingsByThrone.Types.BattleSettings), 0, new HashSet<System.Type>(),
+                    new Dictionary<string, object> { { "_battleNum", battle }, { "_isSpecial", battle == CrusadeOpponents } }));
+            }
+            return battles;
+        }
+
+        /// <summary>
+        /// The portal opens once a day: battles for its first twelve hours, then its shop for an hour.
+        /// </summary>
+        public const int PortalOpenPeriod = 24 * 3600;
+        public const int PortalBattlesDuration = 12 * 3600;
+        public const int PortalShopPhase = 3600;
+
+        public const int RandomEventId = 400;
+
+        /// <summary>
+        /// The units the offline generators make (UnitsSettings' generated units), unless the base
+        /// part's settings already hold them: two kinds, both sexes, a fighter and health range.
+        /// </summary>
+        private static void SettingsGeneratedUnits(SettingsEntries settings)
+        {
+            Dictionary<string, object> units;
+            if (settings.Values.TryGetValue(typeof(UnitsSettings), out units) && units.ContainsKey("_generatedUnits"))
+            {
+                return;
+            }
+            var generated = new List<GeneratedUnit>();
+            for (int id = 400; id <= 401; id++)
+            {
+                generated.Add(new GeneratedUnit(id, new IntRange(1, 3), new List<StatInterval>
+                {
+                    new StatInterval(UnitStat.FIGHTER, new FloatRandom(new FloatRange(1, 5), 1)),
+                    new StatInterval(UnitStat.HEALTH, new FloatRandom(new FloatRange(10, 50), 1)),
+                }, new List<SexWeight> { new SexWeight(Sex.MALE, 1), new SexWeight(Sex.FEMALE, 1) }, null));
+            }
+            settings.SetValue(typeof(UnitsSettings), "_generatedUnits", generated);
+        }
+
+        /// <summary>
+        /// The festival: its shop, shown like an offer, with two goods, and its travel zone.
+        /// </summary>
+        public const int FestivalId = 400;
+        public const int FestivalShopId = 400;
+        public const int FestivalShopGroupId = 1;
+        public static readonly int[] FestivalGoodIds = { 400, 401 };
+
+        private static void SettingsFestival(SettingsEntries settings)
+        {
+            settings.Add(SettingsTags.FestivalSettings, new Festival(FestivalId, null, new List<FestivalContent>
+            {
+                new FestivalContent(FestivalContentType.SHOP, null, null).SetExtension(ShopFestivalContent.Ext, new ShopFestivalContent(FestivalShopId)),
+                new FestivalContent(FestivalContentType.TRAVEL_ZONE, null, null).SetExtension(TravelZoneFestivalContent.Ext, new TravelZoneFestivalContent(FestivalZoneId)),
+            }));
+            var goods = new List<Group.Types.SimpleGood>();
+            foreach (int id in FestivalGoodIds)
+            {
+                // A good of rewards for ten gold.
+                settings.Add(SettingsTags.FestivalGoods, new ShopGood(id, ShopGood.Types.Type.RANDOM_REWARD_GOOD,
+                    new Sh.Settings.Resources(new List<Sh.Settings.Resources.Types.ResourceValue> { new Sh.Settings.Resources.Types.ResourceValue(ResourceType.GOLD, 10) }),
+                    null, null, null, null, null, null, null)
+                    .SetExtension(RandomRewardGood.Ext, new RandomRewardGood(0, Reward.Types.Type.RESOURCES_REWARD, "LID.Festival.Good." + id, string.Empty, string.Empty)));
+                goods.Add(new Group.Types.SimpleGood(id));
+            }
+            settings.Add(SettingsTags.FestivalShops, new Sh.Settings.FestivalShop(FestivalShopId,
+                new FestivalShopVisual(FestivalShopVisual.Types.Type.LIKE_OFFER).SetExtension(FestivalShopLikeOfferVisual.Ext, new FestivalShopLikeOfferVisual(string.Empty, string.Empty, string.Empty)),
+                new List<Group> { new Group(FestivalShopGroupId, new List<Group.Types.Category> { new Group.Types.Category("LID.Festival.Shop", goods, null, null, null) }, null) }));
+            settings.Add(SettingsTags.FestivalTravelZones, new FestivalTravelZone(FestivalZoneId, null, null, null, null));
+        }
+
+        /// <summary>
+        /// Tourneys of three phases; at the first throne grade one costs a ticket or ten food,
+        /// with rewards for each way in.
+        /// </summary>
+        private static TourneySettings CreateTourneySettings()
+        {
+            var rewards = new List<TourneySettings.Types.RewardsPerParticipationType>();
+            foreach (Sh.ServerInteraction.TourneyParticipationType type in System.Enum.GetValues(typeof(Sh.ServerInteraction.TourneyParticipationType)))
+            {
+                rewards.Add(new TourneySettings.Types.RewardsPerParticipationType(type, null, null, null));
+            }
+            return (TourneySettings) Filled(typeof(TourneySettings), 0, new HashSet<System.Type>(), new Dictionary<string, object>
+            {
+                { "_periodsCount", 3 },
+                { "_settingsPerThroneRoomGrade", new List<TourneySettings.Types.SettingsPerThroneRoomGrade> { new TourneySettings.Types.SettingsPerThroneRoomGrade(1, 1, 10, rewards) } },
+            });
         }
 
         private static TravelZone Zone(int id, TravelZone.Types.ZoneType type, string name, TravelPoint.Types.Type pointType, int[] pointIds)

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Sh.ServerInteraction;
 using Sh.Settings;
+using Room = Sh.Settings.Room;
 
 namespace GameServer
 {
@@ -39,7 +40,52 @@ namespace GameServer
                 case BaseRequest.Types.Type.GET_PLAYERS_TOP:
                     answer = PlayersTop(request, gameId, now);
                     break;
+                case BaseRequest.Types.Type.GET_FULL_TOURNEY_INFO:
+                    answer = FullTourneyInfo(gameId, now, request.Number);
+                    break;
+                case BaseRequest.Types.Type.GET_TOURNEY_STATE:
+                    answer = new BaseResponse(BaseResponse.Types.Type.TOURNEY_STATE, request.Number, now)
+                        .SetExtension(TourneyStateResponse.Cmd, new TourneyStateResponse(TourneyStateOf(gameId, now)));
+                    break;
+                case BaseRequest.Types.Type.START_TOURNEY:
+                    answer = StartTourney(request, gameId, now);
+                    break;
+                case BaseRequest.Types.Type.GET_CRUSADE_SHORT_STATE:
+                    answer = CrusadeShortState(gameId, now, request.Number);
+                    break;
+                case BaseRequest.Types.Type.GET_COOP_STATE:
+                    answer = CoopState(gameId, now, request.Number);
+                    break;
+                case BaseRequest.Types.Type.GET_PORTAL:
+                    answer = PortalState(gameId, now, request.Number);
+                    break;
+                case BaseRequest.Types.Type.GET_PORTAL_FARMERS_TOP:
+                    answer = PortalFarmersTop(request, gameId, now);
+                    break;
+                case BaseRequest.Types.Type.GET_FESTIVAL_CONTENT_STATE_BY_TYPE:
+                    GetFestivalContentStateByTypeRequest content = request.GetExtension(GetFestivalContentStateByTypeRequest.Cmd);
+                    answer = new BaseResponse(BaseResponse.Types.Type.FESTIVAL_CONTENT_STATE_BY_TYPE, request.Number, now)
+                        .SetExtension(FestivalContentStateByTypeResponse.Cmd, new FestivalContentStateByTypeResponse(content.FestivalId,
+                            FestivalContentStates(now).Where(state => state.Type == content.ContentType).ToList()));
+                    break;
+                case BaseRequest.Types.Type.LEAVE_TOURNEY:
+                    lock (_tourneys) _tourneys.Remove(gameId);
+                    answer = Pack(new[] { new BaseResponse(BaseResponse.Types.Type.STATUS, request.Number, now), TourneyStatePush(gameId, now) });
+                    break;
             }
+        }
+
+        partial void PushesEvents(int gameId, int now, List<BaseResponse> pushes)
+        {
+            pushes.Add(FullTourneyInfo(gameId, now, null));
+            pushes.Add(CrusadeShortState(gameId, now, null));
+            pushes.Add(CoopState(gameId, now, null));
+            pushes.Add(PortalState(gameId, now, null));
+            pushes.Add(FestivalState(now));
+            // A random event on the castle's rooms, for the player to accept.
+            pushes.Add(new BaseResponse(BaseResponse.Types.Type.RANDOM_EVENT, null, now)
+                .SetExtension(RandomEventResponse.Cmd, new RandomEventResponse(1, GameResources.RandomEventId, false,
+                    GameResources.Rooms.Where(room => room.Type != Room.Types.Type.ELEVATOR).Select(room => room.Id).ToList())));
         }
 
         partial void TravelMapEvents(int gameId, int now, NewTravelMap map)
@@ -166,7 +212,156 @@ namespace GameServer
                 .SetExtension(AttackResultResponse.Cmd, new AttackResultResponse(battle));
         }
 
+        // ---- Tourney -------------------------------------------------------------------------
+
+        /// <summary>
+        /// Per game: the tourney the player joined (waiting for its players); none: no tourney.
+        /// </summary>
+        private readonly Dictionary<int, TourneyParticipationDetails> _tourneys = new Dictionary<int, TourneyParticipationDetails>();
+
+        /// <summary>
+        /// How many players a tourney waits for, with the player among them.
+        /// </summary>
+        private const int TourneyPlayers = 8;
+
+        private TourneyState TourneyStateOf(int gameId, int now)
+        {
+            TourneyParticipationDetails joined;
+            lock (_tourneys)
+            {
+                if (!_tourneys.TryGetValue(gameId, out joined))
+                {
+                    // A free tourney can be started at once.
+                    return new TourneyState(TourneyStateType.TOURNEY_STATE_NO_TOURNEY, now);
+                }
+            }
+            // The player and the opponents of its PvP points are found.
+            return new TourneyState(TourneyStateType.TOURNEY_STATE_WAITING_FOR_START, null)
+                .SetExtension(TourneyStateWaitingForStart.Ext, new TourneyStateWaitingForStart(now, 1 + GameResources.PvpPointIds.Length, joined, TourneyPlayers));
+        }
+
+        private BaseResponse TourneyStatePush(int gameId, int now)
+        {
+            return new BaseResponse(BaseResponse.Types.Type.TOURNEY_STATE, null, now)
+                .SetExtension(TourneyStateResponse.Cmd, new TourneyStateResponse(TourneyStateOf(gameId, now)));
+        }
+
+        private BaseResponse FullTourneyInfo(int gameId, int now, int? number)
+        {
+            return new BaseResponse(BaseResponse.Types.Type.FULL_TOURNEY_INFO, number, now)
+                .SetExtension(FullTourneyInfoResponse.Cmd, new FullTourneyInfoResponse(TourneyStateOf(gameId, now),
+                    new CurrentTourneySeasonInfo(null, 0, null, null), new TourneyShopEntry(0, new List<GeneratedEquipmentGoodEntry>())));
+        }
+
+        /// <summary>
+        /// The player joins a tourney, unless it is in one already; its state follows.
+        /// </summary>
+        private BaseResponse StartTourney(BaseRequest request, int gameId, int now)
+        {
+            StartTourneyRequest start = request.GetExtension(StartTourneyRequest.Cmd);
+            lock (_tourneys)
+            {
+                if (!_tourneys.ContainsKey(gameId))
+                {
+                    _tourneys[gameId] = new TourneyParticipationDetails(1, start.ParticipationType);
+                }
+            }
+            return Pack(new[] { new BaseResponse(BaseResponse.Types.Type.STATUS, request.Number, now), TourneyStatePush(gameId, now) });
+        }
+
+        // ---- Crusade and coop -----------------------------------------------------------------
+
+        /// <summary>
+        /// Per game: the player's crusade is under way.
+        /// </summary>
+        private readonly HashSet<int> _crusades = new HashSet<int>();
+
+        /// <summary>
+        /// Crusades are on; a new attempt each day, free.
+        /// </summary>
+        private BaseResponse CrusadeShortState(int gameId, int now, int? number)
+        {
+            bool active;
+            lock (_crusades) active = _crusades.Contains(gameId);
+            return new BaseResponse(BaseResponse.Types.Type.CRUSADE_SHORT_STATE, number, now)
+                .SetExtension(CrusadeShortStateResponse.Cmd, new CrusadeShortStateResponse(new CrusadeShortState(1, now - now % 86400 + 86400, active, true,
+                    Plain<CrusadePeriodState>(), 1, 1, null, null, 0, 0, false, null)));
+        }
+
+        /// <summary>
+        /// The player is in no coop.
+        /// </summary>
+        private BaseResponse CoopState(int gameId, int now, int? number)
+        {
+            return new BaseResponse(BaseResponse.Types.Type.COOP_STATE, number, now)
+                .SetExtension(CoopStateResponse.Cmd, new CoopStateResponse(new CoopState(Sh.ServerInteraction.CoopState.Types.Type.COOP_STATE_NOTHING), null));
+        }
+
+        // ---- Portal -------------------------------------------------------------------------
+
+        /// <summary>
+        /// The portal of the current period (the settings' open period): open since the period
+        /// began, battles until the battles' part of it ends; its levels open, the first one
+        /// available.
+        /// </summary>
+        private BaseResponse PortalState(int gameId, int now, int? number)
+        {
+            int openTime = now - now % GameResources.PortalOpenPeriod;
+            var levels = new List<PortalResponse.Types.PortalLevelEntry>
+            {
+                new PortalResponse.Types.PortalLevelEntry(1, 0, true, false, null),
+                new PortalResponse.Types.PortalLevelEntry(2, 0, false, false, null),
+            };
+            return new BaseResponse(BaseResponse.Types.Type.PORTAL, number, now)
+                .SetExtension(PortalResponse.Cmd, new PortalResponse(openTime, new PortalResponse.Types.Progress(0, 100), openTime + GameResources.PortalBattlesDuration, 0, 1f,
+                    TopPlayers(gameId).Select(player => new CharacterWithClanInfo(player, null)).ToList(), levels, null, null, 1, Plain<PortalShopEntry>()));
+        }
+
+        /// <summary>
+        /// The portal's farmers: the players the server knows for this game.
+        /// </summary>
+        private BaseResponse PortalFarmersTop(BaseRequest request, int gameId, int now)
+        {
+            List<Character> players = TopPlayers(gameId);
+            var info = new CharactersWithClansInfo(players.Select(player => new CharactersWithClansInfo.Types.CharacterWithClan(player, null)).ToList(), null);
+            return new BaseResponse(BaseResponse.Types.Type.PORTAL_FARMERS_TOP, request.Number, now)
+                .SetExtension(PortalFarmersTopResponse.Cmd, new PortalFarmersTopResponse(info,
+                    players.Select(player => new PortalFarmersTopResponse.Types.TopEntry(player.Id, player.Rating, 0)).ToList()));
+        }
+
+        // ---- Festivals ----------------------------------------------------------------------
+
+        /// <summary>
+        /// The festival runs for a week from the day it started: its shop sells its goods, its
+        /// zone resets daily.
+        /// </summary>
+        private static BaseResponse FestivalState(int now)
+        {
+            int start = now - now % 86400;
+            return new BaseResponse(BaseResponse.Types.Type.FESTIVAL_STATE, null, now)
+                .SetExtension(FestivalStateResponse.Cmd, new FestivalStateResponse(null,
+                    new List<FestivalEntry> { new FestivalEntry(GameResources.FestivalId, start, start + 7 * 86400, FestivalContentStates(now)) }, null));
+        }
+
+        private static List<FestivalContentState> FestivalContentStates(int now)
+        {
+            return new List<FestivalContentState>
+            {
+                new FestivalContentState(FestivalContentType.SHOP).SetExtension(FestivalShopContentState.Ext, new FestivalShopContentState(GameResources.FestivalShopId,
+                    GameResources.FestivalShopGroupId, true, null, null, GameResources.FestivalGoodIds, null, null)),
+                new FestivalContentState(FestivalContentType.TRAVEL_ZONE).SetExtension(FestivalTravelZoneState.Ext,
+                    new FestivalTravelZoneState(GameResources.FestivalZoneId, now - now % 86400 + 86400)),
+            };
+        }
+
         // ---- Players' top -------------------------------------------------------------------
+
+        private List<Character> TopPlayers(int gameId)
+        {
+            var players = GameResources.PvpPointIds.Select(pointId => Opponent(gameId, pointId)).ToList();
+            players.Add(new Character(gameId, "Player" + gameId, 1, 0, 1, null, true, 0));
+            return players.OrderByDescending(player => player.Rating).ToList();
+        }
 
         /// <summary>
         /// The players the server knows for this game (the player and the opponents of its PvP
@@ -174,9 +369,7 @@ namespace GameServer
         /// </summary>
         private BaseResponse PlayersTop(BaseRequest request, int gameId, int now)
         {
-            var players = GameResources.PvpPointIds.Select(pointId => Opponent(gameId, pointId)).ToList();
-            players.Add(new Character(gameId, "Player" + gameId, 1, 0, 1, null, true, 0));
-            players = players.OrderByDescending(player => player.Rating).ToList();
+            List<Character> players = TopPlayers(gameId);
             var info = new CharactersWithClansInfo(players.Select(player => new CharactersWithClansInfo.Types.CharacterWithClan(player, null)).ToList(), null);
             return new BaseResponse(BaseResponse.Types.Type.PLAYERS_TOP, request.Number, now)
                 .SetExtension(PlayersTopResponse.Cmd, new PlayersTopResponse(request.GetExtension(TopEntriesRequest.Cmd).Locale, info,
