@@ -1,0 +1,192 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using GameServer;
+using Sh;
+using Sh.LocationState;
+using Sh.ServerInteraction;
+using Sh.UI.BattleMap;
+using Sh.UnityUI.Screens;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The events and map jobs in the booted game, each from the castle's main screen and back:
+    /// the travel map's zones and points, PvP points and the players' top, the tourney, the
+    /// portal, the festival and the random event, the offline data.
+    /// </summary>
+    [Collection(BootedGame.Name)]
+    public class EventsJobTests
+    {
+        private readonly BootedGame _game;
+
+        public EventsJobTests(BootedGame game)
+        {
+            _game = game;
+            // The states the server sends with the location follow the boot.
+            _game.StepUntil(() => Main.Instance.Session.TravelMap.FestivalZones.HasActive(), 100);
+        }
+
+        private static Sh.BattleMap.BattleMapViewController MapClicks
+        {
+            get { return Sh.Game.Instance.Location.BattleMapViews; }
+        }
+
+        private static List<string> PointViews()
+        {
+            return Object.FindObjectsOfType(typeof(TravelPointView), false).Select(view => view.name).Where(name => name.StartsWith("TravelPoint"))
+                .OrderBy(name => name).ToList();
+        }
+
+        private void BackToCastle()
+        {
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            Sh.Game.Instance.Location.StateManager.SetState(MainStateDefault.Instance);
+            _game.Step(5);
+        }
+
+        [Fact]
+        public void TravelMap_ZoneClickShowsItsPoints_UnknownZoneIsRefused()
+        {
+            MapClicks.OnZoneClicked(GameResources.PvpZoneId);
+            _game.Step(5);
+            Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<BattleMapScreen>());
+            Assert.Equal(new[] { "TravelPoint400", "TravelPoint401" }, PointViews());
+
+            MapClicks.OnZoneClicked(9999);
+            _game.Step(5);
+            Assert.Equal(new[] { "TravelPoint400", "TravelPoint401" }, PointViews());
+            BackToCastle();
+        }
+
+        [Fact]
+        public void PvpPoint_TapShowsItsOpponent_ChangeBringsAnother()
+        {
+            var infos = new List<PvpPointInfoResponse>();
+            BattleMapScreen.InfoResponseGotDelegate got = (zone, info) => infos.Add(info);
+            BattleMapScreen.PvpPointInfoResponseGot += got;
+            try
+            {
+                MapClicks.OnZoneClicked(GameResources.PvpZoneId);
+                _game.Step(5);
+                string opponent = Main.Instance.Session.TravelMap.PvP.GetPvpPointByTravelPointId(400).Opponent.Character.Name;
+                Main.Instance.ScreenManager.GetScreen<BattleMapScreen>().OnPointClicked(DataHelper.TravelMap.GetTravelPointById(400));
+                Assert.True(_game.StepUntil(() => infos.Count > 0, 60));
+                Assert.Equal(opponent, infos[0].PvpPointInfo.CharacterWithClanInfo.Character.Name);
+
+                Main.Instance.Session.TravelMap.ChangePvpOpponent(400);
+                Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvP.GetPvpPointByTravelPointId(400).Opponent.Character.Name != opponent, 60));
+            }
+            finally
+            {
+                BattleMapScreen.PvpPointInfoResponseGot -= got;
+                BackToCastle();
+            }
+        }
+
+        [Fact]
+        public void PlayersTop_ListsThePlayersByRating_ForTheLocaleAsked()
+        {
+            var tops = new List<PlayersTopResponse>();
+            System.Action<PlayersTopResponse> got = tops.Add;
+            PlayersTopRatingCommand.onRatingTopProcess += got;
+            try
+            {
+                PlayersTopRatingCommand.GetGlobalTopRating();
+                Assert.True(_game.StepUntil(() => tops.Count > 0, 60));
+            }
+            finally
+            {
+                PlayersTopRatingCommand.onRatingTopProcess -= got;
+            }
+            Assert.Equal(PlayersTopRatingCommand.GlobalTopRating, tops[0].Locale);
+            List<int> ratings = tops[0].CharactersWithClansInfo.CharactersList.Select(entry => entry.Character.Rating).ToList();
+            Assert.Equal(3, ratings.Count);
+            Assert.Equal(ratings.OrderByDescending(rating => rating), ratings);
+        }
+
+        [Fact]
+        public void Tourney_OpensFromTheMap_PlayerJoinsAndLeaves()
+        {
+            var tourney = Main.Instance.Session.TourneyManager;
+            MapClicks.OnTourneyClicked();
+            _game.Step(5);
+            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Dialogs.Tourney.TourneyDialog>());
+
+            var noTourney = Assert.IsType<Sh.Tourney.States.TourneyStateNoTourney>(tourney.GetState());
+            noTourney.TryStartTourney(TourneyParticipationType.FREE, new List<int>());
+            Assert.True(_game.StepUntil(() => tourney.GetState() is Sh.Tourney.States.TourneyStateWaitingForStart, 60));
+            var waiting = (Sh.Tourney.States.TourneyStateWaitingForStart) tourney.GetState();
+            Assert.True(waiting.IsFreeParticipation());
+            Assert.True(waiting.GetPlayersCount() < waiting.GetMaxPlayersCount());
+
+            waiting.LeaveTourney();
+            Assert.True(_game.StepUntil(() => tourney.GetState() is Sh.Tourney.States.TourneyStateNoTourney, 60));
+            BackToCastle();
+        }
+
+        [Fact]
+        public void Portal_OpensFromTheMap_ItsTopListsItsFarmers()
+        {
+            MapClicks.OnPortalClicked();
+            _game.Step(5);
+            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Portal.PortalDialog>());
+
+            Sh.UnityUI.Portal.PortalRatingTopContainer top = null;
+            Main.Instance.Session.TravelMap.Portal.GetTop(container => top = container);
+            Assert.True(_game.StepUntil(() => top != null, 60));
+            Assert.Equal(3, top.GetRatingEntriesList().Count);
+            BackToCastle();
+        }
+
+        [Fact]
+        public void Festival_ZoneShowsItsMap_ItsShopIsAnOffer()
+        {
+            Assert.True(Main.Instance.Session.TravelMap.FestivalZones.IsZoneActive(GameResources.FestivalZoneId));
+            MapClicks.OnFestivalZoneClicked();
+            _game.Step(5);
+            Assert.Equal(new[] { "TravelPoint402", "TravelPoint403" }, PointViews());
+            BackToCastle();
+
+            Assert.Contains(Main.Instance.Session.Offers.GetOffersForDialog(), offer => offer is Sh.Festivals.FestivalShopLikeOffer);
+        }
+
+        [Fact]
+        public void RandomEvent_FromTheServer_StandsOnTheCastlesRooms()
+        {
+            Assert.False(Sh.Game.Instance.Location.RandomEventsManager.Empty);
+        }
+
+        [Fact]
+        public void OfflineBuild_PackagesTheSettings_TheGeneratorsMakeUnitsFromThem()
+        {
+            GameSettings.OfflineData = true;
+            try
+            {
+                Start.Program.WriteBuiltinManifest();
+            }
+            finally
+            {
+                GameSettings.OfflineData = false;
+            }
+            string folder = Path.Combine(UnityEngine.Application.dataPath, "Resources", "Preload");
+            Assert.StartsWith("0\n" + LoadStaticDataTask.SettingsFileName + " 1 ", File.ReadAllText(Path.Combine(folder, "builtin.txt")));
+            Assert.Equal(GameResources.Generate()[LoadStaticDataTask.SettingsFileName],
+                File.ReadAllBytes(Path.Combine(folder, LoadStaticDataTask.SettingsFileName + ".1.bytes")));
+            Start.Program.WriteBuiltinManifest();
+
+            foreach (Sh.Settings.GeneratedUnit kind in DataHelper.GetUnitsSettings().GeneratedUnitsList)
+            {
+                UnitEntry unit = Sh.ServerInteraction.OfflineMode.OfflineUnitGenerator.Generate(kind, false, true,
+                    Sh.ServerInteraction.OfflineMode.OfflineUnitGenerator.RandomizeSex(kind));
+                foreach (Sh.Settings.StatInterval stat in kind.StatsList.Where(stat => stat.Stat != Sh.Settings.UnitStat.HEALTH))
+                {
+                    float value = unit.BaseStatsList.Single(entry => entry.Type == stat.Stat).Value;
+                    Assert.InRange(value, stat.Range.ValueRange.Min, stat.Range.ValueRange.Max);
+                }
+            }
+        }
+    }
+}
