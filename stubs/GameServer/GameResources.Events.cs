@@ -16,6 +16,13 @@ namespace GameServer
         public static readonly int[] PvpPointIds = { 400, 401 };
 
         /// <summary>
+        /// The coop's zone (a zone of the coop's own list) and its two battle points.
+        /// </summary>
+        public const int CoopZoneId = 4;
+        public static readonly int[] CoopPointIds = { 404, 405 };
+        public const int CoopBattleContentId = 400;
+
+        /// <summary>
         /// The festival's zone and its two points.
         /// </summary>
         public const int FestivalZoneId = 3;
@@ -26,6 +33,16 @@ namespace GameServer
             Zone(PvpZoneId, TravelZone.Types.ZoneType.EVENT, "Pvp", TravelPoint.Types.Type.PVP, PvpPointIds),
             Zone(FestivalZoneId, TravelZone.Types.ZoneType.FESTIVAL, "Festival", TravelPoint.Types.Type.FESTIVAL, FestivalPointIds),
         };
+
+        /// <summary>
+        /// The crusade's battleground (its background's prefab), as the battleground loader names it.
+        /// </summary>
+        static partial void FilesEvents(Dictionary<string, byte[]> files)
+        {
+            const string crusadeBackground = "battle_background_11";
+            files["assets/battlefields/" + crusadeBackground + "_" + DeviceUtils.GetGraphicsQualityAsString() + "_" + DeviceUtils.Platform() + ".unity3d"] =
+                Bundle("GameObject " + crusadeBackground);
+        }
 
         static partial void SettingsEvents(SettingsEntries settings)
         {
@@ -39,12 +56,24 @@ namespace GameServer
                 { "_maxUnitsCount", 5 }, { "_maxSpellsCount", 2 }, { "_minThroneRoomGrade", 1 }, { "_minUnitsCount", 1 },
                 { "_settingsByThrone", new List<SettingsByThrone> { new SettingsByThrone(1, null, CrusadeBattles()) } },
             }));
+            settings.Add(SettingsTags.RewardPacks, new ReusableRewardPack(CrusadeRewardPackId, new RewardPack(new List<RewardElement>
+            {
+                new RewardElement(null, null, null, new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(Sh.ServerInteraction.ResourcesReward.Ext,
+                    new Sh.ServerInteraction.ResourcesReward(new Sh.Settings.Resources(new List<Sh.Settings.Resources.Types.ResourceValue> { new Sh.Settings.Resources.Types.ResourceValue(ResourceType.GOLD, 10) })))),
+            })));
+            // The crusade's battle shop: mercenaries for squads of any fighter stat, spells at the
+            // first throne grade.
+            settings.Set(new CrusadeBattleShopSettings(new List<MercenaryByFighterStat> { new MercenaryByFighterStat(new List<int> { 0, int.MaxValue }, null) },
+                new List<SpellsByThrone> { new SpellsByThrone(1, null) }));
             // Coop at the first throne grade: a torch or ten food, squads of one to five units.
             settings.Set(new Coop(60, new List<CoopSettingsPerThroneRoomGrade> { new CoopSettingsPerThroneRoomGrade(1, 1, 10, 5, 0, new IntRange(1), 1, null, null) },
                 string.Empty, null));
             settings.Set(new Portal(1, PortalOpenPeriod, PortalBattlesDuration, PortalShopPhase, (PortalTop) Filled(typeof(PortalTop), 0, new HashSet<System.Type>()),
                 (Sh.Settings.PortalShop) Filled(typeof(Sh.Settings.PortalShop), 0, new HashSet<System.Type>()), 2,
                 new List<PortalLevel> { new PortalLevel(1, 1, string.Empty, 10, null, null, null, null), new PortalLevel(2, 2, string.Empty, 20, null, null, null, null) }));
+            settings.Add(SettingsTags.CoopTravelZones, Zone(CoopZoneId, TravelZone.Types.ZoneType.COOP, "Coop", TravelPoint.Types.Type.COOP, CoopPointIds));
+            settings.Add(SettingsTags.CoopPointContents, new CoopPointContent(CoopBattleContentId, CoopPointType.COOP_BATTLE, string.Empty,
+                "LID.Coop.Point.Battle.Description", "LID.Coop.Point.Battle.Title"));
             SettingsFestival(settings);
             SettingsGeneratedUnits(settings);
             settings.Set(new RandomEvents(new List<RandomEvents.Types.RandomRoomEvent>
@@ -61,13 +90,18 @@ namespace GameServer
         /// </summary>
         public const int CrusadeOpponents = 3;
 
+        /// <summary>
+        /// What a crusade battle won gives: ten gold (a reward pack of its own).
+        /// </summary>
+        public const int CrusadeRewardPackId = 400;
+
         private static List<SettingsByThrone.Types.BattleSettings> CrusadeBattles()
         {
             var battles = new List<SettingsByThrone.Types.BattleSettings>();
             for (int battle = 1; battle <= CrusadeOpponents; battle++)
             {
                 battles.Add((SettingsByThrone.Types.BattleSettings) Filled(typeof(SettingsByThrone.Types.BattleSettings), 0, new HashSet<System.Type>(),
-                    new Dictionary<string, object> { { "_battleNum", battle }, { "_isSpecial", battle == CrusadeOpponents } }));
+                    new Dictionary<string, object> { { "_battleNum", battle }, { "_rewardPackId", CrusadeRewardPackId }, { "_isSpecial", battle == CrusadeOpponents } }));
             }
             return battles;
         }

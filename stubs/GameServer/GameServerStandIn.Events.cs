@@ -53,8 +53,26 @@ namespace GameServer
                 case BaseRequest.Types.Type.GET_CRUSADE_SHORT_STATE:
                     answer = CrusadeShortState(gameId, now, request.Number);
                     break;
+                case BaseRequest.Types.Type.START_CRUSADE:
+                    answer = StartCrusade(request, gameId, now);
+                    break;
+                case BaseRequest.Types.Type.GET_CRUSADE_FULL_STATE:
+                    answer = CrusadeState(gameId, now, request.Number);
+                    break;
                 case BaseRequest.Types.Type.GET_COOP_STATE:
                     answer = CoopState(gameId, now, request.Number);
+                    break;
+                case BaseRequest.Types.Type.FIND_COOP_RANDOM_PLAYER:
+                    answer = FindCoopRandomPlayer(request, gameId, now);
+                    break;
+                case BaseRequest.Types.Type.FINISH_COOP:
+                    lock (_coops) _coops.Remove(gameId);
+                    answer = CoopState(gameId, now, request.Number);
+                    break;
+                case BaseRequest.Types.Type.GET_ACTIVE_COOP_DETAILS:
+                case BaseRequest.Types.Type.COOP_SELECT_POINT:
+                case BaseRequest.Types.Type.COOP_POINT_READY:
+                    answer = ActiveCoopDetails(request, gameId, now);
                     break;
                 case BaseRequest.Types.Type.GET_PORTAL:
                     answer = PortalState(gameId, now, request.Number);
@@ -272,9 +290,52 @@ namespace GameServer
         // ---- Crusade and coop -----------------------------------------------------------------
 
         /// <summary>
-        /// Per game: the player's crusade is under way.
+        /// Per game: the squad (unit ids) of the player's crusade under way.
         /// </summary>
-        private readonly HashSet<int> _crusades = new HashSet<int>();
+        private readonly Dictionary<int, List<int>> _crusades = new Dictionary<int, List<int>>();
+
+        /// <summary>
+        /// The player sets out with the squad it chose (its castle's units): the crusade's state
+        /// answers, the short state (a crusade under way) follows.
+        /// </summary>
+        private BaseResponse StartCrusade(BaseRequest request, int gameId, int now)
+        {
+            lock (_crusades) _crusades[gameId] = request.GetExtension(StartCrusadeRequest.Cmd).UnitIdsList.ToList();
+            return Pack(new[] { CrusadeState(gameId, now, request.Number), CrusadeShortState(gameId, now, null) });
+        }
+
+        /// <summary>
+        /// The crusade under way: the first battle next; the squad's units all active, at full
+        /// health; the opponents (the settings' battles), each with a castle as a new player's.
+        /// </summary>
+        private BaseResponse CrusadeState(int gameId, int now, int? number)
+        {
+            List<int> squad;
+            lock (_crusades) _crusades.TryGetValue(gameId, out squad);
+            List<UnitEntry> castleUnits = CreateLocation(now).UnitsList.ToList();
+            var units = castleUnits.Where(unit => squad != null && squad.Contains(unit.Id)).Select(unit => new CrusadeUnit(unit.Id, BattleUnitOf(unit), false, null)).ToList();
+            var opponents = new List<CrusadeOpponent>();
+            for (int index = 1; index <= GameResources.CrusadeOpponents; index++)
+            {
+                opponents.Add(new CrusadeOpponent(index, "Player" + (200000 + index), index,
+                    castleUnits.Select(unit => new CrusadeUnit(unit.Id, BattleUnitOf(unit), false, null)).ToList(), null, null));
+            }
+            var state = new CrusadeState(1, 1, 0, new Sh.ServerInteraction.CrusadeBattleShop(null, null), 1, 1, units.Count, units,
+                units.Select((unit, index) => new CrusadeUnitState(unit.Id, index, 1f)).ToList(), null, null, null, opponents, null, false, null);
+            return new BaseResponse(BaseResponse.Types.Type.CRUSADE_STATE, number, now)
+                .SetExtension(CrusadeFullStateResponse.Cmd, new CrusadeFullStateResponse(state));
+        }
+
+        /// <summary>
+        /// A castle's unit as it fights: its sex, name and stats.
+        /// </summary>
+        private static BattleUnit BattleUnitOf(UnitEntry unit)
+        {
+            return (BattleUnit) GameResources.Filled(typeof(BattleUnit), 0, new HashSet<System.Type>(), new Dictionary<string, object>
+            {
+                { "_sex", unit.Sex }, { "_name", unit.Name }, { "_baseStats", unit.BaseStatsList }, { "_battleStats", unit.BaseStatsList },
+            });
+        }
 
         /// <summary>
         /// Crusades are on; a new attempt each day, free.
@@ -282,19 +343,114 @@ namespace GameServer
         private BaseResponse CrusadeShortState(int gameId, int now, int? number)
         {
             bool active;
-            lock (_crusades) active = _crusades.Contains(gameId);
+            lock (_crusades) active = _crusades.ContainsKey(gameId);
             return new BaseResponse(BaseResponse.Types.Type.CRUSADE_SHORT_STATE, number, now)
                 .SetExtension(CrusadeShortStateResponse.Cmd, new CrusadeShortStateResponse(new CrusadeShortState(1, now - now % 86400 + 86400, active, true,
                     Plain<CrusadePeriodState>(), 1, 1, null, null, 0, 0, false, null)));
         }
 
         /// <summary>
-        /// The player is in no coop.
+        /// A coop under way: the squads, the point the players chose and who is ready on it.
+        /// </summary>
+        private class Coop
+        {
+            public CoopParticipationType ParticipationType;
+            public List<int> Squad;
+            public int EndTime;
+            public int SelectedPoint;
+            public readonly HashSet<int> Ready = new HashSet<int>();
+        }
+
+        /// <summary>
+        /// Per game: the player's coop under way.
+        /// </summary>
+        private readonly Dictionary<int, Coop> _coops = new Dictionary<int, Coop>();
+
+        private const int CoopDuration = 24 * 3600;
+
+        /// <summary>
+        /// The player's coop: none, or the coop on the coop zone with its partner.
         /// </summary>
         private BaseResponse CoopState(int gameId, int now, int? number)
         {
+            Coop coop;
+            lock (_coops) _coops.TryGetValue(gameId, out coop);
+            CoopState state = coop == null
+                ? new CoopState(Sh.ServerInteraction.CoopState.Types.Type.COOP_STATE_NOTHING)
+                : new CoopState(Sh.ServerInteraction.CoopState.Types.Type.COOP_STATE_ACTIVE).SetExtension(CoopStateActive.Ext, new CoopStateActive(CoopEntryOf(gameId, coop, now)));
             return new BaseResponse(BaseResponse.Types.Type.COOP_STATE, number, now)
-                .SetExtension(CoopStateResponse.Cmd, new CoopStateResponse(new CoopState(Sh.ServerInteraction.CoopState.Types.Type.COOP_STATE_NOTHING), null));
+                .SetExtension(CoopStateResponse.Cmd, new CoopStateResponse(state, null));
+        }
+
+        private CoopEntry CoopEntryOf(int gameId, Coop coop, int now)
+        {
+            List<UnitEntry> castleUnits = CreateLocation(now).UnitsList.ToList();
+            var player = new CoopEntry.Types.CoopParticipant(new CharacterWithClanInfo(new Character(gameId, "Player" + gameId, 1, 0, 1, null, true, 0), null), 1,
+                castleUnits.Where(unit => coop.Squad.Contains(unit.Id)).Select(unit => new CoopUnit(unit.Id, BattleUnitOf(unit))).ToList(), false, null, coop.ParticipationType);
+            // The partner found: another player, its squad a new player's castle's units.
+            var partner = new CoopEntry.Types.CoopParticipant(new CharacterWithClanInfo(new Character(300000 + gameId, "Player" + (300000 + gameId), 1, 0, 1, null, true, 0), null), 1,
+                castleUnits.Select(unit => new CoopUnit(unit.Id, BattleUnitOf(unit))).ToList(), false, null, coop.ParticipationType);
+            var points = GameResources.CoopPointIds.Select(id => new CoopPointEntry(id, GameResources.CoopBattleContentId, false)).ToList();
+            return new CoopEntry(new CoopMapEntry(GameResources.CoopZoneId, points), gameId, coop.EndTime, new List<CoopEntry.Types.CoopParticipant> { player, partner }, 0);
+        }
+
+        /// <summary>
+        /// A random partner is found at once: the coop starts, the player leading it.
+        /// </summary>
+        private BaseResponse FindCoopRandomPlayer(BaseRequest request, int gameId, int now)
+        {
+            CoopRequestDetails details = request.GetExtension(CoopFindRandomPlayerRequest.Cmd).RequestDetails;
+            lock (_coops)
+            {
+                if (!_coops.ContainsKey(gameId))
+                {
+                    _coops[gameId] = new Coop { ParticipationType = details.ParticipationType, Squad = details.UnitIdsList.ToList(), EndTime = now + CoopDuration };
+                }
+            }
+            return CoopState(gameId, now, request.Number);
+        }
+
+        /// <summary>
+        /// The coop's point state: the point chosen (COOP_SELECT_POINT's visited point), who is
+        /// ready on it (COOP_POINT_READY), and that point's entry.
+        /// </summary>
+        private BaseResponse ActiveCoopDetails(BaseRequest request, int gameId, int now)
+        {
+            Coop coop;
+            lock (_coops) _coops.TryGetValue(gameId, out coop);
+            if (coop == null)
+            {
+                return null;
+            }
+            lock (coop)
+            {
+                if (request.Type == BaseRequest.Types.Type.COOP_SELECT_POINT)
+                {
+                    int point = request.GetExtension(GetActiveCoopDetailsRequest.Cmd).VisitedPointId;
+                    if (GameResources.CoopPointIds.Contains(point) && point != coop.SelectedPoint)
+                    {
+                        coop.SelectedPoint = point;
+                        coop.Ready.Clear();
+                    }
+                }
+                else if (request.Type == BaseRequest.Types.Type.COOP_POINT_READY)
+                {
+                    CoopPointReadyRequest ready = request.GetExtension(CoopPointReadyRequest.Cmd);
+                    if (ready.PointId == coop.SelectedPoint && ready.Ready)
+                    {
+                        coop.Ready.Add(gameId);
+                    }
+                    else if (ready.PointId == coop.SelectedPoint)
+                    {
+                        coop.Ready.Remove(gameId);
+                    }
+                }
+                bool selected = coop.SelectedPoint != 0;
+                return new BaseResponse(BaseResponse.Types.Type.ACTIVE_COOP_DETAILS, request.Number, now)
+                    .SetExtension(ActiveCoopDetailsResponse.Cmd, new ActiveCoopDetailsResponse(new Sh.ServerInteraction.CoopHistory(new List<CoopHistoryEntry>()),
+                        selected ? new CoopSelectedPointState(coop.SelectedPoint, coop.Ready.ToList()) : null,
+                        selected ? new CoopPointEntry(coop.SelectedPoint, GameResources.CoopBattleContentId, false) : null));
+            }
         }
 
         // ---- Portal -------------------------------------------------------------------------

@@ -128,6 +128,29 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void Coop_RandomPartnerStartsIt_MapOpensItsZone_PlayerIsReadyOnAPoint()
+        {
+            var coop = Main.Instance.Session.Coop;
+            // What the coop dialog's random partner invite sends, with the castle's units as the
+            // squad.
+            CoopCommands.SendStartRandomCoop(CoopParticipationType.PARTICIPATION_TYPE_FOOD, Sh.Game.Instance.Location.Units);
+            Assert.True(_game.StepUntil(() => coop.BattleMap.IsActive(), 60));
+            MapClicks.OnCoopZoneClicked();
+            _game.Step(5);
+            Assert.True(MainStateCoopBattleMap.IsActive());
+
+            var point = coop.BattleMap.GetPoints().GetPoint(GameResources.CoopPointIds[0]);
+            coop.BattleMap.SelectPoint(point, null);
+            Assert.True(_game.StepUntil(() => coop.BattleMap.GetPoints().GetSelected() == point, 60));
+            coop.BattleMap.TogglePointReadyState(point, null);
+            Assert.True(_game.StepUntil(() => coop.BattleMap.GetPoints().IsReady(point, coop.BattleMap.GetParticipants().GetLocal()), 60));
+
+            coop.BattleMap.Finish();
+            Assert.True(_game.StepUntil(() => !coop.BattleMap.IsActive(), 60));
+            BackToCastle();
+        }
+
+        [Fact]
         public void Portal_OpensFromTheMap_ItsTopListsItsFarmers()
         {
             MapClicks.OnPortalClicked();
