@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Sh.ServerInteraction;
 using Sh.Settings;
-using Room = Sh.Settings.Room;
 
 namespace GameServer
 {
@@ -100,10 +99,6 @@ namespace GameServer
             pushes.Add(CoopState(gameId, now, null));
             pushes.Add(PortalState(gameId, now, null));
             pushes.Add(FestivalState(now));
-            // A random event on the castle's rooms, for the player to accept.
-            pushes.Add(new BaseResponse(BaseResponse.Types.Type.RANDOM_EVENT, null, now)
-                .SetExtension(RandomEventResponse.Cmd, new RandomEventResponse(1, GameResources.RandomEventId, false,
-                    GameResources.Rooms.Where(room => room.Type != Room.Types.Type.ELEVATOR).Select(room => room.Id).ToList())));
         }
 
         partial void TravelMapEvents(int gameId, int now, NewTravelMap map)

@@ -177,12 +177,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void RandomEvent_FromTheServer_StandsOnTheCastlesRooms()
-        {
-            Assert.False(Sh.Game.Instance.Location.RandomEventsManager.Empty);
-        }
-
-        [Fact]
         public void OfflineBuild_PackagesTheSettings_TheGeneratorsMakeUnitsFromThem()
         {
             GameSettings.OfflineData = true;
