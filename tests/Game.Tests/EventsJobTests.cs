@@ -177,6 +177,54 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void Tourney_PaidStartWhileTheNextIsFree_IsRefusedWithoutARequest()
+        {
+            var noTourney = Assert.IsType<Sh.Tourney.States.TourneyStateNoTourney>(Main.Instance.Session.TourneyManager.GetState());
+            Assert.True(noTourney.NextTourneyIsFree());
+
+            noTourney.TryStartTourney(TourneyParticipationType.FOOD, new List<int>());
+            Assert.False(noTourney.IsWaitingForResponse());
+            _game.Step(10);
+            Assert.Same(noTourney, Main.Instance.Session.TourneyManager.GetState());
+        }
+
+        [Fact]
+        public void PvpAttack_OnAPointWithNoPlayer_FailsAndThePlayerIsTold()
+        {
+            BaseResponse answer = null;
+            // The attack the scout screen sends, on a PvE point of the settings.
+            Sh.Battle.BattleCommands.TravelPointRequest(GameResources.FestivalPointIds[0], BattleTaskType.Pvp, response => answer = response, error => { });
+            Assert.True(_game.StepUntil(() => answer != null, 60));
+            Assert.Equal(BaseResponse.Types.Type.ATTACK_FAILED, answer.Type);
+            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Dialogs.PvpFailDialog>());
+            BackToCastle();
+        }
+
+        [Fact]
+        public void CrusadeAndPortal_WhileOff_DoNotOpen_AndOpenOnceTheServerSaysOn()
+        {
+            var crusade = Main.Instance.Session.CrusadeManager;
+            var portal = Main.Instance.Session.TravelMap.Portal;
+            crusade.ProcessShortState(new CrusadeShortStateResponse(new CrusadeShortState(1, 0, false, false, CrusadePeriodState.DefaultInstance, 1, 1, null, null, null, null, null, null)));
+            // A portal that closed a period ago.
+            int closed = GameTime.ServerTime - GameResources.PortalOpenPeriod;
+            portal.InitWithResponse(new PortalResponse(closed, new PortalResponse.Types.Progress(0, 100), closed + 1, 0, 1f, null, null, null, null, 1, PortalShopEntry.DefaultInstance));
+            MapClicks.OnCrusadeShipClicked();
+            MapClicks.OnPortalClicked();
+            _game.Step(5);
+            Assert.False(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.CrusadeDialog>());
+            Assert.False(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Portal.PortalDialog>());
+
+            crusade.UpdateShortState();
+            PortalCommands.SendGetPortalState();
+            Assert.True(_game.StepUntil(() => crusade.IsEnabled && portal.IsAvailableByTime(), 60));
+            MapClicks.OnPortalClicked();
+            _game.Step(5);
+            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Portal.PortalDialog>());
+            BackToCastle();
+        }
+
+        [Fact]
         public void OfflineBuild_PackagesTheSettings_TheGeneratorsMakeUnitsFromThem()
         {
             GameSettings.OfflineData = true;
