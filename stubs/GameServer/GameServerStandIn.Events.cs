@@ -79,6 +79,12 @@ namespace GameServer
                 case BaseRequest.Types.Type.GET_PORTAL_FARMERS_TOP:
                     answer = PortalFarmersTop(request, gameId, now);
                     break;
+                case BaseRequest.Types.Type.GET_FESTIVAL_POINT_INFO:
+                    int festivalPoint = request.GetExtension(GetFestivalPointInfoRequest.Cmd).PointId;
+                    answer = !GameResources.FestivalPointIds.Contains(festivalPoint) ? null
+                        : new BaseResponse(BaseResponse.Types.Type.FESTIVAL_POINT_INFO, request.Number, now)
+                            .SetExtension(FestivalPointInfoResponse.Cmd, new FestivalPointInfoResponse(FestivalPointOf(gameId, festivalPoint, now)));
+                    break;
                 case BaseRequest.Types.Type.GET_FESTIVAL_CONTENT_STATE_BY_TYPE:
                     GetFestivalContentStateByTypeRequest content = request.GetExtension(GetFestivalContentStateByTypeRequest.Cmd);
                     answer = new BaseResponse(BaseResponse.Types.Type.FESTIVAL_CONTENT_STATE_BY_TYPE, request.Number, now)
@@ -106,6 +112,10 @@ namespace GameServer
             foreach (int pointId in GameResources.PvpPointIds)
             {
                 map.PvpPoints.Add(new TravelMapResponse.Types.PvpPoint(pointId, new CharacterWithClanInfo(Opponent(gameId, pointId), null)));
+            }
+            foreach (int pointId in GameResources.FestivalPointIds)
+            {
+                map.FestivalPoints.Add(FestivalPointOf(gameId, pointId, now));
             }
         }
 
@@ -492,6 +502,17 @@ namespace GameServer
             return new BaseResponse(BaseResponse.Types.Type.FESTIVAL_STATE, null, now)
                 .SetExtension(FestivalStateResponse.Cmd, new FestivalStateResponse(null,
                     new List<FestivalEntry> { new FestivalEntry(GameResources.FestivalId, start, start + 7 * 86400, FestivalContentStates(now)) }, null));
+        }
+
+        /// <summary>
+        /// A festival zone's point: guarded by a player of the server (as a PvP point's), with the
+        /// units of a new player's castle.
+        /// </summary>
+        private FestivalPoint FestivalPointOf(int gameId, int pointId, int now)
+        {
+            Character guard = Opponent(gameId, pointId);
+            return new FestivalPoint(pointId, null, null, null, true,
+                new PlayerOpponent(new CharacterWithClanInfo(guard, null), new Squad(CreateLocation(now).UnitsList, null)));
         }
 
         private static List<FestivalContentState> FestivalContentStates(int now)
