@@ -122,7 +122,7 @@ namespace GameServer
         private static void SettingsGeneratedUnits(SettingsEntries settings)
         {
             Dictionary<string, object> units;
-            if (settings.Values.TryGetValue(typeof(UnitsSettings), out units) && units.ContainsKey("_generatedUnits"))
+            if (settings.Sections.ContainsKey(typeof(UnitsSettings)) || settings.Values.TryGetValue(typeof(UnitsSettings), out units) && units.ContainsKey("_generatedUnits"))
             {
                 return;
             }
