@@ -87,7 +87,7 @@ namespace GameServer
                     break;
                 case BaseRequest.Types.Type.GET_FESTIVAL_CONTENT_STATE_BY_TYPE:
                     GetFestivalContentStateByTypeRequest content = request.GetExtension(GetFestivalContentStateByTypeRequest.Cmd);
-                    answer = new BaseResponse(BaseResponse.Types.Type.FESTIVAL_CONTENT_STATE_BY_TYPE, request.Number, now)
+                    answer = content.FestivalId != GameResources.FestivalId ? null : new BaseResponse(BaseResponse.Types.Type.FESTIVAL_CONTENT_STATE_BY_TYPE, request.Number, now)
                         .SetExtension(FestivalContentStateByTypeResponse.Cmd, new FestivalContentStateByTypeResponse(content.FestivalId,
                             FestivalContentStates(now).Where(state => state.Type == content.ContentType).ToList()));
                     break;
@@ -104,7 +104,7 @@ namespace GameServer
             pushes.Add(CrusadeShortState(gameId, now, null));
             pushes.Add(CoopState(gameId, now, null));
             pushes.Add(PortalState(gameId, now, null));
-            pushes.Add(FestivalState(now));
+            AddFestivalState(now, pushes);
         }
 
         partial void TravelMapEvents(int gameId, int now, NewTravelMap map)
@@ -494,14 +494,23 @@ namespace GameServer
 
         /// <summary>
         /// The festival runs for a week from the day it started: its shop sells its goods, its
-        /// zone resets daily.
+        /// zone resets daily. The server's festival state lists every festival, so it joins the
+        /// other parts' festivals in the state that goes with the location.
         /// </summary>
-        private static BaseResponse FestivalState(int now)
+        private static void AddFestivalState(int now, List<BaseResponse> pushes)
         {
             int start = now - now % 86400;
-            return new BaseResponse(BaseResponse.Types.Type.FESTIVAL_STATE, null, now)
-                .SetExtension(FestivalStateResponse.Cmd, new FestivalStateResponse(null,
-                    new List<FestivalEntry> { new FestivalEntry(GameResources.FestivalId, start, start + 7 * 86400, FestivalContentStates(now)) }, null));
+            var state = new FestivalStateResponse(null, null, null);
+            int other = pushes.FindIndex(push => push.Type == BaseResponse.Types.Type.FESTIVAL_STATE);
+            if (other >= 0)
+            {
+                state = pushes[other].GetExtension(FestivalStateResponse.Cmd);
+                pushes.RemoveAt(other);
+            }
+            var festivals = state.FestivalsList.ToList();
+            festivals.Add(new FestivalEntry(GameResources.FestivalId, start, start + 7 * 86400, FestivalContentStates(now)));
+            pushes.Add(new BaseResponse(BaseResponse.Types.Type.FESTIVAL_STATE, null, now)
+                .SetExtension(FestivalStateResponse.Cmd, new FestivalStateResponse(state.AdsStatesList, festivals, state.DisabledFestivalsList)));
         }
 
         /// <summary>
