@@ -2,6 +2,7 @@
 // festival points, tourney, crusade, coop, portal, festivals, random events), ids 400-499, travel
 // zones from 2 up.
 using System.Collections.Generic;
+using System.Linq;
 using Sh;
 using Sh.Settings;
 
@@ -58,8 +59,7 @@ namespace GameServer
             }));
             settings.Add(SettingsTags.RewardPacks, new ReusableRewardPack(CrusadeRewardPackId, new RewardPack(new List<RewardElement>
             {
-                new RewardElement(null, null, null, new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(Sh.ServerInteraction.ResourcesReward.Ext,
-                    new Sh.ServerInteraction.ResourcesReward(new Sh.Settings.Resources(new List<Sh.Settings.Resources.Types.ResourceValue> { new Sh.Settings.Resources.Types.ResourceValue(ResourceType.GOLD, 10) })))),
+                new RewardElement(null, null, null, ResourcesReward(ResourceType.GOLD, 10)),
             })));
             // The crusade's battle shop: mercenaries for squads of any fighter stat, spells at the
             // first throne grade.
@@ -175,16 +175,28 @@ namespace GameServer
         /// </summary>
         private static TourneySettings CreateTourneySettings()
         {
+            // The winner takes thirty gold, the others ten; each phase's battle a tourney badge.
             var rewards = new List<TourneySettings.Types.RewardsPerParticipationType>();
             foreach (Sh.ServerInteraction.TourneyParticipationType type in System.Enum.GetValues(typeof(Sh.ServerInteraction.TourneyParticipationType)))
             {
-                rewards.Add(new TourneySettings.Types.RewardsPerParticipationType(type, null, null, null));
+                rewards.Add(new TourneySettings.Types.RewardsPerParticipationType(type, new List<TourneySettings.Types.RewardsPerPlace>
+                {
+                    new TourneySettings.Types.RewardsPerPlace(new IntRange(1), new List<Reward> { ResourcesReward(ResourceType.GOLD, 30) }),
+                    new TourneySettings.Types.RewardsPerPlace(new IntRange(2, 8), new List<Reward> { ResourcesReward(ResourceType.GOLD, 10) }),
+                }, null, Enumerable.Range(1, 3).Select(phase => new TourneySettings.Types.BattleReward(phase,
+                    new List<Reward> { ResourcesReward(ResourceType.TOURNEY_BADGE, 1) })).ToList()));
             }
             return (TourneySettings) Filled(typeof(TourneySettings), 0, new HashSet<System.Type>(), new Dictionary<string, object>
             {
                 { "_periodsCount", 3 },
                 { "_settingsPerThroneRoomGrade", new List<TourneySettings.Types.SettingsPerThroneRoomGrade> { new TourneySettings.Types.SettingsPerThroneRoomGrade(1, 1, 10, rewards) } },
             });
+        }
+
+        private static Reward ResourcesReward(ResourceType type, int value)
+        {
+            return new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(Sh.ServerInteraction.ResourcesReward.Ext,
+                new Sh.ServerInteraction.ResourcesReward(new Sh.Settings.Resources(new List<Sh.Settings.Resources.Types.ResourceValue> { new Sh.Settings.Resources.Types.ResourceValue(type, value) })));
         }
 
         private static TravelZone Zone(int id, TravelZone.Types.ZoneType type, string name, TravelPoint.Types.Type pointType, int[] pointIds)
