@@ -46,6 +46,8 @@ namespace Sh
             {
                 ServerConnector.Instance.Reset();
             }
+            // The reloaded game builds its screens and dialogs anew.
+            Main.Instance.GuiManager.CloseAndUnloadAll();
             StartTask(LoadingTasksFactory.CreateReloadGameTask(reloadReason));
         }
 

@@ -128,6 +128,29 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void Crusade_OpensFromTheMap_PlayerSetsOutAndReturns()
+        {
+            MapClicks.OnCrusadeShipClicked();
+            _game.Step(5);
+            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.CrusadeDialog>());
+
+            // The squad the squad dialog sends: the castle's units, no spells.
+            var squad = new Sh.UnityUI.Dialogs.Crusade.CreateSquad.CreateCrusadeSquadBuilder
+            {
+                Units = Sh.Game.Instance.Location.Units.Select(unit => unit.Id).ToList(),
+            };
+            squad.SetSpells(new List<int>());
+            Main.Instance.Session.CrusadeManager.StartCrusade(squad);
+            Assert.True(_game.StepUntil(Sh.Game.IsInCrusade, 300));
+            Assert.True(Main.Instance.Session.CrusadeManager.HasActive);
+            Assert.Equal(GameServer.GameResources.CrusadeOpponents, Main.Instance.Session.CrusadeManager.Active.Enemies.Count);
+
+            Main.Instance.Session.CrusadeManager.Active.ReturnToLocation();
+            Assert.True(_game.StepUntil(() => Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation() && !Sh.Game.IsInCrusade(), 600));
+            BackToCastle();
+        }
+
+        [Fact]
         public void Coop_RandomPartnerStartsIt_MapOpensItsZone_PlayerIsReadyOnAPoint()
         {
             var coop = Main.Instance.Session.Coop;
