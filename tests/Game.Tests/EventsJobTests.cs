@@ -62,7 +62,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PvpPoint_TapShowsItsOpponent_ChangeBringsAnother()
+        public void PvpPoint_TapShowsItsOpponent_ScoutVisitsItsCastle_ChangeBringsAnother()
         {
             var infos = new List<PvpPointInfoResponse>();
             BattleMapScreen.InfoResponseGotDelegate got = (zone, info) => infos.Add(info);
@@ -75,6 +75,14 @@ namespace Game.Tests
                 Main.Instance.ScreenManager.GetScreen<BattleMapScreen>().OnPointClicked(DataHelper.TravelMap.GetTravelPointById(400));
                 Assert.True(_game.StepUntil(() => infos.Count > 0, 60));
                 Assert.Equal(opponent, infos[0].PvpPointInfo.CharacterWithClanInfo.Character.Name);
+
+                // The tooltip's scout button: the opponent's castle, then home again.
+                var tooltip = (Sh.PvpTravelPointTooltip) Object.FindObjectsOfType(typeof(Sh.PvpTravelPointTooltip), false).Single();
+                tooltip.OnPvpVisitClicked();
+                Assert.True(_game.StepUntil(() => Main.Instance.SceneController.IsGameInitComplete && Sh.Game.Instance.Location is ScoutedLocation, 600));
+                Assert.Equal(opponent, Sh.Game.Instance.Location.Owner.Name);
+                Main.Instance.ScreenManager.GetScreen<ScoutScreen>().HandleGoHome();
+                Assert.True(_game.StepUntil(() => Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 600));
 
                 Main.Instance.Session.TravelMap.ChangePvpOpponent(400);
                 Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvP.GetPvpPointByTravelPointId(400).Opponent.Character.Name != opponent, 60));
