@@ -55,7 +55,7 @@ namespace GameServer
             settings.Set((CrusadeSettings) Filled(typeof(CrusadeSettings), 0, new HashSet<System.Type>(), new Dictionary<string, object>
             {
                 { "_maxUnitsCount", 5 }, { "_maxSpellsCount", 2 }, { "_minThroneRoomGrade", 1 }, { "_minUnitsCount", 1 },
-                { "_settingsByThrone", new List<SettingsByThrone> { new SettingsByThrone(1, null, CrusadeBattles()) } },
+                { "_settingsByThrone", new List<SettingsByThrone> { new SettingsByThrone(1, (PriceSettings) Filled(typeof(PriceSettings), 0, new HashSet<System.Type>()), CrusadeBattles()) } },
             }));
             settings.Add(SettingsTags.RewardPacks, new ReusableRewardPack(CrusadeRewardPackId, new RewardPack(new List<RewardElement>
             {
@@ -67,7 +67,7 @@ namespace GameServer
                 new List<SpellsByThrone> { new SpellsByThrone(1, null) }));
             // Coop at the first throne grade: a torch or ten food, squads of one to five units.
             settings.Set(new Coop(60, new List<CoopSettingsPerThroneRoomGrade> { new CoopSettingsPerThroneRoomGrade(1, 1, 10, 5, 0, new IntRange(1), 1, null, null) },
-                string.Empty, null));
+                string.Empty, new List<EtherModifier> { new EtherModifier(400, 100) }));
             settings.Set(new Portal(1, PortalOpenPeriod, PortalBattlesDuration, PortalShopPhase, (PortalTop) Filled(typeof(PortalTop), 0, new HashSet<System.Type>()),
                 (Sh.Settings.PortalShop) Filled(typeof(Sh.Settings.PortalShop), 0, new HashSet<System.Type>()), 2,
                 new List<PortalLevel> { new PortalLevel(1, 1, string.Empty, 10, null, null, null, null), new PortalLevel(2, 2, string.Empty, 20, null, null, null, null) }));
