@@ -22,6 +22,7 @@ namespace GameServer
         public const int CoopZoneId = 4;
         public static readonly int[] CoopPointIds = { 404, 405 };
         public const int CoopBattleContentId = 400;
+        public const int CoopTorchesChestId = 400;
 
         /// <summary>
         /// The festival's zone and its two points.
@@ -65,8 +66,11 @@ namespace GameServer
             // first throne grade.
             settings.Set(new CrusadeBattleShopSettings(new List<MercenaryByFighterStat> { new MercenaryByFighterStat(new List<int> { 0, int.MaxValue }, null) },
                 new List<SpellsByThrone> { new SpellsByThrone(1, null) }));
-            // Coop at the first throne grade: a torch or ten food, squads of one to five units.
-            settings.Set(new Coop(60, new List<CoopSettingsPerThroneRoomGrade> { new CoopSettingsPerThroneRoomGrade(1, 1, 10, 5, 0, new IntRange(1), 1, null, null) },
+            // Coop at the first throne grade: a torch or ten food, squads of one to five units; its
+            // chest for torches holds the crusade battle's reward pack.
+            settings.Add(SettingsTags.Chests, new Chest(CoopTorchesChestId, "LID.Chest.Coop.Name", "LID.Chest.Coop.Description", "chestCoop", CrusadeRewardPackId, null,
+                "chestCoop", string.Empty, "chestCoop"));
+            settings.Set(new Coop(60, new List<CoopSettingsPerThroneRoomGrade> { new CoopSettingsPerThroneRoomGrade(1, 1, 10, 5, CoopTorchesChestId, new IntRange(1), 1, null, null) },
                 string.Empty, new List<EtherModifier> { new EtherModifier(400, 100) }));
             settings.Set(new Portal(1, PortalOpenPeriod, PortalBattlesDuration, PortalShopPhase, (PortalTop) Filled(typeof(PortalTop), 0, new HashSet<System.Type>()),
                 (Sh.Settings.PortalShop) Filled(typeof(Sh.Settings.PortalShop), 0, new HashSet<System.Type>()), 2,

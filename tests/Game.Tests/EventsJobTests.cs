@@ -159,11 +159,13 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Coop_RandomPartnerStartsIt_MapOpensItsZone_PlayerIsReadyOnAPoint()
+        public void Coop_OpensFromTheMap_RandomPartnerStartsIt_PlayerIsReadyOnAPoint()
         {
             var coop = Main.Instance.Session.Coop;
-            // What the coop dialog's random partner invite sends, with the castle's units as the
-            // squad.
+            MapClicks.OnCoopZoneClicked();
+            _game.Step(5);
+            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.CoopDialog>());
+            // What the dialog's random partner invite sends, with the castle's units as the squad.
             CoopCommands.SendStartRandomCoop(CoopParticipationType.PARTICIPATION_TYPE_FOOD, Sh.Game.Instance.Location.Units);
             Assert.True(_game.StepUntil(() => coop.BattleMap.IsActive(), 60));
             MapClicks.OnCoopZoneClicked();
