@@ -60,7 +60,7 @@ namespace GameServer
             }));
             settings.Add(SettingsTags.RewardPacks, new ReusableRewardPack(CrusadeRewardPackId, new RewardPack(new List<RewardElement>
             {
-                new RewardElement(null, null, null, ResourcesReward(ResourceType.GOLD, 10)),
+                new RewardElement(null, null, null, ResourcesRewardOf(ResourceType.GOLD, 10)),
             })));
             // The crusade's battle shop: mercenaries for squads of any fighter stat, spells at the
             // first throne grade.
@@ -185,10 +185,10 @@ namespace GameServer
             {
                 rewards.Add(new TourneySettings.Types.RewardsPerParticipationType(type, new List<TourneySettings.Types.RewardsPerPlace>
                 {
-                    new TourneySettings.Types.RewardsPerPlace(new IntRange(1), new List<Reward> { ResourcesReward(ResourceType.GOLD, 30) }),
-                    new TourneySettings.Types.RewardsPerPlace(new IntRange(2, 8), new List<Reward> { ResourcesReward(ResourceType.GOLD, 10) }),
+                    new TourneySettings.Types.RewardsPerPlace(new IntRange(1), new List<Reward> { ResourcesRewardOf(ResourceType.GOLD, 30) }),
+                    new TourneySettings.Types.RewardsPerPlace(new IntRange(2, 8), new List<Reward> { ResourcesRewardOf(ResourceType.GOLD, 10) }),
                 }, null, Enumerable.Range(1, 3).Select(phase => new TourneySettings.Types.BattleReward(phase,
-                    new List<Reward> { ResourcesReward(ResourceType.TOURNEY_BADGE, 1) })).ToList()));
+                    new List<Reward> { ResourcesRewardOf(ResourceType.TOURNEY_BADGE, 1) })).ToList()));
             }
             return (TourneySettings) Filled(typeof(TourneySettings), 0, new HashSet<System.Type>(), new Dictionary<string, object>
             {
@@ -197,7 +197,7 @@ namespace GameServer
             });
         }
 
-        private static Reward ResourcesReward(ResourceType type, int value)
+        private static Reward ResourcesRewardOf(ResourceType type, int value)
         {
             return new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(Sh.ServerInteraction.ResourcesReward.Ext,
                 new Sh.ServerInteraction.ResourcesReward(new Sh.Settings.Resources(new List<Sh.Settings.Resources.Types.ResourceValue> { new Sh.Settings.Resources.Types.ResourceValue(type, value) })));

@@ -25,7 +25,7 @@ namespace GameServer
                         .SetExtension(TravelMapResponse.Cmd, CreateTravelMap(gameId, now).GetExtension(TravelMapResponse.Cmd));
                     break;
                 case BaseRequest.Types.Type.GET_PVP_POINT_INFO:
-                    answer = PvpPointInfo(request, gameId, now);
+                    answer = PvpPointInfoAnswer(request, gameId, now);
                     break;
                 case BaseRequest.Types.Type.CHANGE_PVP_OPPONENT:
                     answer = ChangePvpOpponent(request, gameId, now);
@@ -50,23 +50,23 @@ namespace GameServer
                     answer = StartTourney(request, gameId, now);
                     break;
                 case BaseRequest.Types.Type.GET_CRUSADE_SHORT_STATE:
-                    answer = CrusadeShortState(gameId, now, request.Number);
+                    answer = CrusadeShortStateAnswer(gameId, now, request.Number);
                     break;
                 case BaseRequest.Types.Type.START_CRUSADE:
                     answer = StartCrusade(request, gameId, now);
                     break;
                 case BaseRequest.Types.Type.GET_CRUSADE_FULL_STATE:
-                    answer = CrusadeState(gameId, now, request.Number);
+                    answer = CrusadeStateAnswer(gameId, now, request.Number);
                     break;
                 case BaseRequest.Types.Type.GET_COOP_STATE:
-                    answer = CoopState(gameId, now, request.Number);
+                    answer = CoopStateAnswer(gameId, now, request.Number);
                     break;
                 case BaseRequest.Types.Type.FIND_COOP_RANDOM_PLAYER:
                     answer = FindCoopRandomPlayer(request, gameId, now);
                     break;
                 case BaseRequest.Types.Type.FINISH_COOP:
                     lock (_coops) _coops.Remove(gameId);
-                    answer = CoopState(gameId, now, request.Number);
+                    answer = CoopStateAnswer(gameId, now, request.Number);
                     break;
                 case BaseRequest.Types.Type.GET_ACTIVE_COOP_DETAILS:
                 case BaseRequest.Types.Type.COOP_SELECT_POINT:
@@ -101,8 +101,8 @@ namespace GameServer
         partial void PushesEvents(int gameId, int now, List<BaseResponse> pushes)
         {
             pushes.Add(FullTourneyInfo(gameId, now, null));
-            pushes.Add(CrusadeShortState(gameId, now, null));
-            pushes.Add(CoopState(gameId, now, null));
+            pushes.Add(CrusadeShortStateAnswer(gameId, now, null));
+            pushes.Add(CoopStateAnswer(gameId, now, null));
             pushes.Add(PortalState(gameId, now, null));
             AddFestivalState(now, pushes);
         }
@@ -111,7 +111,7 @@ namespace GameServer
         {
             foreach (int pointId in GameResources.PvpPointIds)
             {
-                map.PvpPoints.Add(new TravelMapResponse.Types.PvpPoint(pointId, new CharacterWithClanInfo(Opponent(gameId, pointId), null)));
+                map.PvpPoints.Add(new TravelMapResponse.Types.PvpPoint(pointId, new CharacterWithClanInfo(OpponentOf(gameId, pointId), null)));
             }
             foreach (int pointId in GameResources.FestivalPointIds)
             {
@@ -125,7 +125,7 @@ namespace GameServer
         /// The player on a PvP point: another player of the server, a new one each time the
         /// opponent is changed.
         /// </summary>
-        private Character Opponent(int gameId, int pointId)
+        private Character OpponentOf(int gameId, int pointId)
         {
             int changes = PvpOpponentChanges(gameId, pointId);
             int id = 100000 + pointId * 100 + changes;
@@ -154,18 +154,18 @@ namespace GameServer
         private PvpPointInfo CreatePvpPointInfo(int gameId, int pointId, int now)
         {
             TravelPoint point = GameResources.Zones.SelectMany(zone => zone.TravelPointsList).First(p => p.Id == pointId);
-            Character opponent = Opponent(gameId, pointId);
+            Character opponent = OpponentOf(gameId, pointId);
             return new PvpPointInfo(pointId, new CharacterWithClanInfo(opponent, null), new RatingDelta(opponent.Level * 5, opponent.Level * 2),
-                Resources(ResourceType.GOLD, opponent.Level * 10),
-                Resources(ResourceType.FOOD, point.FoodPrice), now, null, 0, opponent.Power, null);
+                ResourcesOf(ResourceType.GOLD, opponent.Level * 10),
+                ResourcesOf(ResourceType.FOOD, point.FoodPrice), now, null, 0, opponent.Power, null);
         }
 
-        private static Sh.Settings.Resources Resources(ResourceType type, int value)
+        private static Sh.Settings.Resources ResourcesOf(ResourceType type, int value)
         {
             return new Sh.Settings.Resources(new List<Sh.Settings.Resources.Types.ResourceValue> { new Sh.Settings.Resources.Types.ResourceValue(type, value) });
         }
 
-        private BaseResponse PvpPointInfo(BaseRequest request, int gameId, int now)
+        private BaseResponse PvpPointInfoAnswer(BaseRequest request, int gameId, int now)
         {
             int pointId = request.GetExtension(TravelPointRequest.Cmd).PointId;
             if (!IsPvpPoint(pointId))
@@ -306,14 +306,14 @@ namespace GameServer
         private BaseResponse StartCrusade(BaseRequest request, int gameId, int now)
         {
             lock (_crusades) _crusades[gameId] = request.GetExtension(StartCrusadeRequest.Cmd).UnitIdsList.ToList();
-            return Pack(new[] { CrusadeState(gameId, now, request.Number), CrusadeShortState(gameId, now, null) });
+            return Pack(new[] { CrusadeStateAnswer(gameId, now, request.Number), CrusadeShortStateAnswer(gameId, now, null) });
         }
 
         /// <summary>
         /// The crusade under way: the first battle next; the squad's units all active, at full
         /// health; the opponents (the settings' battles), each with a castle as a new player's.
         /// </summary>
-        private BaseResponse CrusadeState(int gameId, int now, int? number)
+        private BaseResponse CrusadeStateAnswer(int gameId, int now, int? number)
         {
             List<int> squad;
             lock (_crusades) _crusades.TryGetValue(gameId, out squad);
@@ -345,7 +345,7 @@ namespace GameServer
         /// <summary>
         /// Crusades are on; a new attempt each day, free.
         /// </summary>
-        private BaseResponse CrusadeShortState(int gameId, int now, int? number)
+        private BaseResponse CrusadeShortStateAnswer(int gameId, int now, int? number)
         {
             bool active;
             lock (_crusades) active = _crusades.ContainsKey(gameId);
@@ -357,7 +357,7 @@ namespace GameServer
         /// <summary>
         /// A coop under way: the squads, the point the players chose and who is ready on it.
         /// </summary>
-        private class Coop
+        private class CoopUnderWay
         {
             public CoopParticipationType ParticipationType;
             public List<int> Squad;
@@ -369,16 +369,16 @@ namespace GameServer
         /// <summary>
         /// Per game: the player's coop under way.
         /// </summary>
-        private readonly Dictionary<int, Coop> _coops = new Dictionary<int, Coop>();
+        private readonly Dictionary<int, CoopUnderWay> _coops = new Dictionary<int, CoopUnderWay>();
 
         private const int CoopDuration = 24 * 3600;
 
         /// <summary>
         /// The player's coop: none, or the coop on the coop zone with its partner.
         /// </summary>
-        private BaseResponse CoopState(int gameId, int now, int? number)
+        private BaseResponse CoopStateAnswer(int gameId, int now, int? number)
         {
-            Coop coop;
+            CoopUnderWay coop;
             lock (_coops) _coops.TryGetValue(gameId, out coop);
             CoopState state = coop == null
                 ? new CoopState(Sh.ServerInteraction.CoopState.Types.Type.COOP_STATE_NOTHING)
@@ -387,7 +387,7 @@ namespace GameServer
                 .SetExtension(CoopStateResponse.Cmd, new CoopStateResponse(state, null));
         }
 
-        private CoopEntry CoopEntryOf(int gameId, Coop coop, int now)
+        private CoopEntry CoopEntryOf(int gameId, CoopUnderWay coop, int now)
         {
             List<UnitEntry> castleUnits = CreateLocation(now).UnitsList.ToList();
             var player = new CoopEntry.Types.CoopParticipant(new CharacterWithClanInfo(new Character(gameId, "Player" + gameId, 1, 0, 1, null, true, 0), null), 1,
@@ -409,10 +409,10 @@ namespace GameServer
             {
                 if (!_coops.ContainsKey(gameId))
                 {
-                    _coops[gameId] = new Coop { ParticipationType = details.ParticipationType, Squad = details.UnitIdsList.ToList(), EndTime = now + CoopDuration };
+                    _coops[gameId] = new CoopUnderWay { ParticipationType = details.ParticipationType, Squad = details.UnitIdsList.ToList(), EndTime = now + CoopDuration };
                 }
             }
-            return CoopState(gameId, now, request.Number);
+            return CoopStateAnswer(gameId, now, request.Number);
         }
 
         /// <summary>
@@ -421,7 +421,7 @@ namespace GameServer
         /// </summary>
         private BaseResponse ActiveCoopDetails(BaseRequest request, int gameId, int now)
         {
-            Coop coop;
+            CoopUnderWay coop;
             lock (_coops) _coops.TryGetValue(gameId, out coop);
             if (coop == null)
             {
@@ -519,7 +519,7 @@ namespace GameServer
         /// </summary>
         private FestivalPoint FestivalPointOf(int gameId, int pointId, int now)
         {
-            Character guard = Opponent(gameId, pointId);
+            Character guard = OpponentOf(gameId, pointId);
             return new FestivalPoint(pointId, null, null, null, true,
                 new PlayerOpponent(new CharacterWithClanInfo(guard, null), new Squad(CreateLocation(now).UnitsList, null)));
         }
@@ -539,7 +539,7 @@ namespace GameServer
 
         private List<Character> TopPlayers(int gameId)
         {
-            var players = GameResources.PvpPointIds.Select(pointId => Opponent(gameId, pointId)).ToList();
+            var players = GameResources.PvpPointIds.Select(pointId => OpponentOf(gameId, pointId)).ToList();
             players.Add(new Character(gameId, "Player" + gameId, 1, 0, 1, null, true, 0));
             return players.OrderByDescending(player => player.Rating).ToList();
         }
