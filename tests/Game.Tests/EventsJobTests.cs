@@ -210,6 +210,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void RandomEvent_FromTheServer_StandsOnARoom_TheRoomsWorkersResolveIt()
+        {
+            var events = Sh.Game.Instance.Location.RandomEventsManager;
+            Sh.Rooms.RoomBase barracks = Sh.Game.Instance.Location.Rooms.First(room => room.Room.Type == Sh.Settings.Room.Types.Type.BARRACKS);
+            // The server's random event (of the settings' kind) on the barracks.
+            _game.Server.Push(Main.Instance.Session.Owner.Id, new BaseResponse(BaseResponse.Types.Type.RANDOM_EVENT, null, GameTime.ServerTime)
+                .SetExtension(RandomEventResponse.Cmd, new RandomEventResponse(1, GameResources.RandomEventId, false, new List<int> { barracks.Id })));
+            Assert.True(_game.StepUntil(() => !events.Empty, 120));
+            Assert.NotNull(barracks.GetComponent<Sh.Rooms.RoomEventController>());
+
+            // The player taps the event's boss: the room's workers fight it off.
+            events.ResolveRoomEvent(barracks.Id, true);
+            Assert.True(events.Empty);
+        }
+
+        [Fact]
         public void Tourney_PaidStartWhileTheNextIsFree_IsRefusedWithoutARequest()
         {
             var noTourney = Assert.IsType<Sh.Tourney.States.TourneyStateNoTourney>(Main.Instance.Session.TourneyManager.GetState());
