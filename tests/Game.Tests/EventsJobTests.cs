@@ -1,0 +1,306 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using GameServer;
+using Sh;
+using Sh.LocationState;
+using Sh.ServerInteraction;
+using Sh.UI.BattleMap;
+using Sh.UnityUI.Screens;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The events and map jobs in the booted game, each from the castle's main screen and back:
+    /// the travel map's zones and points, PvP points and the players' top, the tourney, the
+    /// portal, the festival and the random event, the offline data.
+    /// </summary>
+    [Collection(BootedGame.Name)]
+    public class EventsJobTests
+    {
+        private readonly BootedGame _game;
+
+        public EventsJobTests(BootedGame game)
+        {
+            _game = game;
+            // The states the server sends with the location follow the boot.
+            _game.StepUntil(() => Main.Instance.Session.TravelMap.FestivalZones.HasActive(), 100);
+        }
+
+        private static Sh.BattleMap.BattleMapViewController MapClicks
+        {
+            get { return Sh.Game.Instance.Location.BattleMapViews; }
+        }
+
+        private static List<string> PointViews()
+        {
+            return Object.FindObjectsOfType(typeof(TravelPointView), false).Select(view => view.name).Where(name => name.StartsWith("TravelPoint"))
+                .OrderBy(name => name).ToList();
+        }
+
+        private void BackToCastle()
+        {
+            Main.Instance.GuiManager.CloseActiveDialogs();
+            Sh.Game.Instance.Location.StateManager.SetState(MainStateDefault.Instance);
+            _game.Step(5);
+        }
+
+        [Fact]
+        public void TravelMap_ZoneClickShowsItsPoints_UnknownZoneIsRefused()
+        {
+            MapClicks.OnZoneClicked(GameResources.PvpZoneId);
+            _game.Step(5);
+            Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<BattleMapScreen>());
+            Assert.Equal(new[] { "TravelPoint400", "TravelPoint401" }, PointViews());
+
+            MapClicks.OnZoneClicked(9999);
+            _game.Step(5);
+            Assert.Equal(new[] { "TravelPoint400", "TravelPoint401" }, PointViews());
+            BackToCastle();
+        }
+
+        [Fact]
+        public void PvpPoint_TapShowsItsOpponent_ScoutVisitsItsCastle_ChangeBringsAnother()
+        {
+            var infos = new List<PvpPointInfoResponse>();
+            BattleMapScreen.InfoResponseGotDelegate got = (zone, info) => infos.Add(info);
+            BattleMapScreen.PvpPointInfoResponseGot += got;
+            try
+            {
+                MapClicks.OnZoneClicked(GameResources.PvpZoneId);
+                _game.Step(5);
+                string opponent = Main.Instance.Session.TravelMap.PvP.GetPvpPointByTravelPointId(400).Opponent.Character.Name;
+                Main.Instance.ScreenManager.GetScreen<BattleMapScreen>().OnPointClicked(DataHelper.TravelMap.GetTravelPointById(400));
+                Assert.True(_game.StepUntil(() => infos.Count > 0, 60));
+                Assert.Equal(opponent, infos[0].PvpPointInfo.CharacterWithClanInfo.Character.Name);
+
+                // The tooltip's scout button: the opponent's castle, then home again.
+                var tooltip = (Sh.PvpTravelPointTooltip) Object.FindObjectsOfType(typeof(Sh.PvpTravelPointTooltip), false).Single();
+                tooltip.OnPvpVisitClicked();
+                Assert.True(_game.StepUntil(() => Main.Instance.SceneController.IsGameInitComplete && Sh.Game.Instance.Location is ScoutedLocation, 600));
+                Assert.Equal(opponent, Sh.Game.Instance.Location.Owner.Name);
+                Main.Instance.ScreenManager.GetScreen<ScoutScreen>().HandleGoHome();
+                Assert.True(_game.StepUntil(() => Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 600));
+
+                Main.Instance.Session.TravelMap.ChangePvpOpponent(400);
+                Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvP.GetPvpPointByTravelPointId(400).Opponent.Character.Name != opponent, 60));
+            }
+            finally
+            {
+                BattleMapScreen.PvpPointInfoResponseGot -= got;
+                BackToCastle();
+            }
+        }
+
+        [Fact]
+        public void PlayersTop_ListsThePlayersByRating_ForTheLocaleAsked()
+        {
+            var tops = new List<PlayersTopResponse>();
+            System.Action<PlayersTopResponse> got = tops.Add;
+            PlayersTopRatingCommand.onRatingTopProcess += got;
+            try
+            {
+                PlayersTopRatingCommand.GetGlobalTopRating();
+                Assert.True(_game.StepUntil(() => tops.Count > 0, 60));
+            }
+            finally
+            {
+                PlayersTopRatingCommand.onRatingTopProcess -= got;
+            }
+            Assert.Equal(PlayersTopRatingCommand.GlobalTopRating, tops[0].Locale);
+            List<int> ratings = tops[0].CharactersWithClansInfo.CharactersList.Select(entry => entry.Character.Rating).ToList();
+            Assert.Equal(3, ratings.Count);
+            Assert.Equal(ratings.OrderByDescending(rating => rating), ratings);
+        }
+
+        [Fact]
+        public void Tourney_OpensFromTheMap_PlayerJoinsAndLeaves()
+        {
+            var tourney = Main.Instance.Session.TourneyManager;
+            MapClicks.OnTourneyClicked();
+            _game.Step(5);
+            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Dialogs.Tourney.TourneyDialog>());
+
+            var noTourney = Assert.IsType<Sh.Tourney.States.TourneyStateNoTourney>(tourney.GetState());
+            noTourney.TryStartTourney(TourneyParticipationType.FREE, new List<int>());
+            Assert.True(_game.StepUntil(() => tourney.GetState() is Sh.Tourney.States.TourneyStateWaitingForStart, 60));
+            var waiting = (Sh.Tourney.States.TourneyStateWaitingForStart) tourney.GetState();
+            Assert.True(waiting.IsFreeParticipation());
+            Assert.True(waiting.GetPlayersCount() < waiting.GetMaxPlayersCount());
+
+            waiting.LeaveTourney();
+            Assert.True(_game.StepUntil(() => tourney.GetState() is Sh.Tourney.States.TourneyStateNoTourney, 60));
+            BackToCastle();
+        }
+
+        [Fact]
+        public void Crusade_OpensFromTheMap_PlayerSetsOutAndReturns()
+        {
+            MapClicks.OnCrusadeShipClicked();
+            _game.Step(5);
+            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.CrusadeDialog>());
+
+            // The squad the squad dialog sends: the castle's units, no spells.
+            var squad = new Sh.UnityUI.Dialogs.Crusade.CreateSquad.CreateCrusadeSquadBuilder
+            {
+                Units = Sh.Game.Instance.Location.Units.Select(unit => unit.Id).ToList(),
+            };
+            squad.SetSpells(new List<int>());
+            Main.Instance.Session.CrusadeManager.StartCrusade(squad);
+            Assert.True(_game.StepUntil(Sh.Game.IsInCrusade, 300));
+            Assert.True(Main.Instance.Session.CrusadeManager.HasActive);
+            Assert.Equal(GameServer.GameResources.CrusadeOpponents, Main.Instance.Session.CrusadeManager.Active.Enemies.Count);
+
+            Main.Instance.Session.CrusadeManager.Active.ReturnToLocation();
+            Assert.True(_game.StepUntil(() => Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation() && !Sh.Game.IsInCrusade(), 600));
+            BackToCastle();
+        }
+
+        [Fact]
+        public void Coop_OpensFromTheMap_RandomPartnerStartsIt_PlayerIsReadyOnAPoint()
+        {
+            var coop = Main.Instance.Session.Coop;
+            MapClicks.OnCoopZoneClicked();
+            _game.Step(5);
+            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.CoopDialog>());
+            // What the dialog's random partner invite sends, with the castle's units as the squad.
+            CoopCommands.SendStartRandomCoop(CoopParticipationType.PARTICIPATION_TYPE_FOOD, Sh.Game.Instance.Location.Units);
+            Assert.True(_game.StepUntil(() => coop.BattleMap.IsActive(), 60));
+            MapClicks.OnCoopZoneClicked();
+            _game.Step(5);
+            Assert.True(MainStateCoopBattleMap.IsActive());
+
+            var point = coop.BattleMap.GetPoints().GetPoint(GameResources.CoopPointIds[0]);
+            coop.BattleMap.SelectPoint(point, null);
+            Assert.True(_game.StepUntil(() => coop.BattleMap.GetPoints().GetSelected() == point, 60));
+            coop.BattleMap.TogglePointReadyState(point, null);
+            Assert.True(_game.StepUntil(() => coop.BattleMap.GetPoints().IsReady(point, coop.BattleMap.GetParticipants().GetLocal()), 60));
+
+            coop.BattleMap.Finish();
+            Assert.True(_game.StepUntil(() => !coop.BattleMap.IsActive(), 60));
+            BackToCastle();
+        }
+
+        [Fact]
+        public void Portal_OpensFromTheMap_ItsTopListsItsFarmers()
+        {
+            MapClicks.OnPortalClicked();
+            _game.Step(5);
+            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Portal.PortalDialog>());
+
+            Sh.UnityUI.Portal.PortalRatingTopContainer top = null;
+            Main.Instance.Session.TravelMap.Portal.GetTop(container => top = container);
+            Assert.True(_game.StepUntil(() => top != null, 60));
+            Assert.Equal(3, top.GetRatingEntriesList().Count);
+            BackToCastle();
+        }
+
+        [Fact]
+        public void Festival_ZoneShowsItsMap_ItsShopIsAnOffer()
+        {
+            Assert.True(Main.Instance.Session.TravelMap.FestivalZones.IsZoneActive(GameResources.FestivalZoneId));
+            MapClicks.OnFestivalZoneClicked();
+            _game.Step(5);
+            Assert.Equal(new[] { "TravelPoint402", "TravelPoint403" }, PointViews());
+            BackToCastle();
+
+            Assert.Contains(Main.Instance.Session.Offers.GetOffersForDialog(), offer => offer is Sh.Festivals.FestivalShopLikeOffer);
+        }
+
+        [Fact]
+        public void RandomEvent_FromTheServer_StandsOnARoom_TheRoomsWorkersResolveIt()
+        {
+            var events = Sh.Game.Instance.Location.RandomEventsManager;
+            Sh.Rooms.RoomBase barracks = Sh.Game.Instance.Location.Rooms.First(room => room.Room.Type == Sh.Settings.Room.Types.Type.BARRACKS);
+            // The server's random event (of the settings' kind) on the barracks.
+            _game.Server.Push(Main.Instance.Session.Owner.Id, new BaseResponse(BaseResponse.Types.Type.RANDOM_EVENT, null, GameTime.ServerTime)
+                .SetExtension(RandomEventResponse.Cmd, new RandomEventResponse(1, GameResources.RandomEventId, false, new List<int> { barracks.Id })));
+            Assert.True(_game.StepUntil(() => !events.Empty, 120));
+            Assert.NotNull(barracks.GetComponent<Sh.Rooms.RoomEventController>());
+
+            // The player taps the event's boss: the room's workers fight it off.
+            events.ResolveRoomEvent(barracks.Id, true);
+            Assert.True(events.Empty);
+        }
+
+        [Fact]
+        public void Tourney_PaidStartWhileTheNextIsFree_IsRefusedWithoutARequest()
+        {
+            var noTourney = Assert.IsType<Sh.Tourney.States.TourneyStateNoTourney>(Main.Instance.Session.TourneyManager.GetState());
+            Assert.True(noTourney.NextTourneyIsFree());
+
+            noTourney.TryStartTourney(TourneyParticipationType.FOOD, new List<int>());
+            Assert.False(noTourney.IsWaitingForResponse());
+            _game.Step(10);
+            Assert.Same(noTourney, Main.Instance.Session.TourneyManager.GetState());
+        }
+
+        [Fact]
+        public void PvpAttack_OnAPointWithNoPlayer_FailsAndThePlayerIsTold()
+        {
+            BaseResponse answer = null;
+            // The attack the scout screen sends, on a PvE point of the settings.
+            Sh.Battle.BattleCommands.TravelPointRequest(GameResources.FestivalPointIds[0], BattleTaskType.Pvp, response => answer = response, error => { });
+            Assert.True(_game.StepUntil(() => answer != null, 60));
+            Assert.Equal(BaseResponse.Types.Type.ATTACK_FAILED, answer.Type);
+            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Dialogs.PvpFailDialog>());
+            BackToCastle();
+        }
+
+        [Fact]
+        public void CrusadeAndPortal_WhileOff_DoNotOpen_AndOpenOnceTheServerSaysOn()
+        {
+            var crusade = Main.Instance.Session.CrusadeManager;
+            var portal = Main.Instance.Session.TravelMap.Portal;
+            crusade.ProcessShortState(new CrusadeShortStateResponse(new CrusadeShortState(1, 0, false, false, CrusadePeriodState.DefaultInstance, 1, 1, null, null, null, null, null, null)));
+            // A portal that closed a period ago.
+            int closed = GameTime.ServerTime - GameResources.PortalOpenPeriod;
+            portal.InitWithResponse(new PortalResponse(closed, new PortalResponse.Types.Progress(0, 100), closed + 1, 0, 1f, null, null, null, null, 1, PortalShopEntry.DefaultInstance));
+            MapClicks.OnCrusadeShipClicked();
+            MapClicks.OnPortalClicked();
+            _game.Step(5);
+            Assert.False(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.CrusadeDialog>());
+            Assert.False(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Portal.PortalDialog>());
+
+            crusade.UpdateShortState();
+            PortalCommands.SendGetPortalState();
+            Assert.True(_game.StepUntil(() => crusade.IsEnabled && portal.IsAvailableByTime(), 60));
+            MapClicks.OnPortalClicked();
+            _game.Step(5);
+            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Portal.PortalDialog>());
+            BackToCastle();
+        }
+
+        [Fact]
+        public void OfflineBuild_PackagesTheSettings_TheGeneratorsMakeUnitsFromThem()
+        {
+            GameSettings.OfflineData = true;
+            try
+            {
+                Start.Program.WriteBuiltinManifest();
+            }
+            finally
+            {
+                GameSettings.OfflineData = false;
+            }
+            string folder = Path.Combine(UnityEngine.Application.dataPath, "Resources", "Preload");
+            Assert.StartsWith("0\n" + LoadStaticDataTask.SettingsFileName + " 1 ", File.ReadAllText(Path.Combine(folder, "builtin.txt")));
+            Assert.Equal(GameResources.Generate()[LoadStaticDataTask.SettingsFileName],
+                File.ReadAllBytes(Path.Combine(folder, LoadStaticDataTask.SettingsFileName + ".1.bytes")));
+            Start.Program.WriteBuiltinManifest();
+
+            foreach (Sh.Settings.GeneratedUnit kind in DataHelper.GetUnitsSettings().GeneratedUnitsList)
+            {
+                UnitEntry unit = Sh.ServerInteraction.OfflineMode.OfflineUnitGenerator.Generate(kind, false, true,
+                    Sh.ServerInteraction.OfflineMode.OfflineUnitGenerator.RandomizeSex(kind));
+                foreach (Sh.Settings.StatInterval stat in kind.StatsList.Where(stat => stat.Stat != Sh.Settings.UnitStat.HEALTH))
+                {
+                    float value = unit.BaseStatsList.Single(entry => entry.Type == stat.Stat).Value;
+                    Assert.InRange(value, stat.Range.ValueRange.Min, stat.Range.ValueRange.Max);
+                }
+            }
+        }
+    }
+}
