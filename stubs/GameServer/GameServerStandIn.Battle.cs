@@ -193,14 +193,14 @@ namespace GameServer
 
         /// <summary>
         /// The player's attackers: the units in the barracks of the castle, numbered from the given
-        /// object id.
+        /// object id (on the defenders' side: a castle's defenders).
         /// </summary>
-        private static List<BattleObject> Attackers(int firstId)
+        private static List<BattleObject> Attackers(int firstId, Side side = Side.SIDE_ATTACKER)
         {
             Sh.ServerInteraction.Location castle = CreateLocation(0);
             int barracks = castle.RoomsList.First(room => GameResources.Rooms.Any(kind => kind.Id == room.RoomId && kind.Type == Room.Types.Type.BARRACKS)).Id;
             return castle.UnitsList.Where(unit => unit.HasWorkingRoomId && unit.WorkingRoomId == barracks)
-                .Select((unit, index) => Object(firstId + index, Side.SIDE_ATTACKER, 0, new BattleUnit(unit.Sex, null, 1f, unit.BaseStatsList,
+                .Select((unit, index) => Object(firstId + index, side, 0, new BattleUnit(unit.Sex, null, 1f, unit.BaseStatsList,
                     unit.BaseStatsList, unit.SlotsList, Armed(unit.BaseEquipmentsList, unit.SlotsList.Select(slot => slot.Equipment)),
                     unit.Name, null, null, null, null, unit.Id, null, BattleUnit.Types.Type.UNIT, null, null, null)))
                 .ToList();
@@ -330,11 +330,15 @@ namespace GameServer
                     Push(defender, NewDefends(_newDefends[defender], now));
                 }
             }
-            // The rate-me state comes again after a battle: the client asks the player after a won one.
-            Push(gameId, RateMeStateOf(gameId, now));
             var changes = new OpponentChanges(null, null, null, null, null, null, null, gameId, null);
-            return new BaseResponse(BaseResponse.Types.Type.BATTLE_RESULT, number, now)
-                .SetExtension(BattleResultResponse.Cmd, new BattleResultResponse(null, false, new List<OpponentChanges> { changes }));
+            // The rate-me state comes again with a battle's result: the client asks the player
+            // after a won one.
+            return Pack(new[]
+            {
+                new BaseResponse(BaseResponse.Types.Type.BATTLE_RESULT, number, now)
+                    .SetExtension(BattleResultResponse.Cmd, new BattleResultResponse(null, false, new List<OpponentChanges> { changes })),
+                RateMeStateOf(gameId, now),
+            });
         }
 
         private List<FoughtBattle> FoughtBattles(int gameId)

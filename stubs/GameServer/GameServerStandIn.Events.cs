@@ -229,10 +229,13 @@ namespace GameServer
                 return new BaseResponse(BaseResponse.Types.Type.ATTACK_FAILED, request.Number, now)
                     .SetExtension(AttackFailResponse.Cmd, new AttackFailResponse(EAttackFailReason.UNKNOWN_FAIL));
             }
-            var battle = (BattleInitialState) GameResources.Filled(typeof(BattleInitialState), 0, new HashSet<System.Type>(),
-                new Dictionary<string, object> { { "_battleType", BattleType.PVP_BATTLE_TYPE }, { "_travelPointId", pointId }, { "_randomSeed", now } });
-            return new BaseResponse(BaseResponse.Types.Type.ATTACK_RESULT, request.Number, now)
-                .SetExtension(AttackResultResponse.Cmd, new AttackResultResponse(battle));
+            // The point's guard defends with a new castle's units.
+            Character guard = OpponentOf(gameId, pointId);
+            List<BattleObject> attackers = Attackers(1);
+            var battle = new BattleInitialState(BattleType.PVP_BATTLE_TYPE, new OpponentInfo(guard.Id, guard.Name, guard.Level), null, pointId,
+                attackers.Concat(Attackers(attackers.Count + 1, Side.SIDE_DEFENDER)).ToList(), null, now, null,
+                TravelPoint.Types.Background.FOREST.ToString(), null, null, null, null, null, null, new List<OpponentInfo> { Player(gameId) });
+            return AttackResult(gameId, now, request.Number, battle);
         }
 
         // ---- Tourney -------------------------------------------------------------------------

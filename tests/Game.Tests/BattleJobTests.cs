@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using GameServer;
+using Scripts.UnityUI.Dialogs.RateMe;
 using Sh;
 using Sh.Battle;
 using Sh.ServerInteraction;
@@ -84,6 +85,12 @@ namespace Game.Tests
             EndScreen().BackClicked();
             Assert.True(_game.StepUntil(() => !Main.Instance.BattleState.IsInBattle() && Main.Instance.SceneController.IsGameInitComplete
                 && Sh.Game.IsOurNormalLocation(), BattleFrames), "back in the castle");
+            // After the first won battle the game asks the player to rate it: later.
+            if (_game.StepUntil(() => Dialog<RateMeDialog>() != null, 30))
+            {
+                Dialog<RateMeDialog>().OnDelayClicked();
+                _game.Step(10);
+            }
             return result;
         }
 
@@ -97,7 +104,8 @@ namespace Game.Tests
             var units = barracks.ToList();
             units.ForEach(unit => barracks.Remove(unit));
             Attack(GameResources.WeakPointId);
-            _game.Step(10);
+            // The message shows once those before it have.
+            _game.StepUntil(() => Messages().Contains("LID.Barracks.GoToBattleFailed.NoWorkers"), 300);
             units.ForEach(barracks.Add);
             Assert.Contains("LID.Barracks.GoToBattleFailed.NoWorkers", Messages());
             Assert.False(Main.Instance.BattleState.IsInBattle());

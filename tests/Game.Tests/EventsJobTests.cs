@@ -246,6 +246,10 @@ namespace Game.Tests
             Assert.True(_game.StepUntil(() => answer != null, 60));
             Assert.Equal(BaseResponse.Types.Type.ATTACK_FAILED, answer.Type);
             Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Dialogs.PvpFailDialog>());
+            // The modal dialog closes by its button.
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<Sh.UnityUI.Dialogs.PvpFailDialog>(dialog => dialog.OnClick());
+            _game.Step(10);
+            Assert.False(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Dialogs.PvpFailDialog>());
             BackToCastle();
         }
 
