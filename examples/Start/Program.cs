@@ -137,6 +137,10 @@ namespace Start
             // end of the removal outline. The game adds the obstacle's behaviours itself.
             EngineHost.BuildPrefabs("Prefabs/Obstacles", obstacle => obstacle.AddComponent<MeshRenderer>().material = new Material((Shader) null));
 
+            // A rating place holds the colours of the three prize places and of the player's own row.
+            EngineHost.FillParts<Sh.UnityUI.RatingPlace>(place => typeof(Sh.UnityUI.RatingPlace).GetField("_prizePlaceColors", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(place, Enumerable.Repeat(Color.white, 4).ToList()));
+
             // The battle screen holds its hero's ability button hidden until the battle shows it.
             var battleScreen = Resources.Load<Sh.UnityUI.Screens.BattleScreen>("Prefabs/Gui/BattleScreen");
             ((Component) typeof(Sh.UnityUI.Screens.BattleScreen).GetField("_heroAbilityButton", BindingFlags.NonPublic | BindingFlags.Instance)

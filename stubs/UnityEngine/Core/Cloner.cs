@@ -211,7 +211,12 @@ namespace UnityEngine
 				if (depth >= MaxDepth) { c.blankPending = true; return; }
 			}
 			Fill(target, Parts(target.GetType()), owner, depth, "");
+			foreach (var part in hostParts)
+				if (part.Key.IsInstanceOfType(target)) part.Value((Component)target);
 		}
+
+		// The host's parts of a component kind that only the game knows.
+		internal static readonly Dictionary<Type, Action<Component>> hostParts = new Dictionary<Type, Action<Component>>();
 
 		// Before a blank part wakes: its own parts, when it was made too deep to have them.
 		internal static void FillPending(Component c)

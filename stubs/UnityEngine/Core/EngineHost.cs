@@ -7,7 +7,8 @@
 // Scenes are engine assets that are not written: EngineHost.CreateSceneObject(name) gives the host a blank
 // placeholder standing for a scene's object (for example Main's), on which the components that the
 // scene would wire get blank placeholders in their serialized fields, as on a loaded prefab.
-// EngineHost.BuildPrefabs(folder, build) gives the content of the prefabs of a folder that only the game knows.
+// EngineHost.BuildPrefabs(folder, build) gives the content of the prefabs of a folder that only the game knows,
+// EngineHost.FillParts(fill) the parts of a component kind that only the game knows.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -60,6 +61,10 @@ namespace UnityEngine
 		// The prefabs of a Resources folder whose content only the game knows: each loads as what the
 		// host builds in it, not as a blank placeholder.
 		public static void BuildPrefabs(string folder, Action<GameObject> build) { AssetLoader.builders[folder] = build; }
+
+		// The parts of a project component that only the game knows (the colours it looks up by index):
+		// each such component on a placeholder gets them, as the prefabs that hold it do.
+		public static void FillParts<T>(Action<T> fill) where T : Component { Placeholders.hostParts[typeof(T)] = c => fill((T)c); }
 
 		// Calls OnApplicationQuit on every live behaviour (the host calls it once when it stops).
 		public static void Quit()
