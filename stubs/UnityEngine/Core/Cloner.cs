@@ -205,6 +205,8 @@ namespace UnityEngine
 		internal static void FillFields(Object target, int depth)
 		{
 			var owner = (target as Component)?.gameObject;
+			// A prefab's renderer draws with its material (a shadow's, which the battle fades).
+			if (target is Renderer r && r.materials.Length == 0) r.material = new Material((Shader)null) { name = owner.name };
 			if (target is Component c)
 			{
 				if (owner == null) return;
