@@ -51,6 +51,12 @@ namespace Start
                         break;
                     }
                 }
+#if BATTLETEST
+                if (Sh.Main.Instance.SceneController != null && Sh.Main.Instance.SceneController.IsGameInitComplete)
+                {
+                    RunBattleTests();
+                }
+#endif
                 EngineHost.Quit();
                 PrintGameLog();
                 bool complete = Sh.Main.Instance.SceneController != null && Sh.Main.Instance.SceneController.IsGameInitComplete;
@@ -58,6 +64,41 @@ namespace Start
                 return complete ? 0 : 1;
             }
         }
+
+#if BATTLETEST
+        /// <summary>
+        /// The BATTLETEST build's start: once init completes, the in-game battle test cases run group
+        /// by group until the runner has counted them all, and each group's result is printed; then
+        /// the mob tests, a battle a mob of the settings, five seconds each. The runner keeps its
+        /// groups and counts to itself (a debug menu shows its report), so they are read as such.
+        /// </summary>
+        private static void RunBattleTests()
+        {
+            var runner = new BattleTest.BattleTestRunner();
+            runner.RunTests();
+            Func<string, object> field = name => typeof(BattleTest.BattleTestRunner).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(runner);
+            var groups = (System.Collections.IList) field("_testCaseGroup");
+            for (int frame = 0; frame < MaxFrames * 5 && (int) field("_passedCount") + (int) field("_failedCount") < groups.Count; frame++)
+            {
+                EngineHost.Step(FrameSeconds);
+                System.Threading.Thread.Sleep((int) (FrameSeconds * 1000));
+            }
+            foreach (object group in groups)
+            {
+                Func<string, object> property = name => group.GetType().GetProperty(name).GetValue(group);
+                Console.WriteLine("Battle test " + property("GroupClassName") + ": " + ((bool) property("IsPassed") ? "passed" : "FAILED " + property("FailReasons")));
+            }
+            Console.WriteLine("Battle tests: passed " + field("_passedCount") + ", failed " + field("_failedCount") + " of " + groups.Count);
+            Type mobTests = typeof(Sh.Main).Assembly.GetType("BattleTest.MobTestRunner");
+            Component mobRunner = EngineHost.CreateSceneObject("MobTestRunner").AddComponent(mobTests);
+            mobTests.GetMethod("Run").Invoke(mobRunner, null);
+            for (int frame = 0; frame < DataHelper.BattleDataProvider.GetMobSettingsList(true).Count * 5 * 30; frame++)
+            {
+                EngineHost.Step(FrameSeconds);
+                System.Threading.Thread.Sleep((int) (FrameSeconds * 1000));
+            }
+        }
+#endif
 
         /// <summary>
         /// The engine's scenes: the first one holds Main's object (its audio system with the
@@ -187,14 +228,24 @@ namespace Start
 
         /// <summary>
         /// The application's packaged files: the manifest of the files built into it
-        /// (Resources/Preload/builtin). This host packages none, so every file comes from the
-        /// server: the manifest holds only its version line.
+        /// (Resources/Preload/builtin). Online, this host packages none, so every file comes from
+        /// the server: the manifest holds only its version line. An offline build
+        /// (GameSettings.OfflineData) packages the settings, stored as Preload/name.version.
         /// </summary>
         public static void WriteBuiltinManifest()
         {
             string folder = Path.Combine(Application.dataPath, "Resources", "Preload");
             Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "builtin.txt"), "0\n");
+            string manifest = "0\n";
+            if (GameSettings.OfflineData)
+            {
+                byte[] settings = GameResources.Generate()[LoadStaticDataTask.SettingsFileName];
+                string file = Path.Combine(folder, LoadStaticDataTask.SettingsFileName + "." + GameResources.ManifestVersion + ".bytes");
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllBytes(file, settings);
+                manifest += LoadStaticDataTask.SettingsFileName + " " + GameResources.ManifestVersion + " " + settings.Length + "\n";
+            }
+            File.WriteAllText(Path.Combine(folder, "builtin.txt"), manifest);
         }
 
         private static void PrintGameLog()

@@ -40,12 +40,15 @@ namespace Sh
             Logger.Log("SceneController.Reload " + reloadReason.GetName());
             ReloadReason = reloadReason;
             IsGameInitComplete = false;
+            Main.Instance.PauseAllActivity();
             ErrorHandler.Instance.GetState().StartReloading();
             ErrorHandler.Instance.StartSubsession();
             if (reloadReason.ShouldResetServerConnector())
             {
                 ServerConnector.Instance.Reset();
             }
+            // The reloaded game builds its screens and dialogs anew.
+            Main.Instance.GuiManager.CloseAndUnloadAll();
             StartTask(LoadingTasksFactory.CreateReloadGameTask(reloadReason));
         }
 
