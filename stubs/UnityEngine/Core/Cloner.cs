@@ -205,13 +205,20 @@ namespace UnityEngine
 		internal static void FillFields(Object target, int depth)
 		{
 			var owner = (target as Component)?.gameObject;
+			// A prefab's renderer draws with its material (a shadow's, which the battle fades).
+			if (target is Renderer r && r.materials.Length == 0) r.material = new Material((Shader)null) { name = owner.name };
 			if (target is Component c)
 			{
 				if (owner == null) return;
 				if (depth >= MaxDepth) { c.blankPending = true; return; }
 			}
 			Fill(target, Parts(target.GetType()), owner, depth, "");
+			foreach (var part in hostParts)
+				if (part.Key.IsInstanceOfType(target)) part.Value((Component)target);
 		}
+
+		// The host's parts of a component kind that only the game knows.
+		internal static readonly Dictionary<Type, Action<Component>> hostParts = new Dictionary<Type, Action<Component>>();
 
 		// Before a blank part wakes: its own parts, when it was made too deep to have them.
 		internal static void FillPending(Component c)
