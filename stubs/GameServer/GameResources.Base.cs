@@ -154,7 +154,7 @@ namespace GameServer
         /// The kind of unit that comes to the castle: first potential, each stat from 1 to 10, men
         /// and women alike.
         /// </summary>
-        public static readonly GeneratedUnit UnitKind = new GeneratedUnit(1, new IntRange(1),
+        public static readonly GeneratedUnit UnitKind = new GeneratedUnit(1, new IntRange(0),
             StatsOfUnits.Select(stat => new StatInterval(stat, new FloatRandom(new FloatRange(1, 10), 1))).ToList(),
             new List<SexWeight> { new SexWeight(Sex.MALE, 1), new SexWeight(Sex.FEMALE, 1) });
 
@@ -342,8 +342,8 @@ namespace GameServer
             // The upgrade dialog's premium offer shows from a throne grade the castle never reaches.
             settings.SetValue(typeof(GlobalSettings), "_premiumSettings", new PremiumSettings(MaxThroneGrade + 1));
             settings.SetValue(typeof(GlobalSettings), "_roomProductionInterval", ProductionInterval);
-            // A unit's potential caps what it trains to: the first up to 20, the next up to 30.
-            settings.SetValue(typeof(GlobalSettings), "_potentials", new List<Potential> { new Potential(1, 20, null), new Potential(2, 30, 50) });
+            // A unit's potential caps what it trains to: the first (0, a new unit's) up to 20, the next up to 30.
+            settings.SetValue(typeof(GlobalSettings), "_potentials", new List<Potential> { new Potential(0, 20, null), new Potential(1, 30, 50) });
 
             // The units' stats, and the one kind of unit that comes to the castle.
             foreach (UnitStat stat in StatsOfUnits)

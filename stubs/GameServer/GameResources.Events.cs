@@ -66,10 +66,11 @@ namespace GameServer
             // first throne grade.
             settings.Set(new CrusadeBattleShopSettings(new List<MercenaryByFighterStat> { new MercenaryByFighterStat(new List<int> { 0, int.MaxValue }, null) },
                 new List<SpellsByThrone> { new SpellsByThrone(1, null) }));
-            // Coop at the first throne grade: a torch or ten food, squads of one to five units; its
+            // Coop at the first throne grade (the torch a resource): a torch or ten food, squads of one to five units; its
             // chest for torches holds the crusade battle's reward pack.
             settings.Add(SettingsTags.Chests, new Chest(CoopTorchesChestId, "LID.Chest.Coop.Name", "LID.Chest.Coop.Description", "chestCoop", CrusadeRewardPackId, null,
                 "chestCoop", string.Empty, "chestCoop"));
+            settings.Add(SettingsTags.Resources, new ResourceDescription(ResourceType.TORCH, "LID.Resource.TORCH.Name", "torch", 0, false, "LID.Resource.TORCH.Description", null, null, null));
             settings.Set(new Coop(60, new List<CoopSettingsPerThroneRoomGrade> { new CoopSettingsPerThroneRoomGrade(1, 1, 10, 5, CoopTorchesChestId, new IntRange(1), 1, null, null) },
                 string.Empty, new List<EtherModifier> { new EtherModifier(400, 100) }));
             settings.Set(new Portal(1, PortalOpenPeriod, PortalBattlesDuration, PortalShopPhase, (PortalTop) Filled(typeof(PortalTop), 0, new HashSet<System.Type>()),

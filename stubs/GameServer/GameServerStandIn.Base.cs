@@ -91,7 +91,7 @@ namespace GameServer
         private static UnitEntry NewUnit(int id, string name, Sex sex, int? workingRoomId)
         {
             List<UnitStatValue> stats = GameResources.StatsOfUnits.Select(stat => new UnitStatValue(stat, GameResources.UnitStatValue)).ToList();
-            return new UnitEntry(id, sex, true, name, 1, stats, null, workingRoomId, null,
+            return new UnitEntry(id, sex, true, name, 0, stats, null, workingRoomId, null,
                 new List<UnitStatValue> { new UnitStatValue(UnitStat.HEALTH, GameResources.UnitStatValue) }, null,
                 new List<EquipmentEntry> { GameResources.EquipmentEntryOf(GameResources.Fists) });
         }
