@@ -43,9 +43,7 @@ namespace Start
                 int frame = 0;
                 for (; frame < MaxFrames && !failed; frame++)
                 {
-                    EngineHost.Step(FrameSeconds);
-                    // Frames at the engine's pace: the server's answers arrive in real time.
-                    System.Threading.Thread.Sleep((int) (FrameSeconds * 1000));
+                    Frame();
                     if (Sh.Main.Instance.SceneController != null && Sh.Main.Instance.SceneController.IsGameInitComplete)
                     {
                         break;
@@ -76,29 +74,37 @@ namespace Start
         {
             var runner = new BattleTest.BattleTestRunner();
             runner.RunTests();
-            Func<string, object> field = name => typeof(BattleTest.BattleTestRunner).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(runner);
-            var groups = (System.Collections.IList) field("_testCaseGroup");
-            for (int frame = 0; frame < MaxFrames * 5 && (int) field("_passedCount") + (int) field("_failedCount") < groups.Count; frame++)
+            Func<string, FieldInfo> field = name => typeof(BattleTest.BattleTestRunner).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo passed = field("_passedCount"), failed = field("_failedCount");
+            var groups = (System.Collections.IList) field("_testCaseGroup").GetValue(runner);
+            for (int frame = 0; frame < MaxFrames * 5 && (int) passed.GetValue(runner) + (int) failed.GetValue(runner) < groups.Count; frame++)
             {
-                EngineHost.Step(FrameSeconds);
-                System.Threading.Thread.Sleep((int) (FrameSeconds * 1000));
+                Frame();
             }
             foreach (object group in groups)
             {
                 Func<string, object> property = name => group.GetType().GetProperty(name).GetValue(group);
                 Console.WriteLine("Battle test " + property("GroupClassName") + ": " + ((bool) property("IsPassed") ? "passed" : "FAILED " + property("FailReasons")));
             }
-            Console.WriteLine("Battle tests: passed " + field("_passedCount") + ", failed " + field("_failedCount") + " of " + groups.Count);
+            Console.WriteLine("Battle tests: passed " + passed.GetValue(runner) + ", failed " + failed.GetValue(runner) + " of " + groups.Count);
             Type mobTests = typeof(Sh.Main).Assembly.GetType("BattleTest.MobTestRunner");
             Component mobRunner = EngineHost.CreateSceneObject("MobTestRunner").AddComponent(mobTests);
             mobTests.GetMethod("Run").Invoke(mobRunner, null);
             for (int frame = 0; frame < DataHelper.BattleDataProvider.GetMobSettingsList(true).Count * 5 * 30; frame++)
             {
-                EngineHost.Step(FrameSeconds);
-                System.Threading.Thread.Sleep((int) (FrameSeconds * 1000));
+                Frame();
             }
         }
 #endif
+
+        /// <summary>
+        /// One frame at the engine's pace: the server's answers arrive in real time.
+        /// </summary>
+        private static void Frame()
+        {
+            EngineHost.Step(FrameSeconds);
+            System.Threading.Thread.Sleep((int) (FrameSeconds * 1000));
+        }
 
         /// <summary>
         /// The engine's scenes: the first one holds Main's object (its audio system with the
@@ -147,16 +153,8 @@ namespace Start
             GameObject portal = Resources.Load<GameObject>("Prefabs/Gui/PortalDialog");
             var portalDialog = portal.GetComponent<Sh.UnityUI.Portal.PortalDialog>();
             FieldInfo portalAnimator = typeof(Sh.UnityUI.Portal.PortalDialog).GetField("_animator", BindingFlags.NonPublic | BindingFlags.Instance);
-            if (portalAnimator.GetValue(portalDialog) != portal.GetComponent<Animator>())
-            {
-                UnityEngine.Object.DestroyImmediate(((Animator) portalAnimator.GetValue(portalDialog)).gameObject);
-                var animator = portal.GetComponent<Animator>();
-                animator.runtimeAnimatorController = new RuntimeAnimatorController
-                {
-                    animationClips = new[] { Clip("PortalDialogClosePage", "OnClosePageAnimationComplete"), Clip("PortalDialogOpenPage", "OnOpenAnimationComplete") },
-                };
-                portalAnimator.SetValue(portalDialog, animator);
-            }
+            OwnAnimator(portal, () => (Animator) portalAnimator.GetValue(portalDialog), animator => portalAnimator.SetValue(portalDialog, animator),
+                () => new[] { Clip("PortalDialogClosePage", "OnClosePageAnimationComplete"), Clip("PortalDialogOpenPage", "OnOpenAnimationComplete") });
 
             // The chests' reward card (from the common chest bundle), hidden until the chest shows it,
             // plays its card clip on its own object: the clip's events show the next card, move and
@@ -164,23 +162,16 @@ namespace Start
             GameObject card = Resources.Load<GameObject>("memory/SingleCard");
             card.SetActive(false);
             var chestCard = card.GetComponent<Sh.UnityUI.Dialogs.Chests.OpenChestRewardSlot>();
-            if (chestCard.Animator != card.GetComponent<Animator>())
-            {
-                UnityEngine.Object.DestroyImmediate(chestCard.Animator.gameObject);
-                chestCard.Animator = card.GetComponent<Animator>();
-                chestCard.Animator.runtimeAnimatorController = new RuntimeAnimatorController
-                {
-                    animationClips = new[] { Clip("card", "ShowNextSlot", "MoveToStartPos", "RelocateSlots", "AnimationFinished") },
-                };
-            }
+            OwnAnimator(card, () => chestCard.Animator, animator => chestCard.Animator = animator,
+                () => new[] { Clip("card", "ShowNextSlot", "MoveToStartPos", "RelocateSlots", "AnimationFinished") });
 
             // An obstacle's prefab is its art: a renderer with its material, which the selection and the
             // end of the removal outline. The game adds the obstacle's behaviours itself.
             EngineHost.BuildPrefabs("Prefabs/Obstacles", obstacle => obstacle.AddComponent<MeshRenderer>().material = new Material((Shader) null));
 
             // A rating place holds the colours of the three prize places and of the player's own row.
-            EngineHost.FillParts<Sh.UnityUI.RatingPlace>(place => typeof(Sh.UnityUI.RatingPlace).GetField("_prizePlaceColors", BindingFlags.NonPublic | BindingFlags.Instance)
-                .SetValue(place, Enumerable.Repeat(Color.white, 4).ToList()));
+            FieldInfo prizePlaceColors = typeof(Sh.UnityUI.RatingPlace).GetField("_prizePlaceColors", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<Sh.UnityUI.RatingPlace>(place => prizePlaceColors.SetValue(place, Enumerable.Repeat(Color.white, 4).ToList()));
 
             // The battle screen holds its hero's ability button hidden until the battle shows it.
             var battleScreen = Resources.Load<Sh.UnityUI.Screens.BattleScreen>("Prefabs/Gui/BattleScreen");
@@ -211,6 +202,22 @@ namespace Start
             typeof(Sh.Audio.AudioSystem).GetField("_soundSourcesCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(audio, 8);
             main.AddComponent<Sh.UnityUI.GuiManager>();
             main.SetActive(true);
+        }
+
+        /// <summary>
+        /// A prefab's behaviour whose animator is a blank part (not the prefab's own Animator) plays on
+        /// the prefab's Animator instead: the part's object goes, and the prefab's Animator, with a
+        /// controller holding the clips, becomes the behaviour's.
+        /// </summary>
+        private static void OwnAnimator(GameObject prefab, Func<Animator> animator, Action<Animator> setAnimator, Func<AnimationClip[]> clips)
+        {
+            if (animator() != prefab.GetComponent<Animator>())
+            {
+                UnityEngine.Object.DestroyImmediate(animator().gameObject);
+                var own = prefab.GetComponent<Animator>();
+                own.runtimeAnimatorController = new RuntimeAnimatorController { animationClips = clips() };
+                setAnimator(own);
+            }
         }
 
         /// <summary>

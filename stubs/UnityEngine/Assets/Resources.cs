@@ -145,16 +145,18 @@ namespace UnityEngine
 		public bool Contains(string name) { return true; }
 		public string[] GetAllAssetNames() { return assetNames; }
 		public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
-		public Object LoadAsset(string name, Type type) { return texts.ContainsKey(name) && type.IsAssignableFrom(typeof(TextAsset)) ? new TextAsset(texts[name]) { name = name } : AssetLoader.Load(this.name + "/" + name, type); }
+		public Object LoadAsset(string name, Type type) { return (type.IsAssignableFrom(typeof(TextAsset)) ? Text(name) : null) ?? AssetLoader.Load(this.name + "/" + name, type); }
 		public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
 		public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
 		public T[] LoadAllAssets<T>() where T : Object { return LoadAllAssets(typeof(T)).Cast<T>().ToArray(); }
 		public Object[] LoadAllAssets(Type type)
 		{
 			return assets.Where(a => type.IsAssignableFrom(a.Value))
-				.Select(a => texts.ContainsKey(a.Key) ? new TextAsset(texts[a.Key]) { name = a.Key } : AssetLoader.Load(name + "/" + a.Key, a.Value))
+				.Select(a => Text(a.Key) ?? AssetLoader.Load(name + "/" + a.Key, a.Value))
 				.Where(o => o != null).ToArray();
 		}
+		// The text asset of that name with the bytes its line gives; null if its line gives none.
+		TextAsset Text(string name) { return texts.TryGetValue(name, out var bytes) ? new TextAsset(bytes) { name = name } : null; }
 		public AssetBundleRequest LoadAllAssetsAsync() { return LoadAllAssetsAsync(typeof(Object)); }
 		public AssetBundleRequest LoadAllAssetsAsync<T>() { return LoadAllAssetsAsync(typeof(T)); }
 		public AssetBundleRequest LoadAllAssetsAsync(Type type) { var r = new AssetBundleRequest(); r.loadedAll = LoadAllAssets(type); r.loaded = r.loadedAll.FirstOrDefault(); r.Complete(); return r; }

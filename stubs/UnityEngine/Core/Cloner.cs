@@ -71,23 +71,36 @@ namespace UnityEngine
 			return g;
 		}
 
-		internal static IEnumerable<FieldInfo> SerializedFields(Type type)
+		// A class's own instance fields, in declaration order.
+		internal const BindingFlags Declared = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+
+		// A field the engine serializes: not readonly nor [NonSerialized], and public or [SerializeField].
+		internal static bool Serialized(FieldInfo f)
 		{
+			return !f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && (f.IsPublic || f.IsDefined(typeof(SerializeField), true));
+		}
+
+		static readonly Dictionary<Type, FieldInfo[]> serializedFields = new Dictionary<Type, FieldInfo[]>();
+
+		// The serialized fields of a type's project classes, the type's own first, then its bases' up to the engine's.
+		internal static IReadOnlyList<FieldInfo> SerializedFields(Type type)
+		{
+			if (serializedFields.TryGetValue(type, out var found)) return found;
+			var fields = new List<FieldInfo>();
 			for (var t = type; t != null && t != typeof(object) && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
-				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-				{
-					if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
-					if (f.IsPublic || f.IsDefined(typeof(SerializeField), true)) yield return f;
-				}
+				fields.AddRange(t.GetFields(Declared).Where(Serialized));
+			found = fields.ToArray();
+			serializedFields[type] = found;
+			return found;
 		}
 
 		static void CopyFields(object from, object to, Dictionary<Object, Object> map)
 		{
 			for (var t = from.GetType(); t != null && t != typeof(Component) && t != typeof(Object); t = t.BaseType)
-				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				foreach (var f in t.GetFields(Declared))
 				{
 					bool engine = t.Assembly == typeof(Object).Assembly;
-					if (f.IsInitOnly || (!engine && (f.IsDefined(typeof(NonSerializedAttribute), false) || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true))))) continue;
+					if (f.IsInitOnly || (!engine && !Serialized(f))) continue;
 					f.SetValue(to, Remap(f.GetValue(from), map, 0));
 				}
 		}
@@ -182,20 +195,24 @@ namespace UnityEngine
 			return d;
 		}
 
+		static readonly Dictionary<Type, FieldInfo[]> parts = new Dictionary<Type, FieldInfo[]>();
+
 		// The fields a placeholder fills: a project type's serialized fields; of the engine's own
 		// components, the parts their prefab holds (a scroll's content, a control's target graphic, a
-		// field's text), but not the group a toggle may join.
-		static IEnumerable<FieldInfo> Parts(Type type)
+		// field's text), but not the group a toggle may join. The engine's classes are the bases of the
+		// project's, so their fields come after.
+		static IReadOnlyList<FieldInfo> Parts(Type type)
 		{
+			if (parts.TryGetValue(type, out var found)) return found;
 			var engine = typeof(Object).Assembly;
+			var fields = new List<FieldInfo>(Cloner.SerializedFields(type));
 			for (var t = type; t != null && t != typeof(Object) && t != typeof(object); t = t.BaseType)
-				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-				{
-					if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
-					if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), true))) continue;
-					if (t.Assembly == engine && (!typeof(Component).IsAssignableFrom(f.FieldType) || f.FieldType == typeof(UI.ToggleGroup))) continue;
-					yield return f;
-				}
+				if (t.Assembly == engine)
+					fields.AddRange(t.GetFields(Cloner.Declared).Where(f => Cloner.Serialized(f)
+						&& typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType != typeof(UI.ToggleGroup)));
+			found = fields.ToArray();
+			parts[type] = found;
+			return found;
 		}
 
 		// Fills a component's or asset's empty serialized fields: engine objects get blank ones (on a
@@ -264,11 +281,16 @@ namespace UnityEngine
 			}
 		}
 
+		static readonly Dictionary<Type, bool> plain = new Dictionary<Type, bool>();
+
 		// A serializable class or struct of the project's, which the engine stores inline in its owner.
 		static bool IsPlain(Type type)
 		{
-			return type.IsDefined(typeof(SerializableAttribute), false) && type.Assembly != typeof(Object).Assembly && !type.IsEnum && !type.IsPrimitive
+			if (plain.TryGetValue(type, out var found)) return found;
+			found = type.IsDefined(typeof(SerializableAttribute), false) && type.Assembly != typeof(Object).Assembly && !type.IsEnum && !type.IsPrimitive
 				&& !typeof(Object).IsAssignableFrom(type) && !typeof(Delegate).IsAssignableFrom(type) && (type.IsValueType || type.GetConstructor(Type.EmptyTypes) != null);
+			plain[type] = found;
+			return found;
 		}
 
 		static object Blank(Type type, string name, GameObject owner, int depth)
@@ -326,13 +348,14 @@ namespace UnityEngine
 		static Array Elements(Type element, string name, GameObject owner, int depth, bool template)
 		{
 			bool component = typeof(Component).IsAssignableFrom(element);
-			var kind = component || IsPlain(element) ? Cloner.SerializedFields(element).FirstOrDefault(f => f.FieldType.IsEnum) : null;
+			var fields = component || IsPlain(element) ? Cloner.SerializedFields(element) : null;
+			var kind = fields?.FirstOrDefault(f => f.FieldType.IsEnum);
 			var items = new List<object>();
 			if (kind != null)
 			{
-				var part = component ? null : Cloner.SerializedFields(element).FirstOrDefault(f => typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType.IsAbstract);
+				var part = component ? null : fields.FirstOrDefault(f => typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType.IsAbstract);
 				var values = Enum.GetValues(kind.FieldType).Cast<object>().Distinct().ToList();
-				var named = component && element.IsAbstract ? ByKind(element, values) : part != null ? ByKind(part.FieldType, values) : null;
+				var named = component && element.IsAbstract ? ByKind(element, kind.FieldType, values) : part != null ? ByKind(part.FieldType, kind.FieldType, values) : null;
 				foreach (var value in values)
 				{
 					Type type = named == null ? Concrete(element) : named.TryGetValue(value, out var t) ? t : null;
@@ -371,13 +394,16 @@ namespace UnityEngine
 			finally { Lifecycle.Hold(false); }
 		}
 
+		static readonly Dictionary<(Type, Type), Dictionary<object, Type>> byKind = new Dictionary<(Type, Type), Dictionary<object, Type>>();
+
 		// The concrete subclass named for each kind: the one whose name holds every word of the kind's
 		// (ResourceRewardSlot for RESOURCES_REWARD), the kinds of most words choosing first, the shortest
-		// name winning, and each subclass standing for one kind.
-		static Dictionary<object, Type> ByKind(Type type, List<object> kinds)
+		// name winning, and each subclass standing for one kind. kinds: the values of the enum type kind.
+		static Dictionary<object, Type> ByKind(Type type, Type kind, List<object> kinds)
 		{
+			if (byKind.TryGetValue((type, kind), out var named)) return named;
 			var classes = Subclasses(type).ToList();
-			var named = new Dictionary<object, Type>();
+			named = new Dictionary<object, Type>();
 			foreach (var value in kinds.OrderByDescending(v => Words(v.ToString()).Count))
 			{
 				var words = Words(value.ToString());
@@ -387,6 +413,7 @@ namespace UnityEngine
 				named[value] = match;
 				classes.Remove(match);
 			}
+			byKind[(type, kind)] = named;
 			return named;
 		}
 

@@ -74,16 +74,19 @@ namespace UnityEngine
 		// A finger put down, or moved while down.
 		internal static void Press(int fingerId, Vector2 position)
 		{
-			var finger = fingers.Find(f => f.id == fingerId && f.phase != TouchPhase.Ended);
+			var finger = Down(fingerId);
 			if (finger == null) fingers.Add(new Finger { id = fingerId, position = position, phase = TouchPhase.Began });
 			else if (finger.position != position) { finger.position = position; if (finger.phase != TouchPhase.Began) finger.phase = TouchPhase.Moved; }
 		}
 
 		internal static void Release(int fingerId)
 		{
-			var finger = fingers.Find(f => f.id == fingerId && f.phase != TouchPhase.Ended);
+			var finger = Down(fingerId);
 			if (finger != null) finger.phase = TouchPhase.Ended;
 		}
+
+		// The finger of that id still on the screen, or null.
+		static Finger Down(int fingerId) { return fingers.Find(f => f.id == fingerId && f.phase != TouchPhase.Ended); }
 
 		// At the end of a frame: ended touches are gone, the others held still.
 		internal static void EndFrame()
