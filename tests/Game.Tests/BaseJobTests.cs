@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using GameServer;
 using Sh;
-using Sh.LocationState;
 using Sh.Obstacles;
 using Sh.Rooms;
 using Sh.Settings;
@@ -90,19 +89,12 @@ namespace Game.Tests
             _game.Step(5);
         }
 
-        private void BackToMainScreen()
-        {
-            Main.Instance.GuiManager.CloseActiveDialogs();
-            Location.SetState(MainStateDefault.Instance);
-            _game.Step(3);
-        }
-
         /// <summary>
         /// What the selected room's upgrade button calls, then the upgrade dialog's button.
         /// </summary>
         private void Upgrade(RoomBase room)
         {
-            BackToMainScreen();
+            _game.BackToCastle(3);
             GuiFactory.ShowRoomUpgradeDialog(room).GetComponentInChildren<UpgradeRoomComponent>(true).OnUpgradeClick();
             _game.Step(10);
         }
@@ -115,7 +107,7 @@ namespace Game.Tests
         {
             Type handler = typeof(Main).Assembly.GetType("Sh.ErrorHandler");
             object instance = handler.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
-            object flusher = handler.GetField("_fileLogFlusher", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(instance);
+            object flusher = BootedGame.Field<object>(instance, "_fileLogFlusher");
             return (string) flusher.GetType().GetMethod("GetCurSessionLog").Invoke(flusher, null);
         }
 
@@ -151,7 +143,7 @@ namespace Game.Tests
         /// </summary>
         private static System.Collections.Generic.Dictionary<Sh.Settings.Tutorial, TutorialStep> TutorialStates()
         {
-            return (System.Collections.Generic.Dictionary<Sh.Settings.Tutorial, TutorialStep>) typeof(TutorialManager).GetField("_states", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main.Instance.Session.Tutorial);
+            return BootedGame.Field<System.Collections.Generic.Dictionary<Sh.Settings.Tutorial, TutorialStep>>(Main.Instance.Session.Tutorial, "_states");
         }
 
         [Fact]
@@ -173,13 +165,13 @@ namespace Game.Tests
             Assert.True(Main.Instance.GuiManager.HasDialog<BuyForResourceDialog>());
             _game.Step(30);
             Assert.Equal(1, SentSince(mark, "UPGRADE_ROOM"));
-            BackToMainScreen();
+            _game.BackToCastle(3);
         }
 
         [Fact]
         public void RoomBoughtFromTheShopIsPlacedAndFinished()
         {
-            BackToMainScreen();
+            _game.BackToCastle(3);
             int rooms = Location.Rooms.Count(), mark = Mark();
             // The shop card's click.
             RoomGoodEntity good = DataHelper.Shop.GetAllGoods().OfType<RoomGoodEntity>().First();
@@ -196,7 +188,7 @@ namespace Game.Tests
             Assert.True(hospital.IsUnderConstruction());
             WaitFor(() => SentSince(mark, "BUY_ROOM") == 1, 5);
             WaitFor(() => !hospital.IsUnderConstruction(), GameResources.HospitalBuildTime + 5);
-            BackToMainScreen();
+            _game.BackToCastle(3);
         }
 
         [Fact]
@@ -207,7 +199,7 @@ namespace Game.Tests
             {
                 Upgrade(throne);
             }
-            BackToMainScreen();
+            _game.BackToCastle(3);
             Assert.True(Location.EditorIsAvailableByThroneRoomGrade());
             LocationEditor editor = Location.Editor;
             // The throne's edit button.
@@ -233,13 +225,13 @@ namespace Game.Tests
             Assert.False(editor.IsActive);
             Assert.Equal(spot, workshop.transform.position);
             WaitFor(() => SentSince(mark, "APPLY_EDITOR_CHANGES") == 1, 5);
-            BackToMainScreen();
+            _game.BackToCastle(3);
         }
 
         [Fact]
         public void SettlerIsAcceptedIntoTheTrainingRoomTrainsAndTheProductionIsCollected()
         {
-            BackToMainScreen();
+            _game.BackToCastle(3);
             // The living room's next grade houses more units: settlers come to the gate.
             RoomBase living = RoomOf(RoomType.LIVING_ROOM);
             int units = Location.Units.Count();
@@ -262,7 +254,7 @@ namespace Game.Tests
             WaitFor(() => SentSince(mark, "TRAINING_COMPLETE") == 1, 5);
 
             // The production room's gold, collected with a tap on the room.
-            BackToMainScreen();
+            _game.BackToCastle(3);
             RoomBase production = RoomOf(RoomType.PRODUCTION);
             WaitFor(() => production.GetResourceProducer().IsReadyToCollect(), GameResources.ProductionInterval + 5);
             int gold = Gold;
@@ -270,13 +262,13 @@ namespace Game.Tests
             Tap(production.GetCenter());
             Assert.True(Gold > gold);
             WaitFor(() => SentSince(mark, "COLLECT_RESOURCES") == 1, 5);
-            BackToMainScreen();
+            _game.BackToCastle(3);
         }
 
         [Fact]
         public void UnitWearsStoredEquipmentAndTheWorkshopCraftsMore()
         {
-            BackToMainScreen();
+            _game.BackToCastle(3);
             // A stored sword dropped on a unit.
             Unit unit = RoomOf(RoomType.BARRACKS).GetWorkers().First();
             var sword = Location.Storage.Equipments.First(equipment => equipment.Description.Type == EquipmentType.WEAPON_EQUIPMENT);
@@ -294,12 +286,12 @@ namespace Game.Tests
             GuiFactory.ShowCraftDialog(workshop, element).OnStartCraftClicked();
             Assert.True(holder.IsCraftPerformed());
             Assert.Equal(gold - element.CraftResources.ValuesList[0].Value, Gold);
-            BackToMainScreen();
+            _game.BackToCastle(3);
             WaitFor(holder.CanCollectCraft, GameResources.CraftSeconds + 5);
             Tap(workshop.GetCenter());
             WaitFor(() => !holder.HasActiveCraftElement(), 5);
             Assert.Equal(swords, Location.Storage.Equipments.Count(equipment => equipment.Description.Id == sword.Description.Id));
-            BackToMainScreen();
+            _game.BackToCastle(3);
         }
 
         [Fact]
@@ -315,13 +307,13 @@ namespace Game.Tests
                 Upgrade(throne);
             }
             WaitFor(() => StartedTutorials().Contains(3), 10);
-            BackToMainScreen();
+            _game.BackToCastle(3);
         }
 
         [Fact]
         public void ObstacleIsRemovedOnceItsTimeIsUp()
         {
-            BackToMainScreen();
+            _game.BackToCastle(3);
             ObstacleBase obstacle = Location.Obstacles.GetAllObstacles().First();
             int count = Location.Obstacles.GetAllObstacles().Count, gold = Gold, mark = Mark();
             // The selected obstacle's remove button.
@@ -333,7 +325,7 @@ namespace Game.Tests
             Tap(obstacle.GetCenter());
             Assert.Equal(count - 1, Location.Obstacles.GetAllObstacles().Count);
             WaitFor(() => SentSince(mark, "REMOVING_OBSTACLE_COMPLETE") == 1, 5);
-            BackToMainScreen();
+            _game.BackToCastle(3);
         }
     }
 }

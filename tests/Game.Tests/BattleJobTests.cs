@@ -32,22 +32,6 @@ namespace Game.Tests
             _game = game;
         }
 
-        private static T Dialog<T>() where T : class
-        {
-            T found = null;
-            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<T>(dialog => found = dialog);
-            return found;
-        }
-
-        /// <summary>
-        /// The texts of the messages on screen.
-        /// </summary>
-        private static List<string> Messages()
-        {
-            return UnityEngine.Object.FindObjectsOfType(typeof(UI.Helpers.TextSetter), true).Cast<UI.Helpers.TextSetter>()
-                .Select(setter => setter.GetComponentInChildren<UnityEngine.UI.Text>(true).text).ToList();
-        }
-
         private static void Press(ButtonType type)
         {
             Sh.Game.Instance.GetMainScreen().GetContextButton(type).Value.button.onClick.Invoke();
@@ -71,7 +55,7 @@ namespace Game.Tests
             dialog.AttackButtonClick();
             // A squad short of the barracks' places is warned of; the player goes on.
             _game.Step(2);
-            Dialog<SimpleDialog>()?.OnYesButton();
+            BootedGame.Dialog<SimpleDialog>()?.OnYesButton();
         }
 
         /// <summary>
@@ -86,9 +70,9 @@ namespace Game.Tests
             Assert.True(_game.StepUntil(() => !Main.Instance.BattleState.IsInBattle() && Main.Instance.SceneController.IsGameInitComplete
                 && Sh.Game.IsOurNormalLocation(), BattleFrames), "back in the castle");
             // After the first won battle the game asks the player to rate it: later.
-            if (_game.StepUntil(() => Dialog<RateMeDialog>() != null, 30))
+            if (_game.StepUntil(() => BootedGame.Dialog<RateMeDialog>() != null, 30))
             {
-                Dialog<RateMeDialog>().OnDelayClicked();
+                BootedGame.Dialog<RateMeDialog>().OnDelayClicked();
                 _game.Step(10);
             }
             return result;
@@ -105,11 +89,11 @@ namespace Game.Tests
             units.ForEach(unit => barracks.Remove(unit));
             Attack(GameResources.WeakPointId);
             // The message shows once those before it have.
-            _game.StepUntil(() => Messages().Contains("LID.Barracks.GoToBattleFailed.NoWorkers"), 300);
+            _game.StepUntil(() => BootedGame.Messages().Contains("LID.Barracks.GoToBattleFailed.NoWorkers"), 300);
             units.ForEach(barracks.Add);
-            Assert.Contains("LID.Barracks.GoToBattleFailed.NoWorkers", Messages());
+            Assert.Contains("LID.Barracks.GoToBattleFailed.NoWorkers", BootedGame.Messages());
             Assert.False(Main.Instance.BattleState.IsInBattle());
-            Assert.Null(Dialog<TravelInfoDialog>());
+            Assert.Null(BootedGame.Dialog<TravelInfoDialog>());
 
             foreach (int pointId in new[] { GameResources.WeakPointId, GameResources.StrongPointId })
             {
@@ -130,9 +114,9 @@ namespace Game.Tests
             BattleResult fought = PlayToTheEnd();
 
             Press(ButtonType.AttackLog);
-            Assert.True(_game.StepUntil(() => Dialog<AttackLogDialog>() != null, 100));
+            Assert.True(_game.StepUntil(() => BootedGame.Dialog<AttackLogDialog>() != null, 100));
             // The player picks the attacks tab.
-            Dialog<AttackLogDialog>().SelectTab(AttackLogPageType.Attack);
+            BootedGame.Dialog<AttackLogDialog>().SelectTab(AttackLogPageType.Attack);
             AttackLogPanel panel = null;
             Assert.True(_game.StepUntil(() => (panel = UnityEngine.Object.FindObjectsOfType(typeof(AttackLogPanel), false).Cast<AttackLogPanel>()
                 .Where(candidate => candidate.Data != null && candidate.Data.BattleEntry.Attacker.Character.Id == Sh.Game.Id)
@@ -147,7 +131,7 @@ namespace Game.Tests
 
             // A replay the server no longer holds is told of.
             BattleCommands.SendGetReplayWithDefaultErrorMessage(panel.Data.BattleEntry.ReplayId + 1000);
-            Assert.True(_game.StepUntil(() => Messages().Contains("LID.AttackLog.Replay.Not.Exists"), 100));
+            Assert.True(_game.StepUntil(() => BootedGame.Messages().Contains("LID.AttackLog.Replay.Not.Exists"), 100));
             Assert.False(Main.Instance.BattleState.IsInBattle());
         }
 
@@ -159,7 +143,7 @@ namespace Game.Tests
             location.StateManager.SetState(Sh.LocationState.MainStateSelectedRoom.Create(location.Rooms.GetRoomByType(Room.Types.Type.ARSENAL)));
             Press(ButtonType.Arsenal);
             _game.Step(2);
-            var arsenal = Dialog<Sh.UnityUI.Defence.ArsenalDialog>();
+            var arsenal = BootedGame.Dialog<Sh.UnityUI.Defence.ArsenalDialog>();
             Assert.NotNull(arsenal);
             arsenal.Hide(true);
             location.StateManager.SetState(Sh.LocationState.MainStateDefault.Instance);
@@ -172,7 +156,7 @@ namespace Game.Tests
             Main.Instance.Session.TravelMap.ShowInvasions();
             _game.Step(5);
             Assert.IsType<Sh.LocationState.MainStateBattleMap>(location.StateManager.GetState());
-            var progress = Dialog<PveActivityProgressDialog>();
+            var progress = BootedGame.Dialog<PveActivityProgressDialog>();
             Assert.NotNull(progress);
             progress.Hide(true);
             location.StateManager.SetState(Sh.LocationState.MainStateDefault.Instance);
@@ -190,8 +174,8 @@ namespace Game.Tests
             }
             Assert.True(_game.StepUntil(() => AttackLogCommand.NewDefends.NewDefendsCount == 1, 30 * 20), "the attack arrives with a reply");
             Assert.Equal(rival, AttackLogCommand.NewDefends.GetNewDefends()[0].Attacker.Id);
-            Assert.True(_game.StepUntil(() => Dialog<NewDefencesDialog>() != null, 100), "the new defences are shown");
-            Dialog<NewDefencesDialog>().OnOkClick();
+            Assert.True(_game.StepUntil(() => BootedGame.Dialog<NewDefencesDialog>() != null, 100), "the new defences are shown");
+            BootedGame.Dialog<NewDefencesDialog>().OnOkClick();
             _game.Step(2);
         }
 
@@ -206,8 +190,7 @@ namespace Game.Tests
         {
             var runner = new BattleTest.BattleTestRunner();
             runner.RunTests();
-            Func<string, int> count = name => (int) typeof(BattleTest.BattleTestRunner)
-                .GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(runner);
+            Func<string, int> count = name => BootedGame.Field<int>(runner, name);
             Assert.True(_game.StepUntil(() => count("_passedCount") + count("_failedCount") == 26, 30 * 600));
         }
 #endif

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using GameServer;
 using UnityEngine;
 using Xunit;
@@ -46,6 +49,44 @@ namespace Game.Tests
         public void Step(int frames)
         {
             StepUntil(() => false, frames);
+        }
+
+        /// <summary>
+        /// Back to the castle's main screen: the dialogs closed, the location's default state,
+        /// then that many frames.
+        /// </summary>
+        public void BackToCastle(int frames = 5)
+        {
+            Sh.Main.Instance.GuiManager.CloseActiveDialogs();
+            Sh.Game.Instance.Location.StateManager.SetState(Sh.LocationState.MainStateDefault.Instance);
+            Step(frames);
+        }
+
+        /// <summary>
+        /// The topmost active dialog of the type, or null.
+        /// </summary>
+        public static T Dialog<T>() where T : class
+        {
+            T found = null;
+            Sh.Main.Instance.GuiManager.TryPerformActionOnActiveDialog<T>(dialog => found = dialog);
+            return found;
+        }
+
+        /// <summary>
+        /// A private field of the target, declared by the target's own type.
+        /// </summary>
+        public static T Field<T>(object target, string name)
+        {
+            return (T) target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>
+        /// The texts of the messages on screen.
+        /// </summary>
+        public static List<string> Messages()
+        {
+            return UnityEngine.Object.FindObjectsOfType(typeof(UI.Helpers.TextSetter), true).Cast<UI.Helpers.TextSetter>()
+                .Select(setter => setter.GetComponentInChildren<UnityEngine.UI.Text>(true).text).ToList();
         }
 
         public void Dispose()

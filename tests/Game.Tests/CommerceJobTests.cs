@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -145,10 +144,9 @@ namespace Game.Tests
             Assert.True(_game.StepUntil(() => quests.ChapterQuests.QuestEntryList.Count > 0, 300), "the quest state came");
             Assert.True(Main.Instance.Session.Achievements.IsInited());
             Press(ButtonType.Quests);
-            Gui.TryPerformActionOnActiveDialog<QuestDialog>(dialog => dialog.OnSelectChapterQuests());
-            var tasks = new List<QuestTask>();
-            Gui.TryPerformActionOnActiveDialog<QuestDialog>(dialog =>
-                tasks = (List<QuestTask>) typeof(QuestDialog).GetField("_tasks", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog));
+            var questDialog = BootedGame.Dialog<QuestDialog>();
+            questDialog.OnSelectChapterQuests();
+            var tasks = BootedGame.Field<List<QuestTask>>(questDialog, "_tasks");
             QuestTask unfinished = tasks.First(task => task.QuestInfo.GetQuest().Id == 302);
             QuestTask finished = tasks.First(task => task.QuestInfo.GetQuest().Id == 301);
             int level = Game.Instance.Location.LevelManager.CurrentLevel.Level_;
@@ -169,22 +167,17 @@ namespace Game.Tests
             _game.Step(10);
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T) owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         /// <summary>
         /// The customization dialog's block for a locked limited item (as its items' view shows
         /// it), and the block's button that opens where the item is won.
         /// </summary>
         private void OpenLimitedItem(int flagId)
         {
-            var block = Field<CustomizeCastleItemLimitedBlock>(Gui.ShowDialog<CustomizeCastleDialog>(), "_limitedBlock");
+            var block = BootedGame.Field<CustomizeCastleItemLimitedBlock>(Gui.ShowDialog<CustomizeCastleDialog>(), "_limitedBlock");
             Assert.True(Game.Instance.Location.CustomizeCastleManager.IsItemLocked(CustomizeCastleType.CUSTOMIZE_FLAG, flagId));
             block.gameObject.SetActive(true);
             block.Init(DataHelper.CastleCustomize.GetCategoryItem(CustomizeCastleType.CUSTOMIZE_FLAG, flagId, false));
-            Field<Button>(Field<DesaturatableButton>(block, "_button"), "_button").OnPointerClick(null);
+            BootedGame.Field<Button>(BootedGame.Field<DesaturatableButton>(block, "_button"), "_button").OnPointerClick(null);
             _game.Step(10);
         }
 
@@ -198,7 +191,7 @@ namespace Game.Tests
             Assert.False(path.UnlockPrize(1, null));
             Assert.True(Gui.HasDialog<CurrencyShopDialog>());
             var before = Resources;
-            Gui.TryPerformActionOnActiveDialog<CurrencyShopDialog>(shop => Field<List<CurrencyShopItem>>(shop, "_items")[0].OnClick());
+            Gui.TryPerformActionOnActiveDialog<CurrencyShopDialog>(shop => BootedGame.Field<List<CurrencyShopItem>>(shop, "_items")[0].OnClick());
             Assert.Equal(before[GameResources.Commerce.FestivalResource] + 10, Game.Instance.Location.OurResources.Current[GameResources.Commerce.FestivalResource]);
             Assert.Equal(before[ResourceType.DIAMOND] - 5, Game.Instance.Location.OurResources.Current[ResourceType.DIAMOND]);
             Gui.CloseActiveDialogs();
@@ -212,9 +205,10 @@ namespace Game.Tests
             // The collectors' pass, sold in the collection's shop for real money, stays unpaid.
             var set = Main.Instance.Session.Collections.GetCollectionSet(GameResources.Commerce.CollectionSetId);
             set.GetCollectorsPass().OpenCollectorPassDialog();
-            BuyShopGoodEntityButton buy = null;
-            Assert.True(Gui.TryPerformActionOnActiveDialog<Sh.UnityUI.Dialogs.Collections.CollectorPassDialog>(dialog => buy = dialog.GetPurchaseButton()));
-            Field<Button>(buy, "_button").OnPointerClick(null);
+            var pass = BootedGame.Dialog<Sh.UnityUI.Dialogs.Collections.CollectorPassDialog>();
+            Assert.NotNull(pass);
+            BuyShopGoodEntityButton buy = pass.GetPurchaseButton();
+            BootedGame.Field<Button>(buy, "_button").OnPointerClick(null);
             _game.Step(30);
             Assert.False(set.GetCollectorsPass().IsCollectorsPassEnabled());
             Gui.CloseActiveDialogs();
@@ -231,26 +225,25 @@ namespace Game.Tests
             Assert.True(_game.StepUntil(() => Main.Instance.Session.Festival.HasActiveFestival(GameResources.Commerce.CommerceFestivalId), 300), "the festival runs");
             var set = Main.Instance.Session.Collections.GetCollectionSet(GameResources.Commerce.CollectionSetId);
             OpenLimitedItem(GameResources.Commerce.CollectionFlagId);
-            CollectionsDialog dialog = null;
-            Assert.True(Gui.TryPerformActionOnActiveDialog<CollectionsDialog>(each => dialog = each));
+            var dialog = BootedGame.Dialog<CollectionsDialog>();
+            Assert.NotNull(dialog);
             // The first open shows the set's cards, new to the player; a card opens its info.
-            var page = Field<CollectionDialogPageBase>(dialog, "_currentPage");
+            var page = BootedGame.Field<CollectionDialogPageBase>(dialog, "_currentPage");
             Assert.IsType<Sh.UnityUI.Dialogs.Collections.DefaultPage.CollectionDialogPageDefault>(page);
             var cards = page.GetComponentsInChildren<Sh.UnityUI.Dialogs.Collections.CollectionCardSlot>();
             Assert.Equal(2, cards.Length);
-            Assert.All(cards, card => Assert.True(Field<GameObject>(card, "_newIcon").activeSelf));
-            Field<Button>(cards[0], "_button").OnPointerClick(null);
+            Assert.All(cards, card => Assert.True(BootedGame.Field<GameObject>(card, "_newIcon").activeSelf));
+            BootedGame.Field<Button>(cards[0], "_button").OnPointerClick(null);
             _game.Step(10);
-            BaseDialog info = null;
-            Gui.TryPerformActionOnActiveDialog<BaseDialog>(top => info = top);
+            var info = BootedGame.Dialog<BaseDialog>();
             Assert.Equal("CollectionCardInfoDialog", info.GetType().Name);
-            Assert.False(Field<GameObject>(cards[0], "_newIcon").activeSelf);
+            Assert.False(BootedGame.Field<GameObject>(cards[0], "_newIcon").activeSelf);
             info.Hide(true);
             _game.Step(10);
 
             // The collections tab, then the collection's harvest button: the cards go, its chest opens.
             dialog.GetComponentsInChildren<CollectionCategoryTab>().First(tab => tab.name == "CollectionPageCollections").OnClick();
-            page = Field<CollectionDialogPageBase>(dialog, "_currentPage");
+            page = BootedGame.Field<CollectionDialogPageBase>(dialog, "_currentPage");
             Assert.IsType<Sh.UnityUI.Dialogs.Collections.CollectionsPage.CollectionDialogPageCollections>(page);
             var before = Resources;
             page.GetComponentsInChildren<Sh.UnityUI.Dialogs.Collections.CollectionsPage.CollectionsPageCarouselItem>().Single().OnHarvestClick();

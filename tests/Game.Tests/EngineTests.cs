@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using Sh.UnityUI;
 using Sh.UI;
 using Sh.UnityUI.Portal;
@@ -21,11 +20,6 @@ namespace Game.Tests
             _game = game;
         }
 
-        private static T Field<T>(object target, string name)
-        {
-            return (T) target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
         [Fact]
         public void DialogPrefabHoldsOnePageOfEachKindWithItsCarousel()
         {
@@ -33,13 +27,13 @@ namespace Game.Tests
             _game.Step(3);
             try
             {
-                var pages = Field<AbstractRatingPage[]>(dialog, "_pages");
+                var pages = BootedGame.Field<AbstractRatingPage[]>(dialog, "_pages");
                 Assert.Equal(new[] { "ClansRatingPage", "PlayerTopRatingPage", "FriendsPage" }, pages.Select(page => page.GetType().Name));
                 Assert.Equal(new[] { RatingAndFriendsDialog.PageType.ClansRating, RatingAndFriendsDialog.PageType.Rating, RatingAndFriendsDialog.PageType.Friends },
                     pages.Select(page => page.PageType));
                 // The carousel's abstract scroll rect is a concrete one, with its content.
                 var friends = (FriendsPage) pages.Single(page => page.PageType == RatingAndFriendsDialog.PageType.Friends);
-                CarouselScrollRect scroll = Field<FriendsCarousel>(friends, "_friendsCarousel").GetCarouselScrollRect();
+                CarouselScrollRect scroll = BootedGame.Field<FriendsCarousel>(friends, "_friendsCarousel").GetCarouselScrollRect();
                 Assert.NotNull(scroll);
                 Assert.NotNull(scroll.content);
             }
@@ -57,11 +51,11 @@ namespace Game.Tests
             _game.Step(3);
             try
             {
-                Assert.IsType<PortalDialogContentPageMain>(Field<BasePortalDialogContent>(dialog, "_currentContent"));
+                Assert.IsType<PortalDialogContentPageMain>(BootedGame.Field<BasePortalDialogContent>(dialog, "_currentContent"));
                 dialog.OnShopClicked();
                 _game.Step(3);
-                Assert.IsType<PortalDialogContentPageShop>(Field<BasePortalDialogContent>(dialog, "_currentContent"));
-                Assert.Null(Field<BasePortalDialogContent>(dialog, "_nextContent"));
+                Assert.IsType<PortalDialogContentPageShop>(BootedGame.Field<BasePortalDialogContent>(dialog, "_currentContent"));
+                Assert.Null(BootedGame.Field<BasePortalDialogContent>(dialog, "_nextContent"));
             }
             finally
             {

@@ -40,13 +40,6 @@ namespace Game.Tests
                 .OrderBy(name => name).ToList();
         }
 
-        private void BackToCastle()
-        {
-            Main.Instance.GuiManager.CloseActiveDialogs();
-            Sh.Game.Instance.Location.StateManager.SetState(MainStateDefault.Instance);
-            _game.Step(5);
-        }
-
         [Fact]
         public void TravelMap_ZoneClickShowsItsPoints_UnknownZoneIsRefused()
         {
@@ -58,7 +51,7 @@ namespace Game.Tests
             MapClicks.OnZoneClicked(9999);
             _game.Step(5);
             Assert.Equal(new[] { "TravelPoint400", "TravelPoint401" }, PointViews());
-            BackToCastle();
+            _game.BackToCastle();
         }
 
         [Fact]
@@ -90,7 +83,7 @@ namespace Game.Tests
             finally
             {
                 BattleMapScreen.PvpPointInfoResponseGot -= got;
-                BackToCastle();
+                _game.BackToCastle();
             }
         }
 
@@ -132,7 +125,7 @@ namespace Game.Tests
 
             waiting.LeaveTourney();
             Assert.True(_game.StepUntil(() => tourney.GetState() is Sh.Tourney.States.TourneyStateNoTourney, 60));
-            BackToCastle();
+            _game.BackToCastle();
         }
 
         [Fact]
@@ -151,11 +144,11 @@ namespace Game.Tests
             Main.Instance.Session.CrusadeManager.StartCrusade(squad);
             Assert.True(_game.StepUntil(Sh.Game.IsInCrusade, 300));
             Assert.True(Main.Instance.Session.CrusadeManager.HasActive);
-            Assert.Equal(GameServer.GameResources.CrusadeOpponents, Main.Instance.Session.CrusadeManager.Active.Enemies.Count);
+            Assert.Equal(GameResources.CrusadeOpponents, Main.Instance.Session.CrusadeManager.Active.Enemies.Count);
 
             Main.Instance.Session.CrusadeManager.Active.ReturnToLocation();
             Assert.True(_game.StepUntil(() => Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation() && !Sh.Game.IsInCrusade(), 600));
-            BackToCastle();
+            _game.BackToCastle();
         }
 
         [Fact]
@@ -180,7 +173,7 @@ namespace Game.Tests
 
             coop.BattleMap.Finish();
             Assert.True(_game.StepUntil(() => !coop.BattleMap.IsActive(), 60));
-            BackToCastle();
+            _game.BackToCastle();
         }
 
         [Fact]
@@ -194,7 +187,7 @@ namespace Game.Tests
             Main.Instance.Session.TravelMap.Portal.GetTop(container => top = container);
             Assert.True(_game.StepUntil(() => top != null, 60));
             Assert.Equal(3, top.GetRatingEntriesList().Count);
-            BackToCastle();
+            _game.BackToCastle();
         }
 
         [Fact]
@@ -204,7 +197,7 @@ namespace Game.Tests
             MapClicks.OnFestivalZoneClicked();
             _game.Step(5);
             Assert.Equal(new[] { "TravelPoint402", "TravelPoint403" }, PointViews());
-            BackToCastle();
+            _game.BackToCastle();
 
             Assert.Contains(Main.Instance.Session.Offers.GetOffersForDialog(), offer => offer is Sh.Festivals.FestivalShopLikeOffer);
         }
@@ -250,7 +243,7 @@ namespace Game.Tests
             Main.Instance.GuiManager.TryPerformActionOnActiveDialog<Sh.UnityUI.Dialogs.PvpFailDialog>(dialog => dialog.OnClick());
             _game.Step(10);
             Assert.False(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Dialogs.PvpFailDialog>());
-            BackToCastle();
+            _game.BackToCastle();
         }
 
         [Fact]
@@ -274,7 +267,7 @@ namespace Game.Tests
             MapClicks.OnPortalClicked();
             _game.Step(5);
             Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Portal.PortalDialog>());
-            BackToCastle();
+            _game.BackToCastle();
         }
 
         [Fact]

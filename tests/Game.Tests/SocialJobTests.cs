@@ -15,7 +15,6 @@ using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.Chests;
 using Sh.UnityUI.Dialogs.Clans;
 using Sh.UnityUI.Dialogs.ClanWars;
-using Sh.UnityUI.Dialogs.News;
 using Sh.UnityUI.Screens;
 using Xunit;
 using Object = UnityEngine.Object;
@@ -43,13 +42,6 @@ namespace Game.Tests
             get { return Main.Instance.Session.ClanManager; }
         }
 
-        private static T Dialog<T>() where T : BaseDialog
-        {
-            T found = null;
-            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<T>(dialog => found = dialog);
-            return found;
-        }
-
         /// <summary>
         /// The main screen's button of that type, as the location's state enabled it.
         /// </summary>
@@ -61,13 +53,6 @@ namespace Game.Tests
             _game.Step(10);
         }
 
-        private void BackToCastle()
-        {
-            Main.Instance.GuiManager.CloseActiveDialogs();
-            Sh.Game.Instance.Location.StateManager.SetState(MainStateDefault.Instance);
-            _game.Step(5);
-        }
-
         private void LeaveClan()
         {
             if (Clans.IsPlayerInClan())
@@ -77,16 +62,24 @@ namespace Game.Tests
             }
         }
 
-        private void JoinKnights()
+        /// <summary>
+        /// The clans the server finds by the name, as its first answer to the search lists them.
+        /// </summary>
+        private List<IClanData> SearchClans(string name)
         {
-            LeaveClan();
             var found = new List<IClanData>();
             Action<IEnumerable<IClanData>> got = found.AddRange;
             Clans.EventDispatcher.ClanSearchResult += got;
-            Clans.RequestSearch("Knights");
+            Clans.RequestSearch(name);
             _game.StepUntil(() => found.Count > 0, 100);
             Clans.EventDispatcher.ClanSearchResult -= got;
-            Clans.TryJoinClan(found.First(clan => clan.Name == "Knights"));
+            return found;
+        }
+
+        private void JoinKnights()
+        {
+            LeaveClan();
+            Clans.TryJoinClan(SearchClans("Knights").First(clan => clan.Name == "Knights"));
             Assert.True(_game.StepUntil(() => Clans.IsPlayerInClan(), 100));
         }
 
@@ -147,7 +140,7 @@ namespace Game.Tests
             Sh.Game.Instance.Location.SetState(MainStateSelectedRoom.Create(hall));
             _game.Step(5);
             Press(ButtonType.Clan);
-            var dialog = Dialog<ClanDialog>();
+            var dialog = BootedGame.Dialog<ClanDialog>();
             var create = Object.FindObjectOfType<CreateClanPage>();
             Assert.True(create.gameObject.activeSelf);
 
@@ -189,7 +182,7 @@ namespace Game.Tests
             JoinKnights();
             Assert.Equal(ClanMemberRole.SOLDIER, Clans.GetPlayerRole().Role);
             LeaveClan();
-            BackToCastle();
+            _game.BackToCastle();
         }
 
         [Fact]
@@ -207,11 +200,11 @@ namespace Game.Tests
 
             ((Sh.UI.BattleMap.IMapPointConcreteView) Object.FindObjectsOfType(typeof(ClanWarMapPointView), false)[0]).HandleClick();
             _game.Step(20);
-            var pointDialog = Dialog<ClanWarPointDialog>();
+            var pointDialog = BootedGame.Dialog<ClanWarPointDialog>();
             Assert.NotNull(Object.FindObjectsOfType(typeof(ClanWarPointProgressPage), false).SingleOrDefault());
             pointDialog.OnSwitchButtonClicked();
             Assert.NotNull(Object.FindObjectsOfType(typeof(ClanWarPointSquadsPage), false).SingleOrDefault());
-            BackToCastle();
+            _game.BackToCastle();
             LeaveClan();
         }
 
@@ -221,7 +214,7 @@ namespace Game.Tests
             var panel = Object.FindObjectOfType<ChatPanel>();
             panel.OnChatClick();
             _game.Step(5);
-            var dialog = Dialog<ChatDialog>();
+            var dialog = BootedGame.Dialog<ChatDialog>();
             var input = dialog.GetComponentInChildren<NativeEditBox>(true);
             var messages = Main.Instance.Session.Chat.GetMessages(ChatType.GLOBAL);
             int before = messages.AsList().OfType<Sh.Chat.SimpleChatMessage>().Count();
@@ -237,7 +230,7 @@ namespace Game.Tests
             Assert.True(_game.StepUntil(() => lines().Count == before + 2, 100));
             Assert.Equal(new[] { "Hello, castle!", "Who joins the Knights?" }, lines().Skip(before).OrderBy(line => line));
             dialog.Hide(true);
-            BackToCastle();
+            _game.BackToCastle();
         }
         [Fact]
         public void News_ReadAndItsRewardCollected_NotificationShown_PushSettingsChanged()
@@ -247,20 +240,15 @@ namespace Game.Tests
             Assert.True(StepUntilPushed(() => news.GetNonReadNewsCount() > 0));
             int unread = news.GetNonReadNewsCount();
             Press(ButtonType.News);
-            Dialog<NewsDialog>().OnNewsTabClick();
+            BootedGame.Dialog<NewsDialog>().OnNewsTabClick();
             Assert.Equal(unread - 1, news.GetNonReadNewsCount());
-            BackToCastle();
+            _game.BackToCastle();
 
             // Bob declines the player's request to join his clan: the player is told by a letter.
             var bob = new OtherPlayer(_game, "social-test-bob");
             bob.Send(BaseRequest.Types.Type.CREATE_CLAN, CreateOrEditClanRequest.Cmd, new CreateOrEditClanRequest(
                 new ClanInfo(0, "Bob's Guard", 0, ClanInvitePolicy.BY_REQUEST, new ClanInfo.Types.ClanEmblem(1, 201, 201, 201), "", 0, null, 201, null, null)));
-            var found = new List<IClanData>();
-            Action<IEnumerable<IClanData>> got = found.AddRange;
-            Clans.EventDispatcher.ClanSearchResult += got;
-            Clans.RequestSearch("Bob's");
-            _game.StepUntil(() => found.Count > 0, 100);
-            Clans.EventDispatcher.ClanSearchResult -= got;
+            var found = SearchClans("Bob's");
             Clans.TryJoinClan(found[0]);
             Assert.True(_game.StepUntil(() => !Clans.IsLocked(), 100));
             bob.Send(BaseRequest.Types.Type.DECLINE_JOIN_CLAN_REQUEST, ClanPlayerIdRequest.Cmd, new ClanPlayerIdRequest(Sh.Game.Id));
@@ -268,7 +256,7 @@ namespace Game.Tests
             Assert.True(StepUntilPushed(() => news.GetNonReadNewsCount() == unread));
             Press(ButtonType.News);
             Assert.Equal(unread - 1, news.GetNonReadNewsCount());
-            BackToCastle();
+            _game.BackToCastle();
 
             // Back after an absence, the player finds a letter with a reward.
             System.Threading.Thread.Sleep(6000);
@@ -278,36 +266,36 @@ namespace Game.Tests
             ((OneNewsContent) Object.FindObjectsOfType(typeof(OneNewsContent), false)[0]).ClaimRewardButtonClicked();
             Assert.Equal(unread - 1, news.GetNonReadNewsCount());
             Assert.Equal(gold + 100, Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD]);
-            BackToCastle();
+            _game.BackToCastle();
 
             // A push notification turned off in the settings is turned off on the server.
             Press(ButtonType.Settings);
-            Dialog<SettingsDialog>().OnNotificationsClick();
+            BootedGame.Dialog<SettingsDialog>().OnNotificationsClick();
             _game.Step(5);
-            var push = Dialog<NotificationsSettingsDialog>();
+            var push = BootedGame.Dialog<NotificationsSettingsDialog>();
             push.OnItemClicked(Sh.Settings.PushNotificationType.YOU_WHERE_ATTACKED, false);
             push.Hide(true);
             PushNotificationsManager.DisabledNotifications = new HashSet<Sh.Settings.PushNotificationType>();
             Assert.True(_game.StepUntil(() => PushNotificationsManager.DisabledNotifications.Contains(Sh.Settings.PushNotificationType.YOU_WHERE_ATTACKED), 100));
-            BackToCastle();
+            _game.BackToCastle();
         }
 
         [Fact]
         public void Accounts_FacebookSignInCancelled_AccountLinkedWhereTheFlowReachesIt()
         {
             Press(ButtonType.Settings);
-            Dialog<SettingsDialog>().OnAccountsClick();
+            BootedGame.Dialog<SettingsDialog>().OnAccountsClick();
             _game.Step(5);
-            Dialog<AccountsDialogLinkage>().OnFacebookClick();
+            BootedGame.Dialog<AccountsDialogLinkage>().OnFacebookClick();
             _game.Step(30);
             Assert.Empty(AccountsManager.Instance.LinkedAccounts);
 
             // What a facebook sign-in hands on: an account of no game is offered to be linked.
             CheckAccountsCommand.Send("social-test-facebook", AccountType.FACEBOOK, CheckAccountsCommand.SendContext.UserAction);
-            Assert.True(_game.StepUntil(() => Dialog<AccountsDialogConfirmLink>() != null, 100));
-            Dialog<AccountsDialogConfirmLink>().OnConfirmClick();
+            Assert.True(_game.StepUntil(() => BootedGame.Dialog<AccountsDialogConfirmLink>() != null, 100));
+            BootedGame.Dialog<AccountsDialogConfirmLink>().OnConfirmClick();
             Assert.True(_game.StepUntil(() => AccountsManager.Instance.IsLinkedAccount(AccountType.FACEBOOK, "social-test-facebook"), 100));
-            BackToCastle();
+            _game.BackToCastle();
         }
 
         [Fact]
@@ -317,23 +305,22 @@ namespace Game.Tests
             var chest = ShopManager.GetShop<NormalShop>().GetShopGoods().OfType<AdsChestGoodEntity>().Single();
             chest.TryPurchase();
             _game.Step(5);
-            var info = Dialog<AdsChestContentInfoDialog>();
+            var info = BootedGame.Dialog<AdsChestContentInfoDialog>();
             Assert.Equal(AdsChestGoodEntity.AdsChestState.NotAvailable, chest.State);
             info.OnButtonClick();
             _game.Step(5);
-            Assert.Contains(Object.FindObjectsOfType(typeof(UI.Helpers.TextSetter), true).Cast<UI.Helpers.TextSetter>(),
-                setter => setter.GetComponentInChildren<UnityEngine.UI.Text>(true).text == "LID.Shop.AdsChest.NotAvailable");
-            BackToCastle();
+            Assert.Contains("LID.Shop.AdsChest.NotAvailable", BootedGame.Messages());
+            _game.BackToCastle();
         }
 
         [Fact]
         public void Friends_GiftTaken_PlayerVisitedAndBackHome()
         {
             Press(ButtonType.Rating);
-            Dialog<RatingAndFriendsDialog>().SelectTab(RatingAndFriendsDialog.PageType.Friends);
+            BootedGame.Dialog<RatingAndFriendsDialog>().SelectTab(RatingAndFriendsDialog.PageType.Friends);
             _game.Step(5);
             Assert.NotNull(Object.FindObjectsOfType(typeof(FriendsPage), false).SingleOrDefault());
-            BackToCastle();
+            _game.BackToCastle();
 
             var cid = new OtherPlayer(_game, "social-test-cid");
             cid.Send(BaseRequest.Types.Type.SEND_GIFT, SendGiftRequest.Cmd, new SendGiftRequest(Sh.Game.Id, new AccountData("", AccountType.WINDOWS)));
@@ -343,13 +330,13 @@ namespace Game.Tests
             // Taken whatever the storage holds, as the no-place question's Take does.
             Main.Instance.GuiManager.ShowDialog<FriendsGiftsDialog>().TakeGift(gifts.ReceivedGifts.First(gift => gift.Donor.Character.Id == cid.Id), true);
             Assert.True(_game.StepUntil(() => gifts.LeastTakeAmount == takes - 1 && gifts.ReceivedGifts.All(gift => gift.Donor.Character.Id != cid.Id), 100));
-            BackToCastle();
+            _game.BackToCastle();
 
             new Sh.UnityUI.CharacterTooltipButtonLogic.Visit(new TooltipCharacterInfo(new Character(cid.Id, "Cid", 1, 0, 1, null, true, 0))).PerformClick();
             Assert.True(_game.StepUntil(() => Sh.Game.IsVisitLocation() && Main.Instance.SceneController.IsGameInitComplete, 30 * 60));
             Main.Instance.ScreenManager.GetScreen<VisitScreen>().HandleGoHome();
             Assert.True(_game.StepUntil(() => Sh.Game.IsOurNormalLocation() && Main.Instance.SceneController.IsGameInitComplete, 30 * 60));
-            BackToCastle();
+            _game.BackToCastle();
         }
 
         [Fact]
