@@ -87,7 +87,7 @@ namespace GameServer
         {
             string lid = "LID.Room." + name;
             var room = new Room(id, type, 1, grade, lid + ".Name", buildTime, name, lid + ".LongDescription", lid + ".ShortDescription", 0,
-                Gold(upgradeGold), RoomCellSize, maxWorkers, false, name, null, null, null, null, null);
+                upgradeGold == 0 ? new Resources(new List<Resources.Types.ResourceValue>()) : Price(ResourceType.GOLD, upgradeGold), RoomCellSize, maxWorkers, false, name, null, null, null, null, null);
             switch (type)
             {
                 case Room.Types.Type.THRONE:
@@ -202,7 +202,7 @@ namespace GameServer
             new List<CraftRules.Types.CraftElementGroup>
             {
                 new CraftRules.Types.CraftElementGroup("weapons", "LID.Workshop.Weapons", Equipments.Select(equipment =>
-                    new CraftRules.Types.CraftElement(equipment.Id, equipment.Rarity, new IntRange(0, 100), equipment.TierTag, null, Gold(50), CraftSeconds)).ToList()),
+                    new CraftRules.Types.CraftElement(equipment.Id, equipment.Rarity, new IntRange(0, 100), equipment.TierTag, null, Price(ResourceType.GOLD, 50), CraftSeconds)).ToList()),
             });
 
         /// <summary>
@@ -308,8 +308,7 @@ namespace GameServer
             }
             foreach (string name in names)
             {
-                files["assets/units/" + name + ".skel" + platform] = Bundle("TextAsset " + name + ".skel.bytes " + Convert.ToBase64String(new byte[1]),
-                    "TextAsset " + name + ".descr.bytes " + Convert.ToBase64String(descriptor.ToArray()));
+                SkeletonBundle(files, name, new byte[1], descriptor.ToArray());
             }
         }
 
@@ -379,8 +378,8 @@ namespace GameServer
             settings.Add(SettingsTags.CraftRules, WorkshopCrafts);
 
             // Obstacles: a stone and a tree, one cell wide, removed in a few seconds for gold.
-            settings.Add(SettingsTags.Obstacles, new Obstacle(1, "LID.Obstacle.Stone", 2, Gold(10), "Stone", 1));
-            settings.Add(SettingsTags.Obstacles, new Obstacle(2, "LID.Obstacle.Tree", 2, Gold(10), "Tree", 1));
+            settings.Add(SettingsTags.Obstacles, new Obstacle(1, "LID.Obstacle.Stone", 2, Price(ResourceType.GOLD, 10), "Stone", 1));
+            settings.Add(SettingsTags.Obstacles, new Obstacle(2, "LID.Obstacle.Tree", 2, Price(ResourceType.GOLD, 10), "Tree", 1));
 
             // The new player's tutorial, started with the game, and one that the throne's second
             // grade starts; each has one step that ends once no window is open, and leaves the
@@ -391,13 +390,6 @@ namespace GameServer
                 BaseTutorial(3, new Trigger(Trigger.Types.Type.ON_CONSTRUCTION_COMPLETE)
                     .SetExtension(TriggerConstructionComplete.Ext, new TriggerConstructionComplete(Room.Types.Type.THRONE, null, 2))),
             }));
-        }
-
-        private static Resources Gold(int value)
-        {
-            return new Resources(value == 0
-                ? new List<Resources.Types.ResourceValue>()
-                : new List<Resources.Types.ResourceValue> { new Resources.Types.ResourceValue(ResourceType.GOLD, value) });
         }
 
         private static Sh.Settings.Tutorial BaseTutorial(int id, Trigger trigger)

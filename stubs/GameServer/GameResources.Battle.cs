@@ -22,7 +22,7 @@ namespace GameServer
         public const int WeakMobId = 100, StrongMobId = 101;
         public const int MeleeAttackId = 100, SwordId = 100, SwordTierId = 100, SwordViewId = 100;
         public const int InvasionId = 100, ArsenalRoomId = 100;
-        public const int FighterLevel = 1, FirstUnitId = 100, PotentialId = 100;
+        public const int FighterLevel = 1;
 
         /// <summary>
         /// The skeletons of the fighters (a man's, a woman's) and of the mobs: their bundles hold
@@ -151,12 +151,6 @@ namespace GameServer
                 }
             }
             settings.SetValue(typeof(Sh.Settings.BattleSettings), "_defaultBattleDuration", 90f);
-            // The fighters' potential, unless the base part (which owns units) gave potentials.
-            Dictionary<string, object> global;
-            if (!settings.Values.TryGetValue(typeof(GlobalSettings), out global) || !global.ContainsKey("_potentials"))
-            {
-                settings.SetValue(typeof(GlobalSettings), "_potentials", new List<Potential> { new Potential(PotentialId, 20, null) });
-            }
             // A fighter of level 1 pierces armour up to 10, and gets no health on top of his own.
             settings.Set(new HiddenStatsSettings(UnitStat.FIGHTER, new List<HiddenStatsSettings.Types.HiddenStatValues>
             {
@@ -224,11 +218,6 @@ namespace GameServer
                 files["assets/battlefields/" + background + "_" + DeviceUtils.GetGraphicsQualityAsString() + "_" + DeviceUtils.Platform() + ".unity3d"] =
                     Bundle("GameObject " + background);
             }
-            // The units' ways in the rooms: none, unless the base part (which owns the rooms) gave them.
-            if (!files.ContainsKey("assets/waypoints/waypoints.bytes"))
-            {
-                files["assets/waypoints/waypoints.bytes"] = new byte[4];
-            }
             Room arsenal = Rooms.First(room => room.Id == ArsenalRoomId);
             files[RoomBundleName(arsenal)] = RoomBundle(arsenal);
             foreach (string skeleton in new[] { UnitSkeleton, WomanSkeleton, MobSkeleton })
@@ -277,8 +266,7 @@ namespace GameServer
                     writer.Write(0);
                 }
             }
-            files["assets/units/" + skeleton + ".skel_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("TextAsset " + skeleton + ".skel.bytes " + Convert.ToBase64String(Encoding.GetBytes(SkeletonJson)),
-                "TextAsset " + skeleton + ".descr.bytes " + Convert.ToBase64String(descriptor.ToArray()));
+            SkeletonBundle(files, skeleton, Encoding.GetBytes(SkeletonJson), descriptor.ToArray());
             string atlas = skeleton + "_" + DeviceUtils.GetGraphicsQualityAsString();
             files["assets/units/" + atlas + "_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("TextAsset " + atlas + " " + Blank);
         }

@@ -28,7 +28,7 @@ namespace GameServer
             var premium = new RealPurchase(4.99f, "commerce.premium", "commerce.premium", "commerce.premium");
             // The shop's goods and categories join those the other parts set (the base part's
             // rooms).
-            JoinShop(settings, "_goods", new List<ShopGood>
+            settings.Join(typeof(Shop), "_goods", new List<ShopGood>
             {
                 Good(CheapChestGoodId, ShopGood.Types.Type.CHEST_GOOD, Price(ResourceType.GOLD, 50), CategoryType.CHEST_CATEGORY).SetExtension(ChestGood.Ext, new ChestGood(ChestId, null, null, null, null)),
                 Good(DearChestGoodId, ShopGood.Types.Type.CHEST_GOOD, Price(ResourceType.GOLD, 5000), CategoryType.CHEST_CATEGORY).SetExtension(ChestGood.Ext, new ChestGood(ChestId, null, null, null, null)),
@@ -36,7 +36,7 @@ namespace GameServer
                 Good(PremiumGoodId, ShopGood.Types.Type.PREMIUM_GOOD, null, CategoryType.ECONOMY_CATEGORY).SetExtension(PremiumGood.Ext,
                     new PremiumGood(PremiumId, new DurationPrice(premium, 86400, null), new DurationPrice(premium, 7 * 86400, null), "LID.Premium.Name")),
             }, good => good.Id);
-            JoinShop(settings, "_categories", new List<CategoryDescription>
+            settings.Join(typeof(Shop), "_categories", new List<CategoryDescription>
             {
                 new CategoryDescription("LID.Shop.Chests", CategoryType.CHEST_CATEGORY),
                 new CategoryDescription("LID.Shop.Economy", CategoryType.ECONOMY_CATEGORY),
@@ -258,19 +258,6 @@ namespace GameServer
                     }),
                 }, FestivalResource, "", "LID.CommanderPath.Title", "", "", "", "", "", null);
 
-            /// <summary>
-            /// A list of the shop's section with these entries added, those of a key already there left
-            /// out.
-            /// </summary>
-            internal static void JoinShop<T>(SettingsEntries settings, string parameter, List<T> entries, System.Func<T, int> key)
-            {
-                Dictionary<string, object> values;
-                object set;
-                var joined = settings.Values.TryGetValue(typeof(Shop), out values) && values.TryGetValue(parameter, out set) ? ((IEnumerable<T>) set).ToList() : new List<T>();
-                joined.AddRange(entries.Where(entry => joined.All(other => key(other) != key(entry))));
-                settings.SetValue(typeof(Shop), parameter, joined);
-            }
-
             public const int LotteryFlagId = 301;
             public const int CollectionFlagId = 302;
 
@@ -286,16 +273,6 @@ namespace GameServer
             internal static ShopGood Good(int id, ShopGood.Types.Type type, Resources price, CategoryType category)
             {
                 return new ShopGood(id, type, price ?? new Resources(new List<Resources.Types.ResourceValue>()), category, null, null, null, null, null, null);
-            }
-
-            public static Resources Price(ResourceType type, int value)
-            {
-                return new Resources(new List<Resources.Types.ResourceValue> { new Resources.Types.ResourceValue(type, value) });
-            }
-
-            public static Reward ResourceReward(ResourceType type, int value)
-            {
-                return new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(Sh.ServerInteraction.ResourcesReward.Ext, new Sh.ServerInteraction.ResourcesReward(Price(type, value)));
             }
 
             public static Reward ExperienceReward(int experience)

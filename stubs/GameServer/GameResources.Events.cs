@@ -60,7 +60,7 @@ namespace GameServer
             }));
             settings.Add(SettingsTags.RewardPacks, new ReusableRewardPack(CrusadeRewardPackId, new RewardPack(new List<RewardElement>
             {
-                new RewardElement(null, null, null, ResourcesRewardOf(ResourceType.GOLD, 10)),
+                new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 10)),
             })));
             // The crusade's battle shop: mercenaries for squads of any fighter stat, spells at the
             // first throne grade.
@@ -80,7 +80,6 @@ namespace GameServer
             settings.Add(SettingsTags.CoopPointContents, new CoopPointContent(CoopBattleContentId, CoopPointType.COOP_BATTLE, string.Empty,
                 "LID.Coop.Point.Battle.Description", "LID.Coop.Point.Battle.Title"));
             SettingsFestival(settings);
-            SettingsGeneratedUnits(settings);
             settings.Set(new RandomEvents(new List<RandomEvents.Types.RandomRoomEvent>
             {
                 new RandomEvents.Types.RandomRoomEvent(RandomEventId, RandomEvents.Types.RandomRoomEventType.FIRE,
@@ -121,29 +120,6 @@ namespace GameServer
         public const int RandomEventId = 400;
 
         /// <summary>
-        /// The units the offline generators make (UnitsSettings' generated units), unless the base
-        /// part's settings already hold them: two kinds, both sexes, a fighter and health range.
-        /// </summary>
-        private static void SettingsGeneratedUnits(SettingsEntries settings)
-        {
-            Dictionary<string, object> units;
-            if (settings.Sections.ContainsKey(typeof(UnitsSettings)) || settings.Values.TryGetValue(typeof(UnitsSettings), out units) && units.ContainsKey("_generatedUnits"))
-            {
-                return;
-            }
-            var generated = new List<GeneratedUnit>();
-            for (int id = 400; id <= 401; id++)
-            {
-                generated.Add(new GeneratedUnit(id, new IntRange(1, 3), new List<StatInterval>
-                {
-                    new StatInterval(UnitStat.FIGHTER, new FloatRandom(new FloatRange(1, 5), 1)),
-                    new StatInterval(UnitStat.HEALTH, new FloatRandom(new FloatRange(10, 50), 1)),
-                }, new List<SexWeight> { new SexWeight(Sex.MALE, 1), new SexWeight(Sex.FEMALE, 1) }, null));
-            }
-            settings.SetValue(typeof(UnitsSettings), "_generatedUnits", generated);
-        }
-
-        /// <summary>
         /// The festival: its shop, shown like an offer, with two goods, and its travel zone.
         /// </summary>
         public const int FestivalId = 400;
@@ -162,8 +138,7 @@ namespace GameServer
             foreach (int id in FestivalGoodIds)
             {
                 // A good of rewards for ten gold.
-                settings.Add(SettingsTags.FestivalGoods, new ShopGood(id, ShopGood.Types.Type.RANDOM_REWARD_GOOD,
-                    new Sh.Settings.Resources(new List<Sh.Settings.Resources.Types.ResourceValue> { new Sh.Settings.Resources.Types.ResourceValue(ResourceType.GOLD, 10) }),
+                settings.Add(SettingsTags.FestivalGoods, new ShopGood(id, ShopGood.Types.Type.RANDOM_REWARD_GOOD, Price(ResourceType.GOLD, 10),
                     null, null, null, null, null, null, null)
                     .SetExtension(RandomRewardGood.Ext, new RandomRewardGood(0, Reward.Types.Type.RESOURCES_REWARD, "LID.Festival.Good." + id, string.Empty, string.Empty)));
                 goods.Add(new Group.Types.SimpleGood(id));
@@ -186,22 +161,16 @@ namespace GameServer
             {
                 rewards.Add(new TourneySettings.Types.RewardsPerParticipationType(type, new List<TourneySettings.Types.RewardsPerPlace>
                 {
-                    new TourneySettings.Types.RewardsPerPlace(new IntRange(1), new List<Reward> { ResourcesRewardOf(ResourceType.GOLD, 30) }),
-                    new TourneySettings.Types.RewardsPerPlace(new IntRange(2, 8), new List<Reward> { ResourcesRewardOf(ResourceType.GOLD, 10) }),
+                    new TourneySettings.Types.RewardsPerPlace(new IntRange(1), new List<Reward> { ResourceReward(ResourceType.GOLD, 30) }),
+                    new TourneySettings.Types.RewardsPerPlace(new IntRange(2, 8), new List<Reward> { ResourceReward(ResourceType.GOLD, 10) }),
                 }, null, Enumerable.Range(1, 3).Select(phase => new TourneySettings.Types.BattleReward(phase,
-                    new List<Reward> { ResourcesRewardOf(ResourceType.TOURNEY_BADGE, 1) })).ToList()));
+                    new List<Reward> { ResourceReward(ResourceType.TOURNEY_BADGE, 1) })).ToList()));
             }
             return (TourneySettings) Filled(typeof(TourneySettings), 0, new HashSet<System.Type>(), new Dictionary<string, object>
             {
                 { "_periodsCount", 3 },
                 { "_settingsPerThroneRoomGrade", new List<TourneySettings.Types.SettingsPerThroneRoomGrade> { new TourneySettings.Types.SettingsPerThroneRoomGrade(1, 1, 10, rewards) } },
             });
-        }
-
-        private static Reward ResourcesRewardOf(ResourceType type, int value)
-        {
-            return new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(Sh.ServerInteraction.ResourcesReward.Ext,
-                new Sh.ServerInteraction.ResourcesReward(new Sh.Settings.Resources(new List<Sh.Settings.Resources.Types.ResourceValue> { new Sh.Settings.Resources.Types.ResourceValue(type, value) })));
         }
 
         private static TravelZone Zone(int id, TravelZone.Types.ZoneType type, string name, TravelPoint.Types.Type pointType, int[] pointIds)

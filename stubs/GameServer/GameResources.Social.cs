@@ -88,13 +88,11 @@ namespace GameServer
                 new PlayerBackGroup(PlayerBackGroup, new NewsMessage("LID.News.PlayerBack.Title", "LID.News.PlayerBack.Text", "newsPlayerBack")),
             }));
 
-            settings.Set(new FriendsGiftsSettings(new List<FriendsGiftsByLevel> { new FriendsGiftsByLevel(1, new Resources(new List<Resources.Types.ResourceValue>
-                { new Resources.Types.ResourceValue(ResourceType.GOLD, 20) }), 0) }, 5, 5, TakeGiftsLimit));
+            settings.Set(new FriendsGiftsSettings(new List<FriendsGiftsByLevel> { new FriendsGiftsByLevel(1, Price(ResourceType.GOLD, 20), 0) }, 5, 5, TakeGiftsLimit));
 
             // The ads chest: a video a watch gives gold, AdsChestWatches of them the chest.
             var chestReward = new Reward(Reward.Types.Type.CHEST_REWARD).SetExtension(ChestReward.Ext, new ChestReward(AdsChestId, 1));
-            var goldReward = new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(ResourcesReward.Ext,
-                new ResourcesReward(new Resources(new List<Resources.Types.ResourceValue> { new Resources.Types.ResourceValue(ResourceType.GOLD, 10) })));
+            var goldReward = ResourceReward(ResourceType.GOLD, 10);
             settings.Set(new AdvertisingSettings(
                 new List<AdvertisingOnClient> { new AdvertisingOnClient(AdvertisingOnClient.Types.AdType.IRON_SOURCE, true, null, null) },
                 new List<Advertising> { new Advertising(AdvertisingId, null, "ShopAdsChest", null, 3600, new List<Advertising.Types.WatchRewardsByThrone>
@@ -107,22 +105,8 @@ namespace GameServer
             var adsChest = new ShopGood(AdsChestGoodId, ShopGood.Types.Type.ADS_CHEST, new Resources(new List<Resources.Types.ResourceValue>()),
                     CategoryType.CHEST_CATEGORY, null, null, null, null, null, null)
                 .SetExtension(AdsChestGood.Ext, new AdsChestGood(AdsChestId, 3600, AdsChestWatches, "ShopAdsChest", AdvertisingId, null));
-            AddToList(settings, typeof(Shop), "_goods", adsChest);
-            AddToList(settings, typeof(Shop), "_categories", new CategoryDescription("LID.Shop.Chests", CategoryType.CHEST_CATEGORY));
-        }
-
-        /// <summary>
-        /// Adds an entry to a list field of a single section that several parts fill.
-        /// </summary>
-        private static void AddToList<T>(SettingsEntries settings, Type section, string parameter, T entry)
-        {
-            Dictionary<string, object> values;
-            object list;
-            var entries = settings.Values.TryGetValue(section, out values) && values.TryGetValue(parameter, out list)
-                ? new List<T>((IEnumerable<T>) list)
-                : new List<T>();
-            entries.Add(entry);
-            settings.SetValue(section, parameter, entries);
+            settings.Join(typeof(Shop), "_goods", new[] { adsChest });
+            settings.Join(typeof(Shop), "_categories", new[] { new CategoryDescription("LID.Shop.Chests", CategoryType.CHEST_CATEGORY) });
         }
     }
 }

@@ -4,7 +4,9 @@
 // language (English) with no texts yet; the audio descriptions are empty lists; the bundles the
 // boot preloads are blank placeholders. The manifest lists them all with their sizes.
 // Each part of the game adds the entries its jobs read in GameResources.<Part>.cs: its files
-// (Files<Part>), the castle's rooms (CastleRooms<Part>) and its settings (Settings<Part>).
+// (Files<Part>), the castle's rooms (CastleRooms<Part>) and its settings (Settings<Part>). The
+// parts share the helpers here: a price and a reward of one resource, a list that several parts
+// join (SettingsEntries.Join) and a unit skeleton's bundle.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -174,6 +176,45 @@ namespace GameServer
             {
                 Sections[section.GetType()] = section;
             }
+
+            /// <summary>
+            /// Adds entries to a list field of a single section that several parts fill; with a key,
+            /// those of a key already there are left out.
+            /// </summary>
+            public void Join<T>(Type section, string parameter, IEnumerable<T> entries, Func<T, int> key = null)
+            {
+                Dictionary<string, object> values;
+                object list;
+                var joined = Values.TryGetValue(section, out values) && values.TryGetValue(parameter, out list) ? new List<T>((IEnumerable<T>) list) : new List<T>();
+                joined.AddRange(key == null ? entries : entries.Where(entry => joined.All(other => key(other) != key(entry))));
+                SetValue(section, parameter, joined);
+            }
+        }
+
+        /// <summary>
+        /// A price (or any resources) of one resource.
+        /// </summary>
+        public static Resources Price(ResourceType type, int value)
+        {
+            return new Resources(new List<Resources.Types.ResourceValue> { new Resources.Types.ResourceValue(type, value) });
+        }
+
+        /// <summary>
+        /// A reward of one resource.
+        /// </summary>
+        public static Reward ResourceReward(ResourceType type, int value)
+        {
+            return new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(Sh.ServerInteraction.ResourcesReward.Ext, new Sh.ServerInteraction.ResourcesReward(Price(type, value)));
+        }
+
+        /// <summary>
+        /// A unit skeleton's bundle, as AnimationUtils reads it: the skeleton's data and its
+        /// descriptor.
+        /// </summary>
+        private static void SkeletonBundle(Dictionary<string, byte[]> files, string skeleton, byte[] data, byte[] descriptor)
+        {
+            files["assets/units/" + skeleton + ".skel_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("TextAsset " + skeleton + ".skel.bytes " + Convert.ToBase64String(data),
+                "TextAsset " + skeleton + ".descr.bytes " + Convert.ToBase64String(descriptor));
         }
 
         public const int RoomCellSize = 3;

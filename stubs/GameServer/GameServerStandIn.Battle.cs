@@ -59,10 +59,6 @@ namespace GameServer
                             .SetExtension(BattleReplayResponse.Cmd, new BattleReplayResponse(fought == null ? null : new BattleResult(fought.Battle,
                                 fought.Result.Result, fought.Result.TurnsList, null, null, fought.Result.Stats, fought.Result.UnitsHealthList, null)));
                         break;
-                    case BaseRequest.Types.Type.GET_TRAVEL_MAP:
-                        answer = new BaseResponse(BaseResponse.Types.Type.TRAVEL_MAP, request.Number, now)
-                            .SetExtension(TravelMapResponse.Cmd, CreateTravelMap(gameId, now).GetExtension(TravelMapResponse.Cmd));
-                        break;
                     case BaseRequest.Types.Type.GET_INVASION:
                         answer = Invasion(gameId, now, request.Number);
                         break;
@@ -71,33 +67,12 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A new castle's arsenal (no defences yet); and, unless the base part (which owns units and
-        /// resources) gave them, fighters to attack with, two men in the barracks, and food to
-        /// travel with.
+        /// A new castle's arsenal (no defences yet).
         /// </summary>
         static partial void LocationBattle(NewLocation location, int now)
         {
             location.Rooms.First(room => room.RoomId == GameResources.ArsenalRoomId)
                 .SetExtension(ArsenalRoomEntry.Ext, new ArsenalRoomEntry(new List<ArsenalRoomEntry.Types.DefenceTypeState>()));
-            int barracks = location.Rooms.First(room => GameResources.Rooms.Any(kind => kind.Id == room.RoomId && kind.Type == Room.Types.Type.BARRACKS)).Id;
-            if (!location.Units.Any(unit => unit.HasWorkingRoomId && unit.WorkingRoomId == barracks))
-            {
-                foreach (int id in new[] { GameResources.FirstUnitId, GameResources.FirstUnitId + 1 })
-                {
-                    var stats = new List<UnitStatValue>
-                    {
-                        new UnitStatValue(UnitStat.HEALTH, 100),
-                        new UnitStatValue(UnitStat.SPEED, 3),
-                        new UnitStatValue(UnitStat.FIGHTER, GameResources.FighterLevel),
-                    };
-                    location.Units.Add(new UnitEntry(id, Sex.MALE, true, "Fighter" + id, GameResources.PotentialId, stats, null, barracks, null, stats, null,
-                        new List<EquipmentEntry> { GameResources.SwordEntry() }));
-                }
-            }
-            if (!location.Resources.Any(resource => resource.Type == ResourceType.FOOD))
-            {
-                location.Resources.Add(new Sh.Settings.Resources.Types.ResourceValue(ResourceType.FOOD, 100));
-            }
         }
 
         /// <summary>
@@ -197,7 +172,7 @@ namespace GameServer
         /// </summary>
         private static List<BattleObject> Attackers(int firstId, Side side = Side.SIDE_ATTACKER)
         {
-            Sh.ServerInteraction.Location castle = CreateLocation(0);
+            Sh.ServerInteraction.Location castle = NewCastle.Value;
             int barracks = castle.RoomsList.First(room => GameResources.Rooms.Any(kind => kind.Id == room.RoomId && kind.Type == Room.Types.Type.BARRACKS)).Id;
             return castle.UnitsList.Where(unit => unit.HasWorkingRoomId && unit.WorkingRoomId == barracks)
                 .Select((unit, index) => Object(firstId + index, side, 0, new BattleUnit(unit.Sex, null, 1f, unit.BaseStatsList,

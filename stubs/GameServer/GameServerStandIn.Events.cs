@@ -20,10 +20,6 @@ namespace GameServer
         {
             switch (request.Type)
             {
-                case BaseRequest.Types.Type.GET_TRAVEL_MAP:
-                    answer = new BaseResponse(BaseResponse.Types.Type.TRAVEL_MAP, request.Number, now)
-                        .SetExtension(TravelMapResponse.Cmd, CreateTravelMap(gameId, now).GetExtension(TravelMapResponse.Cmd));
-                    break;
                 case BaseRequest.Types.Type.GET_PVP_POINT_INFO:
                     answer = PvpPointInfoAnswer(request, gameId, now);
                     break;
@@ -83,7 +79,7 @@ namespace GameServer
                     int festivalPoint = request.GetExtension(GetFestivalPointInfoRequest.Cmd).PointId;
                     answer = !GameResources.FestivalPointIds.Contains(festivalPoint) ? null
                         : new BaseResponse(BaseResponse.Types.Type.FESTIVAL_POINT_INFO, request.Number, now)
-                            .SetExtension(FestivalPointInfoResponse.Cmd, new FestivalPointInfoResponse(FestivalPointOf(gameId, festivalPoint, now)));
+                            .SetExtension(FestivalPointInfoResponse.Cmd, new FestivalPointInfoResponse(FestivalPointOf(gameId, festivalPoint)));
                     break;
                 case BaseRequest.Types.Type.GET_FESTIVAL_CONTENT_STATE_BY_TYPE:
                     GetFestivalContentStateByTypeRequest content = request.GetExtension(GetFestivalContentStateByTypeRequest.Cmd);
@@ -115,7 +111,7 @@ namespace GameServer
             }
             foreach (int pointId in GameResources.FestivalPointIds)
             {
-                map.FestivalPoints.Add(FestivalPointOf(gameId, pointId, now));
+                map.FestivalPoints.Add(FestivalPointOf(gameId, pointId));
             }
         }
 
@@ -156,13 +152,8 @@ namespace GameServer
             TravelPoint point = GameResources.Zones.SelectMany(zone => zone.TravelPointsList).First(p => p.Id == pointId);
             Character opponent = OpponentOf(gameId, pointId);
             return new PvpPointInfo(pointId, new CharacterWithClanInfo(opponent, null), new RatingDelta(opponent.Level * 5, opponent.Level * 2),
-                ResourcesOf(ResourceType.GOLD, opponent.Level * 10),
-                ResourcesOf(ResourceType.FOOD, point.FoodPrice), now, null, 0, opponent.Power, null);
-        }
-
-        private static Sh.Settings.Resources ResourcesOf(ResourceType type, int value)
-        {
-            return new Sh.Settings.Resources(new List<Sh.Settings.Resources.Types.ResourceValue> { new Sh.Settings.Resources.Types.ResourceValue(type, value) });
+                GameResources.Price(ResourceType.GOLD, opponent.Level * 10),
+                GameResources.Price(ResourceType.FOOD, point.FoodPrice), now, null, 0, opponent.Power, null);
         }
 
         private BaseResponse PvpPointInfoAnswer(BaseRequest request, int gameId, int now)
@@ -320,7 +311,7 @@ namespace GameServer
         {
             List<int> squad;
             lock (_crusades) _crusades.TryGetValue(gameId, out squad);
-            List<UnitEntry> castleUnits = CreateLocation(now).UnitsList.ToList();
+            List<UnitEntry> castleUnits = NewCastle.Value.UnitsList.ToList();
             var units = castleUnits.Where(unit => squad != null && squad.Contains(unit.Id)).Select(unit => new CrusadeUnit(unit.Id, BattleUnitOf(unit), false, null)).ToList();
             var opponents = new List<CrusadeOpponent>();
             for (int index = 1; index <= GameResources.CrusadeOpponents; index++)
@@ -385,14 +376,14 @@ namespace GameServer
             lock (_coops) _coops.TryGetValue(gameId, out coop);
             CoopState state = coop == null
                 ? new CoopState(Sh.ServerInteraction.CoopState.Types.Type.COOP_STATE_NOTHING)
-                : new CoopState(Sh.ServerInteraction.CoopState.Types.Type.COOP_STATE_ACTIVE).SetExtension(CoopStateActive.Ext, new CoopStateActive(CoopEntryOf(gameId, coop, now)));
+                : new CoopState(Sh.ServerInteraction.CoopState.Types.Type.COOP_STATE_ACTIVE).SetExtension(CoopStateActive.Ext, new CoopStateActive(CoopEntryOf(gameId, coop)));
             return new BaseResponse(BaseResponse.Types.Type.COOP_STATE, number, now)
                 .SetExtension(CoopStateResponse.Cmd, new CoopStateResponse(state, null));
         }
 
-        private CoopEntry CoopEntryOf(int gameId, CoopUnderWay coop, int now)
+        private CoopEntry CoopEntryOf(int gameId, CoopUnderWay coop)
         {
-            List<UnitEntry> castleUnits = CreateLocation(now).UnitsList.ToList();
+            List<UnitEntry> castleUnits = NewCastle.Value.UnitsList.ToList();
             var player = new CoopEntry.Types.CoopParticipant(new CharacterWithClanInfo(new Character(gameId, "Player" + gameId, 1, 0, 1, null, true, 0), null), 1,
                 castleUnits.Where(unit => coop.Squad.Contains(unit.Id)).Select(unit => new CoopUnit(unit.Id, BattleUnitOf(unit))).ToList(), false, null, coop.ParticipationType);
             // The partner found: another player, its squad a new player's castle's units.
@@ -520,11 +511,11 @@ namespace GameServer
         /// A festival zone's point: guarded by a player of the server (as a PvP point's), with the
         /// units of a new player's castle.
         /// </summary>
-        private FestivalPoint FestivalPointOf(int gameId, int pointId, int now)
+        private FestivalPoint FestivalPointOf(int gameId, int pointId)
         {
             Character guard = OpponentOf(gameId, pointId);
             return new FestivalPoint(pointId, null, null, null, true,
-                new PlayerOpponent(new CharacterWithClanInfo(guard, null), new Squad(CreateLocation(now).UnitsList, null)));
+                new PlayerOpponent(new CharacterWithClanInfo(guard, null), new Squad(NewCastle.Value.UnitsList, null)));
         }
 
         private static List<FestivalContentState> FestivalContentStates(int now)

@@ -193,7 +193,7 @@ namespace GameServer
             _lastRequestTimes[gameId] = now;
             if (back)
                 Notify(gameId, now, Notification.Types.NotificationType.PLAYER_BACK, PlayerBackNotification.Ext, new PlayerBackNotification(GameResources.PlayerBackGroup,
-                    new List<Reward> { new Reward(Reward.Types.Type.RESOURCES_REWARD).SetExtension(ResourcesReward.Ext, new ResourcesReward(Gold(PlayerBackGold))) }));
+                    new List<Reward> { GameResources.ResourceReward(ResourceType.GOLD, PlayerBackGold) }));
             return back;
         }
 
@@ -569,11 +569,6 @@ namespace GameServer
             return new BaseResponse(BaseResponse.Types.Type.GIFTS_STATE, number, now).SetExtension(GiftsStateResponse.Cmd, new GiftsStateResponse(0,
                 Math.Max(0, GameResources.TakeGiftsLimit - GiftsTaken(gameId)), dayStart, dayStart + 86400,
                 _giftsSent.TryGetValue(gameId, out sent) ? sent.ToList() : null, null, GiftsTo(gameId).ToList()));
-        }
-
-        private static Resources Gold(int value)
-        {
-            return new Resources(new List<Resources.Types.ResourceValue> { new Resources.Types.ResourceValue(ResourceType.GOLD, value) });
         }
     }
 }

@@ -148,8 +148,7 @@ namespace GameServer
             }
             responses.AddRange(TakePushes(GameIdOf(request.SessionId)));
             // The pack itself carries no number (the client numbers only the commands in it).
-            return new BaseResponse(BaseResponse.Types.Type.COMMANDS_PACK, null, Now())
-                .SetExtension(CommandsPackResponse.Cmd, new CommandsPackResponse(responses));
+            return Pack(responses);
         }
 
         private static int Now()
@@ -232,27 +231,30 @@ namespace GameServer
         partial void TravelMapEvents(int gameId, int now, NewTravelMap map);
 
         /// <summary>
-        /// TRAVEL_MAP: the server sends the travel map's state with the location (the client never
-        /// asks for it).
+        /// TRAVEL_MAP: the travel map's state, which the server sends with the location (no number)
+        /// and answers GET_TRAVEL_MAP with (the request's number).
         /// </summary>
-        public BaseResponse CreateTravelMap(int gameId, int now)
+        public BaseResponse CreateTravelMap(int gameId, int now, int? number)
         {
             var map = new NewTravelMap();
             TravelMapBattle(gameId, now, map);
             TravelMapEvents(gameId, now, map);
-            return new BaseResponse(BaseResponse.Types.Type.TRAVEL_MAP, null, now)
+            return new BaseResponse(BaseResponse.Types.Type.TRAVEL_MAP, number, now)
                 .SetExtension(TravelMapResponse.Cmd, new TravelMapResponse(map.CompletedPveIds, map.Invasions, map.PvpPoints,
                     map.PvePoints, map.FestivalPoints, map.BossRewards));
         }
 
         /// <summary>
         /// The answer of the part whose jobs send that request type; STATUS where none answers.
+        /// GET_TRAVEL_MAP, whose map several parts fill, is answered here after the base and
+        /// battle parts have seen the request (the later parts do not see it).
         /// </summary>
         private BaseResponse AnswerByParts(BaseRequest request, int gameId, int now)
         {
             BaseResponse answer = null;
             AnswerBase(request, gameId, now, ref answer);
             if (answer == null) AnswerBattle(request, gameId, now, ref answer);
+            if (answer == null && request.Type == BaseRequest.Types.Type.GET_TRAVEL_MAP) answer = CreateTravelMap(gameId, now, request.Number);
             if (answer == null) AnswerSocial(request, gameId, now, ref answer);
             if (answer == null) AnswerCommerce(request, gameId, now, ref answer);
             if (answer == null) AnswerEvents(request, gameId, now, ref answer);
@@ -261,7 +263,7 @@ namespace GameServer
 
         private BaseResponse Respond(BaseRequest request, string sessionId)
         {
-            int now = (int) (DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            int now = Now();
             switch (request.Type)
             {
                 case BaseRequest.Types.Type.GET_CLIENT_VERSION_INFO:
@@ -298,13 +300,13 @@ namespace GameServer
                                 offers, new List<PeriodicGoodCooldownEntry>(), SimpleShopEntry.DefaultInstance, new List<int>(),
                                 CustomizeCastleState.DefaultInstance, ABTestState.DefaultInstance, false)),
                     };
-                    withLocation.Add(CreateTravelMap(id, now));
+                    withLocation.Add(CreateTravelMap(id, now, null));
                     PushesBase(id, now, withLocation);
                     PushesBattle(id, now, withLocation);
                     PushesSocial(id, now, withLocation);
                     PushesCommerce(id, now, withLocation);
                     PushesEvents(id, now, withLocation);
-                    return withLocation.Count == 1 ? withLocation[0] : Pack(withLocation);
+                    return Pack(withLocation);
                 default:
                     return AnswerByParts(request, GameIdOf(sessionId), now);
             }
@@ -331,6 +333,11 @@ namespace GameServer
         static partial void LocationSocial(NewLocation location, int now);
         static partial void LocationCommerce(NewLocation location, int now);
         static partial void LocationEvents(NewLocation location, int now);
+
+        /// <summary>
+        /// A new castle, built once, for what does not depend on the time: the parts read its units.
+        /// </summary>
+        private static readonly Lazy<Sh.ServerInteraction.Location> NewCastle = new Lazy<Sh.ServerInteraction.Location>(() => CreateLocation(0));
 
         private static Sh.ServerInteraction.Location CreateLocation(int now)
         {
