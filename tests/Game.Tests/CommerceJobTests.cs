@@ -281,7 +281,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AStoredChestOpensWithItsRewardsAndTheLotterySpinsForItsPrice()
+        public void AStoredChestOpensWithItsRewardsAndALotterySpinTakesItsPriceAndGivesItsPrizeOnce()
         {
             var chest = Game.Instance.Location.Storage.Chests.First();
             var before = Resources;
@@ -296,10 +296,14 @@ namespace Game.Tests
             before = Resources;
             Gui.TryPerformActionOnActiveDialog<LotteryDialog>(dialog => dialog.OnDiamondSpinClick());
             Assert.True(_game.StepUntil(() => !lottery.IsLocked(), 300));
+            // The prize's dialog: its take button.
+            Sh.Lottery.LotteryPrizeApplyContent take = null;
+            Gui.TryPerformActionOnActiveDialog<BaseDialog>(dialog => take = dialog.GetComponentInChildren<Sh.Lottery.LotteryPrizeApplyContent>(true));
+            take.OnApplyClick();
             _game.Step(10);
             Gui.CloseActiveDialogs();
             _game.Step(10);
-            // Five diamonds paid; a prize of 30 gold or of 20 diamonds won.
+            // Five diamonds paid once; a prize of 30 gold or of 20 diamonds won once.
             var won = Resources - before;
             Assert.True(won[ResourceType.GOLD] == 30 && won[ResourceType.DIAMOND] == -5 || won[ResourceType.GOLD] == 0 && won[ResourceType.DIAMOND] == 15,
                 "won " + won[ResourceType.GOLD] + " gold, " + won[ResourceType.DIAMOND] + " diamonds");

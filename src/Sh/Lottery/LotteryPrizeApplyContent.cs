@@ -7,7 +7,8 @@ namespace Sh.Lottery
 {
     /// <summary>
     /// The bottom of a prize's info dialog opened from a lottery: the button that takes this prize.
-    /// The prize goes to the context's applier and the dialog closes.
+    /// The prize is given as RewardsHelper shows it (before the dialog opens, or as it closes); the
+    /// button closes the dialog.
     /// </summary>
     public class LotteryPrizeApplyContent : MonoBehaviour
     {
@@ -37,7 +38,6 @@ namespace Sh.Lottery
                 return;
             }
 
-            _context.PrizeApplier.ApplyPrize(_context.LotteryPrize, _context.LotteryReward);
             _dialog.Hide(false);
         }
     }
