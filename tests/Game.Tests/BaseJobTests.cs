@@ -192,7 +192,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void RoomMovedInTheEditorStaysMovedAfterTheEditorIsClosedAndOpenedAgain()
+        public void RoomMovedInTheEditorStaysMovedAfterTheEditorIsClosedAndOpenedAgainAndAStackAndUnstackAreApplied()
         {
             RoomBase throne = RoomOf(RoomType.THRONE);
             while (throne.Room.Grade < GameResources.MaxThroneGrade)
@@ -201,6 +201,9 @@ namespace Game.Tests
             }
             _game.BackToCastle(3);
             Assert.True(Location.EditorIsAvailableByThroneRoomGrade());
+            // Two rooms of a kind whose joined size the settings hold.
+            RoomBase[] pair = Location.Rooms.SelectMany(a => Location.Rooms.Where(b => b != a && b.Room.Id == a.Room.Id && b.Room.Grade == a.Room.Grade
+                && DataHelper.HasRoom(a.Room.Id, a.Room.Grade, a.Room.StackSize + b.Room.StackSize)).Select(b => new[] { a, b })).First();
             LocationEditor editor = Location.Editor;
             // The throne's edit button.
             editor.Open();
@@ -220,11 +223,31 @@ namespace Game.Tests
             copy = Location.Rooms.GetFakeRooms().First(room => room.Id == workshop.Id);
             Assert.Equal(spot, copy.transform.position);
 
+            // The copies of the two rooms: the second placed beside the first stacks with it; the
+            // stacked copy is then unstacked.
+            pair = pair.Select(room => Location.Rooms.GetFakeRoomById(room.Id)).ToArray();
+            int size = pair[0].Room.StackSize + pair[1].Room.StackSize;
+            Vector3 at = pair[0].transform.position;
+            editor.ExtractRoom(pair[1], false, true);
+            editor.StartPlacingRoom(pair[1].Room, false);
+            Vector3 beside = Location.Rooms.GetPositionsForNewRoom(pair[1].Room, true)
+                .First(p => p.y == at.y && (p.x == at.x + pair[0].GetWidthInMeters() || p.x + pair[1].GetWidthInMeters() == at.x));
+            Tap(beside + new Vector3(pair[1].Room.CellSize * pair[1].Room.StackSize, 2f));
+            editor.UnstackRoom(Location.Rooms.GetFakeRooms().First(room => room.Room.Id == pair[0].Room.Id && room.Room.StackSize == size));
+            _game.Step(5);
+            Func<System.Collections.Generic.IEnumerable<RoomBase>, string> layout = rooms => string.Join("; ", rooms
+                .Select(room => room.Room.Id + " g" + room.Room.Grade + " s" + room.Room.StackSize + " at " + room.transform.position).OrderBy(line => line));
+            string copiesLayout = layout(Location.Rooms.GetFakeRooms());
+
             int mark = Mark();
             editor.Apply();
             Assert.False(editor.IsActive);
             Assert.Equal(spot, workshop.transform.position);
+            Assert.Equal(copiesLayout, layout(Location.Rooms));
             WaitFor(() => SentSince(mark, "APPLY_EDITOR_CHANGES") == 1, 5);
+            string request = SessionLog().Substring(mark);
+            Assert.Matches(@"\bstack \{", request);
+            Assert.Matches(@"\bunstack \{", request);
             _game.BackToCastle(3);
         }
 

@@ -226,7 +226,8 @@ namespace Sh
         }
 
         /// <summary>
-        /// Saves the copies' layout once a frame after it changed.
+        /// Saves the copies' layout and the stack actions once a frame after they changed; saving
+        /// clears the holder's actions, so it reads them back for Apply.
         /// </summary>
         public void Update()
         {
@@ -234,6 +235,7 @@ namespace Sh
             {
                 _layoutChanged = false;
                 _stateHolder.SaveState();
+                _stateHolder.LoadSavedState();
             }
         }
 
