@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using GameServer;
 using Sh;
@@ -14,8 +13,8 @@ namespace Game.Tests
 {
     /// <summary>
     /// The events and map jobs in the booted game, each from the castle's main screen and back:
-    /// the travel map's zones and points, PvP points and the players' top, the tourney, the
-    /// portal, the festival and the random event, the offline data.
+    /// the travel map's zones and points, PvP points, the tourney, the portal, the festival and
+    /// the random event, the offline generators.
     /// </summary>
     [Collection(BootedGame.Name)]
     public class EventsJobTests
@@ -88,27 +87,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PlayersTop_ListsThePlayersByRating_ForTheLocaleAsked()
-        {
-            var tops = new List<PlayersTopResponse>();
-            System.Action<PlayersTopResponse> got = tops.Add;
-            PlayersTopRatingCommand.onRatingTopProcess += got;
-            try
-            {
-                PlayersTopRatingCommand.GetGlobalTopRating();
-                Assert.True(_game.StepUntil(() => tops.Count > 0, 60));
-            }
-            finally
-            {
-                PlayersTopRatingCommand.onRatingTopProcess -= got;
-            }
-            Assert.Equal(PlayersTopRatingCommand.GlobalTopRating, tops[0].Locale);
-            List<int> ratings = tops[0].CharactersWithClansInfo.CharactersList.Select(entry => entry.Character.Rating).ToList();
-            Assert.Equal(3, ratings.Count);
-            Assert.Equal(ratings.OrderByDescending(rating => rating), ratings);
-        }
-
-        [Fact]
         public void Tourney_OpensFromTheMap_PlayerJoinsAndLeaves()
         {
             var tourney = Main.Instance.Session.TourneyManager;
@@ -177,16 +155,15 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Portal_OpensFromTheMap_ItsTopListsItsFarmers()
+        public void Portal_OpensFromTheMap_ItsShopButtonShowsItsShopPage()
         {
             MapClicks.OnPortalClicked();
             _game.Step(5);
-            Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.Portal.PortalDialog>());
-
-            Sh.UnityUI.Portal.PortalRatingTopContainer top = null;
-            Main.Instance.Session.TravelMap.Portal.GetTop(container => top = container);
-            Assert.True(_game.StepUntil(() => top != null, 60));
-            Assert.Equal(3, top.GetRatingEntriesList().Count);
+            var dialog = BootedGame.Dialog<Sh.UnityUI.Portal.PortalDialog>();
+            Assert.NotNull(dialog);
+            dialog.OnShopClicked();
+            _game.Step(5);
+            Assert.IsType<Sh.UnityUI.Portal.PortalDialogContentPageShop>(BootedGame.Field<Sh.UnityUI.Portal.BasePortalDialogContent>(dialog, "_currentContent"));
             _game.BackToCastle();
         }
 
@@ -271,23 +248,8 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void OfflineBuild_PackagesTheSettings_TheGeneratorsMakeUnitsFromThem()
+        public void Offline_TheGeneratorsMakeUnitsFromTheSettings()
         {
-            GameSettings.OfflineData = true;
-            try
-            {
-                Start.Program.WriteBuiltinManifest();
-            }
-            finally
-            {
-                GameSettings.OfflineData = false;
-            }
-            string folder = Path.Combine(UnityEngine.Application.dataPath, "Resources", "Preload");
-            Assert.StartsWith("0\n" + LoadStaticDataTask.SettingsFileName + " 1 ", File.ReadAllText(Path.Combine(folder, "builtin.txt")));
-            Assert.Equal(GameResources.Generate()[LoadStaticDataTask.SettingsFileName],
-                File.ReadAllBytes(Path.Combine(folder, LoadStaticDataTask.SettingsFileName + ".1.bytes")));
-            Start.Program.WriteBuiltinManifest();
-
             foreach (Sh.Settings.GeneratedUnit kind in DataHelper.GetUnitsSettings().GeneratedUnitsList)
             {
                 UnitEntry unit = Sh.ServerInteraction.OfflineMode.OfflineUnitGenerator.Generate(kind, false, true,

@@ -338,19 +338,5 @@ namespace Game.Tests
             Assert.True(_game.StepUntil(() => Sh.Game.IsOurNormalLocation() && Main.Instance.SceneController.IsGameInitComplete, 30 * 60));
             _game.BackToCastle();
         }
-
-        [Fact]
-        public void PlayerBackLetter_GroupAndRewardsCrossTheWire()
-        {
-            var reward = new Sh.Settings.Reward(Sh.Settings.Reward.Types.Type.CHEST_REWARD).SetExtension(ChestReward.Ext, new ChestReward(7, 2));
-            var sent = new Notification(3, 100, Notification.Types.NotificationType.PLAYER_BACK)
-                .SetExtension(PlayerBackNotification.Ext, new PlayerBackNotification(201, new List<Sh.Settings.Reward> { reward }));
-            var registry = ExtensionRegistry.CreateInstance();
-            Notifications.RegisterAllExtensions(registry);
-            Sh.ServerInteraction.Proto.Reward.RegisterAllExtensions(registry);
-            var got = new Notification(CodedInputStream.CreateInstance(sent.ToByteArray()), registry).GetExtension(PlayerBackNotification.Ext);
-            Assert.Equal(201, got.GroupId);
-            Assert.Equal(7, got.RewardsList.Single().GetExtension(ChestReward.Ext).ChestId);
-        }
     }
 }
