@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using GameServer;
 using Sh;
 using Sh.LocationState;
@@ -44,24 +43,13 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The main screen's button as its prefab holds it (one a type), pressed once the location
-        /// state has enabled it.
+        /// The main screen's button, pressed once the location state has enabled it.
         /// </summary>
         private void Press(ButtonType type)
         {
-            MainScreen screen = Game.Instance.GetMainScreen();
-            if (screen.GetContextButton(type) == null)
-            {
-                var holder = new GameObject(type + "Button");
-                holder.transform.SetParent(screen.transform, false);
-                var field = typeof(MainScreen).GetField("_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
-                var buttons = ((MainScreen.ContextButton[]) field.GetValue(screen)).ToList();
-                buttons.Add(new MainScreen.ContextButton { type = type, button = holder.AddComponent<Button>() });
-                field.SetValue(screen, buttons.ToArray());
-                ((MainStateBase) Game.Instance.Location.GetState()).RefreshMainButtons();
-            }
-            Button button = screen.GetContextButton(type).Value.button;
-            Assert.True(button.gameObject.activeSelf, type + " button enabled");
+            MainScreen.ContextButton? found = Game.Instance.GetMainScreen().GetContextButton(type);
+            Assert.True(found != null && found.Value.button.gameObject.activeSelf, type + " button enabled");
+            Button button = found.Value.button;
             button.OnPointerClick(null);
             _game.Step(10);
         }
