@@ -182,16 +182,22 @@ namespace Game.Tests
 #if BATTLETEST
         /// <summary>
         /// The in-game battle tests (dotnet test -p:BattleTest=true): each case's battle comes from
-        /// the server's START_CUSTOM_BATTLE and is computed, until the runner has counted every
-        /// group passed or failed (it keeps its counts to itself).
+        /// the server's START_CUSTOM_BATTLE and is computed; every case group passes. The runner
+        /// keeps its groups and counts to itself (a debug menu shows its report).
         /// </summary>
         [Fact]
-        public void TheInGameBattleTestsRunToTheirCounts()
+        public void TheInGameBattleTestsAllPass()
         {
             var runner = new BattleTest.BattleTestRunner();
             runner.RunTests();
+            var groups = BootedGame.Field<System.Collections.IList>(runner, "_testCaseGroup").Cast<object>().ToList();
             Func<string, int> count = name => BootedGame.Field<int>(runner, name);
-            Assert.True(_game.StepUntil(() => count("_passedCount") + count("_failedCount") == 26, 30 * 600));
+            Assert.True(_game.StepUntil(() => count("_passedCount") + count("_failedCount") == groups.Count, 30 * 600), "every case group ran");
+            Func<object, string, object> property = (group, name) => group.GetType().GetProperty(name).GetValue(group);
+            // Each failed group with its first run's reason.
+            List<string> failed = groups.Where(group => !(bool) property(group, "IsPassed"))
+                .Select(group => property(group, "GroupClassName") + ": " + ((string) property(group, "FailReasons")).Split('\n')[0]).ToList();
+            Assert.True(failed.Count == 0, failed.Count + " of " + groups.Count + " groups failed:\n" + string.Join("\n", failed));
         }
 #endif
     }
