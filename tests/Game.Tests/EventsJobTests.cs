@@ -188,10 +188,11 @@ namespace Game.Tests
             _game.Server.Push(Main.Instance.Session.Owner.Id, new BaseResponse(BaseResponse.Types.Type.RANDOM_EVENT, null, GameTime.ServerTime)
                 .SetExtension(RandomEventResponse.Cmd, new RandomEventResponse(1, GameResources.RandomEventId, false, new List<int> { barracks.Id })));
             Assert.True(_game.StepUntil(() => !events.Empty, 120));
-            Assert.NotNull(barracks.GetComponent<Sh.Rooms.RoomEventController>());
+            var controller = barracks.GetComponent<Sh.Rooms.RoomEventController>();
+            Assert.NotNull(controller);
 
-            // The player taps the event's boss: the room's workers fight it off.
-            events.ResolveRoomEvent(barracks.Id, true);
+            // The player taps the event's icon: the room's workers fight it off.
+            controller.OnEventIconClick();
             Assert.True(events.Empty);
         }
 
