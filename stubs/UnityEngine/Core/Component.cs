@@ -7,10 +7,14 @@ namespace UnityEngine
 {
 	public class Component : Object
 	{
-		internal GameObject go;
-		internal bool awoken, onEnabledState, startCalled;
+		// The engine's own state is held in properties, not fields: a game's reflection over a
+		// component's fields (copying a component onto another object) does not see it.
+		internal GameObject go { get; set; }
+		internal bool awoken { get; set; }
+		internal bool onEnabledState { get; set; }
+		internal bool startCalled { get; set; }
 		// A blank part made too deep in its placeholder to get its own parts yet: it gets them when it wakes.
-		internal bool blankPending;
+		internal bool blankPending { get; set; }
 
 		public GameObject gameObject { get { return go; } }
 		public Transform transform { get { return go?.transform; } }

@@ -8,7 +8,7 @@ namespace UnityEngine
 	{
 		static int nextId;
 		readonly int id = ++nextId;
-		internal bool destroyed;
+		internal bool destroyed { get; set; }
 		string objectName = "";
 
 		public virtual string name { get { return objectName; } set { objectName = value ?? ""; } }
