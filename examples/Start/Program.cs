@@ -182,7 +182,14 @@ namespace Start
             {
                 if (scene.name == "Location")
                 {
+                    // The location's main camera, which the Game's touch handler turns touches into
+                    // room coordinates with.
+                    var camera = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
                     var game = EngineHost.CreateSceneObject("Game").AddComponent<Game>();
+                    var touchHandler = game.gameObject.AddComponent<LocationTouchHandler>();
+                    FieldInfo gameCamera = typeof(LocationTouchHandler).GetField("_gameCamera", BindingFlags.NonPublic | BindingFlags.Instance);
+                    UnityEngine.Object.DestroyImmediate(((Camera) gameCamera.GetValue(touchHandler)).gameObject);
+                    gameCamera.SetValue(touchHandler, camera);
                     // The scene's castle walls: one wall tile and one back tile to repeat.
                     Sh.LocationViewSettings view = game.GetLocationView().GetSettings();
                     view._verticalWallTilesPrefabs = new[] { EngineHost.CreateSceneObject("WallTile") };
