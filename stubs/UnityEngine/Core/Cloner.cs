@@ -398,23 +398,36 @@ namespace UnityEngine
 
 		// The concrete subclass named for each kind: the one whose name holds every word of the kind's
 		// (ResourceRewardSlot for RESOURCES_REWARD), the kinds of most words choosing first, the shortest
-		// name winning, and each subclass standing for one kind. kinds: the values of the enum type kind.
+		// name winning, and each subclass standing for one kind; then, for a kind still without one, the
+		// one whose name holds a form of each of its words (SelectParticipateType for
+		// SelectParticipationType). kinds: the values of the enum type kind.
 		static Dictionary<object, Type> ByKind(Type type, Type kind, List<object> kinds)
 		{
 			if (byKind.TryGetValue((type, kind), out var named)) return named;
 			var classes = Subclasses(type).ToList();
 			named = new Dictionary<object, Type>();
-			foreach (var value in kinds.OrderByDescending(v => Words(v.ToString()).Count))
-			{
-				var words = Words(value.ToString());
-				var match = classes.Where(t => words.IsSubsetOf(Words(t.Name))).OrderBy(t => Words(t.Name).Count)
-					.ThenBy(t => t.FullName, StringComparer.Ordinal).FirstOrDefault();
-				if (match == null) continue;
-				named[value] = match;
-				classes.Remove(match);
-			}
+			foreach (bool exact in new[] { true, false })
+				foreach (var value in kinds.OrderByDescending(v => Words(v.ToString()).Count))
+				{
+					if (named.ContainsKey(value)) continue;
+					var words = Words(value.ToString());
+					var match = classes.Where(t => exact ? words.IsSubsetOf(Words(t.Name)) : words.All(w => Words(t.Name).Any(n => SameWord(w, n))))
+						.OrderBy(t => Words(t.Name).Count).ThenBy(t => t.FullName, StringComparer.Ordinal).FirstOrDefault();
+					if (match == null) continue;
+					named[value] = match;
+					classes.Remove(match);
+				}
 			byKind[(type, kind)] = named;
 			return named;
+		}
+
+		// One word, or two forms of it: the same stem of five letters or more, each ending at most three
+		// letters after it ("participation" and "participate").
+		static bool SameWord(string a, string b)
+		{
+			int stem = 0;
+			while (stem < a.Length && stem < b.Length && a[stem] == b[stem]) stem++;
+			return a == b || stem >= 5 && a.Length - stem <= 3 && b.Length - stem <= 3;
 		}
 
 		// The words of a name, in lower case and singular: "RESOURCES_REWARD" and "ResourceRewardSlot" share
