@@ -154,6 +154,17 @@ namespace UnityEngine
 			return type.Assembly != typeof(Object).Assembly ? typeof(MonoBehaviour).IsAssignableFrom(type) : typeof(Component).IsAssignableFrom(type);
 		}
 
+		// A component whose serialized parts all stand, under the same names, in a project component of
+		// another kind that the placeholder holds is another form of that one (a chat panel's content
+		// beside the chat dialog): a prefab holds one of the two.
+		internal static bool OtherForm(GameObject holder, Type type)
+		{
+			var fields = Cloner.SerializedFields(type);
+			return fields.Count > 0 && holder.components.Any(c => !c.destroyed && c.GetType().Assembly != typeof(Object).Assembly
+				&& !type.IsInstanceOfType(c) && !c.GetType().IsAssignableFrom(type)
+				&& fields.All(f => Cloner.SerializedFields(c.GetType()).Any(held => held.Name == f.Name && held.FieldType == f.FieldType)));
+		}
+
 		static readonly Dictionary<Type, Type> concrete = new Dictionary<Type, Type>();
 
 		// The component a prefab holds in a field of that type: for an abstract type, one of its concrete

@@ -91,7 +91,7 @@ namespace UnityEngine
 		Component Find(Type type)
 		{
 			foreach (var c in components) if (!c.destroyed && type.IsInstanceOfType(c)) return c;
-			if (IsPlaceholder && Placeholders.AddsOnDemand(type)) return Add(type, 0, true);
+			if (IsPlaceholder && Placeholders.AddsOnDemand(type) && !Placeholders.OtherForm(this, type)) return Add(type, 0, true);
 			return null;
 		}
 
