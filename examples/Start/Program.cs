@@ -173,6 +173,17 @@ namespace Start
             FieldInfo prizePlaceColors = typeof(Sh.UnityUI.RatingPlace).GetField("_prizePlaceColors", BindingFlags.NonPublic | BindingFlags.Instance);
             EngineHost.FillParts<Sh.UnityUI.RatingPlace>(place => prizePlaceColors.SetValue(place, Enumerable.Repeat(Color.white, 4).ToList()));
 
+            // The clan dialog holds a tab for each page of its states (two at most: the clan and the
+            // clans' list), each with its text and outline.
+            Transform clanDialog = Resources.Load<GameObject>("Prefabs/Gui/ClanDialog").transform;
+            FieldInfo clanTabs = typeof(Sh.UnityUI.Dialogs.Clans.ClanDialog).GetField("_tabs", BindingFlags.NonPublic | BindingFlags.Instance);
+            clanTabs.SetValue(clanDialog.GetComponent<Sh.UnityUI.Dialogs.Clans.ClanDialog>(), Enumerable.Range(0, 2).Select(index =>
+            {
+                GameObject tab = EngineHost.CreateSceneObject("Tab" + index);
+                tab.transform.SetParent(clanDialog, false);
+                return tab.AddComponent<Sh.UnityUI.Dialogs.Clans.ClanPageControlTab>();
+            }).ToArray());
+
             // The battle screen holds its hero's ability button hidden until the battle shows it.
             var battleScreen = Resources.Load<Sh.UnityUI.Screens.BattleScreen>("Prefabs/Gui/BattleScreen");
             ((Component) typeof(Sh.UnityUI.Screens.BattleScreen).GetField("_heroAbilityButton", BindingFlags.NonPublic | BindingFlags.Instance)
