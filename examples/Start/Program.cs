@@ -184,6 +184,24 @@ namespace Start
                 return tab.AddComponent<Sh.UnityUI.Dialogs.Clans.ClanPageControlTab>();
             }).ToArray());
 
+            // An achievement's crown holds the art of a crown a level of the achievements.
+            FieldInfo allCrowns = typeof(Sh.UnityUI.Dialogs.Achievements.AchievementCrown).GetField("_allCrowns", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<Sh.UnityUI.Dialogs.Achievements.AchievementCrown>(crown =>
+            {
+                var crowns = (System.Collections.IList) Activator.CreateInstance(allCrowns.FieldType);
+                Type crownArt = allCrowns.FieldType.GetGenericArguments()[0];
+                for (int level = 1; level <= DataHelper.Achievements.GetMaxAchievementLevel(); level++)
+                {
+                    object art = Activator.CreateInstance(crownArt);
+                    foreach (FieldInfo sprite in crownArt.GetFields())
+                    {
+                        sprite.SetValue(art, Sprite.Create(new Texture2D(2, 2), new Rect(0f, 0f, 2f, 2f), Vector2.zero));
+                    }
+                    crowns.Add(art);
+                }
+                allCrowns.SetValue(crown, crowns);
+            });
+
             // The battle screen holds its hero's ability button hidden until the battle shows it.
             var battleScreen = Resources.Load<Sh.UnityUI.Screens.BattleScreen>("Prefabs/Gui/BattleScreen");
             ((Component) typeof(Sh.UnityUI.Screens.BattleScreen).GetField("_heroAbilityButton", BindingFlags.NonPublic | BindingFlags.Instance)
