@@ -233,6 +233,10 @@ namespace Start
             // before the other components' (their Awake reads Main.Instance).
             var main = EngineHost.CreateSceneObject("Main");
             main.SetActive(false);
+            // Under it, the camera that draws the unit a dialog shows, off until a dialog uses it.
+            var portraits = new GameObject("PortraitsCamera");
+            portraits.transform.SetParent(main.transform, false);
+            portraits.AddComponent<Camera>().enabled = false;
             main.AddComponent<Sh.Main>();
             var audio = main.AddComponent<Sh.Audio.AudioSystem>();
             typeof(Sh.Audio.AudioSystem).GetField("_soundSourcesCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(audio, 8);

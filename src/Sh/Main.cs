@@ -85,18 +85,8 @@ namespace Sh
             // The screens are the gui manager's.
             ScreenManager = (ScreenManager) GuiManager.ScreenManager;
             SceneController = new SceneController();
-            // The camera that draws the unit a dialog shows: the scene's, else a new one, on only
-            // while a dialog uses it.
-            Transform portraits = transform.Find("PortraitsCamera");
-            SceneController.PortraitsCamera = portraits != null ? portraits.GetComponent<Camera>() : CreatePortraitsCamera();
-        }
-
-        private Camera CreatePortraitsCamera()
-        {
-            var camera = new GameObject("PortraitsCamera").AddComponent<Camera>();
-            camera.transform.SetParent(transform, false);
-            camera.enabled = false;
-            return camera;
+            // The scene's camera that draws the unit a dialog shows, on only while a dialog uses it.
+            SceneController.PortraitsCamera = transform.Find("PortraitsCamera").GetComponent<Camera>();
         }
 
         private void Start()
