@@ -156,6 +156,12 @@ namespace Start
             OwnAnimator(portal, () => (Animator) portalAnimator.GetValue(portalDialog), animator => portalAnimator.SetValue(portalDialog, animator),
                 () => new[] { Clip("PortalDialogClosePage", "OnClosePageAnimationComplete"), Clip("PortalDialogOpenPage", "OnOpenAnimationComplete") });
 
+            // A sliding page holder (the coop dialog's pages) hides its page on its own Animator: the
+            // clip of its Hidden state ends by putting the next page in.
+            FieldInfo pageAnimator = typeof(Sh.UnityUI.Dialogs.SlidingPageHolder).GetField("_pageAnimator", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<Sh.UnityUI.Dialogs.SlidingPageHolder>(holder => OwnAnimator(holder.gameObject, () => (Animator) pageAnimator.GetValue(holder),
+                animator => pageAnimator.SetValue(holder, animator), () => new[] { Clip("Hidden", "OnPageHidden") }));
+
             // The chests' reward card (from the common chest bundle), hidden until the chest shows it,
             // plays its card clip on its own object: the clip's events show the next card, move and
             // relocate the cards, and end the card.

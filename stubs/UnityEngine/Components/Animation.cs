@@ -1,7 +1,7 @@
 // The engine's stand-in: Animator, Animation and curves. Nothing is animated: parameters are kept so that
 // what is set can be read back; an Animator's played state runs for its clip's length (the state is the
-// controller's clip of that name) and the clip's events reach the behaviours on the Animator's object;
-// AnimationCurve evaluates for real.
+// controller's clip of that name, or, when a bool turns on, the clip named for the bool) and the clip's
+// events reach the behaviours on the Animator's object; AnimationCurve evaluates for real.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -142,8 +142,14 @@ namespace UnityEngine
 		internal static string ShortName(int hash) { return names.TryGetValue(hash, out var n) ? n : ""; }
 
 		T Get<T>(int id, T fallback) { return values.TryGetValue(id, out var v) && v is T t ? t : fallback; }
-		public void SetBool(string name, bool value) { values[StringToHash(name)] = value; }
-		public void SetBool(int id, bool value) { values[id] = value; }
+		public void SetBool(string name, bool value) { SetBool(StringToHash(name), value); }
+		// A bool turned on moves to the state its transition leads to: the controller's clip of its name.
+		public void SetBool(int id, bool value)
+		{
+			bool was = Get(id, false);
+			values[id] = value;
+			if (value && !was && runtimeAnimatorController != null && runtimeAnimatorController.animationClips.Any(c => c != null && StringToHash(c.name) == id)) Play(id);
+		}
 		public bool GetBool(string name) { return Get(StringToHash(name), false); }
 		public bool GetBool(int id) { return Get(id, false); }
 		public void SetFloat(string name, float value) { values[StringToHash(name)] = value; }
