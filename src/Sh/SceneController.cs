@@ -89,6 +89,9 @@ namespace Sh
 
         public void GoToCrusade(LoadingBaseTask loadCrusadeTask)
         {
+            // The castle's dialogs (the crusade dialog, its squad) close: the crusade's scene shows
+            // its own.
+            Main.Instance.GuiManager.CloseActiveDialogs();
             StartTask(LoadingTasksFactory.CreateGoToCrusadeManagementTask(loadCrusadeTask));
         }
 
