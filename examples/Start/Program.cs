@@ -147,6 +147,14 @@ namespace Start
                     return zoneCollider.AddComponent<Sh.UnityUI.Screens.BattleMap.TravelZoneCollider>();
                 }).ToArray();
             }
+            // A zone's collider, tapped, tells the map that its zone (the number its name ends in) was
+            // tapped, as the prefab wires its onClick to the map's ZoneClicked.
+            EngineHost.FillParts<Sh.UnityUI.Screens.BattleMap.TravelZoneCollider>(zoneCollider =>
+            {
+                int zone = int.Parse(zoneCollider.name.Substring("Collider_".Length));
+                zoneCollider.onClick = new UnityEngine.Events.UnityEvent();
+                zoneCollider.onClick.AddListener(() => zoneCollider.GetComponentInParent<Sh.BattleMap.GlobalMapView>().ZoneClicked(zone));
+            });
 
             // The portal dialog's animator, on the dialog's own object, plays its page clips: the end
             // event of the close clip puts the next page in, that of the open clip ends the switch.
