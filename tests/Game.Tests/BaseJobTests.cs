@@ -90,6 +90,28 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// A finger on the unit, held until the drag starts, moved to the world point and lifted
+        /// there: the location's touch handler gets the press, the moves and the release.
+        /// </summary>
+        private void Drag(Unit unit, Vector3 to)
+        {
+            Camera camera = Sh.Game.Instance.MainCamera;
+            Vector2 from = camera.WorldToScreenPoint(unit.GetSkeletonFollower().position), target = camera.WorldToScreenPoint(to);
+            EngineHost.Press(0, from);
+            Sh.Game.Instance.TouchHandler.OnPointerDown(new PointerEventData(EventSystem.current) { position = from });
+            WaitFor(() => Location.GetState() is Sh.LocationState.MainStateDragUnit, 2);
+            foreach (Vector2 position in new[] { Vector2.Lerp(from, target, 0.5f), target })
+            {
+                EngineHost.Press(0, position);
+                Sh.Game.Instance.TouchHandler.OnDrag(new PointerEventData(EventSystem.current) { position = position, dragging = true });
+                _game.Step(1);
+            }
+            EngineHost.Release(0);
+            Sh.Game.Instance.TouchHandler.OnPointerUp(new PointerEventData(EventSystem.current) { position = target });
+            _game.Step(5);
+        }
+
+        /// <summary>
         /// What the selected room's upgrade button calls, then the upgrade dialog's button.
         /// </summary>
         private void Upgrade(RoomBase room)
@@ -231,7 +253,14 @@ namespace Game.Tests
         [Fact]
         public void SettlerIsAcceptedIntoTheTrainingRoomTrainsAndTheProductionIsCollected()
         {
+            // A unit tapped shows its info dialog, closed it leaves the unit on the location.
             _game.BackToCastle(3);
+            Unit tapped = RoomOf(RoomType.BARRACKS).GetWorkers().First();
+            Tap(tapped.GetSkeletonFollower().position);
+            Assert.True(Main.Instance.GuiManager.HasDialog<UnitInfoDialog>());
+            _game.BackToCastle(3);
+            Assert.True(tapped != null && Location.Units.Contains(tapped));
+
             // The living room's next grade houses more units: settlers come to the gate.
             RoomBase living = RoomOf(RoomType.LIVING_ROOM);
             int units = Location.Units.Count();
@@ -242,8 +271,8 @@ namespace Game.Tests
             // Dragged from the gate into the training room, where it trains.
             RoomBase training = RoomOf(RoomType.TRAINING);
             int mark = Mark();
-            Assert.True(UnitDropper.TryDrop(settler, training.GetCenter()));
-            Assert.False(settler.InQueue);
+            Drag(settler, training.GetCenter());
+            Assert.True(settler != null && !settler.InQueue);
             Assert.Contains(settler, training.GetWorkers());
             WaitFor(() => SentSince(mark, "MOVE_UNIT_TO_ROOM") == 1, 5);
             WaitFor(() => settler.GetComponent<global::Units.TrainingCompleteComponent>() != null, GameResources.TrainSeconds + 5);

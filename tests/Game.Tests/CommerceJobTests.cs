@@ -165,6 +165,14 @@ namespace Game.Tests
             Assert.True(_game.StepUntil(() => _shown.Contains("LevelUpDialog"), 300), "the level-up dialog shows");
             Gui.CloseActiveDialogs();
             _game.Step(10);
+
+            // The achievements dialog shows each achievement's crowns, a crown a level.
+            Press(ButtonType.Achievements);
+            var crowns = Object.FindObjectsOfType(typeof(Sh.UnityUI.Dialogs.Achievements.AchievementCrown), false);
+            Assert.NotEmpty(crowns);
+            Assert.All(crowns, crown => Assert.NotEqual(0, BootedGame.Field<int>(crown, "_level")));
+            Gui.CloseActiveDialogs();
+            _game.Step(10);
         }
 
         /// <summary>

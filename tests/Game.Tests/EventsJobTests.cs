@@ -43,7 +43,11 @@ namespace Game.Tests
         [Fact]
         public void TravelMap_ZoneClickShowsItsPoints_UnknownZoneIsRefused()
         {
-            MapClicks.OnZoneClicked(GameResources.PvpZoneId);
+            // ToBattle on the main screen, then a tap on the PvP zone of the global map.
+            Main.Instance.ScreenManager.GetScreen<MainScreen>().GetContextButton(Sh.UnityUI.ButtonType.ToBattle).Value.button.onClick.Invoke();
+            _game.Step(15);
+            Object.FindObjectOfType<Sh.BattleMap.GlobalMapView>().zoneColliders.Single(zone => zone.name == "Collider_0" + GameResources.PvpZoneId)
+                .OnPointerClick(new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current));
             _game.Step(5);
             Assert.True(Main.Instance.ScreenManager.IsCurrentScreen<BattleMapScreen>());
             Assert.Equal(new[] { "TravelPoint400", "TravelPoint401" }, PointViews());
@@ -135,14 +139,15 @@ namespace Game.Tests
             _game.Step(5);
             Assert.True(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.CrusadeDialog>());
 
-            // The squad the squad dialog sends: the castle's units, no spells.
-            var squad = new Sh.UnityUI.Dialogs.Crusade.CreateSquad.CreateCrusadeSquadBuilder
-            {
-                Units = Sh.Game.Instance.Location.Units.Select(unit => unit.Id).ToList(),
-            };
-            squad.SetSpells(new List<int>());
-            Main.Instance.Session.CrusadeManager.StartCrusade(squad);
+            // Start on the dialog's page, Fill automatically and Send on the squad dialog: the
+            // crusade's scene shows its own dialog, the castle's are closed.
+            Object.FindObjectOfType<Sh.UnityUI.Dialogs.Crusade.Pages.CrusadePageDefault>().StartCrusade();
+            _game.Step(5);
+            var squadDialog = BootedGame.Dialog<Sh.UnityUI.Dialogs.Crusade.CreateSquad.CreateCrusadeSquadDialog>();
+            squadDialog.GetComponentInChildren<Sh.UnityUI.Dialogs.Crusade.CreateSquad.CrusadeUnitsPage>(true).OnAutomaticallyFillButtonClicked();
+            squadDialog.OnSendSquadButtonClicked();
             Assert.True(_game.StepUntil(Sh.Game.IsInCrusade, 300));
+            Assert.False(Main.Instance.GuiManager.HasDialog<Sh.UnityUI.CrusadeDialog>());
             Assert.True(Main.Instance.Session.CrusadeManager.HasActive);
             Assert.Equal(GameResources.CrusadeOpponents, Main.Instance.Session.CrusadeManager.Active.Enemies.Count);
 
@@ -158,9 +163,17 @@ namespace Game.Tests
             MapClicks.OnCoopZoneClicked();
             _game.Step(5);
             Assert.True(Main.Instance.GuiManager.HasDialog<Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.CoopDialog>());
-            // What the dialog's random partner invite sends, with the castle's units as the squad.
-            CoopCommands.SendStartRandomCoop(CoopParticipationType.PARTICIPATION_TYPE_FOOD, Sh.Game.Instance.Location.Units);
-            Assert.True(_game.StepUntil(() => coop.BattleMap.IsActive(), 60));
+            // Start on the start page, Submit on the squad dialog (Yes to a squad not full), then
+            // a random partner on the page of the partner's kind.
+            Object.FindObjectOfType<Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.PageViews.CoopDialogPageViewStart>().OnStartButtonClicked();
+            _game.Step(5);
+            BootedGame.Field<UnityEngine.UI.Button>(BootedGame.Dialog<Sh.UnityUI.Dialogs.Coop.CoopCreateSquadDialog>(), "_submitButton").onClick.Invoke();
+            _game.Step(5);
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<Sh.UnityUI.SimpleDialog>(dialog => dialog.OnYesButton());
+            _game.Step(10);
+            Object.FindObjectOfType<Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views.CoopDialogPageViewSelectParticipateType>().StartWithRandom();
+            Assert.True(_game.StepUntil(() => coop.BattleMap.IsActive(), 90));
+            Main.Instance.GuiManager.CloseActiveDialogs();
             MapClicks.OnCoopZoneClicked();
             _game.Step(5);
             Assert.True(MainStateCoopBattleMap.IsActive());

@@ -144,11 +144,13 @@ namespace Game.Tests
             var create = Object.FindObjectOfType<CreateClanPage>();
             Assert.True(create.gameObject.activeSelf);
 
-            // The search page of a player without a clan lists the clans to join; a search finds by name.
+            // The search page of a player without a clan (the dialog's second tab) lists the clans
+            // to join; a search finds by name.
             var found = new List<IClanData>();
             Action<IEnumerable<IClanData>> got = clans => found = clans.ToList();
             Clans.EventDispatcher.ClanSearchResult += got;
-            dialog.SetPages(ClanDialogStateContext.CreateDefault(dialog, null), ClanPageType.SearchToJoin);
+            ClanPageControlTab[] tabs = BootedGame.Field<ClanPageControlTab[]>(dialog, "_tabs");
+            tabs[1].OnClick();
             var search = Object.FindObjectOfType<SearchToJoinClanPage>();
             Assert.True(_game.StepUntil(() => found.Count == 2, 100));
             search.GetComponentInChildren<UnityEngine.UI.InputField>().text = "of Night";
@@ -158,7 +160,7 @@ namespace Game.Tests
             Clans.EventDispatcher.ClanSearchResult -= got;
 
             // A name too short is refused on the page; a good one makes the player its head.
-            dialog.SetPages(ClanDialogStateContext.CreateDefault(dialog, null), ClanPageType.Create);
+            tabs[0].OnClick();
             var name = create.GetComponentsInChildren<UnityEngine.UI.InputField>().First();
             name.text = "Dr";
             create.OnCreateClick();
@@ -229,6 +231,21 @@ namespace Game.Tests
             Func<List<string>> lines = () => messages.AsList().OfType<Sh.Chat.SimpleChatMessage>().Select(line => line.GetText()).ToList();
             Assert.True(_game.StepUntil(() => lines().Count == before + 2, 100));
             Assert.Equal(new[] { "Hello, castle!", "Who joins the Knights?" }, lines().Skip(before).OrderBy(line => line));
+
+            // The clan tab shows the clan's content, without a fault.
+            var faults = new List<string>();
+            UnityEngine.Application.LogCallback fault = (message, stack, type) =>
+            {
+                if (type == UnityEngine.LogType.Exception)
+                {
+                    faults.Add(message);
+                }
+            };
+            UnityEngine.Application.logMessageReceived += fault;
+            dialog.SetChatType(ChatType.CLAN);
+            _game.Step(10);
+            UnityEngine.Application.logMessageReceived -= fault;
+            Assert.Empty(faults);
             dialog.Hide(true);
             _game.BackToCastle();
         }
