@@ -147,6 +147,14 @@ namespace Start
                     return zoneCollider.AddComponent<Sh.UnityUI.Screens.BattleMap.TravelZoneCollider>();
                 }).ToArray();
             }
+            // A zone's collider, tapped, tells the map that its zone (the number its name ends in) was
+            // tapped, as the prefab wires its onClick to the map's ZoneClicked.
+            EngineHost.FillParts<Sh.UnityUI.Screens.BattleMap.TravelZoneCollider>(zoneCollider =>
+            {
+                int zone = int.Parse(zoneCollider.name.Substring("Collider_".Length));
+                zoneCollider.onClick = new UnityEngine.Events.UnityEvent();
+                zoneCollider.onClick.AddListener(() => zoneCollider.GetComponentInParent<Sh.BattleMap.GlobalMapView>().ZoneClicked(zone));
+            });
 
             // The portal dialog's animator, on the dialog's own object, plays its page clips: the end
             // event of the close clip puts the next page in, that of the open clip ends the switch.
@@ -155,6 +163,12 @@ namespace Start
             FieldInfo portalAnimator = typeof(Sh.UnityUI.Portal.PortalDialog).GetField("_animator", BindingFlags.NonPublic | BindingFlags.Instance);
             OwnAnimator(portal, () => (Animator) portalAnimator.GetValue(portalDialog), animator => portalAnimator.SetValue(portalDialog, animator),
                 () => new[] { Clip("PortalDialogClosePage", "OnClosePageAnimationComplete"), Clip("PortalDialogOpenPage", "OnOpenAnimationComplete") });
+
+            // A sliding page holder (the coop dialog's pages) hides its page on its own Animator: the
+            // clip of its Hidden state ends by putting the next page in.
+            FieldInfo pageAnimator = typeof(Sh.UnityUI.Dialogs.SlidingPageHolder).GetField("_pageAnimator", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<Sh.UnityUI.Dialogs.SlidingPageHolder>(holder => OwnAnimator(holder.gameObject, () => (Animator) pageAnimator.GetValue(holder),
+                animator => pageAnimator.SetValue(holder, animator), () => new[] { Clip("Hidden", "OnPageHidden") }));
 
             // The chests' reward card (from the common chest bundle), hidden until the chest shows it,
             // plays its card clip on its own object: the clip's events show the next card, move and
@@ -173,6 +187,35 @@ namespace Start
             FieldInfo prizePlaceColors = typeof(Sh.UnityUI.RatingPlace).GetField("_prizePlaceColors", BindingFlags.NonPublic | BindingFlags.Instance);
             EngineHost.FillParts<Sh.UnityUI.RatingPlace>(place => prizePlaceColors.SetValue(place, Enumerable.Repeat(Color.white, 4).ToList()));
 
+            // The clan dialog holds a tab for each page of its states (two at most: the clan and the
+            // clans' list), each with its text and outline.
+            Transform clanDialog = Resources.Load<GameObject>("Prefabs/Gui/ClanDialog").transform;
+            FieldInfo clanTabs = typeof(Sh.UnityUI.Dialogs.Clans.ClanDialog).GetField("_tabs", BindingFlags.NonPublic | BindingFlags.Instance);
+            clanTabs.SetValue(clanDialog.GetComponent<Sh.UnityUI.Dialogs.Clans.ClanDialog>(), Enumerable.Range(0, 2).Select(index =>
+            {
+                GameObject tab = EngineHost.CreateSceneObject("Tab" + index);
+                tab.transform.SetParent(clanDialog, false);
+                return tab.AddComponent<Sh.UnityUI.Dialogs.Clans.ClanPageControlTab>();
+            }).ToArray());
+
+            // An achievement's crown holds the art of a crown a level of the achievements.
+            FieldInfo allCrowns = typeof(Sh.UnityUI.Dialogs.Achievements.AchievementCrown).GetField("_allCrowns", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<Sh.UnityUI.Dialogs.Achievements.AchievementCrown>(crown =>
+            {
+                var crowns = (System.Collections.IList) Activator.CreateInstance(allCrowns.FieldType);
+                Type crownArt = allCrowns.FieldType.GetGenericArguments()[0];
+                for (int level = 1; level <= DataHelper.Achievements.GetMaxAchievementLevel(); level++)
+                {
+                    object art = Activator.CreateInstance(crownArt);
+                    foreach (FieldInfo sprite in crownArt.GetFields())
+                    {
+                        sprite.SetValue(art, Sprite.Create(new Texture2D(2, 2), new Rect(0f, 0f, 2f, 2f), Vector2.zero));
+                    }
+                    crowns.Add(art);
+                }
+                allCrowns.SetValue(crown, crowns);
+            });
+
             // The battle screen holds its hero's ability button hidden until the battle shows it.
             var battleScreen = Resources.Load<Sh.UnityUI.Screens.BattleScreen>("Prefabs/Gui/BattleScreen");
             ((Component) typeof(Sh.UnityUI.Screens.BattleScreen).GetField("_heroAbilityButton", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -182,7 +225,14 @@ namespace Start
             {
                 if (scene.name == "Location")
                 {
+                    // The location's main camera, which the Game's touch handler turns touches into
+                    // room coordinates with.
+                    var camera = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
                     var game = EngineHost.CreateSceneObject("Game").AddComponent<Game>();
+                    var touchHandler = game.gameObject.AddComponent<LocationTouchHandler>();
+                    FieldInfo gameCamera = typeof(LocationTouchHandler).GetField("_gameCamera", BindingFlags.NonPublic | BindingFlags.Instance);
+                    UnityEngine.Object.DestroyImmediate(((Camera) gameCamera.GetValue(touchHandler)).gameObject);
+                    gameCamera.SetValue(touchHandler, camera);
                     // The scene's castle walls: one wall tile and one back tile to repeat.
                     Sh.LocationViewSettings view = game.GetLocationView().GetSettings();
                     view._verticalWallTilesPrefabs = new[] { EngineHost.CreateSceneObject("WallTile") };
@@ -197,6 +247,10 @@ namespace Start
             // before the other components' (their Awake reads Main.Instance).
             var main = EngineHost.CreateSceneObject("Main");
             main.SetActive(false);
+            // Under it, the camera that draws the unit a dialog shows, off until a dialog uses it.
+            var portraits = new GameObject("PortraitsCamera");
+            portraits.transform.SetParent(main.transform, false);
+            portraits.AddComponent<Camera>().enabled = false;
             main.AddComponent<Sh.Main>();
             var audio = main.AddComponent<Sh.Audio.AudioSystem>();
             typeof(Sh.Audio.AudioSystem).GetField("_soundSourcesCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(audio, 8);
