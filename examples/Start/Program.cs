@@ -201,6 +201,8 @@ namespace Start
             var audio = main.AddComponent<Sh.Audio.AudioSystem>();
             typeof(Sh.Audio.AudioSystem).GetField("_soundSourcesCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(audio, 8);
             main.AddComponent<Sh.UnityUI.GuiManager>();
+            // The receiver of the device's sign-in plugin's messages, which the scene holds.
+            main.AddComponent<Sh.AuthorizationDelegate>();
             main.SetActive(true);
         }
 

@@ -113,15 +113,18 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void OfferAndPremiumAreShownAndTheirRealMoneyPurchasesStayUnpaid()
+        public void OfferAndPremiumReachTheStoreAndAreAnsweredUnpaid_ASecondPressWhileTheStoreHasOneIsRefused()
         {
             Press(ButtonType.Offers);
             Assert.True(Gui.HasDialog<OfferDialog>());
             var before = Resources;
             var offer = Main.Instance.Session.Offers.GetOffersForDialog().OfType<Sh.Offers.Offer>().First();
-            // The offer page's buy button.
+            // The offer page's buy button, twice: the store has the first purchase.
             Main.Instance.Session.Offers.PurchaseOffer(offer);
-            _game.Step(30);
+            Assert.True(ShopManager.DiamondPurchaseInProgress);
+            Main.Instance.Session.Offers.PurchaseOffer(offer);
+            Assert.True(_game.StepUntil(() => !ShopManager.DiamondPurchaseInProgress, 30));
+            Assert.Contains("LID.CantBuy.AnotheTransactionInProgress", BootedGame.Messages());
             Assert.True((Resources - before).IsEmpty());
             Assert.True(Main.Instance.Session.Offers.HasAnyOffersForDialog());
             Gui.TryPerformActionOnActiveDialog<OfferDialog>(dialog => dialog.OnCloseClick());
@@ -130,8 +133,10 @@ namespace Game.Tests
             premium.TryPurchase();
             _game.Step(10);
             Assert.True(Gui.TryPerformActionOnActiveDialog<Sh.UnityUI.Dialogs.Premium.PremiumShopDialog>(dialog => dialog.OnShortPremiumButton()));
-            _game.Step(30);
+            Assert.True(ShopManager.DiamondPurchaseInProgress);
+            Assert.True(_game.StepUntil(() => !ShopManager.DiamondPurchaseInProgress, 30));
             Assert.False(Main.Instance.Session.PremiumState.IsPremiumActive());
+            Assert.True((Resources - before).IsEmpty());
             Gui.CloseActiveDialogs();
             _game.Step(10);
         }

@@ -120,15 +120,27 @@ namespace UnityEngine
 		public static NetworkPlayer player { get { return new NetworkPlayer(); } }
 	}
 
-	// Java calls on a device that is not there: every call answers the default value.
+	// Java calls on a device that is not there: every call answers the default value, but a static
+	// call to a Java class that a stand-in plays (a class of the namespace AndroidPlugins named as the
+	// Java class's last part, in a loaded assembly) goes to the stand-in's static method of that name.
 	public class AndroidJavaObject : IDisposable
 	{
 		public AndroidJavaObject(string className, params object[] args) { this.className = className; }
 		internal readonly string className;
 		public T Call<T>(string methodName, params object[] args) { return default(T); }
 		public void Call(string methodName, params object[] args) { }
-		public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
-		public void CallStatic(string methodName, params object[] args) { }
+		public T CallStatic<T>(string methodName, params object[] args) { return StandIn(methodName, args) is T answer ? answer : default(T); }
+		public void CallStatic(string methodName, params object[] args) { StandIn(methodName, args); }
+		object StandIn(string methodName, object[] args)
+		{
+			string name = "AndroidPlugins." + className.Substring(className.LastIndexOf('.') + 1);
+			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				var method = assembly.GetType(name)?.GetMethod(methodName);
+				if (method != null) return method.Invoke(null, args);
+			}
+			return null;
+		}
 		public T Get<T>(string fieldName) { return default(T); }
 		public void Set<T>(string fieldName, T val) { }
 		public void Dispose() { }
