@@ -1,6 +1,10 @@
-// Stand-in for the Facebook SDK (a sign-in service): it initialises, is never logged in, answers log-in as cancelled and every request with an error.
+// Stand-in for the Facebook SDK (a sign-in service): it initialises; a log-in signs in the plain user of its settings
+// (FB.UserId, its names and its friends who play the game) with a token of the permissions asked, and a log-out signs it out.
+// The graph calls the game makes (the user's fields, a page of the user's friends) are answered from those settings; any other
+// call, and any call while no one is signed in, answers an error; an app request (its dialog never shown) answers cancelled.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 namespace Facebook.Unity
@@ -13,10 +17,17 @@ namespace Facebook.Unity
 
 	public static class FB
 	{
-		private const string NotLoggedIn = "Not logged in: the sign-in service is not available";
+		private const string NotLoggedIn = "Not logged in";
+
+		// The user a log-in signs in, and the user's friends who play the game (the other players whose
+		// game this account's friends linked; see the game server stand-in's OtherPlayersFacebook).
+		public const string UserId = "100001";
+		public const string UserFirstName = "Facebook";
+		public const string UserLastName = "Player";
+		public static readonly string[] FriendIds = { "100011", "100012" };
 
 		public static bool IsInitialized { get; private set; }
-		public static bool IsLoggedIn { get { return false; } }
+		public static bool IsLoggedIn { get { return AccessToken.CurrentAccessToken != null; } }
 
 		public static void Init(InitDelegate onInitComplete = null, HideUnityDelegate onHideUnity = null, string authResponse = null)
 		{
@@ -28,30 +39,80 @@ namespace Facebook.Unity
 
 		public static void LogInWithReadPermissions(IEnumerable<string> permissions = null, FacebookDelegate<ILoginResult> callback = null)
 		{
-			if (callback != null) callback(new ResultStandIn(null, true));
+			LogIn(permissions, callback);
 		}
 
 		public static void LogInWithPublishPermissions(IEnumerable<string> permissions = null, FacebookDelegate<ILoginResult> callback = null)
 		{
-			if (callback != null) callback(new ResultStandIn(null, true));
+			LogIn(permissions, callback);
 		}
 
-		public static void LogOut() { }
+		// The user grants what is asked, beside what the token held.
+		private static void LogIn(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)
+		{
+			IEnumerable<string> held = IsLoggedIn ? AccessToken.CurrentAccessToken.Permissions : new string[0];
+			AccessToken.CurrentAccessToken = new AccessToken(held.Union(permissions ?? new string[0]).ToList());
+			if (callback != null) callback(new ResultStandIn(null, false, new Dictionary<string, object>()));
+		}
+
+		public static void LogOut()
+		{
+			AccessToken.CurrentAccessToken = null;
+		}
 
 		public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback = null, IDictionary<string, string> formData = null)
 		{
-			if (callback != null) callback(new ResultStandIn(NotLoggedIn, false));
+			if (callback != null) callback(Graph(query, method));
 		}
 
 		public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback, WWWForm formData)
 		{
-			if (callback != null) callback(new ResultStandIn(NotLoggedIn, false));
+			if (callback != null) callback(Graph(query, method));
+		}
+
+		/// <summary>
+		/// The graph's answer to "me" (the user's fields asked) and "me/friends" (a page of the user's
+		/// friends, by limit and offset, with the fields asked).
+		/// </summary>
+		private static ResultStandIn Graph(string query, HttpMethod method)
+		{
+			if (!IsLoggedIn)
+			{
+				return new ResultStandIn(NotLoggedIn, false, null);
+			}
+			string[] pathAndQuery = query.Split('?');
+			string path = pathAndQuery[0].Trim('/');
+			Dictionary<string, string> values = (pathAndQuery.Length > 1 ? pathAndQuery[1] : string.Empty).Split('&')
+				.Select(pair => pair.Split('=')).Where(pair => pair.Length == 2).ToDictionary(pair => pair[0], pair => Uri.UnescapeDataString(pair[1]));
+			string[] fields = values.ContainsKey("fields") ? values["fields"].Split(',') : new[] { "id" };
+			if (method == HttpMethod.GET && path == "me")
+			{
+				return new ResultStandIn(null, false, Fields(fields, new Dictionary<string, object>
+				{
+					{ "id", UserId }, { "first_name", UserFirstName }, { "last_name", UserLastName },
+				}));
+			}
+			if (method == HttpMethod.GET && path == "me/friends")
+			{
+				int limit = values.ContainsKey("limit") ? int.Parse(values["limit"]) : FriendIds.Length;
+				int offset = values.ContainsKey("offset") ? int.Parse(values["offset"]) : 0;
+				return new ResultStandIn(null, false, new Dictionary<string, object>
+				{
+					{ "data", FriendIds.Skip(offset).Take(limit).Select(id => (object) Fields(fields, new Dictionary<string, object> { { "id", id }, { "installed", true } })).ToList() },
+				});
+			}
+			return new ResultStandIn("Unsupported graph call: " + method + " " + query, false, null);
+		}
+
+		private static Dictionary<string, object> Fields(string[] asked, Dictionary<string, object> all)
+		{
+			return all.Where(field => asked.Contains(field.Key)).ToDictionary(field => field.Key, field => field.Value);
 		}
 
 		public static void AppRequest(string message, IEnumerable<string> to = null, IEnumerable<object> filters = null, IEnumerable<string> excludeIds = null,
 			int? maxRecipients = null, string data = "", string title = "", FacebookDelegate<IAppRequestResult> callback = null)
 		{
-			if (callback != null) callback(new ResultStandIn(NotLoggedIn, true));
+			if (callback != null) callback(new ResultStandIn(null, true, new Dictionary<string, object>()));
 		}
 
 		public static void LogAppEvent(string logEvent, float? valueToSum = null, Dictionary<string, object> parameters = null) { }
@@ -68,8 +129,13 @@ namespace Facebook.Unity
 
 	public class AccessToken
 	{
-		// There is never a session, so there is never a token.
-		public static AccessToken CurrentAccessToken { get { return null; } }
+		public AccessToken(IEnumerable<string> permissions)
+		{
+			Permissions = permissions;
+		}
+
+		// The signed-in user's token; null while no one is signed in.
+		public static AccessToken CurrentAccessToken { get; internal set; }
 
 		public IEnumerable<string> Permissions { get; private set; }
 	}
@@ -94,15 +160,16 @@ namespace Facebook.Unity
 
 	public interface IAppRequestResult : IResult { }
 
-	// Every answer of the stand-in: an error or a cancel, with no data.
+	// Every answer of the stand-in: an error, a cancel, or the values answered (and their JSON text).
 	internal class ResultStandIn : IGraphResult, ILoginResult, IAppRequestResult
 	{
-		public ResultStandIn(string error, bool cancelled)
+		public ResultStandIn(string error, bool cancelled, Dictionary<string, object> values)
 		{
 			Error = error;
 			Cancelled = cancelled;
-			ResultDictionary = new Dictionary<string, object>();
-			RawResult = string.Empty;
+			ResultDictionary = values ?? new Dictionary<string, object>();
+			RawResult = values != null ? System.Text.Json.JsonSerializer.Serialize(values) : string.Empty;
+			AccessToken = error == null && !cancelled ? AccessToken.CurrentAccessToken : null;
 		}
 
 		public string Error { get; private set; }
@@ -110,8 +177,8 @@ namespace Facebook.Unity
 		public string RawResult { get; private set; }
 		public bool Cancelled { get; private set; }
 		public Texture2D Texture { get { return null; } }
-		public AccessToken AccessToken { get { return null; } }
+		public AccessToken AccessToken { get; private set; }
 
-		public override string ToString() { return Cancelled ? "cancelled" : "error: " + Error; }
+		public override string ToString() { return Cancelled ? "cancelled" : Error != null ? "error: " + Error : RawResult; }
 	}
 }

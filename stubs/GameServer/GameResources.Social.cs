@@ -5,9 +5,12 @@
 // - Rooms: 200 the clan hall, first grade, built.
 // - Clans: names of NameLength letters, roles SOLDIER < OFFICER < SUBSTITUTION < HEAD, emblem
 //   backs, icons and colours 201-202, the region (locale) 201.
-// - Advertising 201 (a video a watch, its main reward the chest 201 after AdsChestWatches
-//   watches), sold as the shop's ads chest good 201; reward pack 201 (empty) for the chest. The
-//   good joins the shop's goods that an earlier part set (GameResources.Base).
+// - Advertising 201 (placement AdsPlacement, a watch AdsWatchGold gold and AdsWatchCooldown seconds
+//   to the next, its main reward the chest 201 after AdsChestWatches watches), sold as the shop's
+//   ads chest good 201; reward pack 201 (empty) and the graphics bundle of prefab AdsChestPrefab
+//   for the chest. The good joins the shop's goods that an earlier part set (GameResources.Base).
+// - The other players Ann (1001) and Bob (1002) linked their games to the Facebook accounts
+//   OtherPlayersFacebook, the friends of the Facebook stand-in's user.
 // - Push notifications: YOU_WHERE_ATTACKED and NEW_PVP_OPPONENTS; player-back group 201.
 // - Friends' gifts: 20 gold each at throne grade 1, TakeGiftsLimit of them a day.
 using System;
@@ -32,9 +35,15 @@ namespace GameServer
         public const int AdvertisingId = 201;
         public const int AdsChestGoodId = 201;
         public const int AdsChestId = 201;
-        public const int AdsChestWatches = 3;
+        public const int AdsChestWatches = 1;
+        public const string AdsChestPrefab = "chestAds";
+        public const string AdsPlacement = "ShopAdsChest";
+        public const int AdsWatchCooldown = 3600;
+        public const int AdsWatchGold = 10;
+        public static readonly RewardPack AdsChestRewards = new RewardPack(null);
         public const int PlayerBackGroup = 201;
         public const int TakeGiftsLimit = 3;
+        public static readonly Dictionary<int, string> OtherPlayersFacebook = new Dictionary<int, string> { { 1001, "100011" }, { 1002, "100012" } };
 
         /// <summary>
         /// Clan emblems: the backs, and the icons with the colours each may take.
@@ -56,6 +65,8 @@ namespace GameServer
         {
             Room hall = Array.Find(Rooms, room => room.Id == ClanHallId);
             files[RoomBundleName(hall)] = RoomBundle(hall);
+            // The ads chest's graphics: one blank prefab in its bundle (as ChestResourcesManager names it).
+            files["assets/chests/" + DeviceUtils.Platform() + "/" + AdsChestPrefab.ToLower() + "_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("GameObject " + AdsChestPrefab);
         }
 
         static partial void SettingsSocial(SettingsEntries settings)
@@ -92,19 +103,19 @@ namespace GameServer
 
             // The ads chest: a video a watch gives gold, AdsChestWatches of them the chest.
             var chestReward = new Reward(Reward.Types.Type.CHEST_REWARD).SetExtension(ChestReward.Ext, new ChestReward(AdsChestId, 1));
-            var goldReward = ResourceReward(ResourceType.GOLD, 10);
+            var goldReward = ResourceReward(ResourceType.GOLD, AdsWatchGold);
             settings.Set(new AdvertisingSettings(
                 new List<AdvertisingOnClient> { new AdvertisingOnClient(AdvertisingOnClient.Types.AdType.IRON_SOURCE, true, null, null) },
-                new List<Advertising> { new Advertising(AdvertisingId, null, "ShopAdsChest", null, 3600, new List<Advertising.Types.WatchRewardsByThrone>
+                new List<Advertising> { new Advertising(AdvertisingId, null, AdsPlacement, null, AdsWatchCooldown, new List<Advertising.Types.WatchRewardsByThrone>
                 {
                     new Advertising.Types.WatchRewardsByThrone(0, new Advertising.Types.MainReward(AdsChestWatches, new List<Reward> { chestReward }), new List<Reward> { goldReward }),
                 }) },
                 null, null, null, null, null, null));
-            settings.Add(SettingsTags.Chests, new Chest(AdsChestId, "LID.Chest.Ads.Name", "LID.Chest.Ads.Description", "chestAds", AdsChestId, null, "chestAds", string.Empty, "chestAds"));
-            settings.Add(SettingsTags.RewardPacks, new ReusableRewardPack(AdsChestId, new RewardPack(null)));
+            settings.Add(SettingsTags.Chests, new Chest(AdsChestId, "LID.Chest.Ads.Name", "LID.Chest.Ads.Description", "chestAds", AdsChestId, null, AdsChestPrefab, string.Empty, "chestAds"));
+            settings.Add(SettingsTags.RewardPacks, new ReusableRewardPack(AdsChestId, AdsChestRewards));
             var adsChest = new ShopGood(AdsChestGoodId, ShopGood.Types.Type.ADS_CHEST, new Resources(new List<Resources.Types.ResourceValue>()),
                     CategoryType.CHEST_CATEGORY, null, null, null, null, null, null)
-                .SetExtension(AdsChestGood.Ext, new AdsChestGood(AdsChestId, 3600, AdsChestWatches, "ShopAdsChest", AdvertisingId, null));
+                .SetExtension(AdsChestGood.Ext, new AdsChestGood(AdsChestId, AdsWatchCooldown, AdsChestWatches, AdsPlacement, AdvertisingId, null));
             settings.Join(typeof(Shop), "_goods", new[] { adsChest });
             settings.Join(typeof(Shop), "_categories", new[] { new CategoryDescription("LID.Shop.Chests", CategoryType.CHEST_CATEGORY) });
         }

@@ -1,9 +1,10 @@
 // Part of the game server stand-in: the social part's answers (clans, clan wars, chat, news and
-// notifications, push settings, accounts, visits and gifts), built from the requests' values and
-// the settings (GameResources.Social.cs). The server's clans are shared by its games: the other
-// players' clans it starts with (Knights, open and at war with Knights of Night, which takes
-// requests) and those its players create; each game's notifications, gifts, push settings and
-// linked accounts are kept for its later answers.
+// notifications, push settings, accounts, friends, visits and gifts, the ads chest), built from the
+// requests' values and the settings (GameResources.Social.cs). The server's clans are shared by its
+// games: the other players' clans it starts with (Knights, open and at war with Knights of Night,
+// which takes requests) and those its players create; each game's notifications, gifts, push
+// settings, linked accounts (beside the other players' own) and watched videos (the ad service's
+// reward callback tells of each) are kept for its later answers.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -50,7 +51,9 @@ namespace GameServer
         private readonly Dictionary<int, int> _giftsTaken = new Dictionary<int, int>();
         private readonly Dictionary<int, List<int>> _giftsSent = new Dictionary<int, List<int>>();
         private readonly Dictionary<int, List<PushNotificationType>> _disabledPushes = new Dictionary<int, List<PushNotificationType>>();
-        private readonly Dictionary<string, int> _linkedAccounts = new Dictionary<string, int>();
+        private readonly Dictionary<string, int> _linkedAccounts = GameResources.OtherPlayersFacebook
+            .ToDictionary(player => AccountKey(new AccountData(player.Value, AccountType.FACEBOOK)), player => player.Key);
+        private readonly Dictionary<int, AdsEntry> _adsWatched = new Dictionary<int, AdsEntry>();
         private readonly Dictionary<int, int> _lastRequestTimes = new Dictionary<int, int>();
 
         private static Dictionary<int, ServerClan> CreateClans()
@@ -135,6 +138,18 @@ namespace GameServer
                         break;
                     case BaseRequest.Types.Type.LINK_GAME:
                         answer = LinkGame(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.FIND_FRIENDS:
+                        answer = FindFriends(request, now);
+                        break;
+                    case BaseRequest.Types.Type.APPLY_ADS_MAIN_REWARD:
+                        answer = ApplyAdsMainReward(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.OPEN_CHEST:
+                        // The ads chest's (the shop's chests are the commerce part's).
+                        if (request.GetExtension(OpenChestRequest.Cmd).ChestId == GameResources.AdsChestId)
+                            answer = new BaseResponse(BaseResponse.Types.Type.OPEN_CHEST_RESULT, request.Number, now)
+                                .SetExtension(OpenChestResponse.Cmd, new OpenChestResponse(GameResources.AdsChestId, Draw(GameResources.AdsChestRewards)));
                         break;
                     case BaseRequest.Types.Type.VISIT_PLAYER:
                         int visited = request.GetExtension(VisitPlayerRequest.Cmd).PlayerId;
@@ -531,6 +546,70 @@ namespace GameServer
                 _linkedAccounts[AccountKey(account)] = gameId;
             return new BaseResponse(BaseResponse.Types.Type.LINK_GAME, request.Number, now).SetExtension(LinkGameResponse.Cmd,
                 new LinkGameResponse(taken ? LinkGameResponse.Types.LinkGameResponseStatus.LINKED_ALREADY : LinkGameResponse.Types.LinkGameResponseStatus.OK, account));
+        }
+
+        /// <summary>
+        /// The players whose games the accounts sent are linked to.
+        /// </summary>
+        private BaseResponse FindFriends(BaseRequest request, int now)
+        {
+            var friends = new List<FindFriendsResponse.Types.SocialFriend>();
+            foreach (FindFriendsRequest.Types.FriendsBySocial social in request.GetExtension(FindFriendsRequest.Cmd).FriendsList)
+            {
+                foreach (string account in social.AccountsList)
+                {
+                    int player;
+                    if (_linkedAccounts.TryGetValue(AccountKey(new AccountData(account, social.AccountType)), out player))
+                        friends.Add(new FindFriendsResponse.Types.SocialFriend(social.AccountType, account, PlayerWithClan(player)));
+                }
+            }
+            return new BaseResponse(BaseResponse.Types.Type.FIND_FRIENDS_RESULT, request.Number, now).SetExtension(FindFriendsResponse.Cmd, new FindFriendsResponse(friends));
+        }
+
+        // ---- rewarded videos --------------------------------------------------------------------
+
+        /// <summary>
+        /// The ad service's callback: the game's player watched a video of the placement. A watch of
+        /// the ads chest's placement counts towards its chest and starts its cooldown; the game is told
+        /// with its next answer (the watch's notification with its reward, and its ads state).
+        /// </summary>
+        private void AdRewarded(int gameId, string placement)
+        {
+            if (placement != GameResources.AdsPlacement)
+                return;
+            int now = Now();
+            lock (_social)
+            {
+                AdsEntry watched;
+                _adsWatched.TryGetValue(gameId, out watched);
+                _adsWatched[gameId] = new AdsEntry(GameResources.AdvertisingId,
+                    new WatchPeriod(watched != null ? watched.WatchPeriod.StartTime : now, (watched != null ? watched.WatchPeriod.WatchCount : 0) + 1, now + GameResources.AdsWatchCooldown),
+                    Math.Min(GameResources.AdsChestWatches, (watched != null ? watched.MainRewardWatchCount : 0) + 1));
+                Notify(gameId, now, Notification.Types.NotificationType.ADS_WATCH, AdsWatchNotification.Ext, new AdsWatchNotification(GameResources.AdvertisingId,
+                    new List<Reward> { GameResources.ResourceReward(ResourceType.GOLD, GameResources.AdsWatchGold) }));
+                Push(gameId, new BaseResponse(BaseResponse.Types.Type.NOTIFICATIONS, null, now)
+                    .SetExtension(NotificationsResponse.Cmd, new NotificationsResponse(new List<Notification> { NotificationsOf(gameId).Last() })));
+                Push(gameId, AdsState(gameId, null, now));
+            }
+        }
+
+        /// <summary>
+        /// The chest of the watches is taken: its watches count anew.
+        /// </summary>
+        private BaseResponse ApplyAdsMainReward(BaseRequest request, int gameId, int now)
+        {
+            AdsEntry watched;
+            if (_adsWatched.TryGetValue(gameId, out watched) && request.GetExtension(ApplyAdsMainRewardRequest.Cmd).AdsId == watched.Id
+                && watched.MainRewardWatchCount >= GameResources.AdsChestWatches)
+                _adsWatched[gameId] = new AdsEntry(watched.Id, watched.WatchPeriod, 0);
+            return AdsState(gameId, request.Number, now);
+        }
+
+        private BaseResponse AdsState(int gameId, int? number, int now)
+        {
+            AdsEntry watched;
+            return new BaseResponse(BaseResponse.Types.Type.ADS_STATE, number, now).SetExtension(AdsStateResponse.Cmd,
+                new AdsStateResponse(new AdsState(_adsWatched.TryGetValue(gameId, out watched) ? new List<AdsEntry> { watched } : new List<AdsEntry>())));
         }
 
         // ---- visits and gifts ------------------------------------------------------------------------------

@@ -119,6 +119,13 @@ namespace GameServer
                 return;
             }
 
+            if (context.Request.HttpMethod == "GET" && path == IronSource.RewardCallbackPath)
+            {
+                // The ad service's server: a user watched a rewarded video.
+                AdRewarded(int.Parse(context.Request.QueryString["userId"]), context.Request.QueryString["placement"]);
+                return;
+            }
+
             byte[] body = ReadBody(context.Request);
             var request = new BaseRequest(CodedInputStream.CreateInstance(body), Registry);
             Write(context, RespondToPack(request).ToByteArray());

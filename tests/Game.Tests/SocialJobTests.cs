@@ -280,46 +280,84 @@ namespace Game.Tests
             _game.BackToCastle();
         }
 
+        /// <summary>
+        /// The account a sign-in handed on linked to the game: the link confirmation the game offers
+        /// for an account of no game is confirmed (none is offered once the account is linked).
+        /// </summary>
+        private void Link(AccountType type)
+        {
+            Assert.True(_game.StepUntil(() => BootedGame.Dialog<AccountsDialogConfirmLink>() != null || AccountsManager.Instance.GetLinkedAccount(type) != null, 100));
+            var confirm = BootedGame.Dialog<AccountsDialogConfirmLink>();
+            if (confirm != null)
+            {
+                confirm.OnConfirmClick();
+            }
+            Assert.True(_game.StepUntil(() => AccountsManager.Instance.GetLinkedAccount(type) != null, 100), type + " linked");
+        }
+
         [Fact]
-        public void Accounts_FacebookSignInCancelled_AccountLinkedWhereTheFlowReachesIt()
+        public void Accounts_FacebookAndGooglePlaySignedInAndLinked_AnotherFacebookAccountRefused()
         {
             Press(ButtonType.Settings);
             BootedGame.Dialog<SettingsDialog>().OnAccountsClick();
             _game.Step(5);
-            BootedGame.Dialog<AccountsDialogLinkage>().OnFacebookClick();
-            _game.Step(30);
-            Assert.Empty(AccountsManager.Instance.LinkedAccounts);
+            var accounts = BootedGame.Dialog<AccountsDialogLinkage>();
+            accounts.OnFacebookClick();
+            Link(AccountType.FACEBOOK);
+            accounts.OnAccountsClick();
+            Link(AccountsManager.GetBindedAccountType());
 
-            // What a facebook sign-in hands on: an account of no game is offered to be linked.
-            CheckAccountsCommand.Send("social-test-facebook", AccountType.FACEBOOK, CheckAccountsCommand.SendContext.UserAction);
-            Assert.True(_game.StepUntil(() => BootedGame.Dialog<AccountsDialogConfirmLink>() != null, 100));
-            BootedGame.Dialog<AccountsDialogConfirmLink>().OnConfirmClick();
-            Assert.True(_game.StepUntil(() => AccountsManager.Instance.IsLinkedAccount(AccountType.FACEBOOK, "social-test-facebook"), 100));
+            // Another facebook account while one is linked: refused with the game's message.
+            int linked = AccountsManager.Instance.LinkedAccounts.Count;
+            CheckAccountsCommand.Send("social-test-other-facebook", AccountType.FACEBOOK, CheckAccountsCommand.SendContext.UserAction);
+            Assert.True(_game.StepUntil(() => BootedGame.Dialog<SimpleDialog>() != null, 100));
+            Assert.Equal("LID.CheckAccounts.LinkedToOtherFB.Title", BootedGame.Field<UnityEngine.UI.Text>(BootedGame.Dialog<SimpleDialog>(), "_labelText").text);
+            Assert.Null(BootedGame.Dialog<AccountsDialogConfirmLink>());
+            Assert.Equal(linked, AccountsManager.Instance.LinkedAccounts.Count);
             _game.BackToCastle();
         }
 
+        /// <summary>
+        /// The ads chest's Watch (its info dialog's button), from the castle.
+        /// </summary>
+        private void PressAdsChest(AdsChestGoodEntity chest)
+        {
+            _game.BackToCastle();
+            chest.TryPurchase();
+            _game.Step(5);
+            BootedGame.Dialog<AdsChestContentInfoDialog>().OnButtonClick();
+        }
+
         [Fact]
-        public void Ads_ChestOfferedInTheShop_AnsweredNotAvailable()
+        public void Ads_ChestEarnedByItsVideoAndClaimed_RefusedWhileItCoolsDown()
         {
             Press(ButtonType.Shop);
             var chest = ShopManager.GetShop<NormalShop>().GetShopGoods().OfType<AdsChestGoodEntity>().Single();
-            chest.TryPurchase();
+            Assert.Equal(AdsChestGoodEntity.AdsChestState.CanWatch, chest.State);
+            // The video plays; the server, told by the ad service, answers the game's next request.
+            PressAdsChest(chest);
+            Assert.True(_game.StepUntil(() => chest.State == AdsChestGoodEntity.AdsChestState.CanClaimChest, 100));
+            PressAdsChest(chest);
+            Assert.True(_game.StepUntil(() => chest.State == AdsChestGoodEntity.AdsChestState.UnderCooldown && BootedGame.Dialog<OpenChestDialog>() != null, 300));
+            BootedGame.Dialog<OpenChestDialog>().ContinueClick();
+            Assert.True(_game.StepUntil(() => BootedGame.Dialog<OpenChestDialog>() == null, 300));
+            PressAdsChest(chest);
             _game.Step(5);
-            var info = BootedGame.Dialog<AdsChestContentInfoDialog>();
-            Assert.Equal(AdsChestGoodEntity.AdsChestState.NotAvailable, chest.State);
-            info.OnButtonClick();
-            _game.Step(5);
-            Assert.Contains("LID.Shop.AdsChest.NotAvailable", BootedGame.Messages());
+            Assert.Contains("LID.Shop.AdsChest.CooldownNotification", BootedGame.Messages());
             _game.BackToCastle();
         }
 
         [Fact]
-        public void Friends_GiftTaken_PlayerVisitedAndBackHome()
+        public void Friends_FacebookFriendsWhoPlayListed_GiftTaken_PlayerVisitedAndBackHome()
         {
             Press(ButtonType.Rating);
             BootedGame.Dialog<RatingAndFriendsDialog>().SelectTab(RatingAndFriendsDialog.PageType.Friends);
             _game.Step(5);
-            Assert.NotNull(Object.FindObjectsOfType(typeof(FriendsPage), false).SingleOrDefault());
+            // Logged in with Facebook, its account linked: the friends who play come.
+            ((FriendsPage) Object.FindObjectsOfType(typeof(FriendsPage), false).Single()).OnFacebookLoginClick();
+            Link(AccountType.FACEBOOK);
+            var friends = Main.Instance.Session.FriendsManager;
+            Assert.True(_game.StepUntil(() => friends.Friends.Any(friend => friend.FriendInfo.Character.Id != Sh.Game.Id), 100));
             _game.BackToCastle();
 
             var cid = new OtherPlayer(_game, "social-test-cid");
