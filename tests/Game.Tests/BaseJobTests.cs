@@ -122,33 +122,36 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The game's log of this session, as its error handler keeps it (requests sent, answers
-        /// handled).
+        /// The game's log of this session since the mark, as its error handler keeps it (requests
+        /// sent, answers handled), over the files it has begun since.
         /// </summary>
-        private static string SessionLog()
+        private static string LogSince(string mark)
         {
             Type handler = typeof(Main).Assembly.GetType("Sh.ErrorHandler");
             object instance = handler.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
             object flusher = BootedGame.Field<object>(instance, "_fileLogFlusher");
-            return (string) flusher.GetType().GetMethod("GetCurSessionLog").Invoke(flusher, null);
+            string log = (string) flusher.GetType().GetMethod("GetFullSessionsLog").Invoke(flusher, null);
+            return log.Substring(log.LastIndexOf(mark, StringComparison.Ordinal));
+        }
+
+        private static int _marks;
+
+        /// <summary>
+        /// A mark written into the game's log now.
+        /// </summary>
+        private static string Mark()
+        {
+            string mark = "test mark " + ++_marks;
+            Debug.Log(mark);
+            return mark;
         }
 
         /// <summary>
-        /// Where the game's log of this session stands now.
+        /// How many requests of the type the game has sent since the mark.
         /// </summary>
-        private static int Mark()
+        private static int SentSince(string mark, string requestType)
         {
-            return SessionLog().Length;
-        }
-
-        /// <summary>
-        /// How many requests of the type the game has sent since the mark (the log may have begun
-        /// a new file meanwhile).
-        /// </summary>
-        private static int SentSince(int mark, string requestType)
-        {
-            string log = SessionLog();
-            return Regex.Matches(log.Substring(log.Length < mark ? 0 : mark), "type: " + requestType + @"\s+number").Count;
+            return Regex.Matches(LogSince(mark), "type: " + requestType + @"\s+number").Count;
         }
 
         /// <summary>
@@ -173,7 +176,8 @@ namespace Game.Tests
         {
             RoomBase storage = RoomOf(RoomType.STORAGE);
             RoomBase barracks = RoomOf(RoomType.BARRACKS);
-            int gold = Gold, mark = Mark();
+            int gold = Gold;
+            string mark = Mark();
 
             Upgrade(storage);
             Assert.Equal(2, storage.Room.Grade);
@@ -194,7 +198,8 @@ namespace Game.Tests
         public void RoomBoughtFromTheShopIsPlacedAndFinished()
         {
             _game.BackToCastle(3);
-            int rooms = Location.Rooms.Count(), mark = Mark();
+            int rooms = Location.Rooms.Count();
+            string mark = Mark();
             // The shop card's click.
             RoomGoodEntity good = DataHelper.Shop.GetAllGoods().OfType<RoomGoodEntity>().First();
             good.TryPurchase();
@@ -261,13 +266,13 @@ namespace Game.Tests
                 .Select(room => room.Room.Id + " g" + room.Room.Grade + " s" + room.Room.StackSize + " at " + room.transform.position).OrderBy(line => line));
             string copiesLayout = layout(Location.Rooms.GetFakeRooms());
 
-            int mark = Mark();
+            string mark = Mark();
             editor.Apply();
             Assert.False(editor.IsActive);
             Assert.Equal(spot, workshop.transform.position);
             Assert.Equal(copiesLayout, layout(Location.Rooms));
             WaitFor(() => SentSince(mark, "APPLY_EDITOR_CHANGES") == 1, 5);
-            string request = SessionLog().Substring(mark);
+            string request = LogSince(mark);
             Assert.Matches(@"\bstack \{", request);
             Assert.Matches(@"\bunstack \{", request);
             _game.BackToCastle(3);
@@ -293,7 +298,7 @@ namespace Game.Tests
 
             // Dragged from the gate into the training room, where it trains.
             RoomBase training = RoomOf(RoomType.TRAINING);
-            int mark = Mark();
+            string mark = Mark();
             Drag(settler, training.GetCenter());
             Assert.True(settler != null && !settler.InQueue);
             Assert.Contains(settler, training.GetWorkers());
@@ -324,7 +329,8 @@ namespace Game.Tests
             // A stored sword dropped on a unit.
             Unit unit = RoomOf(RoomType.BARRACKS).GetWorkers().First();
             var sword = Location.Storage.Equipments.First(equipment => equipment.Description.Type == EquipmentType.WEAPON_EQUIPMENT);
-            int swords = Location.Storage.Equipments.Count(equipment => equipment.Description.Id == sword.Description.Id), mark = Mark();
+            int swords = Location.Storage.Equipments.Count(equipment => equipment.Description.Id == sword.Description.Id);
+            string mark = Mark();
             MoveEquipmentToUnitOperator.Perform(unit, sword, 1);
             Assert.NotNull(unit.GetEquipmentContainer().FindEquipment(EquipmentType.WEAPON_EQUIPMENT));
             Assert.Equal(swords - 1, Location.Storage.Equipments.Count(equipment => equipment.Description.Id == sword.Description.Id));
@@ -367,7 +373,8 @@ namespace Game.Tests
         {
             _game.BackToCastle(3);
             ObstacleBase obstacle = Location.Obstacles.GetAllObstacles().First();
-            int count = Location.Obstacles.GetAllObstacles().Count, gold = Gold, mark = Mark();
+            int count = Location.Obstacles.GetAllObstacles().Count, gold = Gold;
+            string mark = Mark();
             // The selected obstacle's remove button.
             new ObstacleWorkHelper(obstacle.gameObject).RemoveObstacle();
             Assert.Equal(gold - obstacle.Obstacle.RemovePrice.ValuesList[0].Value, Gold);
