@@ -333,8 +333,8 @@ namespace GameServer
         private const string MainTheme = "ambience";
 
         /// <summary>
-        /// Castle customization: every category has its default item (id 1), which a new castle
-        /// shows.
+        /// Castle customization: every category has its default item (id 1), free (no obtain rule),
+        /// which a new castle shows.
         /// </summary>
         private static CustomizeCastleSettings CreateCustomizeCastle()
         {
@@ -342,7 +342,7 @@ namespace GameServer
             foreach (CustomizeCastleType type in Enum.GetValues(typeof(CustomizeCastleType)))
             {
                 var item = (CustomizeCastleItemInfo) Filled(typeof(CustomizeCastleItemInfo), 1, new HashSet<Type>(),
-                    new Dictionary<string, object> { { "_id", 1 }, { "_textureName", CustomizeAssetName }, { "_prefabName", CustomizeAssetName }, { "_battlePrefabName", CustomizeAssetName } });
+                    new Dictionary<string, object> { { "_id", 1 }, { "_obtainRules", null }, { "_textureName", CustomizeAssetName }, { "_prefabName", CustomizeAssetName }, { "_battlePrefabName", CustomizeAssetName } });
                 categories.Add(new CustomizeCastleCategory(type, "LID.Customize." + type, new List<CustomizeCastleItemInfo> { item }));
             }
             return new CustomizeCastleSettings(1, categories, null, null);
