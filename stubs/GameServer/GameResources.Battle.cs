@@ -65,7 +65,8 @@ namespace GameServer
         };
 
         /// <summary>
-        /// The melee attack: the nearest enemy within 1.5, once a second.
+        /// The melee attack: the nearest enemy within 1.5, once a second; its one damage grade is
+        /// the sword's blow.
         /// </summary>
         public static readonly Ability[] Abilities = { MeleeAttack(MeleeAttackId) };
 
@@ -75,7 +76,10 @@ namespace GameServer
             var attack = new Ability(id, Ability.Types.Type.DEFAULT_ATTACK, 0, 1f, new List<TargetSettings> { nearestEnemy }, 1.5f,
                 null, 1f, null, null, null, null, null, null, "LID.Ability.MeleeAttack", null, null, null, null, null, null, null, null, null, null,
                 null, null, null, null, null, null, null, null, null, null, null, null, null, null, null);
-            attack.SetExtension(DefaultAttackAbility.Ext, new DefaultAttackAbility(null, null, null, null, null));
+            attack.SetExtension(DefaultAttackAbility.Ext, new DefaultAttackAbility(new List<VariableDamageGroup>
+            {
+                new VariableDamageGroup(new List<VariableDamage> { new VariableDamage(DamageType.PHYSICAL, new IntRange(10, 12)) }),
+            }, null, null, null, null));
             return attack;
         }
 
