@@ -7,7 +7,9 @@
 //   costs BarracksUpgradeGold, more than a new castle holds), 3 training (fighter), 4 production
 //   (gold), 5 living room (grade 2 in LivingBuildTime s), 6 workshop, 8 storage (gold and food,
 //   grade 2 instant); 7 hospital, sold in the shop (good HospitalGood), built in HospitalBuildTime
-//   s. Each throne grade allows one room of each article of the castle (other parts' too).
+//   s. Each throne grade allows one room of each article of the castle (other parts' too), two
+//   storages: the castle holds a second storage (room SecondStorageId) beside the rooms, and two
+//   storages stack (a storage of stack size 2 beside size 1).
 // - Resources: GOLD, FOOD, DIAMOND described (diamonds unlimited); the new castle holds StartGold,
 //   StartFood, StartDiamonds.
 // - Units: the kind of unit UnitKind (generated unit 1) with the stats StatsOfUnits; the new
@@ -16,6 +18,9 @@
 // - Equipment: 1 sword, 2 shield (tiers 1, 2), one of each in the new castle's storage; the
 //   workshop crafts both.
 // - Obstacles: 1 stone, 2 tree (one cell, removed in 2 s for 10 gold).
+// - The hero (HeroSettings): the throne's grade 2 brings it once the player has won a point of
+//   the default zone; one constellation (HeroConstellationId) holding one relic (HeroRelicId) that
+//   gives the hero the melee attack; one slot, where a new hero wears it.
 // - Tutorials: 2 starts and ends as the game's init completes, when no window is open yet, so it
 //   closes and blocks nothing the player opens later; 3 starts when the throne reaches grade 2
 //   and closes the windows open then. One step each, which ends once no window is open.
@@ -56,6 +61,7 @@ namespace GameServer
         public const int StorageUpgradeGold = 100;
         public const int LivingBuildTime = 2;
         public const int CraftSeconds = 2;
+        public const int SecondStorageId = 9;
 
         /// <summary>
         /// Seconds between two productions of a production room.
@@ -83,10 +89,10 @@ namespace GameServer
         /// A room of the base part: its grade, its build time, the price of its next grade, how
         /// many units work in it, and its type's own part.
         /// </summary>
-        private static Room BaseRoom(int id, Room.Types.Type type, int grade, string name, int buildTime, int upgradeGold, int maxWorkers)
+        private static Room BaseRoom(int id, Room.Types.Type type, int grade, string name, int buildTime, int upgradeGold, int maxWorkers, int stackSize = 1)
         {
             string lid = "LID.Room." + name;
-            var room = new Room(id, type, 1, grade, lid + ".Name", buildTime, name, lid + ".LongDescription", lid + ".ShortDescription", 0,
+            var room = new Room(id, type, stackSize, grade, lid + ".Name", buildTime, name, lid + ".LongDescription", lid + ".ShortDescription", 0,
                 upgradeGold == 0 ? new Resources(new List<Resources.Types.ResourceValue>()) : Price(ResourceType.GOLD, upgradeGold), RoomCellSize, maxWorkers, false, name, null, null, null, null, null);
             switch (type)
             {
@@ -119,8 +125,8 @@ namespace GameServer
 
         /// <summary>
         /// The rooms of the settings beside the castle's first grades: the throne's grades up to
-        /// MaxThroneGrade, the barracks' second, the hospital. A room's upgrade price is its
-        /// current grade's UpgradePrice.
+        /// MaxThroneGrade, the barracks' second, two storages stacked, the hospital. A room's
+        /// upgrade price is its current grade's UpgradePrice.
         /// </summary>
         public static readonly Room[] FurtherRooms = Enumerable.Range(2, MaxThroneGrade - 1)
             .Select(grade => BaseRoom(1, Room.Types.Type.THRONE, grade, "Throne", 0, grade < MaxThroneGrade ? ThroneUpgradeGold : 0, 0))
@@ -129,6 +135,7 @@ namespace GameServer
                 BaseRoom(2, Room.Types.Type.BARRACKS, 2, "Barracks", 60, 0, BarracksPlaces + 1),
                 BaseRoom(LivingId, Room.Types.Type.LIVING_ROOM, 2, "Living", LivingBuildTime, 0, 2),
                 BaseRoom(StorageId, Room.Types.Type.STORAGE, 2, "Storage", 0, 0, 0),
+                BaseRoom(StorageId, Room.Types.Type.STORAGE, 1, "Storage", 0, StorageUpgradeGold, 0, 2),
                 BaseRoom(HospitalId, Room.Types.Type.HOSPITAL, 1, "Hospital", HospitalBuildTime, 0, 0),
             }).ToArray();
 
@@ -312,6 +319,34 @@ namespace GameServer
             }
         }
 
+        public const int HeroConstellationId = 1;
+        public const int HeroRelicId = 1;
+
+        /// <summary>
+        /// The hero: it comes once the player has won a point of the default zone (the throne's
+        /// construction then brings it); one constellation, its tokens the warrior's, holding one
+        /// relic of one level whose effect is the melee attack (the battle part's); one default
+        /// slot, where a new hero wears the relic.
+        /// </summary>
+        public static readonly Hero HeroSettings = new Hero("LID.Hero.DefaultName", new List<Restriction>
+        {
+            new Restriction(Restriction.Types.Type.PVE_COMPLETED_COUNT, null, "LID.Hero.Restriction").SetExtension(PveCompletedCountRestriction.Ext, new PveCompletedCountRestriction(ZoneId, 1)),
+        }, new List<Constellation>
+        {
+            new Constellation(HeroConstellationId, "LID.Hero.Constellation", ResourceType.HERO_TOKEN_WARRIOR, new IntColor(255, 255, 255, null),
+                new IntColor(0, 0, 0, null), new ConstellationMapView(1, null, null, null), "LID.Hero.Tokens", "warrior", new List<ConstellationItem>
+                {
+                    new ConstellationItem(HeroRelicId, ConstellationItem.Types.Type.RELIC, "LID.Hero.Relic", "relic", "LID.Hero.Relic.Description", new Pair(0, 0),
+                        new List<ConstellationItemLevelInfo>
+                        {
+                            new ConstellationItemLevelInfo(1, Price(ResourceType.HERO_TOKEN_WARRIOR, 10), 10, new ConstellationEffect(ConstellationEffect.Types.Type.OBJECT_ABILITY)
+                                .SetExtension(ObjectAbilityEffect.Ext, new ObjectAbilityEffect(new AbilityRef(MeleeAttackId, 1), new ObjectAbilityUsage(ObjectAbilityUsageType.NO_SPECIAL_USAGE, null, null))), null),
+                        }).SetExtension(Relic.Ext, new Relic(Hero.Types.SlotType.DEFAULT, Price(ResourceType.GOLD, 10),
+                        new List<Relic.Types.CardsByLevel> { new Relic.Types.CardsByLevel(1, 1) }, "LID.Hero.Relic.Usage")),
+                }),
+        }, new List<Hero.Types.SlotCount> { new Hero.Types.SlotCount(Hero.Types.SlotType.DEFAULT, 1) },
+            new Hero.Types.InitialState(new List<Hero.Types.InitialItem> { new Hero.Types.InitialItem(HeroRelicId, 1, 0) }));
+
         static partial void SettingsBase(SettingsEntries settings)
         {
             foreach (Room room in FurtherRooms)
@@ -320,18 +355,18 @@ namespace GameServer
             }
 
             // What each throne grade allows: one room of each article of the castle and the
-            // hospital; the throne up to its last grade, the others up to grade 2.
+            // hospital, two storages; the throne up to its last grade, the others up to grade 2.
             List<int> articles = Rooms.Select(room => room.Id).Concat(new[] { HospitalId }).Distinct().ToList();
             for (int level = 1; level <= MaxThroneGrade; level++)
             {
                 settings.Add(SettingsTags.ThroneRoom, new ThroneRoomRestriction(level, null,
-                    articles.Select(id => new RoomLimits(id, 1, id == 1 ? MaxThroneGrade : 2)).ToList()));
+                    articles.Select(id => new RoomLimits(id, id == StorageId ? 2 : 1, id == 1 ? MaxThroneGrade : 2)).ToList()));
             }
 
-            // The castle's bounds at each throne grade: the ground row holds every castle room, a
-            // free spot for one more and the obstacles' cells; a few rows above it.
+            // The castle's bounds at each throne grade: the ground row holds every castle room, the
+            // second storage, a free spot for one more and the obstacles' cells; a few rows above it.
             settings.Set(new LocationBounds(0, 0, 0, Enumerable.Range(1, MaxThroneGrade)
-                .Select(grade => new LocationBounds.Types.SizeFromThroneDependency(grade, (Rooms.Length + 2) * RoomCellSize, 6)).ToList()));
+                .Select(grade => new LocationBounds.Types.SizeFromThroneDependency(grade, (Rooms.Length + 3) * RoomCellSize, 6)).ToList()));
             // One happiness scale grade over the whole range; at each throne grade one point lost
             // an hour while online.
             settings.Set(new Happiness(0, 100,
@@ -352,7 +387,8 @@ namespace GameServer
             }
             settings.Set(new UnitsSettings(60, new List<GeneratedUnit> { UnitKind }));
 
-            foreach (ResourceType type in new[] { ResourceType.GOLD, ResourceType.FOOD, ResourceType.DIAMOND })
+            settings.Set(HeroSettings);
+            foreach (ResourceType type in new[] { ResourceType.GOLD, ResourceType.FOOD, ResourceType.DIAMOND, ResourceType.HERO_TOKEN_WARRIOR })
             {
                 string lid = "LID.Resource." + type;
                 settings.Add(SettingsTags.Resources, new ResourceDescription(type, lid + ".Name", type.ToString().ToLower(), 0,

@@ -1,8 +1,9 @@
 // Part of the game server stand-in: the base and units part's answers (rooms bought and upgraded,
 // crafts, trainings, obstacles, the tutorials' steps) and the new player's castle: builders,
-// resources, units, the stored equipment and obstacles (the settings: GameResources.Base.cs). The
-// castle has no hero: the game puts a hero in the throne room, where it walks over the room's
-// middle, and a tap on a hero is taken before a tap on the room under it.
+// resources, units, the stored equipment and obstacles (the settings: GameResources.Base.cs). A new
+// castle has no hero yet: heroes are enabled, so the game creates the hero as the settings start it
+// when the throne reaches grade 2 after a won PvE point, and puts it in the throne room, where it
+// walks over the room's middle; a tap on a hero is taken before a tap on the room under it.
 // Per game it keeps only what a later answer reads: the tutorials' steps (sent back as
 // TUTORIAL_STATE just before the location), the rooms under construction (ROOM_CONSTRUCTED pushed
 // when each is done; a living room that houses more units brings as many settlers, NEW_UNITS) and
@@ -57,6 +58,18 @@ namespace GameServer
 
         static partial void LocationBase(NewLocation location, int now)
         {
+            // The second storage stands right of the first (they stack), the rooms after it one
+            // room further right.
+            RoomEntry storage = location.Rooms.First(room => room.RoomId == GameResources.StorageId);
+            for (int i = 0; i < location.Rooms.Count; i++)
+            {
+                RoomEntry room = location.Rooms[i];
+                if (room.Y == storage.Y && room.X > storage.X)
+                {
+                    location.Rooms[i] = new RoomEntry(room.Id, room.RoomId, room.Size, room.Grade, room.X + GameResources.RoomCellSize, room.Y, room.CreateTime, room.BuildState);
+                }
+            }
+            location.Rooms.Add(new RoomEntry(GameResources.SecondStorageId, storage.RoomId, storage.Size, storage.Grade, storage.X + GameResources.RoomCellSize, storage.Y, now, storage.BuildState));
             location.WorkersCount = NewCastleWorkers;
             // The training room's state: nobody trains yet.
             foreach (RoomEntry room in location.Rooms.Where(room => room.RoomId == GameResources.TrainingId))
@@ -77,9 +90,8 @@ namespace GameServer
             {
                 location.StoredItems.Add(new Sh.ServerInteraction.StoredItem(EquipmentItem(equipment), location.StoredItems.Count, 1));
             }
-            // Two obstacles on the ground row right of the castle's rooms, past a room's free spot,
-            // a cell apart.
-            int freeX = GameResources.Rooms.Length * GameResources.RoomCellSize + GameResources.RoomCellSize;
+            // Two obstacles right of the castle's rooms, past a room's free spot, a cell apart.
+            int freeX = (GameResources.Rooms.Length + 2) * GameResources.RoomCellSize;
             location.Obstacles.Add(new ObstacleEntry(1, 1, freeX, 0, null));
             location.Obstacles.Add(new ObstacleEntry(2, 2, freeX + 2, 0, null));
         }
@@ -197,7 +209,7 @@ namespace GameServer
 
         /// <summary>
         /// The room of the settings that the game's room is: as built or upgraded, else as the new
-        /// castle has it (its room ids are the rooms' article ids); null for an unknown room.
+        /// castle has it; null for an unknown room.
         /// </summary>
         private Room RoomOf(int gameId, int roomId)
         {
@@ -209,7 +221,8 @@ namespace GameServer
                     return rooms[roomId];
                 }
             }
-            return GameResources.Rooms.FirstOrDefault(room => room.Id == roomId);
+            RoomEntry entry = NewCastle.Value.RoomsList.FirstOrDefault(room => room.Id == roomId);
+            return entry == null ? null : GameResources.FindRoom(entry.RoomId, entry.Grade);
         }
 
         /// <summary>

@@ -287,7 +287,7 @@ namespace GameServer
                             new List<AccountData>(), authorization.Locale));
                 case BaseRequest.Types.Type.RELOAD_GAME:
                     // A new player's location: the game's defaults, the player's character named
-                    // after the game id.
+                    // after the game id, heroes enabled.
                     // The parts' pushes follow it.
                     int id = GameIdOf(sessionId);
                     var offers = new List<OfferState>();
@@ -298,7 +298,7 @@ namespace GameServer
                             .SetExtension(LocationResponse.Cmd, new LocationResponse(CreateLocation(now), now,
                                 new Character(id, "Player" + id, 1, 0, 1, null, true, 0), PlayerExtendedInfo.DefaultInstance,
                                 offers, new List<PeriodicGoodCooldownEntry>(), SimpleShopEntry.DefaultInstance, new List<int>(),
-                                CustomizeCastleState.DefaultInstance, ABTestState.DefaultInstance, false)),
+                                CustomizeCastleState.DefaultInstance, ABTestState.DefaultInstance, true)),
                     };
                     withLocation.Add(CreateTravelMap(id, now, null));
                     PushesBase(id, now, withLocation);
