@@ -87,6 +87,30 @@ namespace GameServer
                         .SetExtension(FestivalContentStateByTypeResponse.Cmd, new FestivalContentStateByTypeResponse(content.FestivalId,
                             FestivalContentStates(now).Where(state => state.Type == content.ContentType).ToList()));
                     break;
+                case BaseRequest.Types.Type.PING:
+                    RandomEventOnIdle(gameId, request.Number, now);
+                    break;
+                case BaseRequest.Types.Type.ACCEPT_RANDOM_EVENT:
+                    lock (_randomEvents)
+                    {
+                        RandomEventState accepted;
+                        if (_randomEvents.TryGetValue(gameId, out accepted) && accepted.Id == request.GetExtension(AcceptRandomEventRequest.Cmd).Id)
+                        {
+                            accepted.Accepted = true;
+                        }
+                    }
+                    break;
+                case BaseRequest.Types.Type.RESOLVE_RANDOM_EVENT:
+                    ResolveRandomEventRequest resolved = request.GetExtension(ResolveRandomEventRequest.Cmd);
+                    lock (_randomEvents)
+                    {
+                        RandomEventState state;
+                        if (_randomEvents.TryGetValue(gameId, out state) && state.Id == resolved.Id)
+                        {
+                            state.Rooms.Remove(resolved.RoomId);
+                        }
+                    }
+                    break;
                 case BaseRequest.Types.Type.LEAVE_TOURNEY:
                     lock (_tourneys) _tourneys.Remove(gameId);
                     answer = Pack(new[] { new BaseResponse(BaseResponse.Types.Type.STATUS, request.Number, now), TourneyStatePush(gameId, now) });
@@ -101,6 +125,15 @@ namespace GameServer
             pushes.Add(CoopStateAnswer(gameId, now, null));
             pushes.Add(PortalState(gameId, now, null));
             AddFestivalState(now, pushes);
+            // The random event on the rooms not yet resolved, as the game accepted it.
+            lock (_randomEvents)
+            {
+                RandomEventState state;
+                if (_randomEvents.TryGetValue(gameId, out state) && state.Rooms.Count > 0)
+                {
+                    pushes.Add(RandomEvent(state, now));
+                }
+            }
         }
 
         partial void TravelMapEvents(int gameId, int now, NewTravelMap map)
@@ -527,6 +560,61 @@ namespace GameServer
                 new FestivalContentState(FestivalContentType.TRAVEL_ZONE).SetExtension(FestivalTravelZoneState.Ext,
                     new FestivalTravelZoneState(GameResources.FestivalZoneId, now - now % 86400 + 86400)),
             };
+        }
+
+        // ---- Random events -------------------------------------------------------------------
+
+        /// <summary>
+        /// A game's random event: the rooms it is on that were not yet resolved, and whether the
+        /// game accepted it.
+        /// </summary>
+        private class RandomEventState
+        {
+            public int Id;
+            public List<int> Rooms;
+            public bool Accepted;
+        }
+
+        private readonly Dictionary<int, RandomEventState> _randomEvents = new Dictionary<int, RandomEventState>();
+
+        /// <summary>
+        /// Per game: the number of its last ping.
+        /// </summary>
+        private readonly Dictionary<int, int> _lastPings = new Dictionary<int, int>();
+
+        /// <summary>
+        /// A game that sends a ping right after its last one (no command between them) is idle on
+        /// its castle: the settings' random event comes, once, with the next answer, on the castle's
+        /// first room where units work and its first room where none work.
+        /// </summary>
+        private void RandomEventOnIdle(int gameId, int number, int now)
+        {
+            RandomEventState state;
+            lock (_randomEvents)
+            {
+                int last;
+                bool idle = _lastPings.TryGetValue(gameId, out last) && last == number - 1;
+                _lastPings[gameId] = number;
+                if (!idle || _randomEvents.ContainsKey(gameId))
+                {
+                    return;
+                }
+                Sh.ServerInteraction.Location castle = NewCastle.Value;
+                var worked = new HashSet<int>(castle.UnitsList.Where(unit => unit.HasWorkingRoomId).Select(unit => unit.WorkingRoomId));
+                state = new RandomEventState
+                {
+                    Id = 1,
+                    Rooms = new List<int> { castle.RoomsList.First(room => worked.Contains(room.Id)).Id, castle.RoomsList.First(room => !worked.Contains(room.Id)).Id },
+                };
+                _randomEvents[gameId] = state;
+            }
+            Push(gameId, RandomEvent(state, now));
+        }
+
+        private static BaseResponse RandomEvent(RandomEventState state, int now)
+        {
+            return new BaseResponse(BaseResponse.Types.Type.RANDOM_EVENT, null, now)
+                .SetExtension(RandomEventResponse.Cmd, new RandomEventResponse(state.Id, GameResources.RandomEventId, state.Accepted, new List<int>(state.Rooms)));
         }
 
         // ---- Players' top -------------------------------------------------------------------
