@@ -148,7 +148,10 @@ namespace GameServer
                     var open = GameResources.Commerce.FestivalLottery.ThroneGradePrizesList[0].PrizesList
                         .Where(prize => state.Prizes.First(each => each.PrizeId == prize.Id).GivenCount < prize.MaxReceiveCount).ToList();
                     int won;
-                    lock (_random) won = open[_random.Next(open.Count)].Id;
+                    lock (_random)
+                    {
+                        won = open[_random.Next(open.Count)].Id;
+                    }
                     int index = state.Prizes.FindIndex(each => each.PrizeId == won);
                     LotteryStateResponse.Types.LotteryPrizeEntry prize = state.Prizes[index];
                     state.Prizes[index] = new LotteryStateResponse.Types.LotteryPrizeEntry(won, prize.GeneratedReward, null, prize.GivenCount + 1);
@@ -290,7 +293,10 @@ namespace GameServer
             if (weighted.Count > 0)
             {
                 int roll;
-                lock (_random) roll = _random.Next(weighted.Sum(element => element.Weight));
+                lock (_random)
+                {
+                    roll = _random.Next(weighted.Sum(element => element.Weight));
+                }
                 drawn.Add(weighted.First(element => (roll -= element.Weight) < 0));
             }
             foreach (RewardElement element in drawn)

@@ -61,7 +61,10 @@ namespace GameServer
                     answer = FindCoopRandomPlayer(request, gameId, now);
                     break;
                 case BaseRequest.Types.Type.FINISH_COOP:
-                    lock (_coops) _coops.Remove(gameId);
+                    lock (_coops)
+                    {
+                        _coops.Remove(gameId);
+                    }
                     answer = CoopStateAnswer(gameId, now, request.Number);
                     break;
                 case BaseRequest.Types.Type.GET_ACTIVE_COOP_DETAILS:
@@ -112,7 +115,10 @@ namespace GameServer
                     }
                     break;
                 case BaseRequest.Types.Type.LEAVE_TOURNEY:
-                    lock (_tourneys) _tourneys.Remove(gameId);
+                    lock (_tourneys)
+                    {
+                        _tourneys.Remove(gameId);
+                    }
                     answer = Pack(new[] { new BaseResponse(BaseResponse.Types.Type.STATUS, request.Number, now), TourneyStatePush(gameId, now) });
                     break;
             }
@@ -332,7 +338,10 @@ namespace GameServer
         /// </summary>
         private BaseResponse StartCrusade(BaseRequest request, int gameId, int now)
         {
-            lock (_crusades) _crusades[gameId] = request.GetExtension(StartCrusadeRequest.Cmd).UnitIdsList.ToList();
+            lock (_crusades)
+            {
+                _crusades[gameId] = request.GetExtension(StartCrusadeRequest.Cmd).UnitIdsList.ToList();
+            }
             return Pack(new[] { CrusadeStateAnswer(gameId, now, request.Number), CrusadeShortStateAnswer(gameId, now, null) });
         }
 
@@ -343,7 +352,10 @@ namespace GameServer
         private BaseResponse CrusadeStateAnswer(int gameId, int now, int? number)
         {
             List<int> squad;
-            lock (_crusades) _crusades.TryGetValue(gameId, out squad);
+            lock (_crusades)
+            {
+                _crusades.TryGetValue(gameId, out squad);
+            }
             List<UnitEntry> castleUnits = NewCastle.Value.UnitsList.ToList();
             var units = castleUnits.Where(unit => squad != null && squad.Contains(unit.Id)).Select(unit => new CrusadeUnit(unit.Id, BattleUnitOf(unit), false, null)).ToList();
             var opponents = new List<CrusadeOpponent>();
@@ -375,7 +387,10 @@ namespace GameServer
         private BaseResponse CrusadeShortStateAnswer(int gameId, int now, int? number)
         {
             bool active;
-            lock (_crusades) active = _crusades.ContainsKey(gameId);
+            lock (_crusades)
+            {
+                active = _crusades.ContainsKey(gameId);
+            }
             return new BaseResponse(BaseResponse.Types.Type.CRUSADE_SHORT_STATE, number, now)
                 .SetExtension(CrusadeShortStateResponse.Cmd, new CrusadeShortStateResponse(new CrusadeShortState(1, now - now % 86400 + 86400, active, true,
                     Plain<CrusadePeriodState>(), 1, 1, null, null, 0, 0, false, null)));
@@ -406,7 +421,10 @@ namespace GameServer
         private BaseResponse CoopStateAnswer(int gameId, int now, int? number)
         {
             CoopUnderWay coop;
-            lock (_coops) _coops.TryGetValue(gameId, out coop);
+            lock (_coops)
+            {
+                _coops.TryGetValue(gameId, out coop);
+            }
             CoopState state = coop == null
                 ? new CoopState(Sh.ServerInteraction.CoopState.Types.Type.COOP_STATE_NOTHING)
                 : new CoopState(Sh.ServerInteraction.CoopState.Types.Type.COOP_STATE_ACTIVE).SetExtension(CoopStateActive.Ext, new CoopStateActive(CoopEntryOf(gameId, coop)));
@@ -449,7 +467,10 @@ namespace GameServer
         private BaseResponse ActiveCoopDetails(BaseRequest request, int gameId, int now)
         {
             CoopUnderWay coop;
-            lock (_coops) _coops.TryGetValue(gameId, out coop);
+            lock (_coops)
+            {
+                _coops.TryGetValue(gameId, out coop);
+            }
             if (coop == null)
             {
                 return null;

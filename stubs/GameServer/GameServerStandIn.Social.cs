@@ -53,6 +53,11 @@ namespace GameServer
         private readonly Dictionary<string, int> _linkedAccounts = new Dictionary<string, int>();
         private readonly Dictionary<int, int> _lastRequestTimes = new Dictionary<int, int>();
 
+        /// <summary>
+        /// The games that got their player-back letter since they were last loaded.
+        /// </summary>
+        private readonly HashSet<int> _greeted = new HashSet<int>();
+
         private static Dictionary<int, ServerClan> CreateClans()
         {
             var knights = new ServerClan { Info = NewClanInfo(7, "Knights", ClanInvitePolicy.OPEN, 201), WarId = 55, EnemyId = 8 };
@@ -73,8 +78,10 @@ namespace GameServer
             lock (_social)
             {
                 if (CameBack(gameId, now))
+                {
                     Push(gameId, new BaseResponse(BaseResponse.Types.Type.NOTIFICATIONS, null, now)
                         .SetExtension(NotificationsResponse.Cmd, new NotificationsResponse(new List<Notification> { NotificationsOf(gameId).Last() })));
+                }
                 switch (request.Type)
                 {
                     case BaseRequest.Types.Type.SEARCH_FOR_CLANS:
@@ -145,7 +152,9 @@ namespace GameServer
                         GiftsTo(target).RemoveAll(gift => gift.Donor.Character.Id == gameId);
                         GiftsTo(target).Add(new GiftsStateResponse.Types.InboundGift(PlayerWithClan(gameId), 1, null, null));
                         if (!_giftsSent.ContainsKey(gameId))
+                        {
                             _giftsSent[gameId] = new List<int>();
+                        }
                         _giftsSent[gameId].Add(target);
                         Push(target, GiftsState(target, null, now));
                         answer = GiftsState(gameId, request.Number, now);
@@ -153,7 +162,9 @@ namespace GameServer
                     case BaseRequest.Types.Type.TAKE_GIFT:
                         int donor = request.GetExtension(TakeGiftRequest.Cmd).DonorGameId;
                         if (GiftsTo(gameId).RemoveAll(gift => gift.Donor.Character.Id == donor) > 0)
+                        {
                             _giftsTaken[gameId] = GiftsTaken(gameId) + 1;
+                        }
                         answer = GiftsState(gameId, request.Number, now);
                         break;
                 }
@@ -169,6 +180,7 @@ namespace GameServer
         {
             lock (_social)
             {
+                _greeted.Remove(gameId);
                 CameBack(gameId, now);
                 pushes.Add(new BaseResponse(BaseResponse.Types.Type.ADMIN_MESSAGES, null, now).SetExtension(AdminMessagesResponse.Cmd, new AdminMessagesResponse(new List<AdminMessage>
                 {
@@ -178,22 +190,27 @@ namespace GameServer
                 pushes.Add(GiftsState(gameId, null, now));
                 pushes.Add(PushSettings(gameId, null, now));
                 if (ClanOf(gameId) != null)
+                {
                     pushes.Add(PlayerClan(gameId, now));
+                }
             }
         }
 
         /// <summary>
         /// A game whose last request is PlayerBackAbsence seconds old is back: its player gets the
-        /// player-back letter with its reward.
+        /// player-back letter with its reward, once a load (an idle game's later pings bring none).
         /// </summary>
         private bool CameBack(int gameId, int now)
         {
             int last;
-            bool back = _lastRequestTimes.TryGetValue(gameId, out last) && now - last >= PlayerBackAbsence;
+            bool back = _lastRequestTimes.TryGetValue(gameId, out last) && now - last >= PlayerBackAbsence && !_greeted.Contains(gameId);
             _lastRequestTimes[gameId] = now;
             if (back)
+            {
+                _greeted.Add(gameId);
                 Notify(gameId, now, Notification.Types.NotificationType.PLAYER_BACK, PlayerBackNotification.Ext, new PlayerBackNotification(GameResources.PlayerBackGroup,
                     new List<Reward> { GameResources.ResourceReward(ResourceType.GOLD, PlayerBackGold) }));
+            }
             return back;
         }
 
@@ -276,7 +293,9 @@ namespace GameServer
             if (clan != null)
             {
                 foreach (int member in clan.Members.Keys.Where(id => id != gameId && !_otherPlayers.ContainsKey(id)))
+                {
                     Push(member, PlayerClan(member, now));
+                }
             }
             return Pack(new[] { OperationResult(request, now, ClanOperationResult.Types.Type.SUCCESS), PlayerClan(gameId, now) });
         }
@@ -285,11 +304,15 @@ namespace GameServer
         {
             ClanInfo info = request.GetExtension(CreateOrEditClanRequest.Cmd).Clan;
             if (ClanOf(gameId) != null)
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_ALREADY_AT_ANOTHER_CLAN);
+            }
             string name = (info.Name ?? string.Empty).Trim();
             if (name.Length < GameResources.ClanNameLength.Min || name.Length > GameResources.ClanNameLength.Max || !IsValidEmblem(info.Standard)
                 || _clans.Values.Any(other => string.Equals(other.Info.Name, name, StringComparison.OrdinalIgnoreCase)))
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.INVALID_CLAN_MSG);
+            }
             var clan = new ServerClan { Info = new ClanInfo(_nextClanId++, name, 0, info.InvitePolicy, info.Standard, info.Description, info.MinRatingToJoin, null, info.LocaleId, 0, null) };
             clan.Members[gameId] = ClanMemberRole.HEAD;
             _clans[clan.Info.Id] = clan;
@@ -312,11 +335,17 @@ namespace GameServer
             ClanInfo info = request.GetExtension(CreateOrEditClanRequest.Cmd).Clan;
             ServerClan clan = ClanOf(gameId);
             if (clan == null)
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_HAS_NOT_CLAN);
+            }
             if (Rank(clan.Members[gameId]) < Rank(ClanMemberRole.SUBSTITUTION))
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.NOT_ENOUGH_RIGHTS);
+            }
             if (!IsValidEmblem(info.Standard))
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.INVALID_CLAN_MSG);
+            }
             ClanInfo old = clan.Info;
             clan.Info = new ClanInfo(old.Id, old.Name, old.Rating, info.InvitePolicy, info.Standard, info.Description, info.MinRatingToJoin, null, info.LocaleId, old.ClanWarRating, null);
             return ClanChanged(request, gameId, now, clan);
@@ -327,16 +356,26 @@ namespace GameServer
             bool byRequest = request.Type == BaseRequest.Types.Type.SEND_JOIN_CLAN_REQUEST;
             ServerClan clan;
             if (ClanOf(gameId) != null)
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_ALREADY_AT_ANOTHER_CLAN);
+            }
             if (!_clans.TryGetValue(request.GetExtension(ClanIdRequest.Cmd).ClanId, out clan))
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.CLAN_NOT_FOUND);
+            }
             if (clan.Info.InvitePolicy != (byRequest ? ClanInvitePolicy.BY_REQUEST : ClanInvitePolicy.OPEN))
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.THE_INVITE_POLICY_FAILED);
+            }
             if (clan.Members.Count >= GameResources.MaxClanMembers)
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.THE_CLAN_IS_FULL);
+            }
             // The server's players have no rating yet.
             if (clan.Info.MinRatingToJoin > 0)
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.NOT_ENOUGH_RATING_TO_JOIN);
+            }
             if (byRequest)
             {
                 return OperationResult(request, now, clan.JoinRequests.Add(gameId)
@@ -356,11 +395,17 @@ namespace GameServer
             int player = request.GetExtension(ClanPlayerIdRequest.Cmd).TargetPlayerId;
             ServerClan clan = ClanOf(gameId);
             if (clan == null)
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_HAS_NOT_CLAN);
+            }
             if (Rank(clan.Members[gameId]) < Rank(ClanMemberRole.OFFICER))
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.NOT_ENOUGH_RIGHTS);
+            }
             if (!clan.JoinRequests.Remove(player))
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.THE_JOIN_REQUEST_NOT_FOUND);
+            }
             if (request.Type == BaseRequest.Types.Type.DECLINE_JOIN_CLAN_REQUEST)
             {
                 Notify(player, now, Notification.Types.NotificationType.JOIN_CLAN_REQUEST_DECLINED, JoinClanRequestDeclinedNotification.Ext,
@@ -370,7 +415,9 @@ namespace GameServer
                 return OperationResult(request, now, ClanOperationResult.Types.Type.SUCCESS);
             }
             if (ClanOf(player) != null)
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_ALREADY_AT_ANOTHER_CLAN);
+            }
             clan.Members[player] = ClanMemberRole.SOLDIER;
             return ClanChanged(request, gameId, now, clan);
         }
@@ -389,16 +436,26 @@ namespace GameServer
             ChangeClanMemberRoleRequest change = request.GetExtension(ChangeClanMemberRoleRequest.Cmd);
             ServerClan clan = ClanOf(gameId);
             if (clan == null)
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_HAS_NOT_CLAN);
+            }
             if (!clan.Members.ContainsKey(change.MemberId))
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.COULD_NOT_FIND_PLAYER);
+            }
             if (clan.Members[change.MemberId] != change.SourceRole)
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.THE_EXPECTED_ROLE_WAS_CHANGED);
+            }
             int own = Rank(clan.Members[gameId]);
             if (Rank(change.NewRole) < 0 || own <= Rank(change.SourceRole) || Rank(change.NewRole) > own)
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.NOT_ENOUGH_RIGHTS);
+            }
             if (change.NewRole == ClanMemberRole.HEAD)
+            {
                 clan.Members[gameId] = ClanMemberRole.SUBSTITUTION;
+            }
             clan.Members[change.MemberId] = change.NewRole;
             return ClanChanged(request, gameId, now, clan);
         }
@@ -411,13 +468,19 @@ namespace GameServer
         {
             ServerClan clan = ClanOf(gameId);
             if (clan == null)
+            {
                 return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_HAS_NOT_CLAN);
+            }
             bool head = clan.Members[gameId] == ClanMemberRole.HEAD;
             clan.Members.Remove(gameId);
             if (clan.Members.Count == 0)
+            {
                 _clans.Remove(clan.Info.Id);
+            }
             else if (head)
+            {
                 clan.Members[clan.Members.OrderByDescending(member => Rank(member.Value)).First().Key] = ClanMemberRole.HEAD;
+            }
             return ClanChanged(request, gameId, now, clan);
         }
 
@@ -476,7 +539,9 @@ namespace GameServer
             lock (_gameIds)
             {
                 foreach (int other in _gameIds.Values.Where(id => id != gameId))
+                {
                     Push(other, messages(null));
+                }
             }
             return messages(request.Number);
         }
@@ -486,7 +551,9 @@ namespace GameServer
         private List<Notification> NotificationsOf(int gameId)
         {
             if (!_notifications.ContainsKey(gameId))
+            {
                 _notifications[gameId] = new List<Notification>();
+            }
             return _notifications[gameId];
         }
 
@@ -528,7 +595,9 @@ namespace GameServer
             bool taken = _linkedAccounts.ContainsKey(AccountKey(account))
                 || _linkedAccounts.Any(link => link.Value == gameId && link.Key.StartsWith(account.Type + ":", StringComparison.Ordinal));
             if (!taken)
+            {
                 _linkedAccounts[AccountKey(account)] = gameId;
+            }
             return new BaseResponse(BaseResponse.Types.Type.LINK_GAME, request.Number, now).SetExtension(LinkGameResponse.Cmd,
                 new LinkGameResponse(taken ? LinkGameResponse.Types.LinkGameResponseStatus.LINKED_ALREADY : LinkGameResponse.Types.LinkGameResponseStatus.OK, account));
         }
@@ -549,7 +618,9 @@ namespace GameServer
         private List<GiftsStateResponse.Types.InboundGift> GiftsTo(int gameId)
         {
             if (!_gifts.ContainsKey(gameId))
+            {
                 _gifts[gameId] = new List<GiftsStateResponse.Types.InboundGift>();
+            }
             return _gifts[gameId];
         }
 

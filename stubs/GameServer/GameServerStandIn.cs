@@ -86,7 +86,10 @@ namespace GameServer
                 }
                 catch (Exception e)
                 {
-                    lock (Log) Log.Add("error: " + e.Message);
+                    lock (Log)
+                    {
+                        Log.Add("error: " + e.Message);
+                    }
                     context.Response.StatusCode = 500;
                 }
                 context.Response.Close();
@@ -96,7 +99,10 @@ namespace GameServer
         private void Answer(HttpListenerContext context)
         {
             string path = context.Request.Url.AbsolutePath;
-            lock (Log) Log.Add(context.Request.HttpMethod + " " + path);
+            lock (Log)
+            {
+                Log.Add(context.Request.HttpMethod + " " + path);
+            }
             if (context.Request.HttpMethod == "GET" && path.StartsWith(ResourcesPath, StringComparison.Ordinal))
             {
                 // Resource urls are <resources url><build version>/<name>: the name is what
