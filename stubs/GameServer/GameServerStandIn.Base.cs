@@ -226,6 +226,19 @@ namespace GameServer
         }
 
         /// <summary>
+        /// How many rooms the game has: the new castle's and those it bought.
+        /// </summary>
+        private int RoomsCount(int gameId)
+        {
+            List<RoomEntry> castle = NewCastle.Value.RoomsList.ToList();
+            lock (_builtRooms)
+            {
+                Dictionary<int, Room> rooms;
+                return castle.Count + (_builtRooms.TryGetValue(gameId, out rooms) ? rooms.Keys.Count(id => castle.All(room => room.Id != id)) : 0);
+            }
+        }
+
+        /// <summary>
         /// The game's room becomes that room of the settings once its build time is up.
         /// </summary>
         private void StartConstruction(int gameId, int roomId, Room room, int now)

@@ -1,6 +1,6 @@
 // Part of the game server stand-in: the answers of commerce and progression. Chests open with
 // rewards drawn from their reward packs, quests and achievements progress by what the server
-// counts (the castle's rooms, the chests opened), rewards are claimed once, levels are rewarded one
+// counts (the game's rooms, the chests opened), rewards are claimed once, levels are rewarded one
 // at a time; the premium account, the offers (in the location), the achievements and the rate-me
 // state go with the location.
 using System;
@@ -20,6 +20,10 @@ namespace GameServer
         {
             public int OpenedChests;
             public readonly HashSet<int> ClaimedQuests = new HashSet<int>();
+            /// <summary>
+            /// The achievements' levels whose rewards were claimed, as (achievement, level).
+            /// </summary>
+            public readonly HashSet<(int, int)> ClaimedAchievements = new HashSet<(int, int)>();
             public int LastRewardedLevel = 1;
             /// <summary>
             /// The lottery's prizes as drawn for the game, and how often each was won.
@@ -77,7 +81,8 @@ namespace GameServer
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.PREMIUM_ACCOUNT_STATE, null, now)
                 .SetExtension(PremiumAccountStateResponse.Cmd, new PremiumAccountStateResponse(GameResources.Commerce.PremiumId, 0)));
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.ACHIEVEMENT_STATE, null, now)
-                .SetExtension(AchievementStateResponse.Cmd, new AchievementStateResponse(GameResources.Commerce.Achievements.Select(AchievementEntryOf).ToList())));
+                .SetExtension(AchievementStateResponse.Cmd, new AchievementStateResponse(GameResources.Commerce.Achievements
+                    .Select(achievement => AchievementEntryOf(achievement, gameId, CommerceOf(gameId))).ToList())));
             // The festival runs from a day ago for a week.
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.FESTIVAL_STATE, null, now)
                 .SetExtension(FestivalStateResponse.Cmd, new FestivalStateResponse(null, new List<FestivalEntry>
@@ -115,16 +120,25 @@ namespace GameServer
                     break;
                 case BaseRequest.Types.Type.GET_QUEST_STATE:
                     answer = new BaseResponse(BaseResponse.Types.Type.QUEST_STATE, request.Number, now)
-                        .SetExtension(QuestStateResponse.Cmd, new QuestStateResponse(GameResources.Commerce.ChapterId, new List<Reward>(), QuestEntries(state), null, now + 86400));
+                        .SetExtension(QuestStateResponse.Cmd, new QuestStateResponse(GameResources.Commerce.ChapterId, new List<Reward>(), QuestEntries(gameId, state), null, now + 86400));
                     break;
                 case BaseRequest.Types.Type.CLAIM_QUEST_REWARD:
                     int questId = request.GetExtension(ClaimQuestRewardRequest.Cmd).QuestId;
-                    QuestEntry entry = QuestEntries(state).FirstOrDefault(quest => quest.Id == questId);
+                    QuestEntry entry = QuestEntries(gameId, state).FirstOrDefault(quest => quest.Id == questId);
                     if (entry != null && entry.Progress >= entry.Limit)
                     {
                         state.ClaimedQuests.Add(questId);
                     }
                     answer = new BaseResponse(BaseResponse.Types.Type.QUEST_CHANGES, request.Number, now).SetExtension(QuestChangesResponse.Cmd, new QuestChangesResponse());
+                    break;
+                case BaseRequest.Types.Type.CLAIM_ACHIEVEMENT_REWARD:
+                    // A reached level's reward, claimed once.
+                    ClaimAchievementRewardRequest claimed = request.GetExtension(ClaimAchievementRewardRequest.Cmd);
+                    Achievement achievement = GameResources.Commerce.Achievements.FirstOrDefault(each => each.Id == claimed.Id);
+                    if (achievement != null && AchievementEntryOf(achievement, gameId, state).LevelRewardsList.Any(reward => reward.Level == claimed.Level))
+                    {
+                        state.ClaimedAchievements.Add((claimed.Id, claimed.Level));
+                    }
                     break;
                 case BaseRequest.Types.Type.CLAIM_LEVEL_REWARD:
                     int level = request.GetExtension(ClaimLevelRewardRequest.Cmd).Level;
@@ -241,7 +255,7 @@ namespace GameServer
         /// The chapter's quests not yet claimed, the first of each chain, with the progress the
         /// server counts for their task.
         /// </summary>
-        private static List<QuestEntry> QuestEntries(CommerceState state)
+        private List<QuestEntry> QuestEntries(int gameId, CommerceState state)
         {
             var entries = new List<QuestEntry>();
             foreach (Chapter.Types.QuestList chain in GameResources.Commerce.QuestChapter.QuestListsList)
@@ -250,29 +264,30 @@ namespace GameServer
                     .Select(id => GameResources.Commerce.Quests.First(each => each.Id == id)).FirstOrDefault();
                 if (quest != null)
                 {
-                    int progress = Math.Min(Counter(quest.Task.TagsList, state), quest.Task.Limit);
+                    int progress = Math.Min(Counter(quest.Task.TagsList, gameId, state), quest.Task.Limit);
                     entries.Add(new QuestEntry(quest.Id, progress, quest.Task.Limit, false, quest.RewardsList, null));
                 }
             }
             return entries;
         }
 
-        private static int Counter(IList<string> tags, CommerceState state)
+        private int Counter(IList<string> tags, int gameId, CommerceState state)
         {
-            return tags.Contains(GameResources.Commerce.RoomsTag) ? GameResources.Rooms.Length
+            return tags.Contains(GameResources.Commerce.RoomsTag) ? RoomsCount(gameId)
                 : tags.Contains(GameResources.Commerce.OpenedChestsTag) ? state.OpenedChests : 0;
         }
 
         /// <summary>
         /// The achievement at the highest level its counter reached, the rewards of the reached
-        /// levels waiting.
+        /// levels not yet claimed waiting.
         /// </summary>
-        private static AchievementEntry AchievementEntryOf(Achievement achievement)
+        private AchievementEntry AchievementEntryOf(Achievement achievement, int gameId, CommerceState state)
         {
-            int progress = Counter(achievement.TagsList, new CommerceState());
+            int progress = Counter(achievement.TagsList, gameId, state);
             var reached = achievement.LevelsList.Where(level => progress >= level.Limit).ToList();
             return new AchievementEntry(achievement.Id, reached.Count == 0 ? 0 : reached.Max(level => level.Level), progress,
-                reached.Select(level => new LevelReward(level.Level, level.RewardsList)).ToList());
+                reached.Where(level => !state.ClaimedAchievements.Contains((achievement.Id, level.Level)))
+                    .Select(level => new LevelReward(level.Level, level.RewardsList)).ToList());
         }
 
         /// <summary>
