@@ -1,7 +1,8 @@
 // Part of the game server stand-in: the battle part's settings and files, in their plainest
 // working form. The default travel zone (id 1) with its PvE points and an invasion point, the
 // mobs that hold them, the melee attack that units and mobs strike with (through the sword, a
-// default weapon, with its tier and view), stat descriptions, the battle duration and the fighter
+// default weapon, with its tier and view), each PvE point's reward (a reward pack of its own, of
+// id PointRewardPackId), stat descriptions, the battle duration and the fighter
 // level's hidden stats, the invasion, the arsenal room; the battlegrounds' bundles as blank
 // placeholders, the fighters' and mobs' skeletons (no bones, their animations), and the battle's
 // music and sounds in the audio lists.
@@ -47,6 +48,26 @@ namespace GameServer
         public static int[] MobsOfPoint(int pointId)
         {
             return pointId == StrongPointId ? new[] { StrongMobId, StrongMobId } : new[] { WeakMobId };
+        }
+
+        /// <summary>
+        /// The reward pack of a PvE point: a won battle there gives ten gold a food it costs.
+        /// </summary>
+        public static int PointRewardPackId(int pointId)
+        {
+            return 100 + pointId;
+        }
+
+        public static readonly ReusableRewardPack[] PointRewardPacks = BattlePoints.Select(point => new ReusableRewardPack(PointRewardPackId(point.Id),
+            new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 10 * point.FoodPrice)) }))).ToArray();
+
+        /// <summary>
+        /// What a won battle on the point gives: its reward pack's rewards.
+        /// </summary>
+        public static List<Reward> PointRewards(int pointId)
+        {
+            ReusableRewardPack pack = PointRewardPacks.FirstOrDefault(each => each.Id == PointRewardPackId(pointId));
+            return pack == null ? new List<Reward>() : pack.RewardPack.ElementsList.Select(element => element.Reward).ToList();
         }
 
         private static TravelPoint Point(int id, TravelPoint.Types.Background background, int food)
@@ -164,6 +185,10 @@ namespace GameServer
             settings.Set(new FighterToHealthRelation(new List<FighterToHealthRelation.Types.Relation> { new FighterToHealthRelation.Types.Relation(FighterLevel, 0) }, 0));
 
             settings.Add(SettingsTags.Invasions, InvasionSettings);
+            foreach (ReusableRewardPack pack in PointRewardPacks)
+            {
+                settings.Add(SettingsTags.RewardPacks, pack);
+            }
         }
 
         /// <summary>

@@ -2,7 +2,7 @@
 // and the settings (GameResources.Battle): the player's attackers are the units in the barracks of
 // the castle, a PvE point's defenders its mobs, a custom battle's sides as the request lists them.
 // Each game keeps the battle it is in, the battles it fought (its attack log and their replays),
-// its invasion and the attacks on its castle it has not yet been told of.
+// the PvE points it won, its invasion and the attacks on its castle it has not yet been told of.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,6 +31,7 @@ namespace GameServer
         private readonly Dictionary<int, List<FoughtBattle>> _foughtBattles = new Dictionary<int, List<FoughtBattle>>();
         private readonly Dictionary<int, List<NewDefendsResponse.Types.Defend>> _newDefends = new Dictionary<int, List<NewDefendsResponse.Types.Defend>>();
         private readonly Dictionary<int, int> _invasionStarts = new Dictionary<int, int>();
+        private readonly Dictionary<int, HashSet<int>> _wonPoints = new Dictionary<int, HashSet<int>>();
         private long _lastReplayId;
 
         partial void AnswerBattle(BaseRequest request, int gameId, int now, ref BaseResponse answer)
@@ -94,8 +95,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The default zone's PvE points with their mobs, and the invasion's point while the
-        /// invasion is on.
+        /// The default zone's PvE points with their mobs and rewards, those the game won passed, and
+        /// the invasion's point while the invasion is on.
         /// </summary>
         partial void TravelMapBattle(int gameId, int now, NewTravelMap map)
         {
@@ -107,9 +108,10 @@ namespace GameServer
 
         private void TravelMapPoints(int gameId, int now, NewTravelMap map)
         {
+            map.CompletedPveIds.AddRange(WonPoints(gameId));
             foreach (TravelPoint point in GameResources.BattlePoints)
             {
-                var state = new PointState(point.Id, new List<Reward>(), Mobs(point.Id, Side.SIDE_DEFENDER, 1));
+                var state = new PointState(point.Id, GameResources.PointRewards(point.Id), Mobs(point.Id, Side.SIDE_DEFENDER, 1));
                 if (point.Id != GameResources.InvasionPointId)
                 {
                     map.PvePoints.Add(state);
@@ -278,13 +280,20 @@ namespace GameServer
         /// <summary>
         /// BATTLE_RESULT: the result is taken. The battle the game began (BattleStarted) ends: it
         /// goes into the attack log of both sides with its replay, and the defending player (when
-        /// the defender is one) is told of the attack.
+        /// the defender is one) is told of the attack. A won PvE battle gives the point's reward and
+        /// the point is passed.
         /// </summary>
         private BaseResponse BattleResult(ClientBattleResult result, int gameId, int now, int number)
         {
             BattleInitialState battle;
+            var rewards = new List<Reward>();
             if (_battles.TryGetValue(gameId, out battle))
             {
+                if (battle.BattleType == BattleType.PVE_BATTLE_TYPE && battle.HasTravelPointId && result.Result == BattleResultType.WIN)
+                {
+                    rewards = GameResources.PointRewards(battle.TravelPointId);
+                    WonPoints(gameId).Add(battle.TravelPointId);
+                }
                 _battles.Remove(gameId);
                 var fought = new FoughtBattle { Time = now, Battle = battle, Result = result, ReplayId = ++_lastReplayId };
                 FoughtBattles(gameId).Add(fought);
@@ -305,7 +314,7 @@ namespace GameServer
                     Push(defender, NewDefends(_newDefends[defender], now));
                 }
             }
-            var changes = new OpponentChanges(null, null, null, null, null, null, null, gameId, null);
+            var changes = new OpponentChanges(null, null, rewards, null, null, null, null, gameId, null);
             // The rate-me state comes again with a battle's result: the client asks the player
             // after a won one.
             return Pack(new[]
@@ -314,6 +323,15 @@ namespace GameServer
                     .SetExtension(BattleResultResponse.Cmd, new BattleResultResponse(null, false, new List<OpponentChanges> { changes })),
                 RateMeStateOf(gameId, now),
             });
+        }
+
+        private HashSet<int> WonPoints(int gameId)
+        {
+            if (!_wonPoints.ContainsKey(gameId))
+            {
+                _wonPoints[gameId] = new HashSet<int>();
+            }
+            return _wonPoints[gameId];
         }
 
         private List<FoughtBattle> FoughtBattles(int gameId)
