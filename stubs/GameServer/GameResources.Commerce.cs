@@ -32,7 +32,7 @@ namespace GameServer
             {
                 Good(CheapChestGoodId, ShopGood.Types.Type.CHEST_GOOD, Price(ResourceType.GOLD, 50), CategoryType.CHEST_CATEGORY).SetExtension(ChestGood.Ext, new ChestGood(ChestId, null, null, null, null)),
                 Good(DearChestGoodId, ShopGood.Types.Type.CHEST_GOOD, Price(ResourceType.GOLD, 5000), CategoryType.CHEST_CATEGORY).SetExtension(ChestGood.Ext, new ChestGood(ChestId, null, null, null, null)),
-                Good(DiamondGoodId, ShopGood.Types.Type.DIAMOND_GOOD, null, CategoryType.DIAMOND_CATEGORY).SetExtension(DiamondGood.Ext, new DiamondGood(301)),
+                Good(DiamondGoodId, ShopGood.Types.Type.DIAMOND_GOOD, null, CategoryType.DIAMOND_CATEGORY).SetExtension(DiamondGood.Ext, new DiamondGood(DiamondPackId)),
                 Good(PremiumGoodId, ShopGood.Types.Type.PREMIUM_GOOD, null, CategoryType.ECONOMY_CATEGORY).SetExtension(PremiumGood.Ext,
                     new PremiumGood(PremiumId, new DurationPrice(premium, 86400, null), new DurationPrice(premium, 7 * 86400, null), "LID.Premium.Name")),
             }, good => good.Id);
@@ -50,7 +50,7 @@ namespace GameServer
             {
                 settings.Add(SettingsTags.RewardPacks, pack);
             }
-            settings.Add(SettingsTags.Diamonds, new Diamond(301, "LID.Diamond.Name", "", Price(ResourceType.DIAMOND, 100),
+            settings.Add(SettingsTags.Diamonds, new Diamond(DiamondPackId, "LID.Diamond.Name", "", Price(ResourceType.DIAMOND, 100),
                 new RealPurchase(0.99f, "commerce.diamonds", "commerce.diamonds", "commerce.diamonds"), ""));
             settings.Add(SettingsTags.PremiumAccount, new PremiumAccount(PremiumId, 3600, null, null));
             settings.Set(new OfferSettings(new List<Offer>
@@ -74,14 +74,14 @@ namespace GameServer
             }
             settings.Add(SettingsTags.FestivalSettings, CommerceFestival);
             settings.Add(SettingsTags.LotterySettings, FestivalLottery);
-            settings.Add(SettingsTags.CollectionCards, new CollectionCard(301, "", "LID.Collections.Card1"));
-            settings.Add(SettingsTags.CollectionCards, new CollectionCard(302, "", "LID.Collections.Card2"));
+            settings.Add(SettingsTags.CollectionCards, new CollectionCard(CollectionCardIds[0], "", "LID.Collections.Card1"));
+            settings.Add(SettingsTags.CollectionCards, new CollectionCard(CollectionCardIds[1], "", "LID.Collections.Card2"));
             settings.Add(SettingsTags.CollectionSets, FestivalCollectionSet);
             settings.Add(SettingsTags.CollectorPasses, (IMessageLite) Filled(typeof(CollectorPassSettings), 0, new HashSet<System.Type>(),
                 new Dictionary<string, object> { { "_collectionSetId", CollectionSetId }, { "_mainRewardAddititonalChestId", ChestId } }));
             settings.Add(SettingsTags.CommanderPathSettings, FestivalCommanderPath);
             settings.Add(SettingsTags.FestivalShops, new Sh.Settings.FestivalShop(CollectionShopId, new FestivalShopVisual(FestivalShopVisual.Types.Type.COLLECTION),
-                new List<Group> { new Group(301, new List<Group.Types.Category> { new Group.Types.Category("LID.Collections.Shop", new List<Group.Types.SimpleGood> { new Group.Types.SimpleGood(CollectorsPassGoodId) }, null, null, null) }, null) }));
+                new List<Group> { new Group(CollectionShopGroupId, new List<Group.Types.Category> { new Group.Types.Category("LID.Collections.Shop", new List<Group.Types.SimpleGood> { new Group.Types.SimpleGood(CollectorsPassGoodId) }, null, null, null) }, null) }));
             settings.Add(SettingsTags.FestivalGoods, Good(CollectorsPassGoodId, ShopGood.Types.Type.REWARDS_LIST_GOOD, null, CategoryType.ECONOMY_CATEGORY).SetExtension(RewardListGood.Ext,
                 new RewardListGood("", new RealPurchase(2.99f, "commerce.pass", "commerce.pass", "commerce.pass"), new List<Reward>
                 {
@@ -93,11 +93,11 @@ namespace GameServer
             settings.Set(new CustomizeCastleSettings(customize.MinThroneRoomGrade, customize.CategoriesList.Select(category =>
                 category.Type != CustomizeCastleType.CUSTOMIZE_FLAG ? category : new CustomizeCastleCategory(category.Type, category.NameLid, category.ItemsList.Concat(new[]
                 {
-                    LimitedItem(category.ItemsList[0], LotteryFlagId, 301), LimitedItem(category.ItemsList[0], CollectionFlagId, 302),
+                    LimitedItem(category.ItemsList[0], LotteryFlagId, LotterySourceGroupId), LimitedItem(category.ItemsList[0], CollectionFlagId, CollectionsSourceGroupId),
                 }).ToList())).ToList(), customize.GroupsList, customize.SourceGroupsList.Concat(new[]
                 {
-                    new CustomizeSourceGroup(301, CustomizeSourceType.CUSTOMIZE_SOURCE_LOTTERY, LotteryId, "LID.CustomizeCastle.Lottery"),
-                    new CustomizeSourceGroup(302, CustomizeSourceType.CUSTOMIZE_SOURCE_COLLECTIONS, CollectionSetId, "LID.CustomizeCastle.Collections"),
+                    new CustomizeSourceGroup(LotterySourceGroupId, CustomizeSourceType.CUSTOMIZE_SOURCE_LOTTERY, LotteryId, "LID.CustomizeCastle.Lottery"),
+                    new CustomizeSourceGroup(CollectionsSourceGroupId, CustomizeSourceType.CUSTOMIZE_SOURCE_COLLECTIONS, CollectionSetId, "LID.CustomizeCastle.Collections"),
                 }).ToList()));
             // The rate-me dialog is asked for after a won PvE battle on any point.
             settings.SetValue(typeof(GlobalSettings), "_rateMeDialogSettings", new GlobalSettings.Types.RateMeDialogSettings(4, 86400, 3, 3, 0, true));
@@ -123,6 +123,10 @@ namespace GameServer
             public const int PremiumId = 301;
             public const int OfferId = 301;
             public const int ChapterId = 301;
+            public const int DiamondPackId = 301;
+            public const int RoomsQuestId = 301;
+            public const int ChestsQuestId = 302;
+            public const int RoomsAchievementId = 301;
             /// <summary>
             /// The quests' tasks count what the server keeps: the castle's rooms, the chests opened.
             /// </summary>
@@ -167,18 +171,18 @@ namespace GameServer
 
             public static readonly Quest[] Quests =
             {
-                new Quest(301, new CounterInfo(2, "LID.Quest.Rooms", new List<string> { RoomsTag }), new List<Reward> { ResourceReward(ResourceType.GOLD, 10), ExperienceReward(10) }, null, null, null, 1, "", null),
-                new Quest(302, new CounterInfo(3, "LID.Quest.OpenChests", new List<string> { OpenedChestsTag }), new List<Reward> { ResourceReward(ResourceType.GOLD, 20) }, null, null, null, 2, "", null),
+                new Quest(RoomsQuestId, new CounterInfo(2, "LID.Quest.Rooms", new List<string> { RoomsTag }), new List<Reward> { ResourceReward(ResourceType.GOLD, 10), ExperienceReward(10) }, null, null, null, 1, "", null),
+                new Quest(ChestsQuestId, new CounterInfo(3, "LID.Quest.OpenChests", new List<string> { OpenedChestsTag }), new List<Reward> { ResourceReward(ResourceType.GOLD, 20) }, null, null, null, 2, "", null),
             };
 
             public static readonly Chapter QuestChapter = new Chapter(ChapterId, new List<Chapter.Types.QuestList>
             {
-                new Chapter.Types.QuestList(new List<int> { 301 }), new Chapter.Types.QuestList(new List<int> { 302 }),
+                new Chapter.Types.QuestList(new List<int> { RoomsQuestId }), new Chapter.Types.QuestList(new List<int> { ChestsQuestId }),
             }, null);
 
             public static readonly Achievement[] Achievements =
             {
-                new Achievement(301, new List<string> { RoomsTag }, new List<Achievement.Types.LevelInfo>
+                new Achievement(RoomsAchievementId, new List<string> { RoomsTag }, new List<Achievement.Types.LevelInfo>
                 {
                     new Achievement.Types.LevelInfo(1, 2, "LID.Achievement.Rooms", new List<Reward> { ResourceReward(ResourceType.DIAMOND, 5) }, "", "", ""),
                     new Achievement.Types.LevelInfo(2, 5, "LID.Achievement.Rooms", new List<Reward> { ResourceReward(ResourceType.DIAMOND, 10) }, "", "", ""),
@@ -209,6 +213,10 @@ namespace GameServer
             public const int CommanderPathId = 301;
             public const ResourceType FestivalResource = ResourceType.PRETZEL;
             public const int CollectionShopId = 301;
+            public const int CollectionShopGroupId = 301;
+            public const int CollectionGroupId = 301;
+            public const int CurrencyShopId = 301;
+            public static readonly int[] CollectionCardIds = { 301, 302 };
             public const int CollectorsPassGoodId = 330;
 
             public static readonly Festival CommerceFestival = new Festival(CommerceFestivalId, null, new List<FestivalContent>
@@ -221,7 +229,7 @@ namespace GameServer
                 new FestivalContent(FestivalContentType.CURRENCY_DROP, null, null).SetExtension(CurrencyDropFestivalContent.Ext,
                     new CurrencyDropFestivalContent(FestivalResource, null, null, null, null, "")),
                 new FestivalContent(FestivalContentType.CURRENCY_SHOP, null, null).SetExtension(CurrencyShopFestivalContent.Ext,
-                    new CurrencyShopFestivalContent(301, new CurrencyShopFestivalContent.Types.GuiDependency(CurrencyShopFestivalContent.Types.GuiType.COMMANDER_PATH),
+                    new CurrencyShopFestivalContent(CurrencyShopId, new CurrencyShopFestivalContent.Types.GuiDependency(CurrencyShopFestivalContent.Types.GuiType.COMMANDER_PATH),
                         FestivalResource, "LID.CommanderPath.ResourcesPurchased", new List<CurrencyShopFestivalContent.Types.ResourcesPack>
                         {
                             new CurrencyShopFestivalContent.Types.ResourcesPack(1, Rarity.COMMON, new List<CurrencyShopFestivalContent.Types.CostAndRewardPerThrone>
@@ -241,7 +249,7 @@ namespace GameServer
             /// </summary>
             public static readonly CollectionSet FestivalCollectionSet = new CollectionSet(CollectionSetId, null, null, null, null, new List<CollectionGroup>
             {
-                new CollectionGroup(301, "LID.Collections.Group", null, null, new List<Collection> { new Collection(CollectionId, ChestId, "LID.Collections.Collection", new List<int> { 301, 302 }) }),
+                new CollectionGroup(CollectionGroupId, "LID.Collections.Group", null, null, new List<Collection> { new Collection(CollectionId, ChestId, "LID.Collections.Collection", CollectionCardIds.ToList()) }),
             });
 
             /// <summary>
@@ -260,6 +268,12 @@ namespace GameServer
 
             public const int LotteryFlagId = 301;
             public const int CollectionFlagId = 302;
+
+            /// <summary>
+            /// The customization's source groups: the lottery's and the collections'.
+            /// </summary>
+            public const int LotterySourceGroupId = 301;
+            public const int CollectionsSourceGroupId = 302;
 
             /// <summary>
             /// A customization item like the default one, obtained from a source group.

@@ -227,7 +227,7 @@ namespace GameServer
                     state.Cards.Select(card => new CollectionsEntry.Types.CardInfo(card.Key, card.Value)).ToList(), null,
                     state.Harvests.Select(harvest => new CollectionsEntry.Types.HarvestedCollectionInfo(harvest.Key, false, harvest.Value)).ToList()))),
                 new FestivalContentState(FestivalContentType.SHOP).SetExtension(FestivalShopContentState.Ext, new FestivalShopContentState(GameResources.Commerce.CollectionShopId,
-                    301, true, null, null, new List<int> { GameResources.Commerce.CollectorsPassGoodId }, null, null)),
+                    GameResources.Commerce.CollectionShopGroupId, true, null, null, new List<int> { GameResources.Commerce.CollectorsPassGoodId }, null, null)),
                 new FestivalContentState(FestivalContentType.COMMANDER_PATH).SetExtension(FestivalCommanderPathState.Ext,
                     new FestivalCommanderPathState(GameResources.Commerce.CommanderPathId, null, state.UnlockedSlots)),
             };

@@ -28,9 +28,9 @@ namespace Scripts.UnityUI.Dialogs.Clans
 
 		private ClanEmblemView _emblem;
 		private ClanDialogStateContext _filledContext;
-		protected ClanInvitePolicy InvitePolicy;
-		protected int MinRating;
-		protected int LocaleId;
+		protected ClanInvitePolicy _invitePolicy;
+		protected int _minRatingToJoin;
+		protected int _localeId;
 
 		protected override void Init()
 		{
@@ -55,9 +55,9 @@ namespace Scripts.UnityUI.Dialogs.Clans
 		{
 			_name.text = string.Empty;
 			_description.text = string.Empty;
-			InvitePolicy = ClanInvitePolicy.OPEN;
-			MinRating = 0;
-			LocaleId = DataHelper.Locales.GetDefault().Id;
+			_invitePolicy = ClanInvitePolicy.OPEN;
+			_minRatingToJoin = 0;
+			_localeId = DataHelper.Locales.GetDefault().Id;
 		}
 
 		/// <summary>
@@ -87,14 +87,14 @@ namespace Scripts.UnityUI.Dialogs.Clans
 
 		private void ShowSettings()
 		{
-			_policy.text = ClanUtils.GetClanTypeLocalization(InvitePolicy);
-			_minRating.text = MinRating.FormatInt();
-			_region.text = Localization.Get(DataHelper.Locales.GetLocale(LocaleId).Lid);
+			_policy.text = ClanUtils.GetClanTypeLocalization(_invitePolicy);
+			_minRating.text = _minRatingToJoin.FormatInt();
+			_region.text = Localization.Get(DataHelper.Locales.GetLocale(_localeId).Lid);
 		}
 
 		public void OnPolicyClick()
 		{
-			InvitePolicy = Policies[(System.Array.IndexOf(Policies, InvitePolicy) + 1) % Policies.Length];
+			_invitePolicy = Policies[(System.Array.IndexOf(Policies, _invitePolicy) + 1) % Policies.Length];
 			ShowSettings();
 		}
 
@@ -104,7 +104,7 @@ namespace Scripts.UnityUI.Dialogs.Clans
 		public void OnMinRatingClick()
 		{
 			IList<int> ratings = DataHelper.Clans.GetMinRatingIntervals();
-			MinRating = ratings.Count > 0 ? ratings[(ratings.IndexOf(MinRating) + 1) % ratings.Count] : 0;
+			_minRatingToJoin = ratings.Count > 0 ? ratings[(ratings.IndexOf(_minRatingToJoin) + 1) % ratings.Count] : 0;
 			ShowSettings();
 		}
 
@@ -113,7 +113,7 @@ namespace Scripts.UnityUI.Dialogs.Clans
 			var dialog = Main.Instance.GuiManager.ShowDialog<SelectClanRegionDialog>();
 			dialog.Init(locale =>
 			{
-				LocaleId = locale.Id;
+				_localeId = locale.Id;
 				ShowSettings();
 				dialog.Hide(false);
 			});
@@ -133,7 +133,7 @@ namespace Scripts.UnityUI.Dialogs.Clans
 				Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Clans.Error.InvalidName"));
 				return;
 			}
-			_context.Manager.CreateClan(new ClanInfo(0, name, 0, InvitePolicy, _context.ClanInfo.Emblem, Description, MinRating, null, LocaleId, null, null));
+			_context.Manager.CreateClan(new ClanInfo(0, name, 0, _invitePolicy, _context.ClanInfo.Emblem, Description, _minRatingToJoin, null, _localeId, null, null));
 		}
 	}
 }

@@ -13,14 +13,14 @@ namespace Scripts.UnityUI.Dialogs.Clans
 		{
 			IClanData clan = _context.ClanData;
 			Description = clan.Description;
-			InvitePolicy = clan.InvitePolicy;
-			MinRating = clan.MinRatingToJoin;
-			LocaleId = clan.Locale.Id;
+			_invitePolicy = clan.InvitePolicy;
+			_minRatingToJoin = clan.MinRatingToJoin;
+			_localeId = clan.Locale.Id;
 		}
 
 		public void OnSaveClick()
 		{
-			_context.Manager.EditClan(new EditClanInfo(Description, MinRating, InvitePolicy, LocaleId, _context.ClanInfo.Emblem));
+			_context.Manager.EditClan(new EditClanInfo(Description, _minRatingToJoin, _invitePolicy, _localeId, _context.ClanInfo.Emblem));
 			OnCancelClick();
 		}
 
