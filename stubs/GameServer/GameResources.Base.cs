@@ -15,8 +15,8 @@
 // - Units: the kind of unit UnitKind (generated unit 1) with the stats StatsOfUnits; the new
 //   castle's units (GameServerStandIn.NewCastleUnits, ids 1 up) each have UnitStatValue of every
 //   stat and the fists (default equipment 3) with the default attack (ability 1).
-// - Equipment: 1 sword, 2 shield (tiers 1, 2), one of each in the new castle's storage; the
-//   workshop crafts both.
+// - Equipment: the sword (GameResources.Sword, the battle part's weapon, of its tier SwordTierId)
+//   and 2 shield (tier 2), one of each in the new castle's storage; the workshop crafts both.
 // - Obstacles: 1 stone, 2 tree (one cell, removed in 2 s for 10 gold).
 // - The hero (HeroSettings): the throne's grade 2 brings it once the player has won a point of
 //   the default zone; one constellation (HeroConstellationId) holding one relic (HeroRelicId) that
@@ -166,13 +166,13 @@ namespace GameServer
             new List<SexWeight> { new SexWeight(Sex.MALE, 1), new SexWeight(Sex.FEMALE, 1) });
 
         /// <summary>
-        /// Equipment: 1 a sword (weapon), 2 a shield (armour), common, each of its own tier (1 and
-        /// 2); a new castle stores one of each. 3 the fists, every unit's default equipment (tier
-        /// 3). A weapon's entry carries the default attack (EquipmentEntryOf).
+        /// Equipment: the sword (the battle part's, of its own tier), 2 a shield (armour, common,
+        /// of its own tier 2); a new castle stores one of each. 3 the fists, every unit's default
+        /// equipment (tier 3). A weapon's entry carries the default attack (EquipmentEntryOf).
         /// </summary>
         public static readonly Equipment[] Equipments =
         {
-            new Equipment(1, EquipmentType.WEAPON_EQUIPMENT, Rarity.COMMON, "sword", null, 1, NoParameters, 1, true, null, new IntRange(1), null, null),
+            Sword(),
             new Equipment(2, EquipmentType.ARMOR_EQUIPMENT, Rarity.COMMON, "shield", null, 1, NoParameters, 2, true, null, new IntRange(1), null, null),
         };
 
@@ -287,35 +287,15 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The skeletons of the hero and the units (a man, a woman, a boy and a girl), as the client's animation
-        /// utilities read them: a bundle each with the skeleton's data (blank) and its descriptor
-        /// (for each graphics quality the atlas's name and its textures' names), and for each
-        /// quality one atlas (no regions) and one texture that all skeletons share.
+        /// The skeletons of the hero and the units (a man, a woman, a boy and a girl).
         /// </summary>
         private static void UnitSkeletons(Dictionary<string, byte[]> files)
         {
-            string platform = "_" + DeviceUtils.Platform() + ".unity3d";
-            var descriptor = new MemoryStream();
-            using (var writer = new BinaryWriter(descriptor, Encoding.UTF8))
-            {
-                foreach (string quality in new[] { "high", "mid", "low" })
-                {
-                    writer.Write("units_" + quality);
-                    writer.Write(1);
-                    writer.Write("units_" + quality + "_texture");
-                    files["assets/units/units_" + quality + platform] = Bundle("TextAsset units_" + quality + ".atlas " + Convert.ToBase64String(Encoding.UTF8.GetBytes("\n")));
-                    files["assets/units/units_" + quality + "_texture" + platform] = Bundle("Texture2D units_" + quality + "_texture");
-                }
-            }
-            var names = new List<string> { "hero" };
+            SkeletonBundles(files, "hero");
             foreach (Sex sex in new[] { Sex.MALE, Sex.FEMALE })
             {
-                names.Add(Sh.Animations.AnimationUtils.GetSkeletonModelName(sex, false));
-                names.Add(Sh.Animations.AnimationUtils.GetSkeletonModelName(sex, true));
-            }
-            foreach (string name in names)
-            {
-                SkeletonBundle(files, name, new byte[1], descriptor.ToArray());
+                SkeletonBundles(files, Sh.Animations.AnimationUtils.GetSkeletonModelName(sex, false));
+                SkeletonBundles(files, Sh.Animations.AnimationUtils.GetSkeletonModelName(sex, true));
             }
         }
 
@@ -402,11 +382,16 @@ namespace GameServer
                     new Dictionary<string, object> { { "_id", DefaultAttackId }, { "_type", Ability.Types.Type.DEFAULT_ATTACK } }))
                 .SetExtension(DefaultAttackAbility.Ext, new DefaultAttackAbility(null, null, string.Empty, null, null)));
             settings.Add(SettingsTags.DefaultEquipments, Fists);
+            // Each equipment's tier (the sword's is the battle part's).
             foreach (Equipment equipment in Equipments.Concat(new[] { Fists }))
             {
                 if (equipment != Fists)
                 {
                     settings.Add(SettingsTags.Equipments, equipment);
+                }
+                if (equipment.Id == SwordId)
+                {
+                    continue;
                 }
                 settings.Add(SettingsTags.EquipmentTiers, new EquipmentTier(equipment.Id, equipment.TierTag, equipment.TierTag, null, null, string.Empty, null, null,
                     "LID.Equipment." + equipment.TierTag, null, null, string.Empty, null));

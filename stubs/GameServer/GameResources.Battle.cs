@@ -8,7 +8,6 @@
 // music and sounds in the audio lists.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Google.ProtocolBuffers;
 using Sh;
@@ -120,11 +119,12 @@ namespace GameServer
         });
 
         /// <summary>
-        /// A unit's sword, as its items list it; a mob's hits for a tenth of its power (to two more).
+        /// A unit's sword, as its items list it: its ability parameter is the melee attack, hitting
+        /// for 10 to 12; a mob's hits for a tenth of its power (to two more).
         /// </summary>
         public static EquipmentEntry SwordEntry(int? power = null)
         {
-            return new EquipmentEntry(SwordId, SwordTierId, null, power == null ? Sword().Parameters.BaseList : new List<ParameterEntry> { Attack(power.Value / 10) });
+            return new EquipmentEntry(SwordId, SwordTierId, null, new List<ParameterEntry> { Attack(power == null ? 10 : power.Value / 10) });
         }
 
         private static ParameterEntry Attack(int damage)
@@ -137,12 +137,13 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The sword: a default weapon whose ability parameter is the melee attack, hitting for 10 to 12.
+        /// The sword: a default weapon (and the base part's stored and crafted one); its entries
+        /// carry its attack (SwordEntry, GameResources.EquipmentEntryOf).
         /// </summary>
         public static Equipment Sword()
         {
-            return new Equipment(SwordId, EquipmentType.WEAPON_EQUIPMENT, Rarity.COMMON, "sword", new List<Restriction>(), null,
-                new EquipmentParameters(1, new List<ParameterEntry> { Attack(10) }, null, null, null), null, true, null, null, SwordViewId, null);
+            return new Equipment(SwordId, EquipmentType.WEAPON_EQUIPMENT, Rarity.COMMON, "sword", new List<Restriction>(), 1,
+                new EquipmentParameters(0, null, null, null, null), 1, true, null, new IntRange(1), SwordViewId, null);
         }
 
         static partial void SettingsBattle(SettingsEntries settings)
@@ -251,7 +252,7 @@ namespace GameServer
             files[RoomBundleName(arsenal)] = RoomBundle(arsenal);
             foreach (string skeleton in new[] { UnitSkeleton, WomanSkeleton, MobSkeleton })
             {
-                SkeletonBundles(skeleton, files);
+                SkeletonBundles(files, skeleton);
             }
             // The battle's music beside the location's, and its sounds: a unit's death, a won and a
             // lost battle.
@@ -262,42 +263,9 @@ namespace GameServer
         private static void AddAudio(Dictionary<string, byte[]> files, string list, params string[] ids)
         {
             string entries = string.Join(",", ids.Select(id => "{\"id\":\"" + id + "\",\"file\":\"" + id + "\"}"));
-            string json = Encoding.GetString(files[list]).TrimEnd();
+            string json = System.Text.Encoding.UTF8.GetString(files[list]).TrimEnd();
             files[list] = Text(json.Substring(0, json.Length - 1) + (json.EndsWith("[]") ? string.Empty : ",") + entries + "]");
         }
 
-        private static readonly System.Text.Encoding Encoding = System.Text.Encoding.UTF8;
-
-        /// <summary>
-        /// A unit skeleton's bundles, as AnimationUtils reads them: the skeleton's bundle holds its
-        /// skeleton data (no bones, the animations) and the descriptor naming its atlas and the atlas's textures for each
-        /// quality (none); the atlas's bundle (of this quality) holds the atlas text (no pages). Blank
-        /// data is a line break.
-        /// </summary>
-        private const string Blank = "Cg==";
-
-        /// <summary>
-        /// A skeleton (JSON) with no bones, slots or attachments, and the animations that units play,
-        /// each a second long (an attack half a second).
-        /// </summary>
-        private static readonly string SkeletonJson = "{\"animations\":{" + string.Join(",",
-            new[] { "idle", "idle_head", "walk", "run", "panic", "fun", "attack", "attack_down", "death", "win", "lose" }
-                .Select(name => "\"" + name + "\":{\"events\":[{\"time\":" + (name == "attack" ? "0.5" : "1") + ",\"name\":\"end\"}]}")) + "}}";
-
-        private static void SkeletonBundles(string skeleton, Dictionary<string, byte[]> files)
-        {
-            var descriptor = new MemoryStream();
-            using (var writer = new BinaryWriter(descriptor, Encoding))
-            {
-                foreach (string quality in new[] { "high", "mid", "low" })
-                {
-                    writer.Write(skeleton + "_" + quality);
-                    writer.Write(0);
-                }
-            }
-            SkeletonBundle(files, skeleton, Encoding.GetBytes(SkeletonJson), descriptor.ToArray());
-            string atlas = skeleton + "_" + DeviceUtils.GetGraphicsQualityAsString();
-            files["assets/units/" + atlas + "_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("TextAsset " + atlas + " " + Blank);
-        }
     }
 }

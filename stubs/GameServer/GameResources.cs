@@ -6,7 +6,7 @@
 // Each part of the game adds the entries its jobs read in GameResources.<Part>.cs: its files
 // (Files<Part>), the castle's rooms (CastleRooms<Part>) and its settings (Settings<Part>). The
 // parts share the helpers here: a price and a reward of one resource, a list that several parts
-// join (SettingsEntries.Join) and a unit skeleton's bundle.
+// join (SettingsEntries.Join) and a unit skeleton's bundles.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -208,13 +208,34 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A unit skeleton's bundle, as AnimationUtils reads it: the skeleton's data and its
-        /// descriptor.
+        /// A skeleton (JSON) with no bones, slots or attachments, and the animations that units play,
+        /// each a second long (an attack half a second).
         /// </summary>
-        private static void SkeletonBundle(Dictionary<string, byte[]> files, string skeleton, byte[] data, byte[] descriptor)
+        private static readonly string SkeletonJson = "{\"animations\":{" + string.Join(",",
+            new[] { "idle", "idle_head", "walk", "run", "panic", "fun", "attack", "attack_down", "death", "win", "lose" }
+                .Select(name => "\"" + name + "\":{\"events\":[{\"time\":" + (name == "attack" ? "0.5" : "1") + ",\"name\":\"end\"}]}")) + "}}";
+
+        /// <summary>
+        /// A unit skeleton's bundles, as AnimationUtils reads them: the skeleton's bundle holds its
+        /// data (SkeletonJson) and the descriptor naming its atlas for each graphics quality (no
+        /// textures); the atlas's bundle (of this quality) holds the atlas text (a line break: no
+        /// pages).
+        /// </summary>
+        private static void SkeletonBundles(Dictionary<string, byte[]> files, string skeleton)
         {
-            files["assets/units/" + skeleton + ".skel_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("TextAsset " + skeleton + ".skel.bytes " + Convert.ToBase64String(data),
-                "TextAsset " + skeleton + ".descr.bytes " + Convert.ToBase64String(descriptor));
+            var descriptor = new MemoryStream();
+            using (var writer = new BinaryWriter(descriptor, Encoding.UTF8))
+            {
+                foreach (string quality in new[] { "high", "mid", "low" })
+                {
+                    writer.Write(skeleton + "_" + quality);
+                    writer.Write(0);
+                }
+            }
+            files["assets/units/" + skeleton + ".skel_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("TextAsset " + skeleton + ".skel.bytes " + Convert.ToBase64String(Text(SkeletonJson)),
+                "TextAsset " + skeleton + ".descr.bytes " + Convert.ToBase64String(descriptor.ToArray()));
+            string atlas = skeleton + "_" + DeviceUtils.GetGraphicsQualityAsString();
+            files["assets/units/" + atlas + "_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("TextAsset " + atlas + " " + Convert.ToBase64String(Text("\n")));
         }
 
         public const int RoomCellSize = 3;
