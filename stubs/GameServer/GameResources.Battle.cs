@@ -86,9 +86,9 @@ namespace GameServer
 
         /// <summary>
         /// The melee attack: the nearest enemy within 1.5, once a second; its one damage grade is
-        /// the sword's blow.
+        /// the sword's blow. Then the abilities that the in-game battle tests name.
         /// </summary>
-        public static readonly Ability[] Abilities = { MeleeAttack(MeleeAttackId) };
+        public static readonly Ability[] Abilities = new[] { MeleeAttack(MeleeAttackId) }.Concat(BattleTestAbilities()).ToArray();
 
         private static Ability MeleeAttack(int id)
         {
@@ -176,14 +176,24 @@ namespace GameServer
                     settings.Add(SettingsTags.UnitStats, new UnitStatDescription(stat, "LID.Stat." + stat, 0f, null, null, null, null, null));
                 }
             }
-            settings.SetValue(typeof(Sh.Settings.BattleSettings), "_defaultBattleDuration", 90f);
-            // A fighter of level 1 pierces armour up to 10, and gets no health on top of his own.
+            // Three minutes a battle (the longest battle test runs 160 s).
+            settings.SetValue(typeof(Sh.Settings.BattleSettings), "_defaultBattleDuration", 180f);
+            // A fighter pierces physical armour up to 10 and magical armour up to MagicalArmorPierced
+            // (so as much armour again halves magical damage); his level gives him health
+            // (FighterHealth at level 1, FighterHealthPerLevel more a level).
             settings.Set(new HiddenStatsSettings(UnitStat.FIGHTER, new List<HiddenStatsSettings.Types.HiddenStatValues>
             {
                 new HiddenStatsSettings.Types.HiddenStatValues(FighterLevel, 0, null, null,
-                    new List<UnitStatValue> { new UnitStatValue(UnitStat.PHYSICAL_ARMOR, 10) }),
+                    new List<UnitStatValue> { new UnitStatValue(UnitStat.PHYSICAL_ARMOR, 10), new UnitStatValue(UnitStat.MAGICAL_ARMOR, MagicalArmorPierced) }),
             }));
-            settings.Set(new FighterToHealthRelation(new List<FighterToHealthRelation.Types.Relation> { new FighterToHealthRelation.Types.Relation(FighterLevel, 0) }, 0));
+            settings.Set(new FighterToHealthRelation(new List<FighterToHealthRelation.Types.Relation> { new FighterToHealthRelation.Types.Relation(FighterLevel, FighterHealth) },
+                FighterHealthPerLevel));
+            foreach (Equipment item in TestItems)
+            {
+                settings.Add(SettingsTags.Equipments, item);
+                settings.Add(SettingsTags.EquipmentTiers, new EquipmentTier(item.Id, item.TierTag, item.TierTag, null, null, item.TierTag, TestItemRole(item.Id), null,
+                    "LID.Tier." + item.Id, null, null, null, null));
+            }
 
             settings.Add(SettingsTags.Invasions, InvasionSettings);
             foreach (ReusableRewardPack pack in PointRewardPacks)
@@ -234,6 +244,262 @@ namespace GameServer
                         tier.HasWeaponSubRole ? tier.WeaponSubRole : (WeaponSubRole?) null);
                 }
             }
+        }
+
+        // ---- The in-game battle tests' abilities and items ----------------------------------
+
+        /// <summary>
+        /// A fighter's health at level 1 and what each level above it adds.
+        /// </summary>
+        public const int FighterHealth = 100, FighterHealthPerLevel = 30;
+
+        public const int MagicalArmorPierced = 8920;
+
+        /// <summary>
+        /// A unit's stats with its health raised by what its fighter level gives (as the settings'
+        /// fighter-to-health relation gives it).
+        /// </summary>
+        public static List<UnitStatValue> WithFighterHealth(IEnumerable<UnitStatValue> stats)
+        {
+            List<UnitStatValue> all = stats.ToList();
+            UnitStatValue fighter = all.FirstOrDefault(stat => stat.Type == UnitStat.FIGHTER);
+            UnitStatValue health = all.FirstOrDefault(stat => stat.Type == UnitStat.HEALTH);
+            int level = fighter == null ? 0 : (int) Math.Round(fighter.Value);
+            int fromFighter = level < FighterLevel ? 0 : FighterHealth + (level - FighterLevel) * FighterHealthPerLevel;
+            all.Remove(health);
+            all.Add(new UnitStatValue(UnitStat.HEALTH, (health == null ? 0 : health.Value) + fromFighter));
+            return all;
+        }
+
+        /// <summary>
+        /// An ability's entry at a grade, its values drawn from the settings' grades as the game's
+        /// own generator draws them (the highest of a range); an ability with sub-abilities (an
+        /// empty one) holds their entries. Null for an ability the settings do not hold.
+        /// </summary>
+        public static AbilityEntry AbilityEntryOf(int id, int grade)
+        {
+            Ability ability = Abilities.FirstOrDefault(each => each.Id == id);
+            if (ability == null)
+            {
+                return null;
+            }
+            if (!ability.SubAbilitiesNullOrEmpty)
+            {
+                return new AbilityEntry(id, ability.SubAbilitiesList.Select(sub => AbilityEntryOf(sub, grade)).Where(entry => entry != null).ToList(),
+                    ability.UseChance, ability.Cooldown);
+            }
+            Generators.Value.ToString();
+            return Sh.ServerInteraction.OfflineMode.Generators.OfflineDataGenerator.GenerateAbilityEntry(ability, grade,
+                Sh.ServerInteraction.OfflineMode.Generators.GeneratorStrategy.Max);
+        }
+
+        private static readonly Lazy<bool> Generators = new Lazy<bool>(() =>
+        {
+            Sh.ServerInteraction.OfflineMode.Generators.OfflineDataGenerator.InitAbilitiesGeneration();
+            return true;
+        });
+
+        /// <summary>
+        /// The items that the battle tests give units: weapons, each of its own tier and role
+        /// (TestItemRole), striking with its kind's default attack: 5xxx a blade (attack 11), 6xxx a
+        /// bow (attack 12), 7xxx a staff (attack 13).
+        /// </summary>
+        public static readonly Equipment[] TestItems = new[] { 5002, 5004, 5006, 5010, 6002, 6008, 6012, 7004 }
+            .Select(id => new Equipment(id, EquipmentType.WEAPON_EQUIPMENT, Rarity.COMMON, "test" + id, null, 1, new EquipmentParameters(0, null, null, null, null),
+                null, true, null, null, null, null)).ToArray();
+
+        /// <summary>
+        /// A battle test item's role: the bows ranged, the staff and the short blade 5002 middle, the
+        /// other blades melee.
+        /// </summary>
+        public static WeaponRole TestItemRole(int id)
+        {
+            return id / 1000 == 6 ? WeaponRole.RANGE_ROLE : id == 5002 || id / 1000 == 7 ? WeaponRole.MIDDLE_ROLE : WeaponRole.MELEE_ROLE;
+        }
+
+        /// <summary>
+        /// A battle test item's entry: its tier, and its role's default attack.
+        /// </summary>
+        public static EquipmentEntry TestItemEntry(int id)
+        {
+            if (TestItems.All(item => item.Id != id))
+            {
+                return null;
+            }
+            var attack = new ParameterEntry(ParameterEntry.Types.Type.ABILITY_PARAMETER, 1).SetExtension(AbilityParameterEntry.Ext,
+                new AbilityParameterEntry(AbilityEntryOf(id / 1000 + 6, 1)));
+            return new EquipmentEntry(id, id, null, new List<ParameterEntry> { attack });
+        }
+
+        private static TargetSettings Enemy(TargetType type = TargetType.DISTANCE, TargetTypeGrade grade = TargetTypeGrade.LEAST, WeaponRole? role = null)
+        {
+            return new TargetSettings(false, type, TargetTypeTeam.ENEMY, grade, null, role);
+        }
+
+        private static TargetSettings Self()
+        {
+            return new TargetSettings(true, TargetType.DISTANCE, TargetTypeTeam.TEAMMATES, TargetTypeGrade.LEAST);
+        }
+
+        /// <summary>
+        /// A battle test ability: its kind, its targets, priority, chance, reach (far by default),
+        /// cooldown and the rest of what the tests name.
+        /// </summary>
+        private static Ability TestAbility(int id, Ability.Types.Type type, IList<TargetSettings> targets, int priority = 0, float useChance = 1f, float distance = 100f,
+            float cooldown = 1f, float? startDelay = null, IList<int> subs = null, ActivateType? activate = null, float? magicBonus = null, float? area = null, float? duration = null,
+            ActivateAbilityTrigger trigger = null)
+        {
+            return new Ability(id, type, priority, useChance, targets, distance, area, cooldown, duration, null, null, null, null, magicBonus, "LID.Ability." + id, null, null,
+                activate, trigger, null, subs, startDelay, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null);
+        }
+
+        private static Ability Attack(int id, int damage, DamageType type = DamageType.PHYSICAL, float distance = 1.5f, float? magicBonus = null, float? critical = null,
+            IList<TargetSettings> targets = null)
+        {
+            return TestAbility(id, Ability.Types.Type.DEFAULT_ATTACK, targets ?? new List<TargetSettings> { Enemy() }, distance: distance, magicBonus: magicBonus)
+                .SetExtension(DefaultAttackAbility.Ext, new DefaultAttackAbility(new List<VariableDamageGroup>
+                {
+                    new VariableDamageGroup(new List<VariableDamage> { new VariableDamage(type, new IntRange(damage, damage)) }),
+                }, critical == null ? null : new FloatRandom(new FloatRange(critical.Value, critical.Value), 0), null, null, null));
+        }
+
+        private static Ability ChangeHealth(int id, int damage, IList<TargetSettings> targets = null, DamageType type = DamageType.PHYSICAL, int priority = 0, float useChance = 1f,
+            float cooldown = 1f, float? startDelay = null, float? magicBonus = null, bool? distributed = null, float? area = null, ActivateType? activate = null,
+            ActivateAbilityTrigger trigger = null, float? overTime = null, float? tick = null, ValueModifier value = null, int? lastGrade = null)
+        {
+            var grades = new List<DamageValueModifierGroup> { DamageOf(type, value ?? new ValueModifier(damage, null, null, null, null)) };
+            if (lastGrade != null)
+            {
+                grades.Add(DamageOf(type, new ValueModifier(lastGrade, null, null, null, null)));
+            }
+            return TestAbility(id, Ability.Types.Type.CHANGE_HEALTH, targets ?? new List<TargetSettings> { Enemy() }, priority, useChance, cooldown: cooldown, startDelay: startDelay,
+                    magicBonus: magicBonus, area: area, activate: activate, trigger: trigger)
+                .SetExtension(ChangeHealthAbility.Ext, new ChangeHealthAbility(grades, null, null, overTime, tick, null, distributed, null, null, null, null));
+        }
+
+        private static DamageValueModifierGroup DamageOf(DamageType type, ValueModifier value)
+        {
+            return new DamageValueModifierGroup(new List<DamageValueModifier> { new DamageValueModifier(type, value) });
+        }
+
+        private static Ability Heal(int id, int heal, IList<TargetSettings> targets, float cooldown = 2f)
+        {
+            return TestAbility(id, Ability.Types.Type.CHANGE_HEALTH, targets, 4, cooldown: cooldown)
+                .SetExtension(ChangeHealthAbility.Ext, new ChangeHealthAbility(null, new List<ValueModifier> { new ValueModifier(heal, null, null, null, null) },
+                    null, null, null, null, null, null, null, null, null));
+        }
+
+        private static Ability StatBuff(int id, UnitStat stat, ValueModifier value, float? damageMultiplier = null)
+        {
+            return TestAbility(id, Ability.Types.Type.BUFF, new List<TargetSettings> { Self() }, 2, cooldown: 100f)
+                .SetExtension(BuffAbility.Ext, new BuffAbility(false, 100f, new List<StatValueModifierGroup>
+                {
+                    new StatValueModifierGroup(new List<StatValueModifier> { new StatValueModifier(stat, value) }),
+                }, damageMultiplier == null ? null : new List<FloatRandom> { new FloatRandom(new FloatRange(damageMultiplier.Value, damageMultiplier.Value), 0) },
+                    null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null));
+        }
+
+        private static Ability Buff(int id, int value, float? magicBonus)
+        {
+            return TestAbility(id, Ability.Types.Type.BUFF, new List<TargetSettings> { Self() }, 2, cooldown: 100f, magicBonus: magicBonus)
+                .SetExtension(BuffAbility.Ext, new BuffAbility(false, 100f, new List<StatValueModifierGroup>
+                {
+                    new StatValueModifierGroup(new List<StatValueModifier>
+                    {
+                        new StatValueModifier(UnitStat.PHYSICAL_ARMOR, new ValueModifier(value, null, null, null, null)),
+                        new StatValueModifier(UnitStat.CRITICAL_CHANCE, new ValueModifier(value, null, null, null, null)),
+                    }),
+                }, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null));
+        }
+
+        private static Ability Shield(int id, ValueModifier physical, ValueModifier magical)
+        {
+            return TestAbility(id, Ability.Types.Type.SHIELD, new List<TargetSettings> { Self() }, 5, cooldown: 100f)
+                .SetExtension(ShieldAbility.Ext, new ShieldAbility(new List<DamageValueModifierGroup>
+                {
+                    new DamageValueModifierGroup(new List<DamageValueModifier> { new DamageValueModifier(DamageType.PHYSICAL, physical), new DamageValueModifier(DamageType.MAGICAL, magical) }),
+                }, 8f, null));
+        }
+
+        private static IEnumerable<Ability> BattleTestAbilities()
+        {
+            // A disarmed unit's melee attack (the game's own id for it).
+            yield return Attack(BattleEmulation.BattleHelper.disarmAttackAbilityMeleeId, 5);
+            // The items' default attacks: a blade's, a bow's, a staff's.
+            yield return Attack(11, 120);
+            yield return Attack(12, 10, distance: 8f);
+            yield return Attack(13, 10, DamageType.MAGICAL, 5f, 0.5f);
+            // PriorityTest: three blows, used once each by priority.
+            yield return ChangeHealth(7770029, 5, priority: 3, cooldown: 100f);
+            yield return ChangeHealth(7770028, 5, priority: 2, cooldown: 100f);
+            yield return ChangeHealth(7770027, 5, priority: 1, cooldown: 100f);
+            // StartDelayTest: a blow that waits 7.7 s.
+            yield return ChangeHealth(7770024, 5, cooldown: 100f, startDelay: 7.7f);
+            // MultipleSubAbilitiesTest: an empty ability whose three sub-abilities run by priority.
+            yield return TestAbility(7770035, Ability.Types.Type.EMPTY, new List<TargetSettings> { Enemy() }, cooldown: 100f, subs: new List<int> { 7770036, 7770037, 7770038 });
+            yield return ChangeHealth(7770036, 5, priority: 3);
+            yield return ChangeHealth(7770037, 5, priority: 1);
+            yield return ChangeHealth(7770038, 5, priority: 2);
+            // UseChanceTest: a blow taken half the times it could be, and one always taken.
+            yield return ChangeHealth(7770031, 1, priority: 2, useChance: 0.5f);
+            yield return ChangeHealth(7770032, 1, priority: 1);
+            // AdditionalTargetsTest: a ranged foe (there is none), else the middle one with most
+            // health.
+            yield return ChangeHealth(7770044, 5, new List<TargetSettings>
+            {
+                Enemy(role: WeaponRole.RANGE_ROLE), Enemy(TargetType.HEALTHY, TargetTypeGrade.MOST, WeaponRole.MIDDLE_ROLE),
+            });
+            // WeaponRoleTest: a blow at a melee, a middle and a ranged foe.
+            yield return ChangeHealth(7770039, 5, new List<TargetSettings> { Enemy(role: WeaponRole.MELEE_ROLE) });
+            yield return ChangeHealth(7770040, 5, new List<TargetSettings> { Enemy(role: WeaponRole.MIDDLE_ROLE) });
+            yield return ChangeHealth(7770041, 5, new List<TargetSettings> { Enemy(TargetType.HEALTHY, TargetTypeGrade.LEAST, WeaponRole.RANGE_ROLE) });
+            // Default attacks: 7770006 of 50 magical damage and half the magic, 7770009 of 50
+            // magical damage, 7770012 of 100 magical damage and half the magic, doubled on a
+            // critical hit. Blows: 7770007 of 75 physical damage and half the magic, 7770010 of 75
+            // magical damage.
+            yield return Attack(7770006, 50, DamageType.MAGICAL, magicBonus: 0.5f, critical: 1f);
+            yield return Attack(7770009, 50, DamageType.MAGICAL, critical: 1f);
+            yield return Attack(7770012, 100, DamageType.MAGICAL, magicBonus: 0.5f, critical: 2f);
+            yield return ChangeHealth(7770007, 75, magicBonus: 0.5f, cooldown: 2f, priority: 1);
+            yield return ChangeHealth(7770010, 75, type: DamageType.MAGICAL, cooldown: 2f);
+            // Buffs on oneself: 7770008 of 50 physical armour and critical chance and half the
+            // magic, 7770011 of 1 of each.
+            yield return Buff(7770008, 50, 0.5f);
+            yield return Buff(7770011, 1, null);
+            // Shields on oneself for 8 s: 7770014 soaking 40 physical and 40 magical damage,
+            // 7770013 half the magical and three quarters of the physical damage of each blow.
+            yield return Shield(7770014, new ValueModifier(40, null, null, null, null), new ValueModifier(40, null, null, null, null));
+            yield return Shield(7770013, new ValueModifier(null, 0.5f, null, null, null), new ValueModifier(null, 0.75f, null, null, null));
+            // ReviveTest: a fallen teammate rises in 1.7 s with 7% of its health.
+            yield return TestAbility(7770025, Ability.Types.Type.REVIVE, new List<TargetSettings> { new TargetSettings(false, TargetType.DEAD, TargetTypeTeam.TEAMMATES, TargetTypeGrade.NO_GRADE) },
+                    priority: 5, cooldown: 100f)
+                .SetExtension(ReviveAbility.Ext, new ReviveAbility(1.7f, new List<ValueModifier> { new ValueModifier(null, 0.07f, null, null, null) }, null));
+            // DistributedChangeHealthTest: 1200 damage shared among the enemies around the target.
+            yield return ChangeHealth(7770015, 1200, cooldown: 3f, distributed: true, area: 100f);
+            // UnitDoesntActDisabled: the nearest enemy stunned for 5 s (at grade 2).
+            yield return TestAbility(7770005, Ability.Types.Type.DISABLE, new List<TargetSettings> { Enemy() }, priority: 5, cooldown: 100f)
+                .SetExtension(DisableAbility.Ext, new DisableAbility(new List<FloatRandom> { new FloatRandom(new FloatRange(2f, 2f), 0), new FloatRandom(new FloatRange(5.5f, 5.5f), 0) }, null));
+            // AreaTargetSettingsTest: 100 physical damage and half the magic on each middle enemy.
+            yield return ChangeHealth(7770030, 100, new List<TargetSettings> { Enemy(role: WeaponRole.MIDDLE_ROLE) }, magicBonus: 0.5f, area: 100f, cooldown: 100f, priority: 3);
+            // OnDeathTest: a blow as its caster falls (7770033), and one as an enemy falls (7770075).
+            yield return ChangeHealth(7770033, 5, activate: ActivateType.ON_DEATH);
+            yield return ChangeHealth(7770075, 5, trigger: new ActivateAbilityTrigger(ActivateType.ON_DEATH, null, null, false, TargetTypeTeam.ENEMY, null, null, null, null, null));
+            // DependedValueTest: struck by 7770007, its caster strikes back with half the damage.
+            yield return ChangeHealth(7770026, 0, new List<TargetSettings> { new TargetSettings(false, TargetType.TRIGGER_ABILITY_CASTER_UNIT, TargetTypeTeam.ENEMY, TargetTypeGrade.NO_GRADE) },
+                value: new ValueModifier(null, 0.5f, null, true, null), cooldown: 0f,
+                trigger: new ActivateAbilityTrigger(ActivateType.RECEIVE_DAMAGE, new List<int> { 7770007 }, null, true, null, null, null, null, null, null));
+            // ChangeHealthMultiplierTest: 41 damage a second for 20 s.
+            yield return ChangeHealth(7770016, 41, cooldown: 100f, priority: 3, overTime: 20f, tick: 1f);
+            // SelfTargetingPriorityTest: a blow at the healthiest enemy (10, 100 from grade 2), and
+            // a heal of 200 for the teammate with least health.
+            yield return ChangeHealth(7770301, 10, new List<TargetSettings> { Enemy(TargetType.HEALTHY, TargetTypeGrade.MOST) }, lastGrade: 100);
+            yield return Heal(401, 200, new List<TargetSettings> { new TargetSettings(false, TargetType.HEALTHY, TargetTypeTeam.TEAMMATES, TargetTypeGrade.LEAST) });
+            // The buffs of DifferentBuffsAlwaysStack and SameBuffDoesntStack: physical armour
+            // tripled, critical chance up one, damage tripled, physical armour up one.
+            yield return StatBuff(7770001, UnitStat.PHYSICAL_ARMOR, new ValueModifier(null, 3f, null, null, null));
+            yield return StatBuff(7770002, UnitStat.CRITICAL_CHANCE, new ValueModifier(1, null, null, null, null));
+            yield return StatBuff(7770003, UnitStat.CRITICAL_CHANCE, new ValueModifier(1, null, null, null, null), 3f);
+            yield return StatBuff(7770004, UnitStat.PHYSICAL_ARMOR, new ValueModifier(1, null, null, null, null));
         }
 
         static partial void CastleRoomsBattle(List<Room> rooms)

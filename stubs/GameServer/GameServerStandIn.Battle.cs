@@ -234,7 +234,9 @@ namespace GameServer
 
         /// <summary>
         /// A unit on the battlefield: its abilities are those its items give (the weapon's attack)
-        /// and those it was given.
+        /// and those it was given; a default attack it was given comes last, so it replaces the
+        /// weapon's (the game strikes with the last default attack and keeps the first as the
+        /// disarmed unit's attack).
         /// </summary>
         private static BattleObject Object(int id, Side side, int wave, BattleUnit unit, IEnumerable<AbilityEntry> given = null)
         {
@@ -249,8 +251,10 @@ namespace GameServer
 
         /// <summary>
         /// START_CUSTOM_BATTLE (the in-game battle tests): each side as the request lists it, a mob
-        /// of the settings or a unit with the given stats and abilities, striking with the sword (the
-        /// only weapon of the settings); abilities the settings do not hold are left out.
+        /// of the settings or a unit with the given stats (its health with what its fighter level
+        /// gives), its items of the settings and its abilities at their grades; a unit whose items
+        /// give no attack strikes with the sword. Abilities and items the settings do not hold are
+        /// left out.
         /// </summary>
         private static BattleInitialState CustomBattle(StartCustomBattleRequest request, int gameId, int now)
         {
@@ -259,13 +263,13 @@ namespace GameServer
             {
                 foreach (CustomBattleUnit unit in side == Side.SIDE_ATTACKER ? request.AttackersList : request.DefendersList)
                 {
+                    List<UnitStatValue> stats = GameResources.WithFighterHealth(unit.StatsList);
+                    List<EquipmentEntry> items = unit.EquipmentIdsList.Select(GameResources.TestItemEntry).Where(item => item != null).ToList();
                     BattleObject battleObject = unit.HasMob
                         ? Mob(objects.Count + 1, side, unit.Mob.MobId, unit.Mob.Level, unit.WaveNum)
-                        : Object(objects.Count + 1, side, unit.WaveNum, new BattleUnit(Sex.MALE, null, 1f, unit.StatsList, unit.StatsList, null,
-                                Armed(new EquipmentEntry[0], new EquipmentEntry[0]),
+                        : Object(objects.Count + 1, side, unit.WaveNum, new BattleUnit(Sex.MALE, null, 1f, stats, stats, null, Armed(items, new EquipmentEntry[0]),
                                 unit.UnitName, null, null, null, null, unit.HasUnitId ? unit.UnitId : (int?) null, null, BattleUnit.Types.Type.CUSTOM, null, null, null),
-                            unit.AbilitiesList.Where(ability => GameResources.Abilities.Any(known => known.Id == ability.Id))
-                                .Select(ability => new AbilityEntry(ability.Id, null, null, null)));
+                            unit.AbilitiesList.Select(ability => GameResources.AbilityEntryOf(ability.Id, ability.HasGrade ? ability.Grade : 1)).Where(entry => entry != null));
                     if (battleObject != null)
                     {
                         objects.Add(battleObject);
