@@ -359,11 +359,13 @@ namespace GameServer
             // A unit's potential caps what it trains to: the first (0, a new unit's) up to 20, the next up to 30.
             settings.SetValue(typeof(GlobalSettings), "_potentials", new List<Potential> { new Potential(0, 20, null), new Potential(1, 30, 50) });
 
-            // The units' stats, and the one kind of unit that comes to the castle.
+            // The units' stats (each up to 100, health without a ceiling), and the one kind of unit
+            // that comes to the castle.
             foreach (UnitStat stat in StatsOfUnits)
             {
                 string lid = "LID.UnitStat." + stat;
-                settings.Add(SettingsTags.UnitStats, new UnitStatDescription(stat, lid + ".Name", 0, stat == UnitStat.HEALTH, 100, stat.ToString().ToLower(), null, lid + ".Description"));
+                settings.Add(SettingsTags.UnitStats, new UnitStatDescription(stat, lid + ".Name", 0, stat == UnitStat.HEALTH, stat == UnitStat.HEALTH ? (float?) null : 100,
+                    stat.ToString().ToLower(), null, lid + ".Description"));
             }
             settings.Set(new UnitsSettings(60, new List<GeneratedUnit> { UnitKind }));
 
