@@ -179,7 +179,7 @@ namespace GameServer
             // Three minutes a battle (the longest battle test runs 160 s).
             settings.SetValue(typeof(Sh.Settings.BattleSettings), "_defaultBattleDuration", 180f);
             // A fighter pierces physical armour up to 10 and magical armour up to MagicalArmorPierced
-            // (so as much armour again halves magical damage); his level gives him health
+            // (so an armour of twice that halves magical damage); his level gives him health
             // (FighterHealth at level 1, FighterHealthPerLevel more a level).
             settings.Set(new HiddenStatsSettings(UnitStat.FIGHTER, new List<HiddenStatsSettings.Types.HiddenStatValues>
             {
@@ -253,7 +253,7 @@ namespace GameServer
         /// </summary>
         public const int FighterHealth = 100, FighterHealthPerLevel = 30;
 
-        public const int MagicalArmorPierced = 8920;
+        public const int MagicalArmorPierced = 4460;
 
         /// <summary>
         /// A unit's stats with its health raised by what its fighter level gives (as the settings'
@@ -454,12 +454,12 @@ namespace GameServer
             yield return ChangeHealth(7770040, 5, new List<TargetSettings> { Enemy(role: WeaponRole.MIDDLE_ROLE) });
             yield return ChangeHealth(7770041, 5, new List<TargetSettings> { Enemy(TargetType.HEALTHY, TargetTypeGrade.LEAST, WeaponRole.RANGE_ROLE) });
             // Default attacks: 7770006 of 50 magical damage and half the magic, 7770009 of 50
-            // magical damage, 7770012 of 100 magical damage and half the magic, doubled on a
-            // critical hit. Blows: 7770007 of 75 physical damage and half the magic, 7770010 of 75
+            // magical damage, 7770012 of 100 magical damage and the magic, doubled on a
+            // critical hit, then the magic. Blows: 7770007 of 75 physical damage and half the magic, 7770010 of 75
             // magical damage.
             yield return Attack(7770006, 50, DamageType.MAGICAL, magicBonus: 0.5f, critical: 1f);
             yield return Attack(7770009, 50, DamageType.MAGICAL, critical: 1f);
-            yield return Attack(7770012, 100, DamageType.MAGICAL, magicBonus: 0.5f, critical: 2f);
+            yield return Attack(7770012, 100, DamageType.MAGICAL, magicBonus: 1f, critical: 2f);
             yield return ChangeHealth(7770007, 75, magicBonus: 0.5f, cooldown: 2f, priority: 1);
             yield return ChangeHealth(7770010, 75, type: DamageType.MAGICAL, cooldown: 2f);
             // Buffs on oneself: 7770008 of 50 physical armour and critical chance and half the
@@ -469,13 +469,14 @@ namespace GameServer
             // Shields on oneself for 8 s: 7770014 soaking 40 physical and 40 magical damage,
             // 7770013 half the magical and three quarters of the physical damage of each blow.
             yield return Shield(7770014, new ValueModifier(40, null, null, null, null), new ValueModifier(40, null, null, null, null));
-            yield return Shield(7770013, new ValueModifier(null, 0.5f, null, null, null), new ValueModifier(null, 0.75f, null, null, null));
-            // ReviveTest: a fallen teammate rises in 1.7 s with 7% of its health.
+            yield return Shield(7770013, new ValueModifier(null, 0.75f, null, null, null), new ValueModifier(null, 0.5f, null, null, null));
+            // ReviveTest: a fallen teammate rises in 1.5 s with 7% of its health.
             yield return TestAbility(7770025, Ability.Types.Type.REVIVE, new List<TargetSettings> { new TargetSettings(false, TargetType.DEAD, TargetTypeTeam.TEAMMATES, TargetTypeGrade.NO_GRADE) },
                     priority: 5, cooldown: 100f)
-                .SetExtension(ReviveAbility.Ext, new ReviveAbility(1.7f, new List<ValueModifier> { new ValueModifier(null, 0.07f, null, null, null) }, null));
-            // DistributedChangeHealthTest: 1200 damage shared among the enemies around the target.
-            yield return ChangeHealth(7770015, 1200, cooldown: 3f, distributed: true, area: 100f);
+                .SetExtension(ReviveAbility.Ext, new ReviveAbility(1.5f, new List<ValueModifier> { new ValueModifier(null, 0.07f, null, null, null) }, null));
+            // DistributedChangeHealthTest: 1200 damage shared among the enemies around the one with
+            // least health.
+            yield return ChangeHealth(7770015, 1200, new List<TargetSettings> { Enemy(TargetType.HEALTHY, TargetTypeGrade.LEAST) }, cooldown: 3f, distributed: true, area: 100f);
             // UnitDoesntActDisabled: the nearest enemy stunned for 5 s (at grade 2).
             yield return TestAbility(7770005, Ability.Types.Type.DISABLE, new List<TargetSettings> { Enemy() }, priority: 5, cooldown: 100f)
                 .SetExtension(DisableAbility.Ext, new DisableAbility(new List<FloatRandom> { new FloatRandom(new FloatRange(2f, 2f), 0), new FloatRandom(new FloatRange(5.5f, 5.5f), 0) }, null));
@@ -488,8 +489,13 @@ namespace GameServer
             yield return ChangeHealth(7770026, 0, new List<TargetSettings> { new TargetSettings(false, TargetType.TRIGGER_ABILITY_CASTER_UNIT, TargetTypeTeam.ENEMY, TargetTypeGrade.NO_GRADE) },
                 value: new ValueModifier(null, 0.5f, null, true, null), cooldown: 0f,
                 trigger: new ActivateAbilityTrigger(ActivateType.RECEIVE_DAMAGE, new List<int> { 7770007 }, null, true, null, null, null, null, null, null));
-            // ChangeHealthMultiplierTest: 41 damage a second for 20 s.
-            yield return ChangeHealth(7770016, 41, cooldown: 100f, priority: 3, overTime: 20f, tick: 1f);
+            // ChangeHealthMultiplierTest: 205 damage every 5 s.
+            yield return ChangeHealth(7770016, 205, cooldown: 5f, priority: 3);
+            // DropTargetTest: a blow at the healthiest enemy (7770021), and the defender's blows at
+            // its nearest enemy (7770022, 7770023).
+            yield return ChangeHealth(7770021, 5, new List<TargetSettings> { Enemy(TargetType.HEALTHY, TargetTypeGrade.MOST) });
+            yield return ChangeHealth(7770022, 5);
+            yield return ChangeHealth(7770023, 5, cooldown: 2f);
             // SelfTargetingPriorityTest: a blow at the healthiest enemy (10, 100 from grade 2), and
             // a heal of 200 for the teammate with least health.
             yield return ChangeHealth(7770301, 10, new List<TargetSettings> { Enemy(TargetType.HEALTHY, TargetTypeGrade.MOST) }, lastGrade: 100);

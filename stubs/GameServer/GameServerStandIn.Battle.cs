@@ -243,10 +243,27 @@ namespace GameServer
             var abilities = unit.DefaultItemsList.Concat(unit.SlotsList.Select(slot => slot.Equipment)).Where(item => item != null)
                 .SelectMany(item => item.ParametersList).Where(Attack)
                 .Select(parameter => parameter.GetExtension(AbilityParameterEntry.Ext).AbilityEntry)
-                .Concat(given ?? new AbilityEntry[0])
-                .Select((ability, index) => new BattleObject.Types.ObjectAbility(index + 1, ability, null, null, null, null))
-                .ToList();
-            return new BattleObject(id, side, abilities, wave, null, null, null, unit, null, null);
+                .Concat(given ?? new AbilityEntry[0]);
+            var objectAbilities = new List<BattleObject.Types.ObjectAbility>();
+            foreach (AbilityEntry ability in abilities)
+            {
+                AddObjectAbility(objectAbilities, ability, null);
+            }
+            return new BattleObject(id, side, objectAbilities, wave, null, null, null, unit, null, null);
+        }
+
+        /// <summary>
+        /// An ability of a battle object, numbered after those before it, and its sub-abilities
+        /// after it, each naming it as its parent.
+        /// </summary>
+        private static void AddObjectAbility(List<BattleObject.Types.ObjectAbility> abilities, AbilityEntry ability, int? parent)
+        {
+            int id = abilities.Count + 1;
+            abilities.Add(new BattleObject.Types.ObjectAbility(id, ability, null, parent, null, null));
+            foreach (AbilityEntry sub in ability.SubAbilitiesList)
+            {
+                AddObjectAbility(abilities, sub, id);
+            }
         }
 
         /// <summary>
