@@ -179,12 +179,13 @@ namespace GameServer
             // Three minutes a battle (the longest battle test runs 160 s).
             settings.SetValue(typeof(Sh.Settings.BattleSettings), "_defaultBattleDuration", 180f);
             // A fighter pierces physical armour up to 10 and magical armour up to MagicalArmorPierced
-            // (so an armour of twice that halves magical damage); his level gives him health
+            // (so an armour of twice that halves magical damage), and dodges nearly every blow once
+            // he has any dodge of his own; his level gives him health
             // (FighterHealth at level 1, FighterHealthPerLevel more a level).
             settings.Set(new HiddenStatsSettings(UnitStat.FIGHTER, new List<HiddenStatsSettings.Types.HiddenStatValues>
             {
-                new HiddenStatsSettings.Types.HiddenStatValues(FighterLevel, 0, null, null,
-                    new List<UnitStatValue> { new UnitStatValue(UnitStat.PHYSICAL_ARMOR, 10), new UnitStatValue(UnitStat.MAGICAL_ARMOR, MagicalArmorPierced) }),
+                new HiddenStatsSettings.Types.HiddenStatValues(FighterLevel, 0, null, new List<UnitStatValue> { new UnitStatValue(UnitStat.DODGE, 1000000) },
+                    new List<UnitStatValue> { new UnitStatValue(UnitStat.PHYSICAL_ARMOR, 10), new UnitStatValue(UnitStat.MAGICAL_ARMOR, MagicalArmorPierced), new UnitStatValue(UnitStat.DODGE, 1) }),
             }));
             settings.Set(new FighterToHealthRelation(new List<FighterToHealthRelation.Types.Relation> { new FighterToHealthRelation.Types.Relation(FighterLevel, FighterHealth) },
                 FighterHealthPerLevel));
@@ -436,10 +437,16 @@ namespace GameServer
             // StartDelayTest: a blow that waits 7.7 s.
             yield return ChangeHealth(7770024, 5, cooldown: 100f, startDelay: 7.7f);
             // MultipleSubAbilitiesTest: an empty ability whose three sub-abilities run by priority.
-            yield return TestAbility(7770035, Ability.Types.Type.EMPTY, new List<TargetSettings> { Enemy() }, cooldown: 100f, subs: new List<int> { 7770036, 7770037, 7770038 });
-            yield return ChangeHealth(7770036, 5, priority: 3);
-            yield return ChangeHealth(7770037, 5, priority: 1);
-            yield return ChangeHealth(7770038, 5, priority: 2);
+            yield return TestAbility(7770035, Ability.Types.Type.EMPTY, new List<TargetSettings> { Enemy() }, 4, cooldown: 100f, subs: new List<int> { 7770036, 7770037, 7770038 });
+            yield return ChangeHealth(7770036, 5, priority: 3, activate: ActivateType.SUB_ABILITY);
+            yield return ChangeHealth(7770037, 5, priority: 1, activate: ActivateType.SUB_ABILITY);
+            yield return ChangeHealth(7770038, 5, priority: 2, activate: ActivateType.SUB_ABILITY);
+            // SummonTest: the weak mob summoned beside its caster every 2 s, for 1.5 s.
+            yield return TestAbility(7770034, Ability.Types.Type.SUMMON, new List<TargetSettings> { Self() }, 4, cooldown: 2f)
+                .SetExtension(SummonAbility.Ext, new SummonAbility(1f, new List<SummonGroup>
+                {
+                    new SummonGroup(new List<SummonInfo> { new SummonInfo(WeakMobId, 1, 1, 1.5f, null, null) }),
+                }, null));
             // UseChanceTest: a blow taken half the times it could be, and one always taken.
             yield return ChangeHealth(7770031, 1, priority: 2, useChance: 0.5f);
             yield return ChangeHealth(7770032, 1, priority: 1);
@@ -460,8 +467,8 @@ namespace GameServer
             yield return Attack(7770006, 50, DamageType.MAGICAL, magicBonus: 0.5f, critical: 1f);
             yield return Attack(7770009, 50, DamageType.MAGICAL, critical: 1f);
             yield return Attack(7770012, 100, DamageType.MAGICAL, magicBonus: 1f, critical: 2f);
-            yield return ChangeHealth(7770007, 75, magicBonus: 0.5f, cooldown: 2f, priority: 1);
-            yield return ChangeHealth(7770010, 75, type: DamageType.MAGICAL, cooldown: 2f);
+            yield return ChangeHealth(7770007, 75, magicBonus: 0.5f, cooldown: 3f, priority: 1);
+            yield return ChangeHealth(7770010, 75, type: DamageType.MAGICAL, cooldown: 3f);
             // Buffs on oneself: 7770008 of 50 physical armour and critical chance and half the
             // magic, 7770011 of 1 of each.
             yield return Buff(7770008, 50, 0.5f);

@@ -294,8 +294,34 @@ namespace GameServer
                 }
             }
             return new BattleInitialState(request.HasBattleType ? request.BattleType : BattleType.PVE_BATTLE_TYPE, new OpponentInfo(0, "Custom", 1), null,
-                null, objects, null, request.HasRandomSeed ? request.RandomSeed : now, null, TravelPoint.Types.Background.FOREST.ToString(),
+                null, objects, Summons(objects), request.HasRandomSeed ? request.RandomSeed : now, null, TravelPoint.Types.Background.FOREST.ToString(),
                 null, null, null, null, null, null, new List<OpponentInfo> { Player(gameId) });
+        }
+
+        /// <summary>
+        /// What the summoning abilities of the battle's objects summon: for each, the mobs of the
+        /// settings that its grades name, at their levels.
+        /// </summary>
+        private static List<BattleInitialState.Types.Summon> Summons(List<BattleObject> objects)
+        {
+            var summons = new List<BattleInitialState.Types.Summon>();
+            foreach (BattleObject summoner in objects)
+            {
+                foreach (BattleObject.Types.ObjectAbility ability in summoner.AbilitiesList)
+                {
+                    Ability settings = GameResources.Abilities.FirstOrDefault(each => each.Id == ability.Ability.AbilityId);
+                    SummonAbility summon = settings == null ? null : settings.GetExtension(SummonAbility.Ext);
+                    foreach (SummonInfo info in summon == null ? new SummonInfo[0] : summon.SummonGradesList.SelectMany(grade => grade.SummonsList))
+                    {
+                        BattleObject mob = Mob(0, summoner.Side, info.MobId, info.MobLevel, summoner.WaveNum);
+                        if (mob != null)
+                        {
+                            summons.Add(new BattleInitialState.Types.Summon(summoner.HasSummonerId ? summoner.SummonerId : 0, ability.Id, mob));
+                        }
+                    }
+                }
+            }
+            return summons;
         }
 
         /// <summary>
