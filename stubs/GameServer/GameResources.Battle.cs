@@ -302,8 +302,8 @@ namespace GameServer
 
         /// <summary>
         /// The items that the battle tests give units: weapons, each of its own tier and role
-        /// (TestItemRole), striking with its kind's default attack: 5xxx a blade (attack 11), 6xxx a
-        /// bow (attack 12), 7xxx a staff (attack 13).
+        /// (TestItemRole), striking with its kind's default attack: 5xxx a blade (attack 11; 5010 a
+        /// heavy one, attack 14), 6xxx a bow (attack 12), 7xxx a staff (attack 13).
         /// </summary>
         public static readonly Equipment[] TestItems = new[] { 5002, 5004, 5006, 5010, 6002, 6008, 6012, 7004 }
             .Select(id => new Equipment(id, EquipmentType.WEAPON_EQUIPMENT, Rarity.COMMON, "test" + id, null, 1, new EquipmentParameters(0, null, null, null, null),
@@ -328,7 +328,7 @@ namespace GameServer
                 return null;
             }
             var attack = new ParameterEntry(ParameterEntry.Types.Type.ABILITY_PARAMETER, 1).SetExtension(AbilityParameterEntry.Ext,
-                new AbilityParameterEntry(AbilityEntryOf(id / 1000 + 6, 1)));
+                new AbilityParameterEntry(AbilityEntryOf(id == 5010 ? 14 : id / 1000 + 6, 1)));
             return new EquipmentEntry(id, id, null, new List<ParameterEntry> { attack });
         }
 
@@ -355,9 +355,9 @@ namespace GameServer
         }
 
         private static Ability Attack(int id, int damage, DamageType type = DamageType.PHYSICAL, float distance = 1.5f, float? magicBonus = null, float? critical = null,
-            IList<TargetSettings> targets = null)
+            IList<TargetSettings> targets = null, float cooldown = 1f)
         {
-            return TestAbility(id, Ability.Types.Type.DEFAULT_ATTACK, targets ?? new List<TargetSettings> { Enemy() }, distance: distance, magicBonus: magicBonus)
+            return TestAbility(id, Ability.Types.Type.DEFAULT_ATTACK, targets ?? new List<TargetSettings> { Enemy() }, distance: distance, magicBonus: magicBonus, cooldown: cooldown)
                 .SetExtension(DefaultAttackAbility.Ext, new DefaultAttackAbility(new List<VariableDamageGroup>
                 {
                     new VariableDamageGroup(new List<VariableDamage> { new VariableDamage(type, new IntRange(damage, damage)) }),
@@ -430,6 +430,7 @@ namespace GameServer
             yield return Attack(11, 120);
             yield return Attack(12, 10, distance: 8f);
             yield return Attack(13, 10, DamageType.MAGICAL, 5f, 0.5f);
+            yield return Attack(14, 120, cooldown: 3f);
             // PriorityTest: three blows, used once each by priority.
             yield return ChangeHealth(7770029, 5, priority: 3, cooldown: 100f);
             yield return ChangeHealth(7770028, 5, priority: 2, cooldown: 100f);
@@ -477,13 +478,14 @@ namespace GameServer
             // 7770013 half the magical and three quarters of the physical damage of each blow.
             yield return Shield(7770014, new ValueModifier(40, null, null, null, null), new ValueModifier(40, null, null, null, null));
             yield return Shield(7770013, new ValueModifier(null, 0.75f, null, null, null), new ValueModifier(null, 0.5f, null, null, null));
-            // ReviveTest: a fallen teammate rises in 1.5 s with 7% of its health.
+            // ReviveTest: a fallen teammate rises in 1.7 s with 3.5% of its health, doubled as it
+            // rises.
             yield return TestAbility(7770025, Ability.Types.Type.REVIVE, new List<TargetSettings> { new TargetSettings(false, TargetType.DEAD, TargetTypeTeam.TEAMMATES, TargetTypeGrade.NO_GRADE) },
                     priority: 5, cooldown: 100f)
-                .SetExtension(ReviveAbility.Ext, new ReviveAbility(1.5f, new List<ValueModifier> { new ValueModifier(null, 0.07f, null, null, null) }, null));
-            // DistributedChangeHealthTest: 1200 damage shared among the enemies around the one with
+                .SetExtension(ReviveAbility.Ext, new ReviveAbility(1.7f, new List<ValueModifier> { new ValueModifier(null, 0.035f, null, null, null) }, null));
+            // DistributedChangeHealthTest: 1000 damage shared among the enemies around the one with
             // least health.
-            yield return ChangeHealth(7770015, 1200, new List<TargetSettings> { Enemy(TargetType.HEALTHY, TargetTypeGrade.LEAST) }, cooldown: 3f, distributed: true, area: 100f);
+            yield return ChangeHealth(7770015, 1000, new List<TargetSettings> { Enemy(TargetType.HEALTHY, TargetTypeGrade.LEAST) }, cooldown: 3f, distributed: true, area: 100f);
             // UnitDoesntActDisabled: the nearest enemy stunned for 5 s (at grade 2).
             yield return TestAbility(7770005, Ability.Types.Type.DISABLE, new List<TargetSettings> { Enemy() }, priority: 5, cooldown: 100f)
                 .SetExtension(DisableAbility.Ext, new DisableAbility(new List<FloatRandom> { new FloatRandom(new FloatRange(2f, 2f), 0), new FloatRandom(new FloatRange(5.5f, 5.5f), 0) }, null));
