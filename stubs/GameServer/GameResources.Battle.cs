@@ -390,10 +390,10 @@ namespace GameServer
                     null, null, null, null, null, null, null, null, null));
         }
 
-        private static Ability StatBuff(int id, UnitStat stat, ValueModifier value, float? damageMultiplier = null)
+        private static Ability StatBuff(int id, UnitStat stat, ValueModifier value, float? damageMultiplier = null, float duration = 100f)
         {
             return TestAbility(id, Ability.Types.Type.BUFF, new List<TargetSettings> { Self() }, 2, cooldown: 100f)
-                .SetExtension(BuffAbility.Ext, new BuffAbility(false, 100f, new List<StatValueModifierGroup>
+                .SetExtension(BuffAbility.Ext, new BuffAbility(false, duration, new List<StatValueModifierGroup>
                 {
                     new StatValueModifierGroup(new List<StatValueModifier> { new StatValueModifier(stat, value) }),
                 }, damageMultiplier == null ? null : new List<FloatRandom> { new FloatRandom(new FloatRange(damageMultiplier.Value, damageMultiplier.Value), 0) },
@@ -486,8 +486,9 @@ namespace GameServer
             // DistributedChangeHealthTest: 1000 damage shared among the enemies around the one with
             // least health.
             yield return ChangeHealth(7770015, 1000, new List<TargetSettings> { Enemy(TargetType.HEALTHY, TargetTypeGrade.LEAST) }, cooldown: 3f, distributed: true, area: 100f);
-            // UnitDoesntActDisabled: the nearest enemy stunned for 5 s (at grade 2).
-            yield return TestAbility(7770005, Ability.Types.Type.DISABLE, new List<TargetSettings> { Enemy() }, priority: 5, cooldown: 100f)
+            // UnitDoesntActDisabled: the nearest enemy stunned for 5.5 s (at grade 2) as the fight
+            // begins.
+            yield return TestAbility(7770005, Ability.Types.Type.DISABLE, new List<TargetSettings> { Enemy() }, priority: 5, cooldown: 100f, activate: ActivateType.FIGHT_BEGIN)
                 .SetExtension(DisableAbility.Ext, new DisableAbility(new List<FloatRandom> { new FloatRandom(new FloatRange(2f, 2f), 0), new FloatRandom(new FloatRange(5.5f, 5.5f), 0) }, null));
             // AreaTargetSettingsTest: 100 physical damage and half the magic on each middle enemy.
             yield return ChangeHealth(7770030, 100, new List<TargetSettings> { Enemy(role: WeaponRole.MIDDLE_ROLE) }, magicBonus: 0.5f, area: 100f, cooldown: 100f, priority: 3);
@@ -515,6 +516,11 @@ namespace GameServer
             yield return StatBuff(7770002, UnitStat.CRITICAL_CHANCE, new ValueModifier(1, null, null, null, null));
             yield return StatBuff(7770003, UnitStat.CRITICAL_CHANCE, new ValueModifier(1, null, null, null, null), 3f);
             yield return StatBuff(7770004, UnitStat.PHYSICAL_ARMOR, new ValueModifier(1, null, null, null, null));
+            // EffectDisappearsOnDuration: on oneself, a buff of 1 physical armour for 5 s that
+            // leaves half of it (halved as it ends), a shield of 10 for 8 s, a heal of 50.
+            yield return StatBuff(7770018, UnitStat.PHYSICAL_ARMOR, new ValueModifier(1, 2f, null, null, null), duration: 5f);
+            yield return Shield(7770019, new ValueModifier(10, null, null, null, null), new ValueModifier(10, null, null, null, null));
+            yield return Heal(7770020, 50, new List<TargetSettings> { Self() }, 100f);
         }
 
         static partial void CastleRoomsBattle(List<Room> rooms)
