@@ -98,13 +98,14 @@ namespace GameServer
 
         /// <summary>
         /// An accepted unit of the first potential, each stat at GameResources.UnitStatValue (its
-        /// health full), working in the room of that id or without work.
+        /// health full, with what its fighter level gives), working in the room of that id or
+        /// without work.
         /// </summary>
         private static UnitEntry NewUnit(int id, string name, Sex sex, int? workingRoomId)
         {
             List<UnitStatValue> stats = GameResources.StatsOfUnits.Select(stat => new UnitStatValue(stat, GameResources.UnitStatValue)).ToList();
             return new UnitEntry(id, sex, true, name, 0, stats, null, workingRoomId, null,
-                new List<UnitStatValue> { new UnitStatValue(UnitStat.HEALTH, GameResources.UnitStatValue) }, null,
+                GameResources.WithFighterHealth(stats).Where(stat => stat.Type == UnitStat.HEALTH).ToList(), null,
                 new List<EquipmentEntry> { GameResources.EquipmentEntryOf(GameResources.Fists) });
         }
 
@@ -322,7 +323,7 @@ namespace GameServer
             int weight = UnityEngine.Random.Range(0, kind.SexWeightsList.Sum(sex => sex.Weight));
             Sex sex = kind.SexWeightsList.First(candidate => (weight -= candidate.Weight) < 0).Sex;
             return new UnitEntry(id, sex, false, "Settler " + id, kind.Potential.Min, stats, null, null, null,
-                stats.Where(stat => stat.Type == UnitStat.HEALTH).ToList(), null, new List<EquipmentEntry> { GameResources.EquipmentEntryOf(GameResources.Fists) });
+                GameResources.WithFighterHealth(stats).Where(stat => stat.Type == UnitStat.HEALTH).ToList(), null, new List<EquipmentEntry> { GameResources.EquipmentEntryOf(GameResources.Fists) });
         }
     }
 }
