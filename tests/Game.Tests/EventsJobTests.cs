@@ -203,19 +203,24 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void RandomEvent_FromTheServer_StandsOnARoom_TheRoomsWorkersResolveIt()
+        public void RandomEvent_ComesToTheIdleCastle_TheRoomsWorkersResolveIt_ARoomWithoutWorkersRefuses()
         {
+            _game.BackToCastle();
             var events = Sh.Game.Instance.Location.RandomEventsManager;
-            Sh.Rooms.RoomBase barracks = Sh.Game.Instance.Location.Rooms.First(room => room.Room.Type == Sh.Settings.Room.Types.Type.BARRACKS);
-            // The server's random event (of the settings' kind) on the barracks.
-            _game.Server.Push(Main.Instance.Session.Owner.Id, new BaseResponse(BaseResponse.Types.Type.RANDOM_EVENT, null, GameTime.ServerTime)
-                .SetExtension(RandomEventResponse.Cmd, new RandomEventResponse(1, GameResources.RandomEventId, false, new List<int> { barracks.Id })));
-            Assert.True(_game.StepUntil(() => !events.Empty, 120));
-            Assert.NotNull(barracks.GetComponent<Sh.Rooms.RoomEventController>());
+            // The player leaves the castle idle: the server's random event comes with its pings.
+            Assert.True(_game.StepUntil(() => !events.Empty, 3000), "the server's random event");
+            var rooms = Sh.Game.Instance.Location.Rooms.Where(room => room.GetComponent<Sh.Rooms.RoomEventController>() != null).ToList();
+            Sh.Rooms.RoomBase worked = rooms.First(room => room.GetWorkers().Any()), empty = rooms.First(room => !room.GetWorkers().Any());
 
-            // The player taps the event's boss: the room's workers fight it off.
-            events.ResolveRoomEvent(barracks.Id, true);
-            Assert.True(events.Empty);
+            // The event's icon on a room without workers: the game's message, the event stays.
+            empty.GetComponent<Sh.Rooms.RoomEventController>().OnEventIconClick();
+            _game.Step(10);
+            Assert.Contains("LID.RandomEvents.NoWorkersForEventResolution", BootedGame.Messages());
+            Assert.NotNull(empty.GetComponent<Sh.Rooms.RoomEventController>());
+
+            // On the room with workers: they fight it off.
+            worked.GetComponent<Sh.Rooms.RoomEventController>().OnEventIconClick();
+            Assert.True(_game.StepUntil(() => worked.GetComponent<Sh.Rooms.RoomEventController>() == null, 600), "the room's workers resolved the event");
         }
 
         [Fact]
