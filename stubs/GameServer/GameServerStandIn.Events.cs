@@ -606,7 +606,7 @@ namespace GameServer
         /// <summary>
         /// A game that sends a ping right after its last one (no command between them) is idle on
         /// its castle: the settings' random event comes, once, with the next answer, on the castle's
-        /// first room where units work and its first room where none work.
+        /// first room where units work and its last room where none work.
         /// </summary>
         private void RandomEventOnIdle(int gameId, int number, int now)
         {
@@ -625,7 +625,7 @@ namespace GameServer
                 state = new RandomEventState
                 {
                     Id = 1,
-                    Rooms = new List<int> { castle.RoomsList.First(room => worked.Contains(room.Id)).Id, castle.RoomsList.First(room => !worked.Contains(room.Id)).Id },
+                    Rooms = new List<int> { castle.RoomsList.First(room => worked.Contains(room.Id)).Id, castle.RoomsList.Last(room => !worked.Contains(room.Id)).Id },
                 };
                 _randomEvents[gameId] = state;
             }
