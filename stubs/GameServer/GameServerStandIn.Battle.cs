@@ -2,7 +2,7 @@
 // and the settings (GameResources.Battle): the player's attackers are the units in the barracks of
 // the castle, a PvE point's defenders its mobs, a custom battle's sides as the request lists them.
 // Each game keeps the battle it is in, the battles it fought (its attack log and their replays),
-// its invasion and the attacks on its castle it has not yet been told of.
+// the PvE points it won, its invasion and the attacks on its castle it has not yet been told of.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,6 +31,7 @@ namespace GameServer
         private readonly Dictionary<int, List<FoughtBattle>> _foughtBattles = new Dictionary<int, List<FoughtBattle>>();
         private readonly Dictionary<int, List<NewDefendsResponse.Types.Defend>> _newDefends = new Dictionary<int, List<NewDefendsResponse.Types.Defend>>();
         private readonly Dictionary<int, int> _invasionStarts = new Dictionary<int, int>();
+        private readonly Dictionary<int, HashSet<int>> _wonPoints = new Dictionary<int, HashSet<int>>();
         private long _lastReplayId;
 
         partial void AnswerBattle(BaseRequest request, int gameId, int now, ref BaseResponse answer)
@@ -94,8 +95,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The default zone's PvE points with their mobs, and the invasion's point while the
-        /// invasion is on.
+        /// The default zone's PvE points with their mobs and rewards, those the game won passed, and
+        /// the invasion's point while the invasion is on.
         /// </summary>
         partial void TravelMapBattle(int gameId, int now, NewTravelMap map)
         {
@@ -107,9 +108,10 @@ namespace GameServer
 
         private void TravelMapPoints(int gameId, int now, NewTravelMap map)
         {
+            map.CompletedPveIds.AddRange(WonPoints(gameId));
             foreach (TravelPoint point in GameResources.BattlePoints)
             {
-                var state = new PointState(point.Id, new List<Reward>(), Mobs(point.Id, Side.SIDE_DEFENDER, 1));
+                var state = new PointState(point.Id, GameResources.PointRewards(point.Id), Mobs(point.Id, Side.SIDE_DEFENDER, 1));
                 if (point.Id != GameResources.InvasionPointId)
                 {
                     map.PvePoints.Add(state);
@@ -232,23 +234,44 @@ namespace GameServer
 
         /// <summary>
         /// A unit on the battlefield: its abilities are those its items give (the weapon's attack)
-        /// and those it was given.
+        /// and those it was given; a default attack it was given comes last, so it replaces the
+        /// weapon's (the game strikes with the last default attack and keeps the first as the
+        /// disarmed unit's attack).
         /// </summary>
         private static BattleObject Object(int id, Side side, int wave, BattleUnit unit, IEnumerable<AbilityEntry> given = null)
         {
             var abilities = unit.DefaultItemsList.Concat(unit.SlotsList.Select(slot => slot.Equipment)).Where(item => item != null)
                 .SelectMany(item => item.ParametersList).Where(Attack)
                 .Select(parameter => parameter.GetExtension(AbilityParameterEntry.Ext).AbilityEntry)
-                .Concat(given ?? new AbilityEntry[0])
-                .Select((ability, index) => new BattleObject.Types.ObjectAbility(index + 1, ability, null, null, null, null))
-                .ToList();
-            return new BattleObject(id, side, abilities, wave, null, null, null, unit, null, null);
+                .Concat(given ?? new AbilityEntry[0]);
+            var objectAbilities = new List<BattleObject.Types.ObjectAbility>();
+            foreach (AbilityEntry ability in abilities)
+            {
+                AddObjectAbility(objectAbilities, ability, null);
+            }
+            return new BattleObject(id, side, objectAbilities, wave, null, null, null, unit, null, null);
+        }
+
+        /// <summary>
+        /// An ability of a battle object, numbered after those before it, and its sub-abilities
+        /// after it, each naming it as its parent.
+        /// </summary>
+        private static void AddObjectAbility(List<BattleObject.Types.ObjectAbility> abilities, AbilityEntry ability, int? parent)
+        {
+            int id = abilities.Count + 1;
+            abilities.Add(new BattleObject.Types.ObjectAbility(id, ability, null, parent, null, null));
+            foreach (AbilityEntry sub in ability.SubAbilitiesList)
+            {
+                AddObjectAbility(abilities, sub, id);
+            }
         }
 
         /// <summary>
         /// START_CUSTOM_BATTLE (the in-game battle tests): each side as the request lists it, a mob
-        /// of the settings or a unit with the given stats and abilities, striking with the sword (the
-        /// only weapon of the settings); abilities the settings do not hold are left out.
+        /// of the settings or a unit with the given stats (its health with what its fighter level
+        /// gives), its items of the settings and its abilities at their grades; a unit whose items
+        /// give no attack strikes with the sword. Abilities and items the settings do not hold are
+        /// left out.
         /// </summary>
         private static BattleInitialState CustomBattle(StartCustomBattleRequest request, int gameId, int now)
         {
@@ -257,13 +280,13 @@ namespace GameServer
             {
                 foreach (CustomBattleUnit unit in side == Side.SIDE_ATTACKER ? request.AttackersList : request.DefendersList)
                 {
+                    List<UnitStatValue> stats = GameResources.WithFighterHealth(unit.StatsList);
+                    List<EquipmentEntry> items = unit.EquipmentIdsList.Select(GameResources.TestItemEntry).Where(item => item != null).ToList();
                     BattleObject battleObject = unit.HasMob
                         ? Mob(objects.Count + 1, side, unit.Mob.MobId, unit.Mob.Level, unit.WaveNum)
-                        : Object(objects.Count + 1, side, unit.WaveNum, new BattleUnit(Sex.MALE, null, 1f, unit.StatsList, unit.StatsList, null,
-                                Armed(new EquipmentEntry[0], new EquipmentEntry[0]),
+                        : Object(objects.Count + 1, side, unit.WaveNum, new BattleUnit(Sex.MALE, null, 1f, stats, stats, null, Armed(items, new EquipmentEntry[0]),
                                 unit.UnitName, null, null, null, null, unit.HasUnitId ? unit.UnitId : (int?) null, null, BattleUnit.Types.Type.CUSTOM, null, null, null),
-                            unit.AbilitiesList.Where(ability => GameResources.Abilities.Any(known => known.Id == ability.Id))
-                                .Select(ability => new AbilityEntry(ability.Id, null, null, null)));
+                            unit.AbilitiesList.Select(ability => GameResources.AbilityEntryOf(ability.Id, ability.HasGrade ? ability.Grade : 1)).Where(entry => entry != null));
                     if (battleObject != null)
                     {
                         objects.Add(battleObject);
@@ -271,20 +294,53 @@ namespace GameServer
                 }
             }
             return new BattleInitialState(request.HasBattleType ? request.BattleType : BattleType.PVE_BATTLE_TYPE, new OpponentInfo(0, "Custom", 1), null,
-                null, objects, null, request.HasRandomSeed ? request.RandomSeed : now, null, TravelPoint.Types.Background.FOREST.ToString(),
+                null, objects, Summons(objects), request.HasRandomSeed ? request.RandomSeed : now, null, TravelPoint.Types.Background.FOREST.ToString(),
                 null, null, null, null, null, null, new List<OpponentInfo> { Player(gameId) });
+        }
+
+        /// <summary>
+        /// What the summoning abilities of the battle's objects summon: for each, the mobs of the
+        /// settings that its grades name, at their levels.
+        /// </summary>
+        private static List<BattleInitialState.Types.Summon> Summons(List<BattleObject> objects)
+        {
+            var summons = new List<BattleInitialState.Types.Summon>();
+            foreach (BattleObject summoner in objects)
+            {
+                foreach (BattleObject.Types.ObjectAbility ability in summoner.AbilitiesList)
+                {
+                    Ability settings = GameResources.Abilities.FirstOrDefault(each => each.Id == ability.Ability.AbilityId);
+                    SummonAbility summon = settings == null ? null : settings.GetExtension(SummonAbility.Ext);
+                    foreach (SummonInfo info in summon == null ? new SummonInfo[0] : summon.SummonGradesList.SelectMany(grade => grade.SummonsList))
+                    {
+                        BattleObject mob = Mob(0, summoner.Side, info.MobId, info.MobLevel, summoner.WaveNum);
+                        if (mob != null)
+                        {
+                            summons.Add(new BattleInitialState.Types.Summon(summoner.HasSummonerId ? summoner.SummonerId : 0, ability.Id, mob));
+                        }
+                    }
+                }
+            }
+            return summons;
         }
 
         /// <summary>
         /// BATTLE_RESULT: the result is taken. The battle the game began (BattleStarted) ends: it
         /// goes into the attack log of both sides with its replay, and the defending player (when
-        /// the defender is one) is told of the attack.
+        /// the defender is one) is told of the attack. A won PvE battle gives the point's reward and
+        /// the point is passed.
         /// </summary>
         private BaseResponse BattleResult(ClientBattleResult result, int gameId, int now, int number)
         {
             BattleInitialState battle;
+            var rewards = new List<Reward>();
             if (_battles.TryGetValue(gameId, out battle))
             {
+                if (battle.BattleType == BattleType.PVE_BATTLE_TYPE && battle.HasTravelPointId && result.Result == BattleResultType.WIN)
+                {
+                    rewards = GameResources.PointRewards(battle.TravelPointId);
+                    WonPoints(gameId).Add(battle.TravelPointId);
+                }
                 _battles.Remove(gameId);
                 var fought = new FoughtBattle { Time = now, Battle = battle, Result = result, ReplayId = ++_lastReplayId };
                 FoughtBattles(gameId).Add(fought);
@@ -305,7 +361,7 @@ namespace GameServer
                     Push(defender, NewDefends(_newDefends[defender], now));
                 }
             }
-            var changes = new OpponentChanges(null, null, null, null, null, null, null, gameId, null);
+            var changes = new OpponentChanges(null, null, rewards, null, null, null, null, gameId, null);
             // The rate-me state comes again with a battle's result: the client asks the player
             // after a won one.
             return Pack(new[]
@@ -314,6 +370,15 @@ namespace GameServer
                     .SetExtension(BattleResultResponse.Cmd, new BattleResultResponse(null, false, new List<OpponentChanges> { changes })),
                 RateMeStateOf(gameId, now),
             });
+        }
+
+        private HashSet<int> WonPoints(int gameId)
+        {
+            if (!_wonPoints.ContainsKey(gameId))
+            {
+                _wonPoints[gameId] = new HashSet<int>();
+            }
+            return _wonPoints[gameId];
         }
 
         private List<FoughtBattle> FoughtBattles(int gameId)

@@ -1,6 +1,6 @@
 // Part of the game server stand-in: the answers of commerce and progression. Chests open with
 // rewards drawn from their reward packs, quests and achievements progress by what the server
-// counts (the castle's rooms, the chests opened), rewards are claimed once, levels are rewarded one
+// counts (the game's rooms, the chests opened), rewards are claimed once, levels are rewarded one
 // at a time; the premium account, the offers (in the location), the achievements and the rate-me
 // state go with the location.
 using System;
@@ -20,6 +20,10 @@ namespace GameServer
         {
             public int OpenedChests;
             public readonly HashSet<int> ClaimedQuests = new HashSet<int>();
+            /// <summary>
+            /// The achievements' levels whose rewards were claimed, as (achievement, level).
+            /// </summary>
+            public readonly HashSet<(int, int)> ClaimedAchievements = new HashSet<(int, int)>();
             public int LastRewardedLevel = 1;
             /// <summary>
             /// The lottery's prizes as drawn for the game, and how often each was won.
@@ -77,7 +81,8 @@ namespace GameServer
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.PREMIUM_ACCOUNT_STATE, null, now)
                 .SetExtension(PremiumAccountStateResponse.Cmd, new PremiumAccountStateResponse(GameResources.Commerce.PremiumId, 0)));
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.ACHIEVEMENT_STATE, null, now)
-                .SetExtension(AchievementStateResponse.Cmd, new AchievementStateResponse(GameResources.Commerce.Achievements.Select(AchievementEntryOf).ToList())));
+                .SetExtension(AchievementStateResponse.Cmd, new AchievementStateResponse(GameResources.Commerce.Achievements
+                    .Select(achievement => AchievementEntryOf(achievement, gameId, CommerceOf(gameId))).ToList())));
             // The festival runs from a day ago for a week.
             pushes.Add(new BaseResponse(BaseResponse.Types.Type.FESTIVAL_STATE, null, now)
                 .SetExtension(FestivalStateResponse.Cmd, new FestivalStateResponse(null, new List<FestivalEntry>
@@ -115,16 +120,25 @@ namespace GameServer
                     break;
                 case BaseRequest.Types.Type.GET_QUEST_STATE:
                     answer = new BaseResponse(BaseResponse.Types.Type.QUEST_STATE, request.Number, now)
-                        .SetExtension(QuestStateResponse.Cmd, new QuestStateResponse(GameResources.Commerce.ChapterId, new List<Reward>(), QuestEntries(state), null, now + 86400));
+                        .SetExtension(QuestStateResponse.Cmd, new QuestStateResponse(GameResources.Commerce.ChapterId, new List<Reward>(), QuestEntries(gameId, state), null, now + 86400));
                     break;
                 case BaseRequest.Types.Type.CLAIM_QUEST_REWARD:
                     int questId = request.GetExtension(ClaimQuestRewardRequest.Cmd).QuestId;
-                    QuestEntry entry = QuestEntries(state).FirstOrDefault(quest => quest.Id == questId);
+                    QuestEntry entry = QuestEntries(gameId, state).FirstOrDefault(quest => quest.Id == questId);
                     if (entry != null && entry.Progress >= entry.Limit)
                     {
                         state.ClaimedQuests.Add(questId);
                     }
                     answer = new BaseResponse(BaseResponse.Types.Type.QUEST_CHANGES, request.Number, now).SetExtension(QuestChangesResponse.Cmd, new QuestChangesResponse());
+                    break;
+                case BaseRequest.Types.Type.CLAIM_ACHIEVEMENT_REWARD:
+                    // A reached level's reward, claimed once.
+                    ClaimAchievementRewardRequest claimed = request.GetExtension(ClaimAchievementRewardRequest.Cmd);
+                    Achievement achievement = GameResources.Commerce.Achievements.FirstOrDefault(each => each.Id == claimed.Id);
+                    if (achievement != null && AchievementEntryOf(achievement, gameId, state).LevelRewardsList.Any(reward => reward.Level == claimed.Level))
+                    {
+                        state.ClaimedAchievements.Add((claimed.Id, claimed.Level));
+                    }
                     break;
                 case BaseRequest.Types.Type.CLAIM_LEVEL_REWARD:
                     int level = request.GetExtension(ClaimLevelRewardRequest.Cmd).Level;
@@ -148,7 +162,10 @@ namespace GameServer
                     var open = GameResources.Commerce.FestivalLottery.ThroneGradePrizesList[0].PrizesList
                         .Where(prize => state.Prizes.First(each => each.PrizeId == prize.Id).GivenCount < prize.MaxReceiveCount).ToList();
                     int won;
-                    lock (_random) won = open[_random.Next(open.Count)].Id;
+                    lock (_random)
+                    {
+                        won = open[_random.Next(open.Count)].Id;
+                    }
                     int index = state.Prizes.FindIndex(each => each.PrizeId == won);
                     LotteryStateResponse.Types.LotteryPrizeEntry prize = state.Prizes[index];
                     state.Prizes[index] = new LotteryStateResponse.Types.LotteryPrizeEntry(won, prize.GeneratedReward, null, prize.GivenCount + 1);
@@ -210,7 +227,7 @@ namespace GameServer
                     state.Cards.Select(card => new CollectionsEntry.Types.CardInfo(card.Key, card.Value)).ToList(), null,
                     state.Harvests.Select(harvest => new CollectionsEntry.Types.HarvestedCollectionInfo(harvest.Key, false, harvest.Value)).ToList()))),
                 new FestivalContentState(FestivalContentType.SHOP).SetExtension(FestivalShopContentState.Ext, new FestivalShopContentState(GameResources.Commerce.CollectionShopId,
-                    301, true, null, null, new List<int> { GameResources.Commerce.CollectorsPassGoodId }, null, null)),
+                    GameResources.Commerce.CollectionShopGroupId, true, null, null, new List<int> { GameResources.Commerce.CollectorsPassGoodId }, null, null)),
                 new FestivalContentState(FestivalContentType.COMMANDER_PATH).SetExtension(FestivalCommanderPathState.Ext,
                     new FestivalCommanderPathState(GameResources.Commerce.CommanderPathId, null, state.UnlockedSlots)),
             };
@@ -238,7 +255,7 @@ namespace GameServer
         /// The chapter's quests not yet claimed, the first of each chain, with the progress the
         /// server counts for their task.
         /// </summary>
-        private static List<QuestEntry> QuestEntries(CommerceState state)
+        private List<QuestEntry> QuestEntries(int gameId, CommerceState state)
         {
             var entries = new List<QuestEntry>();
             foreach (Chapter.Types.QuestList chain in GameResources.Commerce.QuestChapter.QuestListsList)
@@ -247,29 +264,30 @@ namespace GameServer
                     .Select(id => GameResources.Commerce.Quests.First(each => each.Id == id)).FirstOrDefault();
                 if (quest != null)
                 {
-                    int progress = Math.Min(Counter(quest.Task.TagsList, state), quest.Task.Limit);
+                    int progress = Math.Min(Counter(quest.Task.TagsList, gameId, state), quest.Task.Limit);
                     entries.Add(new QuestEntry(quest.Id, progress, quest.Task.Limit, false, quest.RewardsList, null));
                 }
             }
             return entries;
         }
 
-        private static int Counter(IList<string> tags, CommerceState state)
+        private int Counter(IList<string> tags, int gameId, CommerceState state)
         {
-            return tags.Contains(GameResources.Commerce.RoomsTag) ? GameResources.Rooms.Length
+            return tags.Contains(GameResources.Commerce.RoomsTag) ? RoomsCount(gameId)
                 : tags.Contains(GameResources.Commerce.OpenedChestsTag) ? state.OpenedChests : 0;
         }
 
         /// <summary>
         /// The achievement at the highest level its counter reached, the rewards of the reached
-        /// levels waiting.
+        /// levels not yet claimed waiting.
         /// </summary>
-        private static AchievementEntry AchievementEntryOf(Achievement achievement)
+        private AchievementEntry AchievementEntryOf(Achievement achievement, int gameId, CommerceState state)
         {
-            int progress = Counter(achievement.TagsList, new CommerceState());
+            int progress = Counter(achievement.TagsList, gameId, state);
             var reached = achievement.LevelsList.Where(level => progress >= level.Limit).ToList();
             return new AchievementEntry(achievement.Id, reached.Count == 0 ? 0 : reached.Max(level => level.Level), progress,
-                reached.Select(level => new LevelReward(level.Level, level.RewardsList)).ToList());
+                reached.Where(level => !state.ClaimedAchievements.Contains((achievement.Id, level.Level)))
+                    .Select(level => new LevelReward(level.Level, level.RewardsList)).ToList());
         }
 
         /// <summary>
@@ -290,7 +308,10 @@ namespace GameServer
             if (weighted.Count > 0)
             {
                 int roll;
-                lock (_random) roll = _random.Next(weighted.Sum(element => element.Weight));
+                lock (_random)
+                {
+                    roll = _random.Next(weighted.Sum(element => element.Weight));
+                }
                 drawn.Add(weighted.First(element => (roll -= element.Weight) < 0));
             }
             foreach (RewardElement element in drawn)

@@ -86,7 +86,10 @@ namespace GameServer
                 }
                 catch (Exception e)
                 {
-                    lock (Log) Log.Add("error: " + e.Message);
+                    lock (Log)
+                    {
+                        Log.Add("error: " + e.Message);
+                    }
                     context.Response.StatusCode = 500;
                 }
                 context.Response.Close();
@@ -96,7 +99,10 @@ namespace GameServer
         private void Answer(HttpListenerContext context)
         {
             string path = context.Request.Url.AbsolutePath;
-            lock (Log) Log.Add(context.Request.HttpMethod + " " + path);
+            lock (Log)
+            {
+                Log.Add(context.Request.HttpMethod + " " + path);
+            }
             if (context.Request.HttpMethod == "GET" && path.StartsWith(ResourcesPath, StringComparison.Ordinal))
             {
                 // Resource urls are <resources url><build version>/<name>: the name is what
@@ -294,7 +300,7 @@ namespace GameServer
                             new List<AccountData>(), authorization.Locale));
                 case BaseRequest.Types.Type.RELOAD_GAME:
                     // A new player's location: the game's defaults, the player's character named
-                    // after the game id.
+                    // after the game id, heroes enabled.
                     // The parts' pushes follow it.
                     int id = GameIdOf(sessionId);
                     var offers = new List<OfferState>();
@@ -305,7 +311,7 @@ namespace GameServer
                             .SetExtension(LocationResponse.Cmd, new LocationResponse(CreateLocation(now), now,
                                 new Character(id, "Player" + id, 1, 0, 1, null, true, 0), PlayerExtendedInfo.DefaultInstance,
                                 offers, new List<PeriodicGoodCooldownEntry>(), SimpleShopEntry.DefaultInstance, new List<int>(),
-                                CustomizeCastleState.DefaultInstance, ABTestState.DefaultInstance, false)),
+                                CustomizeCastleState.DefaultInstance, ABTestState.DefaultInstance, true)),
                     };
                     withLocation.Add(CreateTravelMap(id, now, null));
                     PushesBase(id, now, withLocation);
