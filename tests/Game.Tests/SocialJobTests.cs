@@ -275,13 +275,19 @@ namespace Game.Tests
             Assert.Equal(unread - 1, news.GetNonReadNewsCount());
             _game.BackToCastle();
 
-            // Back after an absence, the player finds a letter with a reward.
+            // Back after an absence, the player finds a letter with a reward (once a load: an earlier
+            // idle spell of the game may have brought it); the dialog's Next pages to it.
             System.Threading.Thread.Sleep(6000);
-            Assert.True(StepUntilPushed(() => news.GetNonReadNewsCount() == unread));
+            var messages = BootedGame.Field<List<Sh.News.INewsMessage>>(news, "_messages");
+            Assert.True(StepUntilPushed(() => messages.OfType<Sh.UnityUI.Dialogs.News.PlayerIsBackNewsMessage>().Any()));
             int gold = Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD];
             Press(ButtonType.News);
-            ((OneNewsContent) Object.FindObjectsOfType(typeof(OneNewsContent), false)[0]).ClaimRewardButtonClicked();
-            Assert.Equal(unread - 1, news.GetNonReadNewsCount());
+            var content = (OneNewsContent) Object.FindObjectsOfType(typeof(OneNewsContent), false)[0];
+            for (int page = 0; page < messages.Count && !(content.GetCurrentState() is Sh.UnityUI.Dialogs.News.PlayerIsBackNewsMessage); page++)
+            {
+                BootedGame.Dialog<NewsDialog>().OnNextClick();
+            }
+            content.ClaimRewardButtonClicked();
             Assert.Equal(gold + 100, Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD]);
             _game.BackToCastle();
 
