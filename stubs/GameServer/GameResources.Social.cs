@@ -4,7 +4,8 @@
 // What other parts may rely on (ids in the social range 200-299):
 // - Rooms: 200 the clan hall, first grade, built.
 // - Clans: names of NameLength letters, roles SOLDIER < OFFICER < SUBSTITUTION < HEAD, emblem
-//   backs, icons and colours 201-202, the region (locale) 201.
+//   backs, icons and colours 201-202 and the game's own emblem for a player without a clan (back 3
+//   in colour 3, icon 11 in colour 102), the region (locale) 201.
 // - Advertising 201 (placement AdsPlacement, a watch AdsWatchGold gold and AdsWatchCooldown seconds
 //   to the next, its main reward the chest 201 after AdsChestWatches watches), sold as the shop's
 //   ads chest good 201; reward pack 201 (empty) and the graphics bundle of prefab AdsChestPrefab
@@ -46,10 +47,11 @@ namespace GameServer
         public static readonly Dictionary<int, string> OtherPlayersFacebook = new Dictionary<int, string> { { 1001, "100011" }, { 1002, "100012" } };
 
         /// <summary>
-        /// Clan emblems: the backs, and the icons with the colours each may take.
+        /// Clan emblems: the backs (each in the colour of its id), and the icons with the colours each
+        /// may take.
         /// </summary>
-        public static readonly int[] EmblemBacks = { 201, 202 };
-        public static readonly Dictionary<int, int[]> EmblemIcons = new Dictionary<int, int[]> { { 201, new[] { 201, 202 } }, { 202, new int[0] } };
+        public static readonly int[] EmblemBacks = { 201, 202, 3 };
+        public static readonly Dictionary<int, int[]> EmblemIcons = new Dictionary<int, int[]> { { 201, new[] { 201, 202 } }, { 202, new int[0] }, { 11, new[] { 102 } } };
 
         /// <summary>
         /// Clan roles, lowest first: a role's Next is the one above it.
@@ -85,7 +87,7 @@ namespace GameServer
             settings.Set(new ClanEmblemsAndColors(new List<ClanEmblemFrame> { new ClanEmblemFrame(1) },
                 EmblemBacks.Select(back => new ClanEmblemBack(back, "emblemBack" + back, back)).ToList(),
                 EmblemIcons.Select(icon => new ClanEmblemIcon(icon.Key, icon.Value.ToList(), null, null, null)).ToList(),
-                new List<ClanColor> { new ClanColor(201, "#C03030"), new ClanColor(202, "#3050C0") }));
+                new List<ClanColor> { new ClanColor(201, "#C03030"), new ClanColor(202, "#3050C0"), new ClanColor(3, "#806040"), new ClanColor(102, "#F0D060") }));
             settings.Add(SettingsTags.Locales, new Locale(ClanRegion, "LID.Clans.Region.Europe"));
 
             settings.SetValue(typeof(GlobalSettings), "_maxChatMessageLength", MaxChatMessageLength);

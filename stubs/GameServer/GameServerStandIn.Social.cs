@@ -155,8 +155,10 @@ namespace GameServer
                     case BaseRequest.Types.Type.OPEN_CHEST:
                         // The ads chest's (the shop's chests are the commerce part's).
                         if (request.GetExtension(OpenChestRequest.Cmd).ChestId == GameResources.AdsChestId)
+                        {
                             answer = new BaseResponse(BaseResponse.Types.Type.OPEN_CHEST_RESULT, request.Number, now)
                                 .SetExtension(OpenChestResponse.Cmd, new OpenChestResponse(GameResources.AdsChestId, Draw(GameResources.AdsChestRewards)));
+                        }
                         break;
                     case BaseRequest.Types.Type.VISIT_PLAYER:
                         int visited = request.GetExtension(VisitPlayerRequest.Cmd).PlayerId;
@@ -629,7 +631,9 @@ namespace GameServer
                 {
                     int player;
                     if (_linkedAccounts.TryGetValue(AccountKey(new AccountData(account, social.AccountType)), out player))
+                    {
                         friends.Add(new FindFriendsResponse.Types.SocialFriend(social.AccountType, account, PlayerWithClan(player)));
+                    }
                 }
             }
             return new BaseResponse(BaseResponse.Types.Type.FIND_FRIENDS_RESULT, request.Number, now).SetExtension(FindFriendsResponse.Cmd, new FindFriendsResponse(friends));
@@ -645,7 +649,9 @@ namespace GameServer
         private void AdRewarded(int gameId, string placement)
         {
             if (placement != GameResources.AdsPlacement)
+            {
                 return;
+            }
             int now = Now();
             lock (_social)
             {
