@@ -82,13 +82,6 @@ namespace Game.Tests
             return seconds * 100;
         }
 
-        private void Tap(Vector3 world)
-        {
-            Vector3 screen = Sh.Game.Instance.MainCamera.WorldToScreenPoint(world);
-            Sh.Game.Instance.TouchHandler.OnPointerClick(new PointerEventData(EventSystem.current) { position = screen });
-            _game.Step(5);
-        }
-
         /// <summary>
         /// A finger on the unit, held until the drag starts, moved to the world point and lifted
         /// there: the location's touch handler gets the press, the moves and the release.
@@ -208,7 +201,7 @@ namespace Game.Tests
 
             Room proto = good.GetRoom();
             Vector3 spot = Location.Rooms.GetPositionsForNewRoom(proto).First();
-            Tap(spot + new Vector3(proto.CellSize * proto.StackSize, 1f));
+            _game.Tap(spot + new Vector3(proto.CellSize * proto.StackSize, 1f));
             RoomBase hospital = RoomOf(RoomType.HOSPITAL);
             Assert.Equal(rooms + 1, Location.Rooms.Count());
             Assert.Equal(spot, hospital.transform.position);
@@ -241,7 +234,7 @@ namespace Game.Tests
             editor.ExtractRoom(copy, false, true);
             editor.StartPlacingRoom(copy.Room, false);
             Vector3 spot = Location.Rooms.GetPositionsForNewRoom(copy.Room, true).OrderByDescending(position => (position - from).sqrMagnitude).First();
-            Tap(spot + new Vector3(copy.Room.CellSize * copy.Room.StackSize, 2f));
+            _game.Tap(spot + new Vector3(copy.Room.CellSize * copy.Room.StackSize, 2f));
             Assert.Equal(spot, copy.transform.position);
 
             editor.Close();
@@ -259,7 +252,7 @@ namespace Game.Tests
             editor.StartPlacingRoom(pair[1].Room, false);
             Vector3 beside = Location.Rooms.GetPositionsForNewRoom(pair[1].Room, true)
                 .First(p => p.y == at.y && (p.x == at.x + pair[0].GetWidthInMeters() || p.x + pair[1].GetWidthInMeters() == at.x));
-            Tap(beside + new Vector3(pair[1].Room.CellSize * pair[1].Room.StackSize, 2f));
+            _game.Tap(beside + new Vector3(pair[1].Room.CellSize * pair[1].Room.StackSize, 2f));
             editor.UnstackRoom(Location.Rooms.GetFakeRooms().First(room => room.Room.Id == pair[0].Room.Id && room.Room.StackSize == size));
             _game.Step(5);
             Func<System.Collections.Generic.IEnumerable<RoomBase>, string> layout = rooms => string.Join("; ", rooms
@@ -284,7 +277,7 @@ namespace Game.Tests
             // A unit tapped shows its info dialog, closed it leaves the unit on the location.
             _game.BackToCastle(3);
             Unit tapped = RoomOf(RoomType.BARRACKS).GetWorkers().First();
-            Tap(tapped.GetSkeletonFollower().position);
+            _game.Tap(tapped.GetSkeletonFollower().position);
             Assert.True(Main.Instance.GuiManager.HasDialog<UnitInfoDialog>());
             _game.BackToCastle(3);
             Assert.True(tapped != null && Location.Units.Contains(tapped));
@@ -306,7 +299,7 @@ namespace Game.Tests
             WaitFor(() => settler.GetComponent<global::Units.TrainingCompleteComponent>() != null, GameResources.TrainSeconds + 5);
             int fighter = settler.GetStats().GetBase(UnitStat.FIGHTER).RoundedInt();
             mark = Mark();
-            Tap(settler.GetSkeletonFollower().position);
+            _game.Tap(settler.GetSkeletonFollower().position);
             Assert.Equal(fighter + 1, settler.GetStats().GetBase(UnitStat.FIGHTER).RoundedInt());
             WaitFor(() => SentSince(mark, "TRAINING_COMPLETE") == 1, 5);
 
@@ -316,7 +309,7 @@ namespace Game.Tests
             WaitFor(() => production.GetResourceProducer().IsReadyToCollect(), GameResources.ProductionInterval + 5);
             int gold = Gold;
             mark = Mark();
-            Tap(production.GetCenter());
+            _game.Tap(production.GetCenter());
             Assert.True(Gold > gold);
             WaitFor(() => SentSince(mark, "COLLECT_RESOURCES") == 1, 5);
             _game.BackToCastle(3);
@@ -346,7 +339,7 @@ namespace Game.Tests
             Assert.Equal(gold - element.CraftResources.ValuesList[0].Value, Gold);
             _game.BackToCastle(3);
             WaitFor(holder.CanCollectCraft, GameResources.CraftSeconds + 5);
-            Tap(workshop.GetCenter());
+            _game.Tap(workshop.GetCenter());
             WaitFor(() => !holder.HasActiveCraftElement(), 5);
             Assert.Equal(swords, Location.Storage.Equipments.Count(equipment => equipment.Description.Id == sword.Description.Id));
             _game.BackToCastle(3);
@@ -381,7 +374,7 @@ namespace Game.Tests
             WaitFor(() => SentSince(mark, "REMOVE_OBSTACLE") == 1, 5);
             WaitFor(() => obstacle.GetComponent<RemoveStateHolder>().IsReadyToRemove(), obstacle.Obstacle.RemoveTime + 5);
             mark = Mark();
-            Tap(obstacle.GetCenter());
+            _game.Tap(obstacle.GetCenter());
             Assert.Equal(count - 1, Location.Obstacles.GetAllObstacles().Count);
             WaitFor(() => SentSince(mark, "REMOVING_OBSTACLE_COMPLETE") == 1, 5);
             _game.BackToCastle(3);

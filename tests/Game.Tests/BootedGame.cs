@@ -52,6 +52,16 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The player taps the location at a world point: the location's touch handler gets the click.
+        /// </summary>
+        public void Tap(Vector3 world)
+        {
+            Vector3 screen = Sh.Game.Instance.MainCamera.WorldToScreenPoint(world);
+            Sh.Game.Instance.TouchHandler.OnPointerClick(new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current) { position = screen });
+            Step(5);
+        }
+
+        /// <summary>
         /// Back to the castle's main screen: the dialogs closed, the location's default state,
         /// then that many frames.
         /// </summary>

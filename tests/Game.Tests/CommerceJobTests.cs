@@ -174,10 +174,15 @@ namespace Game.Tests
         /// </summary>
         private void OpenLimitedItem(int flagId)
         {
-            var block = BootedGame.Field<CustomizeCastleItemLimitedBlock>(Gui.ShowDialog<CustomizeCastleDialog>(), "_limitedBlock");
+            // The throne tapped, its customization button, the flags' category, the flag, and the
+            // limited block's button (where the flag is won).
+            _game.Tap(Game.Instance.Location.Rooms.First(room => room.Room.Type == Room.Types.Type.THRONE).GetCenter());
+            Press(ButtonType.CustomizeCastle);
+            var dialog = BootedGame.Dialog<CustomizeCastleDialog>();
+            dialog.GetComponentsInChildren<CustomizeCastleCategoryButton>(true).First(button => button.CategoryId == CustomizeCastleType.CUSTOMIZE_FLAG).OnClick();
             Assert.True(Game.Instance.Location.CustomizeCastleManager.IsItemLocked(CustomizeCastleType.CUSTOMIZE_FLAG, flagId));
-            block.gameObject.SetActive(true);
-            block.Init(DataHelper.CastleCustomize.GetCategoryItem(CustomizeCastleType.CUSTOMIZE_FLAG, flagId, false));
+            dialog.GetComponentsInChildren<CustomizeCastleItemElement>(true).First(element => element.ItemId == flagId && BootedGame.Field<CustomizeCastleItemInfo>(element, "_item") != null).OnClicked();
+            var block = dialog.GetComponentInChildren<CustomizeCastleItemLimitedBlock>(true);
             BootedGame.Field<Button>(BootedGame.Field<DesaturatableButton>(block, "_button"), "_button").OnPointerClick(null);
             _game.Step(10);
         }
