@@ -18,8 +18,8 @@
 // - Equipment: the sword (GameResources.Sword, the battle part's weapon, of its tier SwordTierId)
 //   and 2 shield (tier 2), one of each in the new castle's storage; the workshop crafts both.
 // - Obstacles: 1 stone, 2 tree (one cell, removed in 2 s for 10 gold).
-// - The hero (HeroSettings): the throne's grade 2 brings it once the player has won a point of
-//   the default zone; one constellation (HeroConstellationId) holding one relic (HeroRelicId) that
+// - The hero (HeroSettings): the throne's grade 2 brings it once the player has passed a point of
+//   the default zone (won the point it requires); one constellation (HeroConstellationId) holding one relic (HeroRelicId) that
 //   gives the hero the melee attack; one slot, where a new hero wears it.
 // - Tutorials: 2 starts and ends as the game's init completes, when no window is open yet, so it
 //   closes and blocks nothing the player opens later; 3 starts when the throne reaches grade 2
@@ -303,7 +303,7 @@ namespace GameServer
         public const int HeroRelicId = 1;
 
         /// <summary>
-        /// The hero: it comes once the player has won a point of the default zone (the throne's
+        /// The hero: it comes once the player has passed a point of the default zone (the throne's
         /// construction then brings it); one constellation, its tokens the warrior's, holding one
         /// relic of one level whose effect is the melee attack (the battle part's); one default
         /// slot, where a new hero wears the relic.

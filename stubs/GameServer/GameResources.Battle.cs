@@ -32,13 +32,14 @@ namespace GameServer
 
         /// <summary>
         /// The PvE points of the default zone (travelling there costs food): the weak one in the
-        /// forest, the strong one in the dark forest; and the point the invasion takes.
+        /// forest, which may be fought again, the strong one in the dark forest, which the zone
+        /// requires (won, it is passed); and the point the invasion takes.
         /// </summary>
         public static readonly TravelPoint[] BattlePoints =
         {
-            Point(WeakPointId, TravelPoint.Types.Background.FOREST, 5),
-            Point(StrongPointId, TravelPoint.Types.Background.DARK_FOREST, 10),
-            Point(InvasionPointId, TravelPoint.Types.Background.FOREST, 5),
+            Point(WeakPointId, TravelPoint.Types.Background.FOREST, 5, false),
+            Point(StrongPointId, TravelPoint.Types.Background.DARK_FOREST, 10, true),
+            Point(InvasionPointId, TravelPoint.Types.Background.FOREST, 5, false),
         };
 
         /// <summary>
@@ -69,10 +70,10 @@ namespace GameServer
             return pack == null ? new List<Reward>() : pack.RewardPack.ElementsList.Select(element => element.Reward).ToList();
         }
 
-        private static TravelPoint Point(int id, TravelPoint.Types.Background background, int food)
+        private static TravelPoint Point(int id, TravelPoint.Types.Background background, int food, bool required)
         {
             return new TravelPoint(id, TravelPoint.Types.Type.PVE, id, 0, 0, food, "LID.TravelPoint." + id, background,
-                new List<Restriction>(), null, null, null, null);
+                new List<Restriction>(), required, null, null, null);
         }
 
         /// <summary>

@@ -2,7 +2,7 @@
 // crafts, trainings, obstacles, the tutorials' steps) and the new player's castle: builders,
 // resources, units, the stored equipment and obstacles (the settings: GameResources.Base.cs). A new
 // castle has no hero yet: heroes are enabled, so the game creates the hero as the settings start it
-// when the throne reaches grade 2 after a won PvE point, and puts it in the throne room, where it
+// when the throne reaches grade 2 after a passed PvE point, and puts it in the throne room, where it
 // walks over the room's middle; a tap on a hero is taken before a tap on the room under it.
 // Per game it keeps only what a later answer reads: the tutorials' steps (sent back as
 // TUTORIAL_STATE just before the location), the rooms under construction (ROOM_CONSTRUCTED pushed

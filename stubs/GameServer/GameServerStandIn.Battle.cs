@@ -95,8 +95,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The default zone's PvE points with their mobs and rewards, those the game won passed, and
-        /// the invasion's point while the invasion is on.
+        /// The default zone's PvE points with their mobs and rewards, the required ones the game won
+        /// passed, and the invasion's point while the invasion is on.
         /// </summary>
         partial void TravelMapBattle(int gameId, int now, NewTravelMap map)
         {
@@ -327,8 +327,8 @@ namespace GameServer
         /// <summary>
         /// BATTLE_RESULT: the result is taken. The battle the game began (BattleStarted) ends: it
         /// goes into the attack log of both sides with its replay, and the defending player (when
-        /// the defender is one) is told of the attack. A won PvE battle gives the point's reward and
-        /// the point is passed.
+        /// the defender is one) is told of the attack. A won PvE battle gives the point's reward, and
+        /// a point that the zone requires is passed.
         /// </summary>
         private BaseResponse BattleResult(ClientBattleResult result, int gameId, int now, int number)
         {
@@ -339,7 +339,10 @@ namespace GameServer
                 if (battle.BattleType == BattleType.PVE_BATTLE_TYPE && battle.HasTravelPointId && result.Result == BattleResultType.WIN)
                 {
                     rewards = GameResources.PointRewards(battle.TravelPointId);
-                    WonPoints(gameId).Add(battle.TravelPointId);
+                    if (GameResources.BattlePoints.Any(point => point.Id == battle.TravelPointId && point.CompleteRequired))
+                    {
+                        WonPoints(gameId).Add(battle.TravelPointId);
+                    }
                 }
                 _battles.Remove(gameId);
                 var fought = new FoughtBattle { Time = now, Battle = battle, Result = result, ReplayId = ++_lastReplayId };

@@ -103,11 +103,10 @@ namespace Game.Tests
                 Assert.Equal(GameResources.MobsOfPoint(pointId).Length, result.InitialState.ObjectsList.Count(o => o.Side == Side.SIDE_DEFENDER));
                 Assert.Equal(Sh.Game.Id, result.AttackersChangesList.Single().OpponentId);
                 // The castle's fighters beat the weak point's one mob of 6 health; a win brings the
-                // point's reward and the point is passed on the travel map.
+                // point's reward.
                 Assert.True(pointId != GameResources.WeakPointId || result.Result == BattleResultType.WIN);
                 Assert.Equal(result.Result == BattleResultType.WIN, result.AttackersChangesList.Single().RewardsList.Count > 0);
             }
-            Assert.True(Main.Instance.Session.TravelMap.PvE.GetPassedPointCountInZone(Sh.DataHelper.TravelMap.GetZoneById(GameResources.ZoneId)) > 0, "the won point is passed");
         }
 
         [Fact]

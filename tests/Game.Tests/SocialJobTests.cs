@@ -254,6 +254,22 @@ namespace Game.Tests
         {
             LeaveClan();
             var news = Sh.Game.Instance.Location.News;
+            // Back after an absence, the player finds a letter with a reward (once a load: an earlier
+            // idle spell of the game may have brought it, and none comes after it); the dialog's Next pages to it.
+            System.Threading.Thread.Sleep(6000);
+            var messages = BootedGame.Field<List<Sh.News.INewsMessage>>(news, "_messages");
+            Assert.True(StepUntilPushed(() => messages.OfType<Sh.UnityUI.Dialogs.News.PlayerIsBackNewsMessage>().Any()));
+            int gold = Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD];
+            Press(ButtonType.News);
+            var content = (OneNewsContent) Object.FindObjectsOfType(typeof(OneNewsContent), false)[0];
+            for (int page = 0; page < messages.Count && !(content.GetCurrentState() is Sh.UnityUI.Dialogs.News.PlayerIsBackNewsMessage); page++)
+            {
+                BootedGame.Dialog<NewsDialog>().OnNextClick();
+            }
+            content.ClaimRewardButtonClicked();
+            Assert.Equal(gold + 100, Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD]);
+            _game.BackToCastle();
+
             Assert.True(StepUntilPushed(() => news.GetNonReadNewsCount() > 0));
             int unread = news.GetNonReadNewsCount();
             Press(ButtonType.News);
@@ -273,22 +289,6 @@ namespace Game.Tests
             Assert.True(StepUntilPushed(() => news.GetNonReadNewsCount() == unread));
             Press(ButtonType.News);
             Assert.Equal(unread - 1, news.GetNonReadNewsCount());
-            _game.BackToCastle();
-
-            // Back after an absence, the player finds a letter with a reward (once a load: an earlier
-            // idle spell of the game may have brought it); the dialog's Next pages to it.
-            System.Threading.Thread.Sleep(6000);
-            var messages = BootedGame.Field<List<Sh.News.INewsMessage>>(news, "_messages");
-            Assert.True(StepUntilPushed(() => messages.OfType<Sh.UnityUI.Dialogs.News.PlayerIsBackNewsMessage>().Any()));
-            int gold = Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD];
-            Press(ButtonType.News);
-            var content = (OneNewsContent) Object.FindObjectsOfType(typeof(OneNewsContent), false)[0];
-            for (int page = 0; page < messages.Count && !(content.GetCurrentState() is Sh.UnityUI.Dialogs.News.PlayerIsBackNewsMessage); page++)
-            {
-                BootedGame.Dialog<NewsDialog>().OnNextClick();
-            }
-            content.ClaimRewardButtonClicked();
-            Assert.Equal(gold + 100, Sh.Game.Instance.Location.OurResources.Current[Sh.Settings.ResourceType.GOLD]);
             _game.BackToCastle();
 
             // A push notification turned off in the settings is turned off on the server.
