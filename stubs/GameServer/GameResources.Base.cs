@@ -19,8 +19,9 @@
 //   and 2 shield (tier 2), one of each in the new castle's storage; the workshop crafts both.
 // - Obstacles: 1 stone, 2 tree (one cell, removed in 2 s for 10 gold).
 // - The hero (HeroSettings): the throne's grade 2 brings it once the player has passed a point of
-//   the default zone (won the point it requires); one constellation (HeroConstellationId) holding one relic (HeroRelicId) that
-//   gives the hero the melee attack; one slot, where a new hero wears it.
+//   the default zone (won the point it requires); one constellation (HeroConstellationId) holding
+//   one relic (HeroRelicId) that gives the hero the melee attack; one slot, where a new hero wears
+//   it.
 // - Tutorials: 2 starts and ends as the game's init completes, when no window is open yet, so it
 //   closes and blocks nothing the player opens later; 3 starts when the throne reaches grade 2
 //   and closes the windows open then. One step each, which ends once no window is open.

@@ -393,25 +393,28 @@ namespace GameServer
 
         private static Ability StatBuff(int id, UnitStat stat, ValueModifier value, float? damageMultiplier = null, float duration = 100f)
         {
-            return TestAbility(id, Ability.Types.Type.BUFF, new List<TargetSettings> { Self() }, 2, cooldown: 100f)
-                .SetExtension(BuffAbility.Ext, new BuffAbility(false, duration, new List<StatValueModifierGroup>
-                {
-                    new StatValueModifierGroup(new List<StatValueModifier> { new StatValueModifier(stat, value) }),
-                }, damageMultiplier == null ? null : new List<FloatRandom> { new FloatRandom(new FloatRange(damageMultiplier.Value, damageMultiplier.Value), 0) },
-                    null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null));
+            return Buff(id, new List<StatValueModifier> { new StatValueModifier(stat, value) }, null, damageMultiplier, duration);
         }
 
         private static Ability Buff(int id, int value, float? magicBonus)
         {
+            return Buff(id, new List<StatValueModifier>
+            {
+                new StatValueModifier(UnitStat.PHYSICAL_ARMOR, new ValueModifier(value, null, null, null, null)),
+                new StatValueModifier(UnitStat.CRITICAL_CHANCE, new ValueModifier(value, null, null, null, null)),
+            }, magicBonus);
+        }
+
+        /// <summary>
+        /// A buff on oneself of the stats' modifiers (with the magic's share, the damage's
+        /// multiplier), for the duration.
+        /// </summary>
+        private static Ability Buff(int id, List<StatValueModifier> modifiers, float? magicBonus, float? damageMultiplier = null, float duration = 100f)
+        {
             return TestAbility(id, Ability.Types.Type.BUFF, new List<TargetSettings> { Self() }, 2, cooldown: 100f, magicBonus: magicBonus)
-                .SetExtension(BuffAbility.Ext, new BuffAbility(false, 100f, new List<StatValueModifierGroup>
-                {
-                    new StatValueModifierGroup(new List<StatValueModifier>
-                    {
-                        new StatValueModifier(UnitStat.PHYSICAL_ARMOR, new ValueModifier(value, null, null, null, null)),
-                        new StatValueModifier(UnitStat.CRITICAL_CHANCE, new ValueModifier(value, null, null, null, null)),
-                    }),
-                }, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null));
+                .SetExtension(BuffAbility.Ext, new BuffAbility(false, duration, new List<StatValueModifierGroup> { new StatValueModifierGroup(modifiers) },
+                    damageMultiplier == null ? null : new List<FloatRandom> { new FloatRandom(new FloatRange(damageMultiplier.Value, damageMultiplier.Value), 0) },
+                    null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null));
         }
 
         private static Ability Shield(int id, ValueModifier physical, ValueModifier magical)
@@ -463,9 +466,9 @@ namespace GameServer
             yield return ChangeHealth(7770040, 5, new List<TargetSettings> { Enemy(role: WeaponRole.MIDDLE_ROLE) });
             yield return ChangeHealth(7770041, 5, new List<TargetSettings> { Enemy(TargetType.HEALTHY, TargetTypeGrade.LEAST, WeaponRole.RANGE_ROLE) });
             // Default attacks: 7770006 of 50 magical damage and half the magic, 7770009 of 50
-            // magical damage, 7770012 of 100 magical damage and the magic, doubled on a
-            // critical hit, then the magic. Blows: 7770007 of 75 physical damage and half the magic, 7770010 of 75
-            // magical damage.
+            // magical damage, 7770012 of 100 magical damage and the magic, doubled on a critical
+            // hit. Blows: 7770007 of 75 physical damage and half the magic, 7770010 of 75 magical
+            // damage.
             yield return Attack(7770006, 50, DamageType.MAGICAL, magicBonus: 0.5f, critical: 1f);
             yield return Attack(7770009, 50, DamageType.MAGICAL, critical: 1f);
             yield return Attack(7770012, 100, DamageType.MAGICAL, magicBonus: 1f, critical: 2f);

@@ -2,7 +2,7 @@
 // and the settings (GameResources.Battle): the player's attackers are the units in the barracks of
 // the castle, a PvE point's defenders its mobs, a custom battle's sides as the request lists them.
 // Each game keeps the battle it is in, the battles it fought (its attack log and their replays),
-// the PvE points it won, its invasion and the attacks on its castle it has not yet been told of.
+// the PvE points it passed, its invasion and the attacks on its castle it has not yet been told of.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,7 +31,7 @@ namespace GameServer
         private readonly Dictionary<int, List<FoughtBattle>> _foughtBattles = new Dictionary<int, List<FoughtBattle>>();
         private readonly Dictionary<int, List<NewDefendsResponse.Types.Defend>> _newDefends = new Dictionary<int, List<NewDefendsResponse.Types.Defend>>();
         private readonly Dictionary<int, int> _invasionStarts = new Dictionary<int, int>();
-        private readonly Dictionary<int, HashSet<int>> _wonPoints = new Dictionary<int, HashSet<int>>();
+        private readonly Dictionary<int, HashSet<int>> _passedPoints = new Dictionary<int, HashSet<int>>();
         private long _lastReplayId;
 
         partial void AnswerBattle(BaseRequest request, int gameId, int now, ref BaseResponse answer)
@@ -108,7 +108,7 @@ namespace GameServer
 
         private void TravelMapPoints(int gameId, int now, NewTravelMap map)
         {
-            map.CompletedPveIds.AddRange(WonPoints(gameId));
+            map.CompletedPveIds.AddRange(PassedPoints(gameId));
             foreach (TravelPoint point in GameResources.BattlePoints)
             {
                 var state = new PointState(point.Id, GameResources.PointRewards(point.Id), Mobs(point.Id, Side.SIDE_DEFENDER, 1));
@@ -341,7 +341,7 @@ namespace GameServer
                     rewards = GameResources.PointRewards(battle.TravelPointId);
                     if (GameResources.BattlePoints.Any(point => point.Id == battle.TravelPointId && point.CompleteRequired))
                     {
-                        WonPoints(gameId).Add(battle.TravelPointId);
+                        PassedPoints(gameId).Add(battle.TravelPointId);
                     }
                 }
                 _battles.Remove(gameId);
@@ -375,13 +375,13 @@ namespace GameServer
             });
         }
 
-        private HashSet<int> WonPoints(int gameId)
+        private HashSet<int> PassedPoints(int gameId)
         {
-            if (!_wonPoints.ContainsKey(gameId))
+            if (!_passedPoints.ContainsKey(gameId))
             {
-                _wonPoints[gameId] = new HashSet<int>();
+                _passedPoints[gameId] = new HashSet<int>();
             }
-            return _wonPoints[gameId];
+            return _passedPoints[gameId];
         }
 
         private List<FoughtBattle> FoughtBattles(int gameId)

@@ -82,8 +82,7 @@ namespace GameServer
             {
                 if (CameBack(gameId, now))
                 {
-                    Push(gameId, new BaseResponse(BaseResponse.Types.Type.NOTIFICATIONS, null, now)
-                        .SetExtension(NotificationsResponse.Cmd, new NotificationsResponse(new List<Notification> { NotificationsOf(gameId).Last() })));
+                    PushLastNotification(gameId, now);
                 }
                 switch (request.Type)
                 {
@@ -427,8 +426,7 @@ namespace GameServer
             {
                 Notify(player, now, Notification.Types.NotificationType.JOIN_CLAN_REQUEST_DECLINED, JoinClanRequestDeclinedNotification.Ext,
                     new JoinClanRequestDeclinedNotification(Info(clan)));
-                Push(player, new BaseResponse(BaseResponse.Types.Type.NOTIFICATIONS, null, now)
-                    .SetExtension(NotificationsResponse.Cmd, new NotificationsResponse(new List<Notification> { NotificationsOf(player).Last() })));
+                PushLastNotification(player, now);
                 return OperationResult(request, now, ClanOperationResult.Types.Type.SUCCESS);
             }
             if (ClanOf(player) != null)
@@ -580,6 +578,15 @@ namespace GameServer
             NotificationsOf(gameId).Add(new Notification(_nextNotificationId++, now, type).SetExtension(extension, value));
         }
 
+        /// <summary>
+        /// The game's newest notification, pushed with its next answer.
+        /// </summary>
+        private void PushLastNotification(int gameId, int now)
+        {
+            Push(gameId, new BaseResponse(BaseResponse.Types.Type.NOTIFICATIONS, null, now)
+                .SetExtension(NotificationsResponse.Cmd, new NotificationsResponse(new List<Notification> { NotificationsOf(gameId).Last() })));
+        }
+
         private BaseResponse PushSettings(int gameId, int? number, int now)
         {
             List<PushNotificationType> disabled;
@@ -662,8 +669,7 @@ namespace GameServer
                     Math.Min(GameResources.AdsChestWatches, (watched != null ? watched.MainRewardWatchCount : 0) + 1));
                 Notify(gameId, now, Notification.Types.NotificationType.ADS_WATCH, AdsWatchNotification.Ext, new AdsWatchNotification(GameResources.AdvertisingId,
                     new List<Reward> { GameResources.ResourceReward(ResourceType.GOLD, GameResources.AdsWatchGold) }));
-                Push(gameId, new BaseResponse(BaseResponse.Types.Type.NOTIFICATIONS, null, now)
-                    .SetExtension(NotificationsResponse.Cmd, new NotificationsResponse(new List<Notification> { NotificationsOf(gameId).Last() })));
+                PushLastNotification(gameId, now);
                 Push(gameId, AdsState(gameId, null, now));
             }
         }
@@ -676,7 +682,9 @@ namespace GameServer
             AdsEntry watched;
             if (_adsWatched.TryGetValue(gameId, out watched) && request.GetExtension(ApplyAdsMainRewardRequest.Cmd).AdsId == watched.Id
                 && watched.MainRewardWatchCount >= GameResources.AdsChestWatches)
+            {
                 _adsWatched[gameId] = new AdsEntry(watched.Id, watched.WatchPeriod, 0);
+            }
             return AdsState(gameId, request.Number, now);
         }
 
