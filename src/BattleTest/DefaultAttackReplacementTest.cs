@@ -26,7 +26,7 @@ namespace BattleTest
             // Using ability 11 even once fails the test, even if 7770012 is used later. A replaced
             // attack stays only as the disarmed unit's (BattleHelper.PrepareBattleUnit), so the unit
             // can strike with 11 only while 11 is its attack.
-            if (UnitExist(1) && GetActiveUnit(1).AttackAbility.Ability.Id == 11 && UnitUsedAbility(1, 11))
+            if (GetActiveUnit(1)?.AttackAbility.Ability.Id == 11 && UnitUsedAbility(1, 11))
             {
                 Finish(false, "Юнит использовал дефолтную атаку оружия, а не заменённую");
             }

@@ -29,22 +29,6 @@ namespace Game.Tests
     {
         private readonly BootedGame _game;
 
-        /// <summary>
-        /// The game's exceptions since the booted game's start, for the failures' messages.
-        /// </summary>
-        private static readonly System.Collections.Generic.List<string> Exceptions = new System.Collections.Generic.List<string>();
-
-        static BaseJobTests()
-        {
-            Application.logMessageReceived += (message, stack, type) =>
-            {
-                if (type == LogType.Exception)
-                {
-                    lock (Exceptions) Exceptions.Add(message + " " + stack);
-                }
-            };
-        }
-
         public BaseJobTests(BootedGame game)
         {
             _game = game;
@@ -55,7 +39,7 @@ namespace Game.Tests
         /// </summary>
         private void WaitFor(Func<bool> condition, int seconds)
         {
-            Assert.True(_game.StepUntil(condition, Seconds(seconds)), "the game's exceptions: " + string.Join("\n", Exceptions.Distinct().Take(5)));
+            Assert.True(_game.StepUntil(condition, Seconds(seconds)), "the game's exceptions: " + string.Join("\n", BootedGame.Exceptions.Distinct().Take(5)));
         }
 
         private static BaseLocation Location

@@ -22,6 +22,25 @@ namespace Game.Tests
 
         public readonly GameServerStandIn Server;
 
+        /// <summary>
+        /// The game's exceptions since the booted game's start, with their stacks.
+        /// </summary>
+        public static readonly List<string> Exceptions = new List<string>();
+
+        static BootedGame()
+        {
+            Application.logMessageReceived += (message, stack, type) =>
+            {
+                if (type == LogType.Exception)
+                {
+                    lock (Exceptions)
+                    {
+                        Exceptions.Add(message + " " + stack);
+                    }
+                }
+            };
+        }
+
         public BootedGame()
         {
             Server = new GameServerStandIn(GameServer.Program.DefaultPort(), Path.Combine(Path.GetTempPath(), "game-boot-resources"));

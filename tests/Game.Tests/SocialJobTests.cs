@@ -233,19 +233,10 @@ namespace Game.Tests
             Assert.Equal(new[] { "Hello, castle!", "Who joins the Knights?" }, lines().Skip(before).OrderBy(line => line));
 
             // The clan tab shows the clan's content, without a fault.
-            var faults = new List<string>();
-            UnityEngine.Application.LogCallback fault = (message, stack, type) =>
-            {
-                if (type == UnityEngine.LogType.Exception)
-                {
-                    faults.Add(message);
-                }
-            };
-            UnityEngine.Application.logMessageReceived += fault;
+            int faults = BootedGame.Exceptions.Count;
             dialog.SetChatType(ChatType.CLAN);
             _game.Step(10);
-            UnityEngine.Application.logMessageReceived -= fault;
-            Assert.Empty(faults);
+            Assert.Empty(BootedGame.Exceptions.Skip(faults));
             dialog.Hide(true);
             _game.BackToCastle();
         }
@@ -255,7 +246,8 @@ namespace Game.Tests
             LeaveClan();
             var news = Sh.Game.Instance.Location.News;
             // Back after an absence, the player finds a letter with a reward (once a load: an earlier
-            // idle spell of the game may have brought it, and none comes after it); the dialog's Next pages to it.
+            // idle spell of the game may have brought it, and none comes after it); the dialog's
+            // Next pages to it.
             System.Threading.Thread.Sleep(6000);
             var messages = BootedGame.Field<List<Sh.News.INewsMessage>>(news, "_messages");
             Assert.True(StepUntilPushed(() => messages.OfType<Sh.UnityUI.Dialogs.News.PlayerIsBackNewsMessage>().Any()));
