@@ -111,11 +111,11 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The portal opens once a day: battles for its first twelve hours, then its shop for an hour.
+        /// The portal opens once a day: battles until its last hour, then its shop for that hour.
         /// </summary>
         public const int PortalOpenPeriod = 24 * 3600;
-        public const int PortalBattlesDuration = 12 * 3600;
         public const int PortalShopPhase = 3600;
+        public const int PortalBattlesDuration = PortalOpenPeriod - PortalShopPhase;
 
         public const int RandomEventId = 400;
 
