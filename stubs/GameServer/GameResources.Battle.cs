@@ -290,7 +290,7 @@ namespace GameServer
                 return new AbilityEntry(id, ability.SubAbilitiesList.Select(sub => AbilityEntryOf(sub, grade)).Where(entry => entry != null).ToList(),
                     ability.UseChance, ability.Cooldown);
             }
-            Generators.Value.ToString();
+            _ = Generators.Value;
             return Sh.ServerInteraction.OfflineMode.Generators.OfflineDataGenerator.GenerateAbilityEntry(ability, grade,
                 Sh.ServerInteraction.OfflineMode.Generators.GeneratorStrategy.Max);
         }

@@ -663,10 +663,13 @@ namespace GameServer
             lock (_social)
             {
                 AdsEntry watched;
-                _adsWatched.TryGetValue(gameId, out watched);
+                if (!_adsWatched.TryGetValue(gameId, out watched))
+                {
+                    watched = new AdsEntry(GameResources.AdvertisingId, new WatchPeriod(now, 0, now), 0);
+                }
                 _adsWatched[gameId] = new AdsEntry(GameResources.AdvertisingId,
-                    new WatchPeriod(watched != null ? watched.WatchPeriod.StartTime : now, (watched != null ? watched.WatchPeriod.WatchCount : 0) + 1, now + GameResources.AdsWatchCooldown),
-                    Math.Min(GameResources.AdsChestWatches, (watched != null ? watched.MainRewardWatchCount : 0) + 1));
+                    new WatchPeriod(watched.WatchPeriod.StartTime, watched.WatchPeriod.WatchCount + 1, now + GameResources.AdsWatchCooldown),
+                    Math.Min(GameResources.AdsChestWatches, watched.MainRewardWatchCount + 1));
                 Notify(gameId, now, Notification.Types.NotificationType.ADS_WATCH, AdsWatchNotification.Ext, new AdsWatchNotification(GameResources.AdvertisingId,
                     new List<Reward> { GameResources.ResourceReward(ResourceType.GOLD, GameResources.AdsWatchGold) }));
                 PushLastNotification(gameId, now);
