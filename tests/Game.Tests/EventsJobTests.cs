@@ -197,8 +197,9 @@ namespace Game.Tests
         {
             _game.BackToCastle();
             var events = Sh.Game.Instance.Location.RandomEventsManager;
-            // The player leaves the castle idle: the server's random event comes with its pings.
-            Assert.True(_game.StepUntil(() => !events.Empty, 3000), "the server's random event");
+            // The player leaves the castle idle: the server's random event comes with its pings (the
+            // game pings after 15 s without a command, so two pings take over 30 s; up to a minute).
+            Assert.True(_game.StepUntil(() => !events.Empty, 6000), "the server's random event");
             var rooms = Sh.Game.Instance.Location.Rooms.Where(room => room.GetComponent<Sh.Rooms.RoomEventController>() != null).ToList();
             Sh.Rooms.RoomBase worked = rooms.First(room => room.GetWorkers().Any()), empty = rooms.First(room => !room.GetWorkers().Any());
 
