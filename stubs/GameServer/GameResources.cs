@@ -94,6 +94,7 @@ namespace GameServer
             FilesSocial(files);
             FilesCommerce(files);
             FilesEvents(files);
+            FilesItems(files);
             var manifest = new StringBuilder(ManifestVersion + "\n");
             foreach (var file in files.OrderBy(pair => pair.Key, StringComparer.Ordinal))
             {
@@ -121,6 +122,7 @@ namespace GameServer
             CastleRoomsSocial(rooms);
             CastleRoomsCommerce(rooms);
             CastleRoomsEvents(rooms);
+            CastleRoomsItems(rooms);
             return rooms.ToArray();
         }
 
@@ -129,18 +131,21 @@ namespace GameServer
         static partial void FilesSocial(Dictionary<string, byte[]> files);
         static partial void FilesCommerce(Dictionary<string, byte[]> files);
         static partial void FilesEvents(Dictionary<string, byte[]> files);
+        static partial void FilesItems(Dictionary<string, byte[]> files);
 
         static partial void CastleRoomsBase(List<Room> rooms);
         static partial void CastleRoomsBattle(List<Room> rooms);
         static partial void CastleRoomsSocial(List<Room> rooms);
         static partial void CastleRoomsCommerce(List<Room> rooms);
         static partial void CastleRoomsEvents(List<Room> rooms);
+        static partial void CastleRoomsItems(List<Room> rooms);
 
         static partial void SettingsBase(SettingsEntries settings);
         static partial void SettingsBattle(SettingsEntries settings);
         static partial void SettingsSocial(SettingsEntries settings);
         static partial void SettingsCommerce(SettingsEntries settings);
         static partial void SettingsEvents(SettingsEntries settings);
+        static partial void SettingsItems(SettingsEntries settings);
 
         /// <summary>
         /// The settings entries the parts add: entries of a list section under its tag
@@ -270,6 +275,7 @@ namespace GameServer
             SettingsSocial(entries);
             SettingsCommerce(entries);
             SettingsEvents(entries);
+            SettingsItems(entries);
             // The client indexes the file by runs of one tag (LazyCodedInputStreamReader): the
             // fields go in tag order, a list's entries together.
             var fields = new SortedDictionary<uint, List<IMessageLite>>(entries.Lists);

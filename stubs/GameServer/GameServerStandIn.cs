@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Threading;
@@ -214,6 +215,7 @@ namespace GameServer
         partial void AnswerSocial(BaseRequest request, int gameId, int now, ref BaseResponse answer);
         partial void AnswerCommerce(BaseRequest request, int gameId, int now, ref BaseResponse answer);
         partial void AnswerEvents(BaseRequest request, int gameId, int now, ref BaseResponse answer);
+        partial void AnswerItems(BaseRequest request, int gameId, int now, ref BaseResponse answer);
 
         /// <summary>
         /// The offers active for the game, which go with its location.
@@ -225,6 +227,7 @@ namespace GameServer
         partial void PushesSocial(int gameId, int now, List<BaseResponse> pushes);
         partial void PushesCommerce(int gameId, int now, List<BaseResponse> pushes);
         partial void PushesEvents(int gameId, int now, List<BaseResponse> pushes);
+        partial void PushesItems(int gameId, int now, List<BaseResponse> pushes);
 
         /// <summary>
         /// The travel map's state as the parts fill it in: the PvE points and invasions (battle),
@@ -271,6 +274,7 @@ namespace GameServer
             if (answer == null) AnswerSocial(request, gameId, now, ref answer);
             if (answer == null) AnswerCommerce(request, gameId, now, ref answer);
             if (answer == null) AnswerEvents(request, gameId, now, ref answer);
+            if (answer == null) AnswerItems(request, gameId, now, ref answer);
             return answer ?? new BaseResponse(BaseResponse.Types.Type.STATUS, request.Number, now);
         }
 
@@ -299,8 +303,8 @@ namespace GameServer
                             "session-" + gameId + "-" + authorization.Account, gameId, now, now, CreateVersionInfo(),
                             new List<AccountData>(), authorization.Locale));
                 case BaseRequest.Types.Type.RELOAD_GAME:
-                    // A new player's location: the game's defaults, the player's character named
-                    // after the game id, heroes enabled.
+                    // The player's castle as the answers left it (a new player's at the first load),
+                    // the player's character named after the game id, heroes enabled.
                     // The parts' pushes follow it.
                     int id = GameIdOf(sessionId);
                     var offers = new List<OfferState>();
@@ -308,7 +312,7 @@ namespace GameServer
                     var withLocation = new List<BaseResponse>
                     {
                         new BaseResponse(BaseResponse.Types.Type.LOCATION, request.Number, now)
-                            .SetExtension(LocationResponse.Cmd, new LocationResponse(CreateLocation(now), now,
+                            .SetExtension(LocationResponse.Cmd, new LocationResponse(ToLocation(Castle(id)), now,
                                 new Character(id, "Player" + id, 1, 0, 1, null, true, 0), PlayerExtendedInfo.DefaultInstance,
                                 offers, new List<PeriodicGoodCooldownEntry>(), SimpleShopEntry.DefaultInstance, new List<int>(),
                                 CustomizeCastleState.DefaultInstance, ABTestState.DefaultInstance, true)),
@@ -319,6 +323,7 @@ namespace GameServer
                     PushesSocial(id, now, withLocation);
                     PushesCommerce(id, now, withLocation);
                     PushesEvents(id, now, withLocation);
+                    PushesItems(id, now, withLocation);
                     return Pack(withLocation);
                 default:
                     return AnswerByParts(request, GameIdOf(sessionId), now);
@@ -326,8 +331,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A new player's castle, as the parts fill it in: the castle's rooms side by side on the
-        /// ground row.
+        /// A player's castle: a new player's as the parts fill it in (the castle's rooms side by
+        /// side on the ground row), then as the game's answers change it.
         /// </summary>
         public class NewLocation
         {
@@ -338,6 +343,7 @@ namespace GameServer
             public readonly List<UnitEntry> Units = new List<UnitEntry>();
             public readonly List<Sh.ServerInteraction.StoredItem> StoredItems = new List<Sh.ServerInteraction.StoredItem>();
             public readonly List<ObstacleEntry> Obstacles = new List<ObstacleEntry>();
+            public readonly List<AutoClickerEntry> AutoClickers = new List<AutoClickerEntry>();
             public HeroState Hero = new HeroState(null, null);
         }
 
@@ -346,13 +352,38 @@ namespace GameServer
         static partial void LocationSocial(NewLocation location, int now);
         static partial void LocationCommerce(NewLocation location, int now);
         static partial void LocationEvents(NewLocation location, int now);
+        static partial void LocationItems(NewLocation location, int now);
 
         /// <summary>
         /// A new castle, built once, for what does not depend on the time: the parts read its units.
         /// </summary>
         private static readonly Lazy<Sh.ServerInteraction.Location> NewCastle = new Lazy<Sh.ServerInteraction.Location>(() => CreateLocation(0));
 
-        private static Sh.ServerInteraction.Location CreateLocation(int now)
+        /// <summary>
+        /// Each game's castle, as its answers change it.
+        /// </summary>
+        private readonly Dictionary<int, NewLocation> _castles = new Dictionary<int, NewLocation>();
+
+        /// <summary>
+        /// The game's castle, which its answers change (they run one at a time, on the server's
+        /// thread) and a reload answers: a new player's castle until the game's first answer
+        /// that reads it.
+        /// </summary>
+        public NewLocation Castle(int gameId)
+        {
+            lock (_castles)
+            {
+                NewLocation castle;
+                if (!_castles.TryGetValue(gameId, out castle))
+                {
+                    castle = CreateCastle(Now());
+                    _castles[gameId] = castle;
+                }
+                return castle;
+            }
+        }
+
+        private static NewLocation CreateCastle(int now)
         {
             var location = new NewLocation();
             for (int i = 0; i < GameResources.Rooms.Length; i++)
@@ -365,10 +396,69 @@ namespace GameServer
             LocationSocial(location, now);
             LocationCommerce(location, now);
             LocationEvents(location, now);
+            LocationItems(location, now);
+            return location;
+        }
+
+        private static Sh.ServerInteraction.Location CreateLocation(int now)
+        {
+            return ToLocation(CreateCastle(now));
+        }
+
+        private static Sh.ServerInteraction.Location ToLocation(NewLocation location)
+        {
             var noResources = new Sh.Settings.Resources(new List<Sh.Settings.Resources.Types.ResourceValue>());
-            return new Sh.ServerInteraction.Location(new Sh.Settings.Resources(location.Resources), 0, location.Experience, location.WorkersCount,
-                location.Rooms, location.Units, location.StoredItems, location.Obstacles, 1, Plain<HappinessEntry>(), new List<AnimalEntry>(),
-                noResources, new List<AutoClickerEntry>(), location.Hero);
+            return new Sh.ServerInteraction.Location(new Sh.Settings.Resources(location.Resources.ToList()), 0, location.Experience, location.WorkersCount,
+                location.Rooms.ToList(), location.Units.ToList(), location.StoredItems.ToList(), location.Obstacles.ToList(), 1, Plain<HappinessEntry>(),
+                new List<AnimalEntry>(), noResources, location.AutoClickers.ToList(), location.Hero);
+        }
+
+        /// <summary>
+        /// A copy of the message with one field (as its constructor names it, "_workingRoomId") set
+        /// to the value given (null clears an optional field), the others and its extensions kept.
+        /// </summary>
+        public static T Changed<T>(T message, string field, object value) where T : IMessageLite
+        {
+            ConstructorInfo constructor = typeof(T).GetConstructors()
+                .Where(candidate => !candidate.GetParameters().Any(parameter => typeof(ICodedInputStream).IsAssignableFrom(parameter.ParameterType)))
+                .OrderByDescending(candidate => candidate.GetParameters().Length)
+                .First();
+            ParameterInfo[] parameters = constructor.GetParameters();
+            if (parameters.All(parameter => parameter.Name != field))
+            {
+                throw new ArgumentException(typeof(T).Name + " has no field " + field);
+            }
+            object[] arguments = parameters.Select(parameter => parameter.Name == field ? value : FieldOf(message, parameter)).ToArray();
+            var copy = (T) constructor.Invoke(arguments);
+            // The extensions, which the constructor does not take, stand in the same set.
+            FieldInfo extensions = typeof(T).BaseType.GetField("extensions", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (extensions != null)
+            {
+                object set = extensions.GetValue(copy);
+                set.GetType().GetMethod("MergeFrom").Invoke(set, new[] { extensions.GetValue(message) });
+            }
+            return copy;
+        }
+
+        /// <summary>
+        /// A field's value as the message's constructor takes it: a list as its list, an absent
+        /// optional field as null.
+        /// </summary>
+        private static object FieldOf(object message, ParameterInfo parameter)
+        {
+            string name = char.ToUpperInvariant(parameter.Name[1]) + parameter.Name.Substring(2);
+            Type type = message.GetType();
+            if (parameter.ParameterType.IsGenericType && parameter.ParameterType.GetGenericTypeDefinition() == typeof(IList<>))
+            {
+                return type.GetProperty(name + "List").GetValue(message);
+            }
+            PropertyInfo has = type.GetProperty("Has" + name);
+            bool optional = !parameter.ParameterType.IsValueType || Nullable.GetUnderlyingType(parameter.ParameterType) != null;
+            if (optional && has != null && !(bool) has.GetValue(message))
+            {
+                return null;
+            }
+            return type.GetProperty(name).GetValue(message);
         }
 
         /// <summary>
