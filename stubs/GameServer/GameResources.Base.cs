@@ -120,6 +120,9 @@ namespace GameServer
                     // collected from one coin, up to 100 stored.
                     return room.SetExtension(ProductionArticle.Ext, new ProductionArticle(ResourceType.GOLD,
                         new UnitStatInfluence(UnitStat.TREASURER, 1), GoldPerHour, 100, 1, string.Empty));
+                case Room.Types.Type.HOSPITAL:
+                    // Gives its patients HealValue health every HealInterval seconds.
+                    return GameServerStandIn.Changed(room, "_healSettings", new TimeInterval(HealInterval, HealValue));
             }
             return room;
         }
@@ -137,7 +140,7 @@ namespace GameServer
                 BaseRoom(LivingId, Room.Types.Type.LIVING_ROOM, 2, "Living", LivingBuildTime, 0, 2),
                 BaseRoom(StorageId, Room.Types.Type.STORAGE, 2, "Storage", 0, 0, 0),
                 BaseRoom(StorageId, Room.Types.Type.STORAGE, 1, "Storage", 0, StorageUpgradeGold, 0, 2),
-                BaseRoom(HospitalId, Room.Types.Type.HOSPITAL, 1, "Hospital", HospitalBuildTime, 0, 0),
+                BaseRoom(HospitalId, Room.Types.Type.HOSPITAL, 1, "Hospital", HospitalBuildTime, 0, HospitalPlaces),
             }).ToArray();
 
         /// <summary>
@@ -174,7 +177,7 @@ namespace GameServer
         public static readonly Equipment[] Equipments =
         {
             Sword(),
-            new Equipment(2, EquipmentType.ARMOR_EQUIPMENT, Rarity.COMMON, "shield", null, 1, NoParameters, 2, true, null, new IntRange(1), null, null),
+            new Equipment(2, EquipmentType.ARMOR_EQUIPMENT, Rarity.COMMON, "shield", null, 1, NoParameters, 2, true, BattleClassType.TANK, new IntRange(1), null, null),
         };
 
         public static readonly Equipment Fists = new Equipment(3, EquipmentType.WEAPON_EQUIPMENT, Rarity.COMMON, "fists", null, 1, NoParameters, 3, true, null, new IntRange(1), null, null);
@@ -348,10 +351,10 @@ namespace GameServer
             // second storage, a free spot for one more and the obstacles' cells; a few rows above it.
             settings.Set(new LocationBounds(0, 0, 0, Enumerable.Range(1, MaxThroneGrade)
                 .Select(grade => new LocationBounds.Types.SizeFromThroneDependency(grade, (Rooms.Length + 3) * RoomCellSize, 6)).ToList()));
-            // One happiness scale grade over the whole range; at each throne grade one point lost
+            // Two happiness scale grades, each half the range; at each throne grade one point lost
             // an hour while online.
             settings.Set(new Happiness(0, 100,
-                new List<HappinessScaleGrade> { new HappinessScaleGrade(0, 100, string.Empty, null, null) },
+                new List<HappinessScaleGrade> { new HappinessScaleGrade(0, 50, string.Empty, null, null), new HappinessScaleGrade(50, 100, string.Empty, null, null) },
                 Enumerable.Range(1, MaxThroneGrade).Select(grade => new HappinessByThroneLevel(grade, new IntervalValue(3600, 1), null)).ToList(),
                 null));
             // The upgrade dialog's premium offer shows from a throne grade the castle never reaches.
@@ -396,8 +399,8 @@ namespace GameServer
                 {
                     continue;
                 }
-                settings.Add(SettingsTags.EquipmentTiers, new EquipmentTier(equipment.Id, equipment.TierTag, equipment.TierTag, null, null, string.Empty, null, null,
-                    "LID.Equipment." + equipment.TierTag, null, null, string.Empty, null));
+                settings.Add(SettingsTags.EquipmentTiers, new EquipmentTier(equipment.Id, equipment.TierTag, equipment.TierTag, null, null, string.Empty, null,
+                    equipment.Type == EquipmentType.ARMOR_EQUIPMENT ? ArmorType.HEAVY_ARMOR : (ArmorType?) null, "LID.Equipment." + equipment.TierTag, null, null, string.Empty, null));
             }
             settings.Add(SettingsTags.CraftRules, WorkshopCrafts);
 
@@ -414,6 +417,7 @@ namespace GameServer
                 BaseTutorial(3, new Trigger(Trigger.Types.Type.ON_CONSTRUCTION_COMPLETE)
                     .SetExtension(TriggerConstructionComplete.Ext, new TriggerConstructionComplete(Room.Types.Type.THRONE, null, 2))),
             }));
+            SettingsCare(settings);
         }
 
         private static Sh.Settings.Tutorial BaseTutorial(int id, Trigger trigger)
@@ -425,6 +429,97 @@ namespace GameServer
                     new TutorialActionsContainer(new List<TutorialAction> { new TutorialAction(TutorialAction.Types.Type.TUTORIAL_WAIT_CLOSE_ALL_WINDOWS) }),
                 }, null),
             }, null, false, null);
+        }
+
+        // ---- The hospital, breeding, workers, wishes, disenchanting and looks ----------------
+
+        /// <summary>
+        /// The hospital's places, and the health it gives each patient back every HealInterval
+        /// seconds (the castle elsewhere heals nobody).
+        /// </summary>
+        public const int HospitalPlaces = 2, HealInterval = 1, HealValue = 25;
+
+        /// <summary>
+        /// How long a pregnancy and a childhood last, in seconds: a pregnancy outlasts a unit's
+        /// walk across the castle's rooms, so a mother paired on her way to the living room is
+        /// due there.
+        /// </summary>
+        public const int PregnancySeconds = 20, ChildhoodSeconds = 4;
+
+        /// <summary>
+        /// The diamonds a builder costs by the builders the castle has (a new castle has two): the
+        /// third 30, the fourth 40, the fifth 1000; no sixth.
+        /// </summary>
+        public static readonly GlobalSettings.Types.WorkerDiamondPrice[] WorkerPrices =
+        {
+            new GlobalSettings.Types.WorkerDiamondPrice(2, 30), new GlobalSettings.Types.WorkerDiamondPrice(3, 40), new GlobalSettings.Types.WorkerDiamondPrice(4, 1000),
+        };
+
+        public const int CheapWishId = 1, DearWishId = 2;
+
+        /// <summary>
+        /// The units' wishes: 1 for WishGold gold, 2 for more gold than a storage holds.
+        /// </summary>
+        public const int WishGold = 10, DearWishGold = 100000;
+
+        public static readonly Wish[] Wishes =
+        {
+            new Wish(CheapWishId, null, "LID.Wish.Cheap", Price(ResourceType.GOLD, WishGold)),
+            new Wish(DearWishId, null, "LID.Wish.Dear", Price(ResourceType.GOLD, DearWishGold)),
+        };
+
+        /// <summary>
+        /// The happiness a fulfilled wish brings and a failed one costs.
+        /// </summary>
+        public const int WishHappiness = 5;
+
+        /// <summary>
+        /// Seconds a wish lasts: most wishes long, one short.
+        /// </summary>
+        public const int LongWishSeconds = 90, ShortWishSeconds = 30;
+
+        /// <summary>
+        /// The craft piece that a disenchanted common item gives DisenchantPieces of; the shield's
+        /// look (of its tier, 2), one of which a new castle stores.
+        /// </summary>
+        public const int CraftPieceId = 1, DisenchantPieces = 2, ShieldViewId = 2;
+
+        public static readonly EquipmentDisenchant[] Disenchants =
+        {
+            new EquipmentDisenchant(Rarity.COMMON, new List<PiecePack> { new PiecePack(CraftPieceId, DisenchantPieces) }),
+        };
+
+        /// <summary>
+        /// An equipment of the base part's (the sword included) or the fists, by id; null for
+        /// another.
+        /// </summary>
+        public static Equipment EquipmentOf(int id)
+        {
+            return Equipments.Concat(new[] { Fists }).FirstOrDefault(equipment => equipment.Id == id);
+        }
+
+        /// <summary>
+        /// The settings of the hospital (its heal settings: BaseRoom), breeding, workers, wishes,
+        /// disenchanting and looks: a pair stands, talks and breeds a second each; the worker
+        /// prices; the wishes; the craft piece and the disenchanting of common items; the tank's
+        /// battle class, whose heavy armour the shield is, and the shield's look.
+        /// </summary>
+        private static void SettingsCare(SettingsEntries settings)
+        {
+            settings.Set(new BreedingSettings(1, 1, 1, null));
+            settings.SetValue(typeof(GlobalSettings), "_workerDiamondPrices", WorkerPrices.ToList());
+            foreach (Wish wish in Wishes)
+            {
+                settings.Add(SettingsTags.Wishes, wish);
+            }
+            settings.Add(SettingsTags.CraftPieces, new CraftPiece(CraftPieceId, "LID.CraftPiece.1", "piece", "piece", Rarity.COMMON, "LID.CraftPiece.1.Description",
+                "LID.CraftPiece.1.Short", "LID.CraftPiece.1.HowToGet", null, 1));
+            foreach (EquipmentDisenchant disenchant in Disenchants)
+            {
+                settings.Add(SettingsTags.DisenchantSettings, disenchant);
+            }
+            settings.Add(SettingsTags.BattleClasses, new BattleClass(BattleClassType.TANK, "LID.BattleClass.Tank", "tank", "LID.BattleClass.Tank.Description"));
+            settings.Add(SettingsTags.EquipmentViews, new EquipmentView(ShieldViewId, 2, "LID.EquipmentView.Shield", null));
         }
     }
 }

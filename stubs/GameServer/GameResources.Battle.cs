@@ -163,7 +163,7 @@ namespace GameServer
             CompleteWeapons(settings);
             settings.Add(SettingsTags.DefaultEquipments, Sword());
             settings.Add(SettingsTags.EquipmentTiers, new EquipmentTier(SwordTierId, "sword", "sword", null, null, "sword", WeaponRole.MELEE_ROLE, null,
-                "LID.Tier.Sword", null, null, null, null));
+                "LID.Tier.Sword", null, null, null, WeaponSubRole.SWORD));
             settings.Add(SettingsTags.EquipmentViews, new EquipmentView(SwordViewId, SwordTierId, "LID.EquipmentView.Sword", null));
 
             // The description of each stat (the battle's too) that the base part (which owns unit
