@@ -255,8 +255,9 @@ namespace Start
             var audio = main.AddComponent<Sh.Audio.AudioSystem>();
             typeof(Sh.Audio.AudioSystem).GetField("_soundSourcesCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(audio, 8);
             main.AddComponent<Sh.UnityUI.GuiManager>();
-            // The receiver of the device's sign-in plugin's messages, which the scene holds.
+            // The receivers of the device's sign-in and support plugins' messages, which the scene holds.
             main.AddComponent<Sh.AuthorizationDelegate>();
+            main.AddComponent<Sh.SupportDelegate>();
             main.SetActive(true);
         }
 
