@@ -294,11 +294,12 @@ namespace UnityEngine
 
 		static readonly Dictionary<Type, bool> plain = new Dictionary<Type, bool>();
 
-		// A serializable class or struct of the project's, which the engine stores inline in its owner.
+		// A serializable class or struct of the project's, which the engine stores inline in its owner
+		// (not the runtime's own, such as a List, which is serializable too and filled as a list).
 		static bool IsPlain(Type type)
 		{
 			if (plain.TryGetValue(type, out var found)) return found;
-			found = type.IsDefined(typeof(SerializableAttribute), false) && type.Assembly != typeof(Object).Assembly && !type.IsEnum && !type.IsPrimitive
+			found = type.IsDefined(typeof(SerializableAttribute), false) && type.Assembly != typeof(Object).Assembly && type.Assembly != typeof(object).Assembly && !type.IsEnum && !type.IsPrimitive
 				&& !typeof(Object).IsAssignableFrom(type) && !typeof(Delegate).IsAssignableFrom(type) && (type.IsValueType || type.GetConstructor(Type.EmptyTypes) != null);
 			plain[type] = found;
 			return found;
