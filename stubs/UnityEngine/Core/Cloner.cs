@@ -307,11 +307,11 @@ namespace UnityEngine
 
 		static object Blank(Type type, string name, GameObject owner, int depth)
 		{
-			// A field named as a prefab holds what the code copies, whose copies come out shown as a
-			// prefab's do: one is a hidden template in the owner (where its parent may hold the copies),
-			// an array holds prefabs outside the scene.
-			var field = name.Substring(name.LastIndexOf('.') + 1);
-			bool template = field.EndsWith("Prefab", StringComparison.OrdinalIgnoreCase) || field.EndsWith("Prefabs", StringComparison.OrdinalIgnoreCase);
+			// A field named as a prefab, or a part of a plain object so named (a chat item's content
+			// prefabs), holds what the code copies, whose copies come out shown as a prefab's do: one is
+			// a hidden template in the owner (where its parent may hold the copies), an array holds
+			// prefabs outside the scene.
+			bool template = name.Split('.').Any(part => part.EndsWith("Prefab", StringComparison.OrdinalIgnoreCase) || part.EndsWith("Prefabs", StringComparison.OrdinalIgnoreCase));
 			if (type == typeof(string)) return "";
 			if (type.IsArray) return Elements(type.GetElementType(), name, template ? null : owner, depth, template);
 			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
