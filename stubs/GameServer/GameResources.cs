@@ -213,12 +213,14 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A skeleton (JSON) with no bones, slots or attachments, and the animations that units play,
-        /// each a second long (an attack half a second).
+        /// A skeleton (JSON) with no bones, slots or attachments, and the animations that units and the
+        /// auto-clicker play, each a second long (an attack half a second) and ending in an "end"
+        /// event; the auto-clicker's "collect" clicks half-way, at its "action" event.
         /// </summary>
         private static readonly string SkeletonJson = "{\"animations\":{" + string.Join(",",
-            new[] { "idle", "idle_head", "walk", "run", "panic", "fun", "attack", "attack_down", "death", "win", "lose" }
-                .Select(name => "\"" + name + "\":{\"events\":[{\"time\":" + (name == "attack" ? "0.5" : "1") + ",\"name\":\"end\"}]}")) + "}}";
+            new[] { "idle", "idle_head", "walk", "run", "panic", "fun", "attack", "attack_down", "death", "win", "lose", "collect" }
+                .Select(name => "\"" + name + "\":{\"events\":[" + (name == "collect" ? "{\"time\":0.5,\"name\":\"action\"}," : "")
+                    + "{\"time\":" + (name == "attack" ? "0.5" : "1") + ",\"name\":\"end\"}]}")) + "}}";
 
         /// <summary>
         /// A unit skeleton's bundles, as AnimationUtils reads them: the skeleton's bundle holds its

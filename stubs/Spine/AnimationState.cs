@@ -1,4 +1,4 @@
-// Stand-in for the Spine runtime (a renderer): AnimationState keeps the animation set on each track and its time, and tells its listeners when a track starts, completes and ends. Bones are not posed.
+// Stand-in for the Spine runtime (a renderer): AnimationState keeps the animation set on each track and its time, and tells its listeners when a track starts, raises an event of its animation, completes and ends. Bones are not posed.
 using System;
 using System.Collections.Generic;
 
@@ -84,7 +84,8 @@ namespace Spine
 			}
 		}
 
-		// Tells the listeners of each completion since the last apply (the skeleton is not posed).
+		// Tells the listeners of each event that the animation's keys raised since the last apply, then
+		// of each completion (the skeleton is not posed).
 		public void Apply(Skeleton skeleton)
 		{
 			for (int i = 0; i < tracks.Count; i++)
@@ -96,9 +97,22 @@ namespace Spine
 					? endTime > 0f && lastTime >= 0f && (int)(lastTime / endTime) < (int)(time / endTime)
 					: lastTime < endTime && time >= endTime;
 				current.lastTime = time;
-				if (completed && Complete != null)
+				foreach (Spine.Event e in current.Animation.events)
+					for (int n = Passes(e.Time, lastTime, time, current.Loop ? endTime : 0f); n > 0 && Event != null && tracks[i] == current; n--)
+						Event(this, i, e);
+				if (completed && Complete != null && tracks[i] == current)
 					Complete(this, i, endTime > 0f ? (int)(time / endTime) : 1);
 			}
+		}
+
+		// How often a key at that time in the animation was passed after lastTime until time: once, or,
+		// looped over that duration, once a loop.
+		private static int Passes(float key, float lastTime, float time, float loopDuration)
+		{
+			if (loopDuration <= 0f) return lastTime < key && key <= time ? 1 : 0;
+			int upTo = (int)Math.Floor((time - key) / loopDuration);
+			int before = lastTime < key ? -1 : (int)Math.Floor((lastTime - key) / loopDuration);
+			return Math.Max(0, upTo - before);
 		}
 	}
 }

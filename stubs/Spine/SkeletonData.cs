@@ -1,4 +1,6 @@
-// Stand-in for the Spine runtime (a renderer): skeleton data, skins, animations and events. Of skeleton files only a JSON skeleton's animations are read (SkeletonDataAsset), so the data holds those and its default skin.
+// Stand-in for the Spine runtime (a renderer): skeleton data, skins, animations and events. Of skeleton files only a JSON skeleton's animations and their events are read (SkeletonDataAsset), so the data holds those and its default skin.
+using System.Collections.Generic;
+
 namespace Spine
 {
 	public class SkeletonData
@@ -25,6 +27,8 @@ namespace Spine
 	{
 		public string name;
 		public float duration;
+		// The events its keys raise as it plays, in the order of their times.
+		internal readonly List<Event> events = new List<Event>();
 
 		public Animation(string name, float duration)
 		{
@@ -44,8 +48,9 @@ namespace Spine
 
 	public class Event
 	{
-		public Event(EventData data) { Data = data; }
+		public Event(float time, EventData data) { Time = time; Data = data; }
 
+		public float Time { get; private set; }
 		public EventData Data { get; private set; }
 	}
 

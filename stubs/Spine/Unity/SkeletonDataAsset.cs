@@ -1,4 +1,4 @@
-// Stand-in for the Spine runtime (a renderer): the skeleton and atlas assets. Of a skeleton file only a JSON skeleton's animations are read (each lasts as long as its last key), so the skeleton data has those and one empty default skin.
+// Stand-in for the Spine runtime (a renderer): the skeleton and atlas assets. Of a skeleton file only a JSON skeleton's animations are read (each lasts as long as its last key, with the events of its "events" keys), so the skeleton data has those and one empty default skin.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -41,7 +41,15 @@ namespace Spine.Unity
 			object animations;
 			if (json != null && json.TryGetValue("animations", out animations))
 				foreach (var animation in (Dictionary<string, object>)animations)
-					skeletonData.animations.Add(new Animation(animation.Key, LastKeyTime(animation.Value)));
+				{
+					var read = new Animation(animation.Key, LastKeyTime(animation.Value));
+					object events;
+					if (animation.Value is Dictionary<string, object> timelines && timelines.TryGetValue("events", out events))
+						foreach (Dictionary<string, object> key in (List<object>)events)
+							read.events.Add(new Event(key.ContainsKey("time") ? Convert.ToSingle(key["time"]) : 0f, new EventData((string)key["name"])));
+					read.events.Sort((a, b) => a.Time.CompareTo(b.Time));
+					skeletonData.animations.Add(read);
+				}
 			stateData = new AnimationStateData(skeletonData) { DefaultMix = defaultMix };
 			return skeletonData;
 		}
