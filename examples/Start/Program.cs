@@ -9,6 +9,9 @@ using System.Linq;
 using System.Reflection;
 using GameServer;
 using Sh;
+using Sh.UnityUI.Dialogs.Gemstones;
+using Sh.UnityUI.Dialogs.Gemstones.UpgradeEquipment;
+using Sh.UnityUI.Dialogs.Gemstones.UpgradeGemstones;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -221,6 +224,28 @@ namespace Start
             ((Component) typeof(Sh.UnityUI.Screens.BattleScreen).GetField("_heroAbilityButton", BindingFlags.NonPublic | BindingFlags.Instance)
                 .GetValue(battleScreen)).gameObject.SetActive(false);
 
+            // The gem room's equipment panel holds the views of an item's gem slots (three), its gem
+            // upgrade panel a dust slot for each gem dust (not for every resource).
+            FieldInfo gemstoneSlots = typeof(UpgradeEquipmentPanel).GetField("_gemstoneSlots", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<UpgradeEquipmentPanel>(panel =>
+            {
+                if (((Array) gemstoneSlots.GetValue(panel)).Length == 0)
+                {
+                    gemstoneSlots.SetValue(panel, Enumerable.Range(0, 3).Select(slot => Part<EquipmentInfoPanelGemstoneSlotView>(panel, "GemstoneSlot" + slot)).ToArray());
+                }
+            });
+            FieldInfo dustSlots = typeof(UpgradeGemstonePanel).GetField("_dustSlots", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<UpgradeGemstonePanel>(panel =>
+            {
+                var dusts = Sh.Settings.ResourceTypeExtensions.GetGemDustsCollection();
+                var slots = (DustSlot[]) dustSlots.GetValue(panel);
+                foreach (DustSlot other in slots.Where(slot => !dusts.Contains(slot.Type)))
+                {
+                    UnityEngine.Object.DestroyImmediate(other.gameObject);
+                }
+                dustSlots.SetValue(panel, slots.Where(slot => dusts.Contains(slot.Type)).ToArray());
+            });
+
             SceneManager.sceneLoaded += (scene, mode) =>
             {
                 if (scene.name == "Location")
@@ -259,6 +284,17 @@ namespace Start
             main.AddComponent<Sh.AuthorizationDelegate>();
             main.AddComponent<Sh.SupportDelegate>();
             main.SetActive(true);
+        }
+
+        /// <summary>
+        /// A blank part of a prefab's component: a placeholder child of its object, whose component
+        /// of that type (added as a placeholder adds what is asked of it) is the part.
+        /// </summary>
+        private static T Part<T>(Component holder, string name) where T : Component
+        {
+            GameObject part = EngineHost.CreateSceneObject(name);
+            part.transform.SetParent(holder.transform, false);
+            return part.GetComponent<T>();
         }
 
         /// <summary>
