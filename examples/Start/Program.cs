@@ -12,6 +12,7 @@ using Sh;
 using Sh.UnityUI.Dialogs.Gemstones;
 using Sh.UnityUI.Dialogs.Gemstones.UpgradeEquipment;
 using Sh.UnityUI.Dialogs.Gemstones.UpgradeGemstones;
+using Sh.UnityUI.Dialogs.SpellFactories;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -244,6 +245,17 @@ namespace Start
                     UnityEngine.Object.DestroyImmediate(other.gameObject);
                 }
                 dustSlots.SetValue(panel, slots.Where(slot => dusts.Contains(slot.Type)).ToArray());
+            });
+
+            // The spell factory's slots block holds a parent for each of its battle slots' views (six
+            // at most).
+            FieldInfo slotParents = typeof(SpellFactoryUISlotsBlock).GetField("_slotParents", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<SpellFactoryUISlotsBlock>(block =>
+            {
+                if (((Transform[]) slotParents.GetValue(block)).Length == 0)
+                {
+                    slotParents.SetValue(block, Enumerable.Range(0, 6).Select(slot => Part<RectTransform>(block, "SlotParent" + slot)).ToArray());
+                }
             });
 
             SceneManager.sceneLoaded += (scene, mode) =>
