@@ -122,9 +122,13 @@ namespace UnityEngine
 					return copy;
 			}
 			var type = value.GetType();
-			if (type.IsClass && type.IsDefined(typeof(SerializableAttribute), false) && depth < 8 && !typeof(Delegate).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null)
+			// A serializable class is copied field by field; a serializable struct of the project's (a
+			// value, so already a copy) gets its references into the copied tree remapped too.
+			bool copied = type.IsClass ? type.GetConstructor(Type.EmptyTypes) != null && !typeof(Delegate).IsAssignableFrom(type)
+				: !type.IsPrimitive && !type.IsEnum && type.Assembly != typeof(Object).Assembly && type.Assembly != typeof(object).Assembly;
+			if (copied && type.IsDefined(typeof(SerializableAttribute), false) && depth < 8)
 			{
-				var copy = Activator.CreateInstance(type);
+				var copy = type.IsValueType ? value : Activator.CreateInstance(type);
 				foreach (var f in SerializedFields(type)) f.SetValue(copy, Remap(f.GetValue(value), map, depth + 1));
 				return copy;
 			}
