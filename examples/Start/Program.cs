@@ -4,6 +4,7 @@
 // game reports init complete, a step fails, or the time runs out; then prints the game's log.
 // LoadScenes stands in for the engine's scene files: Main's object, and the location scene's Game.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,6 +14,7 @@ using Sh.UnityUI.Dialogs.Gemstones;
 using Sh.UnityUI.Dialogs.Gemstones.UpgradeEquipment;
 using Sh.UnityUI.Dialogs.Gemstones.UpgradeGemstones;
 using Sh.UnityUI.Dialogs.SpellFactories;
+using Sh.UnityUI.Dialogs.Trophy;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -256,6 +258,53 @@ namespace Start
                 {
                     slotParents.SetValue(block, Enumerable.Range(0, 6).Select(slot => Part<RectTransform>(block, "SlotParent" + slot)).ToArray());
                 }
+            });
+
+            // The trophies dialog holds a slot for each pedestal of the trophy room, with its id; the
+            // camera that draws trophies for the dialogs holds a placement point for each pedestal
+            // and the centre (1). The trophy opening effect is a canvas of its own, whose animator
+            // holds its show and hide clips.
+            FieldInfo trophySlots = typeof(TrophiesDialog).GetField("_slots", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo trophySlotId = typeof(TrophySlot).GetField("_slotId", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<TrophiesDialog>(dialog =>
+            {
+                var slots = (TrophySlot[]) trophySlots.GetValue(dialog);
+                List<int> pedestals = DataHelper.Trophy.GetPedestals().Select(pedestal => pedestal.Id).ToList();
+                if (!slots.Select(slot => slot.SlotId).SequenceEqual(pedestals))
+                {
+                    foreach (TrophySlot blank in slots)
+                    {
+                        UnityEngine.Object.DestroyImmediate(blank.gameObject);
+                    }
+                    trophySlots.SetValue(dialog, pedestals.Select(pedestal =>
+                    {
+                        var slot = Part<TrophySlot>(dialog, "Pedestal" + pedestal);
+                        trophySlotId.SetValue(slot, pedestal);
+                        return slot;
+                    }).ToArray());
+                }
+            });
+            FieldInfo placements = typeof(TrophyUICamera).GetField("_placements", BindingFlags.NonPublic | BindingFlags.Instance);
+            Type placement = placements.FieldType.GetGenericArguments()[0];
+            EngineHost.FillParts<TrophyUICamera>(trophyCamera =>
+            {
+                var points = (System.Collections.IList) placements.GetValue(trophyCamera);
+                foreach (int id in points.Count > 0 ? new int[0] : new[] { 1 }.Concat(DataHelper.Trophy.GetPedestals().Select(pedestal => pedestal.Id)).Distinct())
+                {
+                    object point = Activator.CreateInstance(placement);
+                    placement.GetField("Id").SetValue(point, id);
+                    placement.GetField("Transform").SetValue(point, Part<RectTransform>(trophyCamera, "Placement" + id));
+                    points.Add(point);
+                }
+            });
+            FieldInfo openTrophyAnimator = typeof(OpenTrophyEffect).GetField("_animator", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<OpenTrophyEffect>(effect =>
+            {
+                if (effect.GetComponents<Canvas>().Length == 0)
+                {
+                    effect.gameObject.AddComponent<Canvas>();
+                }
+                ((Animator) openTrophyAnimator.GetValue(effect)).runtimeAnimatorController = new RuntimeAnimatorController { animationClips = new[] { Clip("OpenTrophyStart"), Clip("OpenTrophyHide") } };
             });
 
             SceneManager.sceneLoaded += (scene, mode) =>
