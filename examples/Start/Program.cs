@@ -10,6 +10,7 @@ using System.Linq;
 using System.Reflection;
 using GameServer;
 using Sh;
+using Sh.UnityUI;
 using Sh.UnityUI.Dialogs.Gemstones;
 using Sh.UnityUI.Dialogs.Gemstones.UpgradeEquipment;
 using Sh.UnityUI.Dialogs.Gemstones.UpgradeGemstones;
@@ -305,6 +306,18 @@ namespace Start
                     effect.gameObject.AddComponent<Canvas>();
                 }
                 ((Animator) openTrophyAnimator.GetValue(effect)).runtimeAnimatorController = new RuntimeAnimatorController { animationClips = new[] { Clip("OpenTrophyStart"), Clip("OpenTrophyHide") } };
+            });
+
+            // A profile's units view holds a glow for each of its potential bars.
+            FieldInfo potentials = typeof(ProfileUnitsView).GetField("_potentials", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo potentialGlows = typeof(ProfileUnitsView).GetField("_potentialGlows", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<ProfileUnitsView>(view =>
+            {
+                var glows = (List<UnityEngine.UI.Image>) potentialGlows.GetValue(view);
+                for (int bar = glows.Count; bar < ((System.Collections.IList) potentials.GetValue(view)).Count; bar++)
+                {
+                    glows.Add(Part<UnityEngine.UI.Image>(view, "PotentialGlow" + bar));
+                }
             });
 
             SceneManager.sceneLoaded += (scene, mode) =>
