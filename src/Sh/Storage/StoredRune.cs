@@ -59,9 +59,19 @@ namespace Sh.Storage
 
         public override void OnClick(InventoryItem inventoryItem)
         {
-            if (inventoryItem.StoredItem != null)
+            if (inventoryItem.StoredItem == null)
             {
-                Main.Instance.GuiManager.ShowDialog<RuneInfoDialog>().Init(this, ShareToChatDialogButtons.All);
+                return;
+            }
+
+            var dialog = Main.Instance.GuiManager.ShowDialog<RuneInfoDialog>();
+            if (!inventoryItem.FromStorage && inventoryItem.Unit != null)
+            {
+                dialog.InitWithUnit(this, inventoryItem.Unit, ShareToChatDialogButtons.All);
+            }
+            else
+            {
+                dialog.Init(this, ShareToChatDialogButtons.All);
             }
         }
 
