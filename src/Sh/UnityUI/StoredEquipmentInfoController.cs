@@ -193,13 +193,32 @@ namespace Sh.UnityUI
 
 		/// <summary>
 		/// One view for each ability parameter of the item that has a description, with the magic
-		/// power of the unit that wears it.
+		/// power of the unit that wears it; an ability that the item's rune replaces shows as the
+		/// rune's ability, whose rune opens the tooltip that takes the rune out of the worn or
+		/// stored item.
 		/// </summary>
 		public void InitView(IAbilityDescriptionFactory abilityDescriptionFactory, RectTransform container)
 		{
-			IList<AbilityEntry> abilities = _data.ActualParameters
+			EquipmentEntry entry = _data.ActualEquipment.Entry;
+			EquipmentEntry.Types.ApplyRuneResult rune = entry.HasRuneId
+				? entry.ApplyRuneResultsList.FirstOrDefault(r => r.GroupId == DataHelper.Runes.GetRune(entry.RuneId).GroupId)
+				: null;
+			bool canRemoveRune = !_isShortMode && (_data.Unit != null) == (_data.ActualEquipment.Index == StoredItemIndex.Invalid);
+			IList<AbilityEntry> abilities = new List<AbilityEntry>();
+			foreach (AbilityEntry ability in _data.ActualParameters
 				.Where(p => p.Type == ParameterEntry.Types.Type.ABILITY_PARAMETER)
-				.Select(p => p.GetExtension(AbilityParameterEntry.Ext).AbilityEntry).ToList();
+				.Select(p => p.GetExtension(AbilityParameterEntry.Ext).AbilityEntry))
+			{
+				int replaced = rune != null ? rune.DisabledAbilitiesList.IndexOf(ability.AbilityId) : -1;
+				if (replaced < 0)
+				{
+					abilities.Add(ability);
+					continue;
+				}
+				AbilityEntry added = rune.AddedAbilitiesList[replaced];
+				abilityDescriptionFactory.CreateRuneAbilityDescription(added, container, entry.RuneId, canRemoveRune, ability, _data)
+					.InitWithMagicPower(added, EquipmentMagicPowerHelper.Calculate(_data));
+			}
 			new MercenaryInfoAbilityController(_data.Unit != null ? _data.Unit.GetStats() : null, abilities)
 				.InitView(abilityDescriptionFactory, container);
 		}
