@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Sh.News;
 using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.News.CustomNews;
 using UnityEngine;
 using UnityEngine.UI;
 using Category = Sh.ServerInteraction.AdminMessage.Types.Category;
@@ -10,11 +11,13 @@ namespace Scripts.UnityUI.Dialogs.AdminMessages
 {
     /// <summary>
     /// The mail: messages, news and features, one category at a time, one item shown with the
-    /// buttons that page through the category. Showing an item marks it read.
+    /// buttons that page through the category. Showing an item marks it read. A custom message
+    /// (a voting, a clan war's or a crusade's letter) shows in its own content view.
     /// </summary>
     public class NewsDialog : BaseDialog
     {
         [SerializeField] private OneNewsContent _content;
+        [SerializeField] private CustomNewsMessageContainer _customContent;
         [SerializeField] private Text _emptyLabel;
         [SerializeField] private Button _previousButton;
         [SerializeField] private Button _nextButton;
@@ -98,10 +101,20 @@ namespace Scripts.UnityUI.Dialogs.AdminMessages
             if (empty)
             {
                 _content.Hide();
+                _customContent.Hide();
                 return;
             }
             INewsMessage message = items[_currentIndex];
-            _content.Show(message, OnClaimReward);
+            if (message is CustomNewsMessage)
+            {
+                _content.Hide();
+                _customContent.Show(message, OnClaimReward);
+            }
+            else
+            {
+                _customContent.Hide();
+                _content.Show(message, OnClaimReward);
+            }
             message.SetWasRead();
             message.OnShow();
             if (_onChangeNewsCount != null)
