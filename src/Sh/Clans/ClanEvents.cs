@@ -54,10 +54,12 @@ namespace Sh.Clans
 				{
 					continue;
 				}
-				_events.Add(clanEvent);
-				added.Add(clanEvent);
+				// The event acts on the events before it (a gift replaces its older entries), then
+				// joins them.
 				clanEvent.PerformOnInit(context);
 				clanEvent.PerformOnRuntime(context);
+				_events.Add(clanEvent);
+				added.Add(clanEvent);
 			}
 			if (added.Count > 0)
 			{
