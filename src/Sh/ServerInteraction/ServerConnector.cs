@@ -349,6 +349,9 @@ namespace Sh.ServerInteraction
             // After all responses are handled, the connector returns to Standby with no loader, so
             // the next flush can start right away.
             _loader = null;
+            // Whatever waits for a whole answer handled on a loaded location (the captcha after a
+            // battle) goes now.
+            AfterLocationLoadedCommands.Instance.CallCommandPackProcessedAfterLocationLoaded();
 
             CheckForFlushing();
         }
