@@ -294,11 +294,12 @@ namespace Sh.Trophy
         /// </summary>
         public void CheckRestrictions()
         {
-            // Reads the Pedestals getter inside the loop, so the restriction map has already been
-            // filled by the time this indexer runs.
+            // The Pedestals getter fills the restriction map, so it is read before the loop walks
+            // the map (a state that names no pedestal has not read it).
+            Dictionary<int, TrophyPedestal> pedestals = Pedestals;
             foreach (var pair in _pedestalRestrictions)
             {
-                var pedestal = Pedestals[pair.Key];
+                var pedestal = pedestals[pair.Key];
                 if (pedestal.IsOpen || !pair.Value.Check(RestrictionContext.Simple))
                 {
                     continue;
