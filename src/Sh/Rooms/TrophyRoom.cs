@@ -6,9 +6,9 @@ using UnityEngine;
 namespace Sh.Rooms
 {
     /// <summary>
-    /// The trophy room: on our location it binds to the trophy manager, shows a marker while new
-    /// trophies wait, and a click on it opens them. The pedestals are the trophy manager's, so
-    /// the room entry holds nothing of its own.
+    /// The trophy room: on our location it binds to the trophy manager and asks for the trophy
+    /// state, shows a marker while new trophies wait, and a click on it opens them. The pedestals
+    /// are the trophy manager's, so the room entry holds nothing of its own.
     /// </summary>
     public class TrophyRoom : MonoBehaviour, IRoomStateHolder
     {
@@ -22,6 +22,8 @@ namespace Sh.Rooms
             if (Game.IsOurNormalLocation())
             {
                 Game.Instance.Location.TrophyManager.InitRoom(this);
+                // Our castle's answer carries no trophies: the room asks for the trophy state.
+                ServerInteraction.Commands.TrophiesCommand.SendGetTrophyState();
             }
         }
 
