@@ -15,7 +15,7 @@ namespace Sh.UnityUI.Screens
 	/// <summary>
 	/// The screen over our location: the buttons that the location states enable with their
 	/// actions, the context buttons of a selected room, the resource bars, the room and unit
-	/// info panels and the chat panel (in the gui's universal chat holder).
+	/// info panels, the builders' counter and the chat panel (in the gui's universal chat holder).
 	/// </summary>
 	public class MainScreen : BaseScreen
 	{
@@ -39,6 +39,7 @@ namespace Sh.UnityUI.Screens
 		[SerializeField] private GameObject _unitInfoPanel;
 		[SerializeField] private Text _unitInfoLabel;
 		[SerializeField] private UnitsOnLocationInfo _unitsOnLocationInfo;
+		[SerializeField] private WorkersPanel _workersPanel;
 		[SerializeField] private SwitchToEditorUI _switchToEditorUI;
 
 		private readonly HashSet<ButtonType> _enabledButtons = new HashSet<ButtonType>();
@@ -199,12 +200,14 @@ namespace Sh.UnityUI.Screens
 		}
 
 		/// <summary>
-		/// The count of units on the location.
+		/// The count of units on the location and the builders' counter (free of all).
 		/// </summary>
 		public void RefreshWorkers()
 		{
 			if (_unitsOnLocationInfo != null)
 				_unitsOnLocationInfo.Refresh();
+			if (_workersPanel != null)
+				_workersPanel.Refresh();
 		}
 
 		public ResourceProgressBar GetProgressBar(ResourceType type)
