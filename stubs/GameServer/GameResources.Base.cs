@@ -476,7 +476,7 @@ namespace GameServer
         /// <summary>
         /// Seconds a wish lasts: most wishes long, one short.
         /// </summary>
-        public const int LongWishSeconds = 90, ShortWishSeconds = 30;
+        public const int LongWishSeconds = 70, ShortWishSeconds = 20;
 
         /// <summary>
         /// The craft piece that a disenchanted common item gives DisenchantPieces of; the shield's

@@ -1,0 +1,305 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using GameServer;
+using Sh;
+using Sh.Rooms;
+using Sh.Settings;
+using Sh.Storage;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs;
+using Sh.Units;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+using RoomType = Sh.Settings.Room.Types.Type;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The units' care on the booted game, as the player plays it: breeding in the living room
+    /// (the rooms group's), builders and names, wishes, disenchanting and looks (the care group's).
+    /// Each takes the castle as the other tests leave it and ends on the castle's main screen.
+    /// </summary>
+    [Collection(BootedGame.Name)]
+    public class CareJobTests
+    {
+        private readonly BootedGame _game;
+
+        public CareJobTests(BootedGame game)
+        {
+            _game = game;
+        }
+
+        private static BaseLocation Location
+        {
+            get { return Sh.Game.Instance.Location; }
+        }
+
+        private void WaitFor(Func<bool> condition, int seconds, string what)
+        {
+            // A frame of the booted game takes at least 10 ms of the game's real clock.
+            Assert.True(_game.StepUntil(condition, seconds * 100), what + "; the game's exceptions: " + string.Join("\n", BootedGame.Exceptions.Distinct().Take(3)));
+        }
+
+        /// <summary>
+        /// A field of the target, declared by its type or a base type.
+        /// </summary>
+        private static T Member<T>(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (field != null)
+                {
+                    return (T) field.GetValue(target);
+                }
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        private static int _marks;
+
+        /// <summary>
+        /// A mark written into the game's log now.
+        /// </summary>
+        private static string Mark()
+        {
+            string mark = "care test mark " + ++_marks;
+            Debug.Log(mark);
+            return mark;
+        }
+
+        /// <summary>
+        /// The requests of the type that the game has sent since the mark, as its log holds them.
+        /// </summary>
+        private static List<string> SentSince(string mark, string requestType)
+        {
+            object handler = typeof(Main).Assembly.GetType("Sh.ErrorHandler").GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            object flusher = Member<object>(handler, "_fileLogFlusher");
+            string log = (string) flusher.GetType().GetMethod("GetFullSessionsLog").Invoke(flusher, null);
+            return Regex.Matches(log.Substring(log.LastIndexOf(mark, StringComparison.Ordinal)), "type: " + requestType + @"\s+number[^\n]*")
+                .Cast<Match>().Select(match => match.Value).ToList();
+        }
+
+        /// <summary>
+        /// A finger on the unit, held until the drag takes it, moved to the world point and lifted
+        /// there: the location's touch handler gets the press, the moves and the release. Where the
+        /// press takes a unit standing on it, the finger goes down again.
+        /// </summary>
+        private void Drag(Unit unit, Vector3 to)
+        {
+            Camera camera = Sh.Game.Instance.MainCamera;
+            for (int tries = 0; tries < 4; tries++)
+            {
+                Vector2 from = camera.WorldToScreenPoint(unit.GetSkeletonFollower().position), target = camera.WorldToScreenPoint(to);
+                EngineHost.Press(0, from);
+                Sh.Game.Instance.TouchHandler.OnPointerDown(new PointerEventData(EventSystem.current) { position = from });
+                _game.StepUntil(() => Location.GetState() is Sh.LocationState.MainStateDragUnit, 100);
+                var drag = Location.GetState() as Sh.LocationState.MainStateDragUnit;
+                foreach (Vector2 position in new[] { Vector2.Lerp(from, target, 0.5f), target })
+                {
+                    EngineHost.Press(0, position);
+                    Sh.Game.Instance.TouchHandler.OnDrag(new PointerEventData(EventSystem.current) { position = position, dragging = true });
+                    _game.Step(1);
+                }
+                EngineHost.Release(0);
+                Sh.Game.Instance.TouchHandler.OnPointerUp(new PointerEventData(EventSystem.current) { position = target });
+                _game.Step(10);
+                _game.BackToCastle();
+                if (drag != null && drag.Unit == unit)
+                {
+                    return;
+                }
+            }
+        }
+
+        [Fact]
+        public void TwoMenMakeNoPair_AManAndAWomanHaveAChild()
+        {
+            _game.BackToCastle();
+            RoomBase living = Location.Rooms.First(room => room.Room.Type == RoomType.LIVING_ROOM);
+            LivingRoomStateHolder holder = living.GetLivingRoom();
+            List<Unit> grown = Location.Units.Where(unit => !unit.InQueue && !unit.IsChild() && !unit.IsPregnant()).ToList();
+            List<Unit> men = grown.Where(unit => unit.Sex == Sex.MALE).Take(2).ToList();
+            Unit woman = grown.First(unit => unit.Sex == Sex.FEMALE);
+
+            // The mistake: two men dragged into the living room make no pair; nothing of breeding is sent.
+            string mark = Mark();
+            foreach (Unit man in men)
+            {
+                Drag(man, living.GetCenter());
+            }
+            _game.Step(30);
+            Assert.All(men, man => Assert.Contains(man, living.GetWorkers()));
+            Assert.Empty(holder.GetBreedersPairs());
+            Assert.Empty(SentSince(mark, "PREGNANCY_STATUS"));
+
+            // A woman dragged in: she and a man pair, breed and she is pregnant, as the server's
+            // answer times it; her birth bubble tapped: the child the server sends is born.
+            Drag(woman, living.GetCenter());
+            WaitFor(woman.IsPregnant, 15, "the pair's pregnancy");
+            PregnancyComponent pregnancy = woman.GetPregnancy();
+            WaitFor(pregnancy.HasClickActivity, GameResources.PregnancySeconds + 10, "the birth bubble");
+            int units = Location.Units.Count();
+            mark = Mark();
+            pregnancy.RealizeClickActivity();
+            Assert.NotNull(BootedGame.Dialog<ChildBornDialog>());
+            WaitFor(() => Location.Units.Count() == units + 1, 5, "the newborn");
+            Assert.True(Location.Units.OrderBy(unit => unit.Id).Last().IsChild());
+            Assert.Single(SentSince(mark, "EXTRACT_CHILD"));
+            _game.BackToCastle();
+        }
+
+        private static int Diamonds
+        {
+            get { return Location.OurResources.Current[ResourceType.DIAMOND]; }
+        }
+
+        [Fact]
+        public void BuildersAreBoughtTillTheDiamondsFallShort_AUnitIsRenamed_AnEmptyNameIsRefused()
+        {
+            _game.BackToCastle();
+            // The builders' counter's add button shows the builders' offer; its buy button buys a
+            // builder for the settings' diamonds while they pay for it, then is refused.
+            ((WorkersPanel) UnityEngine.Object.FindObjectsOfType(typeof(WorkersPanel), true).First()).ShowOffer();
+            _game.Step(5);
+            int bought = 0;
+            for (bool refused = false; !refused;)
+            {
+                var offer = BootedGame.Dialog<BuyWorkerDialog>();
+                Assert.NotNull(offer);
+                int workers = Location.WorkersCount, diamonds = Diamonds, price = DataHelper.GetPriceForBuyWorker(workers);
+                string mark = Mark();
+                offer.OnBuyButtonClicked();
+                _game.Step(10);
+                refused = price > diamonds;
+                Assert.Equal(refused ? workers : workers + 1, Location.WorkersCount);
+                Assert.Equal(refused ? diamonds : diamonds - price, Diamonds);
+                Assert.Equal(refused ? 0 : 1, SentSince(mark, "BUY_WORKER").Count);
+                bought += refused ? 0 : 1;
+            }
+            Assert.True(bought > 0);
+            _game.BackToCastle();
+
+            // A unit's dialog (a tap on the unit), its info tooltip's "change name", the name typed
+            // and submitted; then only spaces, which the game refuses.
+            Unit unit = Location.Units.First(each => !each.InQueue && !each.IsChild());
+            foreach (string name in new[] { "Sir " + unit.UnitName, "   " })
+            {
+                string before = unit.UnitName, mark = Mark();
+                var dialog = Main.Instance.GuiManager.ShowDialog<UnitInfoDialog>();
+                dialog.Init(unit);
+                _game.Step(5);
+                dialog.OnShowUnitInfoTooltip();
+                _game.Step(5);
+                UnityEngine.Object.FindObjectsOfType(typeof(UnitInfoTooltip), false).Cast<UnitInfoTooltip>().Last().OnClickChangeName();
+                Member<InputField>(dialog, "_unitName").text = name;
+                dialog.OnUnitNameSubmitted();
+                _game.Step(10);
+                bool empty = name.Trim().Length == 0;
+                Assert.Equal(empty ? before : name, unit.UnitName);
+                Assert.Equal(empty ? 0 : 1, SentSince(mark, "SET_UNIT_NAME").Count(request => request.Contains(unit.Id.ToString())));
+                Assert.True(!empty || BootedGame.Messages().Contains("LID.UnitName.CharactersLimit"));
+                _game.BackToCastle();
+            }
+        }
+
+        [Fact]
+        public void AnIdleCastlesUnitsWish_APaidWishIsFulfilled_AnUnpaidOneRefused_OneRunsOut()
+        {
+            _game.BackToCastle();
+            Func<WishComponent, int> left = wish => Member<Sh.ServerInteraction.WishEntry>(wish, "_wishEntry").StartTime + Member<Sh.ServerInteraction.WishEntry>(wish, "_wishEntry").Duration - GameTime.ServerTime;
+            Func<WishComponent, bool> payable = wish => Location.OurResources.HasEnoughResources(ResourcesCollection.CreateFromData(Member<Wish>(wish, "_wish").Cost));
+            Func<List<WishComponent>> wishes = () => Location.Units.Select(unit => unit.GetComponent<WishComponent>()).Where(wish => wish != null && !wish.IsDestroyed() && left(wish) > 5).ToList();
+            // The castle left idle: the server's wishes come with the game's pings (after 15 s
+            // without a command; a new round once the last is over).
+            WaitFor(() => wishes().Any(payable) && wishes().Any(wish => !payable(wish)), 180, "a wish the player can pay and one he cannot");
+            WishComponent paid = wishes().Where(payable).OrderBy(left).Last(), unpaid = wishes().First(wish => !payable(wish));
+
+            // The paid wish's bubble tapped: its cost paid, the server told.
+            int gold = Location.OurResources.Current[ResourceType.GOLD];
+            string mark = Mark();
+            Member<Sh.UnityUI.LocationObjectsElements.UnitPhrase>(paid, "_phrase").Bubble.OnClick();
+            _game.Step(10);
+            Assert.True(paid == null || paid.IsDestroyed());
+            Assert.Equal(gold - GameResources.WishGold, Location.OurResources.Current[ResourceType.GOLD]);
+            Assert.Single(SentSince(mark, "WISH_SUCCESS"));
+
+            // The mistake: the bubble of a wish the player cannot pay: the game's dialog, nothing sent.
+            mark = Mark();
+            Member<Sh.UnityUI.LocationObjectsElements.UnitPhrase>(unpaid, "_phrase").Bubble.OnClick();
+            _game.Step(10);
+            Assert.NotNull(BootedGame.Dialog<SimpleDialog>());
+            Assert.False(unpaid.IsDestroyed());
+            Assert.Empty(SentSince(mark, "WISH_SUCCESS"));
+            _game.BackToCastle();
+
+            // A wish left to run out fails.
+            int frame = 0;
+            bool failed = false;
+            WaitFor(() => failed |= ++frame % 30 == 0 && SentSince(mark, "WISH_FAIL").Count > 0, GameResources.LongWishSeconds + 5, "a failed wish");
+        }
+
+        /// <summary>
+        /// The storage (the main screen's Storage button), the inventory's tab, the item's cell
+        /// tapped.
+        /// </summary>
+        private void TapStored(StoredItem item, InventoryPageControl.InventoryTab tab)
+        {
+            _game.BackToCastle();
+            Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Storage).Value.button.OnPointerClick(null);
+            _game.Step(5);
+            var storage = BootedGame.Dialog<StorageDialog>();
+            Member<IDictionary<int, PageControlTab>>(storage.GetComponentsInChildren<InventoryPageControl>(true).First(), "tabs").Values
+                .First(each => Equals(each.GetIdentifierData(), tab)).OnClick();
+            _game.Step(5);
+            // The list scrolled to the item (its view holds as many cells as fit).
+            Sh.UnityUI.Inventory.InventoryCarousel list = storage.GetComponentsInChildren<Sh.UnityUI.Inventory.InventoryCarousel>(true).First(each => each.IsInitializeComplete());
+            list.ScrollTo(list.GetDataList().First(data => data.Item == item), true);
+            _game.Step(5);
+            InventoryItem cell = storage.GetComponentsInChildren<InventoryItem>(true).First(each => each.StoredItem == item && each.gameObject.activeInHierarchy);
+            cell.OnPointerDown(new PointerEventData(EventSystem.current));
+            cell.OnPointerUp(new PointerEventData(EventSystem.current));
+            _game.Step(5);
+        }
+
+        private static int Stored<T>(Func<T, bool> which) where T : StoredItem
+        {
+            return Location.Storage.OfType<T>().Where(which).Sum(item => item.Count);
+        }
+
+        [Fact]
+        public void AStoredItemIsDisenchantedIntoCraftPieces_ALookUsedWithNoUnitIsRefused()
+        {
+            // The stored shield's dialog, its disenchant button, the confirmation's yes: the shield
+            // leaves the storage and its craft pieces come.
+            StoredEquipment shield = Location.Storage.Equipments.First(item => item.Description.Type == EquipmentType.ARMOR_EQUIPMENT);
+            int shields = Stored<StoredEquipment>(item => item.GetItemId() == shield.GetItemId()), pieces = Stored<StoredCraftPiece>(piece => true);
+            TapStored(shield, InventoryPageControl.InventoryTab.Armor);
+            EquipmentInfo info = Member<EquipmentInfo>(BootedGame.Dialog<ItemsInfoDialog>(), "_mainInfo");
+            Assert.True(Member<Button>(info.ButtonsView, "_disenchantItemButton").gameObject.activeInHierarchy);
+            string mark = Mark();
+            info.OnDisenchantClicked();
+            _game.Step(5);
+            BootedGame.Dialog<SimpleDialog>().OnYesButton();
+            _game.Step(10);
+            Assert.Equal(shields - 1, Stored<StoredEquipment>(item => item.GetItemId() == shield.GetItemId()));
+            Assert.Equal(pieces + GameResources.DisenchantPieces, Stored<StoredCraftPiece>(piece => true));
+            Assert.Single(SentSince(mark, "DISENCHANT"));
+
+            // The mistake: a stored look's "use" with no unit chosen: the game's message, nothing sent.
+            TapStored(Location.Storage.EquipmentViews.First(), InventoryPageControl.InventoryTab.CraftPiece);
+            mark = Mark();
+            BootedGame.Dialog<EquipmentViewInfoDialog>().OnUseClicked();
+            _game.Step(10);
+            Assert.Contains("LID.EquipmentView.SelectUnit", BootedGame.Messages());
+            Assert.Null(BootedGame.Dialog<ConfirmEquipmentViewDialog>());
+            Assert.Empty(SentSince(mark, "APPLY_EQUIPMENT_VIEW"));
+            _game.BackToCastle();
+        }
+    }
+}
