@@ -14,14 +14,15 @@
 //   StartFood, StartDiamonds.
 // - Units: the kind of unit UnitKind (generated unit 1) with the stats StatsOfUnits; the new
 //   castle's units (GameServerStandIn.NewCastleUnits, ids 1 up) each have UnitStatValue of every
-//   stat and the fists (default equipment 3) with the default attack (ability 1).
+//   stat and the fists (default equipment 3) with the default attack (ability 1); the castle heals
+//   wounded units CastleHealPerSecond health a second.
 // - Equipment: the sword (GameResources.Sword, the battle part's weapon, of its tier SwordTierId)
 //   and 2 shield (tier 2), one of each in the new castle's storage; the workshop crafts both.
 // - Obstacles: 1 stone, 2 tree (one cell, removed in 2 s for 10 gold).
 // - The hero (HeroSettings): the throne's grade 2 brings it once the player has passed a point of
-//   the default zone (won the point it requires); one constellation (HeroConstellationId) holding
-//   one relic (HeroRelicId) that gives the hero the melee attack; one slot, where a new hero wears
-//   it.
+//   the default zone (won one); one constellation (HeroConstellationId) holding one relic
+//   (HeroRelicId) of three levels that gives the hero the melee attack, a level for warrior tokens
+//   (RelicUpgradeTokens, then twice as many); one slot, where a new hero wears it at level 1.
 // - Tutorials: 2 starts and ends as the game's init completes, when no window is open yet, so it
 //   closes and blocks nothing the player opens later; 3 starts when the throne reaches grade 2
 //   and closes the windows open then. One step each, which ends once no window is open.
@@ -63,6 +64,12 @@ namespace GameServer
         public const int LivingBuildTime = 2;
         public const int CraftSeconds = 2;
         public const int SecondStorageId = 9;
+
+        /// <summary>
+        /// The health that the castle gives each wounded unit a second (at every throne grade): a
+        /// battle's scratches heal in a moment, a lost battle's wounds in a few seconds more.
+        /// </summary>
+        public const int CastleHealPerSecond = 20;
 
         /// <summary>
         /// Seconds between two productions of a production room.
@@ -141,11 +148,12 @@ namespace GameServer
             }).ToArray();
 
         /// <summary>
-        /// A room of the settings by article and grade; null where there is none.
+        /// A room of the settings (any part's) by article, grade and stack size; null where there
+        /// is none.
         /// </summary>
-        public static Room FindRoom(int id, int grade)
+        public static Room FindRoom(int id, int grade, int size = 1)
         {
-            return Rooms.Concat(FurtherRooms).FirstOrDefault(room => room.Id == id && room.Grade == grade);
+            return Entries.Value.Lists[SettingsTags.Rooms].Cast<Room>().FirstOrDefault(room => room.Id == id && room.Grade == grade && room.StackSize == size);
         }
 
         /// <summary>
@@ -225,12 +233,11 @@ namespace GameServer
         };
 
         /// <summary>
-        /// The room that a room good of the shop builds; null for another good.
+        /// A good of the shop (any part's) by id; null where there is none.
         /// </summary>
-        public static RoomGood FindGood(int id)
+        public static ShopGood FindGood(int id)
         {
-            ShopGood good = Goods.FirstOrDefault(candidate => candidate.Id == id && candidate.Type == ShopGood.Types.Type.ROOM_GOOD);
-            return good == null ? null : good.GetExtension(RoomGood.Ext);
+            return ((IEnumerable<ShopGood>) Entries.Value.Values[typeof(Shop)]["_goods"]).FirstOrDefault(candidate => candidate.Id == id);
         }
 
         /// <summary>
@@ -304,10 +311,16 @@ namespace GameServer
         public const int HeroRelicId = 1;
 
         /// <summary>
+        /// The warrior tokens that the relic's level 2 costs (level 3 twice as many).
+        /// </summary>
+        public const int RelicUpgradeTokens = 10;
+
+        /// <summary>
         /// The hero: it comes once the player has passed a point of the default zone (the throne's
         /// construction then brings it); one constellation, its tokens the warrior's, holding one
-        /// relic of one level whose effect is the melee attack (the battle part's); one default
-        /// slot, where a new hero wears the relic.
+        /// relic of three levels (the next for RelicUpgradeTokens more a level, no relic card) whose
+        /// effect is the melee attack (the battle part's); one default slot, where a new hero wears
+        /// the relic at level 1.
         /// </summary>
         public static readonly Hero HeroSettings = new Hero("LID.Hero.DefaultName", new List<Restriction>
         {
@@ -318,12 +331,11 @@ namespace GameServer
                 new IntColor(0, 0, 0, null), new ConstellationMapView(1, null, null, null), "LID.Hero.Tokens", "warrior", new List<ConstellationItem>
                 {
                     new ConstellationItem(HeroRelicId, ConstellationItem.Types.Type.RELIC, "LID.Hero.Relic", "relic", "LID.Hero.Relic.Description", new Pair(0, 0),
-                        new List<ConstellationItemLevelInfo>
-                        {
-                            new ConstellationItemLevelInfo(1, Price(ResourceType.HERO_TOKEN_WARRIOR, 10), 10, new ConstellationEffect(ConstellationEffect.Types.Type.OBJECT_ABILITY)
-                                .SetExtension(ObjectAbilityEffect.Ext, new ObjectAbilityEffect(new AbilityRef(MeleeAttackId, 1), new ObjectAbilityUsage(ObjectAbilityUsageType.NO_SPECIAL_USAGE, null, null))), null),
-                        }).SetExtension(Relic.Ext, new Relic(Hero.Types.SlotType.DEFAULT, Price(ResourceType.GOLD, 10),
-                        new List<Relic.Types.CardsByLevel> { new Relic.Types.CardsByLevel(1, 1) }, "LID.Hero.Relic.Usage")),
+                        Enumerable.Range(1, 3).Select(level => new ConstellationItemLevelInfo(level, Price(ResourceType.HERO_TOKEN_WARRIOR, RelicUpgradeTokens * Math.Max(1, level - 1)), 10 * level,
+                            new ConstellationEffect(ConstellationEffect.Types.Type.OBJECT_ABILITY).SetExtension(ObjectAbilityEffect.Ext,
+                                new ObjectAbilityEffect(new AbilityRef(MeleeAttackId, 1), new ObjectAbilityUsage(ObjectAbilityUsageType.NO_SPECIAL_USAGE, null, null))), null)).ToList())
+                        .SetExtension(Relic.Ext, new Relic(Hero.Types.SlotType.DEFAULT, Price(ResourceType.GOLD, 10),
+                            Enumerable.Range(1, 3).Select(level => new Relic.Types.CardsByLevel(level, level == 1 ? 1 : 0)).ToList(), "LID.Hero.Relic.Usage")),
                 }),
         }, new List<Hero.Types.SlotCount> { new Hero.Types.SlotCount(Hero.Types.SlotType.DEFAULT, 1) },
             new Hero.Types.InitialState(new List<Hero.Types.InitialItem> { new Hero.Types.InitialItem(HeroRelicId, 1, 0) }));
@@ -337,10 +349,11 @@ namespace GameServer
 
             // What each throne grade allows: one room of each article of the castle and the
             // hospital, two storages; the throne up to its last grade, the others up to grade 2.
+            // The castle heals its wounded units CastleHealPerSecond health a second.
             List<int> articles = Rooms.Select(room => room.Id).Concat(new[] { HospitalId }).Distinct().ToList();
             for (int level = 1; level <= MaxThroneGrade; level++)
             {
-                settings.Add(SettingsTags.ThroneRoom, new ThroneRoomRestriction(level, null,
+                settings.Add(SettingsTags.ThroneRoom, new ThroneRoomRestriction(level, new TimeInterval(1, CastleHealPerSecond),
                     articles.Select(id => new RoomLimits(id, id == StorageId ? 2 : 1, id == 1 ? MaxThroneGrade : 2)).ToList()));
             }
 

@@ -51,7 +51,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The reward pack of a PvE point: a won battle there gives ten gold a food it costs.
+        /// The reward pack of a PvE point: a won battle there gives ten gold and two warrior tokens
+        /// (the hero's) a food it costs.
         /// </summary>
         public static int PointRewardPackId(int pointId)
         {
@@ -59,7 +60,11 @@ namespace GameServer
         }
 
         public static readonly ReusableRewardPack[] PointRewardPacks = BattlePoints.Select(point => new ReusableRewardPack(PointRewardPackId(point.Id),
-            new RewardPack(new List<RewardElement> { new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 10 * point.FoodPrice)) }))).ToArray();
+            new RewardPack(new List<RewardElement>
+            {
+                new RewardElement(null, null, null, ResourceReward(ResourceType.GOLD, 10 * point.FoodPrice)),
+                new RewardElement(null, null, null, ResourceReward(ResourceType.HERO_TOKEN_WARRIOR, 2 * point.FoodPrice)),
+            }))).ToArray();
 
         /// <summary>
         /// What a won battle on the point gives: its reward pack's rewards.

@@ -257,11 +257,10 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The settings file is the Settings message's fields, each under its tag (SettingsTags):
-        /// the rooms, the first level, and each other single section (a message, not a list) in its plainest
-        /// filled form (Filled).
+        /// The settings entries of every part (built once): the settings file holds them, and the
+        /// answers read the rooms and goods of any part there.
         /// </summary>
-        private static byte[] CreateSettings()
+        public static readonly Lazy<SettingsEntries> Entries = new Lazy<SettingsEntries>(() =>
         {
             var entries = new SettingsEntries();
             foreach (Room room in Rooms)
@@ -276,6 +275,17 @@ namespace GameServer
             SettingsCommerce(entries);
             SettingsEvents(entries);
             SettingsItems(entries);
+            return entries;
+        });
+
+        /// <summary>
+        /// The settings file is the Settings message's fields, each under its tag (SettingsTags):
+        /// the rooms, the first level, and each other single section (a message, not a list) in its plainest
+        /// filled form (Filled).
+        /// </summary>
+        private static byte[] CreateSettings()
+        {
+            SettingsEntries entries = Entries.Value;
             // The client indexes the file by runs of one tag (LazyCodedInputStreamReader): the
             // fields go in tag order, a list's entries together.
             var fields = new SortedDictionary<uint, List<IMessageLite>>(entries.Lists);

@@ -1,13 +1,16 @@
 // Part of the game server stand-in: the base and units part's answers (rooms bought and upgraded,
-// crafts, trainings, obstacles, the tutorials' steps) and the new player's castle: builders,
-// resources, units, the stored equipment and obstacles (the settings: GameResources.Base.cs). A new
-// castle has no hero yet: heroes are enabled, so the game creates the hero as the settings start it
-// when the throne reaches grade 2 after a passed PvE point, and puts it in the throne room, where it
-// walks over the room's middle; a tap on a hero is taken before a tap on the room under it.
-// Per game it keeps only what a later answer reads: the tutorials' steps (sent back as
-// TUTORIAL_STATE just before the location), the rooms under construction (ROOM_CONSTRUCTED pushed
-// when each is done; a living room that houses more units brings as many settlers, NEW_UNITS) and
-// the crafts under way (COMPLETE_CRAFT gives the crafted equipment).
+// the editor's layout, units' work, names, trainings and equipment, crafts, builders, production
+// collected, obstacles, the tutorials' steps) and the new player's castle: builders, resources,
+// units, the stored equipment and obstacles (the settings: GameResources.Base.cs). Each answer
+// changes the game's castle as the game changes its own (prices spent, rooms, units, stored items),
+// so that a reload shows it. A new castle has no hero yet: heroes are enabled, so the game creates
+// the hero as the settings start it when the throne reaches grade 2 after a passed PvE point, and
+// puts it in the throne room, where it walks over the room's middle; a tap on a hero is taken before
+// a tap on the room under it; the castle gets the same hero then.
+// Per game it keeps, beside the castle, the tutorials' steps (sent back as TUTORIAL_STATE just
+// before the location). A room under construction is done once its build time is up
+// (ROOM_CONSTRUCTED pushed; a living room that houses more units brings as many settlers,
+// NEW_UNITS); a workshop's craft gives the crafted equipment (COMPLETE_CRAFT).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,27 +37,6 @@ namespace GameServer
         /// Each game's tutorials and the step each is at (-1 once finished).
         /// </summary>
         private readonly Dictionary<int, Dictionary<int, int>> _tutorialSteps = new Dictionary<int, Dictionary<int, int>>();
-
-        /// <summary>
-        /// Each game's rooms under construction and when each is done.
-        /// </summary>
-        private readonly Dictionary<int, Dictionary<int, int>> _constructions = new Dictionary<int, Dictionary<int, int>>();
-
-        /// <summary>
-        /// Each game's crafts under way, by game and workshop ("game/room"): the element crafted.
-        /// </summary>
-        private readonly Dictionary<string, int> _crafts = new Dictionary<string, int>();
-
-        private static string CraftKey(int gameId, int roomId)
-        {
-            return gameId + "/" + roomId;
-        }
-
-        /// <summary>
-        /// Each game's rooms that were bought or upgraded, by room id: the room of the settings
-        /// each now is (the others stand as the new castle has them).
-        /// </summary>
-        private readonly Dictionary<int, Dictionary<int, Room>> _builtRooms = new Dictionary<int, Dictionary<int, Room>>();
 
         static partial void LocationBase(NewLocation location, int now)
         {
@@ -138,7 +120,8 @@ namespace GameServer
 
         partial void AnswerBase(BaseRequest request, int gameId, int now, ref BaseResponse answer)
         {
-            PushConstructed(gameId, now);
+            NewLocation castle = Castle(gameId);
+            PushConstructed(gameId, castle, now);
             switch (request.Type)
             {
                 case BaseRequest.Types.Type.SET_TUTORIAL_STEP:
@@ -153,77 +136,172 @@ namespace GameServer
                     }
                     break;
                 case BaseRequest.Types.Type.UPGRADE_ROOM:
+                    // The current grade's upgrade price; the room is built up to its next grade.
                     int upgraded = request.GetExtension(ProcessRoomRequest.Cmd).RoomId;
-                    Room current = RoomOf(gameId, upgraded);
-                    if (current != null)
+                    RoomEntry entry = castle.Rooms.FirstOrDefault(room => room.Id == upgraded);
+                    Room current = SettingsRoom(entry);
+                    if (current != null && !entry.HasBuildState && GameResources.FindRoom(current.Id, current.Grade + 1, current.StackSize) != null)
                     {
-                        StartConstruction(gameId, upgraded, GameResources.FindRoom(current.Id, current.Grade + 1), now);
+                        Spend(castle, current.UpgradePrice);
+                        StartConstruction(gameId, castle, Changed(entry, "_buildState", Building(RoomEntry.Types.BuildType.UPGRADE, now)), now);
                     }
                     break;
                 case BaseRequest.Types.Type.BUY_ROOM:
+                    // Any room good of the shop: its price, and the new room built where the game
+                    // placed it.
                     BuyRoomRequest bought = request.GetExtension(BuyRoomRequest.Cmd);
-                    RoomGood good = GameResources.FindGood(bought.ShopGoodId);
-                    if (good != null)
+                    ShopGood good = GameResources.FindGood(bought.ShopGoodId);
+                    RoomGood roomGood = good == null || good.Type != ShopGood.Types.Type.ROOM_GOOD ? null : good.GetExtension(RoomGood.Ext);
+                    Room built = roomGood == null ? null : GameResources.FindRoom(roomGood.RoomId, roomGood.Grade);
+                    if (built != null && castle.Rooms.All(room => room.Id != bought.RoomId))
                     {
-                        StartConstruction(gameId, bought.RoomId, GameResources.FindRoom(good.RoomId, good.Grade), now);
+                        Spend(castle, good.Resources);
+                        StartConstruction(gameId, castle, new RoomEntry(bought.RoomId, built.Id, built.StackSize, built.Grade, bought.X, bought.Y, now,
+                            Building(RoomEntry.Types.BuildType.CONSTRUCT, now)), now);
                     }
                     break;
-                case BaseRequest.Types.Type.START_CRAFT:
-                    StartCraftRequest craft = request.GetExtension(StartCraftRequest.Cmd);
-                    lock (_crafts)
+                case BaseRequest.Types.Type.APPLY_EDITOR_CHANGES:
+                    ApplyEditorChanges(castle, request.GetExtension(ApplyEditorChangesRequest.Cmd));
+                    break;
+                case BaseRequest.Types.Type.MOVE_UNIT_TO_ROOM:
+                    MoveUnitToRoomRequest moved = request.GetExtension(MoveUnitToRoomRequest.Cmd);
+                    Work(castle, moved.UnitId, moved.RoomId, now);
+                    break;
+                case BaseRequest.Types.Type.MOVE_UNIT_TO_BASE:
+                    Work(castle, request.GetExtension(MoveUnitToBaseRequest.Cmd).UnitId, null, now);
+                    break;
+                case BaseRequest.Types.Type.SET_UNIT_NAME:
+                    SetUnitNameRequest named = request.GetExtension(SetUnitNameRequest.Cmd);
+                    Change(castle.Units, unit => unit.Id == named.UnitId, unit => Changed(unit, "_name", named.UnitName));
+                    break;
+                case BaseRequest.Types.Type.DEPORTATION_UNIT:
+                    int deported = request.GetExtension(DeportationUnitRequest.Cmd).UnitId;
+                    Work(castle, deported, null, now);
+                    castle.Units.RemoveAll(unit => unit.Id == deported);
+                    break;
+                case BaseRequest.Types.Type.BUY_WORKER:
+                    // A builder more, for the diamonds the settings ask at the builders' count.
+                    var prices = (IEnumerable<GlobalSettings.Types.WorkerDiamondPrice>) GameResources.Entries.Value.Values[typeof(GlobalSettings)]
+                        .FirstOrDefault(value => value.Key == "_workerDiamondPrices").Value ?? new GlobalSettings.Types.WorkerDiamondPrice[0];
+                    Delta(castle, ResourceType.DIAMOND, -prices.Where(price => price.CurrentWorkersCount == castle.WorkersCount).Select(price => price.NewWorkerPrice).FirstOrDefault());
+                    castle.WorkersCount++;
+                    break;
+                case BaseRequest.Types.Type.EQUIP_UNIT:
+                    MoveEquipmentRequest equip = request.GetExtension(MoveEquipmentRequest.Cmd);
+                    Sh.ServerInteraction.StoredItem taken = Unstore(castle, equip.StorageIndex, equip.Count);
+                    if (taken != null)
                     {
-                        _crafts[CraftKey(gameId, craft.WorkshopRoomId)] = craft.CraftElementId;
+                        Change(castle.Units, unit => unit.Id == equip.UnitId, unit => Changed(unit, "_slots", unit.SlotsList.Concat(new[]
+                        {
+                            new UnitEquipmentSlot(taken.Item.GetExtension(EquipmentEntry.Ext), unit.SlotsList.Select(slot => slot.Index + 1).DefaultIfEmpty(0).Max(), equip.Count),
+                        }).ToList()));
+                    }
+                    break;
+                case BaseRequest.Types.Type.UNEQUIP_UNIT:
+                    MoveEquipmentRequest unequip = request.GetExtension(MoveEquipmentRequest.Cmd);
+                    Change(castle.Units, unit => unit.Id == unequip.UnitId, unit => Changed(unit, "_slots", Unequipped(castle, unit, unequip)));
+                    break;
+                case BaseRequest.Types.Type.START_CRAFT:
+                    // The element's price; the workshop crafts it from now.
+                    StartCraftRequest craft = request.GetExtension(StartCraftRequest.Cmd);
+                    CraftRules.Types.CraftElement element = GameResources.Entries.Value.Lists[Sh.SettingsTags.CraftRules].Cast<CraftRules>()
+                        .SelectMany(rules => rules.ElementGroupsList).SelectMany(group => group.ElementsList).FirstOrDefault(each => each.Id == craft.CraftElementId);
+                    if (element != null)
+                    {
+                        Spend(castle, element.CraftResources);
+                        Change(castle.Rooms, room => room.Id == craft.WorkshopRoomId, room => Changed(room, "_id", room.Id)
+                            .SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry(element.Id, new RoomProcessPortion(now, 0), false)));
                     }
                     break;
                 case BaseRequest.Types.Type.COMPLETE_CRAFT:
                     // The workshop's craft is done: the equipment of its element's id goes to the
-                    // storage.
-                    int workshop = request.GetExtension(CompleteCraftRequest.Cmd).WorkshopRoomId;
-                    int element;
-                    lock (_crafts)
+                    // storage (the diamonds of a forced one are spent).
+                    CompleteCraftRequest completed = request.GetExtension(CompleteCraftRequest.Cmd);
+                    RoomEntry workshop = castle.Rooms.FirstOrDefault(room => room.Id == completed.WorkshopRoomId);
+                    WorkshopRoomEntry crafting = workshop == null ? null : workshop.GetExtension(WorkshopRoomEntry.Ext);
+                    if (crafting == null || !crafting.HasCraftElementId)
                     {
-                        if (!_crafts.TryGetValue(CraftKey(gameId, workshop), out element))
-                        {
-                            break;
-                        }
-                        _crafts.Remove(CraftKey(gameId, workshop));
+                        break;
                     }
-                    var rewards = GameResources.Equipments.Where(equipment => equipment.Id == element)
+                    Delta(castle, ResourceType.DIAMOND, -(completed.HasForceCost ? completed.ForceCost : 0));
+                    Change(castle.Rooms, room => room.Id == workshop.Id, room => Changed(room, "_id", room.Id).SetExtension(WorkshopRoomEntry.Ext, new WorkshopRoomEntry()));
+                    var rewards = GameResources.Equipments.Where(equipment => equipment.Id == crafting.CraftElementId)
                         .Select(equipment => new Reward(Reward.Types.Type.EQUIPMENT_REWARD)
                             .SetExtension(EquipmentReward.Ext, new EquipmentReward(EquipmentItem(equipment).GetExtension(EquipmentEntry.Ext), null)))
                         .ToList();
+                    Give(castle, rewards);
                     answer = new BaseResponse(BaseResponse.Types.Type.COMPLETE_CRAFT, request.Number, now)
-                        .SetExtension(CompleteCraftResponse.Cmd, new CompleteCraftResponse(workshop, element, rewards));
+                        .SetExtension(CompleteCraftResponse.Cmd, new CompleteCraftResponse(workshop.Id, crafting.CraftElementId, rewards));
                     break;
                 case BaseRequest.Types.Type.TRAINING_COMPLETE:
+                    // The stat trained to the value the game gives it (the diamonds of a forced
+                    // training are spent); the next cycle starts.
+                    TrainingCompleteRequest trained = request.GetExtension(TrainingCompleteRequest.Cmd);
+                    Delta(castle, ResourceType.DIAMOND, -(trained.HasForceCost ? trained.ForceCost : 0));
+                    Change(castle.Units, unit => unit.Id == trained.UnitId, unit => Changed(unit, "_baseStats", unit.BaseStatsList
+                        .Select(stat => stat.Type == (UnitStat) trained.StatType ? new UnitStatValue(stat.Type, trained.StatValue) : stat).ToList()));
+                    UnitEntry trainee = castle.Units.FirstOrDefault(unit => unit.Id == trained.UnitId);
+                    if (trainee != null && trainee.HasWorkingRoomId)
+                    {
+                        Work(castle, trainee.Id, trainee.WorkingRoomId, now);
+                    }
                     answer = new BaseResponse(BaseResponse.Types.Type.TRAINING_COMPLETE, request.Number, now)
-                        .SetExtension(TrainingCompleteResponse.Cmd, new TrainingCompleteResponse(request.GetExtension(TrainingCompleteRequest.Cmd).UnitId));
+                        .SetExtension(TrainingCompleteResponse.Cmd, new TrainingCompleteResponse(trained.UnitId));
+                    break;
+                case BaseRequest.Types.Type.COLLECT_RESOURCES:
+                    foreach (Sh.Settings.Resources.Types.ResourceValue value in request.GetExtension(CollectResourcesRequest.Cmd).Resources.ValuesList)
+                    {
+                        Delta(castle, value.Type, value.Value);
+                    }
                     break;
                 case BaseRequest.Types.Type.REMOVE_OBSTACLE:
-                    // The obstacle's removal is under way: what it gives once removed.
-                    ProcessObstacleRequest removed = request.GetExtension(ProcessObstacleRequest.Cmd);
+                    // The obstacle's removal is under way, for its price: what it gives once removed.
+                    int obstacleId = request.GetExtension(ProcessObstacleRequest.Cmd).ObstacleId;
+                    ObstacleEntry obstacle = castle.Obstacles.FirstOrDefault(each => each.Id == obstacleId);
+                    Obstacle kindOf = obstacle == null ? null : GameResources.Entries.Value.Lists[Sh.SettingsTags.Obstacles].Cast<Obstacle>().FirstOrDefault(each => each.Id == obstacle.ObstacleId);
+                    if (kindOf != null && !obstacle.HasRemoveState)
+                    {
+                        Spend(castle, kindOf.RemovePrice);
+                        Change(castle.Obstacles, each => each.Id == obstacleId, each => Changed(each, "_removeState", new ObstacleEntry.Types.RemoveState(now, new List<Reward>())));
+                    }
                     answer = new BaseResponse(BaseResponse.Types.Type.REMOVE_OBSTACLE, request.Number, now)
-                        .SetExtension(RemoveObstacleResponse.Cmd, new RemoveObstacleResponse(removed.ObstacleId, new List<Reward>()));
+                        .SetExtension(RemoveObstacleResponse.Cmd, new RemoveObstacleResponse(obstacleId, new List<Reward>()));
+                    break;
+                case BaseRequest.Types.Type.UPGRADE_CONSTELLATION_ITEM:
+                    UpgradeHeroItem(castle, request.GetExtension(UpgradeConstellationItemRequest.Cmd).ItemId);
+                    break;
+                case BaseRequest.Types.Type.SET_HERO_NAME:
+                    if (castle.Hero.HasHero)
+                    {
+                        castle.Hero = Changed(castle.Hero, "_hero", Changed(castle.Hero.Hero, "_name", request.GetExtension(SetHeroNameRequest.Cmd).Name));
+                    }
+                    break;
+                case BaseRequest.Types.Type.SET_RELIC_TO_SLOT:
+                    // The relic in the slot of that index (of its slot type), or out of its slot.
+                    SetRelicToSlotRequest slotted = request.GetExtension(SetRelicToSlotRequest.Cmd);
+                    if (castle.Hero.HasHero)
+                    {
+                        var slots = castle.Hero.Hero.RelicSlotsList.Where(each => each.RelicId != slotted.RelicId && (!slotted.HasSlotIndex || each.SlotIndex != slotted.SlotIndex)).ToList();
+                        if (slotted.HasSlotIndex)
+                        {
+                            slots.Add(new RelicSlotEntry(slotted.SlotIndex, slotted.RelicId));
+                        }
+                        castle.Hero = Changed(castle.Hero, "_hero", Changed(castle.Hero.Hero, "_relicSlots", slots));
+                    }
+                    break;
+                case BaseRequest.Types.Type.REMOVING_OBSTACLE_COMPLETE:
+                    int removed = request.GetExtension(ProcessObstacleRequest.Cmd).ObstacleId;
+                    castle.Obstacles.RemoveAll(each => each.Id == removed);
                     break;
             }
         }
 
         /// <summary>
-        /// The room of the settings that the game's room is: as built or upgraded, else as the new
-        /// castle has it; null for an unknown room.
+        /// A construction or upgrade started now.
         /// </summary>
-        private Room RoomOf(int gameId, int roomId)
+        private static RoomEntry.Types.BuildState Building(RoomEntry.Types.BuildType type, int now)
         {
-            lock (_builtRooms)
-            {
-                Dictionary<int, Room> rooms;
-                if (_builtRooms.TryGetValue(gameId, out rooms) && rooms.ContainsKey(roomId))
-                {
-                    return rooms[roomId];
-                }
-            }
-            RoomEntry entry = NewCastle.Value.RoomsList.FirstOrDefault(room => room.Id == roomId);
-            return entry == null ? null : GameResources.FindRoom(entry.RoomId, entry.Grade);
+            return new RoomEntry.Types.BuildState(type, new RoomProcessPortion(now, 0));
         }
 
         /// <summary>
@@ -231,93 +309,215 @@ namespace GameServer
         /// </summary>
         private int RoomsCount(int gameId)
         {
-            List<RoomEntry> castle = NewCastle.Value.RoomsList.ToList();
-            lock (_builtRooms)
+            return Castle(gameId).Rooms.Count;
+        }
+
+        /// <summary>
+        /// The castle's room under construction (a bought room or an upgrade), done once its build
+        /// time is up (at once for none).
+        /// </summary>
+        private void StartConstruction(int gameId, NewLocation castle, RoomEntry room, int now)
+        {
+            if (!Change(castle.Rooms, other => other.Id == room.Id, other => room))
             {
-                Dictionary<int, Room> rooms;
-                return castle.Count + (_builtRooms.TryGetValue(gameId, out rooms) ? rooms.Keys.Count(id => castle.All(room => room.Id != id)) : 0);
+                castle.Rooms.Add(room);
+            }
+            PushConstructed(gameId, castle, now);
+        }
+
+        /// <summary>
+        /// When the construction of a castle's room is done: its build time (an upgrade's is the next
+        /// grade's) after it started.
+        /// </summary>
+        private static int DoneAt(RoomEntry room)
+        {
+            Room settings = SettingsRoom(room);
+            Room built = room.BuildState.Type == RoomEntry.Types.BuildType.UPGRADE ? GameResources.FindRoom(settings.Id, settings.Grade + 1, settings.StackSize) : settings;
+            return room.BuildState.BuiltPortion.FinishTime + built.BuildTime - room.BuildState.BuiltPortion.Duration;
+        }
+
+        /// <summary>
+        /// Each of the castle's constructions whose time is up is done (an upgraded room is of its
+        /// next grade, the room's experience is the castle's) and ROOM_CONSTRUCTED pushed for it;
+        /// a living room that houses more units brings as many settlers, waiting at the gate
+        /// (NEW_UNITS); the throne may bring the hero.
+        /// </summary>
+        private void PushConstructed(int gameId, NewLocation castle, int now)
+        {
+            foreach (RoomEntry done in castle.Rooms.Where(room => room.HasBuildState && DoneAt(room) <= now).ToList())
+            {
+                RoomEntry finished = Changed(done, "_buildState", null);
+                if (done.BuildState.Type == RoomEntry.Types.BuildType.UPGRADE)
+                {
+                    finished = Changed(finished, "_grade", done.Grade + 1);
+                }
+                Change(castle.Rooms, room => room.Id == done.Id, room => finished);
+                Push(gameId, new BaseResponse(BaseResponse.Types.Type.ROOM_CONSTRUCTED, null, now)
+                    .SetExtension(RoomConstructedResponse.Cmd, new RoomConstructedResponse(done.Id, new List<Reward>())));
+                Room room = SettingsRoom(finished);
+                castle.Experience += room.ConstructedExperience;
+                if (room.Type == Room.Types.Type.THRONE)
+                {
+                    HeroComes(gameId, castle);
+                }
+                if (room.Type == Room.Types.Type.LIVING_ROOM)
+                {
+                    Room before = GameResources.FindRoom(room.Id, room.Grade - 1, room.StackSize);
+                    int settlers = room.GetExtension(LivingRoomArticle.Ext).Capacity - (before == null ? 0 : before.GetExtension(LivingRoomArticle.Ext).Capacity);
+                    var come = new List<UnitEntry>();
+                    for (int i = 0; i < settlers; i++)
+                    {
+                        come.Add(NewSettler(castle));
+                        castle.Units.Add(come[i]);
+                    }
+                    Push(gameId, new BaseResponse(BaseResponse.Types.Type.NEW_UNITS, null, now)
+                        .SetExtension(NewUnitsResponse.Cmd, new NewUnitsResponse(come)));
+                }
             }
         }
 
         /// <summary>
-        /// The game's room becomes that room of the settings once its build time is up.
+        /// The editor's layout taken over: each room where the game now has it (rooms stacked into
+        /// another are gone, rooms split off one are new) and each room's workers.
         /// </summary>
-        private void StartConstruction(int gameId, int roomId, Room room, int now)
+        private static void ApplyEditorChanges(NewLocation castle, ApplyEditorChangesRequest changes)
         {
-            if (room == null)
+            List<RoomEntry> rooms = changes.RoomsList.Select(entry =>
+            {
+                RoomEntry kept = castle.Rooms.FirstOrDefault(room => room.Id == entry.Id);
+                return kept == null ? entry : Changed(Changed(Changed(kept, "_x", entry.X), "_y", entry.Y), "_size", entry.Size);
+            }).ToList();
+            castle.Rooms.Clear();
+            castle.Rooms.AddRange(rooms);
+            foreach (ApplyEditorChangesRequest.Types.RoomToWorkers workers in changes.RoomsToWorkersList)
+            {
+                foreach (int unitId in workers.WorkerIdsList)
+                {
+                    Change(castle.Units, unit => unit.Id == unitId, unit => Changed(unit, "_workingRoomId", workers.RoomId));
+                }
+            }
+        }
+
+        /// <summary>
+        /// The unit (a settler is accepted) works in the room given, or in none: it leaves a training
+        /// room's trainees, and in a training room that is not under construction it trains while its
+        /// stat is under the room's cap and its potential's (a cycle of the room's duration for its
+        /// value, from now).
+        /// </summary>
+        private static void Work(NewLocation castle, int unitId, int? roomId, int now)
+        {
+            if (!Change(castle.Units, each => each.Id == unitId, each => Changed(Changed(each, "_accepted", true), "_workingRoomId", roomId)))
             {
                 return;
             }
-            lock (_builtRooms)
+            UnitEntry unit = castle.Units.First(each => each.Id == unitId);
+            foreach (RoomEntry room in castle.Rooms.Where(room => room.HasExtension(TrainingRoomEntry.Ext)).ToList())
             {
-                if (!_builtRooms.ContainsKey(gameId))
+                TrainingRoomEntry training = room.GetExtension(TrainingRoomEntry.Ext);
+                var trainees = training.TrainStateList.Where(state => state.UnitId != unitId).ToList();
+                TrainingRoomArticle article = SettingsRoom(room).GetExtension(TrainingRoomArticle.Ext);
+                UnitStatValue stat = unit.BaseStatsList.FirstOrDefault(each => each.Type == article.Stat);
+                var potentials = (IEnumerable<Potential>) GameResources.Entries.Value.Values[typeof(GlobalSettings)]["_potentials"];
+                int cap = Math.Min(article.TrainDurationsList.Max(each => each.ToValue), potentials.Where(each => each.Id == unit.PotentialId).Select(each => each.Cap).DefaultIfEmpty(int.MaxValue).First());
+                int value = stat == null ? 0 : (int) stat.Value;
+                if (room.Id == roomId && !room.HasBuildState && value < cap)
                 {
-                    _builtRooms[gameId] = new Dictionary<int, Room>();
+                    trainees.Add(new TrainingRoomEntry.Types.UnitTrainState(unitId, now, article.TrainDurationsList.Where(each => value < each.ToValue).OrderBy(each => each.ToValue).First().Duration));
                 }
-                _builtRooms[gameId][roomId] = room;
-            }
-            lock (_constructions)
-            {
-                if (!_constructions.ContainsKey(gameId))
-                {
-                    _constructions[gameId] = new Dictionary<int, int>();
-                }
-                _constructions[gameId][roomId] = now + room.BuildTime;
+                Change(castle.Rooms, each => each.Id == room.Id, each => Changed(each, "_id", each.Id).SetExtension(TrainingRoomEntry.Ext, new TrainingRoomEntry(trainees, training.AdsState)));
             }
         }
 
         /// <summary>
-        /// ROOM_CONSTRUCTED for each of the game's constructions whose time is up.
+        /// The unit's slots without the equipment taken off (the slot of its index, else of its
+        /// type), which goes to the castle's storage.
         /// </summary>
-        private void PushConstructed(int gameId, int now)
+        private static List<UnitEquipmentSlot> Unequipped(NewLocation castle, UnitEntry unit, MoveEquipmentRequest request)
         {
-            var done = new List<int>();
-            lock (_constructions)
+            List<UnitEquipmentSlot> slots = unit.SlotsList.ToList();
+            UnitEquipmentSlot slot = slots.FirstOrDefault(each => each.Index == request.UnitSlotIndex)
+                ?? slots.FirstOrDefault(each => GameResources.Entries.Value.Lists[Sh.SettingsTags.Equipments].Cast<Equipment>()
+                    .Any(equipment => equipment.Id == each.Equipment.EquipmentId && equipment.Type == request.EquipmentType));
+            if (slot != null)
             {
-                Dictionary<int, int> constructions;
-                if (!_constructions.TryGetValue(gameId, out constructions))
-                {
-                    return;
-                }
-                done.AddRange(constructions.Where(construction => construction.Value <= now).Select(construction => construction.Key));
-                foreach (int roomId in done)
-                {
-                    constructions.Remove(roomId);
-                }
+                int count = Math.Min(slot.Count, request.Count);
+                slots[slots.IndexOf(slot)] = Changed(slot, "_count", slot.Count - count);
+                slots.RemoveAll(each => each.Count <= 0);
+                Store(castle, new ItemEntry(ItemEntry.Types.Type.EQUIPMENT_ITEM).SetExtension(EquipmentEntry.Ext, slot.Equipment), count);
             }
-            foreach (int roomId in done)
-            {
-                Push(gameId, new BaseResponse(BaseResponse.Types.Type.ROOM_CONSTRUCTED, null, now)
-                    .SetExtension(RoomConstructedResponse.Cmd, new RoomConstructedResponse(roomId, new List<Reward>())));
-                // A living room that houses more units brings as many settlers, waiting at the gate.
-                Room room = RoomOf(gameId, roomId);
-                if (room.Type == Room.Types.Type.LIVING_ROOM)
-                {
-                    Room before = GameResources.FindRoom(room.Id, room.Grade - 1);
-                    int settlers = room.GetExtension(LivingRoomArticle.Ext).Capacity - (before == null ? 0 : before.GetExtension(LivingRoomArticle.Ext).Capacity);
-                    Push(gameId, new BaseResponse(BaseResponse.Types.Type.NEW_UNITS, null, now)
-                        .SetExtension(NewUnitsResponse.Cmd, new NewUnitsResponse(Enumerable.Range(0, settlers).Select(i => NewSettler(gameId)).ToList())));
-                }
-            }
+            return slots;
         }
 
         /// <summary>
-        /// Each game's next unit id (the new castle's units have the first ones).
+        /// The hero comes to a castle whose throne has grown (grade 2 on) once the hero settings'
+        /// restrictions hold (the count of passed PvE points of a zone), as the game creates it
+        /// when the throne's construction is done; a point passed after that brings it with the
+        /// battle (the game loads the castle anew). Its items are at the levels the settings start
+        /// it with, the relics among them in their slots.
         /// </summary>
-        private readonly Dictionary<int, int> _nextUnitIds = new Dictionary<int, int>();
+        private void HeroComes(int gameId, NewLocation castle)
+        {
+            if (castle.Rooms.Select(SettingsRoom).All(room => room == null || room.Type != Room.Types.Type.THRONE || room.Grade < 2))
+            {
+                return;
+            }
+            Sh.Settings.Hero settings = GameResources.HeroSettings;
+            List<TravelZone> zones = GameResources.Entries.Value.Lists[Sh.SettingsTags.TravelMap].OfType<TravelZone>().ToList();
+            bool holds;
+            lock (_battles)
+            {
+                HashSet<int> passed = PassedPoints(gameId);
+                holds = settings.RestrictionsList.Where(restriction => restriction.Type == Restriction.Types.Type.PVE_COMPLETED_COUNT)
+                    .Select(restriction => restriction.GetExtension(PveCompletedCountRestriction.Ext))
+                    .All(count => zones.Where(zone => zone.ZoneId == count.ZoneId).SelectMany(zone => zone.TravelPointsList).Count(point => passed.Contains(point.Id)) >= count.CompletedCount);
+            }
+            if (castle.Hero.HasHero || !holds)
+            {
+                return;
+            }
+            List<Sh.Settings.Hero.Types.InitialItem> initial = settings.InitialState.ItemsList.ToList();
+            var constellations = settings.ConstellationsList.Select(constellation => new ConstellationEntry(constellation.Id, constellation.ItemsList
+                .Where(item => initial.Any(each => each.Id == item.Id)).Select(item => new ConstellationItemEntry(item.Id, initial.First(each => each.Id == item.Id).Level)).ToList())).ToList();
+            castle.Hero = Changed(castle.Hero, "_hero", new HeroView(null, constellations,
+                initial.Where(item => item.HasSlot).Select(item => new RelicSlotEntry(item.Slot, item.Id)).ToList()));
+        }
+
+        /// <summary>
+        /// UPGRADE_CONSTELLATION_ITEM: the hero's item a level up, for its next level's price (and
+        /// a relic's cards for it).
+        /// </summary>
+        private static void UpgradeHeroItem(NewLocation castle, int itemId)
+        {
+            Constellation constellation = GameResources.HeroSettings.ConstellationsList.FirstOrDefault(each => each.ItemsList.Any(item => item.Id == itemId));
+            if (!castle.Hero.HasHero || constellation == null)
+            {
+                return;
+            }
+            ConstellationItem item = constellation.ItemsList.First(each => each.Id == itemId);
+            ConstellationEntry entry = castle.Hero.Hero.ConstellationsList.FirstOrDefault(each => each.Id == constellation.Id) ?? new ConstellationEntry(constellation.Id, null);
+            int level = entry.ItemsList.Where(each => each.Id == itemId).Select(each => each.Level).FirstOrDefault() + 1;
+            ConstellationItemLevelInfo next = item.LevelInfoList.FirstOrDefault(each => each.Level == level);
+            if (next == null)
+            {
+                return;
+            }
+            Spend(castle, next.UpgradePrice);
+            Relic relic = item.GetExtension(Relic.Ext);
+            int cards = relic == null ? 0 : relic.RequiredCardsList.Where(each => each.Level == level).Select(each => each.CardsCount).FirstOrDefault();
+            var items = entry.ItemsList.Where(each => each.Id != itemId).Concat(new[] { new ConstellationItemEntry(itemId, level) }).ToList();
+            var constellations = castle.Hero.Hero.ConstellationsList.Where(each => each.Id != constellation.Id).Concat(new[] { new ConstellationEntry(constellation.Id, items) }).ToList();
+            castle.Hero = new HeroState(Changed(castle.Hero.Hero, "_constellations", constellations), castle.Hero.RelicCardsList
+                .Select(each => each.RelicId == itemId ? new RelicCardEntry(itemId, each.Count - cards) : each).ToList());
+        }
 
         /// <summary>
         /// A settler of the settings' kind of unit (GameResources.UnitKind): its stats and sex
-        /// drawn as the kind gives them, not yet accepted into the castle.
+        /// drawn as the kind gives them, not yet accepted into the castle; its id after the
+        /// castle's units'.
         /// </summary>
-        private UnitEntry NewSettler(int gameId)
+        private static UnitEntry NewSettler(NewLocation castle)
         {
-            int id;
-            lock (_nextUnitIds)
-            {
-                id = _nextUnitIds.TryGetValue(gameId, out id) ? id : NewCastleUnits + 1;
-                _nextUnitIds[gameId] = id + 1;
-            }
+            int id = castle.Units.Select(unit => unit.Id).DefaultIfEmpty(NewCastleUnits).Max() + 1;
             GeneratedUnit kind = GameResources.UnitKind;
             List<UnitStatValue> stats = kind.StatsList.Select(stat => new UnitStatValue(stat.Stat, (float) Math.Round(stat.Range.GenerateRandom()))).ToList();
             int weight = UnityEngine.Random.Range(0, kind.SexWeightsList.Sum(sex => sex.Weight));

@@ -1,6 +1,8 @@
 // Part of the game server stand-in: the battle part's answers. Battles are built from the request
 // and the settings (GameResources.Battle): the player's attackers are the units in the barracks of
-// the castle, a PvE point's defenders its mobs, a custom battle's sides as the request lists them.
+// the game's castle as it now holds them, a PvE point's defenders its mobs, a custom battle's sides
+// as the request lists them. A PvE attack spends the travel's food; a battle's result leaves the
+// castle's units that fought with their health, and a won point's reward in the castle.
 // Each game keeps the battle it is in, the battles it fought (its attack log and their replays),
 // the PvE points it passed, its invasion and the attacks on its castle it has not yet been told of.
 using System;
@@ -150,12 +152,14 @@ namespace GameServer
         {
             TravelPoint point = GameResources.BattlePoints.FirstOrDefault(candidate => candidate.Id == pointId);
             bool invasion = pointId == GameResources.InvasionPointId;
-            List<BattleObject> attackers = Attackers(1);
+            List<BattleObject> attackers = Attackers(Castle(gameId), 1);
             if (point == null || attackers.Count == 0 || invasion && !InvasionOn(gameId, now))
             {
                 return new BaseResponse(BaseResponse.Types.Type.ATTACK_FAILED, number, now)
                     .SetExtension(AttackFailResponse.Cmd, new AttackFailResponse(EAttackFailReason.UNKNOWN_FAIL));
             }
+            // The travel's food (the invasion's at the first throne grade).
+            Delta(Castle(gameId), ResourceType.FOOD, -(invasion ? GameResources.InvasionSettings.InvasionSettingsForThroneGradeList[0].FoodPrice : point.FoodPrice));
             List<BattleObject> objects = attackers.Concat(Mobs(pointId, Side.SIDE_DEFENDER, attackers.Count + 1)).ToList();
             var battle = new BattleInitialState(invasion ? BattleType.INVASION_BATTLE_TYPE : BattleType.PVE_BATTLE_TYPE,
                 new OpponentInfo(0, point.Title, 1), null, pointId, objects, null, now, null, point.BattleBackground.ToString(),
@@ -169,16 +173,18 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The player's attackers: the units in the barracks of the castle, numbered from the given
-        /// object id (on the defenders' side: a castle's defenders).
+        /// The player's attackers: the units in the barracks of the castle as it now stands (their
+        /// stats, their health as healed by now, what they wear), numbered from the given object id (on the
+        /// defenders' side: a castle's defenders).
         /// </summary>
-        private static List<BattleObject> Attackers(int firstId, Side side = Side.SIDE_ATTACKER)
+        private static List<BattleObject> Attackers(NewLocation castle, int firstId, Side side = Side.SIDE_ATTACKER)
         {
-            Sh.ServerInteraction.Location castle = NewCastle.Value;
-            int barracks = castle.RoomsList.First(room => GameResources.Rooms.Any(kind => kind.Id == room.RoomId && kind.Type == Room.Types.Type.BARRACKS)).Id;
-            return castle.UnitsList.Where(unit => unit.HasWorkingRoomId && unit.WorkingRoomId == barracks)
+            Heal(castle, Now());
+            int barracks = castle.Rooms.First(room => SettingsRoom(room).Type == Room.Types.Type.BARRACKS).Id;
+            return castle.Units.Where(unit => unit.HasWorkingRoomId && unit.WorkingRoomId == barracks)
                 .Select((unit, index) => Object(firstId + index, side, 0, new BattleUnit(unit.Sex, null, 1f, unit.BaseStatsList,
-                    unit.BaseStatsList, unit.SlotsList, Armed(unit.BaseEquipmentsList, unit.SlotsList.Select(slot => slot.Equipment)),
+                    unit.BaseStatsList.Where(stat => stat.Type != UnitStat.HEALTH).Concat(unit.CurrentStatsList.Where(stat => stat.Type == UnitStat.HEALTH)).ToList(),
+                    unit.SlotsList, Armed(unit.BaseEquipmentsList, unit.SlotsList.Select(slot => slot.Equipment)),
                     unit.Name, null, null, null, null, unit.Id, null, BattleUnit.Types.Type.UNIT, null, null, null)))
                 .ToList();
         }
@@ -327,8 +333,9 @@ namespace GameServer
         /// <summary>
         /// BATTLE_RESULT: the result is taken. The battle the game began (BattleStarted) ends: it
         /// goes into the attack log of both sides with its replay, and the defending player (when
-        /// the defender is one) is told of the attack. A won PvE battle gives the point's reward, and
-        /// a point that the zone requires is passed.
+        /// the defender is one) is told of the attack. The player's units that fought keep the
+        /// health they ended with. A won PvE battle gives the point's reward, and the point is
+        /// passed (which may bring the hero).
         /// </summary>
         private BaseResponse BattleResult(ClientBattleResult result, int gameId, int now, int number)
         {
@@ -339,11 +346,11 @@ namespace GameServer
                 if (battle.BattleType == BattleType.PVE_BATTLE_TYPE && battle.HasTravelPointId && result.Result == BattleResultType.WIN)
                 {
                     rewards = GameResources.PointRewards(battle.TravelPointId);
-                    if (GameResources.BattlePoints.Any(point => point.Id == battle.TravelPointId && point.CompleteRequired))
-                    {
-                        PassedPoints(gameId).Add(battle.TravelPointId);
-                    }
+                    Give(Castle(gameId), rewards);
+                    PassedPoints(gameId).Add(battle.TravelPointId);
+                    HeroComes(gameId, Castle(gameId));
                 }
+                Wounded(Castle(gameId), battle, result, battle.AttackersList.Any(attacker => attacker.Id == gameId) ? Side.SIDE_ATTACKER : Side.SIDE_DEFENDER, now);
                 _battles.Remove(gameId);
                 var fought = new FoughtBattle { Time = now, Battle = battle, Result = result, ReplayId = ++_lastReplayId };
                 FoughtBattles(gameId).Add(fought);
@@ -373,6 +380,21 @@ namespace GameServer
                     .SetExtension(BattleResultResponse.Cmd, new BattleResultResponse(null, false, new List<OpponentChanges> { changes })),
                 RateMeStateOf(gameId, now),
             });
+        }
+
+        /// <summary>
+        /// The castle's units that fought on the player's side with the health they ended with.
+        /// </summary>
+        private static void Wounded(NewLocation castle, BattleInitialState battle, ClientBattleResult result, Side side, int now)
+        {
+            foreach (ClientBattleResult.Types.UnitHealth health in result.UnitsHealthList.Where(each => each.BattleSide == side))
+            {
+                BattleObject fighter = battle.ObjectsList.FirstOrDefault(each => each.Id == health.Id && each.Side == side && each.HasUnit);
+                if (fighter != null && fighter.Unit.Type == BattleUnit.Types.Type.UNIT)
+                {
+                    Change(castle.Units, unit => unit.Id == fighter.Unit.SourceId, unit => Changed(WithHealth(unit, health.Value), "_lastHealTimeStamp", now));
+                }
+            }
         }
 
         private HashSet<int> PassedPoints(int gameId)

@@ -261,9 +261,9 @@ namespace GameServer
             }
             // The point's guard defends with a new castle's units.
             Character guard = OpponentOf(gameId, pointId);
-            List<BattleObject> attackers = Attackers(1);
+            List<BattleObject> attackers = Attackers(Castle(gameId), 1);
             var battle = new BattleInitialState(BattleType.PVP_BATTLE_TYPE, new OpponentInfo(guard.Id, guard.Name, guard.Level), null, pointId,
-                attackers.Concat(Attackers(attackers.Count + 1, Side.SIDE_DEFENDER)).ToList(), null, now, null,
+                attackers.Concat(Attackers(CreateCastle(now), attackers.Count + 1, Side.SIDE_DEFENDER)).ToList(), null, now, null,
                 TravelPoint.Types.Background.FOREST.ToString(), null, null, null, null, null, null, new List<OpponentInfo> { Player(gameId) });
             return AttackResult(gameId, now, request.Number, battle);
         }
