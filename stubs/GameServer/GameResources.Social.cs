@@ -1,6 +1,6 @@
 // Part of the game server stand-in: the social part's settings (clans, their roles, emblems and
-// regions, chat, push notifications, the player-back letters, advertising and the ads chest) and
-// the clan hall of the new castle.
+// regions, donations and gifts, chat, push notifications, the player-back letters, advertising and
+// the ads chest, presents, votings) and the clan hall of the new castle.
 // What other parts may rely on (ids in the social range 200-299):
 // - Rooms: 200 the clan hall, first grade, built.
 // - Clans: names of NameLength letters, roles SOLDIER < OFFICER < SUBSTITUTION < HEAD, emblem
@@ -14,6 +14,11 @@
 //   OtherPlayersFacebook, the friends of the Facebook stand-in's user.
 // - Push notifications: YOU_WHERE_ATTACKED and NEW_PVP_OPPONENTS; player-back group 201.
 // - Friends' gifts: 20 gold each at throne grade 1, TakeGiftsLimit of them a day.
+// - Clan donations at the clan hall's grade 1: GOLD and FOOD, DonatePieces pieces of DonatePieceSize
+//   a request, a request every DonateCooldown seconds; the clan gift 201 (ClanGiftTakes takes of
+//   ClanGiftGold gold).
+// - Presents 201 (CheapPresentGold gold) and 202 (DearPresentGold gold, more than a castle holds)
+//   in the group 201; the votings 201 and 202 (a day each, variants 1 and 2).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -44,6 +49,24 @@ namespace GameServer
         public static readonly RewardPack AdsChestRewards = new RewardPack(null);
         public const int PlayerBackGroup = 201;
         public const int TakeGiftsLimit = 3;
+        public const int DonatePieceSize = 100;
+        public const int DonatePieces = 5;
+        public const int DonateCooldown = 3600;
+        public static readonly ClanDonateSettings ClanDonations = new ClanDonateSettings(DonatePieces, DonatePieces * 2, new List<ClanDonateSettings.Types.GradeSetting>
+        {
+            new ClanDonateSettings.Types.GradeSetting(1, DonateCooldown, new[] { ResourceType.GOLD, ResourceType.FOOD }
+                .Select(type => new ClanDonateSettings.Types.ResourceDonateSetting(type, DonatePieceSize, DonatePieces)).ToList()),
+        });
+        public const int ClanGiftTakes = 3;
+        public const int ClanGiftGold = 20;
+        public static readonly ClanGift ClanGiftSetting = new ClanGift(201, ClanGiftTakes, Price(ResourceType.GOLD, ClanGiftGold), "clanGift");
+        public const int DuelBidLifetime = 3600;
+        public const int PresentGroupId = 201;
+        public const int CheapPresentGold = 50;
+        public const int DearPresentGold = 1000000;
+        public static readonly Present[] Presents = { CreatePresent(201, CheapPresentGold), CreatePresent(202, DearPresentGold) };
+        public static readonly int[] VotingIds = { 201, 202 };
+        public const int VotingDuration = 86400;
         public static readonly Dictionary<int, string> OtherPlayersFacebook = new Dictionary<int, string> { { 1001, "100011" }, { 1002, "100012" } };
 
         /// <summary>
@@ -83,7 +106,8 @@ namespace GameServer
             }
             settings.Set(new GlobalClanSettings(ClanNameLength, new IntRange(0, 200), new Resources(new List<Resources.Types.ResourceValue>()),
                 MaxClanMembers, 5, 86400, 86400, 86400, 86400, 200, new IntRange(3, 20), roles, new List<int> { 0, 100, 500 },
-                new ClanDonateSettings(0, 0, null), null, new ClanDuelSettings(3600)));
+                ClanDonations, null, new ClanDuelSettings(DuelBidLifetime)));
+            settings.Add(SettingsTags.ClanGifts, ClanGiftSetting);
             settings.Set(new ClanEmblemsAndColors(new List<ClanEmblemFrame> { new ClanEmblemFrame(1) },
                 EmblemBacks.Select(back => new ClanEmblemBack(back, "emblemBack" + back, back)).ToList(),
                 EmblemIcons.Select(icon => new ClanEmblemIcon(icon.Key, icon.Value.ToList(), null, null, null)).ToList(),
@@ -120,6 +144,25 @@ namespace GameServer
                 .SetExtension(AdsChestGood.Ext, new AdsChestGood(AdsChestId, AdsWatchCooldown, AdsChestWatches, AdsPlacement, AdvertisingId, null));
             settings.Join(typeof(Shop), "_goods", new[] { adsChest });
             settings.Join(typeof(Shop), "_categories", new[] { new CategoryDescription("LID.Shop.Chests", CategoryType.CHEST_CATEGORY) });
+
+            settings.Set(new PresentSettings(new List<PresentGroup> { new PresentGroup(PresentGroupId, Presents.ToList(), false) }));
+            foreach (int voting in VotingIds)
+            {
+                settings.Add(SettingsTags.VotingsSettings, new Voting(voting, VotingDuration, "voting" + voting, "LID.Voting." + voting + ".Description", new List<VoteVariant>
+                {
+                    new VoteVariant(1, "voting" + voting + "Variant1", "voting" + voting + "Variant1Big", "LID.Voting." + voting + ".Variant1", string.Empty),
+                    new VoteVariant(2, "voting" + voting + "Variant2", "voting" + voting + "Variant2Big", "LID.Voting." + voting + ".Variant2", string.Empty),
+                }));
+            }
+        }
+
+        /// <summary>
+        /// A present for gold, with its name and icon.
+        /// </summary>
+        private static Present CreatePresent(int id, int gold)
+        {
+            return new Present(id, null, new Present.Types.ViewData("LID.Present." + id, "present" + id), null, null, Price(ResourceType.GOLD, gold), null,
+                string.Empty, null, string.Empty, string.Empty);
         }
     }
 }

@@ -1,16 +1,23 @@
-// Part of the game server stand-in: the social part's answers (clans, clan wars, chat, news and
-// notifications, push settings, accounts, friends, visits and gifts, the ads chest), built from the
-// requests' values and the settings (GameResources.Social.cs). The server's clans are shared by its
-// games: the other players' clans it starts with (Knights, open and at war with Knights of Night,
-// which takes requests) and those its players create; each game's notifications, gifts, push
-// settings, linked accounts (beside the other players' own) and watched videos (the ad service's
-// reward callback tells of each) are kept for its later answers.
+// Part of the game server stand-in: the social part's answers (clans, their duels, donations and
+// gifts, clan wars, chat, news and notifications, push settings, accounts, friends, visits and
+// gifts, the ads chest, profiles and presents, votings), built from the requests' values and the
+// settings (GameResources.Social.cs). The server's clans are shared by its games: the other
+// players' clans it starts with (Knights, open, at war with Knights of Night, which takes
+// requests, and holding a clan gift of Ann's) and those its players create; a clan keeps its
+// events (duel bids and results, requests for resources) and gifts for its members' later answers.
+// The other players in a game's clan answer its moves at its first request MemberMoveDelay
+// seconds later: one fights its duel bid, each donates a piece to its request. Each game's
+// notifications, gifts, push settings, linked accounts (beside the other players' own), watched
+// videos (the ad service's reward callback tells of each) and votes, and each player's received
+// presents, are kept for later answers; what a present, a donation or a clan gift costs or brings
+// goes out of or into the game's castle.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using ClanMember = Sh.ServerInteraction.ClanMember;
+using Resources = Sh.Settings.Resources;
 using Reward = Sh.Settings.Reward;
 
 namespace GameServer
@@ -28,7 +35,29 @@ namespace GameServer
             public readonly HashSet<int> JoinRequests = new HashSet<int>();
             public long WarId;
             public int EnemyId;
+            public readonly List<BaseClanEvent> Events = new List<BaseClanEvent>();
+            public readonly List<ServerClanGift> Gifts = new List<ServerClanGift>();
         }
+
+        /// <summary>
+        /// A member's gift to the clan: the takes left and who took one. Each change comes to the
+        /// members as a new clan event of the same gift id, which replaces the older one.
+        /// </summary>
+        private class ServerClanGift
+        {
+            public int Id;
+            public long EventId;
+            public int Time;
+            public int Giver;
+            public int Amount;
+            public readonly HashSet<int> Takers = new HashSet<int>();
+        }
+
+        /// <summary>
+        /// Seconds after a game's move (a duel bid, a request for resources) before the other
+        /// players of its clan answer it.
+        /// </summary>
+        private const int MemberMoveDelay = 5;
 
         private const int ClanWarPoints = 2;
         private const int ClanWarSlots = 3;
@@ -61,11 +90,26 @@ namespace GameServer
         /// </summary>
         private readonly HashSet<int> _greeted = new HashSet<int>();
 
+        /// <summary>
+        /// The clans' events and gifts take ids in one row (Ann's first gift takes 1).
+        /// </summary>
+        private long _lastClanEventId = 1;
+
+        private int _lastPresentEntryId;
+        private readonly Dictionary<int, List<ReceievedPresentEntry>> _receivedPresents = new Dictionary<int, List<ReceievedPresentEntry>>();
+
+        /// <summary>
+        /// The votings begin as the server starts; each game's votes by voting.
+        /// </summary>
+        private readonly int _votingsStart = Now();
+        private readonly Dictionary<int, Dictionary<int, int>> _votes = new Dictionary<int, Dictionary<int, int>>();
+
         private static Dictionary<int, ServerClan> CreateClans()
         {
             var knights = new ServerClan { Info = NewClanInfo(7, "Knights", ClanInvitePolicy.OPEN, 201), WarId = 55, EnemyId = 8 };
             knights.Members[1001] = ClanMemberRole.HEAD;
             knights.Members[1002] = ClanMemberRole.SOLDIER;
+            knights.Gifts.Add(new ServerClanGift { Id = 1, EventId = 1, Time = Now(), Giver = 1001, Amount = GameResources.ClanGiftSetting.Amount });
             var night = new ServerClan { Info = NewClanInfo(8, "Knights of Night", ClanInvitePolicy.BY_REQUEST, 202), WarId = 55, EnemyId = 7 };
             night.Members[1003] = ClanMemberRole.HEAD;
             return new Dictionary<int, ServerClan> { { 7, knights }, { 8, night } };
@@ -84,6 +128,7 @@ namespace GameServer
                 {
                     PushLastNotification(gameId, now);
                 }
+                MembersMove(gameId, now);
                 switch (request.Type)
                 {
                     case BaseRequest.Types.Type.SEARCH_FOR_CLANS:
@@ -175,6 +220,32 @@ namespace GameServer
                         Push(target, GiftsState(target, null, now));
                         answer = GiftsState(gameId, request.Number, now);
                         break;
+                    case BaseRequest.Types.Type.CREATE_DUEL_BID:
+                        answer = CreateDuelBid(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.CANCEL_DUEL_BID:
+                        answer = CancelDuelBid(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.PLACE_CLAN_DONATE_BID:
+                        answer = RequestDonations(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.GET_CLAN_GIFT:
+                        answer = TakeClanGift(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.GET_PLAYER_PROFILE:
+                        answer = Profile(request, now);
+                        break;
+                    case BaseRequest.Types.Type.SEND_PRESENT:
+                        answer = SendPresent(request, gameId, now);
+                        break;
+                    case BaseRequest.Types.Type.VOTE:
+                        VoteRequest vote = request.GetExtension(VoteRequest.Cmd);
+                        if (GameResources.VotingIds.Contains(vote.VotingId) && !VotesOf(gameId).ContainsKey(vote.VotingId))
+                        {
+                            VotesOf(gameId)[vote.VotingId] = vote.Result;
+                        }
+                        answer = Votings(gameId, request.Number, now);
+                        break;
                     case BaseRequest.Types.Type.TAKE_GIFT:
                         int donor = request.GetExtension(TakeGiftRequest.Cmd).DonorGameId;
                         if (GiftsTo(gameId).RemoveAll(gift => gift.Donor.Character.Id == donor) > 0)
@@ -189,8 +260,8 @@ namespace GameServer
 
         /// <summary>
         /// With the location: the administration's news, the game's notifications (with a
-        /// player-back letter when the game is back after an absence), its gifts, push settings and
-        /// clan.
+        /// player-back letter when the game is back after an absence), its gifts, push settings,
+        /// presents, votings and clan.
         /// </summary>
         partial void PushesSocial(int gameId, int now, List<BaseResponse> pushes)
         {
@@ -205,6 +276,8 @@ namespace GameServer
                 pushes.Add(new BaseResponse(BaseResponse.Types.Type.NOTIFICATIONS, null, now).SetExtension(NotificationsResponse.Cmd, new NotificationsResponse(NotificationsOf(gameId).ToList())));
                 pushes.Add(GiftsState(gameId, null, now));
                 pushes.Add(PushSettings(gameId, null, now));
+                pushes.Add(PresentsState(gameId, now));
+                pushes.Add(Votings(gameId, null, now));
                 if (ClanOf(gameId) != null)
                 {
                     pushes.Add(PlayerClan(gameId, now));
@@ -282,16 +355,23 @@ namespace GameServer
         }
 
         /// <summary>
-        /// PLAYER_CLAN: the player's clan, its members and its war; no clan when the player has none.
+        /// PLAYER_CLAN: the player's clan, its members, its events and gifts as the player sees them,
+        /// when the player's request for resources cools down, and its war; no clan when the player
+        /// has none.
         /// </summary>
         private BaseResponse PlayerClan(int gameId, int now)
         {
             ServerClan clan = ClanOf(gameId);
-            // Its events, donations and rewards in their plainest form: none yet.
+            BaseClanEvent request = clan != null ? OpenEvents(clan, gameId, BaseClanEvent.Types.Type.DONATE_BID, now).FirstOrDefault() : null;
+            var donations = new ClanDonationInfo(request != null ? request.GetExtension(DonateBidEvent.Event).BidDieTime : 0, 0, 0);
+            // Its rewards in their plainest form: none yet.
             return new BaseResponse(BaseResponse.Types.Type.PLAYER_CLAN, null, now).SetExtension(PlayerClanResponse.Cmd, clan == null
                 ? new PlayerClanResponse(null, null, null, null, null, null, null)
                 : (PlayerClanResponse) GameResources.Filled(typeof(PlayerClanResponse), 0, new HashSet<Type>(), new Dictionary<string, object>
-                    { { "_clan", Info(clan) }, { "_clanWarState", ShortWarState(clan, now) }, { "_members", Members(clan) } }));
+                {
+                    { "_clan", Info(clan) }, { "_clanWarState", ShortWarState(clan, now) }, { "_members", Members(clan) }, { "_donationInfo", donations },
+                    { "_events", new ClanEventsView(clan.Events.Concat(clan.Gifts.Select(gift => GiftEvent(gift, gameId))).OrderBy(e => e.CreateTime).ToList(), Members(clan)) },
+                }));
         }
 
         private static BaseResponse OperationResult(BaseRequest request, int now, ClanOperationResult.Types.Type result)
@@ -497,6 +577,193 @@ namespace GameServer
                 clan.Members[clan.Members.OrderByDescending(member => Rank(member.Value)).First().Key] = ClanMemberRole.HEAD;
             }
             return ClanChanged(request, gameId, now, clan);
+        }
+
+        // ---- duels, donations and clan gifts ----------------------------------------------------
+
+        private static ClanMemberRoleToken Token(ServerClan clan, int playerId)
+        {
+            return new ClanMemberRoleToken(playerId, clan.Members[playerId]);
+        }
+
+        /// <summary>
+        /// The clan's events of that type that the player started and that are still open (a duel
+        /// bid for its lifetime, a request for resources until its end).
+        /// </summary>
+        private static List<BaseClanEvent> OpenEvents(ServerClan clan, int playerId, BaseClanEvent.Types.Type type, int now)
+        {
+            return clan.Events.Where(clanEvent => clanEvent.Type == type && (type == BaseClanEvent.Types.Type.DUEL_BID
+                ? clanEvent.GetExtension(DuelBidEvent.Event).Initiator.MemberId == playerId && clanEvent.CreateTime + GameResources.DuelBidLifetime > now
+                : clanEvent.GetExtension(DonateBidEvent.Event).Initiator.MemberId == playerId && clanEvent.GetExtension(DonateBidEvent.Event).BidDieTime > now)).ToList();
+        }
+
+        /// <summary>
+        /// A clan event, as each member sees it, comes to the members' games with their next answer.
+        /// </summary>
+        private void PushClanEvent(ServerClan clan, int now, Func<int, BaseClanEvent> seenBy)
+        {
+            foreach (int member in clan.Members.Keys.Where(id => !_otherPlayers.ContainsKey(id)))
+            {
+                Push(member, new BaseResponse(BaseResponse.Types.Type.CLAN_EVENTS, null, now).SetExtension(ClanEventsResponse.Cmd,
+                    new ClanEventsResponse(new ClanEventsView(new List<BaseClanEvent> { seenBy(member) }, Members(clan)))));
+            }
+        }
+
+        /// <summary>
+        /// A new event of the clan, kept and sent to its members.
+        /// </summary>
+        private void AddClanEvent(ServerClan clan, BaseClanEvent clanEvent)
+        {
+            clan.Events.Add(clanEvent);
+            PushClanEvent(clan, clanEvent.CreateTime, member => clanEvent);
+        }
+
+        /// <summary>
+        /// The player's duel bid in the clan (one at a time), which the game's members may accept.
+        /// </summary>
+        private BaseResponse CreateDuelBid(BaseRequest request, int gameId, int now)
+        {
+            ServerClan clan = ClanOf(gameId);
+            if (clan == null)
+            {
+                return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_HAS_NOT_CLAN);
+            }
+            if (OpenEvents(clan, gameId, BaseClanEvent.Types.Type.DUEL_BID, now).Count > 0)
+            {
+                return OperationResult(request, now, ClanOperationResult.Types.Type.DUEL_BID_ALREADY_EXISTS);
+            }
+            AddClanEvent(clan, new BaseClanEvent(++_lastClanEventId, now, BaseClanEvent.Types.Type.DUEL_BID)
+                .SetExtension(DuelBidEvent.Event, new DuelBidEvent(Token(clan, gameId), 1, null)));
+            return OperationResult(request, now, ClanOperationResult.Types.Type.SUCCESS);
+        }
+
+        /// <summary>
+        /// The player's open bid withdrawn: the members' games drop it.
+        /// </summary>
+        private BaseResponse CancelDuelBid(BaseRequest request, int gameId, int now)
+        {
+            ServerClan clan = ClanOf(gameId);
+            if (clan == null)
+            {
+                return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_HAS_NOT_CLAN);
+            }
+            List<BaseClanEvent> bids = OpenEvents(clan, gameId, BaseClanEvent.Types.Type.DUEL_BID, now);
+            if (bids.Count == 0)
+            {
+                return OperationResult(request, now, ClanOperationResult.Types.Type.DUEL_BID_NOT_FOUND);
+            }
+            clan.Events.RemoveAll(bids.Contains);
+            var cancelled = new BaseClanEvent(++_lastClanEventId, now, BaseClanEvent.Types.Type.DUEL_BID_CANCELED)
+                .SetExtension(DuelBidCanceledEvent.Event, new DuelBidCanceledEvent(Token(clan, gameId)));
+            PushClanEvent(clan, now, member => cancelled);
+            return OperationResult(request, now, ClanOperationResult.Types.Type.SUCCESS);
+        }
+
+        /// <summary>
+        /// The player asks the clan for a resource the clan hall's grade lets members ask for, once
+        /// a cooldown; the request lasts as long as the cooldown.
+        /// </summary>
+        private BaseResponse RequestDonations(BaseRequest request, int gameId, int now)
+        {
+            ServerClan clan = ClanOf(gameId);
+            if (clan == null)
+            {
+                return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_HAS_NOT_CLAN);
+            }
+            ResourceType resource = request.GetExtension(SendClanDonateBidRequest.Cmd).ResourceType;
+            RoomEntry hall = Castle(gameId).Rooms.FirstOrDefault(room => room.RoomId == GameResources.ClanHallId);
+            ClanDonateSettings.Types.GradeSetting grade = hall == null ? null
+                : GameResources.ClanDonations.SettingsPerGradeList.FirstOrDefault(setting => setting.Grade == hall.Grade);
+            ClanDonateSettings.Types.ResourceDonateSetting asked = grade == null ? null
+                : grade.ResourceDonateSettingList.FirstOrDefault(setting => setting.ResourceType == resource);
+            if (asked == null)
+            {
+                return OperationResult(request, now, ClanOperationResult.Types.Type.DONATE_NOT_AVAILABLE);
+            }
+            if (OpenEvents(clan, gameId, BaseClanEvent.Types.Type.DONATE_BID, now).Count > 0)
+            {
+                return OperationResult(request, now, ClanOperationResult.Types.Type.DONATE_YOU_HAS_ACTIVE_BID);
+            }
+            AddClanEvent(clan, new BaseClanEvent(++_lastClanEventId, now, BaseClanEvent.Types.Type.DONATE_BID).SetExtension(DonateBidEvent.Event,
+                new DonateBidEvent(Token(clan, gameId), now + grade.DonateBidCdSec, grade.Grade, resource, asked.DonatePiecesCount, new List<DonateBidEvent.Types.ReceivedDonation>())));
+            return OperationResult(request, now, ClanOperationResult.Types.Type.SUCCESS);
+        }
+
+        /// <summary>
+        /// The other players of the game's clan answer its moves MemberMoveDelay seconds old: the
+        /// first of them accepts its duel bid and fights it (their castles are as new as any, so the
+        /// attack fails); each donates a piece to its request for resources that none has answered,
+        /// which the game's castle gets and its player is told of.
+        /// </summary>
+        private void MembersMove(int gameId, int now)
+        {
+            ServerClan clan = ClanOf(gameId);
+            List<int> others = clan == null ? new List<int>() : clan.Members.Keys.Where(_otherPlayers.ContainsKey).ToList();
+            if (others.Count == 0)
+            {
+                return;
+            }
+            foreach (BaseClanEvent bid in OpenEvents(clan, gameId, BaseClanEvent.Types.Type.DUEL_BID, now).Where(bid => now - bid.CreateTime >= MemberMoveDelay))
+            {
+                clan.Events.Remove(bid);
+                AddClanEvent(clan, new BaseClanEvent(++_lastClanEventId, now, BaseClanEvent.Types.Type.DUEL_RESULT).SetExtension(DuelResultEvent.Event,
+                    new DuelResultEvent(0, Token(clan, gameId), Token(clan, others[0]), false, null, null)));
+            }
+            foreach (BaseClanEvent asked in OpenEvents(clan, gameId, BaseClanEvent.Types.Type.DONATE_BID, now).Where(asked => now - asked.CreateTime >= MemberMoveDelay))
+            {
+                DonateBidEvent bid = asked.GetExtension(DonateBidEvent.Event);
+                if (!bid.ReceivedDonationsNullOrEmpty)
+                {
+                    continue;
+                }
+                int piece = GameResources.ClanDonations.SettingsPerGradeList.First(setting => setting.Grade == bid.DonationGrade)
+                    .ResourceDonateSettingList.First(setting => setting.ResourceType == bid.RequestedResource).DonatePieceSize;
+                foreach (int donor in others)
+                {
+                    Earn(gameId, GameResources.Price(bid.RequestedResource, piece));
+                    Notify(gameId, now, Notification.Types.NotificationType.DONATE_WAS_RECEIVED, DonateWasReceivedNotification.Ext,
+                        new DonateWasReceivedNotification(Member(clan, donor), GameResources.Price(bid.RequestedResource, piece)));
+                    PushLastNotification(gameId, now);
+                }
+                clan.Events[clan.Events.IndexOf(asked)] = new BaseClanEvent(asked.Id, asked.CreateTime, asked.Type).SetExtension(DonateBidEvent.Event,
+                    Changed(Changed(bid, "_leastDonationPieces", bid.LeastDonationPieces - others.Count), "_receivedDonations",
+                        others.Select(donor => new DonateBidEvent.Types.ReceivedDonation(donor, 1)).ToList()));
+            }
+        }
+
+        private static BaseClanEvent GiftEvent(ServerClanGift gift, int viewer)
+        {
+            return new BaseClanEvent(gift.EventId, gift.Time, BaseClanEvent.Types.Type.CLAN_GIFT).SetExtension(ClanGiftEvent.Event,
+                new ClanGiftEvent(gift.Id, GameResources.ClanGiftSetting.Id, gift.Amount, gift.Giver, gift.Takers.Contains(viewer)));
+        }
+
+        /// <summary>
+        /// A take of a clan's gift, once a member while takes are left: its resources go to the
+        /// castle; the members' games get the gift as it now stands.
+        /// </summary>
+        private BaseResponse TakeClanGift(BaseRequest request, int gameId, int now)
+        {
+            ServerClan clan = ClanOf(gameId);
+            if (clan == null)
+            {
+                return OperationResult(request, now, ClanOperationResult.Types.Type.PLAYER_HAS_NOT_CLAN);
+            }
+            int id = request.GetExtension(GetClanGiftRequest.Cmd).Id;
+            ServerClanGift gift = clan.Gifts.FirstOrDefault(candidate => candidate.Id == id);
+            if (gift == null || gift.Amount == 0 || gift.Takers.Contains(gameId))
+            {
+                return OperationResult(request, now, ClanOperationResult.Types.Type.CLAN_GIFT_IS_EMPTY);
+            }
+            gift.Takers.Add(gameId);
+            gift.Amount--;
+            gift.EventId = ++_lastClanEventId;
+            gift.Time = now;
+            Earn(gameId, GameResources.ClanGiftSetting.Resources);
+            PushClanEvent(clan, now, member => GiftEvent(gift, member));
+            var taken = new ClanOperationResult(ClanOperationResult.Types.Type.SUCCESS).SetExtension(ClanOperationResult.Types.ClanGetGiftOperationResult.Ext,
+                new ClanOperationResult.Types.ClanGetGiftOperationResult(new List<Reward> { new Reward(Reward.Types.Type.RESOURCES_REWARD)
+                    .SetExtension(ResourcesReward.Ext, new ResourcesReward(GameResources.ClanGiftSetting.Resources)) }));
+            return new BaseResponse(BaseResponse.Types.Type.CLAN_OPERATION_RESULT, request.Number, now).SetExtension(ClanOperationResult.Cmd, taken);
         }
 
         // ---- clan wars --------------------------------------------------------------------------
@@ -736,6 +1003,116 @@ namespace GameServer
             return new BaseResponse(BaseResponse.Types.Type.GIFTS_STATE, number, now).SetExtension(GiftsStateResponse.Cmd, new GiftsStateResponse(0,
                 Math.Max(0, GameResources.TakeGiftsLimit - GiftsTaken(gameId)), dayStart, dayStart + 86400,
                 _giftsSent.TryGetValue(gameId, out sent) ? sent.ToList() : null, null, GiftsTo(gameId).ToList()));
+        }
+            // ---- the castle's resources ------------------------------------------------------------------
+
+        /// <summary>
+        /// Resources into the game's castle.
+        /// </summary>
+        private void Earn(int gameId, Resources resources)
+        {
+            List<Resources.Types.ResourceValue> held = Castle(gameId).Resources;
+            foreach (Resources.Types.ResourceValue value in resources.ValuesList)
+            {
+                int index = held.FindIndex(resource => resource.Type == value.Type);
+                if (index < 0)
+                {
+                    held.Add(new Resources.Types.ResourceValue(value.Type, value.Value));
+                }
+                else
+                {
+                    held[index] = Changed(held[index], "_value", held[index].Value + value.Value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The price out of the game's castle, if the castle holds it.
+        /// </summary>
+        private bool Pay(int gameId, Resources price)
+        {
+            List<Resources.Types.ResourceValue> held = Castle(gameId).Resources;
+            if (price.ValuesList.Any(cost => held.Where(resource => resource.Type == cost.Type).Sum(resource => resource.Value) < cost.Value))
+            {
+                return false;
+            }
+            Earn(gameId, new Resources(price.ValuesList.Select(cost => new Resources.Types.ResourceValue(cost.Type, -cost.Value)).ToList()));
+            return true;
+        }
+
+        // ---- profiles, presents and votings ----------------------------------------------------
+
+        private List<ReceievedPresentEntry> ReceivedPresents(int playerId)
+        {
+            if (!_receivedPresents.ContainsKey(playerId))
+            {
+                _receivedPresents[playerId] = new List<ReceievedPresentEntry>();
+            }
+            return _receivedPresents[playerId];
+        }
+
+        /// <summary>
+        /// A player's presents: those received, and the settings' group that anyone may be sent.
+        /// </summary>
+        private PlayerProfileData.Types.PresentData PresentsOf(int playerId)
+        {
+            return new PlayerProfileData.Types.PresentData(ReceivedPresents(playerId).ToList(), new List<int>(), new List<int> { GameResources.PresentGroupId }, new List<int>());
+        }
+
+        private BaseResponse PresentsState(int gameId, int now)
+        {
+            return new BaseResponse(BaseResponse.Types.Type.PRESENTS_STATE, null, now).SetExtension(PresentsStateResponse.Cmd, new PresentsStateResponse(PresentsOf(gameId)));
+        }
+
+        /// <summary>
+        /// PLAYER_PROFILE: the player with the clan, the presents, the rest of the profile in its
+        /// plainest form.
+        /// </summary>
+        private BaseResponse Profile(BaseRequest request, int now)
+        {
+            int id = request.GetExtension(VisitPlayerRequest.Cmd).PlayerId;
+            var data = (PlayerProfileData) GameResources.Filled(typeof(PlayerProfileData), 0, new HashSet<Type>(), new Dictionary<string, object> { { "_presents", PresentsOf(id) } });
+            return new BaseResponse(BaseResponse.Types.Type.PLAYER_PROFILE, request.Number, now).SetExtension(PlayerProfileResponse.Cmd, new PlayerProfileResponse(data, PlayerWithClan(id)));
+        }
+
+        /// <summary>
+        /// A present of the settings, paid out of the sender's castle, goes to the recipient's
+        /// presents (a game of the server gets them with its next answer).
+        /// </summary>
+        private BaseResponse SendPresent(BaseRequest request, int gameId, int now)
+        {
+            SendPresentRequest send = request.GetExtension(SendPresentRequest.Cmd);
+            Present present = GameResources.Presents.FirstOrDefault(candidate => candidate.Id == send.PresentId);
+            bool sent = present != null && Pay(gameId, present.ResourcePrice);
+            if (sent)
+            {
+                ReceivedPresents(send.RecipientId).Add(new ReceievedPresentEntry(++_lastPresentEntryId, present.Id, PlayerWithClan(gameId), send.VisibilityState, now, send.Description));
+                if (!_otherPlayers.ContainsKey(send.RecipientId))
+                {
+                    Push(send.RecipientId, PresentsState(send.RecipientId, now));
+                }
+            }
+            return new BaseResponse(BaseResponse.Types.Type.SEND_PRESENT_RESULT, request.Number, now)
+                .SetExtension(SendPresentResultResponse.Cmd, new SendPresentResultResponse(sent, new List<int>(), present == null));
+        }
+
+        private Dictionary<int, int> VotesOf(int gameId)
+        {
+            if (!_votes.ContainsKey(gameId))
+            {
+                _votes[gameId] = new Dictionary<int, int>();
+            }
+            return _votes[gameId];
+        }
+
+        /// <summary>
+        /// The votings of the settings, with the game's vote in each it voted in.
+        /// </summary>
+        private BaseResponse Votings(int gameId, int? number, int now)
+        {
+            int vote;
+            return new BaseResponse(BaseResponse.Types.Type.VOTINGS_RESPONSE, number, now).SetExtension(VotingsResponse.Cmd, new VotingsResponse(GameResources.VotingIds
+                .Select(id => new VotingsResponse.Types.VotingView(id, _votingsStart, VotesOf(gameId).TryGetValue(id, out vote) ? vote : (int?) null)).ToList()));
         }
     }
 }
