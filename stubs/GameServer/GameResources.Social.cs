@@ -65,8 +65,8 @@ namespace GameServer
         public const int CheapPresentGold = 50;
         public const int DearPresentGold = 1000000;
         public static readonly Present[] Presents = { CreatePresent(201, CheapPresentGold), CreatePresent(202, DearPresentGold) };
-        public static readonly int[] VotingIds = { 201, 202 };
         public const int VotingDuration = 86400;
+        public static readonly Voting[] Votings = { CreateVoting(201), CreateVoting(202) };
         public static readonly Dictionary<int, string> OtherPlayersFacebook = new Dictionary<int, string> { { 1001, "100011" }, { 1002, "100012" } };
 
         /// <summary>
@@ -146,14 +146,20 @@ namespace GameServer
             settings.Join(typeof(Shop), "_categories", new[] { new CategoryDescription("LID.Shop.Chests", CategoryType.CHEST_CATEGORY) });
 
             settings.Set(new PresentSettings(new List<PresentGroup> { new PresentGroup(PresentGroupId, Presents.ToList(), false) }));
-            foreach (int voting in VotingIds)
+            foreach (Voting voting in Votings)
             {
-                settings.Add(SettingsTags.VotingsSettings, new Voting(voting, VotingDuration, "voting" + voting, "LID.Voting." + voting + ".Description", new List<VoteVariant>
-                {
-                    new VoteVariant(1, "voting" + voting + "Variant1", "voting" + voting + "Variant1Big", "LID.Voting." + voting + ".Variant1", string.Empty),
-                    new VoteVariant(2, "voting" + voting + "Variant2", "voting" + voting + "Variant2Big", "LID.Voting." + voting + ".Variant2", string.Empty),
-                }));
+                settings.Add(SettingsTags.VotingsSettings, voting);
             }
+        }
+
+        /// <summary>
+        /// A voting of a day with two variants, 1 and 2.
+        /// </summary>
+        private static Voting CreateVoting(int id)
+        {
+            string lid = "LID.Voting." + id;
+            return new Voting(id, VotingDuration, "voting" + id, lid + ".Description", new[] { 1, 2 }
+                .Select(variant => new VoteVariant(variant, "voting" + id + "Variant" + variant, "voting" + id + "Variant" + variant + "Big", lid + ".Variant" + variant, string.Empty)).ToList());
         }
 
         /// <summary>

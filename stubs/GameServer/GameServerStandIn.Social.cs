@@ -239,8 +239,10 @@ namespace GameServer
                         answer = SendPresent(request, gameId, now);
                         break;
                     case BaseRequest.Types.Type.VOTE:
+                        // A vote for a variant of the voting, once a voting.
                         VoteRequest vote = request.GetExtension(VoteRequest.Cmd);
-                        if (GameResources.VotingIds.Contains(vote.VotingId) && !VotesOf(gameId).ContainsKey(vote.VotingId))
+                        Voting voting = GameResources.Votings.FirstOrDefault(candidate => candidate.Id == vote.VotingId);
+                        if (voting != null && voting.VariantsList.Any(variant => variant.Id == vote.Result) && !VotesOf(gameId).ContainsKey(vote.VotingId))
                         {
                             VotesOf(gameId)[vote.VotingId] = vote.Result;
                         }
@@ -1111,8 +1113,8 @@ namespace GameServer
         private BaseResponse Votings(int gameId, int? number, int now)
         {
             int vote;
-            return new BaseResponse(BaseResponse.Types.Type.VOTINGS_RESPONSE, number, now).SetExtension(VotingsResponse.Cmd, new VotingsResponse(GameResources.VotingIds
-                .Select(id => new VotingsResponse.Types.VotingView(id, _votingsStart, VotesOf(gameId).TryGetValue(id, out vote) ? vote : (int?) null)).ToList()));
+            return new BaseResponse(BaseResponse.Types.Type.VOTINGS_RESPONSE, number, now).SetExtension(VotingsResponse.Cmd, new VotingsResponse(GameResources.Votings
+                .Select(voting => new VotingsResponse.Types.VotingView(voting.Id, _votingsStart, VotesOf(gameId).TryGetValue(voting.Id, out vote) ? vote : (int?) null)).ToList()));
         }
     }
 }
