@@ -4,11 +4,18 @@
 // game reports init complete, a step fails, or the time runs out; then prints the game's log.
 // LoadScenes stands in for the engine's scene files: Main's object, and the location scene's Game.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using GameServer;
 using Sh;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs.Gemstones;
+using Sh.UnityUI.Dialogs.Gemstones.UpgradeEquipment;
+using Sh.UnityUI.Dialogs.Gemstones.UpgradeGemstones;
+using Sh.UnityUI.Dialogs.SpellFactories;
+using Sh.UnityUI.Dialogs.Trophy;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -221,6 +228,107 @@ namespace Start
             ((Component) typeof(Sh.UnityUI.Screens.BattleScreen).GetField("_heroAbilityButton", BindingFlags.NonPublic | BindingFlags.Instance)
                 .GetValue(battleScreen)).gameObject.SetActive(false);
 
+            // The gem room's equipment panel holds the views of an item's gem slots (three), its gem
+            // upgrade panel a dust slot for each gem dust (not for every resource).
+            FieldInfo gemstoneSlots = typeof(UpgradeEquipmentPanel).GetField("_gemstoneSlots", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<UpgradeEquipmentPanel>(panel =>
+            {
+                if (((Array) gemstoneSlots.GetValue(panel)).Length == 0)
+                {
+                    gemstoneSlots.SetValue(panel, Enumerable.Range(0, 3).Select(slot => Part<EquipmentInfoPanelGemstoneSlotView>(panel, "GemstoneSlot" + slot)).ToArray());
+                }
+            });
+            FieldInfo dustSlots = typeof(UpgradeGemstonePanel).GetField("_dustSlots", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<UpgradeGemstonePanel>(panel =>
+            {
+                var dusts = Sh.Settings.ResourceTypeExtensions.GetGemDustsCollection();
+                var slots = (DustSlot[]) dustSlots.GetValue(panel);
+                foreach (DustSlot other in slots.Where(slot => !dusts.Contains(slot.Type)))
+                {
+                    UnityEngine.Object.DestroyImmediate(other.gameObject);
+                }
+                dustSlots.SetValue(panel, slots.Where(slot => dusts.Contains(slot.Type)).ToArray());
+            });
+
+            // The spell factory's slots block holds a parent for each of its battle slots' views (six
+            // at most).
+            FieldInfo slotParents = typeof(SpellFactoryUISlotsBlock).GetField("_slotParents", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<SpellFactoryUISlotsBlock>(block =>
+            {
+                if (((Transform[]) slotParents.GetValue(block)).Length == 0)
+                {
+                    slotParents.SetValue(block, Enumerable.Range(0, 6).Select(slot => Part<RectTransform>(block, "SlotParent" + slot)).ToArray());
+                }
+            });
+
+            // The trophies dialog holds a slot for each pedestal of the trophy room, with its id; the
+            // camera that draws trophies for the dialogs holds a placement point for each pedestal
+            // and the centre (1). The trophy opening effect is a canvas of its own, whose animator
+            // holds its show and hide clips.
+            FieldInfo trophySlots = typeof(TrophiesDialog).GetField("_slots", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo trophySlotId = typeof(TrophySlot).GetField("_slotId", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<TrophiesDialog>(dialog =>
+            {
+                var slots = (TrophySlot[]) trophySlots.GetValue(dialog);
+                List<int> pedestals = DataHelper.Trophy.GetPedestals().Select(pedestal => pedestal.Id).ToList();
+                if (!slots.Select(slot => slot.SlotId).SequenceEqual(pedestals))
+                {
+                    foreach (TrophySlot blank in slots)
+                    {
+                        UnityEngine.Object.DestroyImmediate(blank.gameObject);
+                    }
+                    trophySlots.SetValue(dialog, pedestals.Select(pedestal =>
+                    {
+                        var slot = Part<TrophySlot>(dialog, "Pedestal" + pedestal);
+                        trophySlotId.SetValue(slot, pedestal);
+                        return slot;
+                    }).ToArray());
+                }
+            });
+            FieldInfo placements = typeof(TrophyUICamera).GetField("_placements", BindingFlags.NonPublic | BindingFlags.Instance);
+            Type placement = placements.FieldType.GetGenericArguments()[0];
+            EngineHost.FillParts<TrophyUICamera>(trophyCamera =>
+            {
+                var points = (System.Collections.IList) placements.GetValue(trophyCamera);
+                foreach (int id in points.Count > 0 ? new int[0] : new[] { 1 }.Concat(DataHelper.Trophy.GetPedestals().Select(pedestal => pedestal.Id)).Distinct())
+                {
+                    object point = Activator.CreateInstance(placement);
+                    placement.GetField("Id").SetValue(point, id);
+                    placement.GetField("Transform").SetValue(point, Part<RectTransform>(trophyCamera, "Placement" + id));
+                    points.Add(point);
+                }
+            });
+            FieldInfo openTrophyAnimator = typeof(OpenTrophyEffect).GetField("_animator", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<OpenTrophyEffect>(effect =>
+            {
+                if (effect.GetComponents<Canvas>().Length == 0)
+                {
+                    effect.gameObject.AddComponent<Canvas>();
+                }
+                ((Animator) openTrophyAnimator.GetValue(effect)).runtimeAnimatorController = new RuntimeAnimatorController { animationClips = new[] { Clip("OpenTrophyStart"), Clip("OpenTrophyHide") } };
+            });
+
+            // A profile's units view holds a glow for each of its potential bars.
+            FieldInfo potentials = typeof(ProfileUnitsView).GetField("_potentials", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo potentialGlows = typeof(ProfileUnitsView).GetField("_potentialGlows", BindingFlags.NonPublic | BindingFlags.Instance);
+            EngineHost.FillParts<ProfileUnitsView>(view =>
+            {
+                var glows = (List<UnityEngine.UI.Image>) potentialGlows.GetValue(view);
+                for (int bar = glows.Count; bar < ((System.Collections.IList) potentials.GetValue(view)).Count; bar++)
+                {
+                    glows.Add(Part<UnityEngine.UI.Image>(view, "PotentialGlow" + bar));
+                }
+            });
+
+            // The main screen holds the builders' counter with its add button.
+            EngineHost.FillParts<Sh.UnityUI.Screens.MainScreen>(screen =>
+            {
+                if (screen.GetComponentsInChildren<WorkersPanel>(true).Length == 0)
+                {
+                    Part<WorkersPanel>(screen, "WorkersPanel");
+                }
+            });
+
             SceneManager.sceneLoaded += (scene, mode) =>
             {
                 if (scene.name == "Location")
@@ -255,9 +363,21 @@ namespace Start
             var audio = main.AddComponent<Sh.Audio.AudioSystem>();
             typeof(Sh.Audio.AudioSystem).GetField("_soundSourcesCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(audio, 8);
             main.AddComponent<Sh.UnityUI.GuiManager>();
-            // The receiver of the device's sign-in plugin's messages, which the scene holds.
+            // The receivers of the device's sign-in and support plugins' messages, which the scene holds.
             main.AddComponent<Sh.AuthorizationDelegate>();
+            main.AddComponent<Sh.SupportDelegate>();
             main.SetActive(true);
+        }
+
+        /// <summary>
+        /// A blank part of a prefab's component: a placeholder child of its object, whose component
+        /// of that type (added as a placeholder adds what is asked of it) is the part.
+        /// </summary>
+        private static T Part<T>(Component holder, string name) where T : Component
+        {
+            GameObject part = EngineHost.CreateSceneObject(name);
+            part.transform.SetParent(holder.transform, false);
+            return part.GetComponent<T>();
         }
 
         /// <summary>
