@@ -22,7 +22,7 @@ namespace Sh
 	/// concluding, renewing or restoring it.
 	/// </summary>
 	public class AutoClickerGoodEntity : BaseShopGoodEntity<AutoClickerGood, AutoClickerGoodEntity>,
-		IAutoClickerViewHolder
+		IAutoClickerViewHolder, IMiscGoodEntity
 	{
 		/// <summary>
 		/// One price option; the parameterless form stands for a missing option with an empty
