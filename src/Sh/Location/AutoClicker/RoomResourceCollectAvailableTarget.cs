@@ -69,7 +69,7 @@ namespace Sh.Location.AutoClicker
             return producer != null &&
                    producer.IsReadyToCollect() &&
                    _resourcesCollection != null &&
-                   _resourcesCollection.HasMaxPosibleResources(producer.GetProducibleResource());
+                   !_resourcesCollection.HasMaxPosibleResources(producer.GetProducibleResource());
         }
 
         public bool Click()
