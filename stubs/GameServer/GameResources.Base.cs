@@ -7,7 +7,7 @@
 //   costs BarracksUpgradeGold, more than a new castle holds), 3 training (fighter), 4 production
 //   (gold), 5 living room (grade 2 in LivingBuildTime s), 6 workshop, 8 storage (gold and food,
 //   grade 2 instant); 7 hospital, sold in the shop (good HospitalGood), built in HospitalBuildTime
-//   s. Each throne grade allows one room of each article of the castle (other parts' too), two
+//   s, HospitalPlaces patients healed HealValue health every HealInterval s. Each throne grade allows one room of each article of the castle (other parts' too), two
 //   storages: the castle holds a second storage (room SecondStorageId) beside the rooms, and two
 //   storages stack (a storage of stack size 2 beside size 1).
 // - Resources: GOLD, FOOD, DIAMOND described (diamonds unlimited); the new castle holds StartGold,
@@ -17,7 +17,13 @@
 //   stat and the fists (default equipment 3) with the default attack (ability 1); the castle heals
 //   wounded units CastleHealPerSecond health a second.
 // - Equipment: the sword (GameResources.Sword, the battle part's weapon, of its tier SwordTierId)
-//   and 2 shield (tier 2), one of each in the new castle's storage; the workshop crafts both.
+//   and 2 shield (tier 2, heavy armour of the tank), one of each in the new castle's storage with
+//   the shield's look (ShieldViewId); the workshop crafts both. A common item disenchants into
+//   DisenchantPieces of craft piece CraftPieceId.
+// - Breeding: a pair stands, talks and breeds a second each; a pregnancy lasts PregnancySeconds, a
+//   childhood ChildhoodSeconds. Builders: WorkerPrices. Wishes: CheapWishId (WishGold) and
+//   DearWishId (more than the castle can hold), LongWishSeconds or ShortWishSeconds each.
+// - Happiness: two scale grades, each half the range.
 // - Obstacles: 1 stone, 2 tree (one cell, removed in 2 s for 10 gold).
 // - The hero (HeroSettings): the throne's grade 2 brings it once the player has passed a point of
 //   the default zone (won one); one constellation (HeroConstellationId) holding one relic

@@ -11,6 +11,13 @@
 // before the location). A room under construction is done once its build time is up
 // (ROOM_CONSTRUCTED pushed; a living room that houses more units brings as many settlers,
 // NEW_UNITS); a workshop's craft gives the crafted equipment (COMPLETE_CRAFT).
+// The units' care (its own section, AnswerCare): a pair's pregnancy (PREGNANCY_STATUS, the child
+// timed and named) and its child (EXTRACT_CHILD: NEW_BORN); a unit that changes rooms healed by its
+// old room till then (the hospital heals); wishes for an idle castle's units, three with a ping when
+// none is open (NEW_WISHES; WISH_SUCCESS pays the wish); stored items and looks disenchanted (an
+// item's craft pieces and its look to the storage); a stored look put on a unit's item and taken
+// back (APPLY_EQUIPMENT_VIEW, REVERT_EQUIPMENT_VIEW_FROM_UNIT). The new castle stores the shield's
+// look.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -86,26 +86,30 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A finger on the unit, held until the drag takes it, moved to the world point and lifted
-        /// there: the location's touch handler gets the press, the moves and the release. Where the
-        /// press takes a unit standing on it, the finger goes down again.
+        /// A finger on the unit, held until the drag takes it, moved to the world point (taken
+        /// again at each move: the camera follows the drag) and lifted there: the location's touch
+        /// handler gets the press, the moves and the release. Where the press takes a unit
+        /// standing on it, the finger goes down again.
         /// </summary>
         private void Drag(Unit unit, Vector3 to)
         {
             Camera camera = Sh.Game.Instance.MainCamera;
             for (int tries = 0; tries < 4; tries++)
             {
-                Vector2 from = camera.WorldToScreenPoint(unit.GetSkeletonFollower().position), target = camera.WorldToScreenPoint(to);
+                Vector2 from = camera.WorldToScreenPoint(unit.GetSkeletonFollower().position), target;
                 EngineHost.Press(0, from);
                 Sh.Game.Instance.TouchHandler.OnPointerDown(new PointerEventData(EventSystem.current) { position = from });
                 _game.StepUntil(() => Location.GetState() is Sh.LocationState.MainStateDragUnit, 100);
                 var drag = Location.GetState() as Sh.LocationState.MainStateDragUnit;
-                foreach (Vector2 position in new[] { Vector2.Lerp(from, target, 0.5f), target })
+                for (int step = 1; step <= 4; step++)
                 {
+                    target = camera.WorldToScreenPoint(to);
+                    Vector2 position = Vector2.Lerp(from, target, step / 4f);
                     EngineHost.Press(0, position);
                     Sh.Game.Instance.TouchHandler.OnDrag(new PointerEventData(EventSystem.current) { position = position, dragging = true });
                     _game.Step(1);
                 }
+                target = camera.WorldToScreenPoint(to);
                 EngineHost.Release(0);
                 Sh.Game.Instance.TouchHandler.OnPointerUp(new PointerEventData(EventSystem.current) { position = target });
                 _game.Step(10);
@@ -115,6 +119,83 @@ namespace Game.Tests
                     return;
                 }
             }
+        }
+
+        /// <summary>
+        /// The player attacks a PvE point of the default zone: its view opens the travel info
+        /// dialog, whose attack button is pressed.
+        /// </summary>
+        private TravelInfoDialog Attack(int pointId)
+        {
+            Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvE.GetPvePointByTravelPointId(pointId) != null, 100));
+            var dialog = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
+            dialog.InitSimple(DataHelper.TravelMap.GetTravelPointById(pointId), GameResources.ZoneId);
+            dialog.AttackButtonClick();
+            _game.Step(2);
+            return dialog;
+        }
+
+        [Fact]
+        public void ALostBattlesWoundedAreHealedInTheHospital_AnAttackWithThemIsWarnedOf()
+        {
+            _game.BackToCastle();
+            RoomBase hospital = Location.Rooms.FirstOrDefault(room => room.Room.Type == RoomType.HOSPITAL);
+            if (hospital == null)
+            {
+                // Bought from the shop: its card, a tap on the free spot.
+                RoomGoodEntity good = DataHelper.Shop.GetAllGoods().OfType<RoomGoodEntity>().First(each => each.GetRoom().Type == RoomType.HOSPITAL);
+                good.TryPurchase();
+                _game.Step(5);
+                Vector3 spot = Location.Rooms.GetPositionsForNewRoom(good.GetRoom()).First();
+                _game.Tap(spot + new Vector3(good.GetRoom().CellSize * good.GetRoom().StackSize, 1f));
+                hospital = Location.Rooms.First(room => room.Room.Type == RoomType.HOSPITAL);
+            }
+            WaitFor(() => !hospital.IsUnderConstruction(), GameResources.HospitalBuildTime + 5, "the hospital built");
+            // Its info: a slot for each of its places (the dialog reads its heal settings).
+            Sh.UI.GuiFactory.ShowRoomInfoDialog(hospital);
+            _game.Step(5);
+            Assert.Equal(hospital.Room.MaxWorkers, Member<System.Collections.IDictionary>(BootedGame.Dialog<Scripts.UnityUI.Dialogs.HospitalRoomInfoDialog>(), "_slots").Count);
+            _game.BackToCastle();
+
+            // Two grown units in the barracks lose the strong point: they come home wounded.
+            RoomBase barracks = Location.Rooms.First(room => room.Room.Type == RoomType.BARRACKS);
+            foreach (Unit unit in Location.Units.Where(unit => !unit.InQueue && !unit.IsChild() && !unit.IsPregnant() && !barracks.GetWorkers().Contains(unit)).ToList())
+            {
+                if (barracks.GetWorkers().Count() < 2)
+                {
+                    Drag(unit, barracks.GetCenter());
+                }
+            }
+            List<int> squad = barracks.GetWorkers().Select(unit => unit.Id).ToList();
+            Attack(GameResources.StrongPointId);
+            BootedGame.Dialog<SimpleDialog>()?.OnYesButton();
+            WaitFor(() => Main.Instance.ScreenManager.IsCurrentScreen<Sh.UnityUI.Screens.BattleEndScreen>(), 120, "the battle's end");
+            Main.Instance.ScreenManager.GetScreen<Sh.UnityUI.Screens.BattleEndScreen>().BackClicked();
+            WaitFor(() => !Main.Instance.BattleState.IsInBattle() && Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 120, "back in the castle");
+            _game.BackToCastle();
+            List<Unit> wounded = squad.Select(id => Location.Units.GetUnitById(id)).Where(unit => unit != null && unit.GetStats().Helper().IsDamaged()).ToList();
+            Assert.NotEmpty(wounded);
+
+            // The mistake: the weak point attacked with the wounded: the game warns, No: nothing sent.
+            string mark = Mark();
+            TravelInfoDialog travel = Attack(GameResources.WeakPointId);
+            var warning = BootedGame.Dialog<SimpleDialog>();
+            Assert.Equal(Localization.Get("LID.TravelInfoDialog.Units.Unhealthy"), Member<Text>(warning, "_infoText").text);
+            warning.OnNoButton();
+            _game.Step(10);
+            Assert.False(Main.Instance.BattleState.IsInBattle());
+            Assert.Empty(SentSince(mark, "ATTACK_PVE_POINT"));
+            _game.BackToCastle();
+
+            // The wounded dragged into the hospital (the castle's, loaded anew after the battle),
+            // where they heal.
+            hospital = Location.Rooms.First(room => room.Room.Type == RoomType.HOSPITAL);
+            foreach (Unit unit in wounded.Take(hospital.Room.MaxWorkers))
+            {
+                Drag(unit, hospital.GetCenter());
+                Assert.Contains(unit, hospital.GetWorkers());
+            }
+            WaitFor(() => wounded.All(unit => !unit.GetStats().Helper().IsDamaged()), 20, "the wounded healed");
         }
 
         [Fact]
