@@ -73,9 +73,10 @@ namespace GameServer
 
         /// <summary>
         /// The health that the castle gives each wounded unit a second (at every throne grade): a
-        /// battle's scratches heal in a moment, a lost battle's wounds in a few seconds more.
+        /// battle's scratches heal in a moment, a lost battle's wounds in half a minute (the
+        /// hospital heals faster: HealValue).
         /// </summary>
-        public const int CastleHealPerSecond = 20;
+        public const int CastleHealPerSecond = 10;
 
         /// <summary>
         /// Seconds between two productions of a production room.
@@ -454,7 +455,7 @@ namespace GameServer
 
         /// <summary>
         /// The hospital's places, and the health it gives each patient back every HealInterval
-        /// seconds (the castle elsewhere heals nobody).
+        /// seconds.
         /// </summary>
         public const int HospitalPlaces = 2, HealInterval = 1, HealValue = 25;
 

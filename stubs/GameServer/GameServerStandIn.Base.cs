@@ -535,7 +535,7 @@ namespace GameServer
                 GameResources.WithFighterHealth(stats).Where(stat => stat.Type == UnitStat.HEALTH).ToList(), null, new List<EquipmentEntry> { GameResources.EquipmentEntryOf(GameResources.Fists) });
         }
 
-        // ---- The hospital, breeding, workers, wishes, disenchanting and looks ----------------
+        // ---- The hospital, breeding, wishes, disenchanting and looks -------------------------
 
         /// <summary>
         /// Each game's wishes that the server gave and the game has neither fulfilled nor failed.

@@ -122,6 +122,25 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The rooms the units work in now (null for none).
+        /// </summary>
+        private static Dictionary<Unit, RoomBase> RoomsOf(IEnumerable<Unit> units)
+        {
+            return units.ToDictionary(unit => unit, unit => unit.GetWorker().CurrentWorkingRoom == null ? null : unit.GetWorker().CurrentWorkingRoom.GetRoom());
+        }
+
+        /// <summary>
+        /// The units dragged back to the rooms they worked in, for the tests after.
+        /// </summary>
+        private void DragBack(Dictionary<Unit, RoomBase> rooms)
+        {
+            foreach (KeyValuePair<Unit, RoomBase> unit in rooms.Where(each => each.Value != null && !each.Value.GetWorkers().Contains(each.Key)))
+            {
+                Drag(unit.Key, unit.Value.GetCenter());
+            }
+        }
+
+        /// <summary>
         /// The player attacks a PvE point of the default zone: its view opens the travel info
         /// dialog, whose attack button is pressed.
         /// </summary>
@@ -190,12 +209,14 @@ namespace Game.Tests
             // The wounded dragged into the hospital (the castle's, loaded anew after the battle),
             // where they heal.
             hospital = Location.Rooms.First(room => room.Room.Type == RoomType.HOSPITAL);
+            Dictionary<Unit, RoomBase> rooms = RoomsOf(wounded);
             foreach (Unit unit in wounded.Take(hospital.Room.MaxWorkers))
             {
                 Drag(unit, hospital.GetCenter());
                 Assert.Contains(unit, hospital.GetWorkers());
             }
             WaitFor(() => wounded.All(unit => !unit.GetStats().Helper().IsDamaged()), 20, "the wounded healed");
+            DragBack(rooms);
         }
 
         [Fact]
@@ -207,6 +228,7 @@ namespace Game.Tests
             List<Unit> grown = Location.Units.Where(unit => !unit.InQueue && !unit.IsChild() && !unit.IsPregnant()).ToList();
             List<Unit> men = grown.Where(unit => unit.Sex == Sex.MALE).Take(2).ToList();
             Unit woman = grown.First(unit => unit.Sex == Sex.FEMALE);
+            Dictionary<Unit, RoomBase> rooms = RoomsOf(men.Concat(new[] { woman }));
 
             // The mistake: two men dragged into the living room make no pair; nothing of breeding is sent.
             string mark = Mark();
@@ -233,6 +255,7 @@ namespace Game.Tests
             Assert.True(Location.Units.OrderBy(unit => unit.Id).Last().IsChild());
             Assert.Single(SentSince(mark, "EXTRACT_CHILD"));
             _game.BackToCastle();
+            DragBack(rooms);
         }
 
         private static int Diamonds
