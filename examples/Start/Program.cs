@@ -320,15 +320,6 @@ namespace Start
                 }
             });
 
-            // The main screen holds the builders' counter with its add button.
-            EngineHost.FillParts<Sh.UnityUI.Screens.MainScreen>(screen =>
-            {
-                if (screen.GetComponentsInChildren<WorkersPanel>(true).Length == 0)
-                {
-                    Part<WorkersPanel>(screen, "WorkersPanel");
-                }
-            });
-
             SceneManager.sceneLoaded += (scene, mode) =>
             {
                 if (scene.name == "Location")
