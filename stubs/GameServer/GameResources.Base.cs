@@ -499,6 +499,12 @@ namespace GameServer
         public const int LongWishSeconds = 70, ShortWishSeconds = 20;
 
         /// <summary>
+        /// Seconds without a request after which a game's castle is idle and its units wish (the
+        /// game sends its waiting commands, or a ping, after 15 s without one).
+        /// </summary>
+        public const int IdleSeconds = 10;
+
+        /// <summary>
         /// The craft piece that a disenchanted common item gives DisenchantPieces of; the shield's
         /// look (of its tier, 2), one of which a new castle stores.
         /// </summary>

@@ -13,8 +13,8 @@
 // NEW_UNITS); a workshop's craft gives the crafted equipment (COMPLETE_CRAFT).
 // The units' care (its own section, AnswerCare): a pair's pregnancy (PREGNANCY_STATUS, the child
 // timed and named) and its child (EXTRACT_CHILD: NEW_BORN); a unit that changes rooms healed by its
-// old room till then (the hospital heals); wishes for an idle castle's units, three with a ping when
-// none is open (NEW_WISHES; WISH_SUCCESS pays the wish); stored items and looks disenchanted (an
+// old room till then (the hospital heals); wishes for an idle castle's units, three with the first
+// request after IdleSeconds without one when none is open (NEW_WISHES; WISH_SUCCESS pays the wish); stored items and looks disenchanted (an
 // item's craft pieces and its look to the storage); a stored look put on a unit's item and taken
 // back (APPLY_EQUIPMENT_VIEW, REVERT_EQUIPMENT_VIEW_FROM_UNIT). The new castle stores the shield's
 // look.
@@ -543,16 +543,30 @@ namespace GameServer
         private readonly Dictionary<int, List<WishEntry>> _wishes = new Dictionary<int, List<WishEntry>>();
 
         /// <summary>
+        /// When each game's last request came.
+        /// </summary>
+        private readonly Dictionary<int, int> _lastRequests = new Dictionary<int, int>();
+
+        /// <summary>
         /// The answers of the hospital, breeding, wishes, disenchanting and looks, each changing
         /// the game's castle as the game has changed its own: a unit that changes rooms has healed
         /// by its old room till now and starts its count anew (the hospital); the pregnancy that a
         /// pair's breeding ends in (PREGNANCY_STATUS) and the child it brings (EXTRACT_CHILD:
-        /// NEW_BORN); wishes for an idle castle's units (a ping when none is open) and their
-        /// success or failure; an item or a look disenchanted; a look put on a unit's item or
+        /// NEW_BORN); wishes for an idle castle's units (a request after IdleSeconds without one,
+        /// when none is open) and their success or failure; an item or a look disenchanted; a look put on a unit's item or
         /// taken back to the storage.
         /// </summary>
         private void AnswerCare(BaseRequest request, int gameId, NewLocation castle, int now, ref BaseResponse answer)
         {
+            int last;
+            lock (_lastRequests)
+            {
+                if (_lastRequests.TryGetValue(gameId, out last) && now - last >= GameResources.IdleSeconds)
+                {
+                    NewWishes(gameId, castle, now);
+                }
+                _lastRequests[gameId] = now;
+            }
             switch (request.Type)
             {
                 case BaseRequest.Types.Type.MOVE_UNIT_TO_ROOM:
@@ -585,9 +599,6 @@ namespace GameServer
                 case BaseRequest.Types.Type.DEPORTATION_UNIT:
                     int deported = request.GetExtension(DeportationUnitRequest.Cmd).UnitId;
                     WishesOf(gameId).RemoveAll(wish => wish.UnitId == deported);
-                    break;
-                case BaseRequest.Types.Type.PING:
-                    NewWishes(gameId, castle, now);
                     break;
                 case BaseRequest.Types.Type.WISH_SUCCESS:
                     // The wish's cost paid; its happiness is the game's own.
@@ -696,7 +707,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// An idle castle (a ping) none of whose wishes is open gets three: the grown units outside
+        /// An idle castle none of whose wishes is open gets three: the grown units outside
         /// the barracks first, then the barracks' from its last, wish for the cheap wish a long
         /// while, for it a short while (left to fail), and for the dear wish a long while; a wish
         /// brings happiness, a failed one costs it.

@@ -181,6 +181,13 @@ namespace Game.Tests
             RoomGoodEntity good = DataHelper.Shop.GetAllGoods().OfType<RoomGoodEntity>().First();
             good.TryPurchase();
             _game.Step(5);
+            if (RoomOf(RoomType.HOSPITAL) != null)
+            {
+                // The hospital's test bought it before: the throne allows no second.
+                Assert.NotEqual("MainStatePurchaseRoom", Location.GetState().GetType().Name);
+                _game.BackToCastle(3);
+                return;
+            }
             Assert.Equal("MainStatePurchaseRoom", Location.GetState().GetType().Name);
 
             Room proto = good.GetRoom();

@@ -81,8 +81,18 @@ namespace Game.Tests
             object handler = typeof(Main).Assembly.GetType("Sh.ErrorHandler").GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
             object flusher = Member<object>(handler, "_fileLogFlusher");
             string log = (string) flusher.GetType().GetMethod("GetFullSessionsLog").Invoke(flusher, null);
-            return Regex.Matches(log.Substring(log.LastIndexOf(mark, StringComparison.Ordinal)), "type: " + requestType + @"\s+number[^\n]*")
+            // A request's text runs to the next request (a pack's commands span lines).
+            return Regex.Matches(log.Substring(log.LastIndexOf(mark, StringComparison.Ordinal)), "type: " + requestType + @"\s+number.*?(?=type: [A-Z_]+\s+number|$)", RegexOptions.Singleline)
                 .Cast<Match>().Select(match => match.Value).ToList();
+        }
+
+        /// <summary>
+        /// Waits for the game to have sent one request of the type since the mark (requests go in
+        /// packs, a moment later).
+        /// </summary>
+        private void WaitForOneSent(string mark, string requestType, Func<string, bool> which = null)
+        {
+            WaitFor(() => SentSince(mark, requestType).Count(which ?? (request => true)) == 1, 5, "one " + requestType + " sent");
         }
 
         /// <summary>
@@ -253,7 +263,7 @@ namespace Game.Tests
             Assert.NotNull(BootedGame.Dialog<ChildBornDialog>());
             WaitFor(() => Location.Units.Count() == units + 1, 5, "the newborn");
             Assert.True(Location.Units.OrderBy(unit => unit.Id).Last().IsChild());
-            Assert.Single(SentSince(mark, "EXTRACT_CHILD"));
+            WaitForOneSent(mark, "EXTRACT_CHILD");
             _game.BackToCastle();
             DragBack(rooms);
         }
@@ -283,7 +293,14 @@ namespace Game.Tests
                 refused = price > diamonds;
                 Assert.Equal(refused ? workers : workers + 1, Location.WorkersCount);
                 Assert.Equal(refused ? diamonds : diamonds - price, Diamonds);
-                Assert.Equal(refused ? 0 : 1, SentSince(mark, "BUY_WORKER").Count);
+                if (refused)
+                {
+                    Assert.Empty(SentSince(mark, "BUY_WORKER"));
+                }
+                else
+                {
+                    WaitForOneSent(mark, "BUY_WORKER");
+                }
                 bought += refused ? 0 : 1;
             }
             Assert.True(bought > 0);
@@ -306,8 +323,15 @@ namespace Game.Tests
                 _game.Step(10);
                 bool empty = name.Trim().Length == 0;
                 Assert.Equal(empty ? before : name, unit.UnitName);
-                Assert.Equal(empty ? 0 : 1, SentSince(mark, "SET_UNIT_NAME").Count(request => request.Contains(unit.Id.ToString())));
-                Assert.True(!empty || BootedGame.Messages().Contains("LID.UnitName.CharactersLimit"));
+                if (empty)
+                {
+                    Assert.Empty(SentSince(mark, "SET_UNIT_NAME"));
+                    Assert.Contains("LID.UnitName.CharactersLimit", BootedGame.Messages());
+                }
+                else
+                {
+                    WaitForOneSent(mark, "SET_UNIT_NAME", request => request.Contains(name));
+                }
                 _game.BackToCastle();
             }
         }
@@ -319,9 +343,13 @@ namespace Game.Tests
             Func<WishComponent, int> left = wish => Member<Sh.ServerInteraction.WishEntry>(wish, "_wishEntry").StartTime + Member<Sh.ServerInteraction.WishEntry>(wish, "_wishEntry").Duration - GameTime.ServerTime;
             Func<WishComponent, bool> payable = wish => Location.OurResources.HasEnoughResources(ResourcesCollection.CreateFromData(Member<Wish>(wish, "_wish").Cost));
             Func<List<WishComponent>> wishes = () => Location.Units.Select(unit => unit.GetComponent<WishComponent>()).Where(wish => wish != null && !wish.IsDestroyed() && left(wish) > 5).ToList();
-            // The castle left idle: the server's wishes come with the game's pings (after 15 s
-            // without a command; a new round once the last is over).
-            WaitFor(() => wishes().Any(payable) && wishes().Any(wish => !payable(wish)), 180, "a wish the player can pay and one he cannot");
+            // The castle left idle: the server's wishes come once the game has sent nothing for a
+            // while (it sends a ping or its waiting commands after 15 s; a new round once the last
+            // is over).
+            Assert.True(_game.StepUntil(() => wishes().Any(payable) && wishes().Any(wish => !payable(wish)), 18000), "a wish the player can pay and one he cannot: wishes "
+                + string.Join(", ", Location.Units.Where(unit => unit.GetComponent<WishComponent>() != null).Select(unit => unit.Id + ": " + Member<Wish>(unit.GetComponent<WishComponent>(), "_wish").Id
+                    + " " + left(unit.GetComponent<WishComponent>()) + " s left")) + "; gold " + Location.OurResources.Current[ResourceType.GOLD]
+                + "; active " + Main.Instance.Session.Wishes.GetActiveWishes().Count + "; units " + string.Join(", ", Location.Units.Select(unit => unit.Id + (unit.InQueue ? " queued" : ""))));
             WishComponent paid = wishes().Where(payable).OrderBy(left).Last(), unpaid = wishes().First(wish => !payable(wish));
 
             // The paid wish's bubble tapped: its cost paid, the server told.
@@ -331,7 +359,7 @@ namespace Game.Tests
             _game.Step(10);
             Assert.True(paid == null || paid.IsDestroyed());
             Assert.Equal(gold - GameResources.WishGold, Location.OurResources.Current[ResourceType.GOLD]);
-            Assert.Single(SentSince(mark, "WISH_SUCCESS"));
+            WaitForOneSent(mark, "WISH_SUCCESS");
 
             // The mistake: the bubble of a wish the player cannot pay: the game's dialog, nothing sent.
             mark = Mark();
@@ -393,7 +421,7 @@ namespace Game.Tests
             _game.Step(10);
             Assert.Equal(shields - 1, Stored<StoredEquipment>(item => item.GetItemId() == shield.GetItemId()));
             Assert.Equal(pieces + GameResources.DisenchantPieces, Stored<StoredCraftPiece>(piece => true));
-            Assert.Single(SentSince(mark, "DISENCHANT"));
+            WaitForOneSent(mark, "DISENCHANT");
 
             // The mistake: a stored look's "use" with no unit chosen: the game's message, nothing sent.
             TapStored(Location.Storage.EquipmentViews.First(), InventoryPageControl.InventoryTab.CraftPiece);
