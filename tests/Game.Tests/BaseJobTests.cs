@@ -330,6 +330,55 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void HeroComesWithTheThroneOnceAPointIsWonAndItsRelicGrowsForTheTokensWon()
+        {
+            // A won PvE point is passed (the weak one, unless won before); its reward holds warrior
+            // tokens.
+            if (!Main.Instance.Session.TravelMap.PvE.IsTravelPointPassed(GameResources.WeakPointId))
+            {
+                var battles = new BattleJobTests(_game);
+                battles.Attack(GameResources.WeakPointId);
+                Assert.Equal(BattleResultType.WIN, battles.PlayToTheEnd().Result);
+                Assert.True(Main.Instance.Session.TravelMap.PvE.IsTravelPointPassed(GameResources.WeakPointId));
+            }
+            // The throne's construction brings the hero (a throne grown before came with it).
+            RoomBase throne = RoomOf(RoomType.THRONE);
+            if (!Location.Heroes.HasHero())
+            {
+                Upgrade(throne);
+            }
+            WaitFor(() => Location.Heroes.HasHero(), 5);
+
+            // A tap where the hero walks opens its dialog.
+            _game.BackToCastle(3);
+            _game.Tap(UnityEngine.Object.FindObjectOfType<Sh.Heroes.HeroObjectOnLocation>().transform.position + new Vector3(0, 1f));
+            var heroDialog = BootedGame.Dialog<Sh.UnityUI.Dialogs.Heroes.HeroMainDialog.HeroDialog>();
+            Assert.NotNull(heroDialog);
+
+            // The relic it wears, pressed on the constellation map: its upgrade dialog. A level for
+            // the tokens won; the next costs more than are left, which the game refuses.
+            var relic = Location.Heroes.GetHero().GetSlots().GetAllRelicsInSlots().Single().GetBaseItem();
+            var upgrade = Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.Heroes.Upgrade.HeroConstellationItemUpgradeDialog>();
+            upgrade.Init(new Sh.UnityUI.Dialogs.Heroes.Upgrade.HeroConstellationItemUpgradeDialogViewModel(relic,
+                BootedGame.Field<Sh.UnityUI.Dialogs.Heroes.HeroMainDialog.IHeroDialogController>(heroDialog, "_controller")));
+            var page = BootedGame.Field<Sh.UnityUI.Dialogs.Heroes.Upgrade.HeroConstellationItemUpgradeMainPage>(upgrade, "_mainPage");
+            Func<int> tokens = () => Location.OurResources.Current[ResourceType.HERO_TOKEN_WARRIOR];
+            int level = relic.GetCurrentLevel(), before = tokens();
+            Assert.True(before >= GameResources.RelicUpgradeTokens);
+            string mark = Mark();
+            page.OnUpgradeClick();
+            Assert.Equal(level + 1, relic.GetCurrentLevel());
+            Assert.Equal(before - GameResources.RelicUpgradeTokens, tokens());
+            Assert.True(tokens() < relic.GetUpgradePrice()[ResourceType.HERO_TOKEN_WARRIOR]);
+            page.OnUpgradeClick();
+            Assert.Equal(level + 1, relic.GetCurrentLevel());
+            // The message shows once those before it have.
+            WaitFor(() => BootedGame.Messages().Contains("LID.Hero.NotEnoughTokens.Warrior"), 5);
+            Assert.Equal(1, SentSince(mark, "UPGRADE_CONSTELLATION_ITEM"));
+            _game.BackToCastle(3);
+        }
+
+        [Fact]
         public void NewPlayersTutorialStartsWithTheGameAndAnotherWhenTheThroneGrows()
         {
             // The tutorials' state came before the location with no step yet: the new player's

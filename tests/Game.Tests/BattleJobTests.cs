@@ -46,23 +46,28 @@ namespace Game.Tests
         /// The player taps a PvE point of the default zone (its view opens the travel info dialog)
         /// and presses attack.
         /// </summary>
-        private void Attack(int pointId)
+        internal void Attack(int pointId)
         {
             // The travel map's state comes with the location.
             Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvE.GetPvePointByTravelPointId(pointId) != null, 100));
             var dialog = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
             dialog.InitSimple(DataHelper.TravelMap.GetTravelPointById(pointId), GameResources.ZoneId);
             dialog.AttackButtonClick();
-            // A squad short of the barracks' places is warned of; the player goes on.
-            _game.Step(2);
-            BootedGame.Dialog<SimpleDialog>()?.OnYesButton();
+            // A squad short of the barracks' places, or with wounded units, is warned of; the
+            // player goes on.
+            SimpleDialog warning = null;
+            for (int warnings = 0; warnings < 2 && _game.StepUntil(() => (BootedGame.Dialog<SimpleDialog>() ?? warning) != warning, 2); warnings++)
+            {
+                warning = BootedGame.Dialog<SimpleDialog>();
+                warning.OnYesButton();
+            }
         }
 
         /// <summary>
         /// Plays the battle begun to its end screen (shown once the server accepted its result),
         /// presses "back" and waits for the castle.
         /// </summary>
-        private BattleResult PlayToTheEnd()
+        internal BattleResult PlayToTheEnd()
         {
             Assert.True(_game.StepUntil(() => EndScreen() != null, BattleFrames), "the battle ends on its end screen");
             BattleResult result = Main.Instance.Session.LastBattleResult.Get();
@@ -97,6 +102,8 @@ namespace Game.Tests
 
             foreach (int pointId in new[] { GameResources.WeakPointId, GameResources.StrongPointId })
             {
+                string before = Castle();
+                int food = Resource(ResourceType.FOOD), gold = Resource(ResourceType.GOLD);
                 Attack(pointId);
                 BattleResult result = PlayToTheEnd();
                 Assert.Equal(pointId, result.InitialState.TravelPointId);
@@ -106,7 +113,40 @@ namespace Game.Tests
                 // point's reward.
                 Assert.True(pointId != GameResources.WeakPointId || result.Result == BattleResultType.WIN);
                 Assert.Equal(result.Result == BattleResultType.WIN, result.AttackersChangesList.Single().RewardsList.Count > 0);
+
+                // The castle loaded anew after the battle is the one the player left (rooms, units
+                // and their items, the storage), less the travel's food, with the reward won; the
+                // units that fought have the health the battle left them, healing since.
+                Assert.Equal(before, Castle());
+                Assert.Equal(food - DataHelper.TravelMap.GetTravelPointById(pointId).FoodPrice, Resource(ResourceType.FOOD));
+                Assert.Equal(gold + result.AttackersChangesList.Single().RewardsList.Where(reward => reward.Type == Reward.Types.Type.RESOURCES_REWARD)
+                    .SelectMany(reward => reward.GetExtension(ResourcesReward.Ext).Resources.ValuesList).Where(value => value.Type == ResourceType.GOLD).Sum(value => value.Value), Resource(ResourceType.GOLD));
+                foreach (var left in result.UnitsHealthList.Where(health => health.BattleSide == Side.SIDE_ATTACKER))
+                {
+                    var stats = Sh.Game.Instance.Location.Units.GetUnitById(result.InitialState.ObjectsList.Single(o => o.Id == left.Id).Unit.SourceId).GetStats();
+                    int health = stats.GetCurrent(UnitStat.HEALTH).ExactInt(), full = stats.GetBaseWithModifiers(UnitStat.HEALTH).ExactInt();
+                    Assert.True(health >= Math.Min(left.Value, full) && (health < full || left.Value + GameResources.CastleHealPerSecond * 5 >= full), "health " + left.Value + " left, " + health + " of " + full + " now");
+                }
             }
+        }
+
+        private static int Resource(ResourceType type)
+        {
+            return Sh.Game.Instance.Location.OurResources.Current[type];
+        }
+
+        /// <summary>
+        /// The castle as the game shows it: its rooms, its units (where they work, what they wear,
+        /// their stats) and its storage.
+        /// </summary>
+        private static string Castle()
+        {
+            var location = Sh.Game.Instance.Location;
+            return string.Join("; ", location.Rooms.Select(room => room.Id + " " + room.Room.Id + " g" + room.Room.Grade + " s" + room.Room.StackSize + " at " + room.transform.position
+                    + (room.IsUnderConstruction() ? " building" : string.Empty)).OrderBy(line => line))
+                + " | " + string.Join("; ", location.Units.Select(unit => unit.Id + " " + unit.UnitName + (unit.InQueue ? " at the gate" : " in " + unit.GetWorker().CurrentWorkingRoom?.GetRoom().Id)
+                    + " wears " + string.Join(",", unit.GetEquipmentContainer().Select(item => item.Equipment.Id)) + " fighter " + unit.GetStats().GetBase(UnitStat.FIGHTER).ExactInt()).OrderBy(line => line))
+                + " | " + string.Join("; ", location.Storage.Select(item => item.Index + " x" + item.Count).OrderBy(line => line));
         }
 
         [Fact]
