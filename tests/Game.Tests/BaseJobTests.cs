@@ -369,11 +369,13 @@ namespace Game.Tests
             page.OnUpgradeClick();
             Assert.Equal(level + 1, relic.GetCurrentLevel());
             Assert.Equal(before - GameResources.RelicUpgradeTokens, tokens());
+            WaitFor(() => SentSince(mark, "UPGRADE_CONSTELLATION_ITEM") == 1, 5);
             Assert.True(tokens() < relic.GetUpgradePrice()[ResourceType.HERO_TOKEN_WARRIOR]);
             page.OnUpgradeClick();
             Assert.Equal(level + 1, relic.GetCurrentLevel());
             // The message shows once those before it have.
             WaitFor(() => BootedGame.Messages().Contains("LID.Hero.NotEnoughTokens.Warrior"), 5);
+            _game.Step(30);
             Assert.Equal(1, SentSince(mark, "UPGRADE_CONSTELLATION_ITEM"));
             _game.BackToCastle(3);
         }
