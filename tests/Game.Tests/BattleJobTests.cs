@@ -67,9 +67,15 @@ namespace Game.Tests
         /// Plays the battle begun to its end screen (shown once the server accepted its result),
         /// presses "back" and waits for the castle.
         /// </summary>
+        /// <summary>
+        /// The server's time when the last battle's end screen showed.
+        /// </summary>
+        private int _endedAt;
+
         internal BattleResult PlayToTheEnd()
         {
             Assert.True(_game.StepUntil(() => EndScreen() != null, BattleFrames), "the battle ends on its end screen");
+            _endedAt = GameTime.ServerTime;
             BattleResult result = Main.Instance.Session.LastBattleResult.Get();
             EndScreen().BackClicked();
             Assert.True(_game.StepUntil(() => !Main.Instance.BattleState.IsInBattle() && Main.Instance.SceneController.IsGameInitComplete
@@ -116,16 +122,19 @@ namespace Game.Tests
 
                 // The castle loaded anew after the battle is the one the player left (rooms, units
                 // and their items, the storage), less the travel's food, with the reward won; the
-                // units that fought have the health the battle left them, healing since.
+                // units that fought have the health the battle left them (its last turn tells),
+                // healing since.
                 Assert.Equal(before, Castle());
                 Assert.Equal(food - DataHelper.TravelMap.GetTravelPointById(pointId).FoodPrice, Resource(ResourceType.FOOD));
                 Assert.Equal(gold + result.AttackersChangesList.Single().RewardsList.Where(reward => reward.Type == Reward.Types.Type.RESOURCES_REWARD)
                     .SelectMany(reward => reward.GetExtension(ResourcesReward.Ext).Resources.ValuesList).Where(value => value.Type == ResourceType.GOLD).Sum(value => value.Value), Resource(ResourceType.GOLD));
-                foreach (var left in result.UnitsHealthList.Where(health => health.BattleSide == Side.SIDE_ATTACKER))
+                var healths = result.TurnsList.Last().Action.GetExtension(BattleResultAction.Ext).UnitsHealthList.Where(health => health.BattleSide == Side.SIDE_ATTACKER).ToList();
+                Assert.NotEmpty(healths);
+                foreach (var left in healths)
                 {
                     var stats = Sh.Game.Instance.Location.Units.GetUnitById(result.InitialState.ObjectsList.Single(o => o.Id == left.Id).Unit.SourceId).GetStats();
                     int health = stats.GetCurrent(UnitStat.HEALTH).ExactInt(), full = stats.GetBaseWithModifiers(UnitStat.HEALTH).ExactInt();
-                    Assert.True(health >= Math.Min(left.Value, full) && (health < full || left.Value + GameResources.CastleHealPerSecond * 5 >= full), "health " + left.Value + " left, " + health + " of " + full + " now");
+                    Assert.InRange(health, Math.Min(left.Value, full), Math.Min(full, left.Value + GameResources.CastleHealPerSecond * (GameTime.ServerTime - _endedAt + 1)));
                 }
             }
         }
