@@ -1,8 +1,9 @@
 // Part of the game server stand-in: the settings of commerce and progression (shop, chests and
 // their reward packs, diamond packs, offers, premium account, levels, quests, achievements, rate-me,
 // and festival 300's lottery, collection, collectors' pass and commander path, which two limited
-// flags of the castle customization lead to) in their plainest working form, and the chests'
-// graphics. Ids 300-399 (the festival's lottery is lottery 1: lotteries are only commerce's).
+// flags of the castle customization lead to) in their plainest working form, the auto-clicker and
+// its shop good, and the chests' and the auto-clicker's graphics. Ids 300-399 (the festival's
+// lottery is lottery 1: lotteries are only commerce's).
 using System.Collections.Generic;
 using System.Linq;
 using Google.ProtocolBuffers;
@@ -35,6 +36,7 @@ namespace GameServer
                 Good(DiamondGoodId, ShopGood.Types.Type.DIAMOND_GOOD, null, CategoryType.DIAMOND_CATEGORY).SetExtension(DiamondGood.Ext, new DiamondGood(DiamondPackId)),
                 Good(PremiumGoodId, ShopGood.Types.Type.PREMIUM_GOOD, null, CategoryType.ECONOMY_CATEGORY).SetExtension(PremiumGood.Ext,
                     new PremiumGood(PremiumId, new DurationPrice(premium, 86400, null), new DurationPrice(premium, 7 * 86400, null), "LID.Premium.Name")),
+                AutoClickerShopGood,
             }, good => good.Id);
             settings.Join(typeof(Shop), "_categories", new List<CategoryDescription>
             {
@@ -42,6 +44,7 @@ namespace GameServer
                 new CategoryDescription("LID.Shop.Economy", CategoryType.ECONOMY_CATEGORY),
                 new CategoryDescription("LID.Shop.Diamonds", CategoryType.DIAMOND_CATEGORY),
             }, category => (int) category.Type);
+            settings.Add(SettingsTags.AutoClickers, AutoClickerSettings);
             foreach (Chest chest in Chests)
             {
                 settings.Add(SettingsTags.Chests, chest);
@@ -108,6 +111,10 @@ namespace GameServer
             // The chest's graphics, one blank prefab in the chest's bundle (as ChestResourcesManager
             // names it).
             files["assets/chests/" + DeviceUtils.Platform() + "/" + ChestPrefab + "_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("GameObject " + ChestPrefab);
+            // The auto-clicker's skeleton: its collect animation carries, half-way, the "action"
+            // event at which it clicks; it waits at the gate with its waiting animation.
+            SkeletonBundles(files, AutoClickerSkeleton, "{\"animations\":{" + string.Join(",", new[] { "idle", "idle_head", "walk", "run", "fun", AutoClickerWaitingAnimation, AutoClickerCollectAnimation }
+                .Select(name => "\"" + name + "\":{\"events\":[" + (name == AutoClickerCollectAnimation ? "{\"time\":0.5,\"name\":\"action\"}," : "") + "{\"time\":1,\"name\":\"end\"}]}")) + "}}");
         }
 
         /// <summary>
@@ -288,6 +295,32 @@ namespace GameServer
             {
                 return new ShopGood(id, type, price ?? new Resources(new List<Resources.Types.ResourceValue>()), category, null, null, null, null, null, null);
             }
+
+            /// <summary>
+            /// The auto-clicker, sold in the shop's economy category for three contracts: a short and
+            /// cheap one, a longer one (which renews a contract) and one that no new castle can pay.
+            /// Working, it collects the production rooms that are ready, then lifts trained units;
+            /// once its contract is over it waits at the gate for BeggingSeconds, then leaves.
+            /// </summary>
+            public const int AutoClickerId = 301;
+            public const int AutoClickerGoodId = 305;
+            public const string AutoClickerSkeleton = "autoclicker";
+            public const string AutoClickerCollectAnimation = "collect";
+            public const string AutoClickerWaitingAnimation = "waiting";
+            public static readonly int[] AutoClickerContractSeconds = { 90, 60, 86400 };
+            public static readonly int[] AutoClickerContractGold = { 10, 20, 1000000 };
+
+            public static readonly Sh.Settings.AutoClicker AutoClickerSettings = new Sh.Settings.AutoClicker(AutoClickerId, new MobSkeletonVisual(AutoClickerSkeleton, null, null), 4f,
+                "autoclicker", "LID.AutoClicker.Name", new List<Sh.Settings.AutoClicker.Types.Target>
+                {
+                    new Sh.Settings.AutoClicker.Types.Target(Sh.Settings.AutoClicker.Types.TargetType.ROOM_RESOURCES_COLLECT_AVAILABLE_TARGET, 1, AutoClickerCollectAnimation),
+                    new Sh.Settings.AutoClicker.Types.Target(Sh.Settings.AutoClicker.Types.TargetType.UNIT_TRAINING_COMPLETE_TARGET, 2, AutoClickerCollectAnimation),
+                }, "autoclicker_info", 10, "LID.AutoClicker.Info");
+
+            public static readonly ShopGood AutoClickerShopGood = Good(AutoClickerGoodId, ShopGood.Types.Type.AUTO_CLICKER_GOOD, Price(ResourceType.GOLD, AutoClickerContractGold[0]),
+                CategoryType.ECONOMY_CATEGORY).SetExtension(AutoClickerGood.Ext, new AutoClickerGood(AutoClickerId, "LID.AutoClicker.Header", "LID.AutoClicker.Description",
+                    Enumerable.Range(0, AutoClickerContractSeconds.Length).Select(i => new AutoClickerPrice(AutoClickerContractSeconds[i], Price(ResourceType.GOLD, AutoClickerContractGold[i]),
+                        "LID.AutoClicker.Contract" + (i + 1) + ".Purchase", "LID.AutoClicker.Contract" + (i + 1) + ".Extend")).ToList()));
 
             public static Reward ExperienceReward(int experience)
             {

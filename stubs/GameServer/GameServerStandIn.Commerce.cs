@@ -2,7 +2,8 @@
 // rewards drawn from their reward packs, quests and achievements progress by what the server
 // counts (the game's rooms, the chests opened), rewards are claimed once, levels are rewarded one
 // at a time; the premium account, the offers (in the location), the achievements and the rate-me
-// state go with the location.
+// state go with the location. An auto-clicker's contract is paid from the castle and kept in its
+// auto-clickers until cancelled.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -203,6 +204,15 @@ namespace GameServer
                             new FestivalContentStateByTypeResponse(GameResources.Commerce.CommerceFestivalId, FestivalContentStates(state, FestivalContentType.COMMANDER_PATH))),
                     });
                     break;
+                case BaseRequest.Types.Type.BUY_AUTO_CLICKER:
+                    BuyAutoClicker(request.GetExtension(BuyAutoClickerRequest.Cmd), gameId, now);
+                    answer = new BaseResponse(BaseResponse.Types.Type.STATUS, request.Number, now);
+                    break;
+                case BaseRequest.Types.Type.CANCEL_AUTO_CLICKER:
+                    int cancelled = request.GetExtension(CancelAutoClickerRequest.Cmd).AutoClickerId;
+                    Castle(gameId).AutoClickers.RemoveAll(each => each.Id == cancelled);
+                    answer = new BaseResponse(BaseResponse.Types.Type.STATUS, request.Number, now);
+                    break;
                 case BaseRequest.Types.Type.GET_FESTIVAL_CONTENT_STATE_BY_TYPE:
                     var asked = request.GetExtension(GetFestivalContentStateByTypeRequest.Cmd);
                     if (asked.FestivalId == GameResources.Commerce.CommerceFestivalId)
@@ -288,6 +298,65 @@ namespace GameServer
             return new AchievementEntry(achievement.Id, reached.Count == 0 ? 0 : reached.Max(level => level.Level), progress,
                 reached.Where(level => !state.ClaimedAchievements.Contains((achievement.Id, level.Level)))
                     .Select(level => new LevelReward(level.Level, level.RewardsList)).ToList());
+        }
+
+        /// <summary>
+        /// BUY_AUTO_CLICKER: the contract of the shop good's auto-clicker for that many seconds, paid
+        /// from the castle: a new one starts now, one still running is extended, one over starts
+        /// anew. A good or a contract that the settings do not hold, or one the castle cannot pay,
+        /// changes nothing.
+        /// </summary>
+        private void BuyAutoClicker(BuyAutoClickerRequest request, int gameId, int now)
+        {
+            ShopGood good = GameResources.Commerce.AutoClickerShopGood;
+            AutoClickerGood clicker = good.GetExtension(AutoClickerGood.Ext);
+            AutoClickerPrice contract = clicker.PricesList.FirstOrDefault(price => price.WorkingSeconds == request.WorkingSeconds);
+            NewLocation castle = Castle(gameId);
+            if (request.ShopGoodId != good.Id || contract == null || !PayFromCastle(castle, contract.Price))
+            {
+                return;
+            }
+            int index = castle.AutoClickers.FindIndex(each => each.Id == clicker.AutoClickerId);
+            AutoClickerEntry running = index < 0 ? null : castle.AutoClickers[index];
+            var entry = running != null && now < running.StartTime + running.Duration
+                ? Changed(running, "_duration", running.Duration + contract.WorkingSeconds)
+                : new AutoClickerEntry(clicker.AutoClickerId, now, contract.WorkingSeconds, contract.WorkingSeconds);
+            if (index < 0)
+            {
+                castle.AutoClickers.Add(entry);
+            }
+            else
+            {
+                castle.AutoClickers[index] = entry;
+            }
+        }
+
+        /// <summary>
+        /// Takes the price from the castle's resources; false, taking nothing, when it holds less.
+        /// </summary>
+        private static bool PayFromCastle(NewLocation castle, Resources price)
+        {
+            if (price.ValuesList.Any(each => Held(castle, each.Type) < each.Value))
+            {
+                return false;
+            }
+            foreach (Resources.Types.ResourceValue paid in price.ValuesList)
+            {
+                AddToCastle(castle, paid.Type, -paid.Value);
+            }
+            return true;
+        }
+
+        private static int Held(NewLocation castle, ResourceType type)
+        {
+            return castle.Resources.Where(each => each.Type == type).Sum(each => each.Value);
+        }
+
+        private static void AddToCastle(NewLocation castle, ResourceType type, int value)
+        {
+            int held = Held(castle, type);
+            castle.Resources.RemoveAll(each => each.Type == type);
+            castle.Resources.Add(new Resources.Types.ResourceValue(type, held + value));
         }
 
         /// <summary>
