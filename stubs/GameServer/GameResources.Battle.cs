@@ -5,7 +5,8 @@
 // id PointRewardPackId), stat descriptions, the battle duration and the fighter
 // level's hidden stats, the invasion, the arsenal room; the battlegrounds' bundles as blank
 // placeholders, the fighters' and mobs' skeletons (no bones, their animations), and the battle's
-// music and sounds in the audio lists.
+// music and sounds in the audio lists; the rewarded video that recovers a lost battle, and the
+// captcha.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -202,6 +203,34 @@ namespace GameServer
             {
                 settings.Add(SettingsTags.RewardPacks, pack);
             }
+            SettingsLossRecoveryAndCaptcha(settings);
+        }
+
+        /// <summary>
+        /// The rewarded video's placement that recovers a lost battle's losses.
+        /// </summary>
+        public const string LossRecoveryPlacement = "loss_recovery";
+
+        /// <summary>
+        /// The captcha: its one question asks for the items of an equipment tier (the last word of
+        /// its text's id: the swords) among the settings' tiers; a captcha lasts CaptchaSeconds, an
+        /// answer may follow another after CaptchaCooldown seconds, and the server asks one of a game
+        /// that wins CaptchaBattles PvE battles one after another at one point.
+        /// </summary>
+        public const int CaptchaQuestionId = 1, CaptchaSeconds = 120, CaptchaCooldown = 2, CaptchaBattles = 3;
+        public static readonly Questions CaptchaQuestion = new Questions(CaptchaQuestionId, "LID.Captcha.Question.sword");
+
+        /// <summary>
+        /// The equipment tiers of the settings, among which a captcha's answers are.
+        /// </summary>
+        public static List<EquipmentTier> CaptchaTiers;
+
+        private static void SettingsLossRecoveryAndCaptcha(SettingsEntries settings)
+        {
+            settings.Set(new LossRecoverySettings(LossRecoveryPlacement));
+            // No count of wrong answers (no debuff): a wrong answer gets a new captcha.
+            settings.Set(new CaptchaSettings(0, CaptchaCooldown, CaptchaSeconds, new List<Questions> { CaptchaQuestion }));
+            CaptchaTiers = settings.Lists[SettingsTags.EquipmentTiers].Cast<EquipmentTier>().ToList();
         }
 
         /// <summary>

@@ -307,7 +307,7 @@ namespace GameServer
             public const string AutoClickerSkeleton = "autoclicker";
             public const string AutoClickerCollectAnimation = "collect";
             public const string AutoClickerWaitingAnimation = "waiting";
-            public static readonly int[] AutoClickerContractSeconds = { 90, 60, 86400 };
+            public static readonly int[] AutoClickerContractSeconds = { 30, 15, 86400 };
             public static readonly int[] AutoClickerContractGold = { 10, 20, 1000000 };
 
             public static readonly Sh.Settings.AutoClicker AutoClickerSettings = new Sh.Settings.AutoClicker(AutoClickerId, new MobSkeletonVisual(AutoClickerSkeleton, null, null), 4f,

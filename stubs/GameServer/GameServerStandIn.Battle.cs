@@ -2,7 +2,8 @@
 // and the settings (GameResources.Battle): the player's attackers are the units in the barracks of
 // the castle, a PvE point's defenders its mobs, a custom battle's sides as the request lists them.
 // Each game keeps the battle it is in, the battles it fought (its attack log and their replays),
-// the PvE points it passed, its invasion and the attacks on its castle it has not yet been told of.
+// the PvE points it passed, its invasion and the attacks on its castle it has not yet been told of,
+// the losses of its last lost PvE battle (a rewarded video recovers them) and its captcha.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,6 +11,7 @@ using Sh.ServerInteraction;
 using Sh.Settings;
 using BattleObject = Sh.ServerInteraction.BattleObject;
 using BattleUnit = Sh.ServerInteraction.BattleUnit;
+using Captcha = Sh.ServerInteraction.Captcha;
 using CustomBattleUnit = Sh.ServerInteraction.StartCustomBattleRequest.Types.CustomBattleUnit;
 
 namespace GameServer
@@ -63,6 +65,16 @@ namespace GameServer
                     case BaseRequest.Types.Type.GET_INVASION:
                         answer = Invasion(gameId, now, request.Number);
                         break;
+                    case BaseRequest.Types.Type.APPLY_NOTIFICATION:
+                        // The social part answers it; a loss recovery's notification applied here.
+                        RecoverLoss(request.GetExtension(ApplyNotificationRequest.Cmd).NotificationId, gameId);
+                        break;
+                    case BaseRequest.Types.Type.GET_CAPTCHA_DEBUFF_STATE:
+                        answer = CaptchaState(gameId, now, request.Number, BaseResponse.Types.Type.CAPTCHA_DEBUFF_STATE);
+                        break;
+                    case BaseRequest.Types.Type.VALIDATE_CAPTCHA:
+                        answer = ValidateCaptcha(request.GetExtension(ValidateCaptchaRequest.Cmd), gameId, now, request.Number);
+                        break;
                 }
             }
         }
@@ -85,6 +97,10 @@ namespace GameServer
             lock (_battles)
             {
                 pushes.Add(Invasion(gameId, now, null));
+                if (CaptchaOf(gameId).Captcha != null)
+                {
+                    pushes.Add(CaptchaState(gameId, now, null, BaseResponse.Types.Type.CAPTCHA_DEBUFF_STATE));
+                }
                 List<NewDefendsResponse.Types.Defend> defends;
                 if (_newDefends.TryGetValue(gameId, out defends))
                 {
@@ -328,12 +344,15 @@ namespace GameServer
         /// BATTLE_RESULT: the result is taken. The battle the game began (BattleStarted) ends: it
         /// goes into the attack log of both sides with its replay, and the defending player (when
         /// the defender is one) is told of the attack. A won PvE battle gives the point's reward, and
-        /// a point that the zone requires is passed.
+        /// a point that the zone requires is passed; a lost one's losses may be recovered by a
+        /// rewarded video (an ad is available). A won PvE battle counts towards the captcha.
         /// </summary>
         private BaseResponse BattleResult(ClientBattleResult result, int gameId, int now, int number)
         {
             BattleInitialState battle;
             var rewards = new List<Reward>();
+            bool recoverable = KeepLoss(gameId, result);
+            CountForCaptcha(gameId, result, now);
             if (_battles.TryGetValue(gameId, out battle))
             {
                 if (battle.BattleType == BattleType.PVE_BATTLE_TYPE && battle.HasTravelPointId && result.Result == BattleResultType.WIN)
@@ -370,7 +389,7 @@ namespace GameServer
             return Pack(new[]
             {
                 new BaseResponse(BaseResponse.Types.Type.BATTLE_RESULT, number, now)
-                    .SetExtension(BattleResultResponse.Cmd, new BattleResultResponse(null, false, new List<OpponentChanges> { changes })),
+                    .SetExtension(BattleResultResponse.Cmd, new BattleResultResponse(null, recoverable, new List<OpponentChanges> { changes })),
                 RateMeStateOf(gameId, now),
             });
         }
@@ -433,6 +452,186 @@ namespace GameServer
             return new BaseResponse(BaseResponse.Types.Type.INVASION, number, now)
                 .SetExtension(InvasionResponse.Cmd, new InvasionResponse(on ? GameResources.InvasionId : 0, 0, start,
                     start + GameResources.InvasionSettings.Duration, 1, 0, null, null, null, start, null));
+        }
+
+        // ---- loss recovery ----------------------------------------------------------------------
+
+        /// <summary>
+        /// What a lost PvE battle cost: the units that fought it and the food of the march.
+        /// </summary>
+        private class Loss
+        {
+            public List<int> Units;
+            public int Food;
+        }
+
+        private readonly Dictionary<int, Loss> _losses = new Dictionary<int, Loss>();
+        private readonly Dictionary<int, Loss> _recoveries = new Dictionary<int, Loss>();
+
+        /// <summary>
+        /// A lost PvE battle of the game's is kept as its last loss; whether it was one.
+        /// </summary>
+        private bool KeepLoss(int gameId, ClientBattleResult result)
+        {
+            BattleInitialState battle;
+            if (!_battles.TryGetValue(gameId, out battle) || battle.BattleType != BattleType.PVE_BATTLE_TYPE || result.Result == BattleResultType.WIN)
+            {
+                return false;
+            }
+            _losses[gameId] = new Loss
+            {
+                Units = battle.ObjectsList.Where(each => each.Side == Side.SIDE_ATTACKER && each.Unit.Type == BattleUnit.Types.Type.UNIT).Select(each => each.Unit.SourceId).ToList(),
+                Food = GameResources.BattlePoints.First(point => point.Id == battle.TravelPointId).FoodPrice,
+            };
+            return true;
+        }
+
+        /// <summary>
+        /// The loss recovery's video watched: the game's last loss is its LOSS_RECOVERY notification
+        /// (the units' health and the food back), pushed; the castle recovers when the game
+        /// applies it.
+        /// </summary>
+        partial void AdRewardedBattle(int gameId, string placement)
+        {
+            Loss loss;
+            lock (_battles)
+            {
+                if (placement != GameResources.LossRecoveryPlacement || !_losses.TryGetValue(gameId, out loss))
+                {
+                    return;
+                }
+                _losses.Remove(gameId);
+            }
+            int now = Now();
+            lock (_social)
+            {
+                Notify(gameId, now, Notification.Types.NotificationType.LOSS_RECOVERY, LossRecoveryNotification.Ext,
+                    new LossRecoveryNotification(GameResources.Price(ResourceType.FOOD, loss.Food), null, null, loss.Units));
+                PushLastNotification(gameId, now);
+                lock (_battles)
+                {
+                    _recoveries[NotificationsOf(gameId).Last().Id] = loss;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A loss recovery's notification applied: the castle gets the food back and the units their
+        /// full health.
+        /// </summary>
+        private void RecoverLoss(int notificationId, int gameId)
+        {
+            Loss loss;
+            if (!_recoveries.TryGetValue(notificationId, out loss))
+            {
+                return;
+            }
+            _recoveries.Remove(notificationId);
+            NewLocation castle = Castle(gameId);
+            AddToCastle(castle, ResourceType.FOOD, loss.Food);
+            for (int i = 0; i < castle.Units.Count; i++)
+            {
+                UnitEntry unit = castle.Units[i];
+                if (loss.Units.Contains(unit.Id))
+                {
+                    castle.Units[i] = Changed(unit, "_currentStats", unit.CurrentStatsList.Where(stat => stat.Type != UnitStat.HEALTH)
+                        .Concat(GameResources.WithFighterHealth(unit.BaseStatsList).Where(stat => stat.Type == UnitStat.HEALTH)).ToList());
+                }
+            }
+        }
+
+        // ---- the captcha ------------------------------------------------------------------------
+
+        /// <summary>
+        /// A game's PvE battles won one after another at one point (a lost one, or one at another
+        /// point, starts the count anew), and the captcha it is to answer (none while it is not
+        /// asked one).
+        /// </summary>
+        private class CaptchaGame
+        {
+            public int Point;
+            public int Wins;
+            public Captcha Captcha;
+        }
+
+        private readonly Dictionary<int, CaptchaGame> _captchas = new Dictionary<int, CaptchaGame>();
+
+        private CaptchaGame CaptchaOf(int gameId)
+        {
+            if (!_captchas.ContainsKey(gameId))
+            {
+                _captchas[gameId] = new CaptchaGame();
+            }
+            return _captchas[gameId];
+        }
+
+        /// <summary>
+        /// A PvE battle of the game's ends: a game that has won CaptchaBattles of them one after
+        /// another at one point (as a bot farms it) is asked a captcha, pushed with the battle's
+        /// result, and counts anew.
+        /// </summary>
+        private void CountForCaptcha(int gameId, ClientBattleResult result, int now)
+        {
+            BattleInitialState battle;
+            if (!_battles.TryGetValue(gameId, out battle) || battle.BattleType != BattleType.PVE_BATTLE_TYPE)
+            {
+                return;
+            }
+            CaptchaGame game = CaptchaOf(gameId);
+            bool won = result.Result == BattleResultType.WIN;
+            game.Wins = !won ? 0 : battle.TravelPointId == game.Point ? game.Wins + 1 : 1;
+            game.Point = battle.TravelPointId;
+            if (game.Wins < GameResources.CaptchaBattles || game.Captcha != null)
+            {
+                return;
+            }
+            game.Wins = 0;
+            game.Captcha = NewCaptcha(now);
+            Push(gameId, CaptchaState(gameId, now, null, BaseResponse.Types.Type.CAPTCHA_DEBUFF_STATE));
+        }
+
+        /// <summary>
+        /// The tier tag that the captcha's question asks for: the last word of its text's id.
+        /// </summary>
+        private static string CaptchaTag()
+        {
+            string lid = GameResources.CaptchaQuestion.LID;
+            return lid.Substring(lid.LastIndexOf('.') + 1);
+        }
+
+        /// <summary>
+        /// The question, for CaptchaSeconds, with the settings' tiers of its tag and three others to
+        /// pick from.
+        /// </summary>
+        private static Captcha NewCaptcha(int now)
+        {
+            IEnumerable<EquipmentTier> asked = GameResources.CaptchaTiers.Where(tier => tier.Tag == CaptchaTag());
+            IEnumerable<EquipmentTier> others = GameResources.CaptchaTiers.Where(tier => tier.Tag != CaptchaTag()).Take(3);
+            return new Captcha(GameResources.CaptchaQuestionId, now + GameResources.CaptchaSeconds, asked.Concat(others).Select(tier => tier.Id).ToList());
+        }
+
+        private BaseResponse CaptchaState(int gameId, int now, int? number, BaseResponse.Types.Type type)
+        {
+            Captcha captcha = CaptchaOf(gameId).Captcha;
+            return new BaseResponse(type, number, now).SetExtension(CaptchaDebuffStateResponse.Cmd,
+                new CaptchaDebuffStateResponse(captcha == null ? null : new CaptchaDebuffState(captcha, null)));
+        }
+
+        /// <summary>
+        /// VALIDATE_CAPTCHA: the items picked are right when they are the captcha's answers of the
+        /// question's tag; then the game is asked no more, else it gets a new captcha. Answered with
+        /// the game's captcha state.
+        /// </summary>
+        private BaseResponse ValidateCaptcha(ValidateCaptchaRequest request, int gameId, int now, int number)
+        {
+            CaptchaGame game = CaptchaOf(gameId);
+            if (game.Captcha != null)
+            {
+                var asked = game.Captcha.AnswersList.Where(id => GameResources.CaptchaTiers.Any(tier => tier.Id == id && tier.Tag == CaptchaTag()));
+                bool right = new HashSet<int>(request.SelectedEquipmentIdsList).SetEquals(asked);
+                game.Captcha = right ? null : NewCaptcha(now);
+            }
+            return CaptchaState(gameId, now, number, BaseResponse.Types.Type.CAPTCHA_VALIDATION_RESULT);
         }
     }
 }

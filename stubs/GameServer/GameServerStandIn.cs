@@ -130,6 +130,7 @@ namespace GameServer
             {
                 // The ad service's server: a user watched a rewarded video.
                 AdRewarded(int.Parse(context.Request.QueryString["userId"]), context.Request.QueryString["placement"]);
+                AdRewardedBattle(int.Parse(context.Request.QueryString["userId"]), context.Request.QueryString["placement"]);
                 return;
             }
 
@@ -209,6 +210,12 @@ namespace GameServer
             return new BaseResponse(BaseResponse.Types.Type.COMMANDS_PACK, null, Now())
                 .SetExtension(CommandsPackResponse.Cmd, new CommandsPackResponse(new List<BaseResponse>(responses)));
         }
+
+        /// <summary>
+        /// The ad service's reward callback as the battle part takes it (the social part's
+        /// AdRewarded takes the ads chest's).
+        /// </summary>
+        partial void AdRewardedBattle(int gameId, string placement);
 
         partial void AnswerBase(BaseRequest request, int gameId, int now, ref BaseResponse answer);
         partial void AnswerBattle(BaseRequest request, int gameId, int now, ref BaseResponse answer);
