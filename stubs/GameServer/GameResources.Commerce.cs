@@ -111,10 +111,8 @@ namespace GameServer
             // The chest's graphics, one blank prefab in the chest's bundle (as ChestResourcesManager
             // names it).
             files["assets/chests/" + DeviceUtils.Platform() + "/" + ChestPrefab + "_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("GameObject " + ChestPrefab);
-            // The auto-clicker's skeleton: its collect animation carries, half-way, the "action"
-            // event at which it clicks; it waits at the gate with its waiting animation.
-            SkeletonBundles(files, AutoClickerSkeleton, "{\"animations\":{" + string.Join(",", new[] { "idle", "idle_head", "walk", "run", "fun", AutoClickerWaitingAnimation, AutoClickerCollectAnimation }
-                .Select(name => "\"" + name + "\":{\"events\":[" + (name == AutoClickerCollectAnimation ? "{\"time\":0.5,\"name\":\"action\"}," : "") + "{\"time\":1,\"name\":\"end\"}]}")) + "}}");
+            // The auto-clicker's skeleton, whose collect animation clicks at its "action" event.
+            SkeletonBundles(files, AutoClickerSkeleton);
         }
 
         /// <summary>
@@ -306,7 +304,6 @@ namespace GameServer
             public const int AutoClickerGoodId = 305;
             public const string AutoClickerSkeleton = "autoclicker";
             public const string AutoClickerCollectAnimation = "collect";
-            public const string AutoClickerWaitingAnimation = "waiting";
             public static readonly int[] AutoClickerContractSeconds = { 30, 15, 86400 };
             public static readonly int[] AutoClickerContractGold = { 10, 20, 1000000 };
 

@@ -224,11 +224,11 @@ namespace GameServer
 
         /// <summary>
         /// A unit skeleton's bundles, as AnimationUtils reads them: the skeleton's bundle holds its
-        /// data (SkeletonJson, or the JSON given) and the descriptor naming its atlas for each graphics quality (no
+        /// data (SkeletonJson) and the descriptor naming its atlas for each graphics quality (no
         /// textures); the atlas's bundle (of this quality) holds the atlas text (a line break: no
         /// pages).
         /// </summary>
-        private static void SkeletonBundles(Dictionary<string, byte[]> files, string skeleton, string json = null)
+        private static void SkeletonBundles(Dictionary<string, byte[]> files, string skeleton)
         {
             var descriptor = new MemoryStream();
             using (var writer = new BinaryWriter(descriptor, Encoding.UTF8))
@@ -239,7 +239,7 @@ namespace GameServer
                     writer.Write(0);
                 }
             }
-            files["assets/units/" + skeleton + ".skel_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("TextAsset " + skeleton + ".skel.bytes " + Convert.ToBase64String(Text(json ?? SkeletonJson)),
+            files["assets/units/" + skeleton + ".skel_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("TextAsset " + skeleton + ".skel.bytes " + Convert.ToBase64String(Text(SkeletonJson)),
                 "TextAsset " + skeleton + ".descr.bytes " + Convert.ToBase64String(descriptor.ToArray()));
             string atlas = skeleton + "_" + DeviceUtils.GetGraphicsQualityAsString();
             files["assets/units/" + atlas + "_" + DeviceUtils.Platform() + ".unity3d"] = Bundle("TextAsset " + atlas + " " + Convert.ToBase64String(Text("\n")));
