@@ -217,7 +217,7 @@ namespace GameServer
         /// answer may follow another after CaptchaCooldown seconds, and the server asks one of a game
         /// that wins CaptchaBattles PvE battles one after another at one point.
         /// </summary>
-        public const int CaptchaQuestionId = 1, CaptchaSeconds = 120, CaptchaCooldown = 2, CaptchaBattles = 3;
+        public const int CaptchaQuestionId = 1, CaptchaSeconds = 120, CaptchaCooldown = 2, CaptchaBattles = 5;
         public static readonly Questions CaptchaQuestion = new Questions(CaptchaQuestionId, "LID.Captcha.Question.sword");
 
         /// <summary>

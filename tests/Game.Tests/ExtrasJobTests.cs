@@ -185,10 +185,10 @@ namespace Game.Tests
             pick(false);
             Assert.True(_game.StepUntil(() => BootedGame.Messages().Contains("LID.Captcha.Incorrectly"), 300));
             Assert.Same(dialog, BootedGame.Dialog<CaptchaDialog>());
-            // The swords: accepted, and the attack goes on.
+            // The swords: accepted, and the attacks go on (the strong point's, lost, counts no win).
             pick(true);
             Assert.True(_game.StepUntil(() => BootedGame.Dialog<CaptchaDialog>() == null, 300));
-            Assert.True(Attack(GameResources.WeakPointId));
+            Assert.True(Attack(GameResources.StrongPointId));
             PlayToTheEnd();
         }
     }
