@@ -336,27 +336,12 @@ namespace GameServer
         /// </summary>
         private static bool PayFromCastle(NewLocation castle, Resources price)
         {
-            if (price.ValuesList.Any(each => Held(castle, each.Type) < each.Value))
+            if (price.ValuesList.Any(each => castle.Resources.Where(held => held.Type == each.Type).Sum(held => held.Value) < each.Value))
             {
                 return false;
             }
-            foreach (Resources.Types.ResourceValue paid in price.ValuesList)
-            {
-                AddToCastle(castle, paid.Type, -paid.Value);
-            }
+            Spend(castle, price);
             return true;
-        }
-
-        private static int Held(NewLocation castle, ResourceType type)
-        {
-            return castle.Resources.Where(each => each.Type == type).Sum(each => each.Value);
-        }
-
-        private static void AddToCastle(NewLocation castle, ResourceType type, int value)
-        {
-            int held = Held(castle, type);
-            castle.Resources.RemoveAll(each => each.Type == type);
-            castle.Resources.Add(new Resources.Types.ResourceValue(type, held + value));
         }
 
         /// <summary>
