@@ -307,7 +307,7 @@ namespace GameServer
             public static readonly int[] AutoClickerContractSeconds = { 30, 15, 86400 };
             public static readonly int[] AutoClickerContractGold = { 10, 20, 1000000 };
 
-            public static readonly Sh.Settings.AutoClicker AutoClickerSettings = new Sh.Settings.AutoClicker(AutoClickerId, new MobSkeletonVisual(AutoClickerSkeleton, null, null), 4f,
+            public static readonly Sh.Settings.AutoClicker AutoClickerSettings = new Sh.Settings.AutoClicker(AutoClickerId, new MobSkeletonVisual(AutoClickerSkeleton, null, null), 10f,
                 "autoclicker", "LID.AutoClicker.Name", new List<Sh.Settings.AutoClicker.Types.Target>
                 {
                     new Sh.Settings.AutoClicker.Types.Target(Sh.Settings.AutoClicker.Types.TargetType.ROOM_RESOURCES_COLLECT_AVAILABLE_TARGET, 1, AutoClickerCollectAnimation),

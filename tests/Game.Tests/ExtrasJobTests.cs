@@ -112,6 +112,10 @@ namespace Game.Tests
             Assert.NotNull(BootedGame.Dialog<BuyForResourceDialog>());
             Assert.Equal(gold, Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD]);
 
+            // Working, it collects the production room's gold with no tap of the player.
+            _game.BackToCastle();
+            Assert.True(_game.StepUntil(() => Sh.Game.Instance.Location.OurResources.Current[ResourceType.GOLD] > gold, 30 * 60), "the auto-clicker collects");
+
             // The castle the server sends after a battle holds the contract.
             Assert.True(Attack(GameResources.StrongPointId));
             PlayToTheEnd();
