@@ -22,7 +22,8 @@
 // - The hero (HeroSettings): the throne's grade 2 brings it once the player has passed a point of
 //   the default zone (won one); one constellation (HeroConstellationId) holding one relic
 //   (HeroRelicId) of three levels that gives the hero the melee attack, a level for warrior tokens
-//   (RelicUpgradeTokens, then twice as many); one slot, where a new hero wears it at level 1.
+//   (RelicUpgradeTokens, then the top level's RelicTopLevelTokens, more than a game's battles win);
+//   one slot, where a new hero wears it at level 1.
 // - Tutorials: 2 starts and ends as the game's init completes, when no window is open yet, so it
 //   closes and blocks nothing the player opens later; 3 starts when the throne reaches grade 2
 //   and closes the windows open then. One step each, which ends once no window is open.
@@ -311,14 +312,19 @@ namespace GameServer
         public const int HeroRelicId = 1;
 
         /// <summary>
-        /// The warrior tokens that the relic's level 2 costs (level 3 twice as many).
+        /// The warrior tokens that the relic's level 2 costs.
         /// </summary>
         public const int RelicUpgradeTokens = 10;
 
         /// <summary>
+        /// The warrior tokens that the relic's top level costs: more than a game's battles win.
+        /// </summary>
+        public const int RelicTopLevelTokens = 1000;
+
+        /// <summary>
         /// The hero: it comes once the player has passed a point of the default zone (the throne's
         /// construction then brings it); one constellation, its tokens the warrior's, holding one
-        /// relic of three levels (the next for RelicUpgradeTokens more a level, no relic card) whose
+        /// relic of three levels (level 2 for RelicUpgradeTokens, 3 for RelicTopLevelTokens, no relic card) whose
         /// effect is the melee attack (the battle part's); one default slot, where a new hero wears
         /// the relic at level 1.
         /// </summary>
@@ -331,7 +337,7 @@ namespace GameServer
                 new IntColor(0, 0, 0, null), new ConstellationMapView(1, null, null, null), "LID.Hero.Tokens", "warrior", new List<ConstellationItem>
                 {
                     new ConstellationItem(HeroRelicId, ConstellationItem.Types.Type.RELIC, "LID.Hero.Relic", "relic", "LID.Hero.Relic.Description", new Pair(0, 0),
-                        Enumerable.Range(1, 3).Select(level => new ConstellationItemLevelInfo(level, Price(ResourceType.HERO_TOKEN_WARRIOR, RelicUpgradeTokens * Math.Max(1, level - 1)), 10 * level,
+                        Enumerable.Range(1, 3).Select(level => new ConstellationItemLevelInfo(level, Price(ResourceType.HERO_TOKEN_WARRIOR, level < 3 ? RelicUpgradeTokens : RelicTopLevelTokens), 10 * level,
                             new ConstellationEffect(ConstellationEffect.Types.Type.OBJECT_ABILITY).SetExtension(ObjectAbilityEffect.Ext,
                                 new ObjectAbilityEffect(new AbilityRef(MeleeAttackId, 1), new ObjectAbilityUsage(ObjectAbilityUsageType.NO_SPECIAL_USAGE, null, null))), null)).ToList())
                         .SetExtension(Relic.Ext, new Relic(Hero.Types.SlotType.DEFAULT, Price(ResourceType.GOLD, 10),
