@@ -49,8 +49,12 @@ namespace Game.Tests
             var dialog = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
             dialog.InitSimple(DataHelper.TravelMap.GetTravelPointById(pointId), GameResources.ZoneId);
             dialog.AttackButtonClick();
-            _game.Step(2);
-            BootedGame.Dialog<SimpleDialog>()?.OnYesButton();
+            // Each warning (a squad short of the barracks' places, one still scratched by the last
+            // battle) is answered yes.
+            for (int warnings = 0; warnings < 2 && _game.StepUntil(() => BootedGame.Dialog<SimpleDialog>() != null, 2); warnings++)
+            {
+                BootedGame.Dialog<SimpleDialog>().OnYesButton();
+            }
             return _game.StepUntil(() => Main.Instance.BattleState.IsInBattle() || BootedGame.Dialog<CaptchaDialog>() != null, 300) && Main.Instance.BattleState.IsInBattle();
         }
 
