@@ -505,8 +505,8 @@ namespace GameServer
         public const int LongWishSeconds = 70, ShortWishSeconds = 20;
 
         /// <summary>
-        /// Seconds without a request after which a game's castle is idle and its units wish (the
-        /// game sends its waiting commands, or a ping, after 15 s without one).
+        /// Seconds without the player's action after which a game's castle is idle and its units
+        /// wish (the game sends a ping after 15 s without a command).
         /// </summary>
         public const int IdleSeconds = 10;
 

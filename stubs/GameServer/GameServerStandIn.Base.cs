@@ -13,8 +13,9 @@
 // NEW_UNITS); a workshop's craft gives the crafted equipment (COMPLETE_CRAFT).
 // The units' care (its own section, AnswerCare): a pair's pregnancy (PREGNANCY_STATUS, the child
 // timed and named) and its child (EXTRACT_CHILD: NEW_BORN); a unit that changes rooms healed by its
-// old room till then (the hospital heals); wishes for an idle castle's units, three with the first
-// request after IdleSeconds without one when none is open (NEW_WISHES; WISH_SUCCESS pays the wish); stored items and looks disenchanted (an
+// old room till then (the hospital heals); wishes for an idle castle's units, three with an answer
+// once the player has done nothing for IdleSeconds and none is open (NEW_WISHES; WISH_SUCCESS pays
+// the wish); stored items and looks disenchanted (an
 // item's craft pieces and its look to the storage); a stored look put on a unit's item and taken
 // back (APPLY_EQUIPMENT_VIEW, REVERT_EQUIPMENT_VIEW_FROM_UNIT). The new castle stores the shield's
 // look.
@@ -543,29 +544,38 @@ namespace GameServer
         private readonly Dictionary<int, List<WishEntry>> _wishes = new Dictionary<int, List<WishEntry>>();
 
         /// <summary>
-        /// When each game's last request came.
+        /// When each game's player last acted.
         /// </summary>
-        private readonly Dictionary<int, int> _lastRequests = new Dictionary<int, int>();
+        private readonly Dictionary<int, int> _lastActions = new Dictionary<int, int>();
 
         /// <summary>
         /// The answers of the hospital, breeding, wishes, disenchanting and looks, each changing
         /// the game's castle as the game has changed its own: a unit that changes rooms has healed
         /// by its old room till now and starts its count anew (the hospital); the pregnancy that a
         /// pair's breeding ends in (PREGNANCY_STATUS) and the child it brings (EXTRACT_CHILD:
-        /// NEW_BORN); wishes for an idle castle's units (a request after IdleSeconds without one,
-        /// when none is open) and their success or failure; an item or a look disenchanted; a look put on a unit's item or
+        /// NEW_BORN); wishes for an idle castle's units (when none is open) and their success or
+        /// failure; an item or a look disenchanted; a look put on a unit's item or
         /// taken back to the storage.
         /// </summary>
         private void AnswerCare(BaseRequest request, int gameId, NewLocation castle, int now, ref BaseResponse answer)
         {
-            int last;
-            lock (_lastRequests)
+            // An idle castle: the player has done nothing for IdleSeconds (the game's pings, its
+            // questions for states and its reports of its happiness, which it sends on its own,
+            // are no action).
+            lock (_lastActions)
             {
-                if (_lastRequests.TryGetValue(gameId, out last) && now - last >= GameResources.IdleSeconds)
+                int last;
+                bool known = _lastActions.TryGetValue(gameId, out last);
+                if (known && now - last >= GameResources.IdleSeconds)
                 {
                     NewWishes(gameId, castle, now);
                 }
-                _lastRequests[gameId] = now;
+                bool asks = request.Type == BaseRequest.Types.Type.PING || request.Type == BaseRequest.Types.Type.CLIENT_HAPPINESS_STATE
+                    || request.Type.ToString().StartsWith("GET_", StringComparison.Ordinal);
+                if (!known || !asks)
+                {
+                    _lastActions[gameId] = now;
+                }
             }
             switch (request.Type)
             {

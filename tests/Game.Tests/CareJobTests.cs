@@ -154,14 +154,25 @@ namespace Game.Tests
         /// The player attacks a PvE point of the default zone: its view opens the travel info
         /// dialog, whose attack button is pressed.
         /// </summary>
-        private TravelInfoDialog Attack(int pointId)
+        private void Attack(int pointId)
         {
             Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvE.GetPvePointByTravelPointId(pointId) != null, 100));
             var dialog = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
             dialog.InitSimple(DataHelper.TravelMap.GetTravelPointById(pointId), GameResources.ZoneId);
             dialog.AttackButtonClick();
             _game.Step(2);
-            return dialog;
+        }
+
+        /// <summary>
+        /// Each warning before the attack (a squad short of the barracks' places, one still
+        /// scratched) answered yes.
+        /// </summary>
+        private void AnswerWarningsYes()
+        {
+            for (int warnings = 0; warnings < 2 && _game.StepUntil(() => BootedGame.Dialog<SimpleDialog>() != null, 2); warnings++)
+            {
+                BootedGame.Dialog<SimpleDialog>().OnYesButton();
+            }
         }
 
         [Fact]
@@ -197,7 +208,7 @@ namespace Game.Tests
             }
             List<int> squad = barracks.GetWorkers().Select(unit => unit.Id).ToList();
             Attack(GameResources.StrongPointId);
-            BootedGame.Dialog<SimpleDialog>()?.OnYesButton();
+            AnswerWarningsYes();
             WaitFor(() => Main.Instance.ScreenManager.IsCurrentScreen<Sh.UnityUI.Screens.BattleEndScreen>(), 120, "the battle's end");
             Main.Instance.ScreenManager.GetScreen<Sh.UnityUI.Screens.BattleEndScreen>().BackClicked();
             WaitFor(() => !Main.Instance.BattleState.IsInBattle() && Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 120, "back in the castle");
@@ -207,9 +218,17 @@ namespace Game.Tests
 
             // The mistake: the weak point attacked with the wounded: the game warns, No: nothing sent.
             string mark = Mark();
-            TravelInfoDialog travel = Attack(GameResources.WeakPointId);
+            Attack(GameResources.WeakPointId);
+            string unhealthy = Localization.Get("LID.TravelInfoDialog.Units.Unhealthy");
             var warning = BootedGame.Dialog<SimpleDialog>();
-            Assert.Equal(Localization.Get("LID.TravelInfoDialog.Units.Unhealthy"), Member<Text>(warning, "_infoText").text);
+            if (warning != null && Member<Text>(warning, "_infoText").text != unhealthy)
+            {
+                // A squad short of the barracks' places: yes.
+                warning.OnYesButton();
+                _game.StepUntil(() => BootedGame.Dialog<SimpleDialog>() != null, 2);
+                warning = BootedGame.Dialog<SimpleDialog>();
+            }
+            Assert.Equal(unhealthy, Member<Text>(warning, "_infoText").text);
             warning.OnNoButton();
             _game.Step(10);
             Assert.False(Main.Instance.BattleState.IsInBattle());
@@ -343,9 +362,8 @@ namespace Game.Tests
             Func<WishComponent, int> left = wish => Member<Sh.ServerInteraction.WishEntry>(wish, "_wishEntry").StartTime + Member<Sh.ServerInteraction.WishEntry>(wish, "_wishEntry").Duration - GameTime.ServerTime;
             Func<WishComponent, bool> payable = wish => Location.OurResources.HasEnoughResources(ResourcesCollection.CreateFromData(Member<Wish>(wish, "_wish").Cost));
             Func<List<WishComponent>> wishes = () => Location.Units.Select(unit => unit.GetComponent<WishComponent>()).Where(wish => wish != null && !wish.IsDestroyed() && left(wish) > 5).ToList();
-            // The castle left idle: the server's wishes come once the game has sent nothing for a
-            // while (it sends a ping or its waiting commands after 15 s; a new round once the last
-            // is over).
+            // The castle left idle: the server's wishes come once the player has done nothing for
+            // a while (a new round once the last is over).
             Assert.True(_game.StepUntil(() => wishes().Any(payable) && wishes().Any(wish => !payable(wish)), 18000), "a wish the player can pay and one he cannot: wishes "
                 + string.Join(", ", Location.Units.Where(unit => unit.GetComponent<WishComponent>() != null).Select(unit => unit.Id + ": " + Member<Wish>(unit.GetComponent<WishComponent>(), "_wish").Id
                     + " " + left(unit.GetComponent<WishComponent>()) + " s left")) + "; gold " + Location.OurResources.Current[ResourceType.GOLD]
