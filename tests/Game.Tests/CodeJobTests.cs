@@ -1,0 +1,83 @@
+using System.Collections.Generic;
+using System.Linq;
+using GameServer;
+using Scripts.UnityUI.Dialogs.RateMe;
+using Sh;
+using Sh.UnityUI;
+using Sh.UnityUI.Dialogs;
+using Sh.UnityUI.Screens;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// What the game's own code does on the jobs' paths where the jobs' tests do not look: the
+    /// captcha that the server asks with a battle's result, shown as the player comes back.
+    /// </summary>
+    [Collection(BootedGame.Name)]
+    public class CodeJobTests
+    {
+        private const int BattleFrames = 30 * 120;
+        private readonly BootedGame _game;
+
+        public CodeJobTests(BootedGame game)
+        {
+            _game = game;
+        }
+
+        private static bool CaptchaRequired()
+        {
+            return BootedGame.Field<bool>(Main.Instance.Session.Captcha, "_isCaptchaRequired");
+        }
+
+        /// <summary>
+        /// The weak point attacked (the warnings answered yes as they come) and the battle played to
+        /// its end screen, "back" pressed: the castle again (a won battle's rate-me later).
+        /// </summary>
+        private void WinWeakPoint()
+        {
+            _game.BackToCastle();
+            Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvE.GetPvePointByTravelPointId(GameResources.WeakPointId) != null, 100));
+            var dialog = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
+            dialog.InitSimple(DataHelper.TravelMap.GetTravelPointById(GameResources.WeakPointId), GameResources.ZoneId);
+            dialog.AttackButtonClick();
+            Assert.True(_game.StepUntil(() =>
+            {
+                BootedGame.Dialog<SimpleDialog>()?.OnYesButton();
+                return Main.Instance.BattleState.IsInBattle();
+            }, 300), "the battle begins");
+            Assert.True(_game.StepUntil(() => Main.Instance.ScreenManager.IsCurrentScreen<BattleEndScreen>(), BattleFrames), "the battle ends on its end screen");
+            _game.Step(5);
+            Main.Instance.ScreenManager.GetScreen<BattleEndScreen>().BackClicked();
+            Assert.True(_game.StepUntil(() => !Main.Instance.BattleState.IsInBattle() && Main.Instance.SceneController.IsGameInitComplete
+                && Sh.Game.IsOurNormalLocation(), BattleFrames), "back in the castle");
+            if (_game.StepUntil(() => BootedGame.Dialog<RateMeDialog>() != null || CaptchaRequired(), 30) && !CaptchaRequired())
+            {
+                BootedGame.Dialog<RateMeDialog>().OnDelayClicked();
+            }
+        }
+
+        [Fact]
+        public void Captcha_AskedWithABattlesResult_ShownBackInTheCastle()
+        {
+            // The weak point won until the server asks a captcha with a battle's result.
+            for (int battle = 0; battle < 2 * GameResources.CaptchaBattles && !CaptchaRequired(); battle++)
+            {
+                WinWeakPoint();
+            }
+            Assert.True(CaptchaRequired(), "the server asks a captcha");
+            // Back in the castle, before any attack, the captcha is on screen.
+            Assert.True(_game.StepUntil(() => BootedGame.Dialog<CaptchaDialog>() != null, 100), "the captcha shows in the castle");
+
+            // Answered with the swords, it is over.
+            var dialog = BootedGame.Dialog<CaptchaDialog>();
+            foreach (CaptchaSlot slot in BootedGame.Field<List<CaptchaSlot>>(dialog, "_slots").Where(slot => DataHelper.EquipmentData.GetEquipmentTier(slot.ID).Tag == "sword"))
+            {
+                slot.OnClick();
+            }
+            _game.StepUntil(() => !Main.Instance.Session.Captcha.NeedWaitBetweenCheck, 30 * 30);
+            dialog.ConfirmClick();
+            Assert.True(_game.StepUntil(() => BootedGame.Dialog<CaptchaDialog>() == null && !CaptchaRequired(), 300), "the captcha is answered");
+        }
+    }
+}
