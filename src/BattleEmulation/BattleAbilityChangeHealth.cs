@@ -103,7 +103,7 @@ namespace BattleEmulation
 				if (damage <= 0)
 					continue;
 				total += _unit.Damage(caster, _battleEffectAbility.AbilityData,
-					new DamageEntry(damageValue.Type, damage, false, false, true, false));
+					new DamageEntry(damageValue.Type, damage, false, caster != null && caster.DamageBypassesArmor(), true, false));
 			}
 
 			return total;

@@ -156,7 +156,7 @@ namespace GameServer
                 return new BaseResponse(BaseResponse.Types.Type.ATTACK_FAILED, number, now)
                     .SetExtension(AttackFailResponse.Cmd, new AttackFailResponse(EAttackFailReason.UNKNOWN_FAIL));
             }
-            List<BattleObject> objects = attackers.Concat(Mobs(pointId, Side.SIDE_DEFENDER, attackers.Count + 1)).ToList();
+            List<BattleObject> objects = PlayerSpells(gameId).Concat(attackers).Concat(Mobs(pointId, Side.SIDE_DEFENDER, attackers.Count + 1)).ToList();
             var battle = new BattleInitialState(invasion ? BattleType.INVASION_BATTLE_TYPE : BattleType.PVE_BATTLE_TYPE,
                 new OpponentInfo(0, point.Title, 1), null, pointId, objects, null, now, null, point.BattleBackground.ToString(),
                 null, null, null, null, null, null, new List<OpponentInfo> { Player(gameId) });
