@@ -16,8 +16,8 @@
 // - Spells of the factory 501, upgraded in 502: 550 a fireball (every enemy), 551 a lightning (the
 //   enemy with most health), each for gold, SpellSeconds to make or upgrade; 552 a meteor that no
 //   castle can pay. Their abilities (560-562) are blows of magical damage.
-// - Trophies 570, 571 (two grades each); pedestals 580, 581 open from the start, 582 and 583 sold
-//   for CheapPedestalDiamonds and DearPedestalDiamonds (more than a new castle holds).
+// - Trophies 570, 571 (two grades each); the trophy room's pedestals 1 and 2 open from the start,
+//   3 and 4 sold for CheapPedestalDiamonds and DearPedestalDiamonds (more than a new castle holds).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,7 +37,7 @@ namespace GameServer
         public const int WeaponRuneId = 530, StrongWeaponRuneId = 531, ArmorRuneId = 532, WeaponRuneGroupId = 535, ArmorRuneGroupId = 536;
         public const int FireballId = 550, LightningId = 551, MeteorId = 552;
         public const int FirstTrophyId = 570, SecondTrophyId = 571;
-        public const int CheapPedestalId = 582, DearPedestalId = 583;
+        public const int CheapPedestalId = 3, DearPedestalId = 4;
         public const int InsertGold = 10, ExtractGold = 20, DustExperience = 10, DustPerPiece = 3, DiffuseGold = 5;
         public const int SpellCapacity = 6, BattleSlots = 2, SpellSeconds = 3, SpellUpgradeGold = 100;
         public const int CheapPedestalDiamonds = 10, DearPedestalDiamonds = 1000;
@@ -200,7 +200,7 @@ namespace GameServer
         }
 
         public static readonly TrophySettings Trophies = new TrophySettings(new List<Sh.Settings.Trophy> { CreateTrophy(FirstTrophyId), CreateTrophy(SecondTrophyId) },
-            new List<Pedestal> { CreatePedestal(580, 0), CreatePedestal(581, 0), CreatePedestal(CheapPedestalId, CheapPedestalDiamonds), CreatePedestal(DearPedestalId, DearPedestalDiamonds) });
+            new List<Pedestal> { CreatePedestal(1, 0), CreatePedestal(2, 0), CreatePedestal(CheapPedestalId, CheapPedestalDiamonds), CreatePedestal(DearPedestalId, DearPedestalDiamonds) });
 
         /// <summary>
         /// The rooms' graphics, a bundle a room.
