@@ -122,9 +122,13 @@ namespace UnityEngine
 					return copy;
 			}
 			var type = value.GetType();
-			if (type.IsClass && type.IsDefined(typeof(SerializableAttribute), false) && depth < 8 && !typeof(Delegate).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null)
+			// A serializable class is copied field by field; a serializable struct of the project's (a
+			// value, so already a copy) gets its references into the copied tree remapped too.
+			bool copied = type.IsClass ? type.GetConstructor(Type.EmptyTypes) != null && !typeof(Delegate).IsAssignableFrom(type)
+				: !type.IsPrimitive && !type.IsEnum && type.Assembly != typeof(Object).Assembly && type.Assembly != typeof(object).Assembly;
+			if (copied && type.IsDefined(typeof(SerializableAttribute), false) && depth < 8)
 			{
-				var copy = Activator.CreateInstance(type);
+				var copy = type.IsValueType ? value : Activator.CreateInstance(type);
 				foreach (var f in SerializedFields(type)) f.SetValue(copy, Remap(f.GetValue(value), map, depth + 1));
 				return copy;
 			}
@@ -294,11 +298,12 @@ namespace UnityEngine
 
 		static readonly Dictionary<Type, bool> plain = new Dictionary<Type, bool>();
 
-		// A serializable class or struct of the project's, which the engine stores inline in its owner.
+		// A serializable class or struct of the project's, which the engine stores inline in its owner
+		// (not the runtime's own, such as a List, which is serializable too and filled as a list).
 		static bool IsPlain(Type type)
 		{
 			if (plain.TryGetValue(type, out var found)) return found;
-			found = type.IsDefined(typeof(SerializableAttribute), false) && type.Assembly != typeof(Object).Assembly && !type.IsEnum && !type.IsPrimitive
+			found = type.IsDefined(typeof(SerializableAttribute), false) && type.Assembly != typeof(Object).Assembly && type.Assembly != typeof(object).Assembly && !type.IsEnum && !type.IsPrimitive
 				&& !typeof(Object).IsAssignableFrom(type) && !typeof(Delegate).IsAssignableFrom(type) && (type.IsValueType || type.GetConstructor(Type.EmptyTypes) != null);
 			plain[type] = found;
 			return found;
@@ -306,11 +311,11 @@ namespace UnityEngine
 
 		static object Blank(Type type, string name, GameObject owner, int depth)
 		{
-			// A field named as a prefab holds what the code copies, whose copies come out shown as a
-			// prefab's do: one is a hidden template in the owner (where its parent may hold the copies),
-			// an array holds prefabs outside the scene.
-			var field = name.Substring(name.LastIndexOf('.') + 1);
-			bool template = field.EndsWith("Prefab", StringComparison.OrdinalIgnoreCase) || field.EndsWith("Prefabs", StringComparison.OrdinalIgnoreCase);
+			// A field named as a prefab, or a part of a plain object so named (a chat item's content
+			// prefabs), holds what the code copies, whose copies come out shown as a prefab's do: one is
+			// a hidden template in the owner (where its parent may hold the copies), an array holds
+			// prefabs outside the scene.
+			bool template = name.Split('.').Any(part => part.EndsWith("Prefab", StringComparison.OrdinalIgnoreCase) || part.EndsWith("Prefabs", StringComparison.OrdinalIgnoreCase));
 			if (type == typeof(string)) return "";
 			if (type.IsArray) return Elements(type.GetElementType(), name, template ? null : owner, depth, template);
 			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
