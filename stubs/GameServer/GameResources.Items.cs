@@ -244,6 +244,11 @@ namespace GameServer
             settings.Add(SettingsTags.CraftPieces, new CraftPiece(CraftPieceId, "LID.CraftPiece.Gem", "craftPiece", "craftPieceSmall", Rarity.COMMON,
                 "LID.CraftPiece.Gem.Description", "LID.CraftPiece.Gem.Short", "LID.CraftPiece.Gem.HowToGet", null, 1));
             settings.Set(Runes);
+            // The damage types that the runes' and spells' abilities show.
+            foreach (DamageType type in new[] { DamageType.PHYSICAL, DamageType.MAGICAL })
+            {
+                settings.Add(SettingsTags.DamageType, new DamageTypeDescription(type, "LID.DamageType." + type, type.ToString().ToLower(), "LID.DamageType." + type + ".PerSecond"));
+            }
             foreach (Spell spell in Spells)
             {
                 settings.Add(SettingsTags.Spells, spell);

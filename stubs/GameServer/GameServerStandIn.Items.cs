@@ -8,7 +8,8 @@
 // its units' items and its rooms' entries (the gemstone room's diffusion, the spell factory's ready
 // spells, queue and battle slots, the upgrade factory's grades), so that a reload shows it. The new
 // castle stores a sword with gem slots, gems, craft pieces and runes. Per game it keeps the
-// trophies and pedestals (TROPHY_STATE with the location) and the spells of the battle it is in.
+// trophies and pedestals (TROPHY_STATE with the location and when the game asks) and the spells of
+// the battle it is in.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -97,6 +98,10 @@ namespace GameServer
                     break;
                 case BaseRequest.Types.Type.USE_PLAYER_ABILITY_IN_BATTLE:
                     SpellCast(gameId, castle, request.GetExtension(UsePlayerAbilityRequest.Cmd));
+                    break;
+                case BaseRequest.Types.Type.GET_TROPHY_STATE:
+                    answer = new BaseResponse(BaseResponse.Types.Type.TROPHY_STATE, request.Number, now)
+                        .SetExtension(TrophyStateResponse.Cmd, new TrophyStateResponse(TrophiesOf(gameId, now)));
                     break;
                 case BaseRequest.Types.Type.CLAIM_ALL_TROPHIES_GRADES:
                 case BaseRequest.Types.Type.PUT_TROPHY_ON_PEDESTAL:
