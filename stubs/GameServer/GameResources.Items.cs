@@ -1,4 +1,4 @@
-// Part of the game server stand-in: the items part's settings and files (ids 500-599): the gemstone
+// Part of the game server stand-in: the items part's settings (ids 500-599): the gemstone
 // room, the spell factory, the spell upgrade factory and the trophy room (sold in the shop for
 // nothing, built at once, one of each at every throne grade, with free ground for them left of the
 // throne), the gems and gem dust, a craft piece the gemstone room diffuses into dust, runes, spells
@@ -43,22 +43,23 @@ namespace GameServer
         public const int CheapPedestalDiamonds = 10, DearPedestalDiamonds = 1000;
 
         /// <summary>
-        /// The rooms of the items part, first grade, built at once; the spell factory with its
-        /// capacity and battle slots.
+        /// The rooms of the items part, first grade, built at once, drawn as rooms of the castle
+        /// whose graphics and units' ways the stand-in serves (the workshop, the training room, the
+        /// hospital); the spell factory with its capacity and battle slots.
         /// </summary>
         public static readonly Room[] ItemRooms =
         {
-            ItemRoom(GemstoneRoomId, Room.Types.Type.GEMSTONE_ROOM, "Gemstones"),
-            ItemRoom(SpellFactoryId, Room.Types.Type.SPELL_FACTORY, "SpellFactory").SetExtension(SpellFactoryArticle.Ext, new SpellFactoryArticle(SpellCapacity, BattleSlots)),
-            ItemRoom(SpellUpgradeFactoryId, Room.Types.Type.SPELL_UPGRADE_FACTORY, "SpellUpgradeFactory"),
-            ItemRoom(TrophyRoomId, Room.Types.Type.TROPHY_ROOM, "Trophies"),
+            ItemRoom(GemstoneRoomId, Room.Types.Type.GEMSTONE_ROOM, "Gemstones", "Workshop"),
+            ItemRoom(SpellFactoryId, Room.Types.Type.SPELL_FACTORY, "SpellFactory", "Workshop").SetExtension(SpellFactoryArticle.Ext, new SpellFactoryArticle(SpellCapacity, BattleSlots)),
+            ItemRoom(SpellUpgradeFactoryId, Room.Types.Type.SPELL_UPGRADE_FACTORY, "SpellUpgradeFactory", "Training"),
+            ItemRoom(TrophyRoomId, Room.Types.Type.TROPHY_ROOM, "Trophies", "Hospital"),
         };
 
-        private static Room ItemRoom(int id, Room.Types.Type type, string name)
+        private static Room ItemRoom(int id, Room.Types.Type type, string name, string graphics)
         {
             string lid = "LID.Room." + name;
-            return new Room(id, type, 1, 1, lid + ".Name", 0, name, lid + ".LongDescription", lid + ".ShortDescription", 0,
-                new Resources(new List<Resources.Types.ResourceValue>()), RoomCellSize, 2, false, name, null, null, null, null, null);
+            return new Room(id, type, 1, 1, lid + ".Name", 0, graphics, lid + ".LongDescription", lid + ".ShortDescription", 0,
+                new Resources(new List<Resources.Types.ResourceValue>()), RoomCellSize, 2, false, graphics, null, null, null, null, null);
         }
 
         /// <summary>
@@ -201,17 +202,6 @@ namespace GameServer
 
         public static readonly TrophySettings Trophies = new TrophySettings(new List<Sh.Settings.Trophy> { CreateTrophy(FirstTrophyId), CreateTrophy(SecondTrophyId) },
             new List<Pedestal> { CreatePedestal(1, 0), CreatePedestal(2, 0), CreatePedestal(CheapPedestalId, CheapPedestalDiamonds), CreatePedestal(DearPedestalId, DearPedestalDiamonds) });
-
-        /// <summary>
-        /// The rooms' graphics, a bundle a room.
-        /// </summary>
-        static partial void FilesItems(Dictionary<string, byte[]> files)
-        {
-            foreach (Room room in ItemRooms)
-            {
-                files[RoomBundleName(room)] = RoomBundle(room);
-            }
-        }
 
         static partial void SettingsItems(SettingsEntries settings)
         {
