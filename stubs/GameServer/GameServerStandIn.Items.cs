@@ -23,10 +23,15 @@ namespace GameServer
     public partial class GameServerStandIn
     {
         /// <summary>
-        /// Each game's trophies and its open pedestals with the trophy each holds (0 for none).
+        /// A game's trophies and its open pedestals with the trophy each holds (0 for none).
         /// </summary>
-        private readonly Dictionary<int, KeyValuePair<List<TrophyEntry>, Dictionary<int, int>>> _trophies =
-            new Dictionary<int, KeyValuePair<List<TrophyEntry>, Dictionary<int, int>>>();
+        private class TrophyState
+        {
+            public List<TrophyEntry> Trophies;
+            public Dictionary<int, int> Pedestals;
+        }
+
+        private readonly Dictionary<int, TrophyState> _trophies = new Dictionary<int, TrophyState>();
 
         /// <summary>
         /// The spells of the battle each game is in, by the player object's ability id.
@@ -602,27 +607,29 @@ namespace GameServer
         /// The game's trophies (a new player's: each trophy of the settings at its first grade,
         /// not yet claimed) and its open pedestals (at first those that the throne opens).
         /// </summary>
-        private KeyValuePair<List<TrophyEntry>, Dictionary<int, int>> Trophies(int gameId, int now)
+        private TrophyState Trophies(int gameId, int now)
         {
             lock (_trophies)
             {
-                KeyValuePair<List<TrophyEntry>, Dictionary<int, int>> trophies;
-                if (!_trophies.TryGetValue(gameId, out trophies))
+                TrophyState state;
+                if (!_trophies.TryGetValue(gameId, out state))
                 {
-                    trophies = new KeyValuePair<List<TrophyEntry>, Dictionary<int, int>>(
-                        GameResources.Trophies.TrophiesList.Select(trophy => new TrophyEntry(trophy.Id, trophy.GradesList[0].Grade, now, null, false)).ToList(),
-                        GameResources.Trophies.PedestalsList.Where(pedestal => pedestal.UnlockType == Pedestal.Types.PedestalUnlockType.THRONE_ROOM_LEVEL)
-                            .ToDictionary(pedestal => pedestal.Id, pedestal => 0));
-                    _trophies[gameId] = trophies;
+                    state = new TrophyState
+                    {
+                        Trophies = GameResources.Trophies.TrophiesList.Select(trophy => new TrophyEntry(trophy.Id, trophy.GradesList[0].Grade, now, null, false)).ToList(),
+                        Pedestals = GameResources.Trophies.PedestalsList.Where(pedestal => pedestal.UnlockType == Pedestal.Types.PedestalUnlockType.THRONE_ROOM_LEVEL)
+                            .ToDictionary(pedestal => pedestal.Id, pedestal => 0),
+                    };
+                    _trophies[gameId] = state;
                 }
-                return trophies;
+                return state;
             }
         }
 
         private TrophiesInfo TrophiesOf(int gameId, int now)
         {
-            KeyValuePair<List<TrophyEntry>, Dictionary<int, int>> trophies = Trophies(gameId, now);
-            return new TrophiesInfo(trophies.Key.ToList(), trophies.Value.Select(pedestal => new PedestalEntry(pedestal.Key, pedestal.Value == 0 ? (int?) null : pedestal.Value)).ToList());
+            TrophyState state = Trophies(gameId, now);
+            return new TrophiesInfo(state.Trophies.ToList(), state.Pedestals.Select(pedestal => new PedestalEntry(pedestal.Key, pedestal.Value == 0 ? (int?) null : pedestal.Value)).ToList());
         }
 
         /// <summary>
@@ -631,14 +638,14 @@ namespace GameServer
         /// </summary>
         private void AnswerTrophies(NewLocation castle, BaseRequest request, int gameId, int now)
         {
-            KeyValuePair<List<TrophyEntry>, Dictionary<int, int>> trophies = Trophies(gameId, now);
-            Dictionary<int, int> pedestals = trophies.Value;
+            TrophyState state = Trophies(gameId, now);
+            Dictionary<int, int> pedestals = state.Pedestals;
             switch (request.Type)
             {
                 case BaseRequest.Types.Type.CLAIM_ALL_TROPHIES_GRADES:
-                    for (int i = 0; i < trophies.Key.Count; i++)
+                    for (int i = 0; i < state.Trophies.Count; i++)
                     {
-                        trophies.Key[i] = Changed(trophies.Key[i], "_claimed", true);
+                        state.Trophies[i] = Changed(state.Trophies[i], "_claimed", true);
                     }
                     break;
                 case BaseRequest.Types.Type.PUT_TROPHY_ON_PEDESTAL:

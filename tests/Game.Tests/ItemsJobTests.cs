@@ -488,8 +488,9 @@ namespace Game.Tests
 
             // The castle, reloaded, keeps the claim and the pedestals.
             Reload();
-            WaitFor(() => manager == Location.TrophyManager ? true : Location.TrophyManager.GetTrophies().Count == 2, 10, "the trophy state came again");
+            Assert.NotSame(manager, Location.TrophyManager);
             manager = Location.TrophyManager;
+            WaitFor(() => manager.GetTrophies().Count == 2, 10, "the trophy state came again");
             Assert.False(manager.HasNewTrophies());
             Assert.Equal(trophies[1], manager.Pedestals[open[1]].TrophyId);
             Assert.True(manager.Pedestals[GameResources.CheapPedestalId].IsOpen);
