@@ -44,13 +44,13 @@ namespace GameServer
         {
             // The sword with two damage gem slots, three damage gems and an armour gem, two craft
             // pieces, the runes.
-            ItemsStock.Store(location, ItemsStock.Equipment(GameResources.GemSword()), 1);
-            ItemsStock.Store(location, ItemsStock.Gem(new GemstoneEntry(GameResources.DamageGemId, 0)), 3);
-            ItemsStock.Store(location, ItemsStock.Gem(new GemstoneEntry(GameResources.ArmorGemId, 0)), 1);
-            ItemsStock.Store(location, new ItemEntry(ItemEntry.Types.Type.CRAFT_PIECE_ITEM).SetExtension(CraftPieceEntry.Ext, new CraftPieceEntry(GameResources.CraftPieceId)), 2);
+            Store(location, ItemsStock.Equipment(GameResources.GemSword()), 1);
+            Store(location, ItemsStock.Gem(new GemstoneEntry(GameResources.DamageGemId, 0)), 3);
+            Store(location, ItemsStock.Gem(new GemstoneEntry(GameResources.ArmorGemId, 0)), 1);
+            Store(location, new ItemEntry(ItemEntry.Types.Type.CRAFT_PIECE_ITEM).SetExtension(CraftPieceEntry.Ext, new CraftPieceEntry(GameResources.CraftPieceId)), 2);
             foreach (Rune rune in GameResources.Runes.RunesList)
             {
-                ItemsStock.Store(location, new ItemEntry(ItemEntry.Types.Type.RUNE_ITEM).SetExtension(RuneEntry.Ext, new RuneEntry(rune.Id)), 1);
+                Store(location, new ItemEntry(ItemEntry.Types.Type.RUNE_ITEM).SetExtension(RuneEntry.Ext, new RuneEntry(rune.Id)), 1);
             }
         }
 
@@ -66,7 +66,7 @@ namespace GameServer
             switch (request.Type)
             {
                 case BaseRequest.Types.Type.BUY_ROOM:
-                    BuyItemRoom(castle, request.GetExtension(BuyRoomRequest.Cmd), now);
+                    BuyItemRoom(castle, request.GetExtension(BuyRoomRequest.Cmd));
                     break;
                 case BaseRequest.Types.Type.INSERT_GEMSTONE:
                     InsertGems(castle, request.GetExtension(InsertGemstoneRequest.Cmd));
@@ -120,30 +120,24 @@ namespace GameServer
         // ---- the rooms ----
 
         /// <summary>
-        /// A room of the items part bought from the shop: it stands where the game placed it, built
-        /// (its build time is none), with its type's empty state.
+        /// A room of the items part bought from the shop (the base part's answer puts it in the
+        /// castle, built, for the good's price): its type's empty state.
         /// </summary>
-        private static void BuyItemRoom(NewLocation castle, BuyRoomRequest bought, int now)
+        private static void BuyItemRoom(NewLocation castle, BuyRoomRequest bought)
         {
-            Room room = GameResources.ItemRooms.FirstOrDefault(candidate => candidate.Id == bought.ShopGoodId);
-            if (room == null || castle.Rooms.Any(entry => entry.Id == bought.RoomId))
-            {
-                return;
-            }
-            var entry = new RoomEntry(bought.RoomId, room.Id, room.StackSize, room.Grade, bought.X, bought.Y, now, null);
-            switch (room.Type)
+            RoomEntry entry = castle.Rooms.FirstOrDefault(room => room.Id == bought.RoomId);
+            switch (entry == null ? null : GameResources.ItemRooms.Where(room => room.Id == entry.RoomId).Select(room => (Room.Types.Type?) room.Type).FirstOrDefault())
             {
                 case Room.Types.Type.GEMSTONE_ROOM:
-                    entry.SetExtension(GemstoneRoomEntry.Ext, new GemstoneRoomEntry(null));
+                    ChangeRoom(castle, entry.Id, GemstoneRoomEntry.Ext, new GemstoneRoomEntry(null));
                     break;
                 case Room.Types.Type.SPELL_FACTORY:
-                    entry.SetExtension(SpellFactoryRoomEntry.Ext, new SpellFactoryRoomEntry(null, null, null));
+                    ChangeRoom(castle, entry.Id, SpellFactoryRoomEntry.Ext, new SpellFactoryRoomEntry(null, null, null));
                     break;
                 case Room.Types.Type.SPELL_UPGRADE_FACTORY:
-                    entry.SetExtension(SpellUpgradeFactoryRoomEntry.Ext, new SpellUpgradeFactoryRoomEntry(null, null));
+                    ChangeRoom(castle, entry.Id, SpellUpgradeFactoryRoomEntry.Ext, new SpellUpgradeFactoryRoomEntry(null, null));
                     break;
             }
-            castle.Rooms.Add(entry);
         }
 
         /// <summary>
@@ -151,12 +145,7 @@ namespace GameServer
         /// </summary>
         private static void ChangeRoom<T>(NewLocation castle, int roomId, Google.ProtocolBuffers.GeneratedExtensionLite<RoomEntry, T> extension, T value)
         {
-            int index = castle.Rooms.FindIndex(room => room.Id == roomId);
-            if (index >= 0)
-            {
-                RoomEntry room = castle.Rooms[index];
-                castle.Rooms[index] = Changed(room, "_x", room.X).SetExtension(extension, value);
-            }
+            Change(castle.Rooms, room => room.Id == roomId, room => Changed(room, "_id", room.Id).SetExtension(extension, value));
         }
 
         // ---- gems ----
@@ -170,13 +159,13 @@ namespace GameServer
             var slots = new List<EquipmentGemstoneSlot>();
             foreach (InsertGemstoneRequest.Types.InsertGemstone gem in insert.InsertGemstonesList)
             {
-                ItemEntry stored = ItemsStock.Take(castle, gem.GemstoneStorageIndex, 1);
+                ItemEntry stored = Unstore(castle, gem.GemstoneStorageIndex, 1)?.Item;
                 if (stored == null)
                 {
                     continue;
                 }
                 GemstoneEntry entry = stored.GetExtension(GemstoneItemEntry.Ext).Gemstone;
-                ItemsStock.Pay(castle, GemOf(entry).InsertPrice.ValuesList.Take(1), 1);
+                Spend(castle, new Resources(GemOf(entry).InsertPrice.ValuesList.Take(1).ToList()));
                 slots.Add(new EquipmentGemstoneSlot(gem.GemstoneSlotIndex, new GemstoneEntry(entry.GemstoneId, entry.Experience)));
             }
             ItemsStock.ChangeEquipment(castle, insert.EquipmentPlacement, item => Changed(item, "_gemstones", item.GemstonesList.Concat(slots).ToList()));
@@ -195,8 +184,8 @@ namespace GameServer
             }
             foreach (EquipmentGemstoneSlot slot in item.GemstonesList.Where(slot => extract.GemstoneSlotIndicesList.Contains(slot.SlotId)))
             {
-                ItemsStock.Store(castle, ItemsStock.Gem(slot.Gemstone), 1);
-                ItemsStock.Pay(castle, GemOf(slot.Gemstone).ExtractPrice.ValuesList, 1);
+                Store(castle, ItemsStock.Gem(slot.Gemstone), 1);
+                Spend(castle, GemOf(slot.Gemstone).ExtractPrice);
             }
             ItemsStock.ChangeEquipment(castle, extract.EquipmentPlacement,
                 entry => Changed(entry, "_gemstones", entry.GemstonesList.Where(slot => !extract.GemstoneSlotIndicesList.Contains(slot.SlotId)).ToList()));
@@ -208,8 +197,8 @@ namespace GameServer
         /// </summary>
         private static void AddGemExperience(NewLocation castle, AddGemstoneExperienceRequest add)
         {
-            ItemsStock.Pay(castle, add.ExperienceResources.ValuesList, 1);
-            ItemsStock.Pay(castle, add.AddExperiencePrice.ValuesList, 1);
+            Spend(castle, add.ExperienceResources);
+            Spend(castle, add.AddExperiencePrice);
             int gained = add.ExperienceResources.ValuesList
                 .Sum(dust => GameResources.Gems.ResourceExperiencesList.First(experience => experience.ResourceType == dust.Type).Experience * dust.Value);
             ChangeGem(castle, add.GemstonePlacement, gem => new GemstoneEntry(gem.GemstoneId, Math.Min(gem.Experience + gained, GemOf(gem).LevelsList.Last().ExperienceLimit)));
@@ -223,23 +212,23 @@ namespace GameServer
         private GemstoneModificationResultResponse ModifyGem(NewLocation castle, GemstoneModificationRequest modification)
         {
             GemstoneEntry first = GemAt(castle, modification.GemstonePlacement);
-            ItemEntry second = ItemsStock.Take(castle, modification.SecondGemstoneStorageIndex, 1);
+            ItemEntry second = Unstore(castle, modification.SecondGemstoneStorageIndex, 1)?.Item;
             if (first == null || second == null)
             {
                 return new GemstoneModificationResultResponse(false, null);
             }
             Gemstone gem = GemOf(first);
-            ItemsStock.Pay(castle, gem.ModifyPrice.ValuesList.Take(1), 1);
+            Spend(castle, new Resources(gem.ModifyPrice.ValuesList.Take(1).ToList()));
             float chance = gem.BaseModifyChance;
             if (modification.HasChanceResourceType)
             {
-                ItemsStock.Pay(castle, new[] { new Resources.Types.ResourceValue(modification.ChanceResourceType, 1) }, 1);
+                Delta(castle, modification.ChanceResourceType, -1);
                 chance += GameResources.Gems.ScrollsList.Where(scroll => scroll.ResourceType == modification.ChanceResourceType).Sum(scroll => scroll.Chance);
             }
             Gemstone next = GameResources.Gems.GemstonesList.FirstOrDefault(candidate => candidate.Type == gem.Type && candidate.Rarity > gem.Rarity);
             if (next == null || _modificationChance.NextDouble() >= chance)
             {
-                ItemsStock.Store(castle, second, 1);
+                Store(castle, second, 1);
                 return new GemstoneModificationResultResponse(false, new List<GemstoneEntry> { first, second.GetExtension(GemstoneItemEntry.Ext).Gemstone });
             }
             var modified = new GemstoneEntry(next.Id, 0);
@@ -289,10 +278,10 @@ namespace GameServer
             EquipmentPlacement item = ItemOfGem(placement, out slot);
             if (item == null)
             {
-                ItemEntry stored = ItemsStock.Take(castle, placement.GemstoneStorageIndex, 1);
+                ItemEntry stored = Unstore(castle, placement.GemstoneStorageIndex, 1)?.Item;
                 if (stored != null)
                 {
-                    ItemsStock.Store(castle, ItemsStock.Gem(change(stored.GetExtension(GemstoneItemEntry.Ext).Gemstone)), 1);
+                    Store(castle, ItemsStock.Gem(change(stored.GetExtension(GemstoneItemEntry.Ext).Gemstone)), 1);
                 }
                 return;
             }
@@ -306,12 +295,12 @@ namespace GameServer
         /// </summary>
         private static void StartDiffuse(NewLocation castle, DiffuseCraftPiecesRequest diffuse, int now)
         {
-            ItemsStock.Pay(castle, diffuse.DiffusePrice.ValuesList, 1);
+            Spend(castle, diffuse.DiffusePrice);
             var pieces = new List<GemstoneRoomEntry.Types.CraftPieceCount>();
             var dust = new List<Resources.Types.ResourceValue>();
             foreach (DiffuseCraftPiecesRequest.Types.CraftPieceIndex index in diffuse.CraftPiecesList)
             {
-                ItemEntry stored = ItemsStock.Take(castle, index.StorageIndex, index.Count);
+                ItemEntry stored = Unstore(castle, index.StorageIndex, index.Count)?.Item;
                 if (stored == null)
                 {
                     continue;
@@ -338,10 +327,10 @@ namespace GameServer
             {
                 return;
             }
-            ItemsStock.Pay(castle, state.DiffuseState.DiffuseResources.ValuesList, -1);
+            Give(castle, state.DiffuseState.DiffuseResources.ValuesList.Select(dust => GameResources.ResourceReward(dust.Type, dust.Value)));
             if (complete.HasForceCost)
             {
-                ItemsStock.Pay(castle, new[] { new Resources.Types.ResourceValue(ResourceType.DIAMOND, complete.ForceCost) }, 1);
+                Delta(castle, ResourceType.DIAMOND, -complete.ForceCost);
             }
             ChangeRoom(castle, room.Id, GemstoneRoomEntry.Ext, new GemstoneRoomEntry(null));
         }
@@ -355,7 +344,7 @@ namespace GameServer
         /// </summary>
         private static EquipmentEntry.Types.ApplyRuneResult InsertRune(NewLocation castle, InsertRuneRequest insert)
         {
-            ItemEntry stored = ItemsStock.Take(castle, insert.RuneStorageIndex, 1);
+            ItemEntry stored = Unstore(castle, insert.RuneStorageIndex, 1)?.Item;
             if (stored == null)
             {
                 return null;
@@ -390,7 +379,7 @@ namespace GameServer
                 return;
             }
             ItemsStock.ChangeEquipment(castle, placement, entry => Changed(entry, "_runeId", null));
-            ItemsStock.Store(castle, new ItemEntry(ItemEntry.Types.Type.RUNE_ITEM).SetExtension(RuneEntry.Ext, new RuneEntry(item.RuneId)), 1);
+            Store(castle, new ItemEntry(ItemEntry.Types.Type.RUNE_ITEM).SetExtension(RuneEntry.Ext, new RuneEntry(item.RuneId)), 1);
         }
 
         // ---- spells ----
@@ -410,7 +399,7 @@ namespace GameServer
                 case BaseRequest.Types.Type.START_SPELL_PRODUCTION:
                     start = request.GetExtension(StartSpellProductionOrUpgradeRequest.Cmd);
                     Spell made = GameResources.Spells.First(spell => spell.Id == start.SpellId);
-                    ItemsStock.Pay(castle, made.GetGrade(SpellGrade(castle, made)).BuyPrice.ValuesList, 1);
+                    Spend(castle, made.GetGrade(SpellGrade(castle, made)).BuyPrice);
                     ChangeFactory(castle, start.RoomId, (ready, slots, queue, portion) =>
                     {
                         queue.Add(made.Id);
@@ -420,7 +409,7 @@ namespace GameServer
                 case BaseRequest.Types.Type.START_SPELL_UPGRADE:
                     start = request.GetExtension(StartSpellProductionOrUpgradeRequest.Cmd);
                     Spell upgraded = GameResources.Spells.First(spell => spell.Id == start.SpellId);
-                    ItemsStock.Pay(castle, upgraded.GetGrade(SpellGrade(castle, upgraded) + 1).UpgradePrice.ValuesList, 1);
+                    Spend(castle, upgraded.GetGrade(SpellGrade(castle, upgraded) + 1).UpgradePrice);
                     RoomEntry room = castle.Rooms.First(candidate => candidate.Id == start.RoomId);
                     ChangeRoom(castle, room.Id, SpellUpgradeFactoryRoomEntry.Ext, new SpellUpgradeFactoryRoomEntry(room.GetExtension(SpellUpgradeFactoryRoomEntry.Ext).GradesList,
                         new SpellUpgradeFactoryRoomEntry.Types.CurrentSpellUpgrade(upgraded.Id, new RoomProcessPortion(now, 0))));
@@ -670,7 +659,7 @@ namespace GameServer
                     Pedestal bought = GameResources.Trophies.PedestalsList.FirstOrDefault(pedestal => pedestal.Id == request.GetExtension(TrophyRoomPedestalRequest.Cmd).PedestalId);
                     if (bought != null && bought.HasBuyPrice && !pedestals.ContainsKey(bought.Id))
                     {
-                        ItemsStock.Pay(castle, bought.BuyPrice.ValuesList, 1);
+                        Spend(castle, bought.BuyPrice);
                         pedestals[bought.Id] = 0;
                     }
                     break;
@@ -678,10 +667,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The castle's resources and stored items as the game's own storage keeps them: a stored
-        /// item stacks onto the first of the same kind (gems of the same id and experience, runes
-        /// and craft pieces of the same id, equal items), else takes the next index after the
-        /// highest; a stack taken to none leaves the storage.
+        /// The castle's items where they lie: in the storage (as Store and Unstore keep it) or worn
+        /// by a unit.
         /// </summary>
         private static class ItemsStock
         {
@@ -695,65 +682,10 @@ namespace GameServer
                 return new ItemEntry(ItemEntry.Types.Type.EQUIPMENT_ITEM).SetExtension(EquipmentEntry.Ext, equipment);
             }
 
-            public static void Store(NewLocation castle, ItemEntry item, int count)
-            {
-                int index = castle.StoredItems.FindIndex(stored => stored.Item.ToByteString().Equals(item.ToByteString()));
-                if (index >= 0)
-                {
-                    castle.StoredItems[index] = Changed(castle.StoredItems[index], "_count", castle.StoredItems[index].Count + count);
-                    return;
-                }
-                int next = castle.StoredItems.Count == 0 ? 1 : castle.StoredItems.Max(stored => stored.Index) + 1;
-                castle.StoredItems.Add(new StoredItem(item, next, count));
-            }
-
-            /// <summary>
-            /// That many of the stored item at the index taken out: the item, or null where the
-            /// storage holds none there.
-            /// </summary>
-            public static ItemEntry Take(NewLocation castle, int storageIndex, int count)
-            {
-                int index = castle.StoredItems.FindIndex(stored => stored.Index == storageIndex);
-                if (index < 0)
-                {
-                    return null;
-                }
-                StoredItem item = castle.StoredItems[index];
-                if (item.Count > count)
-                {
-                    castle.StoredItems[index] = Changed(item, "_count", item.Count - count);
-                }
-                else
-                {
-                    castle.StoredItems.RemoveAt(index);
-                }
-                return item.Item;
-            }
-
-            /// <summary>
-            /// The resources paid (a sign of -1 gives them).
-            /// </summary>
-            public static void Pay(NewLocation castle, IEnumerable<Resources.Types.ResourceValue> price, int sign)
-            {
-                foreach (Resources.Types.ResourceValue value in price)
-                {
-                    int index = castle.Resources.FindIndex(resource => resource.Type == value.Type);
-                    int now = index < 0 ? 0 : castle.Resources[index].Value;
-                    var changed = new Resources.Types.ResourceValue(value.Type, now - sign * value.Value);
-                    if (index < 0)
-                    {
-                        castle.Resources.Add(changed);
-                    }
-                    else
-                    {
-                        castle.Resources[index] = changed;
-                    }
-                }
-            }
-
             private static EquipmentType TypeOf(EquipmentEntry item)
             {
-                return GameResources.Equipments.Concat(new[] { GameResources.Fists }).Concat(GameResources.TestItems).First(equipment => equipment.Id == item.EquipmentId).Type;
+                return GameResources.Entries.Value.Lists[Sh.SettingsTags.Equipments].Concat(GameResources.Entries.Value.Lists[Sh.SettingsTags.DefaultEquipments])
+                    .Cast<Equipment>().First(equipment => equipment.Id == item.EquipmentId).Type;
             }
 
             /// <summary>
@@ -784,7 +716,7 @@ namespace GameServer
                 }
                 if (placement.HasStorageSlotIndex)
                 {
-                    Take(castle, placement.StorageSlotIndex, 1);
+                    Unstore(castle, placement.StorageSlotIndex, 1);
                     Store(castle, Equipment(change(item)), 1);
                     return;
                 }

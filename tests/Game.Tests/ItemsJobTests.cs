@@ -272,7 +272,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Runes_TwoPutIntoWornWeapons_AnArmourRuneRefusedForAUnitWithoutArmour()
+        public void Runes_TwoPutIntoWornWeapons_AnArmourRuneRefusedForAUnitWithoutArmour_OneTakenOut()
         {
             _game.BackToCastle(3);
             List<Unit> units = RoomOf(RoomType.BARRACKS).GetWorkers().Take(2).ToList();
@@ -319,7 +319,31 @@ namespace Game.Tests
                 // The rune's group turns the weapon's default attack into the melee attack.
                 Assert.Equal(new[] { GameResources.DefaultAttackId }, weapon.EquipmentEntry.ApplyRuneResultsList.Single().DisabledAbilitiesList);
             }
+
+            // The first unit's rune taken out: its weapon's slot tapped, the rune's button on the
+            // weapon's ability, the rune tooltip's Extract.
             _game.BackToCastle(3);
+            _game.Tap(units[0].GetSkeletonFollower().position);
+            var weaponSlot = BootedGame.Dialog<UnitInfoDialog>().GetComponentsInChildren<InventoryItem>(true)
+                .First(item => item.gameObject.activeInHierarchy && item.StoredItem is StoredEquipment worn && worn.Entry.HasRuneId);
+            var tap = new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current);
+            weaponSlot.OnPointerDown(tap);
+            weaponSlot.OnPointerUp(tap);
+            _game.Step(3);
+            UnityEngine.Object.FindObjectsOfType(typeof(RuneAbilityDescription), true).Cast<RuneAbilityDescription>().First(shown => shown.gameObject.activeInHierarchy).OnRuneClick();
+            _game.Step(3);
+            UnityEngine.Object.FindObjectsOfType(typeof(RuneTooltip), true).Cast<RuneTooltip>().Last(shown => shown.gameObject.activeInHierarchy).OnExtractRune();
+            _game.Step(10);
+            Assert.False(units[0].GetEquipmentContainer().FindEquipment(EquipmentType.WEAPON_EQUIPMENT).EquipmentEntry.HasRuneId);
+            Assert.Contains(Location.Storage.Runes, stored => stored.GetItemId() == runes[0]);
+
+            // The castle, reloaded, keeps the second unit's rune and the first one's in the storage.
+            int[] ids = units.Select(unit => unit.Id).ToArray();
+            Reload();
+            Func<int, EquipmentEntry> weaponOf = id => Location.Units.First(unit => unit.Id == id).GetEquipmentContainer().FindEquipment(EquipmentType.WEAPON_EQUIPMENT).EquipmentEntry;
+            Assert.False(weaponOf(ids[0]).HasRuneId);
+            Assert.Equal(runes[1], weaponOf(ids[1]).RuneId);
+            Assert.Contains(Location.Storage.Runes, stored => stored.GetItemId() == runes[0]);
         }
 
         // ---- spells ----
