@@ -4,8 +4,8 @@
 // units' items and taken out; spells made, upgraded, put in battle slots and cast in a PvE battle
 // (the attack's player object, id 0, holds the slotted spells); trophies, their grades claimed and
 // put on pedestals, pedestals bought. What is bought, spent, put in and taken out changes the game's
-// castle (Castle): its resources, stored items (stacked and indexed as the game's storage does),
-// its units' items and its rooms' entries (the gemstone room's diffusion, the spell factory's ready
+// castle (Castle, through its own helpers): its resources, stored items, its units' items and its
+// rooms' entries (the gemstone room's diffusion, the spell factory's ready
 // spells, queue and battle slots, the upgrade factory's grades), so that a reload shows it. The new
 // castle stores a sword with gem slots, gems, craft pieces and runes. Per game it keeps the
 // trophies and pedestals (TROPHY_STATE with the location and when the game asks) and the spells of

@@ -135,6 +135,18 @@ namespace Game.Tests
             _game.Step(5);
         }
 
+        /// <summary>
+        /// A finger down and up on the item (the event system's raycast names it, as the item checks).
+        /// </summary>
+        private void Touch(DragItemBase item)
+        {
+            var touch = new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current)
+                { pointerCurrentRaycast = new UnityEngine.EventSystems.RaycastResult { gameObject = item.gameObject } };
+            item.OnPointerDown(touch);
+            item.OnPointerUp(touch);
+            _game.Step(3);
+        }
+
         private void Reload()
         {
             _game.BackToCastle(3);
@@ -298,10 +310,7 @@ namespace Game.Tests
                 Field<Sh.UnityUI.Inventory.InventoryCarousel>(inventory, "_carousel").ScrollToItem(card => card.Item == rune, false);
                 _game.Step(3);
                 var slot = inventory.GetComponentsInChildren<InventoryItem>(true).First(item => item.gameObject.activeInHierarchy && item.StoredItem == rune);
-                var touch = new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current);
-                slot.OnPointerDown(touch);
-                slot.OnPointerUp(touch);
-                _game.Step(3);
+                Touch(slot);
                 BootedGame.Dialog<RuneInfoDialog>().OnUseClicked();
                 _game.Step(3);
                 if (runes[i] == GameResources.ArmorRuneId)
@@ -326,10 +335,7 @@ namespace Game.Tests
             _game.Tap(units[0].GetSkeletonFollower().position);
             var weaponSlot = BootedGame.Dialog<UnitInfoDialog>().GetComponentsInChildren<InventoryItem>(true)
                 .First(item => item.gameObject.activeInHierarchy && item.StoredItem is StoredEquipment worn && worn.Entry.HasRuneId);
-            var tap = new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current);
-            weaponSlot.OnPointerDown(tap);
-            weaponSlot.OnPointerUp(tap);
-            _game.Step(3);
+            Touch(weaponSlot);
             UnityEngine.Object.FindObjectsOfType(typeof(RuneAbilityDescription), true).Cast<RuneAbilityDescription>().First(shown => shown.gameObject.activeInHierarchy).OnRuneClick();
             _game.Step(3);
             UnityEngine.Object.FindObjectsOfType(typeof(RuneTooltip), true).Cast<RuneTooltip>().Last(shown => shown.gameObject.activeInHierarchy).OnExtractRune();
@@ -365,11 +371,7 @@ namespace Game.Tests
                 _game.Step(3);
                 var parent = Field<Transform>(Field<object>(dialog, "_buildBlock"), "_slotsParent");
                 var view = Enumerable.Range(0, parent.childCount).Select(i => parent.GetChild(i).GetComponent<SpellFactoryUISlot>()).First(slot => slot != null && slot.SpellId == spell);
-                var touch = new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current)
-                    { pointerCurrentRaycast = new UnityEngine.EventSystems.RaycastResult { gameObject = view.gameObject } };
-                view.OnPointerDown(touch);
-                view.OnPointerUp(touch);
-                _game.Step(3);
+                Touch(view);
                 UnityEngine.Object.FindObjectsOfType(typeof(SpellFactoryInfoTooltip), false).Cast<SpellFactoryInfoTooltip>().Last().OnBuildClick();
                 _game.Step(3);
             }
@@ -397,11 +399,7 @@ namespace Game.Tests
                 var parent = Field<Transform>(Field<object>(Field<object>(BootedGame.Dialog<SpellFactoryDialog>(), "_readyAndQueueBlock"), "_readySpells"), "_slotsParent");
                 var view = Enumerable.Range(0, parent.childCount).Select(i => parent.GetChild(i).GetComponent<SpellFactoryUISlot>())
                     .First(slot => slot != null && slot.gameObject.activeSelf && slot.SpellId == spell.Id);
-                var touch = new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current)
-                    { pointerCurrentRaycast = new UnityEngine.EventSystems.RaycastResult { gameObject = view.gameObject } };
-                view.OnPointerDown(touch);
-                view.OnPointerUp(touch);
-                _game.Step(3);
+                Touch(view);
                 UnityEngine.Object.FindObjectsOfType(typeof(SpellFactoryContextTooltip), false).Cast<SpellFactoryContextTooltip>().Last().OnClickUse();
                 _game.Step(3);
             }
