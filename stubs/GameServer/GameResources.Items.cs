@@ -10,7 +10,7 @@
 //   ExtractGold to take out, a gold an experience point), 512 a damage gem of the next rarity (what
 //   a modification makes of a damage gem); each gem dust gives DustExperience an item (each finer
 //   kind more). Craft piece 520 diffuses in a second into DustPerPiece common dust for DiffuseGold.
-//   The new castle stores a sword with two damage gem slots (GemSword).
+//   The new castle stores two swords with two damage gem slots (GemSword).
 // - Runes: 530, 531 of the weapon group 535 (the default attack becomes the melee attack), 532 of
 //   the armour group 536.
 // - Spells of the factory 501, upgraded in 502: 550 a fireball (every enemy), 551 a lightning (the

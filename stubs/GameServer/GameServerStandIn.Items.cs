@@ -5,11 +5,10 @@
 // (the attack's player object, id 0, holds the slotted spells); trophies, their grades claimed and
 // put on pedestals, pedestals bought. What is bought, spent, put in and taken out changes the game's
 // castle (Castle, through its own helpers): its resources, stored items, its units' items and its
-// rooms' entries (the gemstone room's diffusion, the spell factory's ready
-// spells, queue and battle slots, the upgrade factory's grades), so that a reload shows it. The new
-// castle stores a sword with gem slots, gems, craft pieces and runes. Per game it keeps the
-// trophies and pedestals (TROPHY_STATE with the location and when the game asks) and the spells of
-// the battle it is in.
+// rooms' entries (the gemstone room's diffusion, the spell factory's ready spells, queue and battle
+// slots, the upgrade factory's grades), so that a reload shows it. The new castle stores two swords
+// with gem slots, gems, craft pieces and runes. Per game it keeps the trophies and pedestals
+// (TROPHY_STATE with the location and when the game asks) and the spells of the battle it is in.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,9 +41,9 @@ namespace GameServer
 
         static partial void LocationItems(NewLocation location, int now)
         {
-            // The sword with two damage gem slots, three damage gems and an armour gem, two craft
-            // pieces, the runes.
-            Store(location, ItemsStock.Equipment(GameResources.GemSword()), 1);
+            // Two swords with two damage gem slots each, three damage gems and an armour gem, two
+            // craft pieces, the runes.
+            Store(location, ItemsStock.Equipment(GameResources.GemSword()), 2);
             Store(location, ItemsStock.Gem(new GemstoneEntry(GameResources.DamageGemId, 0)), 3);
             Store(location, ItemsStock.Gem(new GemstoneEntry(GameResources.ArmorGemId, 0)), 1);
             Store(location, new ItemEntry(ItemEntry.Types.Type.CRAFT_PIECE_ITEM).SetExtension(CraftPieceEntry.Ext, new CraftPieceEntry(GameResources.CraftPieceId)), 2);

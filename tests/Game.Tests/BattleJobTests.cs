@@ -53,9 +53,10 @@ namespace Game.Tests
             var dialog = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
             dialog.InitSimple(DataHelper.TravelMap.GetTravelPointById(pointId), GameResources.ZoneId);
             dialog.AttackButtonClick();
-            // A squad short of the barracks' places is warned of; the player goes on.
-            _game.Step(2);
-            BootedGame.Dialog<SimpleDialog>()?.OnYesButton();
+            // A squad short of the barracks' places, or wounded in an earlier battle, is warned of
+            // (a warning each); the player goes on.
+            for (int warning = 0; warning < 2 && _game.StepUntil(() => BootedGame.Dialog<SimpleDialog>() != null, 2); warning++)
+                BootedGame.Dialog<SimpleDialog>().OnYesButton();
         }
 
         /// <summary>

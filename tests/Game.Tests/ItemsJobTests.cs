@@ -411,8 +411,11 @@ namespace Game.Tests
             var info = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
             info.InitSimple(DataHelper.TravelMap.GetTravelPointById(GameResources.StrongPointId), GameResources.ZoneId);
             info.AttackButtonClick();
-            _game.Step(2);
-            BootedGame.Dialog<SimpleDialog>()?.OnYesButton();
+            // The warnings of a short or wounded squad: the player goes on.
+            for (int warning = 0; warning < 2 && _game.StepUntil(() => BootedGame.Dialog<SimpleDialog>() != null, 2); warning++)
+            {
+                BootedGame.Dialog<SimpleDialog>().OnYesButton();
+            }
             WaitFor(() => Main.Instance.BattleState.IsInBattle(), 10, "the battle begun");
             var screen = Main.Instance.ScreenManager.GetScreen<BattleScreen>();
             var calculator = Field<BattleEmulation.BattleCalculator>(screen, "_battleCalculator");
