@@ -502,7 +502,7 @@ namespace GameServer
             }
             _losses[gameId] = new Loss
             {
-                Units = battle.ObjectsList.Where(each => each.Side == Side.SIDE_ATTACKER && each.Unit.Type == BattleUnit.Types.Type.UNIT).Select(each => each.Unit.SourceId).ToList(),
+                Units = battle.ObjectsList.Where(each => each.Side == Side.SIDE_ATTACKER && each.HasUnit && each.Unit.Type == BattleUnit.Types.Type.UNIT).Select(each => each.Unit.SourceId).ToList(),
                 Food = GameResources.BattlePoints.First(point => point.Id == battle.TravelPointId).FoodPrice,
             };
             return true;
