@@ -10,7 +10,8 @@
 //   ExtractGold to take out, a gold an experience point), 512 a damage gem of the next rarity (what
 //   a modification makes of a damage gem); each gem dust gives DustExperience an item (each finer
 //   kind more). Craft piece 520 diffuses in a second into DustPerPiece common dust for DiffuseGold.
-//   The new castle stores two swords with two damage gem slots (GemSword).
+//   The new castle stores a sword with two damage gem slots (GemSword) and a second sword
+//   (SecondSword).
 // - Runes: 530, 531 of the weapon group 535 (the default attack becomes the melee attack), 532 of
 //   the armour group 536.
 // - Spells of the factory 501, upgraded in 502: 550 a fireball (every enemy), 551 a lightning (the
@@ -110,6 +111,18 @@ namespace GameServer
         {
             return GameServerStandIn.Changed(EquipmentEntryOf(Sword()), "_gemstoneSlots",
                 new List<Gemstone.Types.GemstoneType> { Gemstone.Types.GemstoneType.DAMAGE, Gemstone.Types.GemstoneType.DAMAGE });
+        }
+
+        /// <summary>
+        /// A second sword, its attack drawn a point stronger (2 to 3) than the first's, so that it
+        /// stacks with no other: the runes job's units wear two swords.
+        /// </summary>
+        public static EquipmentEntry SecondSword()
+        {
+            var attack = new ParameterEntry(ParameterEntry.Types.Type.ABILITY_PARAMETER).SetExtension(AbilityParameterEntry.Ext,
+                new AbilityParameterEntry(new AbilityEntry(DefaultAttackId, null, null, null).SetExtension(DefaultAttackAbilityEntry.Ext,
+                    new DefaultAttackAbilityEntry(new List<VariableDamage> { new VariableDamage(DamageType.PHYSICAL, new IntRange(2, 3)) }))));
+            return GameServerStandIn.Changed(EquipmentEntryOf(Sword()), "_parameters", new List<ParameterEntry> { attack });
         }
 
         /// <summary>

@@ -6,9 +6,10 @@
 // put on pedestals, pedestals bought. What is bought, spent, put in and taken out changes the game's
 // castle (Castle, through its own helpers): its resources, stored items, its units' items and its
 // rooms' entries (the gemstone room's diffusion, the spell factory's ready spells, queue and battle
-// slots, the upgrade factory's grades), so that a reload shows it. The new castle stores two swords
-// with gem slots, gems, craft pieces and runes. Per game it keeps the trophies and pedestals
-// (TROPHY_STATE with the location and when the game asks) and the spells of the battle it is in.
+// slots, the upgrade factory's grades), so that a reload shows it. The new castle stores a sword
+// with gem slots and a second sword, gems, craft pieces and runes. Per game it keeps the trophies
+// and pedestals (TROPHY_STATE with the location and when the game asks) and the spells of the
+// battle it is in.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,9 +42,10 @@ namespace GameServer
 
         static partial void LocationItems(NewLocation location, int now)
         {
-            // Two swords with two damage gem slots each, three damage gems and an armour gem, two
-            // craft pieces, the runes.
-            Store(location, ItemsStock.Equipment(GameResources.GemSword()), 2);
+            // A sword with two damage gem slots and a second sword, three damage gems and an armour
+            // gem, two craft pieces, the runes.
+            Store(location, ItemsStock.Equipment(GameResources.GemSword()), 1);
+            Store(location, ItemsStock.Equipment(GameResources.SecondSword()), 1);
             Store(location, ItemsStock.Gem(new GemstoneEntry(GameResources.DamageGemId, 0)), 3);
             Store(location, ItemsStock.Gem(new GemstoneEntry(GameResources.ArmorGemId, 0)), 1);
             Store(location, new ItemEntry(ItemEntry.Types.Type.CRAFT_PIECE_ITEM).SetExtension(CraftPieceEntry.Ext, new CraftPieceEntry(GameResources.CraftPieceId)), 2);
