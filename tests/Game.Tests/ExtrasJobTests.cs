@@ -49,8 +49,9 @@ namespace Game.Tests
             var dialog = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
             dialog.InitSimple(DataHelper.TravelMap.GetTravelPointById(pointId), GameResources.ZoneId);
             dialog.AttackButtonClick();
-            _game.Step(2);
-            BootedGame.Dialog<SimpleDialog>()?.OnYesButton();
+            // A short squad, or one wounded in an earlier battle, is warned of (a warning each).
+            for (int warnings = 0; warnings < 2 && _game.StepUntil(() => BootedGame.Dialog<SimpleDialog>() != null, 2); warnings++)
+                BootedGame.Dialog<SimpleDialog>().OnYesButton();
             return _game.StepUntil(() => Main.Instance.BattleState.IsInBattle() || BootedGame.Dialog<CaptchaDialog>() != null, 300) && Main.Instance.BattleState.IsInBattle();
         }
 
