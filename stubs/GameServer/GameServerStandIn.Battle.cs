@@ -176,7 +176,7 @@ namespace GameServer
             }
             // The travel's food (the invasion's at the first throne grade).
             Delta(Castle(gameId), ResourceType.FOOD, -(invasion ? GameResources.InvasionSettings.InvasionSettingsForThroneGradeList[0].FoodPrice : point.FoodPrice));
-            List<BattleObject> objects = attackers.Concat(Mobs(pointId, Side.SIDE_DEFENDER, attackers.Count + 1)).ToList();
+            List<BattleObject> objects = PlayerSpells(gameId).Concat(attackers).Concat(Mobs(pointId, Side.SIDE_DEFENDER, attackers.Count + 1)).ToList();
             var battle = new BattleInitialState(invasion ? BattleType.INVASION_BATTLE_TYPE : BattleType.PVE_BATTLE_TYPE,
                 new OpponentInfo(0, point.Title, 1), null, pointId, objects, null, now, null, point.BattleBackground.ToString(),
                 null, null, null, null, null, null, new List<OpponentInfo> { Player(gameId) });
@@ -502,7 +502,7 @@ namespace GameServer
             }
             _losses[gameId] = new Loss
             {
-                Units = battle.ObjectsList.Where(each => each.Side == Side.SIDE_ATTACKER && each.Unit.Type == BattleUnit.Types.Type.UNIT).Select(each => each.Unit.SourceId).ToList(),
+                Units = battle.ObjectsList.Where(each => each.Side == Side.SIDE_ATTACKER && each.HasUnit && each.Unit.Type == BattleUnit.Types.Type.UNIT).Select(each => each.Unit.SourceId).ToList(),
                 Food = GameResources.BattlePoints.First(point => point.Id == battle.TravelPointId).FoodPrice,
             };
             return true;
