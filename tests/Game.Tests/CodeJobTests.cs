@@ -3,6 +3,7 @@ using System.Linq;
 using GameServer;
 using Scripts.UnityUI.Dialogs.RateMe;
 using Sh;
+using Sh.ServerInteraction;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.Screens;
@@ -12,7 +13,8 @@ namespace Game.Tests
 {
     /// <summary>
     /// What the game's own code does on the jobs' paths where the jobs' tests do not look: the
-    /// captcha that the server asks with a battle's result, shown as the player comes back.
+    /// captcha that the server asks with a battle's result, shown as the player comes back, and
+    /// the trophy pedestals that a trophy state opens.
     /// </summary>
     [Collection(BootedGame.Name)]
     public class CodeJobTests
@@ -78,6 +80,16 @@ namespace Game.Tests
             _game.StepUntil(() => !Main.Instance.Session.Captcha.NeedWaitBetweenCheck, 30 * 30);
             dialog.ConfirmClick();
             Assert.True(_game.StepUntil(() => BootedGame.Dialog<CaptchaDialog>() == null && !CaptchaRequired(), 300), "the captcha is answered");
+        }
+
+        [Fact]
+        public void Trophies_AStateThatNamesNoPedestal_OpensThePedestalsWithoutRestrictions()
+        {
+            // The settings' pedestals 1 and 2 have no restrictions; the others are bought.
+            var manager = new Sh.Trophy.TrophyManager();
+            manager.Init(new TrophiesInfo(new List<TrophyEntry>(), new List<PedestalEntry>()));
+            Assert.True(manager.Pedestals[1].IsOpen && manager.Pedestals[2].IsOpen, "the pedestals without restrictions open");
+            Assert.False(manager.Pedestals[GameResources.CheapPedestalId].IsOpen, "a pedestal for sale stays locked");
         }
     }
 }
