@@ -7,14 +7,15 @@ using Sh.ServerInteraction;
 using Sh.UnityUI;
 using Sh.UnityUI.Dialogs;
 using Sh.UnityUI.Screens;
+using Sh.UnityUI.Screens.Components;
 using Xunit;
 
 namespace Game.Tests
 {
     /// <summary>
     /// What the game's own code does on the jobs' paths where the jobs' tests do not look: the
-    /// captcha that the server asks with a battle's result, shown as the player comes back, and
-    /// the trophy pedestals that a trophy state opens.
+    /// captcha that the server asks with a battle's result, shown as the player comes back, the
+    /// auto-clicker's card in the shop and the trophy pedestals that a trophy state opens.
     /// </summary>
     [Collection(BootedGame.Name)]
     public class CodeJobTests
@@ -90,6 +91,26 @@ namespace Game.Tests
             manager.Init(new TrophiesInfo(new List<TrophyEntry>(), new List<PedestalEntry>()));
             Assert.True(manager.Pedestals[1].IsOpen && manager.Pedestals[2].IsOpen, "the pedestals without restrictions open");
             Assert.False(manager.Pedestals[GameResources.CheapPedestalId].IsOpen, "a pedestal for sale stays locked");
+        }
+    
+        [Fact]
+        public void AutoClicker_ItsShopCardShowsItAndOpensItsContracts()
+        {
+            _game.BackToCastle();
+            Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Shop).Value.button.OnPointerClick(null);
+            _game.Step(10);
+            var shop = BootedGame.Dialog<ShopDialog>();
+            AutoClickerGoodEntity good = ShopManager.GetShop<NormalShop>().GetAllVisibleGoods().OfType<AutoClickerGoodEntity>().Single();
+            // The shop's cards swiped to the auto-clicker's: a misc card that shows its name.
+            shop.ScrollTo(good);
+            _game.Step(10);
+            ShopGoodCommon card = shop.GetComponentsInChildren<ShopGoodCommon>(true).First(shown => shown.Data != null && ReferenceEquals(shown.Data.ShopGood, good));
+            Assert.Equal(good.GetLocalizedName(), card.GetComponentInChildren<ShopGoodContentMisc>(true).GetLocalizedName());
+            // Its tap: the contracts to choose from.
+            card.OnSlotClicked();
+            _game.Step(5);
+            Assert.NotNull(BootedGame.Dialog<AutoClickerPurchaseInfoDialog>());
+            _game.BackToCastle();
         }
     }
 }
