@@ -511,10 +511,10 @@ namespace GameServer
         public const int IdleSeconds = 10;
 
         /// <summary>
-        /// The craft piece that a disenchanted common item gives DisenchantPieces of; the shield's
-        /// look (of its tier, 2), one of which a new castle stores.
+        /// The count of the craft piece (the items part's, CraftPieceId) that a disenchanted common
+        /// item gives; the shield's look (of its tier, 2), one of which a new castle stores.
         /// </summary>
-        public const int CraftPieceId = 1, DisenchantPieces = 2, ShieldViewId = 2;
+        public const int DisenchantPieces = 2, ShieldViewId = 2;
 
         public static readonly EquipmentDisenchant[] Disenchants =
         {
@@ -533,7 +533,7 @@ namespace GameServer
         /// <summary>
         /// The settings of the hospital (its heal settings: BaseRoom), breeding, workers, wishes,
         /// disenchanting and looks: a pair stands, talks and breeds a second each; the worker
-        /// prices; the wishes; the craft piece and the disenchanting of common items; the tank's
+        /// prices; the wishes; the disenchanting of common items; the tank's
         /// battle class, whose heavy armour the shield is, and the shield's look.
         /// </summary>
         private static void SettingsCare(SettingsEntries settings)
@@ -544,8 +544,6 @@ namespace GameServer
             {
                 settings.Add(SettingsTags.Wishes, wish);
             }
-            settings.Add(SettingsTags.CraftPieces, new CraftPiece(CraftPieceId, "LID.CraftPiece.1", "piece", "piece", Rarity.COMMON, "LID.CraftPiece.1.Description",
-                "LID.CraftPiece.1.Short", "LID.CraftPiece.1.HowToGet", null, 1));
             foreach (EquipmentDisenchant disenchant in Disenchants)
             {
                 settings.Add(SettingsTags.DisenchantSettings, disenchant);

@@ -388,10 +388,11 @@ namespace Game.Tests
             Assert.Empty(SentSince(mark, "WISH_SUCCESS"));
             _game.BackToCastle();
 
-            // A wish left to run out fails.
+            // The wishes left to run out fail (none is left over the units for the tests after).
             int frame = 0;
             bool failed = false;
             WaitFor(() => failed |= ++frame % 30 == 0 && SentSince(mark, "WISH_FAIL").Count > 0, GameResources.LongWishSeconds + 5, "a failed wish");
+            WaitFor(() => !Location.Units.Any(unit => unit.GetComponent<WishComponent>() != null), GameResources.LongWishSeconds + 5, "the wishes over");
         }
 
         /// <summary>
