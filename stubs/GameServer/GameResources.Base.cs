@@ -7,7 +7,7 @@
 //   costs BarracksUpgradeGold, more than a new castle holds), 3 training (fighter), 4 production
 //   (gold), 5 living room (grade 2 in LivingBuildTime s), 6 workshop, 8 storage (gold and food,
 //   grade 2 instant); 7 hospital, sold in the shop (good HospitalGood), built in HospitalBuildTime
-//   s. Each throne grade allows one room of each article of the castle (other parts' too), two
+//   s, HospitalPlaces patients healed HealValue health every HealInterval s. Each throne grade allows one room of each article of the castle (other parts' too), two
 //   storages: the castle holds a second storage (room SecondStorageId) beside the rooms, and two
 //   storages stack (a storage of stack size 2 beside size 1).
 // - Resources: GOLD, FOOD, DIAMOND described (diamonds unlimited); the new castle holds StartGold,
@@ -17,7 +17,13 @@
 //   stat and the fists (default equipment 3) with the default attack (ability 1); the castle heals
 //   wounded units CastleHealPerSecond health a second.
 // - Equipment: the sword (GameResources.Sword, the battle part's weapon, of its tier SwordTierId)
-//   and 2 shield (tier 2), one of each in the new castle's storage; the workshop crafts both.
+//   and 2 shield (tier 2, heavy armour of the tank), one of each in the new castle's storage with
+//   the shield's look (ShieldViewId); the workshop crafts both. A common item disenchants into
+//   DisenchantPieces of craft piece CraftPieceId.
+// - Breeding: a pair stands, talks and breeds a second each; a pregnancy lasts PregnancySeconds, a
+//   childhood ChildhoodSeconds. Builders: WorkerPrices. Wishes: CheapWishId (WishGold) and
+//   DearWishId (more than the castle can hold), LongWishSeconds or ShortWishSeconds each.
+// - Happiness: two scale grades, each half the range.
 // - Obstacles: 1 stone, 2 tree (one cell, removed in 2 s for 10 gold).
 // - The hero (HeroSettings): the throne's grade 2 brings it once the player has passed a point of
 //   the default zone (won one); one constellation (HeroConstellationId) holding one relic
@@ -68,9 +74,10 @@ namespace GameServer
 
         /// <summary>
         /// The health that the castle gives each wounded unit a second (at every throne grade): a
-        /// battle's scratches heal in a moment, a lost battle's wounds in a few seconds more.
+        /// battle's scratches heal in a moment, a lost battle's wounds in half a minute (the
+        /// hospital heals faster: HealValue).
         /// </summary>
-        public const int CastleHealPerSecond = 20;
+        public const int CastleHealPerSecond = 10;
 
         /// <summary>
         /// Seconds between two productions of a production room.
@@ -128,6 +135,9 @@ namespace GameServer
                     // collected from one coin, up to 100 stored.
                     return room.SetExtension(ProductionArticle.Ext, new ProductionArticle(ResourceType.GOLD,
                         new UnitStatInfluence(UnitStat.TREASURER, 1), GoldPerHour, 100, 1, string.Empty));
+                case Room.Types.Type.HOSPITAL:
+                    // Gives its patients HealValue health every HealInterval seconds.
+                    return GameServerStandIn.Changed(room, "_healSettings", new TimeInterval(HealInterval, HealValue));
             }
             return room;
         }
@@ -145,7 +155,7 @@ namespace GameServer
                 BaseRoom(LivingId, Room.Types.Type.LIVING_ROOM, 2, "Living", LivingBuildTime, 0, 2),
                 BaseRoom(StorageId, Room.Types.Type.STORAGE, 2, "Storage", 0, 0, 0),
                 BaseRoom(StorageId, Room.Types.Type.STORAGE, 1, "Storage", 0, StorageUpgradeGold, 0, 2),
-                BaseRoom(HospitalId, Room.Types.Type.HOSPITAL, 1, "Hospital", HospitalBuildTime, 0, 0),
+                BaseRoom(HospitalId, Room.Types.Type.HOSPITAL, 1, "Hospital", HospitalBuildTime, 0, HospitalPlaces),
             }).ToArray();
 
         /// <summary>
@@ -183,7 +193,7 @@ namespace GameServer
         public static readonly Equipment[] Equipments =
         {
             Sword(),
-            new Equipment(2, EquipmentType.ARMOR_EQUIPMENT, Rarity.COMMON, "shield", null, 1, NoParameters, 2, true, null, new IntRange(1), null, null),
+            new Equipment(2, EquipmentType.ARMOR_EQUIPMENT, Rarity.COMMON, "shield", null, 1, NoParameters, 2, true, BattleClassType.TANK, new IntRange(1), null, null),
         };
 
         public static readonly Equipment Fists = new Equipment(3, EquipmentType.WEAPON_EQUIPMENT, Rarity.COMMON, "fists", null, 1, NoParameters, 3, true, null, new IntRange(1), null, null);
@@ -367,10 +377,10 @@ namespace GameServer
             // second storage, a free spot for one more and the obstacles' cells; a few rows above it.
             settings.Set(new LocationBounds(0, 0, 0, Enumerable.Range(1, MaxThroneGrade)
                 .Select(grade => new LocationBounds.Types.SizeFromThroneDependency(grade, (Rooms.Length + 3) * RoomCellSize, 6)).ToList()));
-            // One happiness scale grade over the whole range; at each throne grade one point lost
+            // Two happiness scale grades, each half the range; at each throne grade one point lost
             // an hour while online.
             settings.Set(new Happiness(0, 100,
-                new List<HappinessScaleGrade> { new HappinessScaleGrade(0, 100, string.Empty, null, null) },
+                new List<HappinessScaleGrade> { new HappinessScaleGrade(0, 50, string.Empty, null, null), new HappinessScaleGrade(50, 100, string.Empty, null, null) },
                 Enumerable.Range(1, MaxThroneGrade).Select(grade => new HappinessByThroneLevel(grade, new IntervalValue(3600, 1), null)).ToList(),
                 null));
             // The upgrade dialog's premium offer shows from a throne grade the castle never reaches.
@@ -415,8 +425,8 @@ namespace GameServer
                 {
                     continue;
                 }
-                settings.Add(SettingsTags.EquipmentTiers, new EquipmentTier(equipment.Id, equipment.TierTag, equipment.TierTag, null, null, string.Empty, null, null,
-                    "LID.Equipment." + equipment.TierTag, null, null, string.Empty, null));
+                settings.Add(SettingsTags.EquipmentTiers, new EquipmentTier(equipment.Id, equipment.TierTag, equipment.TierTag, null, null, string.Empty, null,
+                    equipment.Type == EquipmentType.ARMOR_EQUIPMENT ? ArmorType.HEAVY_ARMOR : (ArmorType?) null, "LID.Equipment." + equipment.TierTag, null, null, string.Empty, null));
             }
             settings.Add(SettingsTags.CraftRules, WorkshopCrafts);
 
@@ -433,6 +443,7 @@ namespace GameServer
                 BaseTutorial(3, new Trigger(Trigger.Types.Type.ON_CONSTRUCTION_COMPLETE)
                     .SetExtension(TriggerConstructionComplete.Ext, new TriggerConstructionComplete(Room.Types.Type.THRONE, null, 2))),
             }));
+            SettingsCare(settings);
         }
 
         private static Sh.Settings.Tutorial BaseTutorial(int id, Trigger trigger)
@@ -444,6 +455,101 @@ namespace GameServer
                     new TutorialActionsContainer(new List<TutorialAction> { new TutorialAction(TutorialAction.Types.Type.TUTORIAL_WAIT_CLOSE_ALL_WINDOWS) }),
                 }, null),
             }, null, false, null);
+        }
+
+        // ---- The hospital, breeding, workers, wishes, disenchanting and looks ----------------
+
+        /// <summary>
+        /// The hospital's places, and the health it gives each patient back every HealInterval
+        /// seconds.
+        /// </summary>
+        public const int HospitalPlaces = 2, HealInterval = 1, HealValue = 25;
+
+        /// <summary>
+        /// How long a pregnancy and a childhood last, in seconds: a pregnancy outlasts a unit's
+        /// walk across the castle's rooms, so a mother paired on her way to the living room is
+        /// due there.
+        /// </summary>
+        public const int PregnancySeconds = 20, ChildhoodSeconds = 4;
+
+        /// <summary>
+        /// The diamonds a builder costs by the builders the castle has (a new castle has two): the
+        /// third 30, the fourth 40, the fifth 1000; no sixth.
+        /// </summary>
+        private static readonly GlobalSettings.Types.WorkerDiamondPrice[] WorkerPrices =
+        {
+            new GlobalSettings.Types.WorkerDiamondPrice(2, 30), new GlobalSettings.Types.WorkerDiamondPrice(3, 40), new GlobalSettings.Types.WorkerDiamondPrice(4, 1000),
+        };
+
+        public const int CheapWishId = 1, DearWishId = 2;
+
+        /// <summary>
+        /// The units' wishes: 1 for WishGold gold, 2 for more gold than a storage holds.
+        /// </summary>
+        public const int WishGold = 10, DearWishGold = 100000;
+
+        public static readonly Wish[] Wishes =
+        {
+            new Wish(CheapWishId, null, "LID.Wish.Cheap", Price(ResourceType.GOLD, WishGold)),
+            new Wish(DearWishId, null, "LID.Wish.Dear", Price(ResourceType.GOLD, DearWishGold)),
+        };
+
+        /// <summary>
+        /// The happiness a fulfilled wish brings and a failed one costs.
+        /// </summary>
+        public const int WishHappiness = 5;
+
+        /// <summary>
+        /// Seconds a wish lasts: most wishes long, one short.
+        /// </summary>
+        public const int LongWishSeconds = 70, ShortWishSeconds = 20;
+
+        /// <summary>
+        /// Seconds without the player's action after which a game's castle is idle and its units
+        /// wish (the game sends a ping after 15 s without a command).
+        /// </summary>
+        public const int IdleSeconds = 10;
+
+        /// <summary>
+        /// The count of the craft piece (the items part's, CraftPieceId) that a disenchanted common
+        /// item gives; the shield's look (of its tier, 2), one of which a new castle stores.
+        /// </summary>
+        public const int DisenchantPieces = 2, ShieldViewId = 2;
+
+        public static readonly EquipmentDisenchant[] Disenchants =
+        {
+            new EquipmentDisenchant(Rarity.COMMON, new List<PiecePack> { new PiecePack(CraftPieceId, DisenchantPieces) }),
+        };
+
+        /// <summary>
+        /// An equipment of the base part's (the sword included) or the fists, by id; null for
+        /// another.
+        /// </summary>
+        public static Equipment EquipmentOf(int id)
+        {
+            return Equipments.Concat(new[] { Fists }).FirstOrDefault(equipment => equipment.Id == id);
+        }
+
+        /// <summary>
+        /// The settings of the hospital (its heal settings: BaseRoom), breeding, workers, wishes,
+        /// disenchanting and looks: a pair stands, talks and breeds a second each; the worker
+        /// prices; the wishes; the disenchanting of common items; the tank's
+        /// battle class, whose heavy armour the shield is, and the shield's look.
+        /// </summary>
+        private static void SettingsCare(SettingsEntries settings)
+        {
+            settings.Set(new BreedingSettings(1, 1, 1, null));
+            settings.SetValue(typeof(GlobalSettings), "_workerDiamondPrices", WorkerPrices.ToList());
+            foreach (Wish wish in Wishes)
+            {
+                settings.Add(SettingsTags.Wishes, wish);
+            }
+            foreach (EquipmentDisenchant disenchant in Disenchants)
+            {
+                settings.Add(SettingsTags.DisenchantSettings, disenchant);
+            }
+            settings.Add(SettingsTags.BattleClasses, new BattleClass(BattleClassType.TANK, "LID.BattleClass.Tank", "tank", "LID.BattleClass.Tank.Description"));
+            settings.Add(SettingsTags.EquipmentViews, new EquipmentView(ShieldViewId, 2, "LID.EquipmentView.Shield", null));
         }
     }
 }

@@ -11,6 +11,14 @@
 // before the location). A room under construction is done once its build time is up
 // (ROOM_CONSTRUCTED pushed; a living room that houses more units brings as many settlers,
 // NEW_UNITS); a workshop's craft gives the crafted equipment (COMPLETE_CRAFT).
+// The units' care (its own section, AnswerCare): a pair's pregnancy (PREGNANCY_STATUS, the child
+// timed and named) and its child (EXTRACT_CHILD: NEW_BORN); a unit that changes rooms healed by its
+// old room till then (the hospital heals); wishes for an idle castle's units, three with an answer
+// once the player has done nothing for IdleSeconds and none is open (NEW_WISHES; WISH_SUCCESS pays
+// the wish); stored items and looks disenchanted (an
+// item's craft pieces and its look to the storage); a stored look put on a unit's item and taken
+// back (APPLY_EQUIPMENT_VIEW, REVERT_EQUIPMENT_VIEW_FROM_UNIT). The new castle stores the shield's
+// look.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -72,6 +80,7 @@ namespace GameServer
             {
                 location.StoredItems.Add(new Sh.ServerInteraction.StoredItem(EquipmentItem(equipment), location.StoredItems.Count, 1));
             }
+            location.StoredItems.Add(new Sh.ServerInteraction.StoredItem(LookItem(GameResources.ShieldViewId), location.StoredItems.Count, 1));
             // Two obstacles right of the castle's rooms, past a room's free spot, a cell apart.
             int freeX = (GameResources.Rooms.Length + 2) * GameResources.RoomCellSize;
             location.Obstacles.Add(new ObstacleEntry(1, 1, freeX, 0, null));
@@ -122,6 +131,7 @@ namespace GameServer
         {
             NewLocation castle = Castle(gameId);
             PushConstructed(gameId, castle, now);
+            AnswerCare(request, gameId, castle, now, ref answer);
             switch (request.Type)
             {
                 case BaseRequest.Types.Type.SET_TUTORIAL_STEP:
@@ -524,6 +534,255 @@ namespace GameServer
             Sex sex = kind.SexWeightsList.First(candidate => (weight -= candidate.Weight) < 0).Sex;
             return new UnitEntry(id, sex, false, "Settler " + id, kind.Potential.Min, stats, null, null, null,
                 GameResources.WithFighterHealth(stats).Where(stat => stat.Type == UnitStat.HEALTH).ToList(), null, new List<EquipmentEntry> { GameResources.EquipmentEntryOf(GameResources.Fists) });
+        }
+
+        // ---- The hospital, breeding, wishes, disenchanting and looks -------------------------
+
+        /// <summary>
+        /// Each game's wishes that the server gave and the game has neither fulfilled nor failed.
+        /// </summary>
+        private readonly Dictionary<int, List<WishEntry>> _wishes = new Dictionary<int, List<WishEntry>>();
+
+        /// <summary>
+        /// When each game's player last acted.
+        /// </summary>
+        private readonly Dictionary<int, int> _lastActions = new Dictionary<int, int>();
+
+        /// <summary>
+        /// The answers of the hospital, breeding, wishes, disenchanting and looks, each changing
+        /// the game's castle as the game has changed its own: a unit that changes rooms has healed
+        /// by its old room till now and starts its count anew (the hospital); the pregnancy that a
+        /// pair's breeding ends in (PREGNANCY_STATUS) and the child it brings (EXTRACT_CHILD:
+        /// NEW_BORN); wishes for an idle castle's units (when none is open) and their success or
+        /// failure; an item or a look disenchanted; a look put on a unit's item or
+        /// taken back to the storage.
+        /// </summary>
+        private void AnswerCare(BaseRequest request, int gameId, NewLocation castle, int now, ref BaseResponse answer)
+        {
+            // An idle castle: the player has done nothing for IdleSeconds (the game's pings, its
+            // questions for states and its reports of its happiness, which it sends on its own,
+            // are no action).
+            lock (_lastActions)
+            {
+                int last;
+                bool known = _lastActions.TryGetValue(gameId, out last);
+                if (known && now - last >= GameResources.IdleSeconds)
+                {
+                    NewWishes(gameId, castle, now);
+                }
+                bool asks = request.Type == BaseRequest.Types.Type.PING || request.Type == BaseRequest.Types.Type.CLIENT_HAPPINESS_STATE
+                    || request.Type.ToString().StartsWith("GET_", StringComparison.Ordinal);
+                if (!known || !asks)
+                {
+                    _lastActions[gameId] = now;
+                }
+            }
+            switch (request.Type)
+            {
+                case BaseRequest.Types.Type.MOVE_UNIT_TO_ROOM:
+                case BaseRequest.Types.Type.MOVE_UNIT_TO_BASE:
+                    int moved = request.Type == BaseRequest.Types.Type.MOVE_UNIT_TO_ROOM
+                        ? request.GetExtension(MoveUnitToRoomRequest.Cmd).UnitId : request.GetExtension(MoveUnitToBaseRequest.Cmd).UnitId;
+                    Heal(castle, now);
+                    Change(castle.Units, unit => unit.Id == moved && unit.HasLastHealTimeStamp, unit => Changed(unit, "_lastHealTimeStamp", now));
+                    break;
+                case BaseRequest.Types.Type.PREGNANCY_STATUS:
+                    int motherId = request.GetExtension(PregnancyStatusRequest.Cmd).MotherId;
+                    if (Change(castle.Units, unit => unit.Id == motherId, unit => unit.HasPregnancy ? unit : Changed(unit, "_pregnancy", Pregnancy(castle, unit, now))))
+                    {
+                        answer = new BaseResponse(BaseResponse.Types.Type.PREGNANCY_STATUS, request.Number, now)
+                            .SetExtension(PregnancyStatusResponse.Cmd, new PregnancyStatusResponse(motherId, castle.Units.First(unit => unit.Id == motherId).Pregnancy));
+                    }
+                    break;
+                case BaseRequest.Types.Type.EXTRACT_CHILD:
+                    ExtractChildRequest extract = request.GetExtension(ExtractChildRequest.Cmd);
+                    UnitEntry mother = castle.Units.FirstOrDefault(unit => unit.Id == extract.MotherId && unit.HasPregnancy);
+                    if (mother != null)
+                    {
+                        Change(castle.Units, unit => unit == mother, unit => Changed(unit, "_pregnancy", null));
+                        UnitEntry child = NewChild(castle, mother.Pregnancy, string.IsNullOrEmpty(extract.ChildName) ? mother.Pregnancy.Name : extract.ChildName, now);
+                        castle.Units.Add(child);
+                        answer = new BaseResponse(BaseResponse.Types.Type.NEW_BORN, request.Number, now)
+                            .SetExtension(NewBornResponse.Cmd, new NewBornResponse(extract.MotherId, child));
+                    }
+                    break;
+                case BaseRequest.Types.Type.DEPORTATION_UNIT:
+                    int deported = request.GetExtension(DeportationUnitRequest.Cmd).UnitId;
+                    WishesOf(gameId).RemoveAll(wish => wish.UnitId == deported);
+                    break;
+                case BaseRequest.Types.Type.WISH_SUCCESS:
+                    // The wish's cost paid; its happiness is the game's own.
+                    int wisher = request.GetExtension(WishSuccessRequest.Cmd).UnitId;
+                    WishEntry fulfilled = WishesOf(gameId).FirstOrDefault(wish => wish.UnitId == wisher);
+                    if (fulfilled != null)
+                    {
+                        WishesOf(gameId).Remove(fulfilled);
+                        Spend(castle, GameResources.Wishes.First(wish => wish.Id == fulfilled.WishId).Cost);
+                    }
+                    break;
+                case BaseRequest.Types.Type.WISH_FAIL:
+                    WishFailRequest failed = request.GetExtension(WishFailRequest.Cmd);
+                    WishesOf(gameId).RemoveAll(wish => wish.UnitId == failed.UnitId && wish.StartTime == failed.StartTime);
+                    break;
+                case BaseRequest.Types.Type.DISENCHANT:
+                    Disenchant(castle, request.GetExtension(DisenchantRequest.Cmd));
+                    break;
+                case BaseRequest.Types.Type.APPLY_EQUIPMENT_VIEW:
+                    // The stored look goes on the unit's item of its kind in that slot.
+                    ApplyEquipmentViewRequest apply = request.GetExtension(ApplyEquipmentViewRequest.Cmd);
+                    if (castle.StoredItems.Any(stored => stored.Index == apply.EquipmentViewIndex && stored.Item.Type == ItemEntry.Types.Type.EQUIPMENT_VIEW_ITEM))
+                    {
+                        int viewId = Unstore(castle, apply.EquipmentViewIndex, 1).Item.GetExtension(EquipmentViewEntry.Ext).ViewId;
+                        ChangeSlot(castle, apply.UnitId, apply.EquipmentType, apply.UnitSlotIndex, entry => Changed(entry, "_viewId", viewId));
+                    }
+                    break;
+                case BaseRequest.Types.Type.REVERT_EQUIPMENT_VIEW_FROM_UNIT:
+                    // The look of the unit's item back in the storage.
+                    RevertEquipmentViewFromUnitRequest revert = request.GetExtension(RevertEquipmentViewFromUnitRequest.Cmd);
+                    ChangeSlot(castle, revert.UnitId, revert.EquipmentType, revert.UnitSlotIndex, entry =>
+                    {
+                        if (entry.HasViewId)
+                        {
+                            Store(castle, LookItem(entry.ViewId), 1);
+                        }
+                        return Changed(entry, "_viewId", null);
+                    });
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The unit's item of that kind in that slot changed as given.
+        /// </summary>
+        private static void ChangeSlot(NewLocation castle, int unitId, EquipmentType type, int slotIndex, Func<EquipmentEntry, EquipmentEntry> change)
+        {
+            Change(castle.Units, unit => unit.Id == unitId, unit => Changed(unit, "_slots", unit.SlotsList.Select(slot =>
+            {
+                Equipment equipment = GameResources.EquipmentOf(slot.Equipment.EquipmentId);
+                return equipment == null || equipment.Type != type || slot.Index != slotIndex ? slot
+                    : new UnitEquipmentSlot(change(slot.Equipment), slot.Index, slot.HasCount ? slot.Count : (int?) null);
+            }).ToList()));
+        }
+
+        /// <summary>
+        /// The mother's pregnancy, from her pairing with the man who works in her room (the living
+        /// room pairs its workers), else the castle's first man: a child of either sex (as the kind
+        /// of unit weighs them) and her potential, each stat the mean of its parents', due in
+        /// PregnancySeconds.
+        /// </summary>
+        private static UnitEntry.Types.PregnancyState Pregnancy(NewLocation castle, UnitEntry mother, int now)
+        {
+            List<UnitEntry> men = castle.Units.Where(unit => unit.Sex == Sex.MALE && Grown(unit, now)).ToList();
+            UnitEntry father = men.FirstOrDefault(man => mother.HasWorkingRoomId && man.HasWorkingRoomId && man.WorkingRoomId == mother.WorkingRoomId) ?? men.FirstOrDefault();
+            List<UnitStatValue> stats = mother.BaseStatsList.Select(stat =>
+            {
+                UnitStatValue his = father == null ? null : father.BaseStatsList.FirstOrDefault(each => each.Type == stat.Type);
+                return new UnitStatValue(stat.Type, his == null ? stat.Value : (float) Math.Round((stat.Value + his.Value) / 2));
+            }).ToList();
+            int weight = UnityEngine.Random.Range(0, GameResources.UnitKind.SexWeightsList.Sum(sex => sex.Weight));
+            Sex childSex = GameResources.UnitKind.SexWeightsList.First(candidate => (weight -= candidate.Weight) < 0).Sex;
+            return new UnitEntry.Types.PregnancyState(now, childSex, mother.PotentialId, GameResources.PregnancySeconds,
+                father == null ? null : new UnitEntry.Types.FatherInfo(father.Id, father.Name, father.BaseEquipmentsList.Select(equipment => equipment.EquipmentId).ToList()),
+                "Child of " + mother.Name, stats);
+        }
+
+        /// <summary>
+        /// The child a pregnancy brings: accepted into the castle, a child for ChildhoodSeconds,
+        /// with its stats (its health full) and the fists; its id after the castle's units'.
+        /// </summary>
+        private static UnitEntry NewChild(NewLocation castle, UnitEntry.Types.PregnancyState pregnancy, string name, int now)
+        {
+            List<UnitStatValue> stats = pregnancy.StatsList.ToList();
+            return new UnitEntry(castle.Units.Max(unit => unit.Id) + 1, pregnancy.Sex, true, name, pregnancy.PotentialId, stats,
+                new UnitEntry.Types.ChildState(now, GameResources.ChildhoodSeconds), null, null,
+                GameResources.WithFighterHealth(stats).Where(stat => stat.Type == UnitStat.HEALTH).ToList(), null,
+                new List<EquipmentEntry> { GameResources.EquipmentEntryOf(GameResources.Fists) });
+        }
+
+        private static bool Grown(UnitEntry unit, int now)
+        {
+            return !unit.HasChildState || unit.ChildState.StartTime + unit.ChildState.Duration <= now;
+        }
+
+        private List<WishEntry> WishesOf(int gameId)
+        {
+            lock (_wishes)
+            {
+                if (!_wishes.ContainsKey(gameId))
+                {
+                    _wishes[gameId] = new List<WishEntry>();
+                }
+                return _wishes[gameId];
+            }
+        }
+
+        /// <summary>
+        /// An idle castle none of whose wishes is open gets three: the grown units outside
+        /// the barracks first, then the barracks' from its last, wish for the cheap wish a long
+        /// while, for it a short while (left to fail), and for the dear wish a long while; a wish
+        /// brings happiness, a failed one costs it.
+        /// </summary>
+        private void NewWishes(int gameId, NewLocation castle, int now)
+        {
+            List<WishEntry> open = WishesOf(gameId);
+            open.RemoveAll(wish => wish.StartTime + wish.Duration <= now);
+            if (open.Count > 0)
+            {
+                return;
+            }
+            var barracks = new HashSet<int>(castle.Rooms.Where(room => SettingsRoom(room).Type == Room.Types.Type.BARRACKS).Select(room => room.Id));
+            List<UnitEntry> units = castle.Units.Where(unit => unit.Accepted && Grown(unit, now) && !unit.HasPregnancy)
+                .OrderBy(unit => unit.HasWorkingRoomId && barracks.Contains(unit.WorkingRoomId)).ThenByDescending(unit => unit.Id).Take(3).ToList();
+            var kinds = new[]
+            {
+                new { Wish = GameResources.CheapWishId, Seconds = GameResources.LongWishSeconds },
+                new { Wish = GameResources.CheapWishId, Seconds = GameResources.ShortWishSeconds },
+                new { Wish = GameResources.DearWishId, Seconds = GameResources.LongWishSeconds },
+            };
+            Func<int, Reward> happiness = delta => new Reward(Reward.Types.Type.HAPPINESS_REWARD).SetExtension(HappinessReward.Ext, new HappinessReward(delta, null));
+            open.AddRange(units.Select((unit, i) => new WishEntry(unit.Id, kinds[i].Wish, now, kinds[i].Seconds,
+                new List<Reward> { happiness(-GameResources.WishHappiness) }, new List<Reward> { happiness(GameResources.WishHappiness) })));
+            if (open.Count > 0)
+            {
+                Push(gameId, new BaseResponse(BaseResponse.Types.Type.NEW_WISHES, null, now).SetExtension(NewWishesResponse.Cmd, new NewWishesResponse(open.ToList())));
+            }
+        }
+
+        /// <summary>
+        /// A stored item or look disenchanted: taken from the storage; an item gives the craft
+        /// pieces of its rarity's disenchanting and, where it wears a look (its own or its
+        /// settings'), the look, as many as were disenchanted.
+        /// </summary>
+        private static void Disenchant(NewLocation castle, DisenchantRequest request)
+        {
+            int count = request.HasCount ? request.Count : 1;
+            if (!request.HasEquipment && !request.HasEquipmentView)
+            {
+                return;
+            }
+            Sh.ServerInteraction.StoredItem stored = Unstore(castle, request.StorageIndex, count);
+            Equipment equipment = request.HasEquipment ? GameResources.EquipmentOf(request.Equipment.EquipmentId) : null;
+            if (stored == null || equipment == null)
+            {
+                return;
+            }
+            foreach (PiecePack pack in GameResources.Disenchants.Where(disenchant => disenchant.Rarity == equipment.Rarity).SelectMany(disenchant => disenchant.PiecesList))
+            {
+                Store(castle, new ItemEntry(ItemEntry.Types.Type.CRAFT_PIECE_ITEM).SetExtension(CraftPieceEntry.Ext, new CraftPieceEntry(pack.CraftPieceId)), pack.Count * count);
+            }
+            EquipmentEntry entry = stored.Item.GetExtension(EquipmentEntry.Ext);
+            if (entry.HasViewId || equipment.HasViewId)
+            {
+                Store(castle, LookItem(entry.HasViewId ? entry.ViewId : equipment.ViewId), count);
+            }
+        }
+
+        /// <summary>
+        /// A stored look.
+        /// </summary>
+        private static ItemEntry LookItem(int viewId)
+        {
+            return new ItemEntry(ItemEntry.Types.Type.EQUIPMENT_VIEW_ITEM).SetExtension(EquipmentViewEntry.Ext, new EquipmentViewEntry(viewId));
         }
     }
 }
