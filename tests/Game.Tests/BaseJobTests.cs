@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
-using System.Text.RegularExpressions;
 using GameServer;
 using Sh;
 using Sh.Obstacles;
@@ -34,14 +32,6 @@ namespace Game.Tests
             _game = game;
         }
 
-        /// <summary>
-        /// Steps frames until the condition holds, for at most that many seconds.
-        /// </summary>
-        private void WaitFor(Func<bool> condition, int seconds)
-        {
-            Assert.True(_game.StepUntil(condition, Seconds(seconds)), "the game's exceptions: " + string.Join("\n", BootedGame.Exceptions.Distinct().Take(5)));
-        }
-
         private static BaseLocation Location
         {
             get { return Sh.Game.Instance.Location; }
@@ -58,15 +48,6 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Frames enough for that many seconds: the game's clock is the real one, a frame of the
-        /// booted game at least 10 ms of it.
-        /// </summary>
-        private static int Seconds(int seconds)
-        {
-            return seconds * 100;
-        }
-
-        /// <summary>
         /// A finger on the unit, held until the drag starts, moved to the world point and lifted
         /// there: the location's touch handler gets the press, the moves and the release.
         /// </summary>
@@ -76,7 +57,7 @@ namespace Game.Tests
             Vector2 from = camera.WorldToScreenPoint(unit.GetSkeletonFollower().position), target = camera.WorldToScreenPoint(to);
             EngineHost.Press(0, from);
             Sh.Game.Instance.TouchHandler.OnPointerDown(new PointerEventData(EventSystem.current) { position = from });
-            WaitFor(() => Location.GetState() is Sh.LocationState.MainStateDragUnit, 2);
+            _game.WaitFor(() => Location.GetState() is Sh.LocationState.MainStateDragUnit, 2);
             foreach (Vector2 position in new[] { Vector2.Lerp(from, target, 0.5f), target })
             {
                 EngineHost.Press(0, position);
@@ -96,39 +77,6 @@ namespace Game.Tests
             _game.BackToCastle(3);
             GuiFactory.ShowRoomUpgradeDialog(room).GetComponentInChildren<UpgradeRoomComponent>(true).OnUpgradeClick();
             _game.Step(10);
-        }
-
-        /// <summary>
-        /// The game's log of this session since the mark, as its error handler keeps it (requests
-        /// sent, answers handled), over the files it has begun since.
-        /// </summary>
-        private static string LogSince(string mark)
-        {
-            Type handler = typeof(Main).Assembly.GetType("Sh.ErrorHandler");
-            object instance = handler.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
-            object flusher = BootedGame.Field<object>(instance, "_fileLogFlusher");
-            string log = (string) flusher.GetType().GetMethod("GetFullSessionsLog").Invoke(flusher, null);
-            return log.Substring(log.LastIndexOf(mark, StringComparison.Ordinal));
-        }
-
-        private static int _marks;
-
-        /// <summary>
-        /// A mark written into the game's log now.
-        /// </summary>
-        private static string Mark()
-        {
-            string mark = "test mark " + ++_marks;
-            Debug.Log(mark);
-            return mark;
-        }
-
-        /// <summary>
-        /// How many requests of the type the game has sent since the mark.
-        /// </summary>
-        private static int SentSince(string mark, string requestType)
-        {
-            return Regex.Matches(LogSince(mark), "type: " + requestType + @"\s+number").Count;
         }
 
         /// <summary>
@@ -154,12 +102,12 @@ namespace Game.Tests
             RoomBase storage = RoomOf(RoomType.STORAGE);
             RoomBase barracks = RoomOf(RoomType.BARRACKS);
             int gold = Gold;
-            string mark = Mark();
+            string mark = BootedGame.Mark();
 
             Upgrade(storage);
             Assert.Equal(2, storage.Room.Grade);
             Assert.Equal(gold - GameResources.StorageUpgradeGold, Gold);
-            WaitFor(() => SentSince(mark, "UPGRADE_ROOM") == 1, 5);
+            _game.WaitFor(() => BootedGame.SentSince(mark, "UPGRADE_ROOM").Count == 1, 5);
 
             Upgrade(barracks);
             Assert.Equal(1, barracks.Room.Grade);
@@ -167,7 +115,7 @@ namespace Game.Tests
             Assert.Equal(gold - GameResources.StorageUpgradeGold, Gold);
             Assert.True(Main.Instance.GuiManager.HasDialog<BuyForResourceDialog>());
             _game.Step(30);
-            Assert.Equal(1, SentSince(mark, "UPGRADE_ROOM"));
+            Assert.Single(BootedGame.SentSince(mark, "UPGRADE_ROOM"));
             _game.BackToCastle(3);
         }
 
@@ -176,7 +124,7 @@ namespace Game.Tests
         {
             _game.BackToCastle(3);
             int rooms = Location.Rooms.Count();
-            string mark = Mark();
+            string mark = BootedGame.Mark();
             // The shop card's click.
             RoomGoodEntity good = DataHelper.Shop.GetAllGoods().OfType<RoomGoodEntity>().First();
             good.TryPurchase();
@@ -197,8 +145,8 @@ namespace Game.Tests
             Assert.Equal(rooms + 1, Location.Rooms.Count());
             Assert.Equal(spot, hospital.transform.position);
             Assert.True(hospital.IsUnderConstruction());
-            WaitFor(() => SentSince(mark, "BUY_ROOM") == 1, 5);
-            WaitFor(() => !hospital.IsUnderConstruction(), GameResources.HospitalBuildTime + 5);
+            _game.WaitFor(() => BootedGame.SentSince(mark, "BUY_ROOM").Count == 1, 5);
+            _game.WaitFor(() => !hospital.IsUnderConstruction(), GameResources.HospitalBuildTime + 5);
             _game.BackToCastle(3);
         }
 
@@ -250,13 +198,13 @@ namespace Game.Tests
                 .Select(room => room.Room.Id + " g" + room.Room.Grade + " s" + room.Room.StackSize + " at " + room.transform.position).OrderBy(line => line));
             string copiesLayout = layout(Location.Rooms.GetFakeRooms());
 
-            string mark = Mark();
+            string mark = BootedGame.Mark();
             editor.Apply();
             Assert.False(editor.IsActive);
             Assert.Equal(spot, workshop.transform.position);
             Assert.Equal(copiesLayout, layout(Location.Rooms));
-            WaitFor(() => SentSince(mark, "APPLY_EDITOR_CHANGES") == 1, 5);
-            string request = LogSince(mark);
+            _game.WaitFor(() => BootedGame.SentSince(mark, "APPLY_EDITOR_CHANGES").Count == 1, 5);
+            string request = BootedGame.LogSince(mark);
             Assert.Matches(@"\bstack \{", request);
             Assert.Matches(@"\bunstack \{", request);
             _game.BackToCastle(3);
@@ -277,32 +225,32 @@ namespace Game.Tests
             RoomBase living = RoomOf(RoomType.LIVING_ROOM);
             int units = Location.Units.Count();
             Upgrade(living);
-            WaitFor(() => Location.Units.Count() > units, 20);
+            _game.WaitFor(() => Location.Units.Count() > units, 20);
             Unit settler = Location.Units.First(unit => unit.InQueue);
 
             // Dragged from the gate into the training room, where it trains.
             RoomBase training = RoomOf(RoomType.TRAINING);
-            string mark = Mark();
+            string mark = BootedGame.Mark();
             Drag(settler, training.GetCenter());
             Assert.True(settler != null && !settler.InQueue);
             Assert.Contains(settler, training.GetWorkers());
-            WaitFor(() => SentSince(mark, "MOVE_UNIT_TO_ROOM") == 1, 5);
-            WaitFor(() => settler.GetComponent<global::Units.TrainingCompleteComponent>() != null, GameResources.TrainSeconds + 5);
+            _game.WaitFor(() => BootedGame.SentSince(mark, "MOVE_UNIT_TO_ROOM").Count == 1, 5);
+            _game.WaitFor(() => settler.GetComponent<global::Units.TrainingCompleteComponent>() != null, GameResources.TrainSeconds + 5);
             int fighter = settler.GetStats().GetBase(UnitStat.FIGHTER).RoundedInt();
-            mark = Mark();
+            mark = BootedGame.Mark();
             _game.Tap(settler.GetSkeletonFollower().position);
             Assert.Equal(fighter + 1, settler.GetStats().GetBase(UnitStat.FIGHTER).RoundedInt());
-            WaitFor(() => SentSince(mark, "TRAINING_COMPLETE") == 1, 5);
+            _game.WaitFor(() => BootedGame.SentSince(mark, "TRAINING_COMPLETE").Count == 1, 5);
 
             // The production room's gold, collected with a tap on the room.
             _game.BackToCastle(3);
             RoomBase production = RoomOf(RoomType.PRODUCTION);
-            WaitFor(() => production.GetResourceProducer().IsReadyToCollect(), GameResources.ProductionInterval + 5);
+            _game.WaitFor(() => production.GetResourceProducer().IsReadyToCollect(), GameResources.ProductionInterval + 5);
             int gold = Gold;
-            mark = Mark();
+            mark = BootedGame.Mark();
             _game.Tap(production.GetCenter());
             Assert.True(Gold > gold);
-            WaitFor(() => SentSince(mark, "COLLECT_RESOURCES") == 1, 5);
+            _game.WaitFor(() => BootedGame.SentSince(mark, "COLLECT_RESOURCES").Count == 1, 5);
             _game.BackToCastle(3);
         }
 
@@ -314,11 +262,11 @@ namespace Game.Tests
             Unit unit = RoomOf(RoomType.BARRACKS).GetWorkers().First();
             var sword = Location.Storage.Equipments.First(equipment => equipment.Description.Type == EquipmentType.WEAPON_EQUIPMENT);
             int swords = Location.Storage.Equipments.Count(equipment => equipment.Description.Id == sword.Description.Id);
-            string mark = Mark();
+            string mark = BootedGame.Mark();
             MoveEquipmentToUnitOperator.Perform(unit, sword, 1);
             Assert.NotNull(unit.GetEquipmentContainer().FindEquipment(EquipmentType.WEAPON_EQUIPMENT));
             Assert.Equal(swords - 1, Location.Storage.Equipments.Count(equipment => equipment.Description.Id == sword.Description.Id));
-            WaitFor(() => SentSince(mark, "EQUIP_UNIT") == 1, 5);
+            _game.WaitFor(() => BootedGame.SentSince(mark, "EQUIP_UNIT").Count == 1, 5);
 
             // The workshop crafts a sword: started from its dialog, collected with a tap on it.
             RoomBase workshop = RoomOf(RoomType.WORKSHOP);
@@ -329,9 +277,9 @@ namespace Game.Tests
             Assert.True(holder.IsCraftPerformed());
             Assert.Equal(gold - element.CraftResources.ValuesList[0].Value, Gold);
             _game.BackToCastle(3);
-            WaitFor(holder.CanCollectCraft, GameResources.CraftSeconds + 5);
+            _game.WaitFor(holder.CanCollectCraft, GameResources.CraftSeconds + 5);
             _game.Tap(workshop.GetCenter());
-            WaitFor(() => !holder.HasActiveCraftElement(), 5);
+            _game.WaitFor(() => !holder.HasActiveCraftElement(), 5);
             Assert.Equal(swords, Location.Storage.Equipments.Count(equipment => equipment.Description.Id == sword.Description.Id));
             _game.BackToCastle(3);
         }
@@ -354,7 +302,7 @@ namespace Game.Tests
             {
                 Upgrade(throne);
             }
-            WaitFor(() => Location.Heroes.HasHero(), 5);
+            _game.WaitFor(() => Location.Heroes.HasHero(), 5);
 
             // A tap where the hero walks opens its dialog.
             _game.BackToCastle(3);
@@ -372,18 +320,18 @@ namespace Game.Tests
             Func<int> tokens = () => Location.OurResources.Current[ResourceType.HERO_TOKEN_WARRIOR];
             int level = relic.GetCurrentLevel(), before = tokens();
             Assert.True(before >= GameResources.RelicUpgradeTokens);
-            string mark = Mark();
+            string mark = BootedGame.Mark();
             page.OnUpgradeClick();
             Assert.Equal(level + 1, relic.GetCurrentLevel());
             Assert.Equal(before - GameResources.RelicUpgradeTokens, tokens());
-            WaitFor(() => SentSince(mark, "UPGRADE_CONSTELLATION_ITEM") == 1, 5);
+            _game.WaitFor(() => BootedGame.SentSince(mark, "UPGRADE_CONSTELLATION_ITEM").Count == 1, 5);
             Assert.True(tokens() < relic.GetUpgradePrice()[ResourceType.HERO_TOKEN_WARRIOR]);
             page.OnUpgradeClick();
             Assert.Equal(level + 1, relic.GetCurrentLevel());
             // The message shows once those before it have.
-            WaitFor(() => BootedGame.Messages().Contains("LID.Hero.NotEnoughTokens.Warrior"), 5);
+            _game.WaitFor(() => BootedGame.Messages().Contains("LID.Hero.NotEnoughTokens.Warrior"), 5);
             _game.Step(30);
-            Assert.Equal(1, SentSince(mark, "UPGRADE_CONSTELLATION_ITEM"));
+            Assert.Single(BootedGame.SentSince(mark, "UPGRADE_CONSTELLATION_ITEM"));
             _game.BackToCastle(3);
         }
 
@@ -399,7 +347,7 @@ namespace Game.Tests
             {
                 Upgrade(throne);
             }
-            WaitFor(() => StartedTutorials().Contains(3), 10);
+            _game.WaitFor(() => StartedTutorials().Contains(3), 10);
             _game.BackToCastle(3);
         }
 
@@ -409,16 +357,16 @@ namespace Game.Tests
             _game.BackToCastle(3);
             ObstacleBase obstacle = Location.Obstacles.GetAllObstacles().First();
             int count = Location.Obstacles.GetAllObstacles().Count, gold = Gold;
-            string mark = Mark();
+            string mark = BootedGame.Mark();
             // The selected obstacle's remove button.
             new ObstacleWorkHelper(obstacle.gameObject).RemoveObstacle();
             Assert.Equal(gold - obstacle.Obstacle.RemovePrice.ValuesList[0].Value, Gold);
-            WaitFor(() => SentSince(mark, "REMOVE_OBSTACLE") == 1, 5);
-            WaitFor(() => obstacle.GetComponent<RemoveStateHolder>().IsReadyToRemove(), obstacle.Obstacle.RemoveTime + 5);
-            mark = Mark();
+            _game.WaitFor(() => BootedGame.SentSince(mark, "REMOVE_OBSTACLE").Count == 1, 5);
+            _game.WaitFor(() => obstacle.GetComponent<RemoveStateHolder>().IsReadyToRemove(), obstacle.Obstacle.RemoveTime + 5);
+            mark = BootedGame.Mark();
             _game.Tap(obstacle.GetCenter());
             Assert.Equal(count - 1, Location.Obstacles.GetAllObstacles().Count);
-            WaitFor(() => SentSince(mark, "REMOVING_OBSTACLE_COMPLETE") == 1, 5);
+            _game.WaitFor(() => BootedGame.SentSince(mark, "REMOVING_OBSTACLE_COMPLETE").Count == 1, 5);
             _game.BackToCastle(3);
         }
     }

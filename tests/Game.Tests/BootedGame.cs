@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using GameServer;
 using UnityEngine;
 using Xunit;
@@ -102,11 +103,63 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A private field of the target, declared by the target's own type.
+        /// A field of the target, declared by its type or a base type.
         /// </summary>
         public static T Field<T>(object target, string name)
         {
-            return (T) target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (field != null)
+                {
+                    return (T) field.GetValue(target);
+                }
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// Steps frames until the condition holds, for at most that many seconds (a frame of the
+        /// booted game takes at least 10 ms of the game's real clock); else fails, naming what was
+        /// awaited and the game's first exceptions.
+        /// </summary>
+        public void WaitFor(Func<bool> condition, int seconds, string what = "the condition")
+        {
+            Assert.True(StepUntil(condition, seconds * 100), what + "; the game's exceptions: " + string.Join("\n", Exceptions.Distinct().Take(5)));
+        }
+
+        private static int _marks;
+
+        /// <summary>
+        /// A mark written into the game's log now (ended, so that no mark is the start of another).
+        /// </summary>
+        public static string Mark()
+        {
+            string mark = "test mark " + ++_marks + ";";
+            Debug.Log(mark);
+            return mark;
+        }
+
+        /// <summary>
+        /// The game's log of this session since the mark, as its error handler keeps it (requests
+        /// sent, answers handled), over the files it has begun since.
+        /// </summary>
+        public static string LogSince(string mark)
+        {
+            object handler = typeof(Sh.Main).Assembly.GetType("Sh.ErrorHandler").GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            object flusher = Field<object>(handler, "_fileLogFlusher");
+            string log = (string) flusher.GetType().GetMethod("GetFullSessionsLog").Invoke(flusher, null);
+            return log.Substring(log.LastIndexOf(mark, StringComparison.Ordinal));
+        }
+
+        /// <summary>
+        /// The requests of the type that the game has sent since the mark, as its log holds them (a
+        /// request's text runs to the next request: a pack's commands span lines).
+        /// </summary>
+        public static List<string> SentSince(string mark, string requestType)
+        {
+            return Regex.Matches(LogSince(mark), "type: " + requestType + @"\s+number.*?(?=type: [A-Z_]+\s+number|$)", RegexOptions.Singleline)
+                .Cast<Match>().Select(match => match.Value).ToList();
         }
 
         /// <summary>

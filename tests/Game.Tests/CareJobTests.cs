@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using System.Text.RegularExpressions;
 using GameServer;
 using Sh;
 using Sh.Rooms;
@@ -39,60 +37,13 @@ namespace Game.Tests
             get { return Sh.Game.Instance.Location; }
         }
 
-        private void WaitFor(Func<bool> condition, int seconds, string what)
-        {
-            // A frame of the booted game takes at least 10 ms of the game's real clock.
-            Assert.True(_game.StepUntil(condition, seconds * 100), what + "; the game's exceptions: " + string.Join("\n", BootedGame.Exceptions.Distinct().Take(3)));
-        }
-
-        /// <summary>
-        /// A field of the target, declared by its type or a base type.
-        /// </summary>
-        private static T Member<T>(object target, string name)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (field != null)
-                {
-                    return (T) field.GetValue(target);
-                }
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
-        }
-
-        private static int _marks;
-
-        /// <summary>
-        /// A mark written into the game's log now.
-        /// </summary>
-        private static string Mark()
-        {
-            string mark = "care test mark " + ++_marks;
-            Debug.Log(mark);
-            return mark;
-        }
-
-        /// <summary>
-        /// The requests of the type that the game has sent since the mark, as its log holds them.
-        /// </summary>
-        private static List<string> SentSince(string mark, string requestType)
-        {
-            object handler = typeof(Main).Assembly.GetType("Sh.ErrorHandler").GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
-            object flusher = Member<object>(handler, "_fileLogFlusher");
-            string log = (string) flusher.GetType().GetMethod("GetFullSessionsLog").Invoke(flusher, null);
-            // A request's text runs to the next request (a pack's commands span lines).
-            return Regex.Matches(log.Substring(log.LastIndexOf(mark, StringComparison.Ordinal)), "type: " + requestType + @"\s+number.*?(?=type: [A-Z_]+\s+number|$)", RegexOptions.Singleline)
-                .Cast<Match>().Select(match => match.Value).ToList();
-        }
-
         /// <summary>
         /// Waits for the game to have sent one request of the type since the mark (requests go in
         /// packs, a moment later).
         /// </summary>
         private void WaitForOneSent(string mark, string requestType, Func<string, bool> which = null)
         {
-            WaitFor(() => SentSince(mark, requestType).Count(which ?? (request => true)) == 1, 5, "one " + requestType + " sent");
+            _game.WaitFor(() => BootedGame.SentSince(mark, requestType).Count(which ?? (request => true)) == 1, 5, "one " + requestType + " sent");
         }
 
         /// <summary>
@@ -190,11 +141,11 @@ namespace Game.Tests
                 _game.Tap(spot + new Vector3(good.GetRoom().CellSize * good.GetRoom().StackSize, 1f));
                 hospital = Location.Rooms.First(room => room.Room.Type == RoomType.HOSPITAL);
             }
-            WaitFor(() => !hospital.IsUnderConstruction(), GameResources.HospitalBuildTime + 5, "the hospital built");
+            _game.WaitFor(() => !hospital.IsUnderConstruction(), GameResources.HospitalBuildTime + 5, "the hospital built");
             // Its info: a slot for each of its places (the dialog reads its heal settings).
             Sh.UI.GuiFactory.ShowRoomInfoDialog(hospital);
             _game.Step(5);
-            Assert.Equal(hospital.Room.MaxWorkers, Member<System.Collections.IDictionary>(BootedGame.Dialog<Scripts.UnityUI.Dialogs.HospitalRoomInfoDialog>(), "_slots").Count);
+            Assert.Equal(hospital.Room.MaxWorkers, BootedGame.Field<System.Collections.IDictionary>(BootedGame.Dialog<Scripts.UnityUI.Dialogs.HospitalRoomInfoDialog>(), "_slots").Count);
             _game.BackToCastle();
 
             // Two grown units in the barracks lose the strong point: they come home wounded.
@@ -209,30 +160,30 @@ namespace Game.Tests
             List<int> squad = barracks.GetWorkers().Select(unit => unit.Id).ToList();
             Attack(GameResources.StrongPointId);
             AnswerWarningsYes();
-            WaitFor(() => Main.Instance.ScreenManager.IsCurrentScreen<Sh.UnityUI.Screens.BattleEndScreen>(), 120, "the battle's end");
+            _game.WaitFor(() => Main.Instance.ScreenManager.IsCurrentScreen<Sh.UnityUI.Screens.BattleEndScreen>(), 120, "the battle's end");
             Main.Instance.ScreenManager.GetScreen<Sh.UnityUI.Screens.BattleEndScreen>().BackClicked();
-            WaitFor(() => !Main.Instance.BattleState.IsInBattle() && Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 120, "back in the castle");
+            _game.WaitFor(() => !Main.Instance.BattleState.IsInBattle() && Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 120, "back in the castle");
             _game.BackToCastle();
             List<Unit> wounded = squad.Select(id => Location.Units.GetUnitById(id)).Where(unit => unit != null && unit.GetStats().Helper().IsDamaged()).ToList();
             Assert.NotEmpty(wounded);
 
             // The mistake: the weak point attacked with the wounded: the game warns, No: nothing sent.
-            string mark = Mark();
+            string mark = BootedGame.Mark();
             Attack(GameResources.WeakPointId);
             string unhealthy = Localization.Get("LID.TravelInfoDialog.Units.Unhealthy");
             var warning = BootedGame.Dialog<SimpleDialog>();
-            if (warning != null && Member<Text>(warning, "_infoText").text != unhealthy)
+            if (warning != null && BootedGame.Field<Text>(warning, "_infoText").text != unhealthy)
             {
                 // A squad short of the barracks' places: yes.
                 warning.OnYesButton();
                 _game.StepUntil(() => BootedGame.Dialog<SimpleDialog>() != null, 2);
                 warning = BootedGame.Dialog<SimpleDialog>();
             }
-            Assert.Equal(unhealthy, Member<Text>(warning, "_infoText").text);
+            Assert.Equal(unhealthy, BootedGame.Field<Text>(warning, "_infoText").text);
             warning.OnNoButton();
             _game.Step(10);
             Assert.False(Main.Instance.BattleState.IsInBattle());
-            Assert.Empty(SentSince(mark, "ATTACK_PVE_POINT"));
+            Assert.Empty(BootedGame.SentSince(mark, "ATTACK_PVE_POINT"));
             _game.BackToCastle();
 
             // The wounded dragged into the hospital (the castle's, loaded anew after the battle),
@@ -244,7 +195,7 @@ namespace Game.Tests
                 Drag(unit, hospital.GetCenter());
                 Assert.Contains(unit, hospital.GetWorkers());
             }
-            WaitFor(() => wounded.All(unit => !unit.GetStats().Helper().IsDamaged()), 20, "the wounded healed");
+            _game.WaitFor(() => wounded.All(unit => !unit.GetStats().Helper().IsDamaged()), 20, "the wounded healed");
             DragBack(rooms);
         }
 
@@ -260,7 +211,7 @@ namespace Game.Tests
             Dictionary<Unit, RoomBase> rooms = RoomsOf(men.Concat(new[] { woman }));
 
             // The mistake: two men dragged into the living room make no pair; nothing of breeding is sent.
-            string mark = Mark();
+            string mark = BootedGame.Mark();
             foreach (Unit man in men)
             {
                 Drag(man, living.GetCenter());
@@ -268,19 +219,19 @@ namespace Game.Tests
             _game.Step(30);
             Assert.All(men, man => Assert.Contains(man, living.GetWorkers()));
             Assert.Empty(holder.GetBreedersPairs());
-            Assert.Empty(SentSince(mark, "PREGNANCY_STATUS"));
+            Assert.Empty(BootedGame.SentSince(mark, "PREGNANCY_STATUS"));
 
             // A woman dragged in: she and a man pair, breed and she is pregnant, as the server's
             // answer times it; her birth bubble tapped: the child the server sends is born.
             Drag(woman, living.GetCenter());
-            WaitFor(woman.IsPregnant, 15, "the pair's pregnancy");
+            _game.WaitFor(woman.IsPregnant, 15, "the pair's pregnancy");
             PregnancyComponent pregnancy = woman.GetPregnancy();
-            WaitFor(pregnancy.HasClickActivity, GameResources.PregnancySeconds + 10, "the birth bubble");
+            _game.WaitFor(pregnancy.HasClickActivity, GameResources.PregnancySeconds + 10, "the birth bubble");
             int units = Location.Units.Count();
-            mark = Mark();
+            mark = BootedGame.Mark();
             pregnancy.RealizeClickActivity();
             Assert.NotNull(BootedGame.Dialog<ChildBornDialog>());
-            WaitFor(() => Location.Units.Count() == units + 1, 5, "the newborn");
+            _game.WaitFor(() => Location.Units.Count() == units + 1, 5, "the newborn");
             Assert.True(Location.Units.OrderBy(unit => unit.Id).Last().IsChild());
             WaitForOneSent(mark, "EXTRACT_CHILD");
             _game.BackToCastle();
@@ -306,7 +257,7 @@ namespace Game.Tests
                 var offer = BootedGame.Dialog<BuyWorkerDialog>();
                 Assert.NotNull(offer);
                 int workers = Location.WorkersCount, diamonds = Diamonds, price = DataHelper.GetPriceForBuyWorker(workers);
-                string mark = Mark();
+                string mark = BootedGame.Mark();
                 offer.OnBuyButtonClicked();
                 _game.Step(10);
                 refused = price > diamonds;
@@ -314,7 +265,7 @@ namespace Game.Tests
                 Assert.Equal(refused ? diamonds : diamonds - price, Diamonds);
                 if (refused)
                 {
-                    Assert.Empty(SentSince(mark, "BUY_WORKER"));
+                    Assert.Empty(BootedGame.SentSince(mark, "BUY_WORKER"));
                 }
                 else
                 {
@@ -330,21 +281,21 @@ namespace Game.Tests
             Unit unit = Location.Units.First(each => !each.InQueue && !each.IsChild());
             foreach (string name in new[] { "Sir " + unit.UnitName, "   " })
             {
-                string before = unit.UnitName, mark = Mark();
+                string before = unit.UnitName, mark = BootedGame.Mark();
                 var dialog = Main.Instance.GuiManager.ShowDialog<UnitInfoDialog>();
                 dialog.Init(unit);
                 _game.Step(5);
                 dialog.OnShowUnitInfoTooltip();
                 _game.Step(5);
                 UnityEngine.Object.FindObjectsOfType(typeof(UnitInfoTooltip), false).Cast<UnitInfoTooltip>().Last().OnClickChangeName();
-                Member<InputField>(dialog, "_unitName").text = name;
+                BootedGame.Field<InputField>(dialog, "_unitName").text = name;
                 dialog.OnUnitNameSubmitted();
                 _game.Step(10);
                 bool empty = name.Trim().Length == 0;
                 Assert.Equal(empty ? before : name, unit.UnitName);
                 if (empty)
                 {
-                    Assert.Empty(SentSince(mark, "SET_UNIT_NAME"));
+                    Assert.Empty(BootedGame.SentSince(mark, "SET_UNIT_NAME"));
                     Assert.Contains("LID.UnitName.CharactersLimit", BootedGame.Messages());
                 }
                 else
@@ -359,40 +310,39 @@ namespace Game.Tests
         public void AnIdleCastlesUnitsWish_APaidWishIsFulfilled_AnUnpaidOneRefused_OneRunsOut()
         {
             _game.BackToCastle();
-            Func<WishComponent, int> left = wish => Member<Sh.ServerInteraction.WishEntry>(wish, "_wishEntry").StartTime + Member<Sh.ServerInteraction.WishEntry>(wish, "_wishEntry").Duration - GameTime.ServerTime;
-            Func<WishComponent, bool> payable = wish => Location.OurResources.HasEnoughResources(ResourcesCollection.CreateFromData(Member<Wish>(wish, "_wish").Cost));
+            Func<WishComponent, int> left = wish => BootedGame.Field<Sh.ServerInteraction.WishEntry>(wish, "_wishEntry").StartTime + BootedGame.Field<Sh.ServerInteraction.WishEntry>(wish, "_wishEntry").Duration - GameTime.ServerTime;
+            Func<WishComponent, bool> payable = wish => Location.OurResources.HasEnoughResources(ResourcesCollection.CreateFromData(BootedGame.Field<Wish>(wish, "_wish").Cost));
             Func<List<WishComponent>> wishes = () => Location.Units.Select(unit => unit.GetComponent<WishComponent>()).Where(wish => wish != null && !wish.IsDestroyed() && left(wish) > 5).ToList();
             // The castle left idle: the server's wishes come once the player has done nothing for
             // a while (a new round once the last is over).
             Assert.True(_game.StepUntil(() => wishes().Any(payable) && wishes().Any(wish => !payable(wish)), 18000), "a wish the player can pay and one he cannot: wishes "
-                + string.Join(", ", Location.Units.Where(unit => unit.GetComponent<WishComponent>() != null).Select(unit => unit.Id + ": " + Member<Wish>(unit.GetComponent<WishComponent>(), "_wish").Id
+                + string.Join(", ", Location.Units.Where(unit => unit.GetComponent<WishComponent>() != null).Select(unit => unit.Id + ": " + BootedGame.Field<Wish>(unit.GetComponent<WishComponent>(), "_wish").Id
                     + " " + left(unit.GetComponent<WishComponent>()) + " s left")) + "; gold " + Location.OurResources.Current[ResourceType.GOLD]
                 + "; active " + Main.Instance.Session.Wishes.GetActiveWishes().Count + "; units " + string.Join(", ", Location.Units.Select(unit => unit.Id + (unit.InQueue ? " queued" : ""))));
             WishComponent paid = wishes().Where(payable).OrderBy(left).Last(), unpaid = wishes().First(wish => !payable(wish));
 
             // The paid wish's bubble tapped: its cost paid, the server told.
             int gold = Location.OurResources.Current[ResourceType.GOLD];
-            string mark = Mark();
-            Member<Sh.UnityUI.LocationObjectsElements.UnitPhrase>(paid, "_phrase").Bubble.OnClick();
+            string mark = BootedGame.Mark();
+            BootedGame.Field<Sh.UnityUI.LocationObjectsElements.UnitPhrase>(paid, "_phrase").Bubble.OnClick();
             _game.Step(10);
             Assert.True(paid == null || paid.IsDestroyed());
             Assert.Equal(gold - GameResources.WishGold, Location.OurResources.Current[ResourceType.GOLD]);
             WaitForOneSent(mark, "WISH_SUCCESS");
 
             // The mistake: the bubble of a wish the player cannot pay: the game's dialog, nothing sent.
-            mark = Mark();
-            Member<Sh.UnityUI.LocationObjectsElements.UnitPhrase>(unpaid, "_phrase").Bubble.OnClick();
+            mark = BootedGame.Mark();
+            BootedGame.Field<Sh.UnityUI.LocationObjectsElements.UnitPhrase>(unpaid, "_phrase").Bubble.OnClick();
             _game.Step(10);
             Assert.NotNull(BootedGame.Dialog<SimpleDialog>());
             Assert.False(unpaid.IsDestroyed());
-            Assert.Empty(SentSince(mark, "WISH_SUCCESS"));
+            Assert.Empty(BootedGame.SentSince(mark, "WISH_SUCCESS"));
             _game.BackToCastle();
 
-            // The wishes left to run out fail (none is left over the units for the tests after).
+            // A wish left to run out fails.
             int frame = 0;
             bool failed = false;
-            WaitFor(() => failed |= ++frame % 30 == 0 && SentSince(mark, "WISH_FAIL").Count > 0, GameResources.LongWishSeconds + 5, "a failed wish");
-            WaitFor(() => !Location.Units.Any(unit => unit.GetComponent<WishComponent>() != null), GameResources.LongWishSeconds + 5, "the wishes over");
+            _game.WaitFor(() => failed |= ++frame % 30 == 0 && BootedGame.SentSince(mark, "WISH_FAIL").Count > 0, GameResources.LongWishSeconds + 5, "a failed wish");
         }
 
         /// <summary>
@@ -405,7 +355,7 @@ namespace Game.Tests
             Sh.Game.Instance.GetMainScreen().GetContextButton(ButtonType.Storage).Value.button.OnPointerClick(null);
             _game.Step(5);
             var storage = BootedGame.Dialog<StorageDialog>();
-            Member<IDictionary<int, PageControlTab>>(storage.GetComponentsInChildren<InventoryPageControl>(true).First(), "tabs").Values
+            BootedGame.Field<IDictionary<int, PageControlTab>>(storage.GetComponentsInChildren<InventoryPageControl>(true).First(), "tabs").Values
                 .First(each => Equals(each.GetIdentifierData(), tab)).OnClick();
             _game.Step(5);
             // The list scrolled to the item (its view holds as many cells as fit).
@@ -431,9 +381,9 @@ namespace Game.Tests
             StoredEquipment shield = Location.Storage.Equipments.First(item => item.Description.Type == EquipmentType.ARMOR_EQUIPMENT);
             int shields = Stored<StoredEquipment>(item => item.GetItemId() == shield.GetItemId()), pieces = Stored<StoredCraftPiece>(piece => true);
             TapStored(shield, InventoryPageControl.InventoryTab.Armor);
-            EquipmentInfo info = Member<EquipmentInfo>(BootedGame.Dialog<ItemsInfoDialog>(), "_mainInfo");
-            Assert.True(Member<Button>(info.ButtonsView, "_disenchantItemButton").gameObject.activeInHierarchy);
-            string mark = Mark();
+            EquipmentInfo info = BootedGame.Field<EquipmentInfo>(BootedGame.Dialog<ItemsInfoDialog>(), "_mainInfo");
+            Assert.True(BootedGame.Field<Button>(info.ButtonsView, "_disenchantItemButton").gameObject.activeInHierarchy);
+            string mark = BootedGame.Mark();
             info.OnDisenchantClicked();
             _game.Step(5);
             BootedGame.Dialog<SimpleDialog>().OnYesButton();
@@ -444,12 +394,12 @@ namespace Game.Tests
 
             // The mistake: a stored look's "use" with no unit chosen: the game's message, nothing sent.
             TapStored(Location.Storage.EquipmentViews.First(), InventoryPageControl.InventoryTab.CraftPiece);
-            mark = Mark();
+            mark = BootedGame.Mark();
             BootedGame.Dialog<EquipmentViewInfoDialog>().OnUseClicked();
             _game.Step(10);
             Assert.Contains("LID.EquipmentView.SelectUnit", BootedGame.Messages());
             Assert.Null(BootedGame.Dialog<ConfirmEquipmentViewDialog>());
-            Assert.Empty(SentSince(mark, "APPLY_EQUIPMENT_VIEW"));
+            Assert.Empty(BootedGame.SentSince(mark, "APPLY_EQUIPMENT_VIEW"));
             _game.BackToCastle();
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using GameServer;
 using Sh;
 using Sh.Rooms;
@@ -53,48 +52,6 @@ namespace Game.Tests
         private static int Gold
         {
             get { return Location.OurResources.Current[ResourceType.GOLD]; }
-        }
-
-        private void WaitFor(Func<bool> condition, int seconds, string what)
-        {
-            Assert.True(_game.StepUntil(condition, seconds * 100), what + "; the game's exceptions: " + string.Join("\n", BootedGame.Exceptions.Distinct().Take(3)));
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (field != null)
-                {
-                    return (T) field.GetValue(owner);
-                }
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        private static int _marks;
-
-        /// <summary>
-        /// A mark written into the game's log now.
-        /// </summary>
-        private static string Mark()
-        {
-            string mark = "items test mark " + ++_marks;
-            Debug.Log(mark);
-            return mark;
-        }
-
-        /// <summary>
-        /// How many requests of the type the game has sent since the mark (its session log).
-        /// </summary>
-        private static int SentSince(string mark, string requestType)
-        {
-            Type handler = typeof(Main).Assembly.GetType("Sh.ErrorHandler");
-            object instance = handler.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
-            object flusher = BootedGame.Field<object>(instance, "_fileLogFlusher");
-            string log = (string) flusher.GetType().GetMethod("GetFullSessionsLog").Invoke(flusher, null);
-            return Regex.Matches(log.Substring(log.LastIndexOf(mark, StringComparison.Ordinal)), "type: " + requestType + @"\s+number").Count;
         }
 
         private static RoomBase RoomOf(RoomType type)
@@ -152,7 +109,7 @@ namespace Game.Tests
             _game.BackToCastle(3);
             Main.Instance.SceneController.Reload(ReloadReason.FromPause);
             _game.Step(5);
-            WaitFor(() => Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 60, "the castle reloaded");
+            _game.WaitFor(() => Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 60, "the castle reloaded");
             _game.BackToCastle(10);
         }
 
@@ -160,7 +117,7 @@ namespace Game.Tests
 
         private static GemDragItemData DataOf(GemDragItem item)
         {
-            var view = Field<GemDragItemView>(item, "_currentView");
+            var view = BootedGame.Field<GemDragItemView>(item, "_currentView");
             return view == null ? null : view.Data;
         }
 
@@ -179,7 +136,7 @@ namespace Game.Tests
         private void PressTooltip(GemstoneRoomTooltip.ButtonType type)
         {
             GemstoneRoomTooltip tooltip = UnityEngine.Object.FindObjectsOfType(typeof(GemstoneRoomTooltip), true).Cast<GemstoneRoomTooltip>().Last(shown => shown.gameObject.activeInHierarchy);
-            Field<List<GemstoneRoomTooltip.ButtonWithType>>(tooltip, "_buttons").First(button => button.Type == type && button.Button.gameObject.activeSelf).Button.OnPointerClick(null);
+            BootedGame.Field<List<GemstoneRoomTooltip.ButtonWithType>>(tooltip, "_buttons").First(button => button.Type == type && button.Button.gameObject.activeSelf).Button.OnPointerClick(null);
             _game.Step(5);
         }
 
@@ -198,13 +155,13 @@ namespace Game.Tests
         /// </summary>
         private T Panel<T>(GemstoneRoomDialog dialog, Action show) where T : BaseEnchantmentPanel
         {
-            if (!Field<EnchantmentMainPanel>(dialog, "_mainPanel").gameObject.activeInHierarchy)
+            if (!BootedGame.Field<EnchantmentMainPanel>(dialog, "_mainPanel").gameObject.activeInHierarchy)
             {
                 dialog.OnBackButtonClick();
             }
             show();
             _game.Step(5);
-            return Field<BaseEnchantmentPanel[]>(dialog, "_panels").OfType<T>().Single(panel => panel.gameObject.activeInHierarchy);
+            return BootedGame.Field<BaseEnchantmentPanel[]>(dialog, "_panels").OfType<T>().Single(panel => panel.gameObject.activeInHierarchy);
         }
 
         private static int Gems()
@@ -217,7 +174,7 @@ namespace Game.Tests
         {
             Open(Room(RoomType.GEMSTONE_ROOM), ButtonType.Gemstone);
             var dialog = BootedGame.Dialog<GemstoneRoomDialog>();
-            var main = Field<EnchantmentMainPanel>(dialog, "_mainPanel");
+            var main = BootedGame.Field<EnchantmentMainPanel>(dialog, "_mainPanel");
 
             // Two damage gems into the sword's two slots; an armour gem has no slot of its kind.
             var equipment = Panel<UpgradeEquipmentPanel>(dialog, main.ShowUpgradeEquipment);
@@ -230,11 +187,11 @@ namespace Game.Tests
             Use(damage[0]);
             Use(damage[1]);
             int gems = Gems(), gold = Gold;
-            string mark = Mark();
+            string mark = BootedGame.Mark();
             Use(loose(Gemstone.Types.GemstoneType.ARMOR)[0]);
-            WaitFor(() => BootedGame.Messages().Count > 0, 5, "the armour gem refused with a message");
+            _game.WaitFor(() => BootedGame.Messages().Count > 0, 5, "the armour gem refused with a message");
             equipment.OnInsertButtonClick();
-            WaitFor(() => SentSince(mark, "INSERT_GEMSTONE") == 1, 5, "INSERT_GEMSTONE sent once");
+            _game.WaitFor(() => BootedGame.SentSince(mark, "INSERT_GEMSTONE").Count == 1, 5, "INSERT_GEMSTONE sent once");
             Assert.Equal(gems - 2, Gems());
             Assert.Equal(gold - 2 * GameResources.InsertGold, Gold);
             Func<StoredEquipment> gemSword = () => Location.Storage.Equipments.Concat(Location.Units.SelectMany(unit => unit.GetEquipmentContainer().Select(worn => worn.StoredEquipmentCandidate)))
@@ -245,11 +202,11 @@ namespace Game.Tests
             var pieces = Panel<CraftPieceProcessingPanel>(dialog, main.ShowCraftPiecesProcessing);
             Use(Shown(pieces).First(item => DataOf(item) is GemCraftPieceData));
             BootedGame.Dialog<MoveCraftPiecesDialog>()?.OnReplaceClicked();
-            var dusts = Field<GemDustsPanel>(pieces, "_dustsPanel");
+            var dusts = BootedGame.Field<GemDustsPanel>(pieces, "_dustsPanel");
             dusts.OnBuyButtonClick();
             var gemRoom = RoomOf(RoomType.GEMSTONE_ROOM).GetComponent<GemstonesRoom>();
             MethodInfo ready = typeof(GemstonesRoom).GetMethod("CanCollectDust", BindingFlags.NonPublic | BindingFlags.Instance);
-            WaitFor(() => (bool) ready.Invoke(gemRoom, null), 10, "the dust ready");
+            _game.WaitFor(() => (bool) ready.Invoke(gemRoom, null), 10, "the dust ready");
             dusts.OnCollectButtonClick();
             Assert.True(Location.OurResources.Current[ResourceType.GEM_DUST_COMMON] > 0);
 
@@ -266,12 +223,12 @@ namespace Game.Tests
             // One gem taken out through its slot's tooltip and the extract dialog.
             equipment = Panel<UpgradeEquipmentPanel>(dialog, main.ShowUpgradeEquipment);
             Use(Shown(equipment).First(item => DataOf(item) is EquipmentData data && data.Equipment.Entry.GemstonesList.Count == 2));
-            var full = Field<EquipmentInfoPanelGemstoneSlotView[]>(equipment, "_gemstoneSlots").First(slot => slot.IsActive && slot.Slot.Data != null && slot.Slot.Data.IsInEquipment());
-            Field<Button>(full, "_button").OnPointerClick(null);
+            var full = BootedGame.Field<EquipmentInfoPanelGemstoneSlotView[]>(equipment, "_gemstoneSlots").First(slot => slot.IsActive && slot.Slot.Data != null && slot.Slot.Data.IsInEquipment());
+            BootedGame.Field<Button>(full, "_button").OnPointerClick(null);
             _game.Step(3);
             PressTooltip(GemstoneRoomTooltip.ButtonType.Extract);
             gems = Gems();
-            Field<Button>(BootedGame.Dialog<ExtractGemstoneDialog>(), "_extractButton").OnPointerClick(null);
+            BootedGame.Field<Button>(BootedGame.Dialog<ExtractGemstoneDialog>(), "_extractButton").OnPointerClick(null);
             _game.Step(10);
             Assert.Equal(gems + 1, Gems());
             EquipmentEntry kept = gemSword().Entry;
@@ -298,16 +255,16 @@ namespace Game.Tests
             for (int i = 0; i < runes.Length; i++)
             {
                 Unit unit = units[i % 2];
-                string mark = Mark();
+                string mark = BootedGame.Mark();
                 // The unit tapped, the rune's slot in its inventory tapped: its info dialog, Use.
                 _game.BackToCastle(3);
                 _game.Tap(unit.GetSkeletonFollower().position);
                 StoredRune rune = Location.Storage.Runes.First(stored => stored.GetItemId() == runes[i]);
-                var inventory = Field<InventoryPageControl>(BootedGame.Dialog<UnitInfoDialog>(), "_inventoryManagement");
+                var inventory = BootedGame.Field<InventoryPageControl>(BootedGame.Dialog<UnitInfoDialog>(), "_inventoryManagement");
                 inventory.GetComponentsInChildren<PageControlTab>(true).First(tab => tab.GetIdentifierData() is InventoryPageControl.InventoryTab kind
                     && kind == InventoryPageControl.InventoryTab.CraftPiece).OnClick();
                 _game.Step(3);
-                Field<Sh.UnityUI.Inventory.InventoryCarousel>(inventory, "_carousel").ScrollToItem(card => card.Item == rune, false);
+                BootedGame.Field<Sh.UnityUI.Inventory.InventoryCarousel>(inventory, "_carousel").ScrollToItem(card => card.Item == rune, false);
                 _game.Step(3);
                 var slot = inventory.GetComponentsInChildren<InventoryItem>(true).First(item => item.gameObject.activeInHierarchy && item.StoredItem == rune);
                 Touch(slot);
@@ -318,11 +275,11 @@ namespace Game.Tests
                     Assert.Contains("LID.Runes.Info.NoArmor", BootedGame.Messages());
                     Assert.Null(BootedGame.Dialog<ConfirmRuneInsertionDialog>());
                     _game.Step(30);
-                    Assert.Equal(0, SentSince(mark, "INSERT_RUNE"));
+                    Assert.Equal(0, BootedGame.SentSince(mark, "INSERT_RUNE").Count);
                     continue;
                 }
                 BootedGame.Dialog<ConfirmRuneInsertionDialog>().OnConfirmed();
-                WaitFor(() => BootedGame.Dialog<ConfirmRuneInsertionDialog>() == null, 10, "the insertion answered");
+                _game.WaitFor(() => BootedGame.Dialog<ConfirmRuneInsertionDialog>() == null, 10, "the insertion answered");
                 UnitEquipment weapon = unit.GetEquipmentContainer().FindEquipment(EquipmentType.WEAPON_EQUIPMENT);
                 Assert.Equal(runes[i], weapon.EquipmentEntry.RuneId);
                 // The rune's group turns the weapon's default attack into the melee attack.
@@ -360,16 +317,16 @@ namespace Game.Tests
             RoomBase factoryRoom = Room(RoomType.SPELL_FACTORY);
             SpellFactoryRoom factory = factoryRoom.GetSpellFactory();
             Spell fireball = DataHelper.Spells.GetSpell(GameResources.FireballId), lightning = DataHelper.Spells.GetSpell(GameResources.LightningId);
-            string mark = Mark();
+            string mark = BootedGame.Mark();
             int gold = Gold;
             Open(factoryRoom, ButtonType.SpellFactory);
             foreach (int spell in new[] { GameResources.FireballId, GameResources.LightningId, GameResources.MeteorId })
             {
                 // Build, the spell's view in the build list, produce on its tooltip.
                 var dialog = BootedGame.Dialog<SpellFactoryDialog>();
-                Field<SpellFactoryUISlotsBlock>(dialog, "_slotsBlock").OnBuildClick();
+                BootedGame.Field<SpellFactoryUISlotsBlock>(dialog, "_slotsBlock").OnBuildClick();
                 _game.Step(3);
-                var parent = Field<Transform>(Field<object>(dialog, "_buildBlock"), "_slotsParent");
+                var parent = BootedGame.Field<Transform>(BootedGame.Field<object>(dialog, "_buildBlock"), "_slotsParent");
                 var view = Enumerable.Range(0, parent.childCount).Select(i => parent.GetChild(i).GetComponent<SpellFactoryUISlot>()).First(slot => slot != null && slot.SpellId == spell);
                 Touch(view);
                 UnityEngine.Object.FindObjectsOfType(typeof(SpellFactoryInfoTooltip), false).Cast<SpellFactoryInfoTooltip>().Last().OnBuildClick();
@@ -379,24 +336,24 @@ namespace Game.Tests
             Assert.NotNull(BootedGame.Dialog<BuyForResourceDialog>());
             Assert.Equal(new[] { fireball.Id, lightning.Id }, factory.GetQueue());
             Assert.Equal(gold - 50 - 60, Gold);
-            WaitFor(() => factory.GetProducedSpellCount(fireball.Id) == 1 && factory.GetProducedSpellCount(lightning.Id) == 1, 2 * GameResources.SpellSeconds + 5, "both spells made");
-            Assert.Equal(2, SentSince(mark, "START_SPELL_PRODUCTION"));
+            _game.WaitFor(() => factory.GetProducedSpellCount(fireball.Id) == 1 && factory.GetProducedSpellCount(lightning.Id) == 1, 2 * GameResources.SpellSeconds + 5, "both spells made");
+            Assert.Equal(2, BootedGame.SentSince(mark, "START_SPELL_PRODUCTION").Count);
 
             // The fireball upgraded in the upgrade factory: its view, upgrade on its tooltip.
             RoomBase upgradeRoom = Room(RoomType.SPELL_UPGRADE_FACTORY);
             Open(upgradeRoom, ButtonType.SpellUpgradeFactory);
             List<Spell> listed = DataHelper.Spells.GetSpellsForUpgradeFactory(upgradeRoom.Room.Id);
             listed.Sort(SpellUpgradeFactoryDialog.SortSpells);
-            Field<RectTransform>(BootedGame.Dialog<SpellUpgradeFactoryDialog>(), "_spellsParent").GetChild(listed.IndexOf(fireball)).GetComponent<SpellUpgradeFactoryUISlot>().OnClick();
+            BootedGame.Field<RectTransform>(BootedGame.Dialog<SpellUpgradeFactoryDialog>(), "_spellsParent").GetChild(listed.IndexOf(fireball)).GetComponent<SpellUpgradeFactoryUISlot>().OnClick();
             _game.Step(3);
             UnityEngine.Object.FindObjectsOfType(typeof(SpellFactoryInfoTooltip), false).Cast<SpellFactoryInfoTooltip>().Last().OnBuildClick();
-            WaitFor(() => upgradeRoom.GetSpellUpgradeFactory().GetSpellGrade(fireball) == 2, GameResources.SpellSeconds + 5, "the fireball's second grade");
+            _game.WaitFor(() => upgradeRoom.GetSpellUpgradeFactory().GetSpellGrade(fireball) == 2, GameResources.SpellSeconds + 5, "the fireball's second grade");
 
             // Both in the battle slots: the ready spell's view, use on its tooltip.
             foreach (Spell spell in new[] { fireball, lightning })
             {
                 Open(factoryRoom, ButtonType.SpellFactory);
-                var parent = Field<Transform>(Field<object>(Field<object>(BootedGame.Dialog<SpellFactoryDialog>(), "_readyAndQueueBlock"), "_readySpells"), "_slotsParent");
+                var parent = BootedGame.Field<Transform>(BootedGame.Field<object>(BootedGame.Field<object>(BootedGame.Dialog<SpellFactoryDialog>(), "_readyAndQueueBlock"), "_readySpells"), "_slotsParent");
                 var view = Enumerable.Range(0, parent.childCount).Select(i => parent.GetChild(i).GetComponent<SpellFactoryUISlot>())
                     .First(slot => slot != null && slot.gameObject.activeSelf && slot.SpellId == spell.Id);
                 Touch(view);
@@ -416,29 +373,29 @@ namespace Game.Tests
             {
                 BootedGame.Dialog<SimpleDialog>().OnYesButton();
             }
-            WaitFor(() => Main.Instance.BattleState.IsInBattle(), 10, "the battle begun");
+            _game.WaitFor(() => Main.Instance.BattleState.IsInBattle(), 10, "the battle begun");
             var screen = Main.Instance.ScreenManager.GetScreen<BattleScreen>();
-            var calculator = Field<BattleEmulation.BattleCalculator>(screen, "_battleCalculator");
-            WaitFor(() => calculator.State == BattleEmulation.BattleCalculator.BattleState.Fight, 60, "the fight begun");
+            var calculator = BootedGame.Field<BattleEmulation.BattleCalculator>(screen, "_battleCalculator");
+            _game.WaitFor(() => calculator.State == BattleEmulation.BattleCalculator.BattleState.Fight, 60, "the fight begun");
             foreach (Spell spell in new[] { fireball, lightning })
             {
                 var data = calculator.GetPlayerAbilities().Single(ability => ability.Ability.Id == spell.AbilityId);
-                WaitFor(() => calculator.AbilityUsages.Count == 0 && Field<object>(calculator.PlayerBattleObject, "_curAbility") == null, 10, "the player free to cast");
+                _game.WaitFor(() => calculator.AbilityUsages.Count == 0 && BootedGame.Field<object>(calculator.PlayerBattleObject, "_curAbility") == null, 10, "the player free to cast");
                 int defenders = calculator.GetDefenderUnits().Sum(unit => (int) unit.GetCurStat(UnitStat.HEALTH));
-                Field<List<Sh.UnityUI.Screens.AbilityButton>>(screen, "_abilityButtons").Single(button => button.Id == data.ObjectAbilityId).OnButton();
-                WaitFor(() => data.UseCount == 0 && calculator.AbilityUsages.Count == 0 && Field<object>(calculator.PlayerBattleObject, "_curAbility") == null, 10, "the spell cast");
+                BootedGame.Field<List<Sh.UnityUI.Screens.AbilityButton>>(screen, "_abilityButtons").Single(button => button.Id == data.ObjectAbilityId).OnButton();
+                _game.WaitFor(() => data.UseCount == 0 && calculator.AbilityUsages.Count == 0 && BootedGame.Field<object>(calculator.PlayerBattleObject, "_curAbility") == null, 10, "the spell cast");
                 _game.Step(2);
                 // The settings' damage at the spell's grade, on each mob it reaches.
                 int damage = GameResources.SpellAbilityEntry(spell, spell == fireball ? 2 : 1).GetExtension(ChangeHealthAbilityEntry.Ext).DamageList.Single().DamageModifier.Absolute;
                 int hit = spell == fireball ? calculator.GetDefenderUnits().Count() : 1;
                 Assert.True(defenders - calculator.GetDefenderUnits().Sum(unit => (int) unit.GetCurStat(UnitStat.HEALTH)) >= damage * hit, spell.Name + " dealt its damage");
             }
-            Assert.Equal(2, SentSince(mark, "USE_PLAYER_ABILITY_IN_BATTLE"));
+            Assert.Equal(2, BootedGame.SentSince(mark, "USE_PLAYER_ABILITY_IN_BATTLE").Count);
             // Played to its end; the castle, reloaded, keeps the factories, the upgrade, and no
             // spell in the slots (they were cast).
-            WaitFor(() => Main.Instance.ScreenManager.IsCurrentScreen<BattleEndScreen>(), 120, "the battle's end screen");
+            _game.WaitFor(() => Main.Instance.ScreenManager.IsCurrentScreen<BattleEndScreen>(), 120, "the battle's end screen");
             Main.Instance.ScreenManager.GetScreen<BattleEndScreen>().BackClicked();
-            WaitFor(() => !Main.Instance.BattleState.IsInBattle() && Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 120, "back in the castle");
+            _game.WaitFor(() => !Main.Instance.BattleState.IsInBattle() && Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 120, "back in the castle");
             _game.StepUntil(() => BootedGame.Dialog<Scripts.UnityUI.Dialogs.RateMe.RateMeDialog>() != null, 30);
             BootedGame.Dialog<Scripts.UnityUI.Dialogs.RateMe.RateMeDialog>()?.OnDelayClicked();
             _game.BackToCastle(10);
@@ -453,8 +410,8 @@ namespace Game.Tests
         {
             RoomBase room = Room(RoomType.TROPHY_ROOM);
             var manager = Location.TrophyManager;
-            WaitFor(() => manager.GetTrophies().Count == 2, 10, "the trophy state came");
-            string mark = Mark();
+            _game.WaitFor(() => manager.GetTrophies().Count == 2, 10, "the trophy state came");
+            string mark = BootedGame.Mark();
             // A tap on the room opens the new trophies, "next" for each, then the trophies dialog.
             _game.BackToCastle(3);
             _game.Tap(room.GetCenter());
@@ -468,16 +425,16 @@ namespace Game.Tests
                 Open(room, ButtonType.Trophy);
             }
             var dialog = BootedGame.Dialog<TrophiesDialog>();
-            WaitFor(() => SentSince(mark, "CLAIM_ALL_TROPHIES_GRADES") == 1, 5, "the grades claimed");
+            _game.WaitFor(() => BootedGame.SentSince(mark, "CLAIM_ALL_TROPHIES_GRADES").Count == 1, 5, "the grades claimed");
             Assert.False(manager.HasNewTrophies());
 
             // Each trophy: its card, "set" on its tooltip, an open pedestal.
-            var slots = Field<TrophySlot[]>(dialog, "_slots");
+            var slots = BootedGame.Field<TrophySlot[]>(dialog, "_slots");
             int[] open = manager.Pedestals.Where(pedestal => pedestal.Value.IsOpen).Select(pedestal => pedestal.Key).OrderBy(id => id).ToArray();
             List<int> trophies = manager.GetTrophies().Select(trophy => trophy.Id).OrderBy(id => id).ToList();
             for (int i = 0; i < 2; i++)
             {
-                var carousel = Field<TrophiesCarousel>(dialog, "_carousel");
+                var carousel = BootedGame.Field<TrophiesCarousel>(dialog, "_carousel");
                 carousel.ScrollTo(carousel.GetDataList().First(data => data.Id == trophies[i]), true);
                 _game.Step(5);
                 dialog.GetComponentsInChildren<TrophiesCarouselItem>(true).First(card => card.Data != null && card.Data.Id == trophies[i] && card.gameObject.activeInHierarchy).OnClick();
@@ -489,7 +446,7 @@ namespace Game.Tests
                 Assert.Equal(trophies[i], manager.Pedestals[open[i]].TrophyId);
             }
             // The first taken off: its info dialog's remove.
-            Main.Instance.GuiManager.ShowDialog<TrophyInfoDialog>().Init(Field<TrophiesCarousel>(dialog, "_carousel").GetDataList().First(data => data.Id == trophies[0]), true);
+            Main.Instance.GuiManager.ShowDialog<TrophyInfoDialog>().Init(BootedGame.Field<TrophiesCarousel>(dialog, "_carousel").GetDataList().First(data => data.Id == trophies[0]), true);
             _game.Step(3);
             BootedGame.Dialog<TrophyInfoDialog>().OnRemoveButtonClick();
             _game.Step(5);
@@ -507,15 +464,15 @@ namespace Game.Tests
             Assert.False(manager.Pedestals[GameResources.DearPedestalId].IsOpen);
             Assert.NotNull(BootedGame.Dialog<BuyForResourceDialog>());
             Assert.Equal(diamonds - GameResources.CheapPedestalDiamonds, Location.OurResources.Current[ResourceType.DIAMOND]);
-            Assert.Equal(1, SentSince(mark, "BUY_TROPHY_PEDESTAL"));
-            Assert.Equal(2, SentSince(mark, "PUT_TROPHY_ON_PEDESTAL"));
-            Assert.Equal(1, SentSince(mark, "REMOVE_TROPHY_FROM_PEDESTAL"));
+            Assert.Equal(1, BootedGame.SentSince(mark, "BUY_TROPHY_PEDESTAL").Count);
+            Assert.Equal(2, BootedGame.SentSince(mark, "PUT_TROPHY_ON_PEDESTAL").Count);
+            Assert.Equal(1, BootedGame.SentSince(mark, "REMOVE_TROPHY_FROM_PEDESTAL").Count);
 
             // The castle, reloaded, keeps the claim and the pedestals.
             Reload();
             Assert.NotSame(manager, Location.TrophyManager);
             manager = Location.TrophyManager;
-            WaitFor(() => manager.GetTrophies().Count == 2, 10, "the trophy state came again");
+            _game.WaitFor(() => manager.GetTrophies().Count == 2, 10, "the trophy state came again");
             Assert.False(manager.HasNewTrophies());
             Assert.Equal(trophies[1], manager.Pedestals[open[1]].TrophyId);
             Assert.True(manager.Pedestals[GameResources.CheapPedestalId].IsOpen);

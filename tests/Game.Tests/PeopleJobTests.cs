@@ -46,22 +46,6 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A field of the target, declared by its type or a base type.
-        /// </summary>
-        private static T Field<T>(object target, string name)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                {
-                    return (T) field.GetValue(target);
-                }
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
-        }
-
-        /// <summary>
         /// Steps until the condition holds, the client pinging every second meanwhile, so what the
         /// server's players do comes with the next ping.
         /// </summary>
@@ -112,7 +96,7 @@ namespace Game.Tests
             var chat = BootedGame.Dialog<ChatDialog>();
             chat.SetChatType(ChatType.CLAN);
             _game.Step(10);
-            return Field<ClanChatContent>(chat, "_clanContent");
+            return BootedGame.Field<ClanChatContent>(chat, "_clanContent");
         }
 
         /// <summary>
@@ -136,12 +120,12 @@ namespace Game.Tests
         {
             view.OnSendPresentClick();
             var dialog = BootedGame.Dialog<PresentsPurchaseDialog>();
-            object scroller = Field<object>(Field<object>(dialog, "_resourcesPresentsCarousel"), "_scroller");
+            object scroller = BootedGame.Field<object>(BootedGame.Field<object>(dialog, "_resourcesPresentsCarousel"), "_scroller");
             scroller.GetType().GetMethod("SelectElement", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Invoke(scroller, new object[] { DataHelper.Presents.GetPresent(presentId) });
-            Field<UnityEngine.UI.Button>(dialog, "_sendCurrentPresentButton").onClick.Invoke();
+            BootedGame.Field<UnityEngine.UI.Button>(dialog, "_sendCurrentPresentButton").onClick.Invoke();
             _game.Step(5);
-            Field<UnityEngine.UI.Button>(BootedGame.Dialog<BuyForResourceDialog>(), "_buyButton").onClick.Invoke();
+            BootedGame.Field<UnityEngine.UI.Button>(BootedGame.Dialog<BuyForResourceDialog>(), "_buyButton").onClick.Invoke();
             _game.Step(40);
         }
 
@@ -152,12 +136,12 @@ namespace Game.Tests
             IClanMemberDataProvider ann = Clans.GetPlayerClan().Members.First(member => member.Name == "Ann");
             new Sh.UnityUI.CharacterTooltipButtonLogic.Profile(new TooltipCharacterInfoClanMember(ann), null).PerformClick();
             var profile = BootedGame.Dialog<ProfileDialog>();
-            Assert.True(_game.StepUntil(() => Field<ProfileData>(profile, "_data") != null, 150), "Ann's profile loads");
-            Assert.Equal("Ann", Field<UnityEngine.UI.Text>(profile, "_characterNameLabel").text);
+            Assert.True(_game.StepUntil(() => BootedGame.Field<ProfileData>(profile, "_data") != null, 150), "Ann's profile loads");
+            Assert.Equal("Ann", BootedGame.Field<UnityEngine.UI.Text>(profile, "_characterNameLabel").text);
 
             // Scrolled down to its presents, the presents view's Send opens the presents dialog.
-            Field<LazyScrollRect>(profile, "_lazyScroll").ScrollToIndex(1);
-            ProfilePresentsView view = Field<IEnumerable>(profile, "_profileViews").OfType<ProfilePresentsView>().First();
+            BootedGame.Field<LazyScrollRect>(profile, "_lazyScroll").ScrollToIndex(1);
+            ProfilePresentsView view = BootedGame.Field<IEnumerable>(profile, "_profileViews").OfType<ProfilePresentsView>().First();
             int gold = Gold;
             SendPresent(view, GameResources.Presents[0].Id);
             Assert.Equal(gold - GameResources.CheapPresentGold, Gold);
@@ -200,10 +184,10 @@ namespace Game.Tests
         {
             JoinKnights();
             ClanChatContent content = OpenClanChat();
-            var button = Field<RequestResourcesButton>(content, "_requestResourcesButton");
+            var button = BootedGame.Field<RequestResourcesButton>(content, "_requestResourcesButton");
             button.OnClick();
-            List<RequestResourcesDonateOption> options = Field<List<RequestResourcesDonateOption>>(BootedGame.Dialog<RequestResourcesDonateDialog>(), "_options");
-            Assert.Equal(ResourceType.GOLD, Field<ResourceType>(options[0], "_resourceType"));
+            List<RequestResourcesDonateOption> options = BootedGame.Field<List<RequestResourcesDonateOption>>(BootedGame.Dialog<RequestResourcesDonateDialog>(), "_options");
+            Assert.Equal(ResourceType.GOLD, BootedGame.Field<ResourceType>(options[0], "_resourceType"));
             int gold = Gold;
             options[0].OnClick();
             Assert.True(_game.StepUntil(() => !Clans.IsLocked() && Clans.GetDonateSystem().RequestIsOnCooldown(), 100), "the request is placed");
@@ -219,10 +203,10 @@ namespace Game.Tests
 
             // Ann's gift to the clan, taken from its line in the chat.
             var gift = Main.Instance.Session.Chat.GetMessages(ChatType.CLAN).AsList().OfType<Sh.Chat.ClanChatMessageClanGift>().First();
-            Field<ChatCarousel>(BootedGame.Dialog<ChatDialog>(), "_carousel").ScrollTo(gift, true);
+            BootedGame.Field<ChatCarousel>(BootedGame.Dialog<ChatDialog>(), "_carousel").ScrollTo(gift, true);
             _game.Step(3);
             Object.FindObjectsOfType(typeof(ChatCarouselItemContentClanGift), true).Cast<ChatCarouselItemContentClanGift>()
-                .First(item => Field<object>(item, "ChatMessage") == (object) gift).OnClick();
+                .First(item => BootedGame.Field<object>(item, "ChatMessage") == (object) gift).OnClick();
             Assert.True(_game.StepUntil(() => Gold == gold + 2 * GameResources.DonatePieceSize + GameResources.ClanGiftGold, 100), "the gift's gold comes");
             LeaveClan();
         }
@@ -232,7 +216,7 @@ namespace Game.Tests
         {
             Object.FindObjectOfType<MainScreen>().GetContextButton(ButtonType.News).Value.button.OnPointerClick(null);
             _game.Step(10);
-            List<VotingNewsMessage> votings = Field<IDictionary>(BootedGame.Dialog<Scripts.UnityUI.Dialogs.AdminMessages.NewsDialog>(), "_categories").Values
+            List<VotingNewsMessage> votings = BootedGame.Field<IDictionary>(BootedGame.Dialog<Scripts.UnityUI.Dialogs.AdminMessages.NewsDialog>(), "_categories").Values
                 .Cast<IEnumerable>().SelectMany(messages => messages.OfType<VotingNewsMessage>()).ToList();
             Assert.Equal(2, votings.Count);
             foreach (VotingNewsMessage voting in votings.Concat(votings.Take(1)))
@@ -240,8 +224,8 @@ namespace Game.Tests
                 BootedGame.Dialog<Scripts.UnityUI.Dialogs.AdminMessages.NewsDialog>().ShowOnCategory(AdminMessage.Types.Category.MESSAGE, voting);
                 _game.Step(5);
                 VoteNewsMessageContent view = Object.FindObjectsOfType(typeof(VoteNewsMessageContent), false).Cast<VoteNewsMessageContent>()
-                    .First(content => Field<object>(content, "Message") == voting);
-                view.GetComponentsInChildren<VoteItem>(true).First(item => Field<Sh.Settings.VoteVariant>(item, "_variantData").Id == 2).OnVoteClick();
+                    .First(content => BootedGame.Field<object>(content, "Message") == voting);
+                view.GetComponentsInChildren<VoteItem>(true).First(item => BootedGame.Field<Sh.Settings.VoteVariant>(item, "_variantData").Id == 2).OnVoteClick();
                 _game.Step(3);
                 BootedGame.Dialog<SimpleDialog>()?.OnYesButton();
                 _game.Step(20);
@@ -258,7 +242,7 @@ namespace Game.Tests
             Object.FindObjectOfType<MainScreen>().GetContextButton(ButtonType.Settings).Value.button.OnPointerClick(null);
             _game.Step(10);
             var settings = BootedGame.Dialog<SettingsDialog>();
-            UnityEngine.UI.Text count = Field<UnityEngine.UI.Text>(Field<object>(settings, "_supportCounter"), "_count");
+            UnityEngine.UI.Text count = BootedGame.Field<UnityEngine.UI.Text>(BootedGame.Field<object>(settings, "_supportCounter"), "_count");
             Assert.True(SupportDelegate.HasRepliedTickets, "the load's ticket check found a reply");
             Assert.Equal("1", count.text);
 
