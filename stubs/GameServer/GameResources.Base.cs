@@ -476,7 +476,7 @@ namespace GameServer
         /// The diamonds a builder costs by the builders the castle has (a new castle has two): the
         /// third 30, the fourth 40, the fifth 1000; no sixth.
         /// </summary>
-        private static readonly GlobalSettings.Types.WorkerDiamondPrice[] WorkerPrices =
+        public static readonly GlobalSettings.Types.WorkerDiamondPrice[] WorkerPrices =
         {
             new GlobalSettings.Types.WorkerDiamondPrice(2, 30), new GlobalSettings.Types.WorkerDiamondPrice(3, 40), new GlobalSettings.Types.WorkerDiamondPrice(4, 1000),
         };

@@ -105,7 +105,7 @@ namespace GameServer
         /// </summary>
         private static ItemEntry EquipmentItem(Equipment equipment)
         {
-            return new ItemEntry(ItemEntry.Types.Type.EQUIPMENT_ITEM).SetExtension(EquipmentEntry.Ext, GameResources.EquipmentEntryOf(equipment));
+            return EquipmentItem(GameResources.EquipmentEntryOf(equipment));
         }
 
         partial void PushesBase(int gameId, int now, List<BaseResponse> pushes)
@@ -191,9 +191,7 @@ namespace GameServer
                     break;
                 case BaseRequest.Types.Type.BUY_WORKER:
                     // A builder more, for the diamonds the settings ask at the builders' count.
-                    var prices = (IEnumerable<GlobalSettings.Types.WorkerDiamondPrice>) GameResources.Entries.Value.Values[typeof(GlobalSettings)]
-                        .FirstOrDefault(value => value.Key == "_workerDiamondPrices").Value ?? new GlobalSettings.Types.WorkerDiamondPrice[0];
-                    Delta(castle, ResourceType.DIAMOND, -prices.Where(price => price.CurrentWorkersCount == castle.WorkersCount).Select(price => price.NewWorkerPrice).FirstOrDefault());
+                    Delta(castle, ResourceType.DIAMOND, -GameResources.WorkerPrices.Where(price => price.CurrentWorkersCount == castle.WorkersCount).Select(price => price.NewWorkerPrice).FirstOrDefault());
                     castle.WorkersCount++;
                     break;
                 case BaseRequest.Types.Type.EQUIP_UNIT:
@@ -259,10 +257,7 @@ namespace GameServer
                         .SetExtension(TrainingCompleteResponse.Cmd, new TrainingCompleteResponse(trained.UnitId));
                     break;
                 case BaseRequest.Types.Type.COLLECT_RESOURCES:
-                    foreach (Sh.Settings.Resources.Types.ResourceValue value in request.GetExtension(CollectResourcesRequest.Cmd).Resources.ValuesList)
-                    {
-                        Delta(castle, value.Type, value.Value);
-                    }
+                    Earn(castle, request.GetExtension(CollectResourcesRequest.Cmd).Resources);
                     break;
                 case BaseRequest.Types.Type.REMOVE_OBSTACLE:
                     // The obstacle's removal is under way, for its price: what it gives once removed.
@@ -453,7 +448,7 @@ namespace GameServer
                 int count = Math.Min(slot.Count, request.Count);
                 slots[slots.IndexOf(slot)] = Changed(slot, "_count", slot.Count - count);
                 slots.RemoveAll(each => each.Count <= 0);
-                Store(castle, new ItemEntry(ItemEntry.Types.Type.EQUIPMENT_ITEM).SetExtension(EquipmentEntry.Ext, slot.Equipment), count);
+                Store(castle, EquipmentItem(slot.Equipment), count);
             }
             return slots;
         }
@@ -530,10 +525,17 @@ namespace GameServer
             int id = castle.Units.Select(unit => unit.Id).DefaultIfEmpty(NewCastleUnits).Max() + 1;
             GeneratedUnit kind = GameResources.UnitKind;
             List<UnitStatValue> stats = kind.StatsList.Select(stat => new UnitStatValue(stat.Stat, (float) Math.Round(stat.Range.GenerateRandom()))).ToList();
-            int weight = UnityEngine.Random.Range(0, kind.SexWeightsList.Sum(sex => sex.Weight));
-            Sex sex = kind.SexWeightsList.First(candidate => (weight -= candidate.Weight) < 0).Sex;
-            return new UnitEntry(id, sex, false, "Settler " + id, kind.Potential.Min, stats, null, null, null,
+            return new UnitEntry(id, DrawSex(), false, "Settler " + id, kind.Potential.Min, stats, null, null, null,
                 GameResources.WithFighterHealth(stats).Where(stat => stat.Type == UnitStat.HEALTH).ToList(), null, new List<EquipmentEntry> { GameResources.EquipmentEntryOf(GameResources.Fists) });
+        }
+
+        /// <summary>
+        /// A sex drawn as the settings' kind of unit (GameResources.UnitKind) weighs them.
+        /// </summary>
+        private static Sex DrawSex()
+        {
+            int weight = UnityEngine.Random.Range(0, GameResources.UnitKind.SexWeightsList.Sum(sex => sex.Weight));
+            return GameResources.UnitKind.SexWeightsList.First(candidate => (weight -= candidate.Weight) < 0).Sex;
         }
 
         // ---- The hospital, breeding, wishes, disenchanting and looks -------------------------
@@ -679,9 +681,7 @@ namespace GameServer
                 UnitStatValue his = father == null ? null : father.BaseStatsList.FirstOrDefault(each => each.Type == stat.Type);
                 return new UnitStatValue(stat.Type, his == null ? stat.Value : (float) Math.Round((stat.Value + his.Value) / 2));
             }).ToList();
-            int weight = UnityEngine.Random.Range(0, GameResources.UnitKind.SexWeightsList.Sum(sex => sex.Weight));
-            Sex childSex = GameResources.UnitKind.SexWeightsList.First(candidate => (weight -= candidate.Weight) < 0).Sex;
-            return new UnitEntry.Types.PregnancyState(now, childSex, mother.PotentialId, GameResources.PregnancySeconds,
+            return new UnitEntry.Types.PregnancyState(now, DrawSex(), mother.PotentialId, GameResources.PregnancySeconds,
                 father == null ? null : new UnitEntry.Types.FatherInfo(father.Id, father.Name, father.BaseEquipmentsList.Select(equipment => equipment.EquipmentId).ToList()),
                 "Child of " + mother.Name, stats);
         }
@@ -768,7 +768,7 @@ namespace GameServer
             }
             foreach (PiecePack pack in GameResources.Disenchants.Where(disenchant => disenchant.Rarity == equipment.Rarity).SelectMany(disenchant => disenchant.PiecesList))
             {
-                Store(castle, new ItemEntry(ItemEntry.Types.Type.CRAFT_PIECE_ITEM).SetExtension(CraftPieceEntry.Ext, new CraftPieceEntry(pack.CraftPieceId)), pack.Count * count);
+                Store(castle, CraftPieceItem(pack.CraftPieceId), pack.Count * count);
             }
             EquipmentEntry entry = stored.Item.GetExtension(EquipmentEntry.Ext);
             if (entry.HasViewId || equipment.HasViewId)

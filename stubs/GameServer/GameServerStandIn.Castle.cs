@@ -54,6 +54,30 @@ namespace GameServer
         }
 
         /// <summary>
+        /// Resources into the castle (each gain up to what its storages hold).
+        /// </summary>
+        public static void Earn(NewLocation castle, Sh.Settings.Resources resources)
+        {
+            foreach (Sh.Settings.Resources.Types.ResourceValue value in resources.ValuesList)
+            {
+                Delta(castle, value.Type, value.Value);
+            }
+        }
+
+        /// <summary>
+        /// Takes the price from the castle's resources; false, taking nothing, when it holds less.
+        /// </summary>
+        public static bool Pay(NewLocation castle, Sh.Settings.Resources price)
+        {
+            if (price.ValuesList.Any(each => castle.Resources.Where(held => held.Type == each.Type).Sum(held => held.Value) < each.Value))
+            {
+                return false;
+            }
+            Spend(castle, price);
+            return true;
+        }
+
+        /// <summary>
         /// Rewards given to the castle: resources, equipment to the storage, experience.
         /// </summary>
         public static void Give(NewLocation castle, IEnumerable<Reward> rewards)
@@ -63,19 +87,40 @@ namespace GameServer
                 switch (reward.Type)
                 {
                     case Reward.Types.Type.RESOURCES_REWARD:
-                        foreach (Sh.Settings.Resources.Types.ResourceValue value in reward.GetExtension(ResourcesReward.Ext).Resources.ValuesList)
-                        {
-                            Delta(castle, value.Type, value.Value);
-                        }
+                        Earn(castle, reward.GetExtension(ResourcesReward.Ext).Resources);
                         break;
                     case Reward.Types.Type.EQUIPMENT_REWARD:
-                        Store(castle, new ItemEntry(ItemEntry.Types.Type.EQUIPMENT_ITEM).SetExtension(EquipmentEntry.Ext, reward.GetExtension(EquipmentReward.Ext).Equipment), 1);
+                        Store(castle, EquipmentItem(reward.GetExtension(EquipmentReward.Ext).Equipment), 1);
                         break;
                     case Reward.Types.Type.EXPERIENCE_REWARD:
                         castle.Experience += reward.GetExtension(ExperienceReward.Ext).Experience;
                         break;
                 }
             }
+        }
+
+        /// <summary>
+        /// A stored item of that equipment.
+        /// </summary>
+        public static ItemEntry EquipmentItem(EquipmentEntry equipment)
+        {
+            return new ItemEntry(ItemEntry.Types.Type.EQUIPMENT_ITEM).SetExtension(EquipmentEntry.Ext, equipment);
+        }
+
+        /// <summary>
+        /// A stored craft piece.
+        /// </summary>
+        public static ItemEntry CraftPieceItem(int craftPieceId)
+        {
+            return new ItemEntry(ItemEntry.Types.Type.CRAFT_PIECE_ITEM).SetExtension(CraftPieceEntry.Ext, new CraftPieceEntry(craftPieceId));
+        }
+
+        /// <summary>
+        /// A stored rune.
+        /// </summary>
+        public static ItemEntry RuneItem(int runeId)
+        {
+            return new ItemEntry(ItemEntry.Types.Type.RUNE_ITEM).SetExtension(RuneEntry.Ext, new RuneEntry(runeId));
         }
 
         /// <summary>

@@ -312,36 +312,16 @@ namespace GameServer
             AutoClickerGood clicker = good.GetExtension(AutoClickerGood.Ext);
             AutoClickerPrice contract = clicker.PricesList.FirstOrDefault(price => price.WorkingSeconds == request.WorkingSeconds);
             NewLocation castle = Castle(gameId);
-            if (request.ShopGoodId != good.Id || contract == null || !PayFromCastle(castle, contract.Price))
+            if (request.ShopGoodId != good.Id || contract == null || !Pay(castle, contract.Price))
             {
                 return;
             }
-            int index = castle.AutoClickers.FindIndex(each => each.Id == clicker.AutoClickerId);
-            AutoClickerEntry running = index < 0 ? null : castle.AutoClickers[index];
-            var entry = running != null && now < running.StartTime + running.Duration
-                ? Changed(running, "_duration", running.Duration + contract.WorkingSeconds)
-                : new AutoClickerEntry(clicker.AutoClickerId, now, contract.WorkingSeconds, contract.WorkingSeconds);
-            if (index < 0)
+            var started = new AutoClickerEntry(clicker.AutoClickerId, now, contract.WorkingSeconds, contract.WorkingSeconds);
+            if (!Change(castle.AutoClickers, each => each.Id == clicker.AutoClickerId, running => now < running.StartTime + running.Duration
+                ? Changed(running, "_duration", running.Duration + contract.WorkingSeconds) : started))
             {
-                castle.AutoClickers.Add(entry);
+                castle.AutoClickers.Add(started);
             }
-            else
-            {
-                castle.AutoClickers[index] = entry;
-            }
-        }
-
-        /// <summary>
-        /// Takes the price from the castle's resources; false, taking nothing, when it holds less.
-        /// </summary>
-        private static bool PayFromCastle(NewLocation castle, Resources price)
-        {
-            if (price.ValuesList.Any(each => castle.Resources.Where(held => held.Type == each.Type).Sum(held => held.Value) < each.Value))
-            {
-                return false;
-            }
-            Spend(castle, price);
-            return true;
         }
 
         /// <summary>

@@ -44,14 +44,14 @@ namespace GameServer
         {
             // A sword with two damage gem slots and a second sword, three damage gems and an armour
             // gem, two craft pieces, the runes.
-            Store(location, ItemsStock.Equipment(GameResources.GemSword()), 1);
-            Store(location, ItemsStock.Equipment(GameResources.SecondSword()), 1);
+            Store(location, EquipmentItem(GameResources.GemSword()), 1);
+            Store(location, EquipmentItem(GameResources.SecondSword()), 1);
             Store(location, ItemsStock.Gem(new GemstoneEntry(GameResources.DamageGemId, 0)), 3);
             Store(location, ItemsStock.Gem(new GemstoneEntry(GameResources.ArmorGemId, 0)), 1);
-            Store(location, new ItemEntry(ItemEntry.Types.Type.CRAFT_PIECE_ITEM).SetExtension(CraftPieceEntry.Ext, new CraftPieceEntry(GameResources.CraftPieceId)), 2);
+            Store(location, CraftPieceItem(GameResources.CraftPieceId), 2);
             foreach (Rune rune in GameResources.Runes.RunesList)
             {
-                Store(location, new ItemEntry(ItemEntry.Types.Type.RUNE_ITEM).SetExtension(RuneEntry.Ext, new RuneEntry(rune.Id)), 1);
+                Store(location, RuneItem(rune.Id), 1);
             }
         }
 
@@ -380,7 +380,7 @@ namespace GameServer
                 return;
             }
             ItemsStock.ChangeEquipment(castle, placement, entry => Changed(entry, "_runeId", null));
-            Store(castle, new ItemEntry(ItemEntry.Types.Type.RUNE_ITEM).SetExtension(RuneEntry.Ext, new RuneEntry(item.RuneId)), 1);
+            Store(castle, RuneItem(item.RuneId), 1);
         }
 
         // ---- spells ----
@@ -678,11 +678,6 @@ namespace GameServer
                 return new ItemEntry(ItemEntry.Types.Type.GEM_STONE_ITEM).SetExtension(GemstoneItemEntry.Ext, new GemstoneItemEntry(new GemstoneEntry(gem.GemstoneId, gem.Experience)));
             }
 
-            public static ItemEntry Equipment(EquipmentEntry equipment)
-            {
-                return new ItemEntry(ItemEntry.Types.Type.EQUIPMENT_ITEM).SetExtension(EquipmentEntry.Ext, equipment);
-            }
-
             private static EquipmentType TypeOf(EquipmentEntry item)
             {
                 return GameResources.Entries.Value.Lists[Sh.SettingsTags.Equipments].Concat(GameResources.Entries.Value.Lists[Sh.SettingsTags.DefaultEquipments])
@@ -718,7 +713,7 @@ namespace GameServer
                 if (placement.HasStorageSlotIndex)
                 {
                     Unstore(castle, placement.StorageSlotIndex, 1);
-                    Store(castle, Equipment(change(item)), 1);
+                    Store(castle, EquipmentItem(change(item)), 1);
                     return;
                 }
                 int index = castle.Units.FindIndex(candidate => candidate.Id == placement.EquippedItem.UnitId);

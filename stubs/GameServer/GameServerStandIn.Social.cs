@@ -17,7 +17,6 @@ using System.Linq;
 using Sh.ServerInteraction;
 using Sh.Settings;
 using ClanMember = Sh.ServerInteraction.ClanMember;
-using Resources = Sh.Settings.Resources;
 using Reward = Sh.Settings.Reward;
 
 namespace GameServer
@@ -722,7 +721,7 @@ namespace GameServer
                     .ResourceDonateSettingList.First(setting => setting.ResourceType == bid.RequestedResource).DonatePieceSize;
                 foreach (int donor in others)
                 {
-                    Earn(gameId, GameResources.Price(bid.RequestedResource, piece));
+                    Earn(Castle(gameId), GameResources.Price(bid.RequestedResource, piece));
                     Notify(gameId, now, Notification.Types.NotificationType.DONATE_WAS_RECEIVED, DonateWasReceivedNotification.Ext,
                         new DonateWasReceivedNotification(Member(clan, donor), GameResources.Price(bid.RequestedResource, piece)));
                     PushLastNotification(gameId, now);
@@ -760,7 +759,7 @@ namespace GameServer
             gift.Amount--;
             gift.EventId = ++_lastClanEventId;
             gift.Time = now;
-            Earn(gameId, GameResources.ClanGiftSetting.Resources);
+            Earn(Castle(gameId), GameResources.ClanGiftSetting.Resources);
             PushClanEvent(clan, now, member => GiftEvent(gift, member));
             var taken = new ClanOperationResult(ClanOperationResult.Types.Type.SUCCESS).SetExtension(ClanOperationResult.Types.ClanGetGiftOperationResult.Ext,
                 new ClanOperationResult.Types.ClanGetGiftOperationResult(new List<Reward> { new Reward(Reward.Types.Type.RESOURCES_REWARD)
@@ -1006,41 +1005,6 @@ namespace GameServer
                 Math.Max(0, GameResources.TakeGiftsLimit - GiftsTaken(gameId)), dayStart, dayStart + 86400,
                 _giftsSent.TryGetValue(gameId, out sent) ? sent.ToList() : null, null, GiftsTo(gameId).ToList()));
         }
-            // ---- the castle's resources ------------------------------------------------------------------
-
-        /// <summary>
-        /// Resources into the game's castle.
-        /// </summary>
-        private void Earn(int gameId, Resources resources)
-        {
-            List<Resources.Types.ResourceValue> held = Castle(gameId).Resources;
-            foreach (Resources.Types.ResourceValue value in resources.ValuesList)
-            {
-                int index = held.FindIndex(resource => resource.Type == value.Type);
-                if (index < 0)
-                {
-                    held.Add(new Resources.Types.ResourceValue(value.Type, value.Value));
-                }
-                else
-                {
-                    held[index] = Changed(held[index], "_value", held[index].Value + value.Value);
-                }
-            }
-        }
-
-        /// <summary>
-        /// The price out of the game's castle, if the castle holds it.
-        /// </summary>
-        private bool Pay(int gameId, Resources price)
-        {
-            List<Resources.Types.ResourceValue> held = Castle(gameId).Resources;
-            if (price.ValuesList.Any(cost => held.Where(resource => resource.Type == cost.Type).Sum(resource => resource.Value) < cost.Value))
-            {
-                return false;
-            }
-            Earn(gameId, new Resources(price.ValuesList.Select(cost => new Resources.Types.ResourceValue(cost.Type, -cost.Value)).ToList()));
-            return true;
-        }
 
         // ---- profiles, presents and votings ----------------------------------------------------
 
@@ -1085,7 +1049,7 @@ namespace GameServer
         {
             SendPresentRequest send = request.GetExtension(SendPresentRequest.Cmd);
             Present present = GameResources.Presents.FirstOrDefault(candidate => candidate.Id == send.PresentId);
-            bool sent = present != null && Pay(gameId, present.ResourcePrice);
+            bool sent = present != null && Pay(Castle(gameId), present.ResourcePrice);
             if (sent)
             {
                 ReceivedPresents(send.RecipientId).Add(new ReceievedPresentEntry(++_lastPresentEntryId, present.Id, PlayerWithClan(gameId), send.VisibilityState, now, send.Description));
