@@ -43,35 +43,23 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The player taps a PvE point of the default zone (its view opens the travel info dialog)
-        /// and presses attack.
+        /// The player attacks a PvE point of the default zone, past the warnings of the squad.
         /// </summary>
         internal void Attack(int pointId)
         {
-            // The travel map's state comes with the location.
-            Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvE.GetPvePointByTravelPointId(pointId) != null, 100));
-            var dialog = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
-            dialog.InitSimple(DataHelper.TravelMap.GetTravelPointById(pointId), GameResources.ZoneId);
-            dialog.AttackButtonClick();
-            // A squad short of the barracks' places, or with wounded units, is warned of; the
-            // player goes on.
-            SimpleDialog warning = null;
-            for (int warnings = 0; warnings < 2 && _game.StepUntil(() => (BootedGame.Dialog<SimpleDialog>() ?? warning) != warning, 2); warnings++)
-            {
-                warning = BootedGame.Dialog<SimpleDialog>();
-                warning.OnYesButton();
-            }
+            _game.PressAttack(pointId);
+            _game.AnswerWarningsYes();
         }
 
-        /// <summary>
-        /// Plays the battle begun to its end screen (shown once the server accepted its result),
-        /// presses "back" and waits for the castle.
-        /// </summary>
         /// <summary>
         /// The server's time when the last battle's end screen showed.
         /// </summary>
         private int _endedAt;
 
+        /// <summary>
+        /// Plays the battle begun to its end screen (shown once the server accepted its result),
+        /// presses "back" and waits for the castle.
+        /// </summary>
         internal BattleResult PlayToTheEnd()
         {
             Assert.True(_game.StepUntil(() => EndScreen() != null, BattleFrames), "the battle ends on its end screen");

@@ -93,6 +93,33 @@ namespace Game.Tests
         }
 
         /// <summary>
+        /// The player taps a PvE point of the default zone (its view opens the travel info dialog)
+        /// and presses attack.
+        /// </summary>
+        public void PressAttack(int pointId)
+        {
+            // The travel map's state comes with the location.
+            Assert.True(StepUntil(() => Sh.Main.Instance.Session.TravelMap.PvE.GetPvePointByTravelPointId(pointId) != null, 100));
+            var dialog = Sh.Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.TravelInfoDialog>();
+            dialog.InitSimple(Sh.DataHelper.TravelMap.GetTravelPointById(pointId), GameResources.ZoneId);
+            dialog.AttackButtonClick();
+        }
+
+        /// <summary>
+        /// Each warning of the attack pressed (a squad short of the barracks' places, one wounded
+        /// in an earlier battle) answered yes: the player goes on.
+        /// </summary>
+        public void AnswerWarningsYes()
+        {
+            Sh.UnityUI.SimpleDialog warning = null;
+            for (int warnings = 0; warnings < 2 && StepUntil(() => (Dialog<Sh.UnityUI.SimpleDialog>() ?? warning) != warning, 2); warnings++)
+            {
+                warning = Dialog<Sh.UnityUI.SimpleDialog>();
+                warning.OnYesButton();
+            }
+        }
+
+        /// <summary>
         /// The topmost active dialog of the type, or null.
         /// </summary>
         public static T Dialog<T>() where T : class

@@ -101,31 +101,6 @@ namespace Game.Tests
             }
         }
 
-        /// <summary>
-        /// The player attacks a PvE point of the default zone: its view opens the travel info
-        /// dialog, whose attack button is pressed.
-        /// </summary>
-        private void Attack(int pointId)
-        {
-            Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvE.GetPvePointByTravelPointId(pointId) != null, 100));
-            var dialog = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
-            dialog.InitSimple(DataHelper.TravelMap.GetTravelPointById(pointId), GameResources.ZoneId);
-            dialog.AttackButtonClick();
-            _game.Step(2);
-        }
-
-        /// <summary>
-        /// Each warning before the attack (a squad short of the barracks' places, one still
-        /// scratched) answered yes.
-        /// </summary>
-        private void AnswerWarningsYes()
-        {
-            for (int warnings = 0; warnings < 2 && _game.StepUntil(() => BootedGame.Dialog<SimpleDialog>() != null, 2); warnings++)
-            {
-                BootedGame.Dialog<SimpleDialog>().OnYesButton();
-            }
-        }
-
         [Fact]
         public void ALostBattlesWoundedAreHealedInTheHospital_AnAttackWithThemIsWarnedOf()
         {
@@ -158,8 +133,8 @@ namespace Game.Tests
                 }
             }
             List<int> squad = barracks.GetWorkers().Select(unit => unit.Id).ToList();
-            Attack(GameResources.StrongPointId);
-            AnswerWarningsYes();
+            _game.PressAttack(GameResources.StrongPointId);
+            _game.AnswerWarningsYes();
             _game.WaitFor(() => Main.Instance.ScreenManager.IsCurrentScreen<Sh.UnityUI.Screens.BattleEndScreen>(), 120, "the battle's end");
             Main.Instance.ScreenManager.GetScreen<Sh.UnityUI.Screens.BattleEndScreen>().BackClicked();
             _game.WaitFor(() => !Main.Instance.BattleState.IsInBattle() && Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 120, "back in the castle");
@@ -169,7 +144,8 @@ namespace Game.Tests
 
             // The mistake: the weak point attacked with the wounded: the game warns, No: nothing sent.
             string mark = BootedGame.Mark();
-            Attack(GameResources.WeakPointId);
+            _game.PressAttack(GameResources.WeakPointId);
+            _game.Step(2);
             string unhealthy = Localization.Get("LID.TravelInfoDialog.Units.Unhealthy");
             var warning = BootedGame.Dialog<SimpleDialog>();
             if (warning != null && BootedGame.Field<Text>(warning, "_infoText").text != unhealthy)

@@ -40,10 +40,7 @@ namespace Game.Tests
         private void WinWeakPoint()
         {
             _game.BackToCastle();
-            Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvE.GetPvePointByTravelPointId(GameResources.WeakPointId) != null, 100));
-            var dialog = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
-            dialog.InitSimple(DataHelper.TravelMap.GetTravelPointById(GameResources.WeakPointId), GameResources.ZoneId);
-            dialog.AttackButtonClick();
+            _game.PressAttack(GameResources.WeakPointId);
             Assert.True(_game.StepUntil(() =>
             {
                 BootedGame.Dialog<SimpleDialog>()?.OnYesButton();

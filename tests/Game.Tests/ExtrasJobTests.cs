@@ -45,13 +45,8 @@ namespace Game.Tests
         private bool Attack(int pointId)
         {
             _game.BackToCastle();
-            Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvE.GetPvePointByTravelPointId(pointId) != null, 100));
-            var dialog = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
-            dialog.InitSimple(DataHelper.TravelMap.GetTravelPointById(pointId), GameResources.ZoneId);
-            dialog.AttackButtonClick();
-            // A short squad, or one wounded in an earlier battle, is warned of (a warning each).
-            for (int warnings = 0; warnings < 2 && _game.StepUntil(() => BootedGame.Dialog<SimpleDialog>() != null, 2); warnings++)
-                BootedGame.Dialog<SimpleDialog>().OnYesButton();
+            _game.PressAttack(pointId);
+            _game.AnswerWarningsYes();
             return _game.StepUntil(() => Main.Instance.BattleState.IsInBattle() || BootedGame.Dialog<CaptchaDialog>() != null, 300) && Main.Instance.BattleState.IsInBattle();
         }
 

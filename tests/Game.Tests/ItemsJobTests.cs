@@ -364,15 +364,8 @@ namespace Game.Tests
             _game.BackToCastle(3);
 
             // The strong point attacked; each spell's button casts it on the point's mobs.
-            Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvE.GetPvePointByTravelPointId(GameResources.StrongPointId) != null, 100));
-            var info = Main.Instance.GuiManager.ShowDialog<TravelInfoDialog>();
-            info.InitSimple(DataHelper.TravelMap.GetTravelPointById(GameResources.StrongPointId), GameResources.ZoneId);
-            info.AttackButtonClick();
-            // The warnings of a short or wounded squad: the player goes on.
-            for (int warning = 0; warning < 2 && _game.StepUntil(() => BootedGame.Dialog<SimpleDialog>() != null, 2); warning++)
-            {
-                BootedGame.Dialog<SimpleDialog>().OnYesButton();
-            }
+            _game.PressAttack(GameResources.StrongPointId);
+            _game.AnswerWarningsYes();
             _game.WaitFor(() => Main.Instance.BattleState.IsInBattle(), 10, "the battle begun");
             var screen = Main.Instance.ScreenManager.GetScreen<BattleScreen>();
             var calculator = BootedGame.Field<BattleEmulation.BattleCalculator>(screen, "_battleCalculator");
