@@ -220,7 +220,7 @@ namespace GameServer
         /// The captcha: its one question asks for the items of an equipment tier (the last word of
         /// its text's id: the swords) among the settings' tiers; a captcha lasts CaptchaSeconds, an
         /// answer may follow another after CaptchaCooldown seconds, and the server asks one of a game
-        /// that wins CaptchaBattles PvE battles one after another at one point.
+        /// that fights CaptchaBattles PvE battles one after another, won or lost, at any point.
         /// </summary>
         public const int CaptchaQuestionId = 1, CaptchaSeconds = 120, CaptchaCooldown = 2, CaptchaBattles = 5;
         public static readonly Questions CaptchaQuestion = new Questions(CaptchaQuestionId, "LID.Captcha.Question.sword");

@@ -352,14 +352,14 @@ namespace GameServer
         /// the defender is one) is told of the attack. The player's units that fought keep the
         /// health they ended with. A won PvE battle gives the point's reward, and the point is
         /// passed (which may bring the hero); a lost one's losses may be recovered by a rewarded
-        /// video (an ad is available). A won PvE battle counts towards the captcha.
+        /// video (an ad is available). A PvE battle counts towards the captcha.
         /// </summary>
         private BaseResponse BattleResult(ClientBattleResult result, int gameId, int now, int number)
         {
             BattleInitialState battle;
             var rewards = new List<Reward>();
             bool recoverable = KeepLoss(gameId, result);
-            CountForCaptcha(gameId, result, now);
+            CountForCaptcha(gameId, now);
             if (_battles.TryGetValue(gameId, out battle))
             {
                 if (battle.BattleType == BattleType.PVE_BATTLE_TYPE && battle.HasTravelPointId && result.Result == BattleResultType.WIN)
@@ -560,14 +560,12 @@ namespace GameServer
         // ---- the captcha ------------------------------------------------------------------------
 
         /// <summary>
-        /// A game's PvE battles won one after another at one point (a lost one, or one at another
-        /// point, starts the count anew), and the captcha it is to answer (none while it is not
-        /// asked one).
+        /// A game's PvE battles one after another (won or lost, at any point) since it was last
+        /// asked a captcha, and the captcha it is to answer (none while it is not asked one).
         /// </summary>
         private class CaptchaGame
         {
-            public int Point;
-            public int Wins;
+            public int Battles;
             public Captcha Captcha;
         }
 
@@ -583,11 +581,11 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A PvE battle of the game's ends: a game that has won CaptchaBattles of them one after
-        /// another at one point (as a bot farms it) is asked a captcha, pushed with the battle's
-        /// result, and counts anew.
+        /// A PvE battle of the game's ends: a game that has fought CaptchaBattles of them one after
+        /// another (as a bot farms them) is asked a captcha, pushed with the battle's result, and
+        /// counts anew.
         /// </summary>
-        private void CountForCaptcha(int gameId, ClientBattleResult result, int now)
+        private void CountForCaptcha(int gameId, int now)
         {
             BattleInitialState battle;
             if (!_battles.TryGetValue(gameId, out battle) || battle.BattleType != BattleType.PVE_BATTLE_TYPE)
@@ -595,14 +593,11 @@ namespace GameServer
                 return;
             }
             CaptchaGame game = CaptchaOf(gameId);
-            bool won = result.Result == BattleResultType.WIN;
-            game.Wins = !won ? 0 : battle.TravelPointId == game.Point ? game.Wins + 1 : 1;
-            game.Point = battle.TravelPointId;
-            if (game.Wins < GameResources.CaptchaBattles || game.Captcha != null)
+            if (++game.Battles < GameResources.CaptchaBattles || game.Captcha != null)
             {
                 return;
             }
-            game.Wins = 0;
+            game.Battles = 0;
             game.Captcha = NewCaptcha(now);
             Push(gameId, CaptchaState(gameId, now, null, BaseResponse.Types.Type.CAPTCHA_DEBUFF_STATE));
         }

@@ -86,7 +86,7 @@ namespace Game.Tests
             Assert.True(_game.StepUntil(() => fighters() > 0 && barracks.Count() == fighters(), 300), "the fighters are in the barracks");
             var units = barracks.ToList();
             units.ForEach(unit => barracks.Remove(unit));
-            Attack(GameResources.WeakPointId);
+            Attack(BootedGame.FarmPoint());
             // The message shows once those before it have.
             _game.StepUntil(() => BootedGame.Messages().Contains("LID.Barracks.GoToBattleFailed.NoWorkers"), 300);
             units.ForEach(barracks.Add);
@@ -94,8 +94,10 @@ namespace Game.Tests
             Assert.False(Main.Instance.BattleState.IsInBattle());
             Assert.Null(BootedGame.Dialog<TravelInfoDialog>());
 
-            foreach (int pointId in new[] { GameResources.WeakPointId, GameResources.StrongPointId })
+            // The weak point until it is won (then passed), and the strong one.
+            for (int battle = 0; battle < 2; battle++)
             {
+                int pointId = BootedGame.FarmPoint();
                 string before = Castle();
                 int food = Resource(ResourceType.FOOD), gold = Resource(ResourceType.GOLD);
                 Attack(pointId);
@@ -149,7 +151,7 @@ namespace Game.Tests
         [Fact]
         public void TheAttackLogListsABattleFoughtAndReplaysIt()
         {
-            Attack(GameResources.WeakPointId);
+            Attack(BootedGame.FarmPoint());
             BattleResult fought = PlayToTheEnd();
 
             Press(ButtonType.AttackLog);

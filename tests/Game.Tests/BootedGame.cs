@@ -93,13 +93,55 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The player taps a PvE point of the default zone (its view opens the travel info dialog)
-        /// and presses attack.
+        /// The PvE point that a player can fight again and again: the weak point until it is won (a
+        /// won point is passed), then the strong one.
         /// </summary>
-        public void PressAttack(int pointId)
+        public static int FarmPoint()
+        {
+            return Sh.Main.Instance.Session.TravelMap.PvE.IsTravelPointPassed(GameResources.WeakPointId) ? GameResources.StrongPointId : GameResources.WeakPointId;
+        }
+
+        /// <summary>
+        /// Whether the server has asked the game a captcha that is not answered yet.
+        /// </summary>
+        public static bool CaptchaRequired()
+        {
+            return Field<bool>(Sh.Main.Instance.Session.Captcha, "_isCaptchaRequired");
+        }
+
+        /// <summary>
+        /// In the captcha dialog the items that the question names (the swords), or the others,
+        /// picked, and OK pressed once the game lets another answer go.
+        /// </summary>
+        public void AnswerCaptcha(Sh.UnityUI.CaptchaDialog dialog, bool swords)
+        {
+            foreach (Sh.UnityUI.CaptchaSlot slot in Field<List<Sh.UnityUI.CaptchaSlot>>(dialog, "_slots").Where(slot => (Sh.DataHelper.EquipmentData.GetEquipmentTier(slot.ID).Tag == "sword") == swords))
+            {
+                slot.OnClick();
+            }
+            StepUntil(() => !Sh.Main.Instance.Session.Captcha.NeedWaitBetweenCheck, 30 * 30);
+            dialog.ConfirmClick();
+        }
+
+        /// <summary>
+        /// The player taps a PvE point of the default zone (its view opens the travel info dialog;
+        /// a passed point's view opens none) and presses attack. A captcha that the server asked is
+        /// answered first, as the game shows it at the attack, unless the test looks at it.
+        /// </summary>
+        public void PressAttack(int pointId, bool answerCaptcha = true)
         {
             // The travel map's state comes with the location.
             Assert.True(StepUntil(() => Sh.Main.Instance.Session.TravelMap.PvE.GetPvePointByTravelPointId(pointId) != null, 100));
+            Assert.False(Sh.Main.Instance.Session.TravelMap.PvE.IsTravelPointPassed(pointId), "point " + pointId + " is passed: its view opens no attack");
+            if (answerCaptcha && CaptchaRequired())
+            {
+                if (Dialog<Sh.UnityUI.CaptchaDialog>() == null)
+                {
+                    Sh.Main.Instance.Session.Captcha.CheckForBattleDebuff();
+                }
+                AnswerCaptcha(Dialog<Sh.UnityUI.CaptchaDialog>(), true);
+                WaitFor(() => Dialog<Sh.UnityUI.CaptchaDialog>() == null && !CaptchaRequired(), 10, "the captcha answered");
+            }
             var dialog = Sh.Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.TravelInfoDialog>();
             dialog.InitSimple(Sh.DataHelper.TravelMap.GetTravelPointById(pointId), GameResources.ZoneId);
             dialog.AttackButtonClick();

@@ -142,9 +142,9 @@ namespace Game.Tests
             List<Unit> wounded = squad.Select(id => Location.Units.GetUnitById(id)).Where(unit => unit != null && unit.GetStats().Helper().IsDamaged()).ToList();
             Assert.NotEmpty(wounded);
 
-            // The mistake: the weak point attacked with the wounded: the game warns, No: nothing sent.
+            // The mistake: a point attacked with the wounded: the game warns, No: nothing sent.
             string mark = BootedGame.Mark();
-            _game.PressAttack(GameResources.WeakPointId);
+            _game.PressAttack(BootedGame.FarmPoint());
             _game.Step(2);
             string unhealthy = Localization.Get("LID.TravelInfoDialog.Units.Unhealthy");
             var warning = BootedGame.Dialog<SimpleDialog>();

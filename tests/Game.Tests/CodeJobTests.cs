@@ -28,19 +28,15 @@ namespace Game.Tests
             _game = game;
         }
 
-        private static bool CaptchaRequired()
-        {
-            return BootedGame.Field<bool>(Main.Instance.Session.Captcha, "_isCaptchaRequired");
-        }
-
         /// <summary>
-        /// The weak point attacked (the warnings answered yes as they come) and the battle played to
-        /// its end screen, "back" pressed: the castle again (a won battle's rate-me later).
+        /// The point that a player can fight again attacked (the warnings answered yes as they
+        /// come) and the battle played to its end screen, "back" pressed: the castle again (a won
+        /// battle's rate-me later).
         /// </summary>
-        private void WinWeakPoint()
+        private void FightFarmPoint()
         {
             _game.BackToCastle();
-            _game.PressAttack(GameResources.WeakPointId);
+            _game.PressAttack(BootedGame.FarmPoint());
             Assert.True(_game.StepUntil(() =>
             {
                 BootedGame.Dialog<SimpleDialog>()?.OnYesButton();
@@ -51,7 +47,7 @@ namespace Game.Tests
             Main.Instance.ScreenManager.GetScreen<BattleEndScreen>().BackClicked();
             Assert.True(_game.StepUntil(() => !Main.Instance.BattleState.IsInBattle() && Main.Instance.SceneController.IsGameInitComplete
                 && Sh.Game.IsOurNormalLocation(), BattleFrames), "back in the castle");
-            if (_game.StepUntil(() => BootedGame.Dialog<RateMeDialog>() != null || CaptchaRequired(), 30) && !CaptchaRequired())
+            if (_game.StepUntil(() => BootedGame.Dialog<RateMeDialog>() != null || BootedGame.CaptchaRequired(), 30) && !BootedGame.CaptchaRequired())
             {
                 BootedGame.Dialog<RateMeDialog>().OnDelayClicked();
             }
@@ -60,24 +56,21 @@ namespace Game.Tests
         [Fact]
         public void Captcha_AskedWithABattlesResult_ShownBackInTheCastle()
         {
-            // The weak point won until the server asks a captcha with a battle's result.
-            for (int battle = 0; battle < 2 * GameResources.CaptchaBattles && !CaptchaRequired(); battle++)
+            // PvE battles one after another, as a player can fight them, until the server asks a
+            // captcha with a battle's result (one asked before is answered at the first attack).
+            int battles = 0;
+            do
             {
-                WinWeakPoint();
+                FightFarmPoint();
             }
-            Assert.True(CaptchaRequired(), "the server asks a captcha");
+            while (!BootedGame.CaptchaRequired() && ++battles < GameResources.CaptchaBattles);
+            Assert.True(BootedGame.CaptchaRequired(), "the server asks a captcha");
             // Back in the castle, before any attack, the captcha is on screen.
             Assert.True(_game.StepUntil(() => BootedGame.Dialog<CaptchaDialog>() != null, 100), "the captcha shows in the castle");
 
             // Answered with the swords, it is over.
-            var dialog = BootedGame.Dialog<CaptchaDialog>();
-            foreach (CaptchaSlot slot in BootedGame.Field<List<CaptchaSlot>>(dialog, "_slots").Where(slot => DataHelper.EquipmentData.GetEquipmentTier(slot.ID).Tag == "sword"))
-            {
-                slot.OnClick();
-            }
-            _game.StepUntil(() => !Main.Instance.Session.Captcha.NeedWaitBetweenCheck, 30 * 30);
-            dialog.ConfirmClick();
-            Assert.True(_game.StepUntil(() => BootedGame.Dialog<CaptchaDialog>() == null && !CaptchaRequired(), 300), "the captcha is answered");
+            _game.AnswerCaptcha(BootedGame.Dialog<CaptchaDialog>(), true);
+            Assert.True(_game.StepUntil(() => BootedGame.Dialog<CaptchaDialog>() == null && !BootedGame.CaptchaRequired(), 300), "the captcha is answered");
         }
 
         [Fact]

@@ -42,10 +42,10 @@ namespace Game.Tests
         /// The player taps a PvE point and presses attack (a squad short of the barracks' places is
         /// warned of: yes); whether a battle began.
         /// </summary>
-        private bool Attack(int pointId)
+        private bool Attack(int pointId, bool answerCaptcha = true)
         {
             _game.BackToCastle();
-            _game.PressAttack(pointId);
+            _game.PressAttack(pointId, answerCaptcha);
             _game.AnswerWarningsYes();
             return _game.StepUntil(() => Main.Instance.BattleState.IsInBattle() || BootedGame.Dialog<CaptchaDialog>() != null, 300) && Main.Instance.BattleState.IsInBattle();
         }
@@ -154,41 +154,32 @@ namespace Game.Tests
         [Fact]
         public void TheCaptchaOfAFarmerIsAnsweredBeforeTheNextAttack()
         {
-            // The weak point won again and again: the server asks a captcha, shown at the next attack.
-            CaptchaDialog dialog = null;
-            for (int battle = 0; battle <= GameResources.CaptchaBattles && dialog == null; battle++)
+            // PvE battles one after another, as a player can fight them (the weak point until it
+            // is passed, then the strong one): with a battle's result the server asks a captcha.
+            for (int battle = 0; battle < GameResources.CaptchaBattles && !BootedGame.CaptchaRequired(); battle++)
             {
-                if (Attack(GameResources.WeakPointId))
-                {
-                    PlayToTheEnd();
-                }
-                dialog = BootedGame.Dialog<CaptchaDialog>();
+                Assert.True(Attack(BootedGame.FarmPoint()));
+                PlayToTheEnd();
             }
+            Assert.True(BootedGame.CaptchaRequired(), "the server asks a captcha");
+            // The next attack shows it instead of the battle.
+            Assert.False(Attack(BootedGame.FarmPoint(), false));
+            CaptchaDialog dialog = BootedGame.Dialog<CaptchaDialog>();
             Assert.NotNull(dialog);
             var captcha = Main.Instance.Session.Captcha;
-            System.Func<List<CaptchaSlot>> slots = () => BootedGame.Field<List<CaptchaSlot>>(dialog, "_slots");
-            System.Action<bool> pick = swords =>
-            {
-                foreach (CaptchaSlot slot in slots().Where(slot => (DataHelper.EquipmentData.GetEquipmentTier(slot.ID).Tag == "sword") == swords))
-                {
-                    slot.OnClick();
-                }
-                _game.StepUntil(() => !captcha.NeedWaitBetweenCheck, 30 * 30);
-                dialog.ConfirmClick();
-            };
 
             // OK with nothing picked: the game asks for a pick.
             _game.StepUntil(() => !captcha.NeedWaitBetweenCheck, 30 * 30);
             dialog.ConfirmClick();
             Assert.True(_game.StepUntil(() => BootedGame.Messages().Contains("LID.Captcha.SelectSlotMessage"), 300));
             // The wrong items: refused, a new captcha.
-            pick(false);
+            _game.AnswerCaptcha(dialog, false);
             Assert.True(_game.StepUntil(() => BootedGame.Messages().Contains("LID.Captcha.Incorrectly"), 300));
             Assert.Same(dialog, BootedGame.Dialog<CaptchaDialog>());
-            // The swords: accepted, and the attacks go on (the strong point's, lost, counts no win).
-            pick(true);
+            // The swords: accepted, and the attacks go on.
+            _game.AnswerCaptcha(dialog, true);
             Assert.True(_game.StepUntil(() => BootedGame.Dialog<CaptchaDialog>() == null, 300));
-            Assert.True(Attack(GameResources.StrongPointId));
+            Assert.True(Attack(BootedGame.FarmPoint()));
             PlayToTheEnd();
         }
     }
