@@ -213,9 +213,10 @@ namespace Game.Tests
         [Fact]
         public void SettlerIsAcceptedIntoTheTrainingRoomTrainsAndTheProductionIsCollected()
         {
-            // A unit tapped shows its info dialog, closed it leaves the unit on the location.
+            // A unit tapped shows its info dialog, closed it leaves the unit on the location (a unit
+            // that wishes, which an idle castle's units may, shows its wish instead).
             _game.BackToCastle(3);
-            Unit tapped = RoomOf(RoomType.BARRACKS).GetWorkers().First();
+            Unit tapped = Location.Rooms.OrderBy(room => room.Room.Type != RoomType.BARRACKS).SelectMany(room => room.GetWorkers()).First(unit => unit.GetComponent<WishComponent>() == null || unit.GetComponent<WishComponent>().IsDestroyed());
             _game.Tap(tapped.GetSkeletonFollower().position);
             Assert.True(Main.Instance.GuiManager.HasDialog<UnitInfoDialog>());
             _game.BackToCastle(3);
