@@ -213,11 +213,16 @@ namespace Game.Tests
         [Fact]
         public void SettlerIsAcceptedIntoTheTrainingRoomTrainsAndTheProductionIsCollected()
         {
-            // A unit tapped shows its info dialog, closed it leaves the unit on the location (a unit
-            // that wishes, which an idle castle's units may, shows its wish instead).
+            // A unit tapped shows its info dialog, closed it leaves the unit on the location. A unit
+            // that wishes (an idle castle's units may) shows its wish instead, and the first tap on
+            // a room whose production is ready collects it.
             _game.BackToCastle(3);
             Unit tapped = Location.Rooms.OrderBy(room => room.Room.Type != RoomType.BARRACKS).SelectMany(room => room.GetWorkers()).First(unit => unit.GetComponent<WishComponent>() == null || unit.GetComponent<WishComponent>().IsDestroyed());
             _game.Tap(tapped.GetSkeletonFollower().position);
+            if (!Main.Instance.GuiManager.HasDialog<UnitInfoDialog>())
+            {
+                _game.Tap(tapped.GetSkeletonFollower().position);
+            }
             Assert.True(Main.Instance.GuiManager.HasDialog<UnitInfoDialog>());
             _game.BackToCastle(3);
             Assert.True(tapped != null && Location.Units.Contains(tapped));
