@@ -37,11 +37,8 @@ namespace Game.Tests
         {
             _game.BackToCastle();
             _game.PressAttack(BootedGame.FarmPoint());
-            Assert.True(_game.StepUntil(() =>
-            {
-                BootedGame.Dialog<SimpleDialog>()?.OnYesButton();
-                return Main.Instance.BattleState.IsInBattle();
-            }, 300), "the battle begins");
+            _game.AnswerWarningsYes();
+            Assert.True(_game.StepUntil(() => Main.Instance.BattleState.IsInBattle(), 300), "the battle begins");
             Assert.True(_game.StepUntil(() => Main.Instance.ScreenManager.IsCurrentScreen<BattleEndScreen>(), BattleFrames), "the battle ends on its end screen");
             _game.Step(5);
             Main.Instance.ScreenManager.GetScreen<BattleEndScreen>().BackClicked();
