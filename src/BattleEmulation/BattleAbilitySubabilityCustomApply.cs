@@ -24,7 +24,7 @@ namespace BattleEmulation
                 .GetExtension<SubabilityCustomApplyAbility>(SubabilityCustomApplyAbility.Ext);
             // The caster's side is captured at Init, so a later side change does not alter who
             // counts as enemy or teammate.
-            _casterSide = _battleObject.Side;
+            _casterSide = _battleEffectAbility.Caster.Side;
             _applyPolicy = CreateApplyPolicy(_ability.Type);
             // An unknown apply type fails at Init rather than silently never applying.
             if (_applyPolicy == null)
