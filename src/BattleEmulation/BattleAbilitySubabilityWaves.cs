@@ -71,7 +71,7 @@ namespace BattleEmulation
 		private void ApplySubabilities(WaveParams wave)
 		{
 			var waveStart = _reverse ? 
-				_zoneOffset + new Vector2d(18, 0) - wave.RectOffset:
+				_zoneOffset + new Vector2d(18 - wave.RectOffset.x, wave.RectOffset.y):
 				_zoneOffset + wave.RectOffset;
 			var targets = _battleCalculator.GetUnitsInRect(waveStart, 
 					_ability.RectSize.X, _ability.RectSize.Y)
