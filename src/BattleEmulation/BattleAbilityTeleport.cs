@@ -83,6 +83,7 @@ namespace BattleEmulation
             protected readonly TeleportAbility _teleportAbility;
             protected readonly double _teleportDuration;
             protected Vector2d _targetTeleportPos;
+            private bool _hasTargetTeleportPos;
 
             protected TeleportProcessorStrategy(BattleAbilityTeleport teleport)
             {
@@ -172,6 +173,7 @@ namespace BattleEmulation
                 }
 
                 _targetTeleportPos = targetPosition;
+                _hasTargetTeleportPos = true;
 
                 // TeleportBegin must run before the ON_ABILITY_USE check so triggered abilities
                 // see the unit already in the Teleport state.
@@ -228,6 +230,12 @@ namespace BattleEmulation
 
             public virtual void Stop()
             {
+                if (!_hasTargetTeleportPos)
+                {
+                    TeleportDone(_teleport._unit.CurPos);
+                    return;
+                }
+
                 TeleportDoneNear(_targetTeleportPos);
             }
 
@@ -450,10 +458,18 @@ namespace BattleEmulation
             }
 
             /// <summary>
-            /// Stop always lands the unit near its saved start position, whatever state it is in.
+            /// Stop lands the unit near its saved start position once it has been saved; before that
+            /// the unit stays where it is.
             /// </summary>
             public override void Stop()
             {
+                if (_returnTeleportState == ReturnTeleportState.None ||
+                    _returnTeleportState == ReturnTeleportState.DelayedInitialTeleport)
+                {
+                    Abort();
+                    return;
+                }
+
                 TeleportDoneNear(_beginTeleportPos);
             }
         }
