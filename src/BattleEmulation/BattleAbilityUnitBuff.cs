@@ -119,8 +119,7 @@ namespace BattleEmulation
 					statValue = curValue - statValueModifier.StatModifier.Absolute - _absoluteMagicBonus;
 					hiddenStatValue = hiddenValue;
 				}
-
-				if (statValueModifier.StatModifier.HasRelative)
+				else if (statValueModifier.StatModifier.HasRelative)
 				{
 					double rel = statValueModifier.StatModifier.Relative;
 					statValue = curValue / rel;

@@ -30,9 +30,9 @@ namespace BattleTest
 
         protected override void SetAdditionalData()
         {
-            // The expected armour is the start value plus 0.5, and the check compares with exact
-            // equality.
-            _expectedArmor = GetUnitFullStat(1, UnitStat.PHYSICAL_ARMOR) + 0.5;
+            // Once the buff ends the armour must be back at the start value; the check compares
+            // with exact equality.
+            _expectedArmor = GetUnitFullStat(1, UnitStat.PHYSICAL_ARMOR);
         }
 
         protected override void ExecuteTest()

@@ -554,8 +554,8 @@ namespace GameServer
             yield return StatBuff(7770002, UnitStat.CRITICAL_CHANCE, new ValueModifier(1, null, null, null, null));
             yield return StatBuff(7770003, UnitStat.CRITICAL_CHANCE, new ValueModifier(1, null, null, null, null), 3f);
             yield return StatBuff(7770004, UnitStat.PHYSICAL_ARMOR, new ValueModifier(1, null, null, null, null));
-            // EffectDisappearsOnDuration: on oneself, a buff of 1 physical armour for 5 s that
-            // leaves half of it (halved as it ends), a shield of 10 for 8 s, a heal of 50.
+            // EffectDisappearsOnDuration: on oneself, a buff of 1 physical armour for 5 s (its
+            // absolute value wins over its relative one), a shield of 10 for 8 s, a heal of 50.
             yield return StatBuff(7770018, UnitStat.PHYSICAL_ARMOR, new ValueModifier(1, 2f, null, null, null), duration: 5f);
             yield return Shield(7770019, new ValueModifier(10, null, null, null, null), new ValueModifier(10, null, null, null, null));
             yield return Heal(7770020, 50, new List<TargetSettings> { Self() }, 100f);
