@@ -923,7 +923,7 @@ namespace BattleEmulation
                 // shared, so each later summon entry sees the trimmed list.
                 if (summonInfo.MobCount < targets.Count)
                 {
-                    targets.RemoveRange(summonInfo.MobCount - 1, targets.Count - summonInfo.MobCount);
+                    targets.RemoveRange(summonInfo.MobCount, targets.Count - summonInfo.MobCount);
                 }
 
                 // A positional cast with the default target type spawns all MobCount mobs at the
