@@ -30,6 +30,11 @@ namespace BattleEmulation
         /// </summary>
         public int Compare(BattleObject x, BattleObject y)
         {
+            if (x == y)
+            {
+                return 0;
+            }
+
             if (x == _curObject)
             {
                 return 1;
@@ -38,11 +43,6 @@ namespace BattleEmulation
             if (y == _curObject)
             {
                 return -1;
-            }
-
-            if (x == y)
-            {
-                return 0;
             }
 
             // These target types rank by distance from the current object; MOST puts the farthest
