@@ -695,7 +695,7 @@ namespace BattleEmulation
 			int result = damageValue;
 			// Damage scales by the attacker's anti-armour over this armour: 35 over 70 turns 100
 			// into 50. Anti-armour above the armour leaves the damage unchanged.
-			if (num4 <= num)
+			if (num4 < num)
 			{
 				double num5 = num4 / num;
 				result = (int)Math.Round((double)damageValue * num5);
