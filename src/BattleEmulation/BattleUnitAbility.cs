@@ -27,7 +27,7 @@ namespace BattleEmulation
 			}
 
 			// DropAttackTarget runs before base.Stop, while the effect is not yet marked stopped.
-			if (_battleEffectAbility.AbilityData.Ability.DropAttackTarget)
+			if (_unit != null && _battleEffectAbility.AbilityData.Ability.DropAttackTarget)
 			{
 				_unit.DropAttackTarget();
 			}
