@@ -41,7 +41,11 @@ namespace BattleEmulation
         /// </summary>
         public int Compare(BattleUnit x, BattleUnit y)
         {
-            // This is checked before the equality test so the acting unit goes to the end of the
+            if (ReferenceEquals(x, y))
+            {
+                return 0;
+            }
+            // This is checked before the metric so the acting unit goes to the end of the
             // list whatever the metric.
             if (ReferenceEquals(x, _curUnit))
             {
@@ -50,10 +54,6 @@ namespace BattleEmulation
             if (ReferenceEquals(y, _curUnit))
             {
                 return -1;
-            }
-            if (ReferenceEquals(x, y))
-            {
-                return 0;
             }
             // These four target types all rank by distance from the acting unit.
             if (_targetSettings.Type == TargetType.DISTANCE || _targetSettings.Type == TargetType.HEAL_ABILITY || _targetSettings.Type == TargetType.DEAD || _targetSettings.Type == TargetType.ATTACKER)
