@@ -89,9 +89,9 @@ namespace BattleEmulation
 
                     if (_abilitiesData.GetAbilityByEntry(ability.Ability).Type == Ability.Types.Type.SUMMON)
                     {
-                        // Items are added to _summons while it is being looped over. List<T>
-                        // throws on the next step of the loop once an item has been added.
-                        foreach (var summon in _summons)
+                        // Items are added to _summons while it is being looped over, so the loop
+                        // runs over a copy taken before any item is added.
+                        foreach (var summon in _summons.ToList())
                         {
                             if (summon.SummonerId == _hero.Id && summon.SummonerAbilityId == ability.Id)
                             {
