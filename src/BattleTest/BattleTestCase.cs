@@ -730,9 +730,14 @@ namespace BattleTest
         protected bool IsAbilityOnUnit(int unitId, int abilityid)
         {
             ValidateParameters(-1, abilityid, -1);
-            for (int i = 0; i <= GetAbilitiesOnUnit(unitId).Count - 1; i++)
+            var abilities = GetAbilitiesOnUnit(unitId);
+            if (abilities == null)
             {
-                if (GetAbilitiesOnUnit(unitId)[i].AbilityData.Ability.Id == abilityid)
+                return false;
+            }
+            for (int i = 0; i <= abilities.Count - 1; i++)
+            {
+                if (abilities[i].AbilityData.Ability.Id == abilityid)
                 {
                     return true;
                 }
@@ -989,7 +994,7 @@ namespace BattleTest
                     }
                 }
                 
-                return true;
+                return checkTargetId == -1 || currentAbilityTargetId == checkTargetId;
             }
 
             if (checkTargetId ==-1)
