@@ -58,7 +58,7 @@ namespace BattleTest
 				else if ((_teleportCastTime + _teleportDuration + _returnTime) - this.GetBattleTime() > 0.01)
 				{
 					if (this.IsInRange(leftPosition.x, _teleportStartPosition.x + 0.5, _teleportStartPosition.x - 0.5) &&
-						this.IsInRange(leftPosition.x, _teleportStartPosition.y + 0.5, _teleportStartPosition.y - 0.5))
+						this.IsInRange(leftPosition.y, _teleportStartPosition.y + 0.5, _teleportStartPosition.y - 0.5))
 					{
 						Finish(false, $"Юнит не вернулся в исходную позицию по returnTime: стартовая позиция {_teleportStartPosition}, текущая позиция {leftPosition}");
 					}
@@ -68,7 +68,7 @@ namespace BattleTest
 					}
 				}
 				else if (this.IsInRange(leftPosition.x, _teleportStartPosition.x + 0.5, _teleportStartPosition.x - 0.5) &&
-					this.IsInRange(leftPosition.x, _teleportStartPosition.y + 0.5, _teleportStartPosition.y - 0.5))
+					this.IsInRange(leftPosition.y, _teleportStartPosition.y + 0.5, _teleportStartPosition.y - 0.5))
 				{
 					Finish(false, $"Юнит остался в пределах стартовой позици после телепорта: стартовая позиция {_teleportStartPosition}, текущая позиция {leftPosition}");
 				}
