@@ -59,7 +59,7 @@ namespace BattleTest
 				UnitUsedAbility(2, 7770064) ||
 				// 2 использовал неправильную
 				UnitUsedAbility(3, 7770063) ||
-				UnitUsedAbility(2, 7770064) ||
+				UnitUsedAbility(3, 7770064) ||
 				// 3 использовал неправильную
 				UnitUsedAbility(4, 7770064) ||
 				// 4 использовал неправильную
