@@ -39,15 +39,19 @@ namespace BattleTest
                 _stunStartTime = GetBattleTime();
                 _isStunned = true;
             }
-            // Before any stun, _stunStartTime is 0, so this branch holds only for the first five
-            // seconds; after that the test passes even if no stun ever happened.
-            if(GetBattleTime() < _stunStartTime + _stunDuration)
+            // Before any stun this branch holds, so the five-second window counts only from the
+            // moment of the stun.
+            if(!_isStunned || GetBattleTime() < _stunStartTime + _stunDuration)
             {
                 // The _isStunned check keeps actions taken before the stun from counting as
                 // failures.
                 if (_isStunned && UnitDoesSomething(1))
                 {
                     Finish(false, string.Format("Юнит совершил действие под станом: {0}", GetLastTurn().Action.Type));
+                }
+                else if (!_isStunned && GetBattleTime() > _passTime)
+                {
+                    Finish(false, "Стан не был применён.");
                 }
             }
             else
