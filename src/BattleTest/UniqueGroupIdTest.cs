@@ -68,7 +68,7 @@ namespace BattleTest
             UnitUsedAbility(2, 7770063) ||
             UnitUsedAbility(2, 7770064) ||
             UnitUsedAbility(3, 7770063) ||
-            UnitUsedAbility(2, 7770064) ||
+            UnitUsedAbility(3, 7770064) ||
             UnitUsedAbility(4, 7770063) ||
             UnitUsedAbility(5, 7770063) ||
             UnitUsedAbility(5, 7770064) ||
