@@ -48,12 +48,13 @@ namespace BattleTest
                         _ability1CastTime = GetBattleTime();
                         return;
                     }
-                    // Each gap is measured from the first cast, because the recorded time is never
-                    // updated. For example, a first cast at 2.0 followed by another at 2.5 fails.
+                    // Each gap is measured from the previous cast, because the recorded time is
+                    // updated after every cast. For example, a first cast at 2.0 followed by another at 2.5 fails.
                     if ((GetBattleTime() - _ability1CastTime) < 1)
                     {
                         Finish(false);
                     }
+                    _ability1CastTime = GetBattleTime();
                 } else
                 {
                     if (_ability2CastTime == 0)
@@ -65,6 +66,7 @@ namespace BattleTest
                     {
                         Finish(false);
                     }
+                    _ability2CastTime = GetBattleTime();
                 }
             }
 
