@@ -147,9 +147,9 @@ namespace Scripts.UnityUI.Dialogs.Clans
 			InitColors(icon);
 			if(!icon.ClanColorsNullOrEmpty)
 			{
-				// A colour id of 0 means nothing is chosen yet, so the icon's first colour becomes
-				// the default; a colour picked earlier is kept.
-				if(_currentIconColorId == 0)
+				// A colour the icon does not offer (0 means nothing is chosen yet) falls back to the
+				// icon's first colour; a colour picked earlier that the icon offers is kept.
+				if(!icon.ClanColorsList.Contains(_currentIconColorId))
 				{
 					_currentIconColorId = icon.ClanColorsList.First();
 				}
@@ -235,6 +235,10 @@ namespace Scripts.UnityUI.Dialogs.Clans
 		
 		private void InitResultEmblem()
 		{
+			if(_resultEmblem != null)
+			{
+				Destroy(_resultEmblem.gameObject);
+			}
 			_resultEmblem = Instantiate(_emblemPrafab);
 			_resultEmblem.Init(_context.ClanInfo.Emblem, "#FFFFFF");
 			_resultEmblem.transform.SetParent(_resultEmblemContainer, false);
@@ -345,7 +349,7 @@ namespace Scripts.UnityUI.Dialogs.Clans
 			_resultEmblem.SetIcon(iconId);
 			if(!icon.ClanColorsNullOrEmpty)
 			{
-				if(_currentIconColorId == 0)
+				if(!icon.ClanColorsList.Contains(_currentIconColorId))
 				{
 					_currentIconColorId = icon.ClanColorsList.First();
 				}
