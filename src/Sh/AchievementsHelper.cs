@@ -168,9 +168,9 @@ namespace Sh
                     }
                     if (achievement.HasBooleanProgress && achievement.BooleanProgress)
                     {
-                        // Boolean achievements unlock only when progress equals the limit exactly.
+                        // Boolean achievements unlock once progress reaches the limit.
                         // Below it, nothing is sent for that level.
-                        if (achievementData.Progress == levelInfo.Limit)
+                        if (achievementData.Progress >= levelInfo.Limit)
                         {
                             if (simpleAchievements == null)
                             {
