@@ -40,8 +40,9 @@ namespace Sh
                 FacebookManager.Initialize();
                 _firstPerformAndClear = false;
             }
-            foreach (Action command in _commands)
+            for (int i = 0; i < _commands.Count; i++)
             {
+                Action command = _commands[i];
                 // Each command runs in its own try, so one failure is reported silently and the
                 // rest still run.
                 try
@@ -53,8 +54,8 @@ namespace Sh
                     ErrorHandler.SilentReportException("Exception in AfterLocationLoadedCommands", exception);
                 }
             }
-            // Cleared after the loop. A command that adds to the queue while running changes the
-            // list, and the foreach then throws outside the try.
+            // Cleared after the loop. A command that adds to the queue while running has the added
+            // action run in the same pass.
             _commands.Clear();
             // Subscribers see an empty queue.
             if (AfterOurLocationLoaded != null)
