@@ -199,7 +199,10 @@ namespace Sh
             {
                 profile.Dispose();
             }
-            Main.Instance.Session.Tutorial.TryStopTutorial(StopTutorialReason.DestroyLocation);
+            if (Main.Instance != null)
+            {
+                Main.Instance.Session.Tutorial.TryStopTutorial(StopTutorialReason.DestroyLocation);
+            }
             if (Main.Instance != null && _onRoomChangedCoroutine != null)
             {
                 Main.Instance.StopCoroutine(_onRoomChangedCoroutine);
