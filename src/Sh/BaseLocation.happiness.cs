@@ -128,18 +128,25 @@ namespace Sh
         {
             var greadeSettings = GetHappinessScaleGrade();
 
-            return greadeSettings.Icon;
+            return greadeSettings != null ? greadeSettings.Icon : string.Empty;
         }
 
         public System.Collections.Generic.IList<HappinessScaleGrade.Types.EquipmentInfo> GetCurrentDefaultEquipments()
         {
-            return GetHappinessScaleGrade().DefaultEquipmentsList;
+            var grade = GetHappinessScaleGrade();
+            return grade != null
+                ? grade.DefaultEquipmentsList
+                : new System.Collections.Generic.List<HappinessScaleGrade.Types.EquipmentInfo>();
         }
 
         private void UpdateDecreasing(bool changeHappiness)
         {
             var settings = GetHappinessSettings();
             var intervalValue = settings.OnlineDecrease;
+            if (intervalValue == null || intervalValue.Time <= 0)
+            {
+                return;
+            }
             // Whole intervals only. With Time 60 and 150 seconds elapsed, this gives 2 decreases,
             // and the remaining 30 seconds count toward the next tick.
             var decreaseCount = (GameTime.ServerTime - _lastDecreaseTime) / intervalValue.Time;
@@ -269,6 +276,10 @@ namespace Sh
         public float GetBonusCoefficient(BonusEffectType type)
         {
             var bonusesList = GetHappinessScaleGrade();
+            if (bonusesList == null)
+            {
+                return 0f;
+            }
             return bonusesList.BonusesList
                 .Where(item => item.Type == type)
                 .Select(item => item.Coefficient)
