@@ -403,7 +403,9 @@ namespace Sh.Battle.Visualizers {
     private void VisualizeDisarm() {
       DisarmAbility ability = _ability.Ability.GetExtension(DisarmAbility.Ext);
       AddEffectToTarget(ability.TargetEffectPrefab, true, true);
-      _targetUnit.ShowWeapon = false;
+      if (_targetUnit != null) {
+        _targetUnit.ShowWeapon = false;
+      }
     }
 
     private void VisualizeEmpty() {
@@ -511,7 +513,9 @@ namespace Sh.Battle.Visualizers {
         case AbilityResultAction.Types.Result.MISS:
           // The miss label appears over the caster. Its style follows the target's side: missing
           // an enemy uses "miss_player".
-          BattleFxHelper.ShowTextOnUnit((BattleUnit)_caster, Localization.Get("LID.Battle.Miss"), _targetUnit.IsEnemy ? "miss_player" : "miss_enemy");
+          if (_caster is BattleUnit) {
+            BattleFxHelper.ShowTextOnUnit((BattleUnit)_caster, Localization.Get("LID.Battle.Miss"), _targetUnit.IsEnemy ? "miss_player" : "miss_enemy");
+          }
           break;
 
         case AbilityResultAction.Types.Result.HEAL:
