@@ -206,13 +206,15 @@ namespace Sh
                 var lower = GetLowerCost(value);
                 //y = ((x - x0) * (y1 - y0) / (x1 - x0)) + y0
                 if (lower == null)
-                    return upper.Coefficient;
+                    return upper != null ? upper.Coefficient : 0d;
                 // Above the highest point, the line through the top two points is extended rather
                 // than clamped.
                 if (upper == null)
                 {
                     upper = lower;
                     lower = GetLowerCost(upper.StatValue);
+                    if (lower == null)
+                        return upper.Coefficient;
                 }
 
                 return ((value - lower.StatValue) * ((double) upper.Coefficient - lower.Coefficient) /
