@@ -258,7 +258,8 @@ namespace Sh.Caravans
             ResourcesPerDepartedUnits resourcesPerDepartedForCurrentCount = null;
             foreach (var resourcesPerDepartedUnits in zone.ResourcesPerDepartedList)
             {
-                if (resourcesPerDepartedForCurrentCount == null || resourcesPerDepartedUnits.DepartedCount > departedCount)
+                if (resourcesPerDepartedForCurrentCount == null || (resourcesPerDepartedUnits.DepartedCount <= departedCount
+                    && resourcesPerDepartedUnits.DepartedCount > resourcesPerDepartedForCurrentCount.DepartedCount))
                 {
                     resourcesPerDepartedForCurrentCount = resourcesPerDepartedUnits;
                 }
