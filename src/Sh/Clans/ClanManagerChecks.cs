@@ -72,11 +72,11 @@ namespace Sh.Clans
             {
                 return false;
             }
-            // A missing edit permission is only logged; the method still returns true, so the
-            // caller proceeds.
+            // A missing edit permission is logged and blocks the edit.
             if (!_clanManager.GetPlayerRole().CanEditSquad)
             {
                 Logger.Error("ClanManagerChecks.CanEditClan failed");
+                return false;
             }
             return true;
         }
