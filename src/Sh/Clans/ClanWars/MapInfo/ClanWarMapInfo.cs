@@ -426,9 +426,10 @@ namespace Sh.Clans.ClanWars.MapInfo
                 else
                     _squads[squad.CharacterId] = new ClanWarSquadInfo(squad);
                 
-                // The squad's point must already be known, or the indexer throws. A placement of
-                // -1 would throw here.
-                _points[squad.PointId].MarkSquadsDirty();
+                // Only a known point is marked dirty. An unplaced squad (-1) or an unknown point
+                // is skipped.
+                if (_points.ContainsKey(squad.PointId))
+                    _points[squad.PointId].MarkSquadsDirty();
             }
 
             foreach (int squadId in removedSquads)
