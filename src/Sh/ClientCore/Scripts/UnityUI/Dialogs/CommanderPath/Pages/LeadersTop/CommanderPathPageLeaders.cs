@@ -66,7 +66,9 @@ namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.CommanderPath.Pages.LeadersTop
                 hiddenRewards.Add(new CommanderPathTopItemData(null, reward));
             }
 
-            // Takes the first tier directly, so an empty rewards list throws here.
+            if (hiddenRewards.Count == 0) return;
+
+            // Takes the first tier directly; the rewards list is not empty here.
             var currReward = hiddenRewards[0];
             for (var i = 0; i < items.Count; i++)
             {
