@@ -27,6 +27,8 @@ namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views
 
         private ICoopDialogPageViewModelSelectParticipateType _viewModel;
 
+        private ClanEmblemView _emblem;
+
         /// <summary>
         /// IsInitialized is set before InternalInit, so it reads true even when InternalInit bails
         /// out for an accepted invite.
@@ -52,10 +54,12 @@ namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views
             new DynamicIconApplier(_viewModel.FriendsPicture).Apply(_friendsImage, IconApplierOptions.Default.UseAutoThrobber());
             new DynamicIconApplier(_viewModel.RandomPicture).Apply(_randomImage, IconApplierOptions.Default.UseAutoThrobber());
 
-            // Every call, including each Refresh, instantiates another emblem into the container;
-            // nothing here removes the previous one.
-            var emblem = Instantiate(_emblemPrefab, _clanEmblemContainer);
-            emblem.Init(_viewModel.ClanEmblem, "#FFFFFF");
+            // Every call, including each Refresh, instantiates an emblem into the container;
+            // the previous one is destroyed first.
+            if (_emblem != null)
+                Destroy(_emblem.gameObject);
+            _emblem = Instantiate(_emblemPrefab, _clanEmblemContainer);
+            _emblem.Init(_viewModel.ClanEmblem, "#FFFFFF");
         }
 
         public override CoopDialogPageType GetPageType()
