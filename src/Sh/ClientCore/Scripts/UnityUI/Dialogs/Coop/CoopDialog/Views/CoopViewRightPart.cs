@@ -65,10 +65,12 @@ namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.Views
         private void SetAdsButtonsVisibility(ICoopAdsProvider adsProvider)
         {
             _watchAdsButton.gameObject.SetActive(!adsProvider.CanGetResource);
-            // Listeners are added on every Refresh without removal, so one click runs the handler
-            // once per refresh so far.
+            // Listeners are removed before being added on every Refresh, so one click runs the
+            // handler once.
+            _watchAdsButton.onClick.RemoveListener(HandleWatchVideo);
             _watchAdsButton.onClick.AddListener(HandleWatchVideo);
             _getFreeButton.gameObject.SetActive(adsProvider.CanGetResource);
+            _getFreeButton.onClick.RemoveListener(HandleGetFreeResource);
             _getFreeButton.onClick.AddListener(HandleGetFreeResource);
             
             Desaturation.SetDesaturated(_watchAdsButton.gameObject, !adsProvider.CanWatchVideo);
