@@ -454,6 +454,10 @@ namespace Sh.CommanderPath
           var equipment = preview.GetExtension(EquipmentRewardPreview.Ext);
           _equipmentTemplate = equipment.EquipmentTemplate;
         }
+        else
+        {
+          _equipmentTemplate = null;
+        }
       }
 
       public EquipmentTemplate GetEquipmentTemplate()
