@@ -64,9 +64,10 @@ namespace Sh.Coop.BattleMap.History
                 if (maxVersion > _lastVersion)
                 {
                     _lastVersion = maxVersion;
-                    // The factory returns null for unknown entry types; the null is kept here and
-                    // skipped by Add, but the version still advances past it.
-                    _lastFramesFromServer.Add(_factory.Create(entry, _battleMap));
+                    // The factory returns null for unknown entry types; the null is skipped here,
+                    // but the version still advances past it.
+                    ICoopHistoryFrame created = _factory.Create(entry, _battleMap);
+                    if (created != null) _lastFramesFromServer.Add(created);
                 }
             }
 
@@ -479,6 +480,7 @@ namespace Sh.Coop.BattleMap.History
         /// </summary>
         public void SetPrevious(ICoopHistoryFrameBattle frame)
         {
+            if (_beforeBattle == null) return;
             _beforeBattle.SetLastWave(frame == null ? 0 : frame.GetReplicaAfterBattle().GetLastWave());
 
             if (frame == null || _serverState.HasEnemyChange) return;
