@@ -300,19 +300,22 @@ namespace Sh.Coop.Invites
             }
 
             // Set before any request so a second send is blocked; OnInviteResultResponse clears
-            // it.
-            IsLocked = true;
-            // An active invite only needs the friend added; otherwise the invite is created with
-            // the first friend, after resources are written off.
+            // it. An active invite only needs the friend added; otherwise the invite is created
+            // with the first friend, and locked, only once resources are written off, so a
+            // write-off that fails or is cancelled leaves later invites free.
             if (Invite.IsActive())
             {
+                IsLocked = true;
                 CoopCommands.InviteFriend(friendId, message, OnInviteResultResponse);
             }
             else
             {
-                // The failure callback is empty, so IsLocked stays true if write-off fails.
                 Invite.WriteOffParticipationResources(
-                    () => InitializeFriendInvite(friendId, message),
+                    () =>
+                    {
+                        IsLocked = true;
+                        InitializeFriendInvite(friendId, message);
+                    },
                     () => { }
                 );
             }
