@@ -82,9 +82,9 @@ namespace Sh.Coop.Invites
 
 		public bool HasChanges(CoopInviteState other)
 		{
-			// Whenever the states are equal this returns false right away, so changes to time,
-			// type or grade alone are never reported.
-			if(_actualState == other._actualState) 
+			// Only an invite state carries time, type, participation and grade; any other state
+			// comes without them, so the same state is no change. Two invites compare them all.
+			if(_actualState == other._actualState && _actualState != CoopState.Types.Type.COOP_STATE_INVITE) 
 				return false;
 			return !(_actualState == other._actualState
 				&& StartTime == other.StartTime
