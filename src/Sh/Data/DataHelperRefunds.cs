@@ -54,10 +54,11 @@ namespace Sh.Data
         return RefundSettings.Types.RefundWarningLevel.DefaultInstance;
       }
 
-      // Needs an exact match on RefundCount; counts between or beyond the configured ones are not
-      // rounded.
+      // Takes the highest configured RefundCount not above the given count; counts between configured
+      // ones round down and counts beyond the highest are capped.
       RefundSettings.Types.RefundWarningLevel cappedRefundsLevel
-        = rawData.LevelsList.FirstOrDefault(level => level.RefundCount == refundsCount);
+        = rawData.LevelsList.Where(level => level.RefundCount <= refundsCount)
+          .OrderByDescending(level => level.RefundCount).FirstOrDefault();
 
       if (cappedRefundsLevel != null)
       {
