@@ -73,7 +73,11 @@ namespace Sh
 				var abilityParameter = parameterEntry.GetExtension(AbilityParameterEntry.Ext);
 				var abilityEntry = abilityParameter.AbilityEntry;
 				var ability = GetAbilityByEntry(abilityEntry);
-				// GetAbilityById can return null, and ability.Type would then throw here.
+				// GetAbilityById can return null; such parameters are skipped.
+				if (ability == null)
+				{
+					continue;
+				}
 				if (predicate(ability.Type))
 				{
 					return getter(ability, abilityEntry);
