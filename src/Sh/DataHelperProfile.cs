@@ -52,6 +52,7 @@ namespace Sh
       KillsAndDeathsHistoryMaxLength = data.KillsAndDeathsHistoryMaxLength;
       int aggressionCount = data.AggressionSettingsList.Count;
       const int minAggression = 0;
+      _aggressions.Clear();
       if (aggressionCount > 0)
       {
         // The first range starts at 0, which lets a zero ratio match through the special case in
