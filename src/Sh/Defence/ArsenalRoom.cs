@@ -77,6 +77,12 @@ namespace Sh.Defence
             var e = roomEntry.GetExtension(ArsenalRoomEntry.Ext);
 
             // Cleared first so that a second Load does not leave duplicate records behind.
+            ForEachSubtype(record =>
+            {
+                if (record.IsApplied) {
+                    Game.Instance.Location.Defences.RemoveDefense(record);
+                }
+            });
             types.Clear();
             foreach (var type in e.ActiveTypesList) {
                 if (!DataHelper.DefenceData.ContainsType(type.Id, type.Grade)) {
