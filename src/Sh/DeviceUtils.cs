@@ -44,7 +44,7 @@ namespace Sh
                 }
                 
                 var device = new AndroidJavaClass("com.my.hustlecastle.Device");
-                _supportsGyroscope = device.CallStatic<bool>("isEmulator");
+                _supportsGyroscope = !device.CallStatic<bool>("isEmulator");
 
                 return _supportsGyroscope.Value;
             }
@@ -91,7 +91,11 @@ namespace Sh
             // below takes over.
             if (SharedData.Common.Contains(GraphicsQualityKey))
             {
-                SetGraphicsQuality(GraphicsQuality.FromString(SharedData.Common.LoadString(GraphicsQualityKey, string.Empty)));
+                var storedQuality = GraphicsQuality.FromString(SharedData.Common.LoadString(GraphicsQualityKey, string.Empty));
+                if (storedQuality != null)
+                {
+                    SetGraphicsQuality(storedQuality);
+                }
                 Logger.Log($"Graphics quality loaded: {(_graphicsQuality != null ? _graphicsQuality.Name: "NONE")}");
             }
 
