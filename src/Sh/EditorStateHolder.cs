@@ -42,6 +42,7 @@ namespace Sh
             var state = (EditorState) f.Deserialize(fs);
             fs.Close();
             _actions = state.Actions ?? _actions;
+            _lastOrder = _actions.Count > 0 ? _actions.Max(a => a.Order) : 0;
             Location = state.Location;
         }
 
