@@ -227,8 +227,11 @@ namespace Sh
             {
                 message.SetOnOtherThread();
                 // Queue<T> is not synchronized; enqueue from worker threads and dequeue in the
-                // coroutine touch it without a lock.
-                _messagesFromOtherThreads.Enqueue(message);
+                // coroutine both lock on the queue.
+                lock (_messagesFromOtherThreads)
+                {
+                    _messagesFromOtherThreads.Enqueue(message);
+                }
                 return;
             }
 
@@ -300,9 +303,15 @@ namespace Sh
             {
                 // Drains the whole queue each frame, including messages added during the drain,
                 // before yielding.
-                while (_messagesFromOtherThreads.Count > 0)
+                while (true)
                 {
-                    ProcessOnMainThread(_messagesFromOtherThreads.Dequeue());
+                    LogMessage next;
+                    lock (_messagesFromOtherThreads)
+                    {
+                        if (_messagesFromOtherThreads.Count == 0) break;
+                        next = _messagesFromOtherThreads.Dequeue();
+                    }
+                    ProcessOnMainThread(next);
                 }
 
                 yield return null;
