@@ -88,6 +88,7 @@ namespace Sh.ErrorHandling
 
         public void StartNewSession()
         {
+            DisposeLogWriter();
             _filesCountInThisSession = 0;
             _filesCountInThisSubsession = 0;
 
