@@ -163,16 +163,22 @@ namespace Sh
 				return;
 			}
 
+			var newKey = new FestivalShopAndGroupKey(state.ShopId, state.GroupId);
+			if (!_allExclusiveGoods.ContainsKey(newKey))
+			{
+				Logger.Error("Unknown groupId, skip FestivalShopContentState");
+				return;
+			}
+
 			// Locking the event holds back change notifications while limits and current goods
 			// update, so listeners see one change at the end.
 			OnChanged.Lock();
-			_currentKey = new FestivalShopAndGroupKey(state.ShopId, state.GroupId);
+			_currentKey = newKey;
 			_endTime = endTime;
 
 			_lockedForSale = !state.IsSaleAvailable;
 
 			LimitedGoods.Init(state.CountedGoodsList, new List<ShopGoodCountEntry>());
-			// This indexer throws if the group id has no entry in the settings-built dictionary.
 			FestivalGoods.SetCurrentGoods(state, _allExclusiveGoods[_currentKey]);
 
 			OnChanged.Unlock();
