@@ -74,7 +74,9 @@ namespace Sh.Icons
 
 		public override void AbortAllLoadings()
 		{
-			AbstractIconsHolder.ClearNotLoadedBundles(ToBundlesList());
+			var bundles = ToBundlesList();
+			AbstractIconsHolder.ClearNotLoadedBundles(bundles);
+			_bundles.RemoveAll(bundle => !bundles.Contains(bundle.Bundle));
 			RemoveDestroyedBundles();
 		}
 
