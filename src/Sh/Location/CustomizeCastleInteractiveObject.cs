@@ -55,7 +55,7 @@ namespace Sh.Location
             if (!s_rect.Contains(screenPosition)) return false;
 
             // Make ray intersect with collider
-            Ray ray = Camera.main.ScreenPointToRay(screenPosition);
+            Ray ray = cam.ScreenPointToRay(screenPosition);
             RaycastHit hit;
             // Only the nearest hit counts, so another collider in front of this object blocks the
             // click.
