@@ -467,6 +467,9 @@ namespace Sh.Location
 
         private void OnLocationLoaded()
         {
+            if (!Loaded)
+                return;
+
             CustomizeCastleItemInfo castleItem = GetItem();
             // Covers a background that finished loading while Game.Instance did not exist yet.
             if (!castleItem.InteractionsNullOrEmpty)
