@@ -245,14 +245,14 @@ namespace Sh {
                 RebuildStaircaseGraph();
             var from = GetRoom(fromPos);
             // A point outside every room falls back to the first room on floor 0.
-            if (from == null && floors[floorShift] != null)
+            if (from == null && floorShift < floors.Length && floors[floorShift] != null && floors[floorShift].Count > 0)
                 from = floors[floorShift][0];
             if (from == null) {
                 Logger.Error("Cannot find start room.");
                 return null;
             }
             var to = GetRoom(toPos);
-            if (to == null && floors[floorShift] != null)
+            if (to == null && floorShift < floors.Length && floors[floorShift] != null && floors[floorShift].Count > 0)
                 to = floors[floorShift][0];
             if (to == null) {
                 Logger.Error("Cannot find end room.");
