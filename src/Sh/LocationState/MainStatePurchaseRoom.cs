@@ -31,14 +31,14 @@ namespace Sh.LocationState
 
         private GameObject FindSelectorForPosition(Vector3 position)
         {
-            // The hit box starts at the selector's bottom-left corner. It is always 2 cells wide,
-            // whatever StackSize is, and 4 high. For example, CellSize 3 gives a box 6 by 4. The
+            // The hit box starts at the selector's bottom-left corner. It is 2 cells wide per
+            // StackSize unit, and 4 high. For example, CellSize 3 and StackSize 1 give a box 6 by 4. The
             // first match in _selectors wins, so list order decides overlaps.
             var allowedHeightForRoomSelector = 4f;
             foreach (var selector in _selectors)
             {
                 var pos = GetSelectorPosition(selector);
-                if (pos.x > position.x || pos.y > position.y || pos.x + RoomProto.CellSize * 2 < position.x ||
+                if (pos.x > position.x || pos.y > position.y || pos.x + RoomProto.CellSize * RoomProto.StackSize * 2 < position.x ||
                     pos.y + allowedHeightForRoomSelector < position.y || !Game.Instance.TouchHandler.IsInputAllowed(selector))
                     continue;
                 return selector;
