@@ -411,6 +411,8 @@ namespace Sh.LocationState
             if (_trainingUnitButtons.TryGetValue(unit, out UnitTrainSpeedUpButton button))
             {
                 button.ReleaseHandlers();
+                _trainingUnitButtons.Remove(unit);
+                Object.Destroy(button.gameObject);
             }
         }
 
