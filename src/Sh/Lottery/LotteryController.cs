@@ -44,8 +44,13 @@ namespace Sh.Lottery
 
         public void HandleLotteryState(LotteryStateResponse state)
         {
-            // Throws if the response names a lottery that was never added or already finished.
-            var lottery = _lotteries[state.LotteryId];
+            // Skips the response if it names a lottery that was never added or already finished.
+            LotteryController lottery;
+            if (!_lotteries.TryGetValue(state.LotteryId, out lottery))
+            {
+                Logger.Warning("LotteriesManager.HandleLotteryState unknown lottery " + state.LotteryId);
+                return;
+            }
             lottery.SetState(state);
         }
 
