@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Sh.News;
@@ -55,7 +56,7 @@ namespace Sh.News
         /// A new list is built on every read, so callers should not rely on reference identity
         /// between reads.
         /// </summary>
-        public ReadOnlyCollection<Reward> Rewards
+        public IList<Reward> Rewards
         {
             get
             {
