@@ -152,8 +152,8 @@ namespace Sh.Offers
                 return false;
             }
 
-            // A null index stays null here and shows reward 0. The last index wraps to 0.
-            _currentRewardIndex += 1;
+            // A null index counts as 0, the reward shown. The last index wraps to 0.
+            _currentRewardIndex = (_currentRewardIndex ?? 0) + 1;
             if (_currentRewardIndex >= _state.SelectionRewardsList.Count)
             {
                 _currentRewardIndex = 0;
@@ -171,7 +171,7 @@ namespace Sh.Offers
             }
 
             // Index 0 wraps to the last reward.
-            _currentRewardIndex -= 1;
+            _currentRewardIndex = (_currentRewardIndex ?? 0) - 1;
             if (_currentRewardIndex < 0)
             {
                 _currentRewardIndex = _state.SelectionRewardsList.Count - 1;
