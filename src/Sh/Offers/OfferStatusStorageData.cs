@@ -56,7 +56,7 @@ namespace Sh.Offers
             }
 
             //not using 24 hours because it will allow additional display during new day deliveries aka OfferRewardWithSelection
-            var date = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(localSeconds);
+            var date = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(localSeconds).ToLocalTime();
             var now = DateTime.Now;
             // A day starts at 03:00. At 01:30 the day began at 03:00 yesterday, and at 10:00 it
             // began at 03:00 today.
