@@ -140,8 +140,8 @@ namespace Sh
 
         /// <summary>
         /// Splits a coordinate into tile origin and offset within the tile. Integer division
-        /// truncates toward zero, so negative x is corrected: width 4, x=-3 gives tile -4, offset
-        /// 1.
+        /// truncates toward zero, so negative x and y are corrected: width 4, x=-3 gives tile -4,
+        /// offset 1.
         /// </summary>
         private PointOnSquareWithOffset GetPointWithOffset(IntPoint position, bool right = false)
         {
@@ -168,6 +168,12 @@ namespace Sh
                     result.squarePosition.x -= this.textureCellWidth;
                     result.offset.x = this.textureCellWidth - result.offset.x;
                 }
+            }
+
+            if (result.offset.y != 0 && position.y < 0)
+            {
+                result.squarePosition.y -= this.textureCellHeight;
+                result.offset.y = this.textureCellHeight - result.offset.y;
             }
 
             return result;
