@@ -33,6 +33,7 @@ namespace Sh.Portal
             _activeState = false;
             SetPortalAnimation(_closedPortalAnimName);
             _dragonsAnimation.gameObject.SetActive(false);
+            _curAnimState = AnimationState.None;
         }
 
         public override void SetActiveStateBattles()
@@ -47,6 +48,7 @@ namespace Sh.Portal
             _activeState = false;
             SetPortalAnimation(_openPortalAnimName);
             _dragonsAnimation.gameObject.SetActive(false);
+            _curAnimState = AnimationState.None;
         }
 
         private void SetPortalAnimation(string animName)
