@@ -40,6 +40,7 @@ namespace Sh.Portal
         public override void SetInactiveState()
         {
             _activeState = false;
+            _curAnimState = AnimationState.None;
             SetPortalAnimation(_closedPortalAnimName);
             _handsAnimation.gameObject.SetActive(false);
             _goblinAnimation.gameObject.SetActive(false);
@@ -55,6 +56,7 @@ namespace Sh.Portal
         public override void SetActiveStateShop()
         {
             _activeState = false;
+            _curAnimState = AnimationState.None;
             SetPortalAnimation(_openPortalAnimName);
             _handsAnimation.gameObject.SetActive(false);
             _goblinAnimation.gameObject.SetActive(false);
