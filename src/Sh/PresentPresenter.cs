@@ -51,6 +51,7 @@ namespace Sh
 
 		public void PrepareDescriptionView(IPresentDescriptionView view)
 		{
+			_descriptionView = view;
 			view.SetName(Localization.Get(Data.GetNameLid()));
 			view.SetDescription(Data.GetDescription());
 			view.SetIcon(Data.GetIconName());
@@ -66,7 +67,7 @@ namespace Sh
 			}
 			view.SetPreviousPresentVisible(_previous != null);
 			// The handlers capture the same view, so stepping to a neighbour refills this dialog
-			// in place. The neighbour never takes over the dialog lifecycle.
+			// in place. The neighbour holds the view only to close it and does not track changes.
 			view.SetPreviousPresentHandler(() => HandlePreviousPresent(view));
 			view.SetNextPresentVisible(_next != null);
 			view.SetNextPresentHandler(() => HandleNextPresent(view));
