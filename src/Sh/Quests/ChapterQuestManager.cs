@@ -149,7 +149,7 @@ namespace Sh.Quests
 
                 if (otherQuestInfo.GetOwnerQuestList().Equals(questInfo.GetOwnerQuestList()))
                 {
-                    return otherQuestInfo.GetIndexInOwnerQuestList() < questInfo.GetIndexInOwnerQuestList() ? RewardCollectState.Collected : RewardCollectState.Unavailable;
+                    return otherQuestInfo.GetIndexInOwnerQuestList() > questInfo.GetIndexInOwnerQuestList() ? RewardCollectState.Collected : RewardCollectState.Unavailable;
                 }
             }
 
