@@ -78,12 +78,13 @@ namespace Sh.Quests
 		public override TutorialStep GetNavigation(IList<string> tags)
 		{
 			// This call's delegate is not null, but TryPerformTutorialOnClanHall may still return
-			// null, and Build would then throw.
-			return TryPerformTutorialOnClanHall(delegate(TutorialStepBuilder builder, RoomBase clanHall)
+			// null, and then no step is returned.
+			TutorialStepBuilder stepBuilder = TryPerformTutorialOnClanHall(delegate(TutorialStepBuilder builder, RoomBase clanHall)
 			{
 				// Arrow on the hall first, then on its context button "Clan".
 				builder.AddActionShowArrowOnRoom(clanHall.Id).AddSubstep().AddActionShowArrowOnUi(ContextButtonClan, ArrowOrientation.DOWN);
-			}).Build();
+			});
+			return stepBuilder != null ? stepBuilder.Build() : null;
 		}
 
 		private static RoomGoodEntity GetSuitableShopGood(Room.Types.Type roomType)
