@@ -629,13 +629,17 @@ namespace Sh.ResourceLoading.AssetBundles
             // A new load request cancels an unload marked earlier, since the bundle is wanted
             // again.
             _unloadOnComplete = false;
-            // A synchronous caller cannot wait for the memory load in progress, so the bytes are
-            // loaded again at once and the memory load is dropped.
+            // A synchronous caller cannot wait for the memory load in progress, so that load is
+            // completed at once and its result taken over.
             if (Data.ImmediateLoadFromBytes)
             {
                 LogError("AssetBundleHolderStateLoadingToMemory.StartLoadingIfNeeded immediateLoadFromBytes conflict");
-                ImmediatelyLoadFromBytes(_bytes);
+                var bundle = _bundleRequest != null ? _bundleRequest.assetBundle : null;
                 Clear();
+                if (bundle != null)
+                    SetNextState(new AssetBundleHolderStateAlive(bundle));
+                else
+                    TryReloadOnLoadToMemoryError(_bytes);
             }
         }
 
