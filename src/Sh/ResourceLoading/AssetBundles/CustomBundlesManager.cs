@@ -204,6 +204,7 @@ namespace Sh.ResourceLoading.AssetBundles {
                 }
                 catch (System.Exception exception) {
                     ErrorHandler.SilentReportException("GetAssetsFromWrapperAsyncRequest cannot extract assets", exception);
+                    _state = ResourcesRequestState.Finished;
                     Clear(ResourcesRequestResult.Failed);
                     yield break;
                 }
