@@ -355,11 +355,16 @@ namespace Sh.ResourceLoading.Icons {
         }
 
         /// <summary>
-        /// ClearNotLoadedBundles unloads bundles that are not ready; RemoveDestroyedBundles then
-        /// drops their wrappers, whose Bundle is still set, only if IsDestroyed reports them.
+        /// ClearNotLoadedBundles unloads bundles that are not ready; their wrappers are then
+        /// destroyed so RemoveDestroyedBundles drops them and later requests load them again.
         /// </summary>
         public void AbortAllLoadings() {
             ClearNotLoadedBundles(ToBundlesList());
+            foreach (BundleWithIconsWithReferenceCount bundle in _bundles) {
+                if (!bundle.IsDestroyed() && !bundle.Bundle.IsInited()) {
+                    bundle.Destroy();
+                }
+            }
             RemoveDestroyedBundles();
         }
 
