@@ -22,7 +22,7 @@ namespace Sh.Restrictions
         {
             var descriptionBase = _serialized.Description;
             var zone = DataHelper.TravelMap.GetZoneById(_extension.ZoneId);
-            return Localization.Get(descriptionBase, Localization.Get(zone.Title));
+            return Localization.Get(descriptionBase, zone != null ? Localization.Get(zone.Title) : string.Empty);
         }
 
         protected override bool InternalCheck(RestrictionContext context)
