@@ -68,9 +68,9 @@ namespace Sh.Rewards
                 return result;
             }
 
-            // Only the first element's definite rewards are candidates for "present in every
-            // weighted branch".
-            var allDefiniteWithoutWeight = packagesInfo.First().Value.definitelyRewards;
+            // Only the first weighted element's definite rewards are candidates for "present in
+            // every weighted branch".
+            var allDefiniteWithoutWeight = (packagesInfo.FirstOrDefault(p => p.Key.HasWeight && p.Key.Weight != 0).Value ?? packagesInfo.First().Value).definitelyRewards;
             
             var todayDefiniteRewards = new List<BaseChestReward>();
 
@@ -90,13 +90,14 @@ namespace Sh.Rewards
             }
             
             //Getting definite reward that appear in every in chest
+            var weightedCount = packagesInfo.Count(p => p.Key.HasWeight && p.Key.Weight != 0);
             foreach (var rew in allDefiniteWithoutWeight)
             {
                 int occurs = 0;
                 foreach (var packInfo in packagesInfo)
                 {
-                    // Only weighted elements are counted here, but the total compared against
-                    // below includes every element.
+                    // Only weighted elements are counted here, and the total compared against
+                    // below counts weighted elements too.
                     if (!packInfo.Key.HasWeight || packInfo.Key.Weight == 0) continue;
 
                     if (packInfo.Value.definitelyRewards.Any(item => item.CanMerge(rew)))
@@ -104,9 +105,9 @@ namespace Sh.Rewards
                         occurs++;
                     }
                 }
-                // A reward counts as certain across branches only when every element holds it;
-                // with any unweighted element occurs stays below the count and this never adds.
-                if (occurs == packagesInfo.Count &&
+                // A reward counts as certain across branches only when every weighted element
+                // holds it.
+                if (occurs == weightedCount &&
                     !todayDefiniteRewards.Any(item => item.CanMerge(rew)))
                 {
                     todayDefiniteRewards.Add(rew);
