@@ -108,12 +108,12 @@ namespace Sh.Rewards.Helpers
         }
 
         /// <summary>
-        /// Reads only the first entry of CountsList, so it needs a pack with at least one count.
+        /// Reads only the first entry of CountsList; a pack with no count list gives "1".
         /// </summary>
         public string GetOptionalLocalizationParameter(Reward reward)
         {
             var rewardExt = reward.GetExtension<CardPackReward>(CardPackReward.Ext);
-            return rewardExt.CountsList.First().Count.ToString();
+            return rewardExt.CountsNullOrEmpty ? "1" : rewardExt.CountsList.First().Count.ToString();
         }
     }
 }
