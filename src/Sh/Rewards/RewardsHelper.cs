@@ -95,9 +95,14 @@ namespace Sh.Rewards
 				return GetForReward(reward).TryShowInfoDialog(reward, context);
 			}
 
-			// On the deferred path the returned dialog is used without a null check, even though
-			// TryShowInfoDialog is treated as able to return null elsewhere.
+			// On the deferred path TryShowInfoDialog may return null; the prize is then applied
+			// at once.
 			var dialog = GetForReward(reward).TryShowInfoDialog(reward, context);
+			if (dialog == null)
+			{
+				context.PrizeApplier.ApplyPrize(context.LotteryPrize, reward);
+				return null;
+			}
 			// The prize is applied only when the dialog closes, so a dialog that never closes
 			// never applies it.
 			dialog.AddCloseCallback(() => { context.PrizeApplier.ApplyPrize(context.LotteryPrize, reward); });
