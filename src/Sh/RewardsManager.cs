@@ -242,10 +242,10 @@ namespace Sh
                     }
 
                     var relicReward = new Reward(Reward.Types.Type.RELIC_CARD_REWARD);
-                    // The merged count is the number of relic card rewards with this RelicId, not
-                    // the sum of their Count fields. For example, three rewards for relic 7 with
-                    // counts 2, 1 and 5 become one reward of count 3.
-                    relicReward.SetExtension(RelicCardReward.Ext, new RelicCardReward(rewExt.RelicId, rewards.Count(x => x.Type == Reward.Types.Type.RELIC_CARD_REWARD && x.GetExtension(RelicCardReward.Ext).RelicId == rewExt.RelicId)));
+                    // The merged count is the sum of the Count fields of relic card rewards with
+                    // this RelicId. For example, three rewards for relic 7 with counts 2, 1 and 5
+                    // become one reward of count 8.
+                    relicReward.SetExtension(RelicCardReward.Ext, new RelicCardReward(rewExt.RelicId, rewards.Where(x => x.Type == Reward.Types.Type.RELIC_CARD_REWARD && x.GetExtension(RelicCardReward.Ext).RelicId == rewExt.RelicId).Sum(x => x.GetExtension(RelicCardReward.Ext).Count)));
                     
                     newRewards.Add(relicReward);
                 }
