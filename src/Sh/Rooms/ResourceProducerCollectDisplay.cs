@@ -143,7 +143,7 @@ namespace Sh.Rooms
         /// </summary>
         private bool IsStoragesOverflow()
         {
-            return !Game.Instance.Location.OurResources.HasMaxPosibleResources(_producer.GetProducibleResource());
+            return Game.Instance.Location.OurResources.HasMaxPosibleResources(_producer.GetProducibleResource());
         }
 
         /// <summary>
