@@ -133,6 +133,7 @@ namespace Sh.Rooms
             // While batching is disabled the queue is kept untouched.
             if ( !_updateScheduled || !_isBatchingEnable || _actions.Count == 0 )
             {
+                _updateScheduled = false;
                 yield break;
             }
 
