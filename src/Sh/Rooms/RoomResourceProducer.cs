@@ -122,7 +122,7 @@ namespace Sh.Rooms
 		public ResourcesCollection CalculateNextProduction()
 		{
 			int num = _baseRoom.GetWorkers().Sum((Unit unit) => unit.GetStats().GetBaseWithModifiers(Article.UnitStatInfluence.Stat).ExactInt());
-			Rational a = _producedRemainder + new Rational(num * (int)Article.UnitStatInfluence.Coefficient * _productionInterval, 3600);
+			Rational a = _producedRemainder + Article.ProductionPerSecond * _productionInterval + _unitStatCoefficient * num * new Rational(_productionInterval, 3600);
 			int num2 = 0;
 			// Whole units are counted in a local value, so the stored remainder is not changed.
 			while (a.Numerator() >= a.Denominator())
@@ -336,7 +336,10 @@ namespace Sh.Rooms
 				}
 			}
 			_storageCollection = resourcesCollection;
-			_storageCollection.Clamp(GetMaxPossibleResources(true));
+			if (_storageCollection.Opt(Article.ProducibleResource, 0) > Article.Capacity)
+			{
+				_storageCollection[Article.ProducibleResource] = Article.Capacity;
+			}
 			_startProductionTime = GameTime.ServerTime;
 			_producedRemainder = new Rational(0, 1);
 		}
