@@ -172,7 +172,7 @@ namespace Sh.Rooms {
 						break;
 					}
 					result.Add(nextRoom);
-					position += xStep;
+					position += new Vector3(nextRoom.GetWidthInMeters(), 0);
 					lastRoomPositionVec2 += new Vector2(xStep.x, xStep.y);
 					lastStackedRoom = nextRoom;
 				}
