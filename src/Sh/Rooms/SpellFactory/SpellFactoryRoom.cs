@@ -802,7 +802,7 @@ namespace Sh.Rooms.SpellFactory
 			// found before this Add, so it still refers to the old occupant.
 			_slots.Add(new SpellSlot(toIndex, sourceSlot.SpellId));
 
-			if (destinationSlot != null)
+			if (destinationSlot != null && destinationSlot != sourceSlot)
 			{
 				_slots.Remove(destinationSlot);
 				_slots.Add(new SpellSlot(fromIndex, destinationSlot.SpellId));
