@@ -134,7 +134,7 @@ namespace Sh.Rooms.SpellFactory
 		public void Load(RoomEntry roomEntry)
 		{
 			SpellUpgradeFactoryRoomEntry extension = roomEntry.GetExtension(SpellUpgradeFactoryRoomEntry.Ext);
-			// Grades are replaced wholesale; an existing current upgrade is kept when the entry
+			// Grades are replaced wholesale; the current upgrade is cleared when the entry
 			// has none.
 			_spellIdToGrade.Clear();
 			foreach (SpellUpgradeFactoryRoomEntry.Types.SpellGrade spellGrade in extension.GradesList)
@@ -144,6 +144,10 @@ namespace Sh.Rooms.SpellFactory
 			if (extension.HasCurrentUpgrade)
 			{
 				_currentUpgrade = new SpellUpgradeRecord(extension.CurrentUpgrade.SpellId, RoomPortionedProcess.CreateFromServer(new PortionedProcessDataSupplier(this), extension.CurrentUpgrade.UpgradePortion));
+			}
+			else
+			{
+				_currentUpgrade = null;
 			}
 			OnChanged.Call();
 		}
