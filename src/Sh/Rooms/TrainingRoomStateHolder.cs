@@ -577,12 +577,12 @@ namespace Sh.Rooms
                     return 0;
 
                 // Returns seconds until the next show is allowed. The period wait is reported
-                // before the show cooldown; zero means no wait applies.
+                // when the show limit is reached, otherwise the show cooldown; zero means no wait applies.
                 if (CanWatchDecreaseVideo)
                 {
                     return 0;
                 }
-                else if(!CooldownPeriodIsExpired)
+                else if(_watchingVideoAmount >= DecreaseTimeByAdsSettings.MaxAmountInPeriod && !CooldownPeriodIsExpired)
                 {
                     return DecreaseTimeByAdsSettings.Period - (GameTime.ServerTime - _lastResetAdsTime);
                 }
