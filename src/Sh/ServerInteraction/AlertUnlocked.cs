@@ -132,11 +132,11 @@ namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class QuestEntry : pb::GeneratedMessageLite<QuestEntry> {
     /// <summary>
-    /// Passing false and 0 instead of null marks both optional fields present, so the default
-    /// instance reports HasCompleted and HasReceivedOnThroneGrade as true and writes fields 4 and
+    /// Passing null for both optional fields leaves them absent, so the default instance reports
+    /// HasCompleted and HasReceivedOnThroneGrade as false and writes neither field 4 nor field
     /// 6.
     /// </summary>
-    private static readonly QuestEntry defaultInstance = new QuestEntry(0, 0, 0, false, null, 0, null);
+    private static readonly QuestEntry defaultInstance = new QuestEntry(0, 0, 0, null, null, null, null);
     private readonly int id_;
     private readonly int progress_;
     private readonly int limit_;
