@@ -143,10 +143,10 @@ namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class BattleResultResponse : pb::GeneratedMessageLite<BattleResultResponse> {
     /// <summary>
-    /// The default has an empty list and no deprecated change. Because false is a non-null bool?,
-    /// HasAdsAvailable is true and AdsAvailable is false.
+    /// The default has an empty list and no deprecated change. Because null is passed for the bool?,
+    /// HasAdsAvailable is false and AdsAvailable is false.
     /// </summary>
-    private static readonly BattleResultResponse defaultInstance = new BattleResultResponse(null, false, null);
+    private static readonly BattleResultResponse defaultInstance = new BattleResultResponse(null, null, null);
     static BattleResultResponse() { object.ReferenceEquals(global::Sh.ServerInteraction.BattleResponses.Descriptor, null); }
 
     /// <summary>
