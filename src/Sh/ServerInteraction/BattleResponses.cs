@@ -357,7 +357,7 @@ namespace Sh.ServerInteraction {
     public const int CmdFieldNumber = 405;
     public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseResponse, global::Sh.ServerInteraction.ScoutPlayerResponse> Cmd;
     static ScoutPlayerResponse() {
-      defaultInstance = new ScoutPlayerResponse(null, 0, null, null, 0, null, null, null);
+      defaultInstance = new ScoutPlayerResponse(null, 0, null, null, null, null, null, null);
       object.ReferenceEquals(global::Sh.ServerInteraction.BattleResponses.Descriptor, null);
     }
 
