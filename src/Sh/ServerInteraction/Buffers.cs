@@ -14,7 +14,7 @@ namespace Sh.ServerInteraction {
     /// the null selection leaves HasSelectedReward false.
     /// </summary>
     private static readonly RewardsWithSelectionOfferState defaultInstance
-        = new RewardsWithSelectionOfferState((scg::IList<Sh.Settings.Reward>) null, (scg::IList<Sh.Settings.Reward>) null, 0);
+        = new RewardsWithSelectionOfferState((scg::IList<Sh.Settings.Reward>) null, (scg::IList<Sh.Settings.Reward>) null, (int?) null);
     /// <summary>
     /// Field number under which this message is carried as an extension of OfferState.
     /// </summary>
