@@ -105,9 +105,9 @@ namespace Sh.ServerInteraction {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     static ClanWarBattleInfo() {
-      // Optional values are passed as 0 and false rather than null, so the default instance
-      // reports HasWinnerId, HasVersion and HasReplayUnsupported as true.
-      defaultInstance = new ClanWarBattleInfo(0, 0, 0L, 0, 0, 0, false);
+      // Optional values are passed as null, so the default instance reports HasWinnerId,
+      // HasVersion and HasReplayUnsupported as false.
+      defaultInstance = new ClanWarBattleInfo(0, 0, 0L, 0, null, null, null);
       // Reading the descriptor forces the ClanWars type initializer to run before this type is
       // used.
       global::System.Object temp = global::Sh.ServerInteraction.ClanWars.Descriptor;
