@@ -66,9 +66,8 @@ namespace Sh.ServerInteraction {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     static ClanWarPointBattleState() {
-      // Passing false and 0 instead of null makes the default instance report HasFinished and
-      // HasWinner as true.
-      defaultInstance = new ClanWarPointBattleState(false, 0);
+      // Passing null for both leaves HasFinished and HasWinner false on the default instance.
+      defaultInstance = new ClanWarPointBattleState(null, null);
       global::System.Object temp = global::Sh.ServerInteraction.ClanWars.Descriptor;
     }
 
