@@ -218,9 +218,9 @@ namespace Sh.ServerInteraction {
         }
 
         static ClanWarHistoryEntry() {
-          // The default instance passes 0L rather than null, so it reports HasClanWarId as true
-          // and writes field 5 with value 0.
-          defaultInstance = new ClanWarHistoryEntry(0, 0, 0, null, 0L);
+          // The default instance passes null for the id, so it reports HasClanWarId as false
+          // and does not write field 5.
+          defaultInstance = new ClanWarHistoryEntry(0, 0, 0, null, null);
           object.ReferenceEquals(global::Sh.ServerInteraction.ClanWarsResponses.Descriptor, null);
         }
 
