@@ -145,7 +145,7 @@ namespace Sh.ServerInteraction.Commands {
 		public static void RequestSeasonsHistory(Action<BaseResponse> onSuccess, Action<string> onError) {
 			ServerConnector.Instance.SendGet(new SimpleGetRequest().AppendUriPath("static")
 			                                                       .AppendUriPath(BaseRequest.Types.Type.GET_TOURNEY_SEASONS_HISTORY.ToString()
-			                                                                                 .ToLower())
+			                                                                                 .ToLowerInvariant())
 			                                                       .SetCompleteHandlers(onSuccess, onError));
 		}
 	}
