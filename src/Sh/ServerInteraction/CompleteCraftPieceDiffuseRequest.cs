@@ -4,9 +4,9 @@ namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class CompleteCraftPieceDiffuseRequest : Google.ProtocolBuffers.GeneratedMessageLite<CompleteCraftPieceDiffuseRequest> {
     /// <summary>
-    /// Default has room 0 and no forced cost, since the 0 converts to a non-null int?.
+    /// Default has room 0 and no forced cost, so the cost is passed as null.
     /// </summary>
-    private static readonly CompleteCraftPieceDiffuseRequest defaultInstance = new CompleteCraftPieceDiffuseRequest(0, 0);
+    private static readonly CompleteCraftPieceDiffuseRequest defaultInstance = new CompleteCraftPieceDiffuseRequest(0, null);
     
     /// <summary>
     /// Extension slot on BaseRequest under field number 326.
