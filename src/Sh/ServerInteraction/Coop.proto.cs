@@ -9,7 +9,7 @@ namespace Sh.ServerInteraction {
     /// The shared default passes null for completed, so its HasCompleted is false and only fields 1
     /// and 2 (both zero) are written.
     /// </summary>
-    private static readonly CoopPointEntry defaultInstance = new CoopPointEntry(0, 0, false);
+    private static readonly CoopPointEntry defaultInstance = new CoopPointEntry(0, 0, null);
     
     /// <summary>
     /// These fields are readonly, but the parsing constructor can still fill them through out
