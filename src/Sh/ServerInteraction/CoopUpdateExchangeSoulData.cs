@@ -195,9 +195,9 @@ namespace Sh.ServerInteraction {
 		}
 
 		/// <summary>
-		/// Both fields are set to 0 here, so the default instance reports both Has flags as true
-		/// and serializes to 4 bytes.
+		/// Both fields are left absent here, so the default instance reports both Has flags as false
+		/// and serializes to 0 bytes.
 		/// </summary>
-		private static readonly CoopUpdateExchangeSoulData defaultInstance = new CoopUpdateExchangeSoulData(new int?(0), new int?(0));
+		private static readonly CoopUpdateExchangeSoulData defaultInstance = new CoopUpdateExchangeSoulData(null, null);
 	}
 }
