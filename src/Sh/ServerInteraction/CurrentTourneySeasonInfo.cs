@@ -11,7 +11,7 @@ namespace Sh.ServerInteraction {
     /// Shared empty message: no season, no leaders, and both optional ints marked absent because
     /// null is passed for them.
     /// </summary>
-    static readonly CurrentTourneySeasonInfo defaultInstance = new CurrentTourneySeasonInfo(null, 0, null, 0);
+    static readonly CurrentTourneySeasonInfo defaultInstance = new CurrentTourneySeasonInfo(null, null, null, null);
     
     private readonly global::Sh.ServerInteraction.CurrentTourneySeasonInfo.Types.ActiveOrFinishedSeason currentSeason_;
     readonly bool hasTimeToNextSeasonStart;
@@ -216,7 +216,7 @@ namespace Sh.ServerInteraction {
         /// <summary>
         /// Default season: number 0, not finished, no time to end.
         /// </summary>
-        static readonly ActiveOrFinishedSeason defaultInstance = new ActiveOrFinishedSeason(0, false, 0);
+        static readonly ActiveOrFinishedSeason defaultInstance = new ActiveOrFinishedSeason(0, false, null);
         
         private readonly int number_;
         private readonly bool finished_;
