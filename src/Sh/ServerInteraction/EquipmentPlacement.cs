@@ -6,7 +6,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// Default has neither a slot index nor an equipped item.
     /// </summary>
-    private static readonly EquipmentPlacement defaultInstance = new EquipmentPlacement(0, null);
+    private static readonly EquipmentPlacement defaultInstance = new EquipmentPlacement((int?) null, null);
     
     private readonly bool hasStorageSlotIndex;
     private readonly int storageSlotIndex_;
