@@ -708,11 +708,11 @@ namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class DuelResultEvent : pb::GeneratedMessageLite<DuelResultEvent> {
     /// <summary>
-    /// Passing 0 and false instead of null marks both optional fields as present on the default
-    /// instance. It therefore writes fields 2 and 6, and Equals treats it as different from a
-    /// parsed message that lacks them.
+    /// Passing null for both optional fields leaves them absent on the default instance. It
+    /// therefore writes neither field 2 nor 6, and Equals treats it as equal to a parsed message
+    /// that lacks them.
     /// </summary>
-    private static readonly DuelResultEvent defaultInstance = new DuelResultEvent(0L, null, null, false, 0, false);
+    private static readonly DuelResultEvent defaultInstance = new DuelResultEvent(0L, null, null, false, null, null);
 
     public const int EventFieldNumber = 18;
     public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseClanEvent, global::Sh.ServerInteraction.DuelResultEvent> Event;
