@@ -13,7 +13,7 @@ namespace Sh.ServerInteraction {
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class FestivalContentState : pb::ExtendableMessageLite<FestivalContentState> {
-    private static readonly FestivalContentState defaultInstance = new FestivalContentState(global::Sh.Settings.FestivalContentType.NONE);
+    private static readonly FestivalContentState defaultInstance = new FestivalContentState((global::Sh.Settings.FestivalContentType?) null);
 
     /// <summary>
     /// Touching Festival.Descriptor forces that type's static initializer to run before this
