@@ -62,7 +62,10 @@ public abstract class GameRequest : IGameRequest
 
 		public void Error(string error)
 		{
-			_onHttpError(error);
+			if (_onHttpError != null)
+			{
+				_onHttpError(error);
+			}
 		}
 	}
 
