@@ -218,10 +218,9 @@ namespace Sh.ServerInteraction {
         }
 
         static InvasionResponse() {
-            // Passing 0 rather than null sets every optional has-flag, so the default instance
-            // writes those fields as zeros. It is also not equal to a message parsed from empty
-            // input.
-            defaultInstance = new InvasionResponse(0, 0, 0, 0, 0, 0, null, null, null, 0, 0);
+            // Passing null leaves every optional has-flag false, so the default instance writes
+            // no fields and equals a message parsed from empty input.
+            defaultInstance = new InvasionResponse(null, null, null, null, null, null, null, null, null, null, null);
             // The result is discarded. Reading the property only makes LocationResponses run its
             // static initialization before this type is used.
             object.ReferenceEquals(global::Sh.ServerInteraction.LocationResponses.Descriptor, null);
