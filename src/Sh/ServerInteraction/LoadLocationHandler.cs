@@ -24,6 +24,7 @@ namespace Sh.ServerInteraction
 
         private IEnumerator _coroutine;
         private bool _aborted;
+        private int _generation;
 
         public LoadLocationHandler([NotNull] Func<BaseResponse, int> getTimeFromResponse, [NotNull] Action<BaseResponse, ILocationFactory, LocationData, CustomizeCastleManager> onLoad)
         {
@@ -33,8 +34,8 @@ namespace Sh.ServerInteraction
 
         public bool IsHandlingComplete()
         {
-            // Handling counts as complete once no coroutine is stored. Every exit path of
-            // RoutinedProcess clears it through BeforeQuitFromCoroutine.
+            // Handling counts as complete once no coroutine is stored. Every exit path of the
+            // current RoutinedProcess clears it through BeforeQuitFromCoroutine.
             return _coroutine == null;
         }
 
@@ -56,6 +57,7 @@ namespace Sh.ServerInteraction
             }
 
             _aborted = false;
+            _generation++;
             // Server time is applied before the coroutine starts, even if it then waits or aborts.
             Main.Instance.TimeUpdater.StartWithServerTime(_getTimeFromResponse(response));
             _coroutine = RoutinedProcess(response);
@@ -64,21 +66,22 @@ namespace Sh.ServerInteraction
 
         private IEnumerator RoutinedProcess(BaseResponse fullResponse)
         {
+            int generation = _generation;
             if (_sceneIsLoadingNow)
             {
                 Logger.Error("LoadLocationHandler: multiply load requested");
                 // Aborting ends this wait, so a stuck load cannot hold a new one forever.
-                while (_sceneIsLoadingNow && !_aborted)
+                while (_sceneIsLoadingNow && !_aborted && generation == _generation)
                 {
                     yield return null;
                 }
                 Logger.Warning("LoadLocationHandler: continue after multiply load requested. Aborted: " + _aborted);
             }
 
-            if (_aborted)
+            if (_aborted || generation != _generation)
             {
                 Logger.Warning("LoadLocationHandler: aborted before start");
-                BeforeQuitFromCoroutine();
+                if (generation == _generation) BeforeQuitFromCoroutine();
                 yield break;
             }
 
@@ -105,11 +108,11 @@ namespace Sh.ServerInteraction
             catch (Exception ex)
             {
                 ErrorHandler.CriticalError(ErrorType.CustomizationLoadingFailed, ex.ToString());
-                BeforeQuitFromCoroutine();
+                if (generation == _generation) BeforeQuitFromCoroutine();
                 yield break;
             }
 
-            while (!_aborted && !customizeCastleManager.IsLoadingComplete())
+            while (!_aborted && generation == _generation && !customizeCastleManager.IsLoadingComplete())
             {
                 // Runs every frame while customization loads, so it keeps unpausing once the
                 // threshold is reached.
@@ -119,7 +122,7 @@ namespace Sh.ServerInteraction
 
             try
             {
-                if (!_aborted)
+                if (!_aborted && generation == _generation)
                 {
                     Main.Instance.SceneController.HideLoadingScreen();
                     _onLoad(fullResponse, locationFactory, locationData, customizeCastleManager);
@@ -135,7 +138,7 @@ namespace Sh.ServerInteraction
             {
                 // In finally so the handler reports complete and time resumes even if _onLoad
                 // throws.
-                BeforeQuitFromCoroutine();
+                if (generation == _generation) BeforeQuitFromCoroutine();
             }
         }
 
