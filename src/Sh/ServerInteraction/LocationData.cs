@@ -16,7 +16,7 @@ namespace Sh.ServerInteraction
 		/// The default instance has every id at 0. It passes null for the force cost, so
 		/// HasForceCost is false.
 		/// </summary>
-		static readonly TrainingCompleteRequest defaultInstance = new TrainingCompleteRequest(0, 0, 0, 0);
+		static readonly TrainingCompleteRequest defaultInstance = new TrainingCompleteRequest(0, 0, 0, null);
 		/// <summary>
 		/// This is the extension field number under which the message travels inside BaseRequest.
 		/// It must be unique among the request classes, and it is distinct from the inner field
