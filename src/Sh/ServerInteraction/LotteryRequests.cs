@@ -136,7 +136,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// The default instance has no price of either kind.
     /// </summary>
-    private static readonly SpinLotteryRequest defaultInstance = new SpinLotteryRequest(0, null, 0);
+    private static readonly SpinLotteryRequest defaultInstance = new SpinLotteryRequest(0, null, null);
     public const int CmdFieldNumber = 334;
     public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.SpinLotteryRequest> Cmd;
     static SpinLotteryRequest() {
