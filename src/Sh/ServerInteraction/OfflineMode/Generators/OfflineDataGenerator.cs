@@ -169,6 +169,7 @@ namespace Sh.ServerInteraction.OfflineMode.Generators
 					{
 						random = new ParameterEntry(ParameterEntry.Types.Type.STAT_PARAMETER, parameter.Id);
 						StatParameterEntry statExt = parameter.GetExtension(StatParameterEntry.Ext);
+						random.SetExtension(StatParameterEntry.Ext, statExt);
 						// A fixed absolute value wins over its range, so the roll happens only
 						// when a range exists and no fixed value is set. Unity's integer Range
 						// excludes the max: Min 5 and Max 10 give 5 to 9.
@@ -578,7 +579,7 @@ namespace Sh.ServerInteraction.OfflineMode.Generators
 			{
 				FloatRandom durationSource =
 					abilityExt.DisableDurationGradesList[Math.Max(0, Math.Min(grade - 1, abilityExt.DisableDurationGradesList.Count - 1))];
-				duration = OfflineRangeGenerator.FloatRandomToFloat(durationSource);
+				duration = OfflineRangeGenerator.FloatRandomToFloat(durationSource, strategy);
 			}
 			
 			abilityEntryBuilder.SetExtension(DisableAbilityEntry.Ext, new DisableAbilityEntry(duration));
