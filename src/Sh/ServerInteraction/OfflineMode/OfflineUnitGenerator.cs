@@ -73,7 +73,7 @@ namespace Sh.ServerInteraction.OfflineMode
             // Every call takes a new unit id, even if the entry is later thrown away.
             var entryId = Game.Instance.Location.Units.IncrementUnitId();
             var entry = new UnitEntry(entryId, sex, accepted, UnitNamesFactory.GenerateName(sex),
-                Random.Range(unit.Potential.Min, unit.Potential.Max), uiStats, null, null, null, diseaseStats,
+                Random.Range(unit.Potential.Min, unit.Potential.Max + 1), uiStats, null, null, null, diseaseStats,
                 null, GenerateDefaultEquipmentEntryList(unit));
             return entry;
         }
@@ -172,7 +172,7 @@ namespace Sh.ServerInteraction.OfflineMode
             childGameObject.layer = LayerMask.NameToLayer(LayersHelper.LayerPortraits);
             var unit = childGameObject.AddComponent<Unit>();
             var playerGameChildEntry = new UnitEntry(-1, childSex, true, pregnancy.Name,
-                Random.Range(fGeneratedUnit.Potential.Min, fGeneratedUnit.Potential.Max), null, null, null, null, null, 
+                Random.Range(fGeneratedUnit.Potential.Min, fGeneratedUnit.Potential.Max + 1), null, null, null, null, null, 
                 null, GenerateDefaultEquipmentEntryList(fGeneratedUnit));
 
             // Marked as unborn before any entry data is loaded.
