@@ -10,7 +10,7 @@ namespace Sh.ServerInteraction {
     /// Shared empty message, returned as DefaultInstance: every number is 0, and it has no build
     /// state and no deactivation time.
     /// </summary>
-    private static readonly RoomEntry defaultInstance = new RoomEntry(0, 0, 0, 0, 0, 0, 0, null, 0);
+    private static readonly RoomEntry defaultInstance = new RoomEntry(0, 0, 0, 0, 0, 0, 0, null, null);
 
     private RoomEntry() {}
 
