@@ -539,6 +539,7 @@ namespace Sh.ServerInteraction
                 }
             });
 
+            _exceptionInThread = null;
             _threadIsRunning = true;
             _thread.Start();
 
