@@ -132,12 +132,12 @@ namespace Sh.ServerInteraction {
       #endregion
 
       /// <summary>
-      /// Passing 0 rather than null for the four optional ints sets their has-flags. The default
+      /// Passing null for the four optional ints leaves their has-flags false. The default
       /// instance therefore reports HasMaxSquadSize, HasThroneLevel, HasHospitalLevel and
-      /// HasHospitalStackSize as true with value 0, and writes those four fields. Only resources,
-      /// capacity and the spell list are absent.
+      /// HasHospitalStackSize as false, and writes none of those four fields. Resources,
+      /// capacity and the spell list are absent too.
       /// </summary>
-      private static readonly VisitorLocationInfo defaultInstance = new VisitorLocationInfo(null, null, 0, 0, 0, null, 0);
+      private static readonly VisitorLocationInfo defaultInstance = new VisitorLocationInfo(null, null, null, null, null, null, null);
 
       public override Google.ProtocolBuffers.IMessageLite Create(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry)
       {
