@@ -163,7 +163,7 @@ namespace Sh.ServerInteraction {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class WeightedGoodEntry : pb::GeneratedMessageLite<WeightedGoodEntry> {
     private WeightedGoodEntry() { }
-    private static readonly WeightedGoodEntry defaultInstance = new WeightedGoodEntry(0, 0);
+    private static readonly WeightedGoodEntry defaultInstance = new WeightedGoodEntry(0, null);
     static WeightedGoodEntry() {
       object.ReferenceEquals(global::Sh.ServerInteraction.Shop.Descriptor, null);
     }
