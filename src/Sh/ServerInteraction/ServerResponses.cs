@@ -539,9 +539,9 @@ namespace Sh.ServerInteraction {
     }
 
     static QuestStateResponse() {
-      // These 0 arguments are non-null Nullable<int> values, so the default instance has
-      // HasChapterId and HasDailyQuestsRefreshTime set to true, and it writes fields 1 and 5.
-      defaultInstance = new QuestStateResponse(0, (scg::IList<global::Sh.Settings.Reward>)null, (scg::IList<global::Sh.ServerInteraction.QuestEntry>)null, (global::Sh.ServerInteraction.QuestPointsChestProgress)null, 0);
+      // These null Nullable<int> arguments leave HasChapterId and HasDailyQuestsRefreshTime false,
+      // so the default instance writes neither field 1 nor field 5.
+      defaultInstance = new QuestStateResponse((global::System.Nullable<int>)null, (scg::IList<global::Sh.Settings.Reward>)null, (scg::IList<global::Sh.ServerInteraction.QuestEntry>)null, (global::Sh.ServerInteraction.QuestPointsChestProgress)null, (global::System.Nullable<int>)null);
       object.ReferenceEquals(global::Sh.ServerInteraction.LocationResponses.Descriptor, null);
     }
 
