@@ -40,6 +40,8 @@ namespace Sh.ServerInteraction
             }
 
             _stopTime = stopTime;
+            _alertShown = false;
+            _battlesStopped = false;
             
             // A past stop time is only logged; it is still applied, so the alert and battle stop
             // fire on the next update.
