@@ -38,7 +38,14 @@ namespace Sh.ServerInteraction {
           // Tag 10 is field 1 with length-delimited wire type (1 << 3 | 2); 18 is field 2 the same
           // way (2 << 3 | 2).
           case 10: {
-            units_ = input.ReadMessageArray<global::Sh.ServerInteraction.UnitEntry>(tag, global::Sh.ServerInteraction.UnitEntry.DefaultInstance, extensionRegistry);
+            sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry> more = input.ReadMessageArray<global::Sh.ServerInteraction.UnitEntry>(tag, global::Sh.ServerInteraction.UnitEntry.DefaultInstance, extensionRegistry);
+            if (units_ == null) {
+              units_ = more;
+            } else {
+              scg::List<global::Sh.ServerInteraction.UnitEntry> all = new scg::List<global::Sh.ServerInteraction.UnitEntry>(units_);
+              all.AddRange(more);
+              units_ = new sco::ReadOnlyCollection<global::Sh.ServerInteraction.UnitEntry>(all);
+            }
             break;
           }
           case 18: {
