@@ -67,9 +67,9 @@ namespace Sh.ServerInteraction {
     #endregion
 
     static TopAwardNotification() {
-      // Passing 0 rather than null means the default instance reports HasApplyRewardsTime as true,
+      // Passing null means the default instance reports HasApplyRewardsTime as false,
       // with the value 0.
-      defaultInstance = new TopAwardNotification(0, 0);
+      defaultInstance = new TopAwardNotification(0, null);
       // Touching the descriptor forces the Notifications type's static initialiser to run before
       // this type is used.
       object.ReferenceEquals(global::Sh.ServerInteraction.Notifications.Descriptor, null);
