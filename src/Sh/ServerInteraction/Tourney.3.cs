@@ -401,9 +401,9 @@ namespace Sh.ServerInteraction {
     }
     
     static TourneyStateActive() {
-      // The default instance is built with a phase time of 0 rather than null, so its
-      // HasPhaseRemainTime is true and the 0 is written on serialization.
-      defaultInstance = new TourneyStateActive(null, null, null, 0);
+      // The default instance is built with a null phase time, so its HasPhaseRemainTime is false
+      // and nothing is written for that field on serialization.
+      defaultInstance = new TourneyStateActive(null, null, null, null);
       object.ReferenceEquals(global::Sh.ServerInteraction.Tourney.Descriptor, null);
     }
 
