@@ -77,7 +77,7 @@ namespace Sh.ServerInteraction {
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class GetTourneyStateRequest : GeneratedMessageLite<GetTourneyStateRequest> {
-    private static readonly GetTourneyStateRequest defaultInstance = new GetTourneyStateRequest(0);
+    private static readonly GetTourneyStateRequest defaultInstance = new GetTourneyStateRequest(null);
     public const int CmdFieldNumber = 501;
     public static pb::GeneratedExtensionLite<global::Sh.ServerInteraction.BaseRequest, global::Sh.ServerInteraction.GetTourneyStateRequest> Cmd;
     /// <summary>
