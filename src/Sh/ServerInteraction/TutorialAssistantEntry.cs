@@ -70,7 +70,7 @@ namespace Sh.ServerInteraction {
     public static class Types {
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed class State : pb::GeneratedMessageLite<State> {
-        private static readonly State defaultInstance = new State(0, 0, 0);
+        private static readonly State defaultInstance = new State(0, null, null);
 
         // Required fields
 
