@@ -565,7 +565,7 @@ namespace Sh.ServerInteraction {
     /// <summary>
     /// The default instance has no map, no participants, leader 0, end time 0 and no progress.
     /// </summary>
-    private static readonly CoopEntry defaultInstance = new CoopEntry(null, 0, 0, null, 0);
+    private static readonly CoopEntry defaultInstance = new CoopEntry(null, 0, 0, null, null);
     private readonly global::Sh.ServerInteraction.CoopMapEntry map_;
     private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.ServerInteraction.CoopEntry.Types.CoopParticipant> participants_;
     private readonly int leaderId_;
@@ -770,7 +770,7 @@ namespace Sh.ServerInteraction {
         /// The default instance has no character, throne 0, no units, no finish flag, no hero and
         /// no participation type.
         /// </summary>
-        private static readonly CoopParticipant defaultInstance = new CoopParticipant(null, 0, null, false, null, CoopParticipationType.PARTICIPATION_TYPE_UNKNOWN);
+        private static readonly CoopParticipant defaultInstance = new CoopParticipant(null, 0, null, null, null, null);
         private readonly global::Sh.ServerInteraction.CharacterWithClanInfo characterWithClanInfo_;
         private readonly global::System.Collections.ObjectModel.ReadOnlyCollection<global::Sh.ServerInteraction.CoopUnit> units_;
         private readonly int throne_;
