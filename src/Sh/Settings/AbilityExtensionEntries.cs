@@ -9,19 +9,19 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class BuffAbilityEntry : pb::GeneratedMessageLite<BuffAbilityEntry> {
     /// <summary>
-    /// Passing 0 to the float? parameters makes every float field present with value 0; only the
-    /// list and the message fields start absent.
+    /// Passing null to the float? parameters leaves every float field absent, like the list and
+    /// the message fields.
     /// </summary>
     private static readonly BuffAbilityEntry defaultInstance = new BuffAbilityEntry(null,
-        0,
-        0,
-        0,
         null,
         null,
-        0,
-        0,
         null,
-        0);
+        null,
+        null,
+        null,
+        null,
+        null,
+        null);
     
     /// <summary>
     /// Touching Abilities.Descriptor runs that class's static initializer before this type is used.
