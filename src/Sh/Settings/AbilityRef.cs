@@ -60,7 +60,7 @@ namespace Sh.Settings {
     }
 
     static AbilityRef() {
-      defaultInstance = new AbilityRef(0, 1);
+      defaultInstance = new AbilityRef(0, null);
       // Touching the descriptor forces the Abilities file's static setup to run before this type
       // is used.
       object.ReferenceEquals(Abilities.Descriptor, null);
