@@ -117,9 +117,9 @@ namespace Sh.Settings {
     }
 
     static Advertising() {
-      // Passing 0 rather than null for the two optional ints makes both has-flags true on the
-      // default instance. Passing null for the reward list gives it the empty collection.
-      defaultInstance = new Advertising(0, null, null, 0, 0, null);
+      // Passing null for the two optional ints leaves both has-flags false on the default
+      // instance. Passing null for the reward list gives it the empty collection.
+      defaultInstance = new Advertising(0, null, null, null, null, null);
       // This call is evaluated only so that the settings descriptor type runs its static
       // initialization before any instance is used.
       object.ReferenceEquals(global::Sh.Settings.Proto.AdvertisingSettings.Descriptor, null);
