@@ -10,10 +10,10 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class Animal : pb::GeneratedMessageLite<Animal> {
     /// <summary>
-    /// Shared empty message. Passing true for canRun and useIdle marks both as present, so
-    /// HasCanRun and HasUseIdle are true on the default instance.
+    /// Shared empty message. Passing null for canRun and useIdle leaves both absent, so
+    /// HasCanRun and HasUseIdle are false on the default instance.
     /// </summary>
-    private static readonly Animal defaultInstance = new Animal(0, null, null, null, null, null, null, 0, null, true, true, null);
+    private static readonly Animal defaultInstance = new Animal(0, null, null, null, null, null, null, 0, null, null, null, null);
 
     #region Constructors
     /// <summary>
