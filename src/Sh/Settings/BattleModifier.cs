@@ -225,7 +225,7 @@ namespace Sh.Settings {
       /// </summary>
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed class Conditions : pb::GeneratedMessageLite<Conditions> {
-        private static readonly Conditions defaultInstance = new Conditions(global::Sh.Settings.WeaponRole.UNKNOWN_ROLE, global::Sh.Settings.Side.SIDE_NONE);
+        private static readonly Conditions defaultInstance = new Conditions(null, null);
 
         private readonly bool hasWeaponRole;
         private readonly global::Sh.Settings.WeaponRole weaponRole_;
