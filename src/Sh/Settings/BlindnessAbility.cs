@@ -189,7 +189,7 @@ namespace Sh.Settings {
   
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class BlindnessAbilityEntry : pb::GeneratedMessageLite<BlindnessAbilityEntry> {
-    private static readonly BlindnessAbilityEntry defaultInstance = new BlindnessAbilityEntry(0F, (float?) 0);
+    private static readonly BlindnessAbilityEntry defaultInstance = new BlindnessAbilityEntry(0F, (float?) null);
     public const int ExtFieldNumber = 121;
     public static pb::GeneratedExtensionLite<global::Sh.Settings.AbilityEntry, global::Sh.Settings.BlindnessAbilityEntry> Ext;
     /// <summary>
