@@ -526,7 +526,8 @@ namespace GameServer
             yield return ChangeHealth(7770015, 1000, new List<TargetSettings> { Enemy(TargetType.HEALTHY, TargetTypeGrade.LEAST) }, cooldown: 3f, distributed: true, area: 100f);
             // UnitDoesntActDisabled: the nearest enemy stunned for 5.5 s (at grade 2) as the fight
             // begins.
-            yield return TestAbility(7770005, Ability.Types.Type.DISABLE, new List<TargetSettings> { Enemy() }, priority: 5, cooldown: 100f, activate: ActivateType.FIGHT_BEGIN)
+            yield return TestAbility(7770005, Ability.Types.Type.DISABLE, new List<TargetSettings> { Enemy() }, priority: 5, cooldown: 100f,
+                    trigger: new ActivateAbilityTrigger(ActivateType.FIGHT_BEGIN, null, null, null, null, null, null, null, null, null))
                 .SetExtension(DisableAbility.Ext, new DisableAbility(new List<FloatRandom> { new FloatRandom(new FloatRange(2f, 2f), 0), new FloatRandom(new FloatRange(5.5f, 5.5f), 0) }, null));
             // AreaTargetSettingsTest: 100 physical damage and half the magic on each middle enemy.
             yield return ChangeHealth(7770030, 100, new List<TargetSettings> { Enemy(role: WeaponRole.MIDDLE_ROLE) }, magicBonus: 0.5f, area: 100f, cooldown: 100f, priority: 3);
