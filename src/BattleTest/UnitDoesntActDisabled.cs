@@ -41,14 +41,18 @@ namespace BattleTest
                 _isStunned = true;
             }
 
-            // Before any stun, the start time is 0, so this branch covers the first 5 seconds of
-            // battle. Once past that with no stun, the test passes.
-            if (GetBattleTime() < _stunStartTime + _stunDuration)
+            // Before any stun this branch holds, so the five-second window counts only from the
+            // moment of the stun.
+            if (!_isStunned || GetBattleTime() < _stunStartTime + _stunDuration)
             {
                 if (_isStunned && UnitDoesSomething(1))
                 {
                     var turnOnUnit = CurrentTurn;
                     Finish(false, $"Юнит совершил действие под станом: {turnOnUnit.Action.Type}");
+                }
+                else if (!_isStunned && GetBattleTime() > _passTime)
+                {
+                    Finish(false, "Стан не был применён.");
                 }
             } else
             {
