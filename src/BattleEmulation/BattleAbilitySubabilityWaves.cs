@@ -26,7 +26,7 @@ namespace BattleEmulation
 			_startTime = _battleCalculator.BattleTime;
 			_ability = _battleEffectAbility.AbilityData.Ability.GetExtension<Sh.Settings.SubabilityWavesAbility>(Sh.Settings.SubabilityWavesAbility.Ext);
 			// Defenders mirror the wave along X so that it advances from their own side.
-			_reverse = _battleObject.Side == Side.SIDE_DEFENDER;
+			_reverse = _battleEffectAbility.Caster.Side == Side.SIDE_DEFENDER;
 			_zoneOffset = _battleCalculator.GetLocationOffset(_battleCalculator.GetZoneNum());
 			// Waves are sorted by their proc time so Process only needs to look at the queue head.
 			// The effect ends with the last wave. Last() throws if no waves are configured.
@@ -61,9 +61,9 @@ namespace BattleEmulation
 				return true;
 			// Side is read live, so a unit whose side has been inverted counts by its current
 			// side.
-			if (_battleObject.Side == unit.Side && _ability.TargetTeam == TargetTypeTeam.TEAMMATES)
+			if (_battleEffectAbility.Caster.Side == unit.Side && _ability.TargetTeam == TargetTypeTeam.TEAMMATES)
 				return true;
-			if (_battleObject.Side != unit.Side && _ability.TargetTeam == TargetTypeTeam.ENEMY)
+			if (_battleEffectAbility.Caster.Side != unit.Side && _ability.TargetTeam == TargetTypeTeam.ENEMY)
 				return true;
 			return false;
 		}
