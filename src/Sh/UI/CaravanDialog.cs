@@ -107,11 +107,11 @@ namespace Sh.UI
       var zone = _settings.FirstOrDefault(item => item.ZoneId == _selectedZoneId);
       int departCount = Game.Instance.Location.DepartedUnitsCount;
       ResourcesPerDepartedUnits data = null;
-      // The first tier is always taken, and any later tier whose DepartedCount exceeds the unit
-      // count replaces it, so the last such tier in list order wins.
+      // The first tier is taken, and a later tier that the unit count reaches replaces it when
+      // its DepartedCount is higher, so the highest tier reached wins.
       foreach (var res in zone.ResourcesPerDepartedList)
       {
-        if (data == null || res.DepartedCount > departCount)
+        if (data == null || (res.DepartedCount <= departCount && res.DepartedCount > data.DepartedCount))
         {
           data = res;
         }
