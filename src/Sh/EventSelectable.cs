@@ -39,7 +39,7 @@ namespace Sh
 
       // The radius test runs first as a cheap reject; the raycast then requires the hit collider
       // to belong to this marker's hierarchy.
-      var ray = Camera.main.ScreenPointToRay(screenPosition);
+      var ray = Game.Instance.MainCamera.ScreenPointToRay(screenPosition);
       RaycastHit hit;
       var isCollide = Physics.Raycast(ray, out hit);
       return isCollide && hit.transform.IsChildOf(transform);
