@@ -48,7 +48,7 @@ namespace Sh
                 return true;
             }
             
-            var ray = Camera.main.ScreenPointToRay(screenPosition);
+            var ray = camera.ScreenPointToRay(screenPosition);
             var hitSth = Physics.Raycast(ray, out var hit);
             // Only the nearest hit counts, so another collider in front blocks the pick.
             return hitSth && hit.transform.IsChildOf(transform);
