@@ -192,6 +192,9 @@ namespace Game.Tests
             Vector3 beside = Location.Rooms.GetPositionsForNewRoom(pair[1].Room, true)
                 .First(p => p.y == at.y && (p.x == at.x + pair[0].GetWidthInMeters() || p.x + pair[1].GetWidthInMeters() == at.x));
             _game.Tap(beside + new Vector3(pair[1].Room.CellSize * pair[1].Room.StackSize, 2f));
+            // Closed and opened again between the two: the unstack follows the saved stack.
+            editor.Close();
+            editor.Open();
             editor.UnstackRoom(Location.Rooms.GetFakeRooms().First(room => room.Room.Id == pair[0].Room.Id && room.Room.StackSize == size));
             _game.Step(5);
             Func<System.Collections.Generic.IEnumerable<RoomBase>, string> layout = rooms => string.Join("; ", rooms
@@ -207,6 +210,7 @@ namespace Game.Tests
             string request = BootedGame.LogSince(mark);
             Assert.Matches(@"\bstack \{", request);
             Assert.Matches(@"\bunstack \{", request);
+            Assert.Equal(new[] { "1", "2" }, System.Text.RegularExpressions.Regex.Matches(request, @"\border: (\d+)").Select(match => match.Groups[1].Value).OrderBy(order => order));
             _game.BackToCastle(3);
         }
 
