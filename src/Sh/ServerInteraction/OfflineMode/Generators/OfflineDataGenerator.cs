@@ -172,13 +172,14 @@ namespace Sh.ServerInteraction.OfflineMode.Generators
 						random.SetExtension(StatParameterEntry.Ext, statExt);
 						// A fixed absolute value wins over its range, so the roll happens only
 						// when a range exists and no fixed value is set. Unity's integer Range
-						// excludes the max: Min 5 and Max 10 give 5 to 9.
+						// excludes its max, so the +1 makes Max reachable: Min 5 and Max 10 give
+						// 5 to 10.
 						if (statExt.StatsModifier.StatModifier.HasAbsoluteRandom
 							&& !statExt.StatsModifier.StatModifier.HasAbsolute)
 						{
 							int value = UnityEngine.Random.Range(
 								statExt.StatsModifier.StatModifier.AbsoluteRandom.Min,
-								statExt.StatsModifier.StatModifier.AbsoluteRandom.Max);
+								statExt.StatsModifier.StatModifier.AbsoluteRandom.Max + 1);
 
 							random.SetExtension(StatParameterEntry.Ext, new StatParameterEntry(
 								new StatValueModifier(statExt.StatsModifier.Type, new ValueModifier(value, null, null, null, null))));
@@ -270,7 +271,7 @@ namespace Sh.ServerInteraction.OfflineMode.Generators
 			// The rolled number becomes the required value, and the range it came from is passed
 			// along with it.
 			result.SetExtension(UnitStatRestriction.Ext, new UnitStatRestriction(statExt.Stat,
-				UnityEngine.Random.Range(statExt.RequiredValueRandom.Min, statExt.RequiredValueRandom.Max),
+				UnityEngine.Random.Range(statExt.RequiredValueRandom.Min, statExt.RequiredValueRandom.Max + 1),
 				statExt.RequiredValueRandom,
 				statExt.HasWithModifiers ? statExt.WithModifiers : (bool?) null));
 			
