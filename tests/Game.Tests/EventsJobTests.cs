@@ -168,6 +168,20 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void Coop_StoppedByAPlannedServerStop_IsOnAgainOnceTheServerPostponesTheStop()
+        {
+            // The server plans its stop for now, so the battles' cutoff has passed, then moves it a day on.
+            ServerPlannedStopCommand.Process(new BaseResponse(BaseResponse.Types.Type.SERVER_STOP_PLANNED, 0)
+                .SetExtension(ServerStopPlannedResponse.Cmd, new ServerStopPlannedResponse(GameTime.ServerTime)));
+            _game.WaitFor(() => Main.Instance.Session.Coop.IsDisabled(), 5);
+            ServerPlannedStopCommand.Process(new BaseResponse(BaseResponse.Types.Type.SERVER_STOP_PLANNED, 0)
+                .SetExtension(ServerStopPlannedResponse.Cmd, new ServerStopPlannedResponse(GameTime.ServerTime + 86400)));
+            _game.Step(5);
+            Assert.False(Main.Instance.Session.Coop.IsDisabled());
+            _game.BackToCastle();
+        }
+
+        [Fact]
         public void Portal_OpensFromTheMap_ItsShopButtonShowsItsShopPage()
         {
             MapClicks.OnPortalClicked();
