@@ -68,9 +68,10 @@ namespace Sh.Rewards
                 return result;
             }
 
-            // Only the first weighted element's definite rewards are candidates for "present in
-            // every weighted branch".
-            var allDefiniteWithoutWeight = (packagesInfo.FirstOrDefault(p => p.Key.HasWeight && p.Key.Weight != 0).Value ?? packagesInfo.First().Value).definitelyRewards;
+            // The weighted elements are the branches; only the first one's definite rewards are
+            // candidates for "present in every weighted branch".
+            var weighted = packagesInfo.Where(p => p.Key.HasWeight && p.Key.Weight != 0).ToList();
+            var allDefiniteWithoutWeight = (weighted.Count > 0 ? weighted[0] : packagesInfo[0]).Value.definitelyRewards;
             
             var todayDefiniteRewards = new List<BaseChestReward>();
 
@@ -90,16 +91,11 @@ namespace Sh.Rewards
             }
             
             //Getting definite reward that appear in every in chest
-            var weightedCount = packagesInfo.Count(p => p.Key.HasWeight && p.Key.Weight != 0);
             foreach (var rew in allDefiniteWithoutWeight)
             {
                 int occurs = 0;
-                foreach (var packInfo in packagesInfo)
+                foreach (var packInfo in weighted)
                 {
-                    // Only weighted elements are counted here, and the total compared against
-                    // below counts weighted elements too.
-                    if (!packInfo.Key.HasWeight || packInfo.Key.Weight == 0) continue;
-
                     if (packInfo.Value.definitelyRewards.Any(item => item.CanMerge(rew)))
                     {
                         occurs++;
@@ -107,7 +103,7 @@ namespace Sh.Rewards
                 }
                 // A reward counts as certain across branches only when every weighted element
                 // holds it.
-                if (occurs == weightedCount &&
+                if (occurs == weighted.Count &&
                     !todayDefiniteRewards.Any(item => item.CanMerge(rew)))
                 {
                     todayDefiniteRewards.Add(rew);
