@@ -8,6 +8,12 @@ using GameServer;
 using UnityEngine;
 using Xunit;
 
+// The test classes run one after another: the settings messages' static constructors call each
+// other (a message's own touches its file's descriptor class, whose constructor sets the file's
+// extensions from the messages' defaults), and two threads first touching two of them at once
+// could see an extension not yet set (BattleTests' DefaultAttackAbility.Ext null once in CI).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Game.Tests
 {
     /// <summary>
