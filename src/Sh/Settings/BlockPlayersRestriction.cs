@@ -6,10 +6,10 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class BlockPlayersRestriction : pb::GeneratedMessageLite<BlockPlayersRestriction> {
     /// <summary>
-    /// The AND value converts to a non-null Nullable, so the default instance reports
-    /// HasOperationType as true.
+    /// A null operation type is passed, so the default instance reports
+    /// HasOperationType as false.
     /// </summary>
-    private static readonly BlockPlayersRestriction defaultInstance = new BlockPlayersRestriction(null as scg::IList<global::Sh.Settings.Restriction>, Types.LogicOperationType.AND);
+    private static readonly BlockPlayersRestriction defaultInstance = new BlockPlayersRestriction(null as scg::IList<global::Sh.Settings.Restriction>, (global::System.Nullable<Types.LogicOperationType>) null);
     private readonly pbc::ReadOnlyCollection<global::Sh.Settings.Restriction> from_;
     private readonly bool hasOperationType;
     /// <summary>
