@@ -19,21 +19,21 @@ namespace Sh.Settings {
         , default(float)
         , (scg::IList<global::Sh.Settings.StatValueModifierGroup>) null
         , (scg::IList<global::Sh.Settings.FloatRandom>) null
-        , 0
+        , (int?) null
         , (string) null
-        , false
+        , (bool?) null
         , (scg::IList<global::Sh.Settings.FloatRandom>) null
         , (scg::IList<global::Sh.Settings.FloatRandom>) null
-        , global::Sh.Settings.BuffAbility.Types.ChangeHealthDirection.OUTGOING
-        , global::Sh.Settings.BuffAbility.Types.ChangeHealthType.BOTH_TYPES
-        , false
+        , (global::Sh.Settings.BuffAbility.Types.ChangeHealthDirection?) null
+        , (global::Sh.Settings.BuffAbility.Types.ChangeHealthType?) null
+        , (bool?) null
         , (scg::IList<global::Sh.Settings.HuntersMarkDamageModifiers>) null
         , (scg::IList<global::Sh.Settings.ValueModifierRange>) null
-        , 0
+        , (int?) null
         , (scg::IList<global::Sh.Settings.FloatRandom>) null
         , (scg::IList<global::Sh.Settings.FloatRandom>) null
         , (scg::IList<global::Sh.Settings.ValueModifier>) null
-        , false
+        , (bool?) null
         , (scg::IList<float>) null);
 
     /// <summary>
