@@ -9,10 +9,10 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class ChangeHealthAbilityEntry : pb::GeneratedMessageLite<ChangeHealthAbilityEntry> {
     /// <summary>
-    /// 0F is not null, so the default entry reports HasHealthRestriction as true with value 0 and
-    /// writes field 3. Its damage list is empty, and heal and the bonus are null.
+    /// The default entry reports HasHealthRestriction as false with value 0 and does not
+    /// write field 3. Its damage list is empty, and heal and the bonus are null.
     /// </summary>
-    private static readonly ChangeHealthAbilityEntry defaultInstance = new ChangeHealthAbilityEntry(null, null, 0F, null);
+    private static readonly ChangeHealthAbilityEntry defaultInstance = new ChangeHealthAbilityEntry(null, null, null, null);
 
     public static ChangeHealthAbilityEntry DefaultInstance {
       get { return defaultInstance; }
