@@ -40,7 +40,7 @@ namespace Sh.Settings {
     static CooldownNtfRule() {
       // In the default, HasMaxTimeout and HasStrategy are false, so only cooldownSec is ever
       // written.
-      defaultInstance = new CooldownNtfRule(0, 0, global::Sh.Settings.CooldownNtfRule.Types.Strategy.REPLACE);
+      defaultInstance = new CooldownNtfRule(0, null, null);
       object.ReferenceEquals(global::Sh.Settings.Proto.PushNotification.Descriptor, null);
     }
     
