@@ -141,7 +141,7 @@ namespace Sh.Settings {
     /// </summary>
     public const int ExtFieldNumber = 101;
     public static pb::GeneratedExtensionLite<global::Sh.Settings.ItemEntry, global::Sh.Settings.EquipmentEntry> Ext;
-    private static readonly EquipmentEntry defaultInstance = new EquipmentEntry(0, 0, null, null, 0, null, null, 0, null);
+    private static readonly EquipmentEntry defaultInstance = new EquipmentEntry(0, 0, null, null, null, null, null, null, null);
     
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new EquipmentEntry(input, extensionRegistry);
