@@ -103,9 +103,9 @@ namespace Sh.Settings {
     }
 
     static EquipmentParameters() {
-      // Passing false rather than null marks Enhanced as present. The default instance therefore
-      // writes field 5 and does not equal a record parsed from input without field 5.
-      defaultInstance = new EquipmentParameters(0, null, null, null, false);
+      // Passing null leaves Enhanced absent. The default instance therefore omits field 5 and
+      // equals a record parsed from input without field 5.
+      defaultInstance = new EquipmentParameters(0, null, null, null, null);
       // Reading Descriptor runs the static initializer of Sh.Settings.Proto.EquipmentParameters
       // before this type is used. The comparison result is ignored.
       object.ReferenceEquals(global::Sh.Settings.Proto.EquipmentParameters.Descriptor, null);
