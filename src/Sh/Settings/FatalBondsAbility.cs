@@ -16,7 +16,7 @@ namespace Sh.Settings {
     /// Built with all-null arguments, so both lists are empty, the split flag is absent and the
     /// prefab name is null.
     /// </summary>
-    private static readonly FatalBondsAbility defaultInstance = new FatalBondsAbility(null, null, false, null);
+    private static readonly FatalBondsAbility defaultInstance = new FatalBondsAbility(null, null, null, null);
 
     /// <summary>
     /// Extension field number on Ability; it must stay unique among Ability extensions and match
