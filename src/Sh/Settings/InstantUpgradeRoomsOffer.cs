@@ -82,7 +82,7 @@ namespace Sh.Settings {
       /// </summary>
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       public sealed class TargetRoomGrade : global::Google.ProtocolBuffers.GeneratedMessageLite<TargetRoomGrade> {
-        private static readonly TargetRoomGrade defaultInstance = new TargetRoomGrade(0, 0, false, 0);
+        private static readonly TargetRoomGrade defaultInstance = new TargetRoomGrade(0, 0, null, null);
         
         private readonly int roomArticleId_;
         private readonly int targetGrade_;
