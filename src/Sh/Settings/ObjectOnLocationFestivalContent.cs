@@ -80,9 +80,9 @@ namespace Sh.Settings {
     }
 
     static ObjectOnLocationFestivalContent() {
-      // The default instance passes 0 for the cooldown rather than null, so DefaultInstance
-      // reports HasBubbleCooldown as true with a value of 0.
-      defaultInstance = new ObjectOnLocationFestivalContent(global::Sh.Settings.ObjectOnLocationFestivalContent.Types.ClickActionType.OPEN_LOTTERY, 0, null, null, null, null, 0);
+      // The default instance passes null for the cooldown, so DefaultInstance
+      // reports HasBubbleCooldown as false with a value of 0.
+      defaultInstance = new ObjectOnLocationFestivalContent(global::Sh.Settings.ObjectOnLocationFestivalContent.Types.ClickActionType.OPEN_LOTTERY, 0, null, null, null, null, null);
       // Reading a static member of Proto.Festival makes that type's static initializer run before
       // this default instance is used.
       object.ReferenceEquals(global::Sh.Settings.Proto.Festival.Descriptor, null);
