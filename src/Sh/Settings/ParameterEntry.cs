@@ -75,8 +75,8 @@ namespace Sh.Settings {
     }
 
     static ParameterEntry() {
-      // Passing 0 rather than null marks Id as present on the default instance.
-      defaultInstance = new ParameterEntry(ParameterEntry.Types.Type.UNKNOWN_PARAMETER, 0);
+      // Passing null leaves Id absent on the default instance.
+      defaultInstance = new ParameterEntry(ParameterEntry.Types.Type.UNKNOWN_PARAMETER, null);
       object.ReferenceEquals(global::Sh.Settings.Proto.EquipmentParameters.Descriptor, null);
     }
 
