@@ -11,7 +11,7 @@ namespace Sh.Settings {
     /// Shared empty message: id 0, no lifetime, every message field null, both lists empty, all
     /// strings null.
     /// </summary>
-    private static readonly Present defaultInstance = new Present(0, 0, null, null, null, null, null, null, null, null, null);
+    private static readonly Present defaultInstance = new Present(0, null, null, null, null, null, null, null, null, null, null);
     private readonly int id_;
     private readonly bool hasLifeTime;
     private readonly int lifeTime_;
