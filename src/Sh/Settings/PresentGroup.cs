@@ -67,10 +67,10 @@ namespace Sh.Settings {
     }
     
     /// <summary>
-    /// Passing false rather than null marks temporary as present. The default instance therefore
-    /// writes field 4 and reports HasTemporary true.
+    /// Passing null rather than false leaves temporary unset. The default instance therefore
+    /// omits field 4 and reports HasTemporary false.
     /// </summary>
-    private static readonly PresentGroup defaultInstance = new PresentGroup(0, null, false);
+    private static readonly PresentGroup defaultInstance = new PresentGroup(0, null, null);
     public static PresentGroup DefaultInstance {
       get { return defaultInstance; }
     }
