@@ -165,9 +165,9 @@ namespace Sh.Settings {
     }
 
     static PushNotification() {
-      // Group id 0 and hide flag false are passed as values, not null, so the default instance
-      // reports HasGroupId and HasHideInSettings as true.
-      defaultInstance = new PushNotification(PushNotificationType.GIFT_WAS_DELIVERED, null, null, null, 0, null, false, null);
+      // Group id and hide flag are passed as null, so the default instance reports HasGroupId
+      // and HasHideInSettings as false.
+      defaultInstance = new PushNotification(PushNotificationType.GIFT_WAS_DELIVERED, null, null, null, null, null, null, null);
       // Reading a field of the outer static class forces its static constructor to run, so the
       // four rule extensions are built before this message is used.
       object.ReferenceEquals(global::Sh.Settings.Proto.PushNotification.Descriptor, null);
