@@ -26,7 +26,7 @@ namespace Sh.Settings {
     /// and HasChance are false because null was passed for both.
     /// </summary>
     static VisualReward() {
-      defaultInstance = new VisualReward(null, null, null, false, 0F);
+      defaultInstance = new VisualReward(null, null, null, null, null);
       // Touching the Proto.Reward descriptor forces that class's static constructor to run before
       // this type is used.
       object.ReferenceEquals(global::Sh.Settings.Proto.Reward.Descriptor, null);
@@ -270,7 +270,7 @@ namespace Sh.Settings {
 
     static UniqueItemView() {
       // Every string in the default instance is null, and the tooltip-button flag is not set.
-      defaultInstance = new UniqueItemView(null, null, null, null, false);
+      defaultInstance = new UniqueItemView(null, null, null, null, null);
       object.ReferenceEquals(global::Sh.Settings.Proto.Reward.Descriptor, null);
     }
 
