@@ -83,10 +83,10 @@ namespace Sh.Settings {
     }
     
     /// <summary>
-    /// Passing 1 explicitly makes the default instance report HasCount true and write field 2. A
-    /// parsed message with no field 2 also reads Count 1, but reports HasCount false.
+    /// Passing null leaves the default instance with HasCount false, so it writes no field 2. A
+    /// parsed message with no field 2 likewise reads Count 1 and reports HasCount false.
     /// </summary>
-    private static readonly PortalSpellGood defaultInstance = new PortalSpellGood(0, 1);
+    private static readonly PortalSpellGood defaultInstance = new PortalSpellGood(0, null);
     
     private readonly int portalSpellId_;
     public int PortalSpellId {
