@@ -72,9 +72,9 @@ namespace Sh.Settings {
         }
 
         static ShopButtonAnimalIcon() {
-            // Passing 0 rather than null sets the presence flag. So the default instance reports a
-            // level of 0 as present, unlike a parsed message without field 4.
-            defaultInstance = new ShopButtonAnimalIcon(0, 0, 0, 0);
+            // Passing null leaves the presence flag false. So the default instance reports no
+            // level, like a parsed message without field 4.
+            defaultInstance = new ShopButtonAnimalIcon(0, 0, 0, null);
             object.ReferenceEquals(global::Sh.Settings.Proto.GlobalSettings.Descriptor, null);
         }
         public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) { return new ShopButtonAnimalIcon(input, extensionRegistry); }
