@@ -71,9 +71,9 @@ namespace Sh.Settings {
     }
     
     static SkeletonViewAdjustment() {
-      // The default passes 0F, not null, so DefaultInstance.HasPhotoScale is true with a scale of
-      // 0. Touching the Proto descriptor runs its static setup first.
-      defaultInstance = new SkeletonViewAdjustment(null, null, null, 0F);
+      // The default passes null for the scale, so DefaultInstance.HasPhotoScale is false.
+      // Touching the Proto descriptor runs its static setup first.
+      defaultInstance = new SkeletonViewAdjustment(null, null, null, null);
       object.ReferenceEquals(global::Sh.Settings.Proto.SkeletonViewAdjustment.Descriptor, null);
     }
 
