@@ -14,7 +14,7 @@ namespace Sh.Settings {
     /// The default instance has every message field null, an empty grade list and an absent ticket
     /// mask.
     /// </summary>
-    private static readonly TourneySettings defaultInstance = new TourneySettings(0, null, null, null, null, null, null, null, null, null, 0);
+    private static readonly TourneySettings defaultInstance = new TourneySettings(0, null, null, null, null, null, null, null, null, null, null);
     private readonly int periodsCount_;
     private readonly sco::ReadOnlyCollection<global::Sh.Settings.TourneySettings.Types.SettingsPerThroneRoomGrade> settingsPerThroneRoomGrade_;
     private readonly global::Sh.Settings.TourneyShop shop_;
