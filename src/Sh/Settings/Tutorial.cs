@@ -415,10 +415,10 @@ namespace Sh.Settings {
     #endregion
     
     /// <summary>
-    /// Passing 0 rather than null makes the default instance report HasMaxDurationSec as true with
-    /// a value of 0. It is therefore not equal to an action built with a null duration.
+    /// Passing null leaves the default instance with HasMaxDurationSec false and a value of 0. It
+    /// is therefore equal to an action built with a null duration.
     /// </summary>
-    private static readonly TutorialAction defaultInstance = new TutorialAction(global::Sh.Settings.TutorialAction.Types.Type.TUTORIAL_START_MAIN_TUTORIAL_BATTLE, 0);
+    private static readonly TutorialAction defaultInstance = new TutorialAction(global::Sh.Settings.TutorialAction.Types.Type.TUTORIAL_START_MAIN_TUTORIAL_BATTLE, ((int?) null));
     static TutorialAction() {
       object.ReferenceEquals(global::Sh.Settings.Proto.Tutorial.Descriptor, null);
     }
