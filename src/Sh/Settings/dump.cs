@@ -6,11 +6,10 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class ValueModifier : pb::GeneratedMessageLite<ValueModifier> {
     /// <summary>
-    /// The int?, float? and bool? arguments here are non-null, so the default instance reports
-    /// HasAbsolute, HasRelative and HasDepended as true. Writing it emits fields 1, 2 and 4 with 0,
-    /// 0f and false.
+    /// The int?, float? and bool? arguments here are null, so the default instance reports
+    /// HasAbsolute, HasRelative and HasDepended as false. Writing it emits no fields.
     /// </summary>
-    private static readonly ValueModifier defaultInstance = new ValueModifier(0, 0f, null, false, null);
+    private static readonly ValueModifier defaultInstance = new ValueModifier(null, null, null, null, null);
 
     private readonly bool hasAbsolute;
     private readonly int absolute_;
