@@ -25,7 +25,7 @@ namespace Sh.Settings {
         /// Every argument is null, so every has-flag stays false. The default instance therefore
         /// serializes to zero bytes.
         /// </summary>
-        private static readonly RoleAuthorities defaultInstance = new RoleAuthorities(false, false, false, false, false, false, false);
+        private static readonly RoleAuthorities defaultInstance = new RoleAuthorities(null, null, null, null, null, null, null);
         private readonly bool hasCanEditClan;
         private readonly bool canEditClan_ = default(bool);
         private readonly bool hasCanInviteAndAcceptNewMembers;
