@@ -83,12 +83,12 @@ namespace Sh.Storage
             {
                 var storedItem = storedItems[storedItems.Count - 1];
 
-                // Compares against the requested count, not countLeft. With several entries
-                // sharing an index this can take more than was asked for.
-                if (storedItem.Count > count)
+                // Compares against countLeft, so several entries sharing an index never give
+                // up more than was asked for.
+                if (storedItem.Count > countLeft)
                 {
-                    storedItem.Count -= count;
-                    countLeft -= count;
+                    storedItem.Count -= countLeft;
+                    countLeft = 0;
                 }
                 else
                 {
