@@ -21,11 +21,6 @@ namespace Sh.Storage
         private readonly GemstoneStorage _gemstoneStorage;
         private readonly RuneStorage _runeStorage;
         private readonly List<IItemStorage> _allStorages;
-        /// <summary>
-        /// One shared enumerator instance. GetEnumerator resets and returns this same object, so
-        /// two enumerations of the storage at once interfere with each other.
-        /// </summary>
-        private readonly IEnumerator<StoredItem> _allStoragesEnumerator;
 
         public event Action<StoredItem, StoredItem> OnItemReplaced;
 
@@ -48,9 +43,6 @@ namespace Sh.Storage
                 _gemstoneStorage,
                 _runeStorage
             };
-            // Built after the list is filled, because the enumerator's Reset reads the first
-            // storage at construction time.
-            _allStoragesEnumerator = new ItemStorageEnumerator(_allStorages);
         }
         
         private readonly LockableVoidEvent _onItemsChanged = new LockableVoidEvent();
@@ -176,8 +168,7 @@ namespace Sh.Storage
 
         public IEnumerator<StoredItem> GetEnumerator()
         {
-            _allStoragesEnumerator.Reset();
-            return _allStoragesEnumerator;
+            return new ItemStorageEnumerator(_allStorages);
         }
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
