@@ -263,6 +263,11 @@ namespace Sh.Tourney
                 Main.Instance.ScreenManager.ActiveScreenChanged -= OnActiveScreenChanged;
             }
             DisposePanel(immediately: true);
+            if (_isLeadingHome)
+            {
+                AfterLocationLoadedCommands.Instance.AfterOurLocationLoaded -= OnOurLocationLoaded;
+                _isLeadingHome = false;
+            }
             _manager = null;
         }
 
