@@ -146,6 +146,10 @@ namespace Sh.Tutorial
 
 			UpdateTutorialArrow();
 
+			Main.Instance.GuiManager.TryPerformActionOnActiveDialog<ShopDialog>((shopDialog) => {
+				shopDialog.OnTabChanged += OnTabChanged;
+			});
+
 			GetGuiManager().OnShowDialog += OnShowDialog;
 			GetGuiManager().OnHideDialog += OnHideDialog;
 
