@@ -187,6 +187,8 @@ namespace Sh.Tutorial
                     {
                         return;
                     }
+                    unitInfoDialog.OnStorageOpenStateChanged += OnStorageOpenStateChanged;
+                    unitInfoDialog.OnDialogInitComplete += UpdateTutorialArrow;
                     _showArrowState = unitInfoDialog.IsStoragePageShown() ? ShowArrowState.ShowArrowOnStorage : ShowArrowState.ShowArrowOnOpenStorageButton;
                 }
             );
