@@ -145,9 +145,9 @@ namespace Sh.Tutorial
                 _showArrowState = ShowArrowState.ShowArrowOnUpgradeFromDialog;
                 _tutorialView.HideNpcFromTutorialAction();
             }
-            else
+            else if (!(dialog is BuyForResourceDialog))
             {
-                // Any dialog other than the upgrade dialog fails the step.
+                // Any dialog other than the upgrade or buy dialog fails the step.
                 _isFailed = true;
             }
             UpdateTutorialArrow();
@@ -239,10 +239,10 @@ namespace Sh.Tutorial
 
         public override void OnInput(GameObject ui)
         {
-            // Any input outside RoomUpgrade, UpgradeButton, ForceBuild and Repair fails the step,
-            // as does a null input.
+            // Any input outside RoomUpgrade, UpgradeButton, ForceBuild, ForceBuildFree and Repair
+            // fails the step, as does a null input.
             if (ui == null || (
-                ui.name != "RoomUpgrade" && ui.name != "UpgradeButton" && ui.name != "ForceBuild" && ui.name != "Repair"))
+                ui.name != "RoomUpgrade" && ui.name != "UpgradeButton" && ui.name != "ForceBuild" && ui.name != "ForceBuildFree" && ui.name != "Repair"))
             {
                 _isFailed = true;
             }
