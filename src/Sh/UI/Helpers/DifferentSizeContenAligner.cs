@@ -47,6 +47,7 @@ namespace Sh.UI.Helpers
 
 			float sizeRow = 0f;
 			float posX = 0f;
+			bool rowStart = true;
 			float posY = rowHeight / 2 - maxHeight / 2;
 			float width = GetWidthPerRow(childCount, list);
 			while (list.Count > 0)
@@ -54,11 +55,12 @@ namespace Sh.UI.Helpers
 				RectTransform item = list[0];
 				list.RemoveAt(0);
 
-				// A zero posX marks the start of a row, which begins at minus half the row's width
-				// to centre it.
-				if (Math.Abs(posX) < 0.001f)
+				// A row begins at minus half the row's width, spacing included, to centre it.
+				if (rowStart)
 				{
-					posX = -width / 2;
+					int rowItems = Math.Min((childCount / _rowCount) + childCount % _rowCount, list.Count + 1);
+					posX = -(width + (rowItems - 1) * _spacing.x) / 2;
+					rowStart = false;
 				}
 
 				posX += item.sizeDelta.x / 2;
@@ -66,12 +68,13 @@ namespace Sh.UI.Helpers
 				sizeRow += item.sizeDelta.x;
 				posX += item.sizeDelta.x / 2 + _spacing.x;
 
-				// Row is full once its width plus one spacing exceeds the target; the next row's
-				// width is measured from the remaining items.
-				if (sizeRow + _spacing.x > width)
+				// Row is full once its width plus one spacing reaches or exceeds the target; the next
+				// row's width is measured from the remaining items.
+				if (sizeRow + _spacing.x >= width)
 				{
 					posY -= maxHeight + _spacing.y;
 					posX = 0;
+					rowStart = true;
 					sizeRow = 0;
 					width = GetWidthPerRow(childCount, list);
 				}
