@@ -154,7 +154,7 @@ namespace Sh.Units.Power
 				float adps = averageValue / (_weaponAbility.Duration > float.Epsilon ? _weaponAbility.Duration : 1f);
 				// Area adds half its value per unit. For example, adps 10 with Area 2 gives 10 +
 				// 10 * 2 / 2 = 20.
-				dps = adps + adps * _weaponAbility.Area / 2;
+				dps += adps + adps * _weaponAbility.Area / 2;
 			}
 
 			float critChance = _stats.Helper().GetBattleStatChance(UnitStat.CRITICAL_CHANCE);
@@ -176,6 +176,10 @@ namespace Sh.Units.Power
 		public Dictionary<DamageType, int> GetDPS()
 		{
 			Dictionary<DamageType, int> ret = new Dictionary<DamageType, int>();
+			if (_attackAbility == null || _weaponAbility == null)
+			{
+				return ret;
+			}
 			var damagesByTypes = GetDamagesByTypes();
 
 			foreach (var kv in damagesByTypes)
