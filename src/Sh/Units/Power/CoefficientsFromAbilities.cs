@@ -216,9 +216,10 @@ namespace Sh.Units.Power
                 else
                 {
                     // An absolute buff is turned into a fraction of the unit's current stat. For
-                    // example, +20 on a stat of 200 counts as 0.2. A stat of 0 makes this divide
-                    // by zero.
+                    // example, +20 on a stat of 200 counts as 0.2. A stat of 0 is treated as 1 so
+                    // the division stays finite.
                     float statBase = stats.GetBaseWithModifiers(statValueModifier.Type).AsFloat();
+                    statBase = Math.Abs(statBase) > float.Epsilon ? statBase : 1;
                     buffValue = statValueModifier.StatModifier.Absolute / statBase;
                 }
 
