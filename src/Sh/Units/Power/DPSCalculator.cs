@@ -160,6 +160,11 @@ namespace Sh.Units.Power
 		private IDictionary<DamageType, VariableDamage> GetDamagesByTypes()
 		{
 			IDictionary<DamageType, VariableDamage> damagesByTypes = new Dictionary<DamageType, VariableDamage>();
+			if (_defaultAttackAbilityEntry == null)
+			{
+				return damagesByTypes;
+			}
+
 			// Dictionary.Add throws if DamageList holds the same damage type twice.
 			foreach (VariableDamage damage in _defaultAttackAbilityEntry.DamageList)
 			{
