@@ -27,6 +27,7 @@ namespace Sh.Units
 		private readonly List<UnitEquipment> _equipments;
 		private readonly Unit _unit;
 		private readonly Restrictions.Context.RestrictionContext _unitRestrictionsContext;
+		private readonly HashSet<UnitEquipment> _watchedEquipments = new HashSet<UnitEquipment>();
 
 		public readonly LockableVoidEvent OnItemsChanged = new LockableVoidEvent();
 
@@ -70,8 +71,8 @@ namespace Sh.Units
 			foreach (UnitEquipmentSlot e in entry.SlotsList)
 			{
 				UnitEquipment item = UnitEquipment.Load(_unit, e);
-				// Each loaded slot that can become useless adds the same handler to the stats
-				// event again, so several such slots mean several subscriptions.
+				// Each loaded slot that can become useless is watched through one shared stats
+				// subscription.
 				CheckForUselessBecoming(item);
 				_equipments.Add(item);
 			}
@@ -85,28 +86,35 @@ namespace Sh.Units
 		{
 			if (EquipmentCanBecameUseless(equipment))
 			{
-				_unit.GetStats().OnChanged.Add(OnStatsChanged);
+				if (_watchedEquipments.Count == 0)
+				{
+					_unit.GetStats().OnChanged.Add(OnStatsChanged);
+				}
+				_watchedEquipments.Add(equipment);
 			}
 		}
 
 		/// <summary>
-		/// Raises the useless event and drops one subscription for each slot that has stopped
-		/// meeting its restrictions.
+		/// Raises the useless event once for each watched slot that has stopped meeting its
+		/// restrictions, and drops the subscription when no watched slot is left.
 		/// </summary>
 		private void OnStatsChanged()
 		{
 			foreach (UnitEquipment equipment in _equipments)
 			{
-				if (EquipmentCanBecameUseless(equipment) && IsItemUseless(equipment))
+				if (_watchedEquipments.Contains(equipment) && IsItemUseless(equipment))
 				{
 					if (_onItemBecameUseless != null)
 					{
 						_onItemBecameUseless();
 					}
 
-					// Removes one subscription per useless slot, which matches one added per slot
-					// in CheckForUselessBecoming.
-					_unit.GetStats().OnChanged.Remove(OnStatsChanged);
+					// The slot stops being watched; the shared subscription goes with the last one.
+					_watchedEquipments.Remove(equipment);
+					if (_watchedEquipments.Count == 0)
+					{
+						_unit.GetStats().OnChanged.Remove(OnStatsChanged);
+					}
 				}
 			}
 		}
@@ -350,9 +358,9 @@ namespace Sh.Units
 				}
 				else if (item.Count == count)
 				{
-					// The handler is dropped only while the item still meets its restrictions,
-					// because once useless OnStatsChanged has already dropped it.
-					if (EquipmentCanBecameUseless(item) && RestrictionsComplete(item))
+					// The handler is dropped only when the last watched slot goes, because
+					// OnStatsChanged stops watching slots once they are useless.
+					if (_watchedEquipments.Remove(item) && _watchedEquipments.Count == 0)
 					{
 						_unit.GetStats().OnChanged.Remove(OnStatsChanged);
 					}
@@ -585,8 +593,9 @@ namespace Sh.Units
 
 		public bool IsWeaponUseless()
 		{
-			// GetCurrentWeapon can return null, and that null goes straight into IsItemUseless.
-			return IsItemUseless(GetCurrentWeapon());
+			// GetCurrentWeapon can return null; with no weapon there is nothing useless.
+			UnitEquipment weapon = GetCurrentWeapon();
+			return weapon != null && IsItemUseless(weapon);
 		}
 
 		public UnitEquipment GetCandidateToUseCustomView(StoredEquipmentView view, out string forbiddenReason)
