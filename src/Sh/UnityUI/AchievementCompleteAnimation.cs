@@ -97,6 +97,11 @@ namespace Sh.UnityUI
 
 		private void OnAchievementsChanged()
 		{
+			var pending = new HashSet<AchievementIdWithLevel>();
+			foreach (var queued in _achievementsToShow)
+			{
+				pending.Add(new AchievementIdWithLevel(DataHelper.Achievements.GetAchievement(queued.Id), queued));
+			}
 			_achievementsToShow.Clear();
 
 			foreach (var entry in achievements)
@@ -104,11 +109,11 @@ namespace Sh.UnityUI
 				var achievement = DataHelper.Achievements.GetAchievement(entry.Id);
 				var entryId = new AchievementIdWithLevel(achievement, entry);
 				if (achievements.CanClaimReward(achievement, entry) &&
-				    !IsAchievementShown(entryId))
+				    (!IsAchievementShown(entryId) || pending.Contains(entryId)))
 				{
 					_achievementsToShow.Enqueue(entry);
-					// Marked as shown when queued, not when played. A later change clears the
-					// queue, which drops entries still waiting.
+					// Marked as shown when queued, not when played. A later change rebuilds the
+					// queue and keeps entries still waiting.
 					SetAchievementShown(entryId);
 				}
 			}
