@@ -45,6 +45,7 @@ namespace Sh.UnityUI
         private AttackLogDialog.ReplayErrorDelegate _onReplayError;
         private AttackLogDialog.IsResponseWaitingDelegate _checkWaitingForReplayResponse;
         private ClanEmblemView _clanEmblem;
+        private ClanEmblemView _enemyClanEmblem;
         private CheckerCase _revengeCheckerCase;
         private Action _clickShareReplayHandler;
         private BattleHistoryResponse.Types.HistoryEntry _data;
@@ -164,24 +165,32 @@ namespace Sh.UnityUI
                 }
             });
 
-            // _clanEmblem is a single field, so only the first call, the player's side,
-            // instantiates it under that side's container. The second call re-inits the same
-            // emblem.
-            if (_clanEmblem == null)
+            // Each side keeps its own emblem, instantiated once under that side's container and
+            // re-inited on later calls.
+            ClanEmblemView clanEmblem = isEnemy ? _enemyClanEmblem : _clanEmblem;
+            if (clanEmblem == null)
             {
-                _clanEmblem = Instantiate(gui._emblemPrefab);
-                _clanEmblem.transform.SetParent(gui._clanEmblemContainer, false);
+                clanEmblem = Instantiate(gui._emblemPrefab);
+                clanEmblem.transform.SetParent(gui._clanEmblemContainer, false);
+                if (isEnemy)
+                {
+                    _enemyClanEmblem = clanEmblem;
+                }
+                else
+                {
+                    _clanEmblem = clanEmblem;
+                }
             }
             bool clanExists = characterEntry.HasClanInfo;
             if (clanExists)
             {
-                _clanEmblem.Init(characterEntry.ClanInfo.Standard, "#FFFFFF");
+                clanEmblem.Init(characterEntry.ClanInfo.Standard, "#FFFFFF");
                 gui._clanName.text = characterEntry.ClanInfo.Name;
             }
             else
             {
                 gui._clanName.text = Localization.Get("LID.Clans.EmptyClan");
-                _clanEmblem.InitEmpty("#92ced1");
+                clanEmblem.InitEmpty("#92ced1");
             }
         }
 
