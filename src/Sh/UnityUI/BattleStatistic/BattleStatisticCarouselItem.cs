@@ -230,9 +230,12 @@ namespace Sh.UnityUI.BattleStatistic
 
 		public void PlayProgressAnimation()
 		{
-			// Animation passes physical and magic in fixed order and does not repeat the
-			// left/right swap used by InitWithUnit.
-			_damage.SetProgressAnimated(Data.Damage, Data.MagicDamage, Data.DamagePercent, Data.DamageTotal, 1.5f);
+			// Animation repeats the damage left/right swap used by InitWithUnit; armor keeps
+			// its fixed order.
+			bool isDamageProgressOnLeft = Data.Damage > Data.MagicDamage || (Data.Damage + Data.MagicDamage == 0);
+			int leftDamage = isDamageProgressOnLeft ? Data.Damage : Data.MagicDamage;
+			int rightDamage = isDamageProgressOnLeft ? Data.MagicDamage : Data.Damage;
+			_damage.SetProgressAnimated(leftDamage, rightDamage, Data.DamagePercent, Data.DamageTotal, 1.5f);
 			_blockedDamage.SetProgressAnimated(Data.Armor, Data.MagicArmor, Data.ArmorPercent, Data.ArmorTotal, 1.5f);
 			_healing.SetProgressAnimated(Data.Healing, 0, Data.HealingPercent, Data.HealingTotal, 1.5f);
 		}
