@@ -143,7 +143,11 @@ namespace Sh.UnityUI.BattleStatistic
 			var unitsPower = 0;
 			var statisticUnitsData = new List<BattleStatisticData>();
 			var unitsStats = CalculatePercentsAndTotalValues(characterEntry.UnitsList);
-			var waveInfo = isAttacker ? initialState.AttackerDEPRECATED.WaveInfosList : initialState.Defender.WaveInfosList;
+			var waveInfo = isAttacker
+				? (initialState.HasAttackerDEPRECATED || !initialState.AttackersList.Any()
+					? initialState.AttackerDEPRECATED
+					: initialState.AttackersList.First()).WaveInfosList
+				: initialState.Defender.WaveInfosList;
 			if (waveInfo == null || waveInfo.Count == 0)
 			{
 				for (var i = 0; i < characterEntry.UnitsList.Count; i++)
