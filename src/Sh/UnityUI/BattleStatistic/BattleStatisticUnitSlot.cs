@@ -90,14 +90,14 @@ namespace Sh.UnityUI.BattleStatistic
         }
 
         /// <summary>
-        /// Only the battle-object path is ever set by Init, and it calls
-        /// _mobSettings.GetDescription() without a null check, so it needs settings to exist.
+        /// Only the battle-object path is ever set by Init, and it passes a null description
+        /// when no settings exist.
         /// </summary>
         public void OnClick()
         {
             var dialog = Main.Instance.GuiManager.ShowDialog<PveMobDescription>();
             if (_battleObject != null)
-                dialog.Init(_battleObject, _battleClass, _mobSettings.GetDescription());
+                dialog.Init(_battleObject, _battleClass, _mobSettings?.GetDescription());
             else if (_mobSettings != null)
                 dialog.Init(new EnemySlotMobSettingsViewModel(_mobSettings), _battleClass, _mobSettings.GetDescription());
         }
