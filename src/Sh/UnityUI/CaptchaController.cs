@@ -175,6 +175,7 @@ namespace Sh.UnityUI
 			if (data == null)
 			{
 				Logger.Error("Captchacontroller.OnCaptchaValidationResponse: data is null");
+				_isWaitingResponse = false;
 				return;
 			}
 			
