@@ -42,11 +42,11 @@ namespace Sh.UnityUI
 				switch (grid.constraint)
 				{
 					case GridLayoutGroup.Constraint.FixedColumnCount:
-						_spacing = grid.spacing.x;
+						_spacing = _isHorizontal ? grid.spacing.x : grid.spacing.y;
 						_itemsInRow = grid.constraintCount;
 						break;
 					case GridLayoutGroup.Constraint.FixedRowCount:
-						_spacing = grid.spacing.y;
+						_spacing = _isHorizontal ? grid.spacing.x : grid.spacing.y;
 						_itemsInRow = grid.constraintCount;
 						break;
 					case GridLayoutGroup.Constraint.Flexible:
@@ -345,8 +345,8 @@ namespace Sh.UnityUI
 		private void UpdateItem(int index, bool first)
 		{
 			// Without looping, out-of-range indexes hide the recycled item. With looping, GetIndex
-			// wraps them.
-			var special = !_looped && (index >= _data.Count || index < 0);
+			// wraps them. Empty data always hides the item.
+			var special = _data.Count == 0 || (!_looped && (index >= _data.Count || index < 0));
 
 			var node = first ? _items.First : _items.Last;
 			var carouselItem = node.Value;
