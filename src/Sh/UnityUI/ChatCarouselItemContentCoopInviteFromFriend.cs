@@ -39,6 +39,8 @@ namespace Sh.UnityUI
         private RectTransform _refusedText;
         [SerializeField]
         private RectTransform _infoButtonRect;
+
+        private ClanEmblemView _clanEmblemView;
         
         public override void Refresh(IChatMessage message)
         {
@@ -73,9 +75,14 @@ namespace Sh.UnityUI
             }
 
             Sh.ServerInteraction.ClanInfo clan = ChatMessage.Clan;
-            // A new emblem is instantiated into the container on every refresh; earlier ones are
-            // not removed here.
+            // A new emblem is instantiated into the container on every refresh; the earlier one is
+            // destroyed first.
+            if(_clanEmblemView != null)
+            {
+                Destroy(_clanEmblemView.gameObject);
+            }
             ClanEmblemView clanEmblemView = Instantiate(_emblemPrefab, _clanEmblemContainer);
+            _clanEmblemView = clanEmblemView;
             if(clan == null)
             {
                 // No clan gives an empty emblem and the empty-clan caption.
