@@ -144,6 +144,9 @@ namespace Sh.UnityUI
             if (!TutorialViewInputFilter.IsUiAllowed(gameObject))
                 return;
 
+            if (_isMove)
+                return;
+
             Vector2 worldPositionEndTouch = eventData.position;
 
             Vector3 localPositionStartTouch = transform.parent.InverseTransformPoint(_worldPositionStartTouch);
@@ -279,6 +282,7 @@ namespace Sh.UnityUI
 
             var tween = TweenPosition.Begin(gameObject, 0.5f, new Vector3(to, RectTransform.anchoredPosition.y));
             tween.method = UITweener.Method.EaseOut;
+            _currentTween = tween;
 
             tween.onFinished = new System.Collections.Generic.List<EventDelegate>()
             {
