@@ -131,7 +131,7 @@ namespace Sh.UnityUI
 			}
 		
 			_activeCoopChatCoroutine = null;
-			Main.Instance.Session.Chat.Tourney.CheckState();
+			Main.Instance.Session.Chat.ActiveCoop.CheckState();
 
 			ManageOpenKeyboardButtonVisibility();
 		}
