@@ -143,8 +143,10 @@ namespace Sh.UnityUI
 
         private void InitHasClanContent()
         {
-            // A new emblem is instantiated on every call without removing the previous one, so
-            // rejoining a clan adds another emblem under the container.
+            // The previous emblem is removed before a new one is instantiated, so rejoining a
+            // clan leaves a single emblem under the container.
+            if (_clanEmblem != null)
+                Destroy(_clanEmblem.gameObject);
             _clanEmblem = Instantiate(_emblemPrefab);
             _clanEmblem.Init(_clanData.Emblem, "#FFFFFF");
             _clanEmblem.transform.SetParent(_emblemContainer, false);
