@@ -99,8 +99,8 @@ namespace Sh.UnityUI {
 						.ToList();
 				string prefsKey = CommanderPathsManager.GetCommanderPathRewardsShownKey(_commanderPath.CommanderPathId);
 				// On the first view per account and path, the carousel opens at the first row and
-				// then scrolls to the last. That call to First throws if there are no levels.
-				if (!SharedData.AccountDependent.Contains(prefsKey)) {
+				// then scrolls to the last. A path with no levels is treated as a later view.
+				if (list.Count > 0 && !SharedData.AccountDependent.Contains(prefsKey)) {
 					SharedData.AccountDependent.SaveBool(prefsKey, true);
 					_carousel.Init(list, list.First());
 					StartCoroutine(ScrollRoutined(list.Last()));
