@@ -49,8 +49,8 @@ namespace Sh.UnityUI {
 		}
 		
 		private void RefreshShop() {
-			// A refresh only scrolls back to the top; the factory methods are built once in Init
-			// from the shop data at that time.
+			// A refresh rebuilds the factory methods from the current shop data and scrolls back to the top.
+			_categoriesScroll.SetFactoryMethods(GetFactoryMethods());
 			_categoriesScroll.ScrollToIndex(0);
 		}
 		
