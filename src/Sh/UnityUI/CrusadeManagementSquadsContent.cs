@@ -243,6 +243,8 @@ namespace Sh.UnityUI
 
                 if (y.IsMercenary)
                     return -1;
+
+                return CompareById(x, y);
             }
 
             if (x.IsDead)
