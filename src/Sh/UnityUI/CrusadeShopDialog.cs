@@ -255,6 +255,10 @@ namespace Sh.UnityUI
 
     private void OnResourceChanged(ResourceType resType, int value)
     {
+      if (resType != ResourceType.DIAMOND)
+      {
+        return;
+      }
       // Current and maximum are both set to the diamond count, so the bar always reads full and
       // only the number matters.
       _diamonds.SetProgress(value, value);
