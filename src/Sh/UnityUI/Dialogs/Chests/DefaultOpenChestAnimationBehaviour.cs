@@ -33,7 +33,7 @@ namespace Sh.UnityUI.Dialogs.Chests
                 CreateRewardSlot(slotBuilder);
             }
 
-            int lines = _allRewardSlots.Count / MaxInRow;
+            int lines = (_allRewardSlots.Count + MaxInRow - 1) / MaxInRow;
             if (lines < MaxInRow/2)
             {
                 lines = MaxInRow/2;
