@@ -72,13 +72,20 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ClanWarHistory
             if (Main.Instance.Session.ClanManager.IsPlayerInClan())
             {
                 clanId = Main.Instance.Session.ClanManager.GetPlayerClan().Id;
-                // FirstOrDefault yields the default element when the player's clan is missing from
-                // the standings, so the lines below read from that.
+                // FirstOrDefault yields null when the player's clan is missing from the standings,
+                // so the position text is then left empty.
                 var playerClanPosition = Data.ClanPositionsList.FirstOrDefault(p => p.Clan.Id == clanId);
-                _positionText.text = playerClanPosition.Position == 1 ?
-                    Localization.Get("LID.ClanWarsHistory.Win") :
-                    Localization.Get("LID.ClanWarsHistory.Position", playerClanPosition.Position);
-                _positionText.color = _colors.GetPlaceColor(playerClanPosition.Position);
+                if (playerClanPosition != null)
+                {
+                    _positionText.text = playerClanPosition.Position == 1 ?
+                        Localization.Get("LID.ClanWarsHistory.Win") :
+                        Localization.Get("LID.ClanWarsHistory.Position", playerClanPosition.Position);
+                    _positionText.color = _colors.GetPlaceColor(playerClanPosition.Position);
+                }
+                else
+                {
+                    _positionText.text = string.Empty;
+                }
             }
             else
             {
