@@ -40,8 +40,8 @@ namespace Sh.UnityUI.Dialogs.ClanWars
         private IList<IClanData> _clans;
 
         /// <summary>
-        /// Index into _clans. Kept in range by FindOurClan and SwitchClan, but not re-clamped when
-        /// Refresh reloads the list.
+        /// Index into _clans. Kept in range by FindOurClan and SwitchClan, and clamped when
+        /// Refresh reloads a shorter list.
         /// </summary>
         private int _currentClan;
 
@@ -126,6 +126,10 @@ namespace Sh.UnityUI.Dialogs.ClanWars
             if (num)
             {
                 FindOurClan();
+            }
+            else if (_currentClan >= _clans.Count)
+            {
+                _currentClan = Math.Max(0, _clans.Count - 1);
             }
             if (_unitsPool == null)
             {
