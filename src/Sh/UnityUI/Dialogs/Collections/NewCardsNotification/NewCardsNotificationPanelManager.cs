@@ -42,7 +42,7 @@ namespace Sh.UnityUI.Dialogs.Collections.NewCardsNotification
 
             // Only one preload runs at a time; the next drop starts after the current panel
             // reports it is done.
-            if (_preloader.IsWorking())
+            if (_preloader.IsWorking() || _currentPanel != null)
             {
                 return;
             }
