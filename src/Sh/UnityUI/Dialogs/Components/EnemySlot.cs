@@ -42,7 +42,11 @@ namespace Sh.UnityUI.Dialogs.Components
 				_classIconBack.gameObject.SetActive(false );
 			}
 			else
+			{
+				_classImage.gameObject.SetActive(true);
+				_classIconBack.gameObject.SetActive(true);
 				_classImage.sprite = Main.Instance.SpriteStorages.BattleClasses.GetSprite(_battleClass.Icon);
+			}
 
 			UpdateFrameState();
 		}
@@ -68,7 +72,11 @@ namespace Sh.UnityUI.Dialogs.Components
 				_classIconBack.gameObject.SetActive(false );
 			}
 			else
+			{
+				_classImage.gameObject.SetActive(true);
+				_classIconBack.gameObject.SetActive(true);
 				_classImage.sprite = Main.Instance.SpriteStorages.BattleClasses.GetSprite(_battleClass.Icon);
+			}
 
 			UpdateFrameState();
 		}
