@@ -55,6 +55,7 @@ namespace Sh.UnityUI.Dialogs.Coop.BattleMap
 			{
 				point = _storedWaves[_storedWaves.Count - 1];
 				_storedWaves.RemoveAt(_storedWaves.Count - 1);
+				point.transform.SetAsLastSibling();
 			}
 			else
 			{
