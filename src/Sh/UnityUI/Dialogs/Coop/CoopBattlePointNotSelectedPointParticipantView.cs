@@ -48,7 +48,11 @@ namespace Sh.UnityUI.Dialogs.Coop
             }
             _unitsCount = maxUnitsCount;
             _hasHero = hasHero;
-            // DetachChildren only unparents the old slots; it does not destroy them.
+            // Old slots are destroyed, then unparented so they leave the holder at once.
+            foreach (Transform child in _unitsHolder)
+            {
+                Destroy(child.gameObject);
+            }
             _unitsHolder.DetachChildren();
             // The hero slot is created before the units so it comes first in the holder.
             if (_hasHero)
