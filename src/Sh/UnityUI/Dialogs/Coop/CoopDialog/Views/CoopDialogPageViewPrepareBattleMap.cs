@@ -30,12 +30,14 @@ namespace Sh.UnityUI.Dialogs.Coop.CoopDialog.Views
 		[SerializeField] private Text _powerValue = null;
 
 		private int _startWaitingTime;
+		private ClanEmblemView _emblemView;
 		
 		private ICoopDialogPageViewModelPrepareBattleMap _viewModel;
 
 		public void Init(ICoopDialogPageViewModelPrepareBattleMap model)
 		{
 			_viewModel = model;
+			_startWaitingTime = GameTime.ServerTime;
 			
 			IsInitialized = true;
 			InternalInit();
@@ -44,7 +46,7 @@ namespace Sh.UnityUI.Dialogs.Coop.CoopDialog.Views
 		private void InternalInit()
 		{
 			SetTitle(GetTitle());
-			// Every Init and Refresh restarts the countdown from the full five seconds.
+			// Init starts the countdown from the full five seconds; Refresh continues it.
 			SetWaiting(SecondsToStart);
 			SetParticipant();
 		}
@@ -66,9 +68,7 @@ namespace Sh.UnityUI.Dialogs.Coop.CoopDialog.Views
 
 		private void SetWaiting(int seconds)
 		{
-			// The start time is set here to the current server time, so the elapsed time is 0 and
-			// the timer gets the full seconds.
-			_startWaitingTime = GameTime.ServerTime;
+			// The start time is set in Init, so the timer gets the seconds remaining since then.
 			int currentTime = GameTime.ServerTime;
 			int calculatedSeconds = Mathf.Max(seconds - (currentTime - _startWaitingTime), 0);
 			_waitingTimer.Init(calculatedSeconds, OnTimerUpdated);
@@ -92,8 +92,13 @@ namespace Sh.UnityUI.Dialogs.Coop.CoopDialog.Views
 			_nick.text = remotePartner.GetName();
 			_levelValue.text = StringUtils.FormatInt(remotePartner.GetLevel());
 			
-			// Creates a new emblem on every call, including each refresh.
+			// Replaces the emblem on every call, including each refresh.
+			if (_emblemView != null)
+			{
+				Destroy(_emblemView.gameObject);
+			}
 			ClanEmblemView emblemView = Instantiate(_emblemPrefab, _clanEmblemContainer);
+			_emblemView = emblemView;
 			IClanData clanData = remotePartner.GetClan();
 			if (clanData == null)
 			{
