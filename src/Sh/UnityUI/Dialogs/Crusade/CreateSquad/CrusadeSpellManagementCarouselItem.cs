@@ -42,6 +42,7 @@ namespace Sh.UnityUI.Dialogs.Crusade.CreateSquad
                 InitEmpty();
                 return;
             }
+            _content.gameObject.SetActive(true);
             _icon.sprite = Main.Instance.ResourcesManager.Icons.Get(data.Spell.Icon);
             _dragItem.SetDropAction(this.Data.DropAction);
             _counterLabel.text = string.Format("x{0}", this.Data.Count);
