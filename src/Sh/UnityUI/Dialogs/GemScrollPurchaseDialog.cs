@@ -56,12 +56,14 @@ namespace Sh.UnityUI.Dialogs
 
         protected void Start()
         {            
-            // Places one _testPrefab instance at each generated character's cursor position.
+            // Layout debugging only: places one _testPrefab instance at each generated character's cursor position.
+#if GEM_SCROLL_LAYOUT_DEBUG
             foreach (var charTransform in _descriptionLabel.cachedTextGeneratorForLayout.characters)
             {
                 var rect = Instantiate(_testPrefab, _descriptionLabel.rectTransform);
                 rect.transform.localPosition = charTransform.cursorPos;
             }
+#endif
         }
 
         protected void OnDestroy()
