@@ -36,6 +36,7 @@ namespace Sh.UnityUI.Dialogs.Heroes.HeroMainDialog
 			// again does not leave a duplicate subscription.
 			Clear();
 			_controller = controller;
+			_constellation = null;
 			InitTabs();
 			
 			// An id of 0 means nothing is stored; an id that no longer exists also falls back to
