@@ -86,8 +86,8 @@ namespace Sh.UnityUI.Dialogs.Invasions {
         public void Init(IPveActivityProgressManager manager) {
             _manager = manager;
             _inited = true;
-            // GetTitle already returns localized text, so this localizes it a second time.
-            _warningText.text = Localization.Get(_manager.GetTitle());
+            // GetTitle already returns localized text, so it is used as is.
+            _warningText.text = _manager.GetTitle();
             _icon.gameObject.SetActive(false);
 
             _iconLoader.Load(_icon, () => { _icon.gameObject.SetActive(true); }, _manager.GetActionIcon());
