@@ -27,21 +27,25 @@ namespace Sh.UnityUI.Dialogs.News.CustomNews {
             _distributePeriodStartTime = notification.OperationTime;
             // The unit id is read once here and becomes part of the read-flag key, so the flag
             // stays tied to this offer, notification and unit.
-            _unitId = GetUnit(_offer).Id;
+            _unitId = GetUnitId(_offer);
             // Read state is restored from account storage, so a message already read stays read
             // after it is rebuilt.
             WasRead = SharedData.AccountDependent.LoadBool(WasReadSharedDataKey);
         }
 
         private Unit GetUnit(Offer offer) {
+            return Game.Instance.Location.Units.GetUnitById(GetUnitId(offer));
+        }
+
+        private int GetUnitId(Offer offer) {
             var offerSettings = DataHelper.Offers.GetById(offer.GetId());
 
             // Upgrade-settler-potential offers keep their unit id in a different state extension;
             // every other offer type is read as a train-unit-for-equipment state.
             if (offerSettings.Type == Settings.Offer.Types.Type.UPGRADE_SETTLER_POTENTIAL) {
-                return Game.Instance.Location.Units.GetUnitById(GetSettlerPotentialState(offer).UnitId);
+                return GetSettlerPotentialState(offer).UnitId;
             }
-            return Game.Instance.Location.Units.GetUnitById(GetTrainUnitForEquipmentState(offer).UnitId);
+            return GetTrainUnitForEquipmentState(offer).UnitId;
         }
 
         private TrainUnitForEquipmentOfferState GetTrainUnitForEquipmentState(Offer offer) {
