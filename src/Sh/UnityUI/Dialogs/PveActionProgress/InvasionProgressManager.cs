@@ -28,6 +28,7 @@ namespace Sh.UnityUI.Dialogs.PveActionProgress {
 
         public InvasionProgressManager() {
             _invasions = Game.Instance.Location.Invasions;
+            _invasions.InvasionUpdated += Refresh;
 
             // If no invasion is active, the data and settings fields stay null until
             // UpdateGameTime sees one start.
@@ -148,7 +149,7 @@ namespace Sh.UnityUI.Dialogs.PveActionProgress {
         }
 
         /// <summary>
-        /// Only unsubscribes; the subscription to InvasionUpdated is not made in this class.
+        /// Unsubscribes from InvasionUpdated, which the constructor subscribes to.
         /// </summary>
         public void Destroy() {
             _refreshCallback = null;
