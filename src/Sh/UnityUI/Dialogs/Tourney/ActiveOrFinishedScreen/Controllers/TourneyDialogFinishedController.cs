@@ -44,7 +44,7 @@ namespace Sh.UnityUI.Dialogs.Tourney.ActiveOrFinishedScreen.Controllers
         {
             var settings = _state.GetRewardSettings();
             
-            if (settings.HasTicketRewardsForBattle(_state.GetInfo().BattlesCount))
+            if (settings.HasTicketRewardsForBattle(_state.GetInfo().GetPlayerBattlesCount()))
             {
                 return true;
             }
