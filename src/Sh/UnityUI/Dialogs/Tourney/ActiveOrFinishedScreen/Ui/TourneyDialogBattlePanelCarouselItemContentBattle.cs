@@ -78,6 +78,10 @@ namespace Sh.UnityUI.Dialogs.Tourney.ActiveOrFinishedScreen.Ui {
 
 		#region UI callbacks
 		public void OnReplayButtonClick() {
+			if (_replayRequestSent) {
+				return;
+			}
+
 			// Greyed at once so repeated clicks look disabled, even when no replay follows.
 			Desaturation.SetEnabled(_replayButton, true);
 
