@@ -104,7 +104,7 @@ namespace Sh.UnityUI.Dialogs.Tourney
         }
 
         /// <summary>
-        /// Picks the first quest in sorted order whose reward is collected or available and
+        /// Picks the first quest in sorted order whose reward is not yet collected and
         /// contains tourney tickets.
         /// </summary>
         public void OnFromQuestsClick()
@@ -117,7 +117,7 @@ namespace Sh.UnityUI.Dialogs.Tourney
             foreach (IQuestInfo q in quests)
             {
                 var state = dailyQuests.GetRewardCollectState(q);
-                if (state != RewardCollectState.Collected && state != RewardCollectState.Available)
+                if (state == RewardCollectState.Collected)
                 {
                     continue;
                 }
