@@ -19,6 +19,7 @@ namespace Sh.UnityUI.Dialogs.Tourney.Pages
 		private TourneySeasonsCarousel _carousel;
 
 		private Action<Int32> _showSeasonTopCallback;
+		private Coroutine _autoRefresh;
 
 		public override String GetCaption()
 		{
@@ -36,7 +37,20 @@ namespace Sh.UnityUI.Dialogs.Tourney.Pages
 
 		protected void Awake()
 		{
-			this.StartCoroutine(AutoRefreshCoroutine());
+			this._autoRefresh = this.StartCoroutine(AutoRefreshCoroutine());
+		}
+
+		protected void OnEnable()
+		{
+			if (this._autoRefresh == null)
+			{
+				this._autoRefresh = this.StartCoroutine(AutoRefreshCoroutine());
+			}
+		}
+
+		protected void OnDisable()
+		{
+			this._autoRefresh = null;
 		}
 
 		private static IEnumerator AutoRefreshCoroutine()
