@@ -93,6 +93,10 @@ namespace Sh.UnityUI.Dialogs.Trophy
 			if (_glowTexture != null)
 			{
 				UnityEngine.Object.Destroy(_glowTexture);
+				if (_glowTarget != null)
+				{
+					_glowTarget.gameObject.SetActive(value: false);
+				}
 			}
 			_glowTexture = null;
 		}
