@@ -25,6 +25,7 @@ namespace Sh.UnityUI
 				_root.SetActive(false);
 				return;
 			}
+			_root.SetActive(true);
 			UIUtils.DestroyChildren(_container);
 			OneClassRestriction restriction = Object.Instantiate(_prefab, _container, false);
 			restriction.Init(controller.GetStat(), controller.GetFormattedStatValue());
