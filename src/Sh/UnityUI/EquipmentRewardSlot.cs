@@ -79,6 +79,7 @@ namespace Sh.UnityUI
             // Re-initialising a reused slot drops the old helper and hides earlier decorators
             // before the new state is built.
             ClearDisenchantHelper();
+            _storedItem = null;
             Decorators.HideAllContents();
             InitWithTier(curTier);
             InitRarity();
