@@ -259,6 +259,10 @@ namespace Sh.UnityUI
 					var duration = 1.5f;
 					var max = _resources.Max.Opt(type, 0);
 					var current = _resources.Current.Opt(type, 0);
+					if (type == ResourceType.DIAMOND)
+					{
+						max = current;
+					}
 					if (pb.gameObject.activeInHierarchy)
 					{
 						var diff = Mathf.Abs(current - pb.CurrentValue);
@@ -283,6 +287,10 @@ namespace Sh.UnityUI
 			{
 				var max = _resources.Max.Opt(type, 0);
 				var current = _resources.Current.Opt(type, 0);
+				if (type == ResourceType.DIAMOND)
+				{
+					max = current;
+				}
 				pb.SetProgressAnimated(max, current, 1.5f);
 			}
 		}
@@ -353,6 +361,10 @@ namespace Sh.UnityUI
 					continue;
 				}
 				var current = _resources.Current.Opt(pb.ResourceType, 0);
+				if (pb.ResourceType == ResourceType.DIAMOND)
+				{
+					max = current;
+				}
 				pb.SetProgress(max, current);
 			}
 		}
