@@ -67,9 +67,9 @@ namespace Sh.UnityUI
 				rectTransform.TransformPoint(0f, rectTransform.sizeDelta.y / 2, 0f));
 			var content = tooltip.Init(SimpleTooltip.ArrowPointing.Down, SimpleTooltip.Background.Gray);
 
-			// Only a null slot gets the text tooltip. A slot without a gem still gets the custom
-			// content.
-			if (_gemstoneSlot == null)
+			// A null slot and a slot without a gem get the text tooltip. A slot with a gem gets the
+			// custom content.
+			if (_gemstoneSlot == null || _gemstoneSlot.Gemstone == null)
 			{
 				var gemstone = DataHelper.Gemstones.GetGemstoneByType(_gemstoneType);
 				if (gemstone != null)
