@@ -309,6 +309,7 @@ namespace Sh.UnityUI
                 // the next refresh.
                 if (itemOnUnit && Unit != null)
                 {
+                    EnableUselessElements(false);
                     var restrictions = _refreshAdapter.GetRestrictions();
                     if (restrictions != null)
                     {
