@@ -111,13 +111,15 @@ namespace Sh.UnityUI
                 GetFreePair().InitializePair(breeders);
             }
 
+            var freeSlots = _breedingPairViews.Count(pair => pair.IsEmpty()) * 2
+                + _breedingPairViews.Count(pair => !pair.IsEmpty() && !pair.IsFull());
             var males = new List<Unit>();
             var females = new List<Unit>();
             foreach (var unit in room.GetWorkers())
             {
                 // Couples are already placed. Pairs are not filled during this loop, so
-                // HasFreePair only skips every single when all pairs are already full.
-                if (_livingRoom.IsBreeder(unit) || !HasFreePair())
+                // singles are only collected while free slots remain for them.
+                if (_livingRoom.IsBreeder(unit) || !HasFreePair() || males.Count + females.Count >= freeSlots)
                 {
                     continue;
                 }
