@@ -66,7 +66,7 @@ namespace Sh.UnityUI.LocationObjectsElements {
                 dif = MathUtils.RoundToInt(_settings.Scores.Delta() * (duration - _settings.DescentDelay) /
                                                                       _settings.DescentPeriod);
             }
-            return _settings.Scores.Max - dif;
+            return Math.Max(_settings.Scores.Max - dif, _finalResult);
         }
     }
 }
