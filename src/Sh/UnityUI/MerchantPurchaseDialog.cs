@@ -222,6 +222,8 @@ namespace Sh.UnityUI
                 return;
             }
 
+            _hasChanges = true;
+
             // Once the shop's end time has passed, the dialog closes and shows a "merchant left"
             // message.
             if (Shop.GetEndTime() <= GameTime.ServerTime)
