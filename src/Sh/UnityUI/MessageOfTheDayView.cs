@@ -54,6 +54,7 @@ namespace Sh.UnityUI
             _slidingBehaviour.ShowExpandButton(false);
             _contentSizeFitter.enabled = false;
             _rectTransform.anchorMin = Vector2.zero;
+            _rectTransform.anchorMax = Vector2.one;
 
             _rectTransform.offsetMin = _rectTransform.offsetMax = Vector2.zero;
         }
