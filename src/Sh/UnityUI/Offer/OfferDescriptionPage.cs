@@ -79,7 +79,10 @@ namespace Sh.UnityUI.Offer
             }
 
             _setLayoutCompleteFlagRoutined = SetLayoutCompleteFlagRoutined();
-            StartCoroutine(_setLayoutCompleteFlagRoutined);
+            if (gameObject.activeInHierarchy)
+            {
+                StartCoroutine(_setLayoutCompleteFlagRoutined);
+            }
         }
 
         /// <summary>
@@ -119,6 +122,13 @@ namespace Sh.UnityUI.Offer
             if (_updateTimeLeftRoutined != null)
             {
                 StartCoroutine(_updateTimeLeftRoutined);
+            }
+
+            if (_setLayoutCompleteFlagRoutined != null)
+            {
+                StopCoroutine(_setLayoutCompleteFlagRoutined);
+                _setLayoutCompleteFlagRoutined = SetLayoutCompleteFlagRoutined();
+                StartCoroutine(_setLayoutCompleteFlagRoutined);
             }
         }
 
