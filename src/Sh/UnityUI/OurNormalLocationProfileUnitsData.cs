@@ -87,11 +87,12 @@ namespace Sh.UnityUI {
                     delta = actualEquipment.Count;
                     _equipmentsOnLocation.Add(actualEquipment);
                 } else {
-                    // Only increases are passed on; a drop in storage leaves both the snapshot and
+                    // Only increases are passed on; a drop in storage updates the snapshot but leaves
                     // Equipments unchanged. Storage going from 3 to 5 adds 2, going from 5 to 2
                     // adds nothing.
                     delta = Math.Max(actualEquipment.Count - equipmentOnLocation.Count, 0);
-                    equipmentOnLocation.IncreaseCount(delta);
+                    _equipmentsOnLocation[_equipmentsOnLocation.FindIndex(element => element.Rarity == actualEquipment.Rarity)] =
+                        actualEquipment;
                 }
 
                 RarityToCount equipment = Equipments.FirstOrDefault(element => element.Rarity == actualEquipment.Rarity);
