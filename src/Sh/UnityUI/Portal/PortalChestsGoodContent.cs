@@ -30,7 +30,7 @@ namespace Sh.UnityUI.Portal
 		}
 		public bool UseCustomColors()
 		{
-			return true;
+			return _chest != null;
 		}
 		public Color GetSlotBackgroundColor()
 		{
@@ -42,7 +42,7 @@ namespace Sh.UnityUI.Portal
 		}
 		public string GetLocalizedName()
 		{
-			return Localization.Get( _chest.Name);
+			return _chest != null ? Localization.Get( _chest.Name) : string.Empty;
 		}
 		public void Init( PortalShopGood owner, IShopGoodEntity shopGood )
 		{
