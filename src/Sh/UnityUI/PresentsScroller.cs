@@ -174,7 +174,7 @@ namespace Sh.UnityUI
 				}
 				
 				// After a fling, the target is the item next to the nearest one in the direction
-				// of movement. This can step past the ends of the list.
+				// of movement, kept within the ends of the list.
 				if (_carousel.velocity.x > 0)
 				{
 					centerIndex--;
@@ -183,6 +183,7 @@ namespace Sh.UnityUI
 				{
 					centerIndex++;
 				}
+				centerIndex = Mathf.Clamp(centerIndex, 0, items.Count - 1);
 				yield return SmoothScrollToCenterRoutined(items[centerIndex], SmoothScrollVelocity);
 			}
 		}
@@ -219,7 +220,7 @@ namespace Sh.UnityUI
 
 		/// <summary>
 		/// Assumes children are ordered left to right and stops as soon as the distance starts to
-		/// grow. Returns -1 only when the nearest item is the last one, or when there are no items.
+		/// grow. Returns -1 only when there are no items.
 		/// </summary>
 		private int FindCenterIndex()
 		{
@@ -243,7 +244,7 @@ namespace Sh.UnityUI
 					return result;
 				}
 			}
-			return -1;
+			return rectIndex.Count > 0 ? result : -1;
 		}
 		
 		/// <summary>
