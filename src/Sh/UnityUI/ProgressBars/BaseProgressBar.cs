@@ -64,7 +64,8 @@ namespace Sh.UnityUI.ProgressBars
 			var rectTransformBack = GetComponent<RectTransform>();
 			var rectTransformProgress = progressImage.GetComponent<RectTransform>();
 
-			_initialWidth = rectTransformProgress.rect.width;
+			if (_initialWidth == null)
+				_initialWidth = rectTransformProgress.rect.width;
 
 			//если длина была задана через сайз дельта нужно это учитывать
 			if (rectTransformBack.rect.width - rectTransformBack.sizeDelta.x < 0.000001f)
@@ -126,8 +127,8 @@ namespace Sh.UnityUI.ProgressBars
 				_progressCoroutine = ProgressCoroutine(currentValue, animationDuration);
 				return;
 			}
-			// The new animation starts from the stored _currentValue, and ProgressCoroutine never
-			// writes back, so _currentValue keeps the old value.
+			// The new animation starts from the stored _currentValue, and ProgressCoroutine
+			// writes the target back to _currentValue when it ends.
 			if (_progressCoroutine != null)
 				StopCoroutine(_progressCoroutine);
 			_progressCoroutine = ProgressCoroutine(currentValue, animationDuration);
@@ -148,6 +149,7 @@ namespace Sh.UnityUI.ProgressBars
 				yield return null;
 			}
 
+			_currentValue = currentValue;
 			UpdateProgress(toProgress);
 			_progressCoroutine = null;
 		}
@@ -212,14 +214,15 @@ namespace Sh.UnityUI.ProgressBars
 			if (_initialWidth == null)
 				_initialWidth = progressRectTransform.rect.width;
 
-			// Moves the pivot to the fixed edge and shifts the position by the full width, so the
-			// bar shrinks toward that edge. This assumes the rect is exactly _initialWidth wide at
+			// Moves the pivot to the fixed edge and shifts the position by the pivot change times
+			// the width, so the bar shrinks toward that edge. This assumes the rect is exactly _initialWidth wide at
 			// that moment.
 			if ((reverse && progressRectTransform.pivot.x < 1) || (!reverse && progressRectTransform.pivot.x > 0))
 			{
+				float oldPivotX = progressRectTransform.pivot.x;
 				progressRectTransform.pivot = new Vector2(reverse ? 1 : 0, progressRectTransform.pivot.y);
 				var pos = progressRectTransform.anchoredPosition;
-				float xPos = reverse ? pos.x + _initialWidth.Value : pos.x - _initialWidth.Value;
+				float xPos = pos.x + ((reverse ? 1 : 0) - oldPivotX) * _initialWidth.Value;
 				progressRectTransform.anchoredPosition = new Vector2(xPos, pos.y);
 			}
 
