@@ -9,12 +9,10 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class ChangeHealthAbility : pb::GeneratedMessageLite<ChangeHealthAbility> {
     /// <summary>
-    /// Passing 0F and false rather than null marks duration, tick time, distributed and
-    /// relativeCurStat as present. So the default instance reports HasChangeHealthDuration,
-    /// HasTickTime, HasDistributed and HasRelativeCurStat as true and writes those four fields. Its
+    /// Passing null leaves duration, tick time, distributed and relativeCurStat absent. Its
     /// lists are empty, and its message and string fields are null.
     /// </summary>
-    private static readonly ChangeHealthAbility defaultInstance = new ChangeHealthAbility(null, null, null, 0F, 0F, null, false, false, null, null, null);
+    private static readonly ChangeHealthAbility defaultInstance = new ChangeHealthAbility(null, null, null, null, null, null, null, null, null, null, null);
 
     public static ChangeHealthAbility DefaultInstance {
       get { return defaultInstance; }
