@@ -138,10 +138,10 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class ShieldAbility : pb::GeneratedMessageLite<ShieldAbility> {
     /// <summary>
-    /// Passing 0f rather than null makes the default instance report HasShieldDuration as true with
-    /// a value of 0. So the default instance writes and prints that field.
+    /// Passing null makes the default instance report HasShieldDuration as false with a value of
+    /// 0. So the default instance neither writes nor prints that field.
     /// </summary>
-    private static readonly ShieldAbility defaultInstance = new ShieldAbility(null, (float?) 0f, null);
+    private static readonly ShieldAbility defaultInstance = new ShieldAbility(null, (float?) null, null);
     public const int ExtFieldNumber = 106;
     public static pb::GeneratedExtensionLite<global::Sh.Settings.Ability, global::Sh.Settings.ShieldAbility> Ext;
     private readonly pbc::ReadOnlyCollection<global::Sh.Settings.DamageValueModifierGroup> absorbDamageGrades_;
@@ -432,10 +432,10 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TeleportAbility : pb::GeneratedMessageLite<TeleportAbility> {
     /// <summary>
-    /// The default instance has HasTargetArea true with 0 and HasDistanceType true with NONE, so it
-    /// writes and prints both. Both of its lists are the shared empty collection.
+    /// The default instance has HasTargetArea false with 0 and HasDistanceType false with NONE, so it
+    /// neither writes nor prints them. Both of its lists are the shared empty collection.
     /// </summary>
-    private static readonly TeleportAbility defaultInstance = new TeleportAbility(0f, null, (float?) 0f, null, null, (global::Sh.Settings.TeleportAbility.Types.DistanceType?) global::Sh.Settings.TeleportAbility.Types.DistanceType.NONE);
+    private static readonly TeleportAbility defaultInstance = new TeleportAbility(0f, null, (float?) null, null, null, (global::Sh.Settings.TeleportAbility.Types.DistanceType?) null);
     public const int ExtFieldNumber = 108;
     public static pb::GeneratedExtensionLite<global::Sh.Settings.Ability, global::Sh.Settings.TeleportAbility> Ext;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
