@@ -50,9 +50,9 @@ namespace Sh.Settings {
       input.CheckLastTagZero();
       }
     static TeleportAbilityEntry() {
-      // The default instance is built with 0 through the nullable path, so its HasReturnDuration
-      // is true. Writing the default therefore emits field 1 (5 bytes) instead of nothing.
-      defaultInstance = new TeleportAbilityEntry((float?)(0F));
+      // The default instance is built with null through the nullable path, so its HasReturnDuration
+      // is false. Writing the default therefore emits nothing.
+      defaultInstance = new TeleportAbilityEntry((float?)(null));
       // Touching Abilities.Descriptor forces that type's static initializer to run before this
       // type is used. The comparison result is thrown away on purpose.
       object.ReferenceEquals(Abilities.Descriptor, null);
@@ -312,7 +312,7 @@ namespace Sh.Settings {
       input.CheckLastTagZero();
       }
     static ChangeAttackTargetAbilityEntry() {
-      defaultInstance = new ChangeAttackTargetAbilityEntry((float?)(0F));
+      defaultInstance = new ChangeAttackTargetAbilityEntry((float?)(null));
       object.ReferenceEquals(Abilities.Descriptor, null);
     }
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) { return new ChangeAttackTargetAbilityEntry(input, extensionRegistry); }
@@ -676,7 +676,7 @@ namespace Sh.Settings {
       input.CheckLastTagZero();
       }
     static RefundSpellAbilityEntry() {
-      defaultInstance = new RefundSpellAbilityEntry((float?)(0F));
+      defaultInstance = new RefundSpellAbilityEntry((float?)(null));
       object.ReferenceEquals(Abilities.Descriptor, null);
     }
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) { return new RefundSpellAbilityEntry(input, extensionRegistry); }
