@@ -277,11 +277,10 @@ namespace Sh.Settings {
 
     #region DisableAbilityEntry private constructors, variables, instance
     /// <summary>
-    /// Passing 0F rather than null marks the default instance's duration as present.
-    /// HasDisableDuration is true, and WriteTo emits the field as 5 bytes: one tag byte plus a
-    /// fixed 4-byte float.
+    /// Passing null leaves the default instance's duration absent. HasDisableDuration is false,
+    /// and WriteTo emits nothing.
     /// </summary>
-    private static readonly DisableAbilityEntry defaultInstance = new DisableAbilityEntry(0F);
+    private static readonly DisableAbilityEntry defaultInstance = new DisableAbilityEntry(null);
 
     /// <summary>
     /// A null argument leaves the presence flag false and the value at its 0F initializer.
