@@ -236,10 +236,10 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class SilenceAbilityEntry : proto::GeneratedMessageLite<SilenceAbilityEntry> {
     /// <summary>
-    /// The default entry passes 0F, so even the default instance reports HasSilenceDuration as
-    /// true.
+    /// The default entry passes null, so the default instance reports HasSilenceDuration as
+    /// false.
     /// </summary>
-    private static readonly SilenceAbilityEntry defaultInstance = new SilenceAbilityEntry(0F);
+    private static readonly SilenceAbilityEntry defaultInstance = new SilenceAbilityEntry(null);
 
     /// <summary>
     /// Field 112 here extends AbilityEntry, not Ability.
@@ -365,9 +365,9 @@ namespace Sh.Settings {
   public sealed partial class ChainProjectileAbility : proto::GeneratedMessageLite<ChainProjectileAbility> {
     /// <summary>
     /// The default instance has a speed of 0, a target count of 0, a null projectile name and a
-    /// ricochet distance of 0F marked as present.
+    /// ricochet distance of 0F marked as absent.
     /// </summary>
-    private static readonly ChainProjectileAbility defaultInstance = new ChainProjectileAbility(default(float), default(int), default(string), default(scg::IList<global::Sh.Settings.ChainProjectileReduction>), 0F, default(scg::IList<global::Sh.Settings.ChainProjectileReduction>), default(scg::IList<float>));
+    private static readonly ChainProjectileAbility defaultInstance = new ChainProjectileAbility(default(float), default(int), default(string), default(scg::IList<global::Sh.Settings.ChainProjectileReduction>), null, default(scg::IList<global::Sh.Settings.ChainProjectileReduction>), default(scg::IList<float>));
 
     /// <summary>
     /// Field 113 on Ability, next to the silence extension at 112.
