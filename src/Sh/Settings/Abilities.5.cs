@@ -92,11 +92,11 @@ namespace Sh.Settings {
     }
 
     /// <summary>
-    /// The default instance is built with a multiplier of 0, so DefaultInstance reports
-    /// HasDefaultAttackMultiplier as true with value 0.
+    /// The default instance is built with no multiplier, so DefaultInstance reports
+    /// HasDefaultAttackMultiplier as false with value 0.
     /// </summary>
     static ChainProjectileAbilityEntry() {
-      defaultInstance = new ChainProjectileAbilityEntry((scg::IList<float>) null, (scg::IList<float>) null, 0F);
+      defaultInstance = new ChainProjectileAbilityEntry((scg::IList<float>) null, (scg::IList<float>) null, null);
       // The comparison result is discarded. Touching Abilities.Descriptor only forces that class's
       // static initializer to run before this type is used.
       global::System.Object.ReferenceEquals(Sh.Settings.Abilities.Descriptor, null);
@@ -433,9 +433,8 @@ namespace Sh.Settings {
     }
 
     static InvertUnitSideAbilityEntry() {
-      // The default instance carries an explicit duration of 0, so HasControlDuration is true on
-      // it.
-      defaultInstance = new InvertUnitSideAbilityEntry(0F);
+      // The default instance carries no duration, so HasControlDuration is false on it.
+      defaultInstance = new InvertUnitSideAbilityEntry(null);
       global::System.Object.ReferenceEquals(Sh.Settings.Abilities.Descriptor, null);
     }
 
