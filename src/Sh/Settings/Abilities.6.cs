@@ -712,10 +712,10 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class InstantCooldownShiftAbilityEntry : Google.ProtocolBuffers.GeneratedMessageLite<InstantCooldownShiftAbilityEntry> {
     /// <summary>
-    /// The default entry passes 0 explicitly, so it reports HasCooldownShift as true with a value
-    /// of 0, and it has no random shift.
+    /// The default entry passes null, so it reports HasCooldownShift as false with a value of 0,
+    /// and it has no random shift.
     /// </summary>
-    private static readonly InstantCooldownShiftAbilityEntry defaultInstance = new InstantCooldownShiftAbilityEntry(0F, null);
+    private static readonly InstantCooldownShiftAbilityEntry defaultInstance = new InstantCooldownShiftAbilityEntry(null, null);
     public const int ExtFieldNumber = 119;
     public static Google.ProtocolBuffers.GeneratedExtensionLite<global::Sh.Settings.AbilityEntry, global::Sh.Settings.InstantCooldownShiftAbilityEntry> Ext;
     #region Constructors
