@@ -253,9 +253,9 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class IgnoreTargetingAbilityEntry : pb::GeneratedMessageLite<IgnoreTargetingAbilityEntry> {
     /// <summary>
-    /// The default instance carries an explicit zero duration, so its HasDuration is true.
+    /// The default instance carries no duration, so its HasDuration is false.
     /// </summary>
-    private static readonly IgnoreTargetingAbilityEntry defaultInstance = new IgnoreTargetingAbilityEntry((float?) 0);
+    private static readonly IgnoreTargetingAbilityEntry defaultInstance = new IgnoreTargetingAbilityEntry((float?) null);
     public const int ExtFieldNumber = 120;
     public static pb::GeneratedExtensionLite<global::Sh.Settings.AbilityEntry, global::Sh.Settings.IgnoreTargetingAbilityEntry> Ext;
     /// <summary>
