@@ -78,11 +78,11 @@ namespace Sh.Settings {
     }
 
     /// <summary>
-    /// The shared default passes 0f, not null, so DefaultInstance reports HasDuration true with a
+    /// The shared default passes null, so DefaultInstance reports HasDuration false with a
     /// duration of 0.
     /// </summary>
     static ChangeArmorAbilityEntry() {
-      defaultInstance = new ChangeArmorAbilityEntry(null, 0f);
+      defaultInstance = new ChangeArmorAbilityEntry(null, null);
       // Reading Abilities.Descriptor forces that class's static initializer to run before this
       // type is used.
       object.ReferenceEquals(global::Sh.Settings.Abilities.Descriptor, null);
@@ -285,8 +285,8 @@ namespace Sh.Settings {
     }
 
     static ChangeAttackDamageAbility() {
-      // The default has stack count 0 marked as present and both lists empty.
-      defaultInstance = new ChangeAttackDamageAbility(global::Sh.Settings.ChangeAttackDamageAbility.Types.ChangeAttackDamageType.BY_HEALTH_LOSS, null, null, null, null, 0);
+      // The default has stack count 0 marked as absent and both lists empty.
+      defaultInstance = new ChangeAttackDamageAbility(global::Sh.Settings.ChangeAttackDamageAbility.Types.ChangeAttackDamageType.BY_HEALTH_LOSS, null, null, null, null, null);
       object.ReferenceEquals(global::Sh.Settings.Abilities.Descriptor, null);
     }
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -502,8 +502,8 @@ namespace Sh.Settings {
     }
 
     static ChangeAttackDamageAbilityEntry() {
-      // As with the armour entry, the default reports a present duration of 0.
-      defaultInstance = new ChangeAttackDamageAbilityEntry(null, 0f);
+      // As with the armour entry, the default reports an absent duration of 0.
+      defaultInstance = new ChangeAttackDamageAbilityEntry(null, null);
       object.ReferenceEquals(global::Sh.Settings.Abilities.Descriptor, null);
     }
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
@@ -767,8 +767,8 @@ namespace Sh.Settings {
     }
 
     static DisarmAbilityEntry() {
-      // The default carries a present duration of 0, not an absent one.
-      defaultInstance = new DisarmAbilityEntry(0f);
+      // The default carries an absent duration of 0.
+      defaultInstance = new DisarmAbilityEntry(null);
       object.ReferenceEquals(global::Sh.Settings.Abilities.Descriptor, null);
     }
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
