@@ -14,7 +14,7 @@ namespace Sh.Settings {
     }
     
     static EmptyAbility() {
-      defaultInstance = new EmptyAbility(false, null);
+      defaultInstance = new EmptyAbility(null, null);
       // Touching Abilities.Descriptor forces that type's static initializer to run before this
       // type is used. The comparison result is discarded.
       object.ReferenceEquals(global::Sh.Settings.Abilities.Descriptor, null);
