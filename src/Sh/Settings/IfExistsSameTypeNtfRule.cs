@@ -52,9 +52,8 @@ namespace Sh.Settings {
     }
 
     static IfExistsSameTypeNtfRule() {
-      // The default instance has hasStrategy set with REPLACE, unlike a parse of empty bytes,
-      // which leaves it false.
-      defaultInstance = new IfExistsSameTypeNtfRule(global::Sh.Settings.IfExistsSameTypeNtfRule.Types.Strategy.REPLACE);
+      // The default instance leaves hasStrategy false, like a parse of empty bytes.
+      defaultInstance = new IfExistsSameTypeNtfRule(null);
       object.ReferenceEquals(global::Sh.Settings.Proto.PushNotification.Descriptor, null);
     }
 
