@@ -83,9 +83,9 @@ namespace Sh.Settings {
     }
 
     static ProhibitedDeliveryIntervalNtfRule() {
-      // The default instance is built with Has flags true, timeout 0 and APPEND. This differs from
-      // a message parsed from empty bytes, where both flags stay false.
-      defaultInstance = new ProhibitedDeliveryIntervalNtfRule(null, 0, global::Sh.Settings.ProhibitedDeliveryIntervalNtfRule.Types.Strategy.APPEND);
+      // The default instance is built with Has flags false, timeout 0 and APPEND, like a message
+      // parsed from empty bytes.
+      defaultInstance = new ProhibitedDeliveryIntervalNtfRule(null, null, null);
       // Reading Descriptor forces the PushNotification class's static initializer to run before
       // this type is used.
       object.ReferenceEquals(global::Sh.Settings.Proto.PushNotification.Descriptor, null);
