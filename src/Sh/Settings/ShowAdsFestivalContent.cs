@@ -87,9 +87,9 @@ namespace Sh.Settings {
     }
 
     static ShowAdsFestivalContent() {
-      // The default passes 0 for showCooldown, so DefaultInstance reports HasShowCooldown as true
-      // with a value of 0.
-      defaultInstance = new ShowAdsFestivalContent(0, 0, 0, null, null, global::Sh.Settings.ShowAdsFestivalContent.Types.GuiType.LOTTERY, null, 0);
+      // The default passes null for showCooldown, so DefaultInstance reports HasShowCooldown as
+      // false with a value of 0.
+      defaultInstance = new ShowAdsFestivalContent(0, 0, 0, null, null, global::Sh.Settings.ShowAdsFestivalContent.Types.GuiType.LOTTERY, null, null);
       // Touching Proto.Festival forces its static initializer to run before this default instance
       // is used.
       object.ReferenceEquals(global::Sh.Settings.Proto.Festival.Descriptor, null);
