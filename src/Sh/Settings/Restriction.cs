@@ -11,10 +11,10 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class Restriction : pb::ExtendableMessageLite<Restriction> {
     /// <summary>
-    /// Passing false as a nullable with a value sets hasNegate, so the default instance reports
-    /// HasNegate as true.
+    /// Passing a null nullable leaves hasNegate unset, so the default instance reports
+    /// HasNegate as false.
     /// </summary>
-    private static readonly Restriction defaultInstance = new Restriction(Types.Type.UNKNOWN, (bool?)(false), (string)null);
+    private static readonly Restriction defaultInstance = new Restriction(Types.Type.UNKNOWN, (bool?)(null), (string)null);
     private Restriction() {}
     public Restriction(Types.Type _type, bool? _negate, string _description) {
       type_ = _type;
@@ -228,10 +228,10 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class UnitStatRestriction : pb::GeneratedMessageLite<UnitStatRestriction> {
     /// <summary>
-    /// The default instance has hasWithModifiers set, because false is passed with a value, and has
-    /// no random range.
+    /// The default instance leaves hasWithModifiers unset, because null is passed, and has no
+    /// random range.
     /// </summary>
-    private static readonly UnitStatRestriction defaultInstance = new UnitStatRestriction(UnitStat.UNKNOWN_UNIT_STAT, 0, (IntRange)null, (bool?)(false));
+    private static readonly UnitStatRestriction defaultInstance = new UnitStatRestriction(UnitStat.UNKNOWN_UNIT_STAT, 0, (IntRange)null, (bool?)(null));
     private UnitStatRestriction() {}
     public UnitStatRestriction(UnitStat _stat, int _requiredValue, IntRange _requiredValueRandom, bool? _withModifiers) {
       stat_ = _stat;
