@@ -14,10 +14,10 @@ namespace Sh.Settings {
     private HasEquipmentViewRestriction() {
     }
     /// <summary>
-    /// The default carries count 1 and MORE_OR_EQUAL with both presence flags set, so it differs
-    /// from a parsed empty message, whose flags stay false.
+    /// The default reads count 1 and MORE_OR_EQUAL with both presence flags false, like a parsed
+    /// empty message.
     /// </summary>
-    private static readonly HasEquipmentViewRestriction defaultInstance = new HasEquipmentViewRestriction(0, 1, global::Sh.Settings.CompareType.MORE_OR_EQUAL);
+    private static readonly HasEquipmentViewRestriction defaultInstance = new HasEquipmentViewRestriction(0, null, null);
     /// <summary>
     /// Touching the Restriction descriptor forces that file's static setup to run before this type
     /// is used.
