@@ -3,9 +3,10 @@ namespace Sh.Settings {
   public sealed class HasEquipmentRestriction : global::Google.ProtocolBuffers.GeneratedMessageLite<HasEquipmentRestriction> {
     private HasEquipmentRestriction() { }
     /// <summary>
-    /// The default instance passes MORE_OR_EQUAL explicitly, so it reports HasCompareType as true.
+    /// The default instance passes no compare type, so it reports HasCompareType as false and
+    /// reads MORE_OR_EQUAL.
     /// </summary>
-    private static readonly HasEquipmentRestriction defaultInstance = new HasEquipmentRestriction(0, 0, /* compareType= */ Sh.Settings.CompareType.MORE_OR_EQUAL);
+    private static readonly HasEquipmentRestriction defaultInstance = new HasEquipmentRestriction(0, 0, /* compareType= */ null);
     static HasEquipmentRestriction() {
       object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
     }
