@@ -876,10 +876,10 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class PremiumRestriction : pb::GeneratedMessageLite<PremiumRestriction> {
     /// <summary>
-    /// Both values are passed, so the default instance counts both fields as present: premiumId 0
+    /// No value is passed, so the default instance counts both fields as absent: premiumId 0
     /// and checkInactive false.
     /// </summary>
-    private static readonly PremiumRestriction defaultInstance = new PremiumRestriction(0, false);
+    private static readonly PremiumRestriction defaultInstance = new PremiumRestriction(null, null);
     static PremiumRestriction() {
       object.ReferenceEquals(global::Sh.Settings.Proto.Restriction.Descriptor, null);
     }
