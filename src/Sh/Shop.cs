@@ -665,8 +665,8 @@ namespace Sh {
       }
       
       static CraftPieceGood() {
-        // Passing 1 sets HasCount, so the default instance writes count 1.
-        defaultInstance = new CraftPieceGood(0, 1);
+        // Passing null leaves HasCount false, so the default instance writes no count.
+        defaultInstance = new CraftPieceGood(0, null);
         object.ReferenceEquals(global::Sh.Settings.Proto.Shop.Descriptor, null);
       }
       
