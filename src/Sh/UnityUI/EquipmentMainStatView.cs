@@ -29,6 +29,7 @@ namespace Sh.UnityUI
 				Root.SetActive(false);
 				return;
 			}
+			Root.SetActive(true);
 			NameLabel.text = controller.GetLocalizedName();
 			ValueLabel.text = controller.GetFormattedValue();
 			ResourceImage.gameObject.SetActive(false);
