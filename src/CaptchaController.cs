@@ -90,9 +90,11 @@ public class CaptchaController
     void OnCaptchaValidationResponse(BaseResponse response)
     {
         var captchaResponse = response.GetExtension(CaptchaValidationResponse.Cmd);
-        // Without the extension, _isWaitingResponse stays true and every later ValidateCaptcha
-        // call is ignored.
-        if (captchaResponse == null) return;
+        if (captchaResponse == null)
+        {
+            _isWaitingResponse = false;
+            return;
+        }
 
         // The cooldown starts from the reply time, whether or not the answer was correct.
         _lastCheckTime = GameTime.ServerTime;
