@@ -216,14 +216,8 @@ namespace Sh.UnityUI
 				return;
 			}
 
-			var max = _resources.Max.Opt(resource, 0);
+			var max = GetBarMax(resource);
 			var current = _resources.Current.Opt(resource, 0);
-
-			// Diamonds have no cap here, so the bar reads full: 250 diamonds gives 250 of 250.
-			if (resource == ResourceType.DIAMOND)
-			{
-				max = current;
-			}
 
 			// A coroutine cannot start on an inactive object, so an inactive bar is set at once.
 			if (animate && progressBar.gameObject.activeInHierarchy)
@@ -257,12 +251,8 @@ namespace Sh.UnityUI
 						return;
 					}
 					var duration = 1.5f;
-					var max = _resources.Max.Opt(type, 0);
+					var max = GetBarMax(type);
 					var current = _resources.Current.Opt(type, 0);
-					if (type == ResourceType.DIAMOND)
-					{
-						max = current;
-					}
 					if (pb.gameObject.activeInHierarchy)
 					{
 						var diff = Mathf.Abs(current - pb.CurrentValue);
@@ -285,14 +275,19 @@ namespace Sh.UnityUI
 			}
 			else
 			{
-				var max = _resources.Max.Opt(type, 0);
+				var max = GetBarMax(type);
 				var current = _resources.Current.Opt(type, 0);
-				if (type == ResourceType.DIAMOND)
-				{
-					max = current;
-				}
 				pb.SetProgressAnimated(max, current, 1.5f);
 			}
+		}
+
+		/// <summary>
+		/// A bar's max: diamonds have no cap here, so their bar reads full (250 diamonds gives 250
+		/// of 250).
+		/// </summary>
+		private int GetBarMax(ResourceType type)
+		{
+			return type == ResourceType.DIAMOND ? _resources.Current.Opt(type, 0) : _resources.Max.Opt(type, 0);
 		}
 
 		public ResourceProgressBar GetProgressBar(ResourceType type)
@@ -355,16 +350,12 @@ namespace Sh.UnityUI
 
 			foreach (var pb in _resourceProgressBars)
 			{
-				var max = _resources.Max.Opt(pb.ResourceType, 0);
+				var max = GetBarMax(pb.ResourceType);
 				if (!pb.gameObject.activeSelf)
 				{
 					continue;
 				}
 				var current = _resources.Current.Opt(pb.ResourceType, 0);
-				if (pb.ResourceType == ResourceType.DIAMOND)
-				{
-					max = current;
-				}
 				pb.SetProgress(max, current);
 			}
 		}
