@@ -38,7 +38,6 @@ namespace Sh.UnityUI {
 			_shop = Main.Instance.Session.ShopManager.GetOrCreateFestivalShop(festivalId);
 			
 			_shop.OnChanged.Add(RefreshShop);
-			_categoriesScroll.SetFactoryMethods(GetFactoryMethods());
 			RefreshShop();
 
 			// This replaces the whole onClick event, so listeners set in the editor or by earlier
