@@ -19,7 +19,6 @@ namespace Sh.UnityUI.Dialogs.Tourney.Pages
 		private TourneySeasonsCarousel _carousel;
 
 		private Action<Int32> _showSeasonTopCallback;
-		private Coroutine _autoRefresh;
 
 		public override String GetCaption()
 		{
@@ -35,22 +34,9 @@ namespace Sh.UnityUI.Dialogs.Tourney.Pages
 		{
 		}
 
-		protected void Awake()
-		{
-			this._autoRefresh = this.StartCoroutine(AutoRefreshCoroutine());
-		}
-
 		protected void OnEnable()
 		{
-			if (this._autoRefresh == null)
-			{
-				this._autoRefresh = this.StartCoroutine(AutoRefreshCoroutine());
-			}
-		}
-
-		protected void OnDisable()
-		{
-			this._autoRefresh = null;
+			this.StartCoroutine(AutoRefreshCoroutine());
 		}
 
 		private static IEnumerator AutoRefreshCoroutine()
