@@ -44,6 +44,10 @@ namespace Sh.UnityUI {
             if (_animation != null) {
                 StopCoroutine(_animation);
                 _animation = null;
+
+                if (_to != null) {
+                    _to.enabled = true;
+                }
             }
 
             if (_from != null) {
