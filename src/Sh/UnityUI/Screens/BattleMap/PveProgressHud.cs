@@ -73,7 +73,7 @@ namespace Sh.UnityUI.Screens.BattleMap
                     _globalProgressBarParent.gameObject.SetActive(true);
                 }
                 // Anchors are reset on every refresh, not only after creation.
-                _globalProgressBarParent.GetComponent<RectTransform>().SetAnchorsToFullRect();
+                _globalProgressProgressBar.GetComponent<RectTransform>().SetAnchorsToFullRect();
 
                 _globalProgressProgressBar.Init(_manager.GetGlobalProgress());
                 // While the bar is visible, only food and diamonds are shown.
