@@ -271,6 +271,7 @@ namespace Sh.UnityUI.Screens.MainScreenComponents
         public void ShowUnits(int count)
         {
             _workerIcon.gameObject.SetActive(true);
+            _countLabel.gameObject.SetActive(true);
             _countLabel.text = StringUtils.FormatInt(count);
         }
 
