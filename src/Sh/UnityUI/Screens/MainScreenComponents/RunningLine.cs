@@ -69,7 +69,7 @@ namespace Sh.UnityUI.Screens.MainScreenComponents
 
             var time = Time.time;
             // Time.time is in seconds, while _tickInterval is commented as milliseconds.
-            if (_lastTickTime + _tickInterval > time)
+            if (_lastTickTime + _tickInterval / 1000f <= time)
             {
                 _text.transform.position -= new Vector3(_tickMove, 0);
                 _lastTickTime = time;
