@@ -66,7 +66,9 @@ namespace Sh.UnityUI.Screens
 
             if (_currentOffer.NeedShowClanEmblem())
             {
-                // Each enable adds these handlers again, while OnDestroy removes only one pair.
+                // Any earlier pair is removed first, so OnDestroy has only one pair to remove.
+                Main.Instance.Session.ClanManager.EventDispatcher.PlayerClanChanged -= RefreshEmblem;
+                Main.Instance.Session.ClanManager.EventDispatcher.PlayerEntersOrLeavesClan -= RefreshEmblem;
                 Main.Instance.Session.ClanManager.EventDispatcher.PlayerClanChanged += RefreshEmblem;
                 Main.Instance.Session.ClanManager.EventDispatcher.PlayerEntersOrLeavesClan += RefreshEmblem;
                 _clanEmblemContainer.gameObject.SetActive(true);
