@@ -59,9 +59,9 @@ namespace Sh.UnityUI
             var    gridLayout = _content.GetComponentInChildren<GridLayoutGroup>();
             var    cellSize   = gridLayout.cellSize.y + gridLayout.spacing.y;
             var    oldSize    = _content.sizeDelta;
-            // Rows come from integer division, then half a cell is added. With 7 skills and 3
-            // columns, 7 / 3 = 2, so the height is 2.5 cell heights.
-            _content.sizeDelta = new Vector2(oldSize.x, cellSize * (0.5f + _inventorySkills.Count / _columnCount));
+            // Rows come from integer division rounded up, then half a cell is added. With 7 skills
+            // and 3 columns, that gives 3 rows, so the height is 3.5 cell heights.
+            _content.sizeDelta = new Vector2(oldSize.x, cellSize * (0.5f + (_inventorySkills.Count + _columnCount - 1) / _columnCount));
         }
 
         private void OnClick(InventorySkill inventorySkill)
