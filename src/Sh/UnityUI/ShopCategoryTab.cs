@@ -52,7 +52,7 @@ namespace Sh.UnityUI {
 
         public void SetNewGoodsCount(int count)
         {
-            // Zero hides the badge; later non-zero counts set the text but never re-enable it.
+            // Zero hides the badge; non-zero counts set the text and show it.
             if (count == 0)
             {
                 _newItemCount.enabled = false;
@@ -61,6 +61,8 @@ namespace Sh.UnityUI {
             else
             {
                 _newItemCount.text = StringUtils.FormatInt(count);
+                _newItemCount.enabled = true;
+                _countImage.enabled = true;
             }
         }
 
