@@ -78,8 +78,9 @@ namespace Sh.UnityUI
 		protected override void PrepareData(AdsChestGoodEntity shopGood)
 		{
 			_good = shopGood;
-			// Subscribed on each PrepareData call, which the base class makes whenever the good id
-			// changes; it is removed only once, in OnDestroy.
+			// Re-subscribed on each PrepareData call, which the base class makes whenever the good id
+			// changes; any earlier subscription is removed first, and the last one in OnDestroy.
+			AdvertisingVideoManager.AdvertisingStatesChanged -= RefreshContent;
 			AdvertisingVideoManager.AdvertisingStatesChanged += RefreshContent;
 
 			_chest = shopGood.Chest;
