@@ -347,7 +347,7 @@ namespace Sh.UnityUI.Tutorial
 			{
 				return;
 			}
-			if (Game.Instance != null)
+			if (Game.Instance != null && Game.Instance.Location != null)
 			{
 				Game.Instance.TouchHandler.OnPointerDown(eventData);
 				GlobalMapTouchHandler globalMapTouchHandler = GetGlobalMapTouchHandler();
@@ -376,8 +376,8 @@ namespace Sh.UnityUI.Tutorial
 			{
 				return null;
 			}
-			// Location is not null-checked here, so a Game with no Location will throw.
-			if (Game.Instance.Location.BattleMapViews == null)
+			// A Game with no Location has no map views, so no handler is returned.
+			if (Game.Instance.Location == null || Game.Instance.Location.BattleMapViews == null)
 			{
 				return null;
 			}
@@ -386,15 +386,15 @@ namespace Sh.UnityUI.Tutorial
 
 		public void OnPointerUp(PointerEventData eventData)
 		{
-			// Without a UI press target, or if no UI handler takes the release, it goes to the
-			// world handlers so their press can end.
+			// Without a UI press target, if no UI handler takes the release, or when the map shares
+			// events, it goes to the world handlers so their press can end.
 			if (_pointerDownEventHandler == null || !PerformEventOnMainCanvas(eventData, delegate(IPointerUpHandler handler)
 			{
 				_pointerUpEventHandler = handler;
 				handler.OnPointerUp(eventData);
-			}))
+			}) || CanThrowEventToGlobalMap())
 			{
-				if (Game.Instance != null)
+				if (Game.Instance != null && Game.Instance.Location != null)
 				{
 					Game.Instance.TouchHandler.OnPointerUp(eventData);
 					GlobalMapTouchHandler globalMapTouchHandler = GetGlobalMapTouchHandler();
@@ -433,7 +433,7 @@ namespace Sh.UnityUI.Tutorial
 			{
 				return;
 			}
-			if (Game.Instance != null)
+			if (Game.Instance != null && Game.Instance.Location != null)
 			{
 				Game.Instance.TouchHandler.OnDrag(eventData);
 				GlobalMapTouchHandler globalMapTouchHandler = GetGlobalMapTouchHandler();
