@@ -157,7 +157,7 @@ namespace Sh.UnityUI
 				_rectTransform.pivot = new Vector2(_rectTransform.pivot.x, 1f);
 				IsHidden = false;
 				_toggleButton.interactable = true;
-				_rectTransform.anchoredPosition = new Vector2(0f, _hiddenStateVerticalOffset);
+				_rectTransform.anchoredPosition = new Vector2(0f, 0f);
 				if ((UnityEngine.Object)_arrow != (UnityEngine.Object)null)
 				{
 					((Graphic)_arrow).rectTransform.anchoredPosition = new Vector2(0f, 5f);
