@@ -74,6 +74,7 @@ namespace Sh.UnityUI
             {
                 InitTitle(TitleType.Tape);
                 _lockObject.SetActive(false);
+                _disabledObject.SetActive(false);
                 _builder.BuildDescriptions(_descriptionsContainer.transform, _zoneDescriptionPrefab);
                 // The container is shown only if the builder added at least one row.
                 _descriptionsContainer.SetActive(_descriptionsContainer.transform.childCount > 0);
