@@ -108,7 +108,10 @@ namespace Sh.VisualEffects
 			var testTarget = new GameObject();
 			try
 			{
-				Deserialize(testTarget, bytes);
+				if (!Deserialize(testTarget, bytes))
+				{
+					throw new Exception("Deserialize returned false");
+				}
 			}
 			catch (Exception e)
 			{
