@@ -47,9 +47,9 @@ namespace Sh.Waypoints
                 return animation;
             }
 
-            // The int overload of Random.Range excludes its upper bound, so the last animation is
-            // never picked, and a single animation always gives index 0.
-            var index = UnityEngine.Random.Range(0, animations.Length - 1);
+            // The int overload of Random.Range excludes its upper bound, so passing the length
+            // lets every animation be picked.
+            var index = UnityEngine.Random.Range(0, animations.Length);
             return animations[index];
         }
 
