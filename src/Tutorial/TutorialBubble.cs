@@ -43,7 +43,7 @@ namespace Tutorial
         private bool _animateButton;
 
         /// <summary>
-        /// SetDialog must be called before Update runs, since Update reads _curText.
+        /// SetDialog must be called before Update runs, since Update reads _targetText.
         /// </summary>
         public void SetDialog(string nameLidId, string textLidId, bool skip)
         {
@@ -66,7 +66,7 @@ namespace Tutorial
 
         public void Update()
         {
-            if (!_curText.Equals(_targetText))
+            if (!DisplayIsComplete())
             {
                 float durationSinceSet = Time.time - _setTextTime;
                 // Elapsed time counts from the last SetCurText. With 0.025 s elapsed, 60 * 0.025 =
