@@ -170,10 +170,11 @@ namespace Sh.Clans.ClanWars
 
         public ClanWarSquadUnits GetUnitsForCharacter(int clanId, int characterId)
         {
-            // Only logs; the indexer below still throws KeyNotFoundException for an unknown clan.
+            // Logs and returns null for an unknown clan.
             if (!_units.ContainsKey(clanId))
             {
                 Logger.Error("Can't find units for clan " + clanId);
+                return null;
             }
             var result = _units[clanId].FirstOrDefault(item => item.Player.Id == characterId);
             if (result == null)
