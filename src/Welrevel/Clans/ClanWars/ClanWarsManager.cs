@@ -162,9 +162,8 @@ namespace Sh.Clans.ClanWars
                 var validMemberCount = 0;
                 foreach (var member in sortedMembers)
                 {
-                    // The guard is strict, so it goes over one member more than
-                    // RequiredClanMembersCount before stopping.
-                    if (validMemberCount > DataHelper.ClanWars.RequiredClanMembersCount)
+                    // Stops once RequiredClanMembersCount members have been checked.
+                    if (validMemberCount >= DataHelper.ClanWars.RequiredClanMembersCount)
                     {
                         break;
                     }
