@@ -27,13 +27,20 @@ namespace Sh
             {
                 field.SetValue(copy, field.GetValue(original));
             }
+            for (var baseType = type.BaseType; baseType != null && baseType.Assembly != typeof(Component).Assembly; baseType = baseType.BaseType)
+            {
+                foreach (var field in baseType.GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                    field.SetValue(copy, field.GetValue(original));
+            }
             
             // Only public properties are read here; setters run, so any side effects they have
             // happen on the copy.
             var properties = type.GetProperties();
             foreach (var prop in properties)
             {
-                if (prop.CanWrite && prop.CanRead)
+                if (prop.CanWrite && prop.CanRead
+                    && !((prop.Name == "name" || prop.Name == "tag")
+                         && (prop.DeclaringType == typeof(UnityEngine.Object) || prop.DeclaringType == typeof(Component))))
                     prop.SetValue(copy, prop.GetValue(original, null), null);
             }
             
