@@ -62,7 +62,8 @@ namespace Sh
             var separators = digitsAndSeparators.Where(character => !char.IsDigit(character)).Distinct().ToList();
             // The last distinct non-digit counts as decimal only when it sits 2 or 3 characters
             // from the end, so "1,299" keeps '.' as default.
-            if (separators.Count > 0 && IsDecimalSeparator(digitsAndSeparators, separators[separators.Count - 1]))
+            var hasDecimalSeparator = separators.Count > 0 && IsDecimalSeparator(digitsAndSeparators, separators[separators.Count - 1]);
+            if (hasDecimalSeparator)
             {
                 _decimalSeparator = separators[separators.Count - 1];
             }
@@ -71,7 +72,7 @@ namespace Sh
                 Logger.WarningFormat("[CultureDependedPrice] No separators: {0}, use default ({1})", pattern, _decimalSeparator);
             }
 
-            var priceString = ConvertNativeDigits(digitsAndSeparators, _decimalSeparator);
+            var priceString = ConvertNativeDigits(digitsAndSeparators, hasDecimalSeparator ? _decimalSeparator : '\0');
             float priceValue;
             if (float.TryParse(priceString, NumberStyles.Float, CultureInfo.InvariantCulture, out priceValue))
             {
@@ -110,8 +111,8 @@ namespace Sh
         
         private static string AsString(float price, char decimalSeparator, string currency)
         {
-            // Fractions under 0.01 print as a whole number; the cast truncates, e.g. 4.999 prints
-            // 4 and 4.996 prints "4.100".
+            // Fractions under 0.01 print as a whole number; fractions that round up to a full unit
+            // print as the next whole number, e.g. 4.996 prints 5.
             if (price - (int)price < 0.01f)
             {
                 return (int)price + string.Format(" {0}", currency);
@@ -120,6 +121,10 @@ namespace Sh
             var intPart = (int)price;
             // Rounds to cents, e.g. 12.345 gives 35 and prints "12.35 <currency>".
             var fractionalPart = (int) ((price - intPart) * 100f + 0.5f);
+            if (fractionalPart >= 100)
+            {
+                return (intPart + 1) + string.Format(" {0}", currency);
+            }
             var integerString = intPart.ToString();
             var fractionalString = fractionalPart < 10 ? "0" + fractionalPart : fractionalPart.ToString();
 
