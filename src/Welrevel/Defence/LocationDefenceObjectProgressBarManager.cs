@@ -25,7 +25,7 @@ namespace Sh.Defence
 		{
 			if (_ui != null)
 			{
-				GameObject.Destroy(_ui);
+				GameObject.Destroy(_ui.gameObject);
 				_ui = null;
 			}
 		}
