@@ -341,7 +341,7 @@ namespace Sh.Portal
 
         private void TryPerformEventEnded()
 		{
-			if (!_init || _eventEndedFlag)
+			if (!_init || _eventEndedFlag || !_eventStartedFlag)
 			{
 				return;
 			}
