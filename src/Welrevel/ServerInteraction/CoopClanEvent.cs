@@ -90,9 +90,8 @@ namespace Sh.ServerInteraction {
       input.CheckLastTagZero();
     }
     static CoopClanEvent() {
-      // The 0 arguments convert to non-null Nullable values, so the default instance reports both
-      // optional fields as present with value 0.
-      defaultInstance = new CoopClanEvent(null, null, 0, 0);
+      // The null arguments leave both optional fields absent in the default instance.
+      defaultInstance = new CoopClanEvent(null, null, null, null);
       // Forces the ClanEvents static constructor to run; the result is discarded.
       object.ReferenceEquals(global::Sh.ServerInteraction.ClanEvents.Descriptor, null);
     }
