@@ -82,9 +82,9 @@ namespace Sh.ServerInteraction {
       input.CheckLastTagZero();
     }
     static CopiedLocationChanges() {
-      // Passing 0 rather than null for the id makes the default instance report HasOrigId true
-      // with OrigId 0. Its WriteTo therefore emits field 3.
-      defaultInstance = new CopiedLocationChanges(null, null, 0, null);
+      // Passing null for the id leaves the default instance with HasOrigId false. Its WriteTo
+      // therefore omits field 3.
+      defaultInstance = new CopiedLocationChanges(null, null, null, null);
       // The comparison result is discarded. Touching Location.Descriptor runs that class's static
       // initializer before this default instance is used.
       object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Location.Descriptor, null);
