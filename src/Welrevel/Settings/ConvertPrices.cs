@@ -499,7 +499,7 @@ namespace Sh.Settings {
     /// The default has no function type and no throne, because a null Nullable leaves the presence
     /// flag false. The stored FunctionType then reads DEFAULT.
     /// </summary>
-    private static readonly ConvertCoefficient defaultInstance = new ConvertCoefficient(ResourceType.MANA, 0F, ConvertCoefficient.Types.FunctionType.DEFAULT, 0);
+    private static readonly ConvertCoefficient defaultInstance = new ConvertCoefficient(ResourceType.MANA, 0F, null, null);
     
     static ConvertCoefficient() {
       object.ReferenceEquals(global::Sh.Settings.Proto.ConvertPrices.Descriptor, null);
