@@ -254,10 +254,10 @@ namespace Sh.Settings {
     }
 
     /// <summary>
-    /// Unlike the other optional fields, BestReward here is passed as false, not null, so the
-    /// default instance reports HasBestReward as true.
+    /// Like the other optional fields, BestReward here is passed as null, so the
+    /// default instance reports HasBestReward as false.
     /// </summary>
-    private static readonly CommanderPathNodeContent defaultInstance = new CommanderPathNodeContent(0, null, null, null, false, null);
+    private static readonly CommanderPathNodeContent defaultInstance = new CommanderPathNodeContent(0, null, null, null, null, null);
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new CommanderPathNodeContent(input, extensionRegistry);
