@@ -70,7 +70,7 @@ namespace Sh.Settings {
     }
 
     static TriggerAnyAvailablePve() {
-      defaultInstance = new TriggerAnyAvailablePve((global::System.Collections.Generic.IList<int>)null, (int?)0);
+      defaultInstance = new TriggerAnyAvailablePve((global::System.Collections.Generic.IList<int>)null, (int?)null);
       // This touches Trigger's descriptor so its static setup runs before this type is used.
       object.ReferenceEquals(global::Sh.Settings.Proto.Trigger.Descriptor, null);
     }
