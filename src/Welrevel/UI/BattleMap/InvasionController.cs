@@ -165,7 +165,7 @@ namespace Sh.UI.BattleMap {
 		public CompletedZonesPointCount GetInvasionSettings(int invasionId) {
 			int completedZones = _currentInvasion.CompletedZonesCount;
 			// First throws if no entry matches the current CompletedZonesCount.
-			CompletedZonesPointCount result = GetThroneSettings(_currentInvasion.InvasionId).CompletedZonesPointCountsList.First(item => item.CompletedZonesCount == completedZones);
+			CompletedZonesPointCount result = GetThroneSettings(invasionId).CompletedZonesPointCountsList.First(item => item.CompletedZonesCount == completedZones);
 			return result;
 		}
 		public InvasionSettingsForThroneGrade GetThroneSettings(int invasionId) {
