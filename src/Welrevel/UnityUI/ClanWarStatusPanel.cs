@@ -53,6 +53,7 @@ namespace Sh.UnityUI
             _showResultsButton.SetActive(false);
             _enterEditModeButton.SetActive(false);
             _saveChangesButton.SetActive(false);
+            _cantParticipateTimer.gameObject.SetActive(false);
         }
 
         /// <summary>
