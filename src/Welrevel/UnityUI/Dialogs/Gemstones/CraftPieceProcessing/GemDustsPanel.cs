@@ -75,13 +75,13 @@ namespace Sh.UnityUI.Dialogs.Gemstones.CraftPieceProcessing
 		{
 			Reset();
 
-			// The bar is given the remaining seconds here, while the coroutine passes elapsed
-			// seconds. With 10 of 60 left this frame shows 10/60, and the next tick shows 50/60.
+			// The bar is given the elapsed seconds here, as the coroutine does.
+			// With 10 of 60 left this frame shows 50/60, and so does the next tick.
 			var leftSeconds = room.GetRealDiffuseSecondsLeft();
 			var maxDuration = room.GetRealDiffuseFullDuration();
 
 			SetRewards(room.GetDiffuseRewards());
-			_progressBar.SetProgress(maxDuration, leftSeconds);
+			_progressBar.SetProgress(maxDuration, maxDuration - leftSeconds);
 			_speedUpDisenchantPanel.SetActive(leftSeconds < maxDuration);
 			_collectDisenchantPanel.SetActive(leftSeconds >= maxDuration);
 			
