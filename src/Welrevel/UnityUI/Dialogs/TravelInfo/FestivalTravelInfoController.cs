@@ -135,11 +135,11 @@ namespace Sh.UnityUI.Dialogs.TravelInfo
                         .SetNameVisible(false));
                     result.Add(heroSlot.gameObject);
                 }
+                _enemies.Clear();
                 foreach (var unitEntry in _festivalPoint.GetPlayerOpponentSquad().GetUnits())
                 {
-                    // Fake units are appended to _enemies, which is never cleared. Each call adds
-                    // the squad again, and OnClickHandler passes the grown list to the unit
-                    // dialog.
+                    // Fake units are appended to _enemies, which is cleared before this loop, and
+                    // OnClickHandler passes this list to the unit dialog.
                     _enemies.Add(OfflineUnitGenerator.CreateFakeUnit(unitEntry, _festivalPoint.GetPlayerOpponentSquad().CreateScaledUnitStatsModifierContainer(), true));
                 }
 
