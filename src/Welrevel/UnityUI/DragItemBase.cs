@@ -33,6 +33,9 @@ namespace Sh.UnityUI
         protected Vector2     _dragBeginPos    = Vector2.zero;
         protected Transform   _dragBeginParent;
         protected DragItemBase _draggedItem;
+        private Vector3 _dragBeginScale = Vector3.one;
+        private CanvasGroup _dragCanvasGroup;
+        private readonly List<Graphic> _dragDisabledGraphics = new List<Graphic>();
 
         public DragItemBase   _original;
 
@@ -81,7 +84,10 @@ namespace Sh.UnityUI
                     }
 
                     if (TimeToStartDrag())
+                    {
+                        _dragBeginPos = transform.position;
                         CreateDraggedItem(_pressMousePos);
+                    }
                 }
             }
             else if (IsMultitouchInputStarted())
@@ -199,12 +205,17 @@ namespace Sh.UnityUI
                 _draggedItem.transform.localScale = _draggedItem.transform.localScale * _scaleValue;
                 var canvasGroup = _draggedItem.gameObject.AddComponent<CanvasGroup>();
                 canvasGroup.alpha = 0.85f;
+                _dragCanvasGroup = canvasGroup;
             }
 
             // Raycasts are turned off on the dragged object so the drop targets under the pointer
             // receive them instead.
             foreach (var graphic in _draggedItem.GetComponentsInChildren<Graphic>())
+            {
+                if (_draggedItem == this && graphic.raycastTarget)
+                    _dragDisabledGraphics.Add(graphic);
                 graphic.raycastTarget = false;
+            }
         }
 
         public virtual void OnDrag(PointerEventData eventData)
@@ -310,8 +321,16 @@ namespace Sh.UnityUI
             // parent at its start position.
             if (_copyOnDrag || dragSuccess)
                 RemoveDraggedItem();
-            else
+            else if (_draggedItem != null)
             {
+                transform.localScale = _dragBeginScale;
+                if (_dragCanvasGroup != null)
+                    Destroy(_dragCanvasGroup);
+                _dragCanvasGroup = null;
+                foreach (var graphic in _dragDisabledGraphics)
+                    if (graphic != null)
+                        graphic.raycastTarget = true;
+                _dragDisabledGraphics.Clear();
                 _original = null;
                 _draggedItem = null;
                 transform.SetParent(_dragBeginParent);
@@ -334,6 +353,7 @@ namespace Sh.UnityUI
         protected virtual DragItemBase GetDraggedObject()
         {
             _dragBeginParent = transform.parent;
+            _dragBeginScale = transform.localScale;
             // When copying is off, this item itself becomes the dragged object.
             var result = _copyOnDrag ? Instantiate(gameObject).GetComponent<DragItemBase>() : this;
             DragItemCore.AddDragItem(result);
