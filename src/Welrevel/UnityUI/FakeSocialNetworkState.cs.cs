@@ -36,9 +36,11 @@ namespace Sh.UnityUI
                     Log.Logger.Error("Can't find wallpost with id " + wallpostEntry.WallpostId);
                     continue;
                 }
-                // Posts are appended and never replaced, so a response that repeats an id adds a
-                // duplicate.
-                _sortedWallposts.Add(ParseWallpost(wallpostEntry));
+                // A stored post with the same id is replaced, so a response that repeats an id adds
+                // no duplicate.
+                Wallpost parsedWallpost = ParseWallpost(wallpostEntry);
+                _sortedWallposts.RemoveAll(item => item._id == parsedWallpost._id);
+                _sortedWallposts.Add(parsedWallpost);
             }
 
             _sortedWallposts.Sort(SortByCreateTime);
@@ -283,7 +285,7 @@ namespace Sh.UnityUI
                 if (!_characters.ContainsKey(wallpost._wallpostDescription.OwnerId))
                     continue;
                 SocialCharacter owner = _characters[wallpost._wallpostDescription.OwnerId];
-                if (owner.Available && wallpost._isNew)
+                if (owner.Available && wallpost._isNew && wallpost._createTime <= GameTime.ServerTime)
                     count++;
             }
             return count;
@@ -299,7 +301,7 @@ namespace Sh.UnityUI
                 if (!_characters.ContainsKey(wallpost._wallpostDescription.OwnerId))
                     continue;
                 SocialCharacter owner = _characters[wallpost._wallpostDescription.OwnerId];
-                if (owner.Available)
+                if (owner.Available && wallpost._createTime <= GameTime.ServerTime)
                 {
                     wallpost._isNew = false;
                     _shownWallposts.Add(wallpost.GetId());
