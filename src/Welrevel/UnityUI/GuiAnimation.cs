@@ -24,7 +24,7 @@ namespace Sh.UnityUI
 
         private void Play(string animId, Action onAnimDone = null)
         {
-            // Stays true if the clip fails to play, since only WaitForAnimDone clears it.
+            // Cleared by WaitForAnimDone, or at once if the clip fails to play.
             animInProgress = true;
             var state = PlayAnimation(animId);
             if (state != null)
@@ -34,13 +34,18 @@ namespace Sh.UnityUI
                 if (!gameObject.activeInHierarchy)
                 {
                     Logger.Error("GuiAnimation.Play object " + gameObject.name + " is hidden");
-                    // The callback is not called at all when the clip fails to start.
+                    // The callback is also called at once when the clip fails to start.
                     onAnimDone?.Invoke();
                     return;
                 }
 
                 // Waits the clip's full length regardless of playback speed or crossfade time.
                 StartCoroutine(WaitForAnimDone(state.length, onAnimDone));
+            }
+            else
+            {
+                animInProgress = false;
+                onAnimDone?.Invoke();
             }
         }
 
