@@ -258,12 +258,13 @@ namespace Sh.UnityUI
 		{
 			if (Main.Instance.Session.Tutorial.IsUnderAnyTutorial() || unitsCount == 0)
 			{
+				_wasRunning = false;
 				gameObject.SetActive(false);
 				return;
 			}
 
-			// Only the first positive count activates and shakes the widget. Later counts just
-			// update the label.
+			// Only the first positive count after an empty queue or a tutorial activates and
+			// shakes the widget. Later counts just update the label.
 			if (unitsCount > 0 && _wasRunning == false)
 			{
 				_wasRunning = true;
