@@ -514,10 +514,10 @@ namespace Sh.UnityUI.Screens
 
         private void InitTravelZoneView(GlobalMapView globalMapView, TravelZone zone)
         {
-            // Zone ids above 10 are used as they are and smaller ids get a leading zero, so zone 3
+            // Zone ids of 10 and above are used as they are and smaller ids get a leading zero, so zone 3
             // looks for "Collider_03" and zone 12 for "Collider_12". If no collider has that name,
             // an error is logged and the zone gets no marker.
-            string colliderName = $"Collider_{(zone.ZoneId > 10 ? string.Empty + zone.ZoneId : "0" + zone.ZoneId)}";
+            string colliderName = $"Collider_{(zone.ZoneId >= 10 ? string.Empty + zone.ZoneId : "0" + zone.ZoneId)}";
             TravelZoneCollider collider = globalMapView.zoneColliders.FirstOrDefault(item => item.name == colliderName);
             if (collider == null)
             {
@@ -919,6 +919,12 @@ namespace Sh.UnityUI.Screens
             {
                 Destroy(_festivalZoneInfo.gameObject);
                 _festivalZoneInfo = null;
+            }
+
+            if (_coopZoneView != null)
+            {
+                Destroy(_coopZoneView.gameObject);
+                _coopZoneView = null;
             }
 
             foreach (TravelPointView pointView in _pointsViews.Values)
