@@ -207,7 +207,7 @@ namespace Sh.UnityUI.Screens.MainScreenComponents
 
             _shakeRoutined = null;
             // Deactivates after the timeout; _wasRunning stays true, so Refresh will not show the
-            // bubble again.
+            // bubble again until it has hidden it itself.
             gameObject.SetActive(false);
         }
 
@@ -218,6 +218,7 @@ namespace Sh.UnityUI.Screens.MainScreenComponents
             // Hidden during any tutorial and outside the player's normal location.
             if(Main.Instance.Session.Tutorial.IsUnderAnyTutorial() || !Game.IsOurNormalLocation())
             {
+                _wasRunning = false;
                 gameObject.SetActive(false);
                 return;
             }
@@ -226,6 +227,7 @@ namespace Sh.UnityUI.Screens.MainScreenComponents
 
             if (_currentProvider == null)
             {
+                _wasRunning = false;
                 gameObject.SetActive(false);
                 return;
             }
