@@ -223,6 +223,7 @@ namespace Sh.UnityUI
         public void ShowUnits(int count)
         {
             _workerIcon.gameObject.SetActive(true);
+            _countLabel.gameObject.SetActive(true);
             _countLabel.text = StringUtils.FormatInt(count);
         }
     }
