@@ -593,9 +593,8 @@ namespace Sh.ServerInteraction {
     private static readonly ClanGiftEvent defaultInstance;
 
     static ClanGiftEvent() {
-      // The trailing false is not null, so the default instance reports HasTaken true with Taken
-      // false.
-      defaultInstance = new ClanGiftEvent(0, 0, 0, 0, false);
+      // The trailing null leaves HasTaken false in the default instance, with Taken false.
+      defaultInstance = new ClanGiftEvent(0, 0, 0, 0, null);
       object.ReferenceEquals(ClanEvents.Descriptor, null);
     }
 
