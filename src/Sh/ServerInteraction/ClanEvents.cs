@@ -413,11 +413,11 @@ namespace Sh.ServerInteraction {
     
     /// <summary>
     /// defaultInstance must be assigned before ClanEvents is touched, because ClanEvents' static
-    /// constructor reads BaseClanEvent.DefaultInstance. The default passes INVALID explicitly, so
-    /// its type is marked present.
+    /// constructor reads BaseClanEvent.DefaultInstance. The default passes null for the type, so
+    /// its type is absent and reads INVALID.
     /// </summary>
     static BaseClanEvent() {
-      defaultInstance = new BaseClanEvent(0L, 0, Types.Type.INVALID);
+      defaultInstance = new BaseClanEvent(0L, 0, null);
       object.ReferenceEquals(global::Sh.ServerInteraction.ClanEvents.Descriptor, null);
     }
 
