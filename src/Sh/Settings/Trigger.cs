@@ -166,10 +166,10 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TriggerBattleEnd : pb::GeneratedMessageLite<TriggerBattleEnd> {
     /// <summary>
-    /// Passing PVE explicitly gives the default instance a true HasTravelPointType, so it writes
-    /// field 2. Passing null for the ids gives it the shared empty collection.
+    /// Passing null for the travel point type leaves HasTravelPointType false, so it does not
+    /// write field 2. Passing null for the ids gives it the shared empty collection.
     /// </summary>
-    private static readonly TriggerBattleEnd defaultInstance = new TriggerBattleEnd(BattleResultType.WIN, TravelPoint.Types.Type.PVE, null);
+    private static readonly TriggerBattleEnd defaultInstance = new TriggerBattleEnd(BattleResultType.WIN, null, null);
 
     private TriggerBattleEnd() {
       travelPointIds_ = pb::ReadOnlyCollectionsCache.Get<int>();
@@ -348,10 +348,10 @@ namespace Sh.Settings {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TriggerConstructionComplete : pb::GeneratedMessageLite<TriggerConstructionComplete> {
     /// <summary>
-    /// Passing 0 instead of null for the id and grade sets both has-flags on the default instance,
-    /// so it writes fields 2 and 3 as zeros.
+    /// Passing null for the id and grade leaves both has-flags false on the default instance, so
+    /// it does not write fields 2 and 3.
     /// </summary>
-    private static readonly TriggerConstructionComplete defaultInstance = new TriggerConstructionComplete(Room.Types.Type.ELEVATOR, 0, 0);
+    private static readonly TriggerConstructionComplete defaultInstance = new TriggerConstructionComplete(Room.Types.Type.ELEVATOR, null, null);
 
     private TriggerConstructionComplete() {}
 
