@@ -181,10 +181,10 @@ namespace Sh.Settings {
     }
 
     /// <summary>
-    /// Unlike the constructor's null case, MANA is passed explicitly here, so the default instance
-    /// reports HasEventResource as true.
+    /// Null is passed for the event resource here, so the default instance reads MANA with
+    /// HasEventResource false.
     /// </summary>
-    private static readonly CommanderPathSettings defaultInstance = new CommanderPathSettings(0, null, null, global::Sh.Settings.ResourceType.MANA, null, null, null, null, null, null, null, null);
+    private static readonly CommanderPathSettings defaultInstance = new CommanderPathSettings(0, null, null, null, null, null, null, null, null, null, null, null);
 
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
       return new CommanderPathSettings(input, extensionRegistry);
