@@ -65,7 +65,7 @@ namespace Sh {
       public static class Types {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public sealed class DefenceTypeState : pb::GeneratedMessageLite<DefenceTypeState> {
-          private static readonly DefenceTypeState defaultInstance = new DefenceTypeState(0, 0, 0, 0);
+          private static readonly DefenceTypeState defaultInstance = new DefenceTypeState(0, 0, 0, null);
           static DefenceTypeState() {
             object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Location.Descriptor, null);
           }
