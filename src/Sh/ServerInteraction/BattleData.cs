@@ -76,9 +76,9 @@ namespace Sh.ServerInteraction {
     #region Static
 
     static PlayerExtendedInfo() {
-      // The flag is passed as false, not null, so even the default instance reports
-      // HasIsPvpParticipant as true. It serializes to 4 bytes: tag 8 and 0, then tag 16 and 0.
-      defaultInstance = new PlayerExtendedInfo(0, false);
+      // The flag is passed as null, so the default instance reports HasIsPvpParticipant as false.
+      // It serializes to 2 bytes: tag 8 and 0.
+      defaultInstance = new PlayerExtendedInfo(0, null);
       // Touches the descriptor of Proto.Location so that type's static setup runs first; the
       // comparison result is discarded.
       object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Location.Descriptor, null);
@@ -421,8 +421,8 @@ namespace Sh.ServerInteraction {
         #region Static
 
         static CharacterWithClan() {
-          // Passing 0 instead of null marks the default instance as having a clan id.
-          defaultInstance = new CharacterWithClan(null, 0);
+          // Passing null leaves the default instance without a clan id.
+          defaultInstance = new CharacterWithClan(null, null);
           object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Location.Descriptor, null);
         }
         #endregion
