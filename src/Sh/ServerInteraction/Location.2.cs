@@ -10,7 +10,7 @@ namespace Sh.ServerInteraction {
   #region Messages
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class Location : pb::GeneratedMessageLite<Location> {
-    private static readonly Location defaultInstance = new Location(null, 0, 0, 0, null, null, null, null, 1, null, null, null, null, null);
+    private static readonly Location defaultInstance = new Location(null, 0, 0, 0, null, null, null, null, null, null, null, null, null, null);
 
     static Location() {
       object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Location.Descriptor, null);
@@ -458,7 +458,7 @@ namespace Sh.ServerInteraction {
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class Character : pb::GeneratedMessageLite<Character> {
-    private static readonly Character defaultInstance = new Character(0, null, 0, 0, 0, null, false, 0);
+    private static readonly Character defaultInstance = new Character(0, null, null, null, null, null, null, null);
 
     static Character() {
       object.ReferenceEquals(global::Sh.ServerInteraction.Proto.Location.Descriptor, null);
