@@ -148,7 +148,7 @@ namespace Start
             {
                 globalMap.zoneColliders = Enumerable.Range(1, 18).Select(zone =>
                 {
-                    var zoneCollider = new GameObject("Collider_" + (zone > 10 ? zone.ToString() : "0" + zone));
+                    var zoneCollider = new GameObject("Collider_" + (zone >= 10 ? zone.ToString() : "0" + zone));
                     zoneCollider.transform.SetParent(globalMap.transform, false);
                     zoneCollider.AddComponent<BoxCollider>();
                     return zoneCollider.AddComponent<Sh.UnityUI.Screens.BattleMap.TravelZoneCollider>();
