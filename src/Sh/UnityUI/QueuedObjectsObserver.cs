@@ -167,6 +167,7 @@ namespace Sh.UnityUI
         {
             if (Main.Instance.Session.Tutorial.IsUnderAnyTutorial() || !Game.IsOurNormalLocation())
             {
+                _wasRunning = false;
                 gameObject.SetActive(false);
                 return;
             }
@@ -175,6 +176,7 @@ namespace Sh.UnityUI
 
             if (_currentProvider == null)
             {
+                _wasRunning = false;
                 gameObject.SetActive(false);
                 return;
             }
@@ -188,7 +190,7 @@ namespace Sh.UnityUI
             _currentProvider.DisplayInBubble(this);
 
             // Icons are refreshed on every call, but the marker is shown and the shake started
-            // only on the first successful refresh.
+            // only on the first successful refresh after the marker was hidden here.
             if (_wasRunning) return;
             _wasRunning = true;
             gameObject.SetActive(true);
