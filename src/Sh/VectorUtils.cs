@@ -20,10 +20,10 @@ namespace Sh
 		/// </summary>
 		public static float DistanceToLine(Vector3 point, Vector3 lineStart, Vector3 lineEnd)
 		{
-			// The cross product's length is the distance times |lineEnd - lineStart|, so it is divided
-			// by that length. With start (0,0,0), end (2,0,0) and point (0,1,0) it returns 1.
-			var length = (lineEnd - lineStart).magnitude;
-			return length < float.Epsilon ? (point - lineStart).magnitude : Vector3.Cross(lineEnd - lineStart, point - lineStart).magnitude / length;
+			// The root of DistanceToLineSquared, which divides by the line's length and falls back to
+			// the distance to lineStart when the ends coincide. With start (0,0,0), end (2,0,0) and
+			// point (0,1,0) it returns 1.
+			return Mathf.Sqrt(DistanceToLineSquared(point, lineStart, lineEnd));
 		}
 
 		/// <summary>
