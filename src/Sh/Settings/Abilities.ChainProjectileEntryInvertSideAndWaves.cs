@@ -164,19 +164,19 @@ namespace Sh.Settings {
     /// bytes, which is 15.
     /// </summary>
     private int CalcSerializedSize() {
-      int num = 0;
-      int dataSize = 0;
-      dataSize = 4 * damageReduction_.Count;
-      num += dataSize;
-      num += 1 * damageReduction_.Count;
-      int dataSize_1 = 0;
-      dataSize_1 = 4 * disableReduction_.Count;
-      num += dataSize_1;
-      num += 1 * disableReduction_.Count;
+      int size = 0;
+      int damageReductionSize = 0;
+      damageReductionSize = 4 * damageReduction_.Count;
+      size += damageReductionSize;
+      size += 1 * damageReduction_.Count;
+      int disableReductionSize = 0;
+      disableReductionSize = 4 * disableReduction_.Count;
+      size += disableReductionSize;
+      size += 1 * disableReduction_.Count;
       if (hasDefaultAttackMultiplier) {
-        num += pb::CodedOutputStream.ComputeFloatSize(3, defaultAttackMultiplier_);
+        size += pb::CodedOutputStream.ComputeFloatSize(3, defaultAttackMultiplier_);
       }
-      return num;
+      return size;
     }
 
     public override int GetHashCode() {
@@ -340,14 +340,14 @@ namespace Sh.Settings {
     }
 
     private int CalcSerializedSize() {
-      int num = 0;
+      int size = 0;
       if (controlDurationGrades_ != null) {
         foreach (global::Sh.Settings.FloatRandom element in controlDurationGrades_) {
-          num += pb::CodedOutputStream.ComputeMessageSize(1, element);
+          size += pb::CodedOutputStream.ComputeMessageSize(1, element);
         }
       }
-      num += pb::CodedOutputStream.ComputeStringSize(2, targetEffectPrefab_);
-      return num;
+      size += pb::CodedOutputStream.ComputeStringSize(2, targetEffectPrefab_);
+      return size;
     }
 
     public override int GetHashCode() {
@@ -469,11 +469,11 @@ namespace Sh.Settings {
     }
 
     private int CalcSerializedSize() {
-      int num = 0;
+      int size = 0;
       if (hasControlDuration) {
-        num += pb::CodedOutputStream.ComputeFloatSize(1, controlDuration_);
+        size += pb::CodedOutputStream.ComputeFloatSize(1, controlDuration_);
       }
-      return num;
+      return size;
     }
 
     public override int GetHashCode() {
@@ -617,17 +617,17 @@ namespace Sh.Settings {
     }
 
     private int CalcSerializedSize() {
-      int num = 0;
-      num += pb::CodedOutputStream.ComputeEnumSize(1, (int) TargetTeam);
+      int size = 0;
+      size += pb::CodedOutputStream.ComputeEnumSize(1, (int) TargetTeam);
       if (rectSize_ != null) {
-        num += pb::CodedOutputStream.ComputeMessageSize(2, rectSize_);
+        size += pb::CodedOutputStream.ComputeMessageSize(2, rectSize_);
       }
       if (waves_ != null) {
         foreach (global::Sh.Settings.SubabilityWavesAbility.Types.WaveParams element in waves_) {
-          num += pb::CodedOutputStream.ComputeMessageSize(3, element);
+          size += pb::CodedOutputStream.ComputeMessageSize(3, element);
         }
       }
-      return num;
+      return size;
     }
 
     public override int GetHashCode() {
@@ -760,12 +760,12 @@ namespace Sh.Settings {
         }
 
         private int CalcSerializedSize() {
-          int num = 0;
-          num += pb::CodedOutputStream.ComputeFloatSize(1, delay_);
+          int size = 0;
+          size += pb::CodedOutputStream.ComputeFloatSize(1, delay_);
           if (offset_ != null) {
-            num += pb::CodedOutputStream.ComputeMessageSize(2, offset_);
+            size += pb::CodedOutputStream.ComputeMessageSize(2, offset_);
           }
-          return num;
+          return size;
         }
 
         public override int GetHashCode() {

@@ -39,24 +39,24 @@ namespace Sh.Settings
         }
 
         public WeightedTags(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {
-            uint num;
+            uint tag;
             // Tag values are (field number << 3) | wire type. 8 is field 1 as a varint (weight)
             // and 18 is field 2 as length-delimited (tags). A tag of 0 can never be valid, so it
             // throws.
-            while (input.ReadTag(out num)) {
-                switch (num) {
+            while (input.ReadTag(out tag)) {
+                switch (tag) {
                     case 0U:
                         throw Google.ProtocolBuffers.InvalidProtocolBufferException.InvalidTag();
                     default:
                         // An end-group tag means this record was read as a nested group, so
                         // reading stops here and the rest of the stream is left to the caller.
-                        if (Google.ProtocolBuffers.WireFormat.IsEndGroupTag(num)) {
+                        if (Google.ProtocolBuffers.WireFormat.IsEndGroupTag(tag)) {
                             input.CheckLastTagZero();
                             return;
                         }
                         // Fields this version does not know are skipped rather than rejected, so
                         // data written with newer fields still reads.
-                        this.ParseUnknownField(input, extensionRegistry, num);
+                        this.ParseUnknownField(input, extensionRegistry, tag);
                         continue;
                     case 8U:
                         input.ReadInt32(out this.weight_);
@@ -64,7 +64,7 @@ namespace Sh.Settings
                     case 18U:
                         // If the tags field shows up more than once, the last run replaces the
                         // earlier one instead of being added to it.
-                        this.tags_ = input.ReadStringArray(num);
+                        this.tags_ = input.ReadStringArray(tag);
                         continue;
                 }
             }
@@ -116,18 +116,18 @@ namespace Sh.Settings
         }
 
         private int CalcSerializedSize() {
-            int num1 = 0;
-            num1 += Google.ProtocolBuffers.CodedOutputStream.ComputeInt32Size(1, this.weight_);
-            var num2 = 0;
+            int size = 0;
+            size += Google.ProtocolBuffers.CodedOutputStream.ComputeInt32Size(1, this.weight_);
+            var dataSize = 0;
             foreach (var element in this.TagsList) {
-                num2 += Google.ProtocolBuffers.CodedOutputStream.ComputeStringSizeNoTag(element);
+                dataSize += Google.ProtocolBuffers.CodedOutputStream.ComputeStringSizeNoTag(element);
             }
-            num1 += num2;
+            size += dataSize;
             // Each tag costs one byte for its tag header. That only holds while the header for
             // field 2 fits in one byte, which it does for field numbers up to 15. Example: tags
             // "a","bc" give (1+1)+(1+2)+2 = 7 bytes, plus the weight size.
-            num1 += this.tags_.Count;
-            return num1;
+            size += this.tags_.Count;
+            return size;
         }
 
         public override int GetHashCode() {
@@ -237,23 +237,23 @@ namespace Sh.Settings
                 }
 
                 public SeasonEventMobTags(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {
-                    uint num;
-                    while (input.ReadTag(out num)) {
-                        switch (num) {
+                    uint tag;
+                    while (input.ReadTag(out tag)) {
+                        switch (tag) {
                             case 0U:
                                 throw Google.ProtocolBuffers.InvalidProtocolBufferException.InvalidTag();
                             default:
-                                if (Google.ProtocolBuffers.WireFormat.IsEndGroupTag(num)) {
+                                if (Google.ProtocolBuffers.WireFormat.IsEndGroupTag(tag)) {
                                     input.CheckLastTagZero();
                                     return;
                                 }
-                                this.ParseUnknownField(input, extensionRegistry, num);
+                                this.ParseUnknownField(input, extensionRegistry, tag);
                                 continue;
                             case 8U:
                                 input.ReadInt32(out this.weight_);
                                 continue;
                             case 18U:
-                                this.tags_ = input.ReadStringArray(num);
+                                this.tags_ = input.ReadStringArray(tag);
                                 continue;
                             case 24U:
                                 // 24 is field 3 as a varint. The flag takes the result of the read
@@ -318,20 +318,20 @@ namespace Sh.Settings
                 }
 
                 private int CalcSerializedSize() {
-                    int num1 = 0;
-                    num1 += Google.ProtocolBuffers.CodedOutputStream.ComputeInt32Size(1, this.weight_);
-                    var num2 = 0;
+                    int size = 0;
+                    size += Google.ProtocolBuffers.CodedOutputStream.ComputeInt32Size(1, this.weight_);
+                    var dataSize = 0;
                     foreach (var element in this.TagsList) {
-                        num2 += Google.ProtocolBuffers.CodedOutputStream.ComputeStringSizeNoTag(element);
+                        dataSize += Google.ProtocolBuffers.CodedOutputStream.ComputeStringSizeNoTag(element);
                     }
 
-                    num1 += num2;
-                    num1 += this.tags_.Count;
+                    size += dataSize;
+                    size += this.tags_.Count;
                     if (this.hasMinRequiredCount) {
-                        num1 += Google.ProtocolBuffers.CodedOutputStream.ComputeInt32Size(3, this.minRequiredCount_);
+                        size += Google.ProtocolBuffers.CodedOutputStream.ComputeInt32Size(3, this.minRequiredCount_);
                     }
 
-                    return num1;
+                    return size;
                 }
 
                 public override int GetHashCode() {
@@ -395,28 +395,28 @@ namespace Sh.Settings
         }
 
         public SeasonEventMobRule(Google.ProtocolBuffers.ICodedInputStream input, Google.ProtocolBuffers.ExtensionRegistry extensionRegistry) {
-            uint num;
-            while (input.ReadTag(out num)) {
-                switch (num) {
+            uint tag;
+            while (input.ReadTag(out tag)) {
+                switch (tag) {
                     case 0U:
                         throw Google.ProtocolBuffers.InvalidProtocolBufferException.InvalidTag();
                     default:
-                        if (Google.ProtocolBuffers.WireFormat.IsEndGroupTag(num)) {
+                        if (Google.ProtocolBuffers.WireFormat.IsEndGroupTag(tag)) {
                             input.CheckLastTagZero();
                             return;
                         }
-                        this.ParseUnknownField(input, extensionRegistry, num);
+                        this.ParseUnknownField(input, extensionRegistry, tag);
                         continue;
                     case 10U:
                         // 10, 18 and 26 are fields 1, 2 and 3 as length-delimited. Each holds one
                         // nested message per repeated entry.
-                        this.troopSizeDiffs_ = input.ReadMessageArray<Sh.Settings.WeightedValue>(num, Sh.Settings.WeightedValue.DefaultInstance, extensionRegistry);
+                        this.troopSizeDiffs_ = input.ReadMessageArray<Sh.Settings.WeightedValue>(tag, Sh.Settings.WeightedValue.DefaultInstance, extensionRegistry);
                         continue;
                     case 18U:
-                        this.mobLevelDiffs_ = input.ReadMessageArray<Sh.Settings.WeightedValue>(num, Sh.Settings.WeightedValue.DefaultInstance, extensionRegistry);
+                        this.mobLevelDiffs_ = input.ReadMessageArray<Sh.Settings.WeightedValue>(tag, Sh.Settings.WeightedValue.DefaultInstance, extensionRegistry);
                         continue;
                     case 26U:
-                        this.mobTags_ = input.ReadMessageArray<Sh.Settings.SeasonEventMobRule.Types.SeasonEventMobTags>(num, Sh.Settings.SeasonEventMobRule.Types.SeasonEventMobTags.DefaultInstance, extensionRegistry);
+                        this.mobTags_ = input.ReadMessageArray<Sh.Settings.SeasonEventMobRule.Types.SeasonEventMobTags>(tag, Sh.Settings.SeasonEventMobRule.Types.SeasonEventMobTags.DefaultInstance, extensionRegistry);
                         continue;
                 }
             }
@@ -492,28 +492,28 @@ namespace Sh.Settings
         }
 
         private int CalcSerializedSize() {
-            var num = 0;
+            var size = 0;
             // ComputeMessageSize counts the tag, the length prefix and the body of each entry. The
             // total adds up entries over all three lists.
             if (this.troopSizeDiffs_ != null) {
                 foreach (var element in this.troopSizeDiffs_) {
-                    num += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(1, element);
+                    size += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(1, element);
                 }
             }
 
             if (this.mobLevelDiffs_ != null) {
                 foreach (var element in this.mobLevelDiffs_) {
-                    num += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(2, element);
+                    size += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(2, element);
                 }
             }
 
             if (this.mobTags_ != null) {
                 foreach (var element in this.mobTags_) {
-                    num += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(3, element);
+                    size += Google.ProtocolBuffers.CodedOutputStream.ComputeMessageSize(3, element);
                 }
             }
 
-            return num;
+            return size;
         }
 
         public override int GetHashCode() {
