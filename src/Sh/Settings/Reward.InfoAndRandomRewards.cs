@@ -248,8 +248,8 @@ namespace Sh.Settings {
       size += pb::CodedOutputStream.ComputeInt32Size(1, place_);
       // Each element costs its own tag plus length prefix, so the size grows with every reward.
       if (rewards_ != null) {
-        foreach(Reward i in rewards_)
-          size += pb::CodedOutputStream.ComputeMessageSize(2, i);
+        foreach(Reward reward in rewards_)
+          size += pb::CodedOutputStream.ComputeMessageSize(2, reward);
       }
       return size;
     }
@@ -550,8 +550,8 @@ namespace Sh.Settings {
     private int CalcSerializedSize() {
       int size = 0;
       if (rewards_ != null) {
-        foreach(RandomRewardInfo i in rewards_)
-          size += pb::CodedOutputStream.ComputeMessageSize(1, i);
+        foreach(RandomRewardInfo reward in rewards_)
+          size += pb::CodedOutputStream.ComputeMessageSize(1, reward);
       }
       // The string sizes are counted unconditionally, which matches the unconditional writes in
       // WriteTo.
