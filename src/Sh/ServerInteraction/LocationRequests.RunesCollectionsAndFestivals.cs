@@ -894,7 +894,7 @@ namespace Sh.ServerInteraction {
     }
     static ChangeClanRoleNameRequest() {
       // The default instance has role NO_ROLE and a null alias.
-      defaultInstance = new ChangeClanRoleNameRequest(global::Sh.ServerInteraction.ClanMemberRole.NO_ROLE, (string) null);
+      defaultInstance = new ChangeClanRoleNameRequest(global::Sh.ServerInteraction.ClanMemberRole.NO_ROLE, null);
       object.ReferenceEquals(global::Sh.ServerInteraction.LocationRequests.Descriptor, null);
     }
     public override pb::IMessageLite Create(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {

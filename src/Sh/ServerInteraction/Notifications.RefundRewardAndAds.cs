@@ -305,7 +305,7 @@ namespace Sh.ServerInteraction {
     /// The default instance holds a null placement string, and WriteTo writes field 1 without
     /// checking it.
     /// </summary>
-    private static readonly TrainTimeReductionNotification defaultInstance = new TrainTimeReductionNotification((string)null);
+    private static readonly TrainTimeReductionNotification defaultInstance = new TrainTimeReductionNotification(null);
     private readonly string adsPlacement_;
     private TrainTimeReductionNotification() { }
     

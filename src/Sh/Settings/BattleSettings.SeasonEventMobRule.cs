@@ -148,7 +148,7 @@ namespace Sh.Settings
 
             // When both records share the same list object, such as the cached empty list, the
             // element-by-element check is skipped.
-            if ((object)this.tags_ != (object)other.tags_) {
+            if (this.tags_ != other.tags_) {
                 if (this.tags_.Count != other.tags_.Count) {
                     return false;
                 }
@@ -166,7 +166,7 @@ namespace Sh.Settings
         }
 
         public override void PrintTo(System.Text.StringBuilder writer) {
-            PrintField("weight", true, (object)this.weight_, writer);
+            PrintField("weight", true, this.weight_, writer);
             PrintField<string>("tags", this.tags_, writer);
         }
     }
@@ -348,7 +348,7 @@ namespace Sh.Settings
                         return false;
                     }
 
-                    if ((object)this.tags_ != (object)other.tags_) {
+                    if (this.tags_ != other.tags_) {
                         if (this.tags_.Count != other.tags_.Count) {
                             return false;
                         }
@@ -370,11 +370,11 @@ namespace Sh.Settings
                 }
 
                 public override void PrintTo(System.Text.StringBuilder writer) {
-                    PrintField("weight", true, (object)this.weight_, writer);
+                    PrintField("weight", true, this.weight_, writer);
                     PrintField<string>("tags", this.tags_, writer);
                     // The flag decides whether minRequiredCount is printed, so an unset count does
                     // not appear as 0.
-                    PrintField("minRequiredCount", this.hasMinRequiredCount, (object)this.minRequiredCount_, writer);
+                    PrintField("minRequiredCount", this.hasMinRequiredCount, this.minRequiredCount_, writer);
                 }
             }
         }
@@ -526,7 +526,7 @@ namespace Sh.Settings
                 return false;
             }
 
-            if ((object)this.troopSizeDiffs_ != (object)other.troopSizeDiffs_) {
+            if (this.troopSizeDiffs_ != other.troopSizeDiffs_) {
                 if (this.troopSizeDiffs_.Count != other.troopSizeDiffs_.Count) {
                     return false;
                 }
@@ -534,31 +534,31 @@ namespace Sh.Settings
                 for (int i = 0; i < this.troopSizeDiffs_.Count; i++) {
                     // Entries are compared with their own Equals, so the result depends on how
                     // WeightedValue and SeasonEventMobTags define it. List order matters.
-                    if (!this.troopSizeDiffs_[i].Equals((object)other.troopSizeDiffs_[i])) {
+                    if (!this.troopSizeDiffs_[i].Equals(other.troopSizeDiffs_[i])) {
                         return false;
                     }
                 }
             }
 
-            if ((object)this.mobLevelDiffs_ != (object)other.mobLevelDiffs_) {
+            if (this.mobLevelDiffs_ != other.mobLevelDiffs_) {
                 if (this.mobLevelDiffs_.Count != other.mobLevelDiffs_.Count) {
                     return false;
                 }
 
                 for (int i = 0; i < this.mobLevelDiffs_.Count; i++) {
-                    if (!this.mobLevelDiffs_[i].Equals((object)other.mobLevelDiffs_[i])) {
+                    if (!this.mobLevelDiffs_[i].Equals(other.mobLevelDiffs_[i])) {
                         return false;
                     }
                 }
             }
 
-            if ((object)this.mobTags_ != (object)other.mobTags_) {
+            if (this.mobTags_ != other.mobTags_) {
                 if (this.mobTags_.Count != other.mobTags_.Count) {
                     return false;
                 }
 
                 for (int i = 0; i < this.mobTags_.Count; i++) {
-                    if (!this.mobTags_[i].Equals((object)other.mobTags_[i])) {
+                    if (!this.mobTags_[i].Equals(other.mobTags_[i])) {
                         return false;
                     }
                 }

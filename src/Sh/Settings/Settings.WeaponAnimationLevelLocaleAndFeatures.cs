@@ -458,7 +458,7 @@ namespace Sh.Settings {
     }
     
     static Locale() {
-      defaultInstance = new Locale(0, (string) null);
+      defaultInstance = new Locale(0, null);
       object.ReferenceEquals(global::Sh.Settings.Proto.Locale.Descriptor, null);
     }
     

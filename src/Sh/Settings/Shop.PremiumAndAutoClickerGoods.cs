@@ -431,7 +431,7 @@ namespace Sh.Settings {
       if (autoClickerId_ != other.autoClickerId_) return false;
       // The same reference, such as both holding the cached empty list, skips the loop. Otherwise
       // lists must match element by element, in order.
-      if ((object)prices_ != (object)other.prices_) {
+      if (prices_ != other.prices_) {
         if(prices_.Count != other.prices_.Count) return false;
         for(int ix=0; ix < prices_.Count; ix++) {
           if(!prices_[ix].Equals(other.prices_[ix])) return false;
