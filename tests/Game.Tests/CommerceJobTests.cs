@@ -140,8 +140,8 @@ namespace Game.Tests
             var questDialog = BootedGame.Dialog<QuestDialog>();
             questDialog.OnSelectChapterQuests();
             var tasks = BootedGame.Field<List<QuestTask>>(questDialog, "_tasks");
-            QuestTask unfinished = tasks.First(task => task.QuestInfo.GetQuest().Id == 302);
-            QuestTask finished = tasks.First(task => task.QuestInfo.GetQuest().Id == 301);
+            QuestTask unfinished = tasks.First(task => task.QuestInfo.GetQuest().Id == GameResources.Commerce.ChestsQuestId);
+            QuestTask finished = tasks.First(task => task.QuestInfo.GetQuest().Id == GameResources.Commerce.RoomsQuestId);
             int level = Game.Instance.Location.LevelManager.CurrentLevel.Level_;
             var before = Resources;
 

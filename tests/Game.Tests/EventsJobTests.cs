@@ -67,8 +67,8 @@ namespace Game.Tests
             {
                 MapClicks.OnZoneClicked(GameResources.PvpZoneId);
                 _game.Step(5);
-                string opponent = Main.Instance.Session.TravelMap.PvP.GetPvpPointByTravelPointId(400).Opponent.Character.Name;
-                Main.Instance.ScreenManager.GetScreen<BattleMapScreen>().OnPointClicked(DataHelper.TravelMap.GetTravelPointById(400));
+                string opponent = Main.Instance.Session.TravelMap.PvP.GetPvpPointByTravelPointId(GameResources.PvpPointIds[0]).Opponent.Character.Name;
+                Main.Instance.ScreenManager.GetScreen<BattleMapScreen>().OnPointClicked(DataHelper.TravelMap.GetTravelPointById(GameResources.PvpPointIds[0]));
                 Assert.True(_game.StepUntil(() => infos.Count > 0, 60));
                 Assert.Equal(opponent, infos[0].PvpPointInfo.CharacterWithClanInfo.Character.Name);
 
@@ -80,8 +80,8 @@ namespace Game.Tests
                 Main.Instance.ScreenManager.GetScreen<ScoutScreen>().HandleGoHome();
                 Assert.True(_game.StepUntil(() => Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 600));
 
-                Main.Instance.Session.TravelMap.ChangePvpOpponent(400);
-                Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvP.GetPvpPointByTravelPointId(400).Opponent.Character.Name != opponent, 60));
+                Main.Instance.Session.TravelMap.ChangePvpOpponent(GameResources.PvpPointIds[0]);
+                Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvP.GetPvpPointByTravelPointId(GameResources.PvpPointIds[0]).Opponent.Character.Name != opponent, 60));
             }
             finally
             {
