@@ -206,7 +206,7 @@ namespace Game.Tests
             BootedGame.Field<ChatCarousel>(BootedGame.Dialog<ChatDialog>(), "_carousel").ScrollTo(gift, true);
             _game.Step(3);
             Object.FindObjectsOfType(typeof(ChatCarouselItemContentClanGift), true).Cast<ChatCarouselItemContentClanGift>()
-                .First(item => BootedGame.Field<object>(item, "ChatMessage") == (object) gift).OnClick();
+                .First(item => BootedGame.Field<object>(item, "ChatMessage") == gift).OnClick();
             Assert.True(_game.StepUntil(() => Gold == gold + 2 * GameResources.DonatePieceSize + GameResources.ClanGiftGold, 100), "the gift's gold comes");
             LeaveClan();
         }
