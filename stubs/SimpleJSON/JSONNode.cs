@@ -146,9 +146,9 @@ namespace SimpleJSON
 		public JSONNode Remove(int aIndex)
 		{
 			if (aIndex < 0 || aIndex >= m_List.Count) return null;
-			JSONNode tmp = m_List[aIndex];
+			JSONNode removed = m_List[aIndex];
 			m_List.RemoveAt(aIndex);
-			return tmp;
+			return removed;
 		}
 
 		public IEnumerator<JSONNode> GetEnumerator() { return m_List.GetEnumerator(); }
@@ -277,17 +277,17 @@ namespace SimpleJSON
 		public override JSONNode this[int aIndex]
 		{
 			get { return new JSONLazyCreator(this); }
-			set { var tmp = new JSONArray(); tmp.Add(value); Set(tmp); }
+			set { var array = new JSONArray(); array.Add(value); Set(array); }
 		}
 
 		public override JSONNode this[string aKey]
 		{
 			get { return new JSONLazyCreator(this, aKey); }
-			set { var tmp = new JSONClass(); tmp.Add(aKey, value); Set(tmp); }
+			set { var obj = new JSONClass(); obj.Add(aKey, value); Set(obj); }
 		}
 
-		public override void Add(JSONNode aItem) { var tmp = new JSONArray(); tmp.Add(aItem); Set(tmp); }
-		public override void Add(string aKey, JSONNode aItem) { var tmp = new JSONClass(); tmp.Add(aKey, aItem); Set(tmp); }
+		public override void Add(JSONNode aItem) { var array = new JSONArray(); array.Add(aItem); Set(array); }
+		public override void Add(string aKey, JSONNode aItem) { var obj = new JSONClass(); obj.Add(aKey, aItem); Set(obj); }
 
 		internal override void WriteTo(StringBuilder sb) { }
 	}
