@@ -46,7 +46,7 @@ namespace GameServer
         /// </summary>
         private readonly Dictionary<int, Dictionary<int, int>> _tutorialSteps = new Dictionary<int, Dictionary<int, int>>();
 
-        static partial void LocationBase(NewLocation location, int now)
+        static partial void LocationBase(CastleState location, int now)
         {
             // The second storage stands right of the first (they stack), the rooms after it one
             // room further right.
@@ -129,7 +129,7 @@ namespace GameServer
 
         partial void AnswerBase(BaseRequest request, int gameId, int now, ref BaseResponse answer)
         {
-            NewLocation castle = Castle(gameId);
+            CastleState castle = Castle(gameId);
             PushConstructed(gameId, castle, now);
             AnswerCare(request, gameId, castle, now, ref answer);
             switch (request.Type)
@@ -321,7 +321,7 @@ namespace GameServer
         /// The castle's room under construction (a bought room or an upgrade), done once its build
         /// time is up (at once for none).
         /// </summary>
-        private void StartConstruction(int gameId, NewLocation castle, RoomEntry room, int now)
+        private void StartConstruction(int gameId, CastleState castle, RoomEntry room, int now)
         {
             if (!Change(castle.Rooms, other => other.Id == room.Id, other => room))
             {
@@ -347,7 +347,7 @@ namespace GameServer
         /// a living room that houses more units brings as many settlers, waiting at the gate
         /// (NEW_UNITS); the throne may bring the hero.
         /// </summary>
-        private void PushConstructed(int gameId, NewLocation castle, int now)
+        private void PushConstructed(int gameId, CastleState castle, int now)
         {
             foreach (RoomEntry done in castle.Rooms.Where(room => room.HasBuildState && DoneAt(room) <= now).ToList())
             {
@@ -385,7 +385,7 @@ namespace GameServer
         /// The editor's layout taken over: each room where the game now has it (rooms stacked into
         /// another are gone, rooms split off one are new) and each room's workers.
         /// </summary>
-        private static void ApplyEditorChanges(NewLocation castle, ApplyEditorChangesRequest changes)
+        private static void ApplyEditorChanges(CastleState castle, ApplyEditorChangesRequest changes)
         {
             List<RoomEntry> rooms = changes.RoomsList.Select(entry =>
             {
@@ -409,7 +409,7 @@ namespace GameServer
         /// stat is under the room's cap and its potential's (a cycle of the room's duration for its
         /// value, from now).
         /// </summary>
-        private static void Work(NewLocation castle, int unitId, int? roomId, int now)
+        private static void Work(CastleState castle, int unitId, int? roomId, int now)
         {
             if (!Change(castle.Units, each => each.Id == unitId, each => Changed(Changed(each, "_accepted", true), "_workingRoomId", roomId)))
             {
@@ -437,7 +437,7 @@ namespace GameServer
         /// The unit's slots without the equipment taken off (the slot of its index, else of its
         /// type), which goes to the castle's storage.
         /// </summary>
-        private static List<UnitEquipmentSlot> Unequipped(NewLocation castle, UnitEntry unit, MoveEquipmentRequest request)
+        private static List<UnitEquipmentSlot> Unequipped(CastleState castle, UnitEntry unit, MoveEquipmentRequest request)
         {
             List<UnitEquipmentSlot> slots = unit.SlotsList.ToList();
             UnitEquipmentSlot slot = slots.FirstOrDefault(each => each.Index == request.UnitSlotIndex)
@@ -460,7 +460,7 @@ namespace GameServer
         /// battle (the game loads the castle anew). Its items are at the levels the settings start
         /// it with, the relics among them in their slots.
         /// </summary>
-        private void HeroComes(int gameId, NewLocation castle)
+        private void HeroComes(int gameId, CastleState castle)
         {
             if (castle.Rooms.Select(SettingsRoom).All(room => room == null || room.Type != Room.Types.Type.THRONE || room.Grade < 2))
             {
@@ -491,7 +491,7 @@ namespace GameServer
         /// UPGRADE_CONSTELLATION_ITEM: the hero's item a level up, for its next level's price (and
         /// a relic's cards for it).
         /// </summary>
-        private static void UpgradeHeroItem(NewLocation castle, int itemId)
+        private static void UpgradeHeroItem(CastleState castle, int itemId)
         {
             Constellation constellation = GameResources.HeroSettings.ConstellationsList.FirstOrDefault(each => each.ItemsList.Any(item => item.Id == itemId));
             if (!castle.Hero.HasHero || constellation == null)
@@ -520,7 +520,7 @@ namespace GameServer
         /// drawn as the kind gives them, not yet accepted into the castle; its id after the
         /// castle's units'.
         /// </summary>
-        private static UnitEntry NewSettler(NewLocation castle)
+        private static UnitEntry NewSettler(CastleState castle)
         {
             int id = castle.Units.Select(unit => unit.Id).DefaultIfEmpty(NewCastleUnits).Max() + 1;
             GeneratedUnit kind = GameResources.UnitKind;
@@ -559,7 +559,7 @@ namespace GameServer
         /// failure; an item or a look disenchanted; a look put on a unit's item or
         /// taken back to the storage.
         /// </summary>
-        private void AnswerCare(BaseRequest request, int gameId, NewLocation castle, int now, ref BaseResponse answer)
+        private void AnswerCare(BaseRequest request, int gameId, CastleState castle, int now, ref BaseResponse answer)
         {
             // An idle castle: the player has done nothing for IdleSeconds (the game's pings, its
             // questions for states and its reports of its happiness, which it sends on its own,
@@ -656,7 +656,7 @@ namespace GameServer
         /// <summary>
         /// The unit's item of that kind in that slot changed as given.
         /// </summary>
-        private static void ChangeSlot(NewLocation castle, int unitId, EquipmentType type, int slotIndex, Func<EquipmentEntry, EquipmentEntry> change)
+        private static void ChangeSlot(CastleState castle, int unitId, EquipmentType type, int slotIndex, Func<EquipmentEntry, EquipmentEntry> change)
         {
             Change(castle.Units, unit => unit.Id == unitId, unit => Changed(unit, "_slots", unit.SlotsList.Select(slot =>
             {
@@ -672,7 +672,7 @@ namespace GameServer
         /// of unit weighs them) and her potential, each stat the mean of its parents', due in
         /// PregnancySeconds.
         /// </summary>
-        private static UnitEntry.Types.PregnancyState Pregnancy(NewLocation castle, UnitEntry mother, int now)
+        private static UnitEntry.Types.PregnancyState Pregnancy(CastleState castle, UnitEntry mother, int now)
         {
             List<UnitEntry> men = castle.Units.Where(unit => unit.Sex == Sex.MALE && Grown(unit, now)).ToList();
             UnitEntry father = men.FirstOrDefault(man => mother.HasWorkingRoomId && man.HasWorkingRoomId && man.WorkingRoomId == mother.WorkingRoomId) ?? men.FirstOrDefault();
@@ -690,7 +690,7 @@ namespace GameServer
         /// The child a pregnancy brings: accepted into the castle, a child for ChildhoodSeconds,
         /// with its stats (its health full) and the fists; its id after the castle's units'.
         /// </summary>
-        private static UnitEntry NewChild(NewLocation castle, UnitEntry.Types.PregnancyState pregnancy, string name, int now)
+        private static UnitEntry NewChild(CastleState castle, UnitEntry.Types.PregnancyState pregnancy, string name, int now)
         {
             List<UnitStatValue> stats = pregnancy.StatsList.ToList();
             return new UnitEntry(castle.Units.Max(unit => unit.Id) + 1, pregnancy.Sex, true, name, pregnancy.PotentialId, stats,
@@ -722,7 +722,7 @@ namespace GameServer
         /// while, for it a short while (left to fail), and for the dear wish a long while; a wish
         /// brings happiness, a failed one costs it.
         /// </summary>
-        private void NewWishes(int gameId, NewLocation castle, int now)
+        private void NewWishes(int gameId, CastleState castle, int now)
         {
             List<WishEntry> open = WishesOf(gameId);
             open.RemoveAll(wish => wish.StartTime + wish.Duration <= now);
@@ -753,7 +753,7 @@ namespace GameServer
         /// pieces of its rarity's disenchanting and, where it wears a look (its own or its
         /// settings'), the look, as many as were disenchanted.
         /// </summary>
-        private static void Disenchant(NewLocation castle, DisenchantRequest request)
+        private static void Disenchant(CastleState castle, DisenchantRequest request)
         {
             int count = request.HasCount ? request.Count : 1;
             if (!request.HasEquipment && !request.HasEquipmentView)

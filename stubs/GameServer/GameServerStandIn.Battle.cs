@@ -84,7 +84,7 @@ namespace GameServer
         /// <summary>
         /// A new castle's arsenal (no defences yet).
         /// </summary>
-        static partial void LocationBattle(NewLocation location, int now)
+        static partial void LocationBattle(CastleState location, int now)
         {
             location.Rooms.First(room => room.RoomId == GameResources.ArsenalRoomId)
                 .SetExtension(ArsenalRoomEntry.Ext, new ArsenalRoomEntry(new List<ArsenalRoomEntry.Types.DefenceTypeState>()));
@@ -193,7 +193,7 @@ namespace GameServer
         /// stats, their health as healed by now, what they wear), numbered from the given object id (on the
         /// defenders' side: a castle's defenders).
         /// </summary>
-        private static List<BattleObject> Attackers(NewLocation castle, int firstId, Side side = Side.SIDE_ATTACKER)
+        private static List<BattleObject> Attackers(CastleState castle, int firstId, Side side = Side.SIDE_ATTACKER)
         {
             Heal(castle, Now());
             int barracks = castle.Rooms.First(room => SettingsRoom(room).Type == Room.Types.Type.BARRACKS).Id;
@@ -404,7 +404,7 @@ namespace GameServer
         /// <summary>
         /// The castle's units that fought on the player's side with the health they ended with.
         /// </summary>
-        private static void Wounded(NewLocation castle, BattleInitialState battle, ClientBattleResult result, Side side, int now)
+        private static void Wounded(CastleState castle, BattleInitialState battle, ClientBattleResult result, Side side, int now)
         {
             foreach (ClientBattleResult.Types.UnitHealth health in result.UnitsHealthList.Where(each => each.BattleSide == side))
             {
@@ -549,7 +549,7 @@ namespace GameServer
                 return;
             }
             _recoveries.Remove(notificationId);
-            NewLocation castle = Castle(gameId);
+            CastleState castle = Castle(gameId);
             Delta(castle, ResourceType.FOOD, loss.Food);
             foreach (int id in loss.Units)
             {

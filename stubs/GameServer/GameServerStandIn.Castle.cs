@@ -19,7 +19,7 @@ namespace GameServer
         /// of a resource that the castle's storages hold up to what they hold (or what it already
         /// has, when that is more).
         /// </summary>
-        public static void Delta(NewLocation castle, ResourceType type, int value)
+        public static void Delta(CastleState castle, ResourceType type, int value)
         {
             int index = castle.Resources.FindIndex(resource => resource.Type == type);
             int current = index < 0 ? 0 : castle.Resources[index].Value;
@@ -45,7 +45,7 @@ namespace GameServer
         /// <summary>
         /// A price taken from the castle's resources.
         /// </summary>
-        public static void Spend(NewLocation castle, Sh.Settings.Resources price)
+        public static void Spend(CastleState castle, Sh.Settings.Resources price)
         {
             foreach (Sh.Settings.Resources.Types.ResourceValue value in price.ValuesList)
             {
@@ -56,7 +56,7 @@ namespace GameServer
         /// <summary>
         /// Resources into the castle (each gain up to what its storages hold).
         /// </summary>
-        public static void Earn(NewLocation castle, Sh.Settings.Resources resources)
+        public static void Earn(CastleState castle, Sh.Settings.Resources resources)
         {
             foreach (Sh.Settings.Resources.Types.ResourceValue value in resources.ValuesList)
             {
@@ -67,7 +67,7 @@ namespace GameServer
         /// <summary>
         /// Takes the price from the castle's resources; false, taking nothing, when it holds less.
         /// </summary>
-        public static bool Pay(NewLocation castle, Sh.Settings.Resources price)
+        public static bool Pay(CastleState castle, Sh.Settings.Resources price)
         {
             if (price.ValuesList.Any(each => castle.Resources.Where(held => held.Type == each.Type).Sum(held => held.Value) < each.Value))
             {
@@ -80,7 +80,7 @@ namespace GameServer
         /// <summary>
         /// Rewards given to the castle: resources, equipment to the storage, experience.
         /// </summary>
-        public static void Give(NewLocation castle, IEnumerable<Reward> rewards)
+        public static void Give(CastleState castle, IEnumerable<Reward> rewards)
         {
             foreach (Reward reward in rewards)
             {
@@ -127,7 +127,7 @@ namespace GameServer
         /// Items put in the castle's storage: on an equal stored item, else at the index after the
         /// highest.
         /// </summary>
-        public static void Store(NewLocation castle, ItemEntry item, int count)
+        public static void Store(CastleState castle, ItemEntry item, int count)
         {
             int index = castle.StoredItems.FindIndex(stored => stored.Item.ToByteString().Equals(item.ToByteString()));
             if (index >= 0)
@@ -142,7 +142,7 @@ namespace GameServer
         /// Items taken from the castle's storage at that index; the stored item that they were
         /// (null for none).
         /// </summary>
-        public static Sh.ServerInteraction.StoredItem Unstore(NewLocation castle, int index, int count)
+        public static Sh.ServerInteraction.StoredItem Unstore(CastleState castle, int index, int count)
         {
             int at = castle.StoredItems.FindIndex(stored => stored.Index == index);
             if (at < 0)
@@ -190,7 +190,7 @@ namespace GameServer
         /// each interval since their last heal, up to their full health (with what their fighter
         /// level gives).
         /// </summary>
-        public static void Heal(NewLocation castle, int now)
+        public static void Heal(CastleState castle, int now)
         {
             int throne = castle.Rooms.Select(SettingsRoom).Where(room => room != null && room.Type == Room.Types.Type.THRONE).Select(room => room.Grade).DefaultIfEmpty(1).First();
             TimeInterval castleHeal = GameResources.Entries.Value.Lists[Sh.SettingsTags.ThroneRoom].Cast<ThroneRoomRestriction>()

@@ -71,7 +71,7 @@ namespace GameServer
             }
         }
 
-        static partial void LocationCommerce(NewLocation location, int now)
+        static partial void LocationCommerce(CastleState location, int now)
         {
             // Two chests in the storage, to open.
             location.StoredItems.Add(new StoredItem(new ItemEntry(ItemEntry.Types.Type.CHEST_ITEM).SetExtension(ChestEntry.Ext, new ChestEntry(GameResources.Commerce.ChestId)), 300, 2));
@@ -311,7 +311,7 @@ namespace GameServer
             ShopGood good = GameResources.Commerce.AutoClickerShopGood;
             AutoClickerGood clicker = good.GetExtension(AutoClickerGood.Ext);
             AutoClickerPrice contract = clicker.PricesList.FirstOrDefault(price => price.WorkingSeconds == request.WorkingSeconds);
-            NewLocation castle = Castle(gameId);
+            CastleState castle = Castle(gameId);
             if (request.ShopGoodId != good.Id || contract == null || !Pay(castle, contract.Price))
             {
                 return;

@@ -40,7 +40,7 @@ namespace GameServer
 
         private readonly Random _modificationChance = new Random();
 
-        static partial void LocationItems(NewLocation location, int now)
+        static partial void LocationItems(CastleState location, int now)
         {
             // A sword with two damage gem slots and a second sword, three damage gems and an armour
             // gem, two craft pieces, the runes.
@@ -63,7 +63,7 @@ namespace GameServer
 
         partial void AnswerItems(BaseRequest request, int gameId, int now, ref BaseResponse answer)
         {
-            NewLocation castle = Castle(gameId);
+            CastleState castle = Castle(gameId);
             switch (request.Type)
             {
                 case BaseRequest.Types.Type.BUY_ROOM:
@@ -124,7 +124,7 @@ namespace GameServer
         /// A room of the items part bought from the shop (the base part's answer puts it in the
         /// castle, built, for the good's price): its type's empty state.
         /// </summary>
-        private static void BuyItemRoom(NewLocation castle, BuyRoomRequest bought)
+        private static void BuyItemRoom(CastleState castle, BuyRoomRequest bought)
         {
             RoomEntry entry = castle.Rooms.FirstOrDefault(room => room.Id == bought.RoomId);
             switch (entry == null ? null : GameResources.ItemRooms.Where(room => room.Id == entry.RoomId).Select(room => (Room.Types.Type?) room.Type).FirstOrDefault())
@@ -144,7 +144,7 @@ namespace GameServer
         /// <summary>
         /// The castle's room of that id with one extension changed.
         /// </summary>
-        private static void ChangeRoom<T>(NewLocation castle, int roomId, Google.ProtocolBuffers.GeneratedExtensionLite<RoomEntry, T> extension, T value)
+        private static void ChangeRoom<T>(CastleState castle, int roomId, Google.ProtocolBuffers.GeneratedExtensionLite<RoomEntry, T> extension, T value)
         {
             Change(castle.Rooms, room => room.Id == roomId, room => Changed(room, "_id", room.Id).SetExtension(extension, value));
         }
@@ -155,7 +155,7 @@ namespace GameServer
         /// INSERT_GEMSTONE: the gems leave the storage for the item's slots, their insert prices
         /// paid; the item is replaced by one holding them.
         /// </summary>
-        private static void InsertGems(NewLocation castle, InsertGemstoneRequest insert)
+        private static void InsertGems(CastleState castle, InsertGemstoneRequest insert)
         {
             var slots = new List<EquipmentGemstoneSlot>();
             foreach (InsertGemstoneRequest.Types.InsertGemstone gem in insert.InsertGemstonesList)
@@ -176,7 +176,7 @@ namespace GameServer
         /// EXTRACT_GEMSTONE: the gems of those slots go to the storage, their extract prices paid;
         /// the item is replaced by one without them.
         /// </summary>
-        private static void ExtractGems(NewLocation castle, ExtractGemstoneRequest extract)
+        private static void ExtractGems(CastleState castle, ExtractGemstoneRequest extract)
         {
             EquipmentEntry item = ItemsStock.FindEquipment(castle, extract.EquipmentPlacement);
             if (item == null)
@@ -196,7 +196,7 @@ namespace GameServer
         /// ADD_GEMSTONE_EXPERIENCE: the dust and the price paid; the gem gains the dust's
         /// experience, up to its last level's limit.
         /// </summary>
-        private static void AddGemExperience(NewLocation castle, AddGemstoneExperienceRequest add)
+        private static void AddGemExperience(CastleState castle, AddGemstoneExperienceRequest add)
         {
             Spend(castle, add.ExperienceResources);
             Spend(castle, add.AddExperiencePrice);
@@ -210,7 +210,7 @@ namespace GameServer
         /// taken from the storage; by the gem's chance it becomes the next rarity's gem of its kind,
         /// else both stay as they were (the second back in the storage).
         /// </summary>
-        private GemstoneModificationResultResponse ModifyGem(NewLocation castle, GemstoneModificationRequest modification)
+        private GemstoneModificationResultResponse ModifyGem(CastleState castle, GemstoneModificationRequest modification)
         {
             GemstoneEntry first = GemAt(castle, modification.GemstonePlacement);
             ItemEntry second = Unstore(castle, modification.SecondGemstoneStorageIndex, 1)?.Item;
@@ -255,7 +255,7 @@ namespace GameServer
                 : placement.HasStorageItemSlot ? new EquipmentPlacement(placement.StorageItemSlot.StorageSlotIndex, null) : null;
         }
 
-        private static GemstoneEntry GemAt(NewLocation castle, GemstonePlacement placement)
+        private static GemstoneEntry GemAt(CastleState castle, GemstonePlacement placement)
         {
             int slot;
             EquipmentPlacement item = ItemOfGem(placement, out slot);
@@ -273,7 +273,7 @@ namespace GameServer
         /// The gem where it lies replaced by what the change makes of it: a loose gem is taken
         /// from its stack and the new one stored; an item is replaced by one holding the new gem.
         /// </summary>
-        private static void ChangeGem(NewLocation castle, GemstonePlacement placement, Func<GemstoneEntry, GemstoneEntry> change)
+        private static void ChangeGem(CastleState castle, GemstonePlacement placement, Func<GemstoneEntry, GemstoneEntry> change)
         {
             int slot;
             EquipmentPlacement item = ItemOfGem(placement, out slot);
@@ -294,7 +294,7 @@ namespace GameServer
         /// START_CRAFT_PIECE_DIFFUSE: the price paid, the craft pieces taken from the storage; the
         /// gemstone room diffuses them from now into their dust.
         /// </summary>
-        private static void StartDiffuse(NewLocation castle, DiffuseCraftPiecesRequest diffuse, int now)
+        private static void StartDiffuse(CastleState castle, DiffuseCraftPiecesRequest diffuse, int now)
         {
             Spend(castle, diffuse.DiffusePrice);
             var pieces = new List<GemstoneRoomEntry.Types.CraftPieceCount>();
@@ -320,7 +320,7 @@ namespace GameServer
         /// COMPLETE_CRAFT_PIECE_DIFFUSE: the room's dust goes to the castle (the diamonds paid
         /// where the player hurried it), and the room is idle again.
         /// </summary>
-        private static void CompleteDiffuse(NewLocation castle, CompleteCraftPieceDiffuseRequest complete)
+        private static void CompleteDiffuse(CastleState castle, CompleteCraftPieceDiffuseRequest complete)
         {
             RoomEntry room = castle.Rooms.FirstOrDefault(candidate => candidate.Id == complete.GemstoneRoomId);
             GemstoneRoomEntry state = room == null ? null : room.GetExtension(GemstoneRoomEntry.Ext);
@@ -343,7 +343,7 @@ namespace GameServer
         /// abilities that it has a transformation for into others (the result the item keeps for
         /// the group, where it has one already).
         /// </summary>
-        private static EquipmentEntry.Types.ApplyRuneResult InsertRune(NewLocation castle, InsertRuneRequest insert)
+        private static EquipmentEntry.Types.ApplyRuneResult InsertRune(CastleState castle, InsertRuneRequest insert)
         {
             ItemEntry stored = Unstore(castle, insert.RuneStorageIndex, 1)?.Item;
             if (stored == null)
@@ -372,7 +372,7 @@ namespace GameServer
         /// EXTRACT_RUNE: the item's rune goes back to the storage; the item keeps what applying it
         /// gave.
         /// </summary>
-        private static void ExtractRune(NewLocation castle, EquipmentPlacement placement)
+        private static void ExtractRune(CastleState castle, EquipmentPlacement placement)
         {
             EquipmentEntry item = ItemsStock.FindEquipment(castle, placement);
             if (item == null || !item.HasRuneId)
@@ -391,7 +391,7 @@ namespace GameServer
         /// slot's spell back to the ready ones), taken out, two slots switched. The factories' work
         /// done by now is finished first.
         /// </summary>
-        private static void AnswerSpells(NewLocation castle, BaseRequest request, int now)
+        private static void AnswerSpells(CastleState castle, BaseRequest request, int now)
         {
             AdvanceSpells(castle, now);
             StartSpellProductionOrUpgradeRequest start;
@@ -466,7 +466,7 @@ namespace GameServer
         /// The spell factory's state changed: its ready spells (one a spell made), battle slots,
         /// queue and the queue's first spell's portion as the change leaves them.
         /// </summary>
-        private static void ChangeFactory(NewLocation castle, int roomId, FactoryChange change)
+        private static void ChangeFactory(CastleState castle, int roomId, FactoryChange change)
         {
             RoomEntry room = castle.Rooms.FirstOrDefault(candidate => candidate.Id == roomId);
             SpellFactoryRoomEntry factory = room == null ? null : room.GetExtension(SpellFactoryRoomEntry.Ext);
@@ -487,7 +487,7 @@ namespace GameServer
         /// <summary>
         /// The spell's grade: as its upgrade factory in the castle holds it, else the first.
         /// </summary>
-        private static int SpellGrade(NewLocation castle, Spell spell)
+        private static int SpellGrade(CastleState castle, Spell spell)
         {
             RoomEntry room = castle.Rooms.FirstOrDefault(candidate => candidate.RoomId == spell.UpgradeRoomId);
             SpellUpgradeFactoryRoomEntry upgrades = room == null ? null : room.GetExtension(SpellUpgradeFactoryRoomEntry.Ext);
@@ -500,7 +500,7 @@ namespace GameServer
         /// production time from where the one before ended; the upgrade under way done once its
         /// time is up.
         /// </summary>
-        private static void AdvanceSpells(NewLocation castle, int now)
+        private static void AdvanceSpells(CastleState castle, int now)
         {
             foreach (RoomEntry room in castle.Rooms.ToList())
             {
@@ -545,7 +545,7 @@ namespace GameServer
         /// </summary>
         private List<BattleObject> PlayerSpells(int gameId)
         {
-            NewLocation castle = Castle(gameId);
+            CastleState castle = Castle(gameId);
             AdvanceSpells(castle, Now());
             var abilities = new List<BattleObject.Types.ObjectAbility>();
             var spells = new Dictionary<int, int>();
@@ -568,7 +568,7 @@ namespace GameServer
         /// USE_PLAYER_ABILITY_IN_BATTLE: a spell cast from the battle slots is used up (its last slot
         /// emptied).
         /// </summary>
-        private void SpellCast(int gameId, NewLocation castle, UsePlayerAbilityRequest use)
+        private void SpellCast(int gameId, CastleState castle, UsePlayerAbilityRequest use)
         {
             int spellId;
             lock (_battleSpells)
@@ -626,7 +626,7 @@ namespace GameServer
         /// The trophies' grades claimed; a trophy put on an open pedestal (off any other); a
         /// pedestal emptied; a pedestal bought for its price.
         /// </summary>
-        private void AnswerTrophies(NewLocation castle, BaseRequest request, int gameId, int now)
+        private void AnswerTrophies(CastleState castle, BaseRequest request, int gameId, int now)
         {
             TrophyState state = Trophies(gameId, now);
             Dictionary<int, int> pedestals = state.Pedestals;
@@ -687,7 +687,7 @@ namespace GameServer
             /// <summary>
             /// The item at the placement: in the storage, or in the unit's slot of that type.
             /// </summary>
-            public static EquipmentEntry FindEquipment(NewLocation castle, EquipmentPlacement placement)
+            public static EquipmentEntry FindEquipment(CastleState castle, EquipmentPlacement placement)
             {
                 if (placement.HasStorageSlotIndex)
                 {
@@ -703,7 +703,7 @@ namespace GameServer
             /// The item at the placement replaced by what the change makes of it: one of a stored
             /// stack taken and the new one stored, or the unit's slot holding the new one.
             /// </summary>
-            public static void ChangeEquipment(NewLocation castle, EquipmentPlacement placement, Func<EquipmentEntry, EquipmentEntry> change)
+            public static void ChangeEquipment(CastleState castle, EquipmentPlacement placement, Func<EquipmentEntry, EquipmentEntry> change)
             {
                 EquipmentEntry item = FindEquipment(castle, placement);
                 if (item == null)

@@ -341,7 +341,7 @@ namespace GameServer
         /// A player's castle: a new player's as the parts fill it in (the castle's rooms side by
         /// side on the ground row), then as the game's answers change it.
         /// </summary>
-        public class NewLocation
+        public class CastleState
         {
             public readonly List<Sh.Settings.Resources.Types.ResourceValue> Resources = new List<Sh.Settings.Resources.Types.ResourceValue>();
             public int Experience;
@@ -354,12 +354,12 @@ namespace GameServer
             public HeroState Hero = new HeroState(null, null);
         }
 
-        static partial void LocationBase(NewLocation location, int now);
-        static partial void LocationBattle(NewLocation location, int now);
-        static partial void LocationSocial(NewLocation location, int now);
-        static partial void LocationCommerce(NewLocation location, int now);
-        static partial void LocationEvents(NewLocation location, int now);
-        static partial void LocationItems(NewLocation location, int now);
+        static partial void LocationBase(CastleState location, int now);
+        static partial void LocationBattle(CastleState location, int now);
+        static partial void LocationSocial(CastleState location, int now);
+        static partial void LocationCommerce(CastleState location, int now);
+        static partial void LocationEvents(CastleState location, int now);
+        static partial void LocationItems(CastleState location, int now);
 
         /// <summary>
         /// A new castle, built once, for what does not depend on the time: the parts read its units.
@@ -369,18 +369,18 @@ namespace GameServer
         /// <summary>
         /// Each game's castle, as its answers change it.
         /// </summary>
-        private readonly Dictionary<int, NewLocation> _castles = new Dictionary<int, NewLocation>();
+        private readonly Dictionary<int, CastleState> _castles = new Dictionary<int, CastleState>();
 
         /// <summary>
         /// The game's castle, which its answers change (they run one at a time, on the server's
         /// thread) and a reload answers: a new player's castle until the game's first answer
         /// that reads it.
         /// </summary>
-        public NewLocation Castle(int gameId)
+        public CastleState Castle(int gameId)
         {
             lock (_castles)
             {
-                NewLocation castle;
+                CastleState castle;
                 if (!_castles.TryGetValue(gameId, out castle))
                 {
                     castle = CreateCastle(Now());
@@ -390,9 +390,9 @@ namespace GameServer
             }
         }
 
-        private static NewLocation CreateCastle(int now)
+        private static CastleState CreateCastle(int now)
         {
-            var location = new NewLocation();
+            var location = new CastleState();
             for (int i = 0; i < GameResources.Rooms.Length; i++)
             {
                 Sh.Settings.Room room = GameResources.Rooms[i];
@@ -412,7 +412,7 @@ namespace GameServer
             return ToLocation(CreateCastle(now));
         }
 
-        private static Sh.ServerInteraction.Location ToLocation(NewLocation location)
+        private static Sh.ServerInteraction.Location ToLocation(CastleState location)
         {
             var noResources = new Sh.Settings.Resources(new List<Sh.Settings.Resources.Types.ResourceValue>());
             return new Sh.ServerInteraction.Location(new Sh.Settings.Resources(location.Resources.ToList()), 0, location.Experience, location.WorkersCount,
