@@ -237,9 +237,9 @@ namespace BattleEmulation
                     }
                 }
 
-                var trigger1 = new ActivateAbilityTrigger(activateType, null, dependedAbilityType, isSourceFromCurrentHero, targetTypeTeam, null, 
+                var dependedTrigger = new ActivateAbilityTrigger(activateType, null, dependedAbilityType, isSourceFromCurrentHero, targetTypeTeam, null, 
                     isSourceAi, null, null, dependedAbilityTags);
-                _hero.ActivateTriggerAbilities(trigger1, target, source, dependedAbilityData, dependedValue, dependedAbilityTargets, context);
+                _hero.ActivateTriggerAbilities(dependedTrigger, target, source, dependedAbilityData, dependedValue, dependedAbilityTargets, context);
             }
         }
 

@@ -220,11 +220,11 @@ namespace BattleEmulation
 
 				if (_initialObjectsIndex.ContainsKey(objectId))
 				{
-					var obj = _initialObjectsIndex[objectId];
-					var waveNum = obj.WaveNum;
+					var initialObject = _initialObjectsIndex[objectId];
+					var waveNum = initialObject.WaveNum;
 					// Records the most recent wave seen per side so that summons created
 					// afterwards can be tagged with it; turn order therefore matters.
-					_waveNumbers[obj.Side] = waveNum;
+					_waveNumbers[initialObject.Side] = waveNum;
 					unit.WaveNum = waveNum;
 				}
 
@@ -291,24 +291,24 @@ namespace BattleEmulation
 				{
 					var tmpStat = _tmpUnitStats[kvp.Key];
 
-					Sh.ServerInteraction.BattleObject obj = null;
+					Sh.ServerInteraction.BattleObject unitObject = null;
 					if (_summonsProto.ContainsKey(kvp.Key))
 					{
-						obj = _summonsProto[kvp.Key];
+						unitObject = _summonsProto[kvp.Key];
 					}
 					else if (_initialObjectsIndex.ContainsKey(kvp.Key))
 					{
-						obj = _initialObjectsIndex[kvp.Key];
+						unitObject = _initialObjectsIndex[kvp.Key];
 					}
 
 					// Units whose object is in neither index are left out of the summary.
-					if (obj == null)
+					if (unitObject == null)
 					{
 						continue;
 					}
 
-					var ownerId = obj.HasOwnerId
-						? obj.OwnerId
+					var ownerId = unitObject.HasOwnerId
+						? unitObject.OwnerId
 						: tmpStat.Side == Side.SIDE_ATTACKER ? attackerId : defenderId;
 
 					var squad = squadStats.FirstOrDefault(c => c.OwnerId == ownerId && c.Side == tmpStat.Side);
@@ -322,17 +322,17 @@ namespace BattleEmulation
 						squadStats.Add(squad);
 					}
 					//добавляем юнитов
-					if (obj.HasUnit)
+					if (unitObject.HasUnit)
 					{
-						var powerCalculator = new Sh.Units.Power.BattleObjectPowerCalculator(obj.Unit, _dataProvider);
+						var powerCalculator = new Sh.Units.Power.BattleObjectPowerCalculator(unitObject.Unit, _dataProvider);
 						var strength = powerCalculator.Calculate();
 
 						// Stays 0 for non-UNIT types or when there is no FIGHTER base stat; the
 						// stat value is truncated to an int.
 						var fighter = 0;
-						if (obj.Unit.Type == Sh.ServerInteraction.BattleUnit.Types.Type.UNIT)
+						if (unitObject.Unit.Type == Sh.ServerInteraction.BattleUnit.Types.Type.UNIT)
 						{
-							var fighterStat = obj.Unit.BaseStatsList.FirstOrDefault(s => s.Type == UnitStat.FIGHTER);
+							var fighterStat = unitObject.Unit.BaseStatsList.FirstOrDefault(s => s.Type == UnitStat.FIGHTER);
 							if (fighterStat != null)
 							{
 								fighter = (int)fighterStat.Value;
@@ -340,7 +340,7 @@ namespace BattleEmulation
 						}
 
 						var unitStat = new ClientBattleStatistic.Types.BattleStatisticUnit(
-							obj.Id,
+							unitObject.Id,
 							strength,
 							fighter,
 							tmpStat.DamageDealt[DamageType.PHYSICAL],
@@ -357,12 +357,12 @@ namespace BattleEmulation
 						squad.AddUnit(unitStat);
 					}
 					//добавляем героев
-					else if (obj.HasHero)
+					else if (unitObject.HasHero)
 					{
-						var powerCalculator = new BattleHeroPowerCalculator(obj.Hero.View, _dataProvider.HeroesData);
+						var powerCalculator = new BattleHeroPowerCalculator(unitObject.Hero.View, _dataProvider.HeroesData);
 						var strength = powerCalculator.CalculatePower();
 
-						var heroStat = new ClientBattleStatistic.Types.BattleStatisticHero(obj.Id, strength, tmpStat.WaveNum);
+						var heroStat = new ClientBattleStatistic.Types.BattleStatisticHero(unitObject.Id, strength, tmpStat.WaveNum);
 						squad.AddHero(heroStat);
 					}
 				}

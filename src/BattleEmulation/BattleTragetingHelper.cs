@@ -56,8 +56,8 @@ namespace BattleEmulation
 				BattleTarget result = new BattleTarget(targetSettings, new Vector2(targetSettings.Pos.X, targetSettings.Pos.Y));
 				return result;
 			}
-			BattleUnit battleUnit = null;
-			BattleUnit battleUnit2 = curObject as BattleUnit;
+			BattleUnit target = null;
+			BattleUnit selfUnit = curObject as BattleUnit;
 			List<BattleUnit> list = new List<BattleUnit>();
 			// For other team values, the only candidate is the caster, and only if it is a
 			// BattleUnit. A non-unit caster gets an empty list and a null result.
@@ -69,59 +69,59 @@ namespace BattleEmulation
 			{
 				list = curObject.Teammates(false);
 			}
-			else if (battleUnit2 != null)
+			else if (selfUnit != null)
 			{
-				list.Add(battleUnit2);
+				list.Add(selfUnit);
 			}
 			// This runs after team selection, so with Self false the self-only case ends up empty.
-			if (battleUnit2 != null && !targetSettings.Self)
+			if (selfUnit != null && !targetSettings.Self)
 			{
-				list.Remove(battleUnit2);
+				list.Remove(selfUnit);
 			}
 			bool revive = ability.Type == Ability.Types.Type.REVIVE;
 			// Filtering runs before sorting, so the comparer only orders eligible units.
 			list = GetCorrectedSearchTargets(list, targetSettings, curObject, revive);
 			BattleUnitPrioritySortComparer comparer = new BattleUnitPrioritySortComparer(curObject, targetSettings);
 			list.Sort(comparer);
-			float? num = null;
+			float? maxHealFraction = null;
 			if (heal)
 			{
 				ChangeHealthAbility extension = ability.GetExtension<ChangeHealthAbility>(ChangeHealthAbility.Ext);
 				if (extension.HasMaxHealHealth)
 				{
-					num = new float?(extension.MaxHealHealth);
+					maxHealFraction = new float?(extension.MaxHealHealth);
 				}
 			}
 			using (List<BattleUnit>.Enumerator enumerator = list.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
-					BattleUnit battleUnit3 = enumerator.Current;
+					BattleUnit candidate = enumerator.Current;
 					// The first reachable unit in comparer order wins, so the sort sets the
 					// priority.
-					if (!curObject.CanGetUnit(battleUnit3, distanceRestriction))
+					if (!curObject.CanGetUnit(candidate, distanceRestriction))
 					{
 						continue;
 					}
 					if (heal)
 					{
-						if (!battleUnit3.Initial)
+						if (!candidate.Initial)
 						{
 							continue;
 						}
 						// MaxHealHealth is a fraction of MaxHealth. With 0.5 and MaxHealth 200,
 						// units above 100 health are skipped, and a unit at exactly 100 still
 						// qualifies.
-						if (num != null && battleUnit3.GetCurStat(UnitStat.HEALTH) > battleUnit3.MaxHealth * num.Value)
+						if (maxHealFraction != null && candidate.GetCurStat(UnitStat.HEALTH) > candidate.MaxHealth * maxHealFraction.Value)
 						{
 							continue;
 						}
 					}
-					battleUnit = battleUnit3;
+					target = candidate;
 					break;
 				}
 			}
-			return (battleUnit == null) ? null : new BattleTarget(targetSettings, battleUnit);
+			return (target == null) ? null : new BattleTarget(targetSettings, target);
 		}
 
 		public static List<BattleUnit> GetCorrectedSearchTargets(List<BattleUnit> allTargets, TargetSettings targetSettings, BattleObject curObject, bool revive)

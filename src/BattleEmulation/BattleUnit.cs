@@ -113,37 +113,37 @@ namespace BattleEmulation
 			_antiStats = new Dictionary<UnitStat, UnitStatValue>();
 			foreach (UnitStat unitStat in battleStatTypes)
 			{
-				double num = stats.GetCurrent(unitStat).AsDouble();
+				double statValue = stats.GetCurrent(unitStat).AsDouble();
 				switch (unitStat)
 				{
 				case UnitStat.RADIUS:
-					Radius = num;
+					Radius = statValue;
 					break;
 				case UnitStat.FIGHTER:
 				{
-					IList<UnitStatValue> hiddenStatValues = BattleCalculator.DataProvider.StatData.GetHiddenStatValues(new UnitStatValue(unitStat, (float)num), true);
-					foreach (UnitStatValue unitStatValue in hiddenStatValues)
+					IList<UnitStatValue> antiStatValues = BattleCalculator.DataProvider.StatData.GetHiddenStatValues(new UnitStatValue(unitStat, (float)statValue), true);
+					foreach (UnitStatValue antiStatValue in antiStatValues)
 					{
-						this._antiStats[unitStatValue.Type] = unitStatValue;
+						this._antiStats[antiStatValue.Type] = antiStatValue;
 					}
-					IList<UnitStatValue> hiddenStatValues2 = BattleCalculator.DataProvider.StatData.GetHiddenStatValues(new UnitStatValue(unitStat, (float)num), false);
-					foreach (UnitStatValue unitStatValue2 in hiddenStatValues2)
+					IList<UnitStatValue> hiddenStatValues = BattleCalculator.DataProvider.StatData.GetHiddenStatValues(new UnitStatValue(unitStat, (float)statValue), false);
+					foreach (UnitStatValue hiddenValue in hiddenStatValues)
 					{
-						this.SetHiddenStat(unitStatValue2.Type, (double)unitStatValue2.Value);
+						this.SetHiddenStat(hiddenValue.Type, (double)hiddenValue.Value);
 					}
 					break;
 				}
 				case UnitStat.HEALTH:
 					// Health starts at 1 or more so the unit does not begin dead.
-					if (num < 1.0)
+					if (statValue < 1.0)
 					{
-						num = 1.0;
+						statValue = 1.0;
 					}
 					break;
 				}
 				// Every listed stat, RADIUS and FIGHTER included, is also stored as a current
 				// stat.
-				SetCurStat(unitStat, num);
+				SetCurStat(unitStat, statValue);
 			}
 			_movementController.Clear();
 			if (AttackAbility != null)
@@ -196,8 +196,8 @@ namespace BattleEmulation
 
 		public override bool ProcessToAttackTarget(bool forceUpdatePos)
 		{
-			bool flag = !AbilityInProgress() && IsAlive() && !IsDisabled() && !IsTeleport();
-			if (flag)
+			bool canAct = !AbilityInProgress() && IsAlive() && !IsDisabled() && !IsTeleport();
+			if (canAct)
 			{
 				TryUpdateAttackTarget();
 				if (CanMove)
@@ -229,7 +229,7 @@ namespace BattleEmulation
 			{
 				return null;
 			}
-			double num = 0.0;
+			double extraDuration = 0.0;
 			if (abilityData.Ability.Type == Ability.Types.Type.REVIVE)
 			{
 				// Reviving clears a pending death before CompleteDeath can finish it.
@@ -238,13 +238,13 @@ namespace BattleEmulation
 			else if (abilityData.Ability.Type == Ability.Types.Type.DISABLE)
 			{
 				BattleUnit battleUnit = source as BattleUnit;
-				double num2 = (battleUnit != null) ? BattleHelper.GetCalculatedMagicBonus(abilityData.Ability, battleUnit.GetCurStat(UnitStat.MAGIC), 1) : 0.0;
+				double magicBonus = (battleUnit != null) ? BattleHelper.GetCalculatedMagicBonus(abilityData.Ability, battleUnit.GetCurStat(UnitStat.MAGIC), 1) : 0.0;
 				// Disable time grows by the caster's magic bonus minus the context reduction:
 				// bonus 1.5 and reduction 0.5 add 1.0. The sum may be negative.
-				num = num2 - context.DisableReduction;
+				extraDuration = magicBonus - context.DisableReduction;
 			}
-			double num3 = BattleTime + abilityData.Helper.GetDuration() + num;
-			BattleEffectAbility battleEffectAbility = new BattleEffectAbility(source, abilityData, dependedAbilityData, dependedValue, targets, num3, context);
+			double endTime = BattleTime + abilityData.Helper.GetDuration() + extraDuration;
+			BattleEffectAbility battleEffectAbility = new BattleEffectAbility(source, abilityData, dependedAbilityData, dependedValue, targets, endTime, context);
 			if (ProcessEffectAbility(battleEffectAbility))
 			{
 				// Queued rather than added, so _effectAbilities is not changed while
@@ -412,18 +412,18 @@ namespace BattleEmulation
 		/// </summary>
 		public int GetScaledToBaseHealth()
 		{
-			int num = (int)Math.Round(GetCurStat(UnitStat.HEALTH));
+			int health = (int)Math.Round(GetCurStat(UnitStat.HEALTH));
 			if (_baseHealth == 0)
 			{
-				return num;
+				return health;
 			}
-			if (num == 0)
+			if (health == 0)
 			{
 				return 0;
 			}
-			double num2 = (double)num / (double)MaxHealth;
-			int num3 = (int)Math.Round((double)_baseHealth * num2);
-			return MathUtils.Clamp(num3, 1, _baseHealth);
+			double healthFraction = (double)health / (double)MaxHealth;
+			int scaledHealth = (int)Math.Round((double)_baseHealth * healthFraction);
+			return MathUtils.Clamp(scaledHealth, 1, _baseHealth);
 		}
 
 		public void SetBaseHealth(int health)
@@ -463,9 +463,9 @@ namespace BattleEmulation
 
 		public double GetFullStat(UnitStat type)
 		{
-			double num = GetCurStat(type);
-			num += GetHiddenStat(type);
-			return num;
+			double fullStat = GetCurStat(type);
+			fullStat += GetHiddenStat(type);
+			return fullStat;
 		}
 
 		public void SetHiddenStat(UnitStat type, double value)
@@ -519,9 +519,9 @@ namespace BattleEmulation
 			// leaves 60 damage and 0 capacity. Relative wins when an entry has both.
 			InvokeForEachEffectAbilityOfType(Ability.Types.Type.SHIELD, delegate(BattleEffectAbility effectAbility)
 			{
-				List<DamageValueModifier> list = new List<DamageValueModifier>();
+				List<DamageValueModifier> reducedModifiers = new List<DamageValueModifier>();
 				ShieldAbilityEntry extension = effectAbility.AbilityData.AbilityEntry.GetExtension<ShieldAbilityEntry>(ShieldAbilityEntry.Ext);
-				int num = extension.AbsorbDamageList.Count;
+				int activeEntryCount = extension.AbsorbDamageList.Count;
 				foreach (DamageValueModifier damageValueModifier in extension.AbsorbDamageList)
 				{
 					ValueModifier damageModifier = new ValueModifier((damageValueModifier.DamageModifier.HasAbsolute) ? new int?(damageValueModifier.DamageModifier.Absolute) : null, (damageValueModifier.DamageModifier.HasRelative) ? new float?(damageValueModifier.DamageModifier.Relative) : null, damageValueModifier.DamageModifier.AbsoluteRandom, (damageValueModifier.DamageModifier.HasDepended) ? new bool?(damageValueModifier.DamageModifier.Depended) : null, damageValueModifier.DamageModifier.RelativeRandom);
@@ -534,9 +534,9 @@ namespace BattleEmulation
 						else if (damageModifier.HasAbsolute)
 						{
 							int absolute = damageModifier.Absolute;
-							int num2 = (damageValue > absolute) ? absolute : damageValue;
-							damageValue -= num2;
-							damageModifier = new ValueModifier(new int?(absolute - num2), damageModifier.HasRelative ? new float?(damageModifier.Relative) : null, damageModifier.AbsoluteRandom, damageModifier.HasDepended ? new bool?(damageModifier.Depended) : null, damageModifier.RelativeRandom);
+							int absorbed = (damageValue > absolute) ? absolute : damageValue;
+							damageValue -= absorbed;
+							damageModifier = new ValueModifier(new int?(absolute - absorbed), damageModifier.HasRelative ? new float?(damageModifier.Relative) : null, damageModifier.AbsoluteRandom, damageModifier.HasDepended ? new bool?(damageModifier.Depended) : null, damageModifier.RelativeRandom);
 						}
 					}
 					// Counts down the entries whose absolute capacity is spent. The shield stops
@@ -544,20 +544,20 @@ namespace BattleEmulation
 					// never stopped here.
 					if (damageModifier.HasAbsolute && damageModifier.Absolute <= 0)
 					{
-						num--;
+						activeEntryCount--;
 					}
-					list.Add(new DamageValueModifier(damageValueModifier.Type, damageModifier));
+					reducedModifiers.Add(new DamageValueModifier(damageValueModifier.Type, damageModifier));
 				}
-				if (num == 0)
+				if (activeEntryCount == 0)
 				{
 					effectAbility.BattleAbility.Stop();
 				}
 				// The entry is rebuilt with the reduced capacities and written back onto the
 				// ability data, so the remaining capacity carries over to the next hit.
-				ShieldAbilityEntry value = new ShieldAbilityEntry(list);
-				AbilityEntry value2 = new AbilityEntry(effectAbility.AbilityData.AbilityEntry.AbilityId, effectAbility.AbilityData.AbilityEntry.SubAbilitiesList, effectAbility.AbilityData.AbilityEntry.HasUseChance ? new float?(effectAbility.AbilityData.AbilityEntry.UseChance) : null, effectAbility.AbilityData.AbilityEntry.HasCooldown ? new float?(effectAbility.AbilityData.AbilityEntry.Cooldown) : null);
-				value2.SetExtension<ShieldAbilityEntry>(ShieldAbilityEntry.Ext, value);
-				effectAbility.AbilityData.AbilityEntry = value2;
+				ShieldAbilityEntry reducedShield = new ShieldAbilityEntry(reducedModifiers);
+				AbilityEntry reducedEntry = new AbilityEntry(effectAbility.AbilityData.AbilityEntry.AbilityId, effectAbility.AbilityData.AbilityEntry.SubAbilitiesList, effectAbility.AbilityData.AbilityEntry.HasUseChance ? new float?(effectAbility.AbilityData.AbilityEntry.UseChance) : null, effectAbility.AbilityData.AbilityEntry.HasCooldown ? new float?(effectAbility.AbilityData.AbilityEntry.Cooldown) : null);
+				reducedEntry.SetExtension<ShieldAbilityEntry>(ShieldAbilityEntry.Ext, reducedShield);
+				effectAbility.AbilityData.AbilityEntry = reducedEntry;
 			});
 			return damageValue;
 		}
@@ -575,20 +575,20 @@ namespace BattleEmulation
 		public int Damage(BattleObject source, BattleAbilityData abilityData, DamageEntry damageEntry)
 		{
 			BattleUnit battleUnit = source as BattleUnit;
-			int num = damageEntry.Value;
+			int damageValue = damageEntry.Value;
 			if (!damageEntry.BypassArmor)
 			{
-				num = CorrectDamageByArmor(damageEntry.Type, num, battleUnit);
+				damageValue = CorrectDamageByArmor(damageEntry.Type, damageValue, battleUnit);
 			}
 			WeaponRole role = (battleUnit != null) ? battleUnit.Role : WeaponRole.UNKNOWN_ROLE;
 			// Rounding to 4 places keeps the fraction, so the int cast then truncates it: 12.7
 			// becomes 12.
-			num = (int)Math.Round((double)num * BattleCalculator.BattleModifiers.GetGlobalDamageMultiplier(damageEntry.Type, source.Side, role) * BattleCalculator.BattleModifiers.GetConsecutiveWinDebuffMultiplier(Side, false), 4);
+			damageValue = (int)Math.Round((double)damageValue * BattleCalculator.BattleModifiers.GetGlobalDamageMultiplier(damageEntry.Type, source.Side, role) * BattleCalculator.BattleModifiers.GetConsecutiveWinDebuffMultiplier(Side, false), 4);
 			// Any hit that reaches this point deals at least 1 before shields, even when armour or
 			// multipliers brought it to zero.
-			if (num == 0)
+			if (damageValue == 0)
 			{
-				num = 1;
+				damageValue = 1;
 			}
 			ChangeHealthAbility extension = abilityData.Ability.GetExtension<ChangeHealthAbility>(ChangeHealthAbility.Ext);
 			IList<ChangeHealthAbility.Types.Feature> collection;
@@ -603,63 +603,63 @@ namespace BattleEmulation
 			{
 				// Mortal damage equals current health. It skips shields and the receive-damage
 				// triggers.
-				num = (int)Math.Round(GetCurStat(UnitStat.HEALTH));
+				damageValue = (int)Math.Round(GetCurStat(UnitStat.HEALTH));
 			}
-			int num2 = num;
+			int hitValue = damageValue;
 			if (!featuresList.Contains(ChangeHealthAbility.Types.Feature.IGNORE_SHIELD_DAMAGE) && !featuresList.Contains(ChangeHealthAbility.Types.Feature.MORTAL_DAMAGE))
 			{
-				num2 = AbsorbDamage(damageEntry.Type, num);
+				hitValue = AbsorbDamage(damageEntry.Type, damageValue);
 			}
-			int num3 = num - num2;
-			int num4 = (int)Math.Round(GetCurStat(UnitStat.HEALTH));
+			int absorbedValue = damageValue - hitValue;
+			int health = (int)Math.Round(GetCurStat(UnitStat.HEALTH));
 			// Capped at remaining health, so reflection, the log and the triggers see only the
 			// health actually lost.
-			if (num4 < num2)
+			if (health < hitValue)
 			{
-				num2 = num4;
+				hitValue = health;
 			}
 			// Reflection gets the post-shield, capped amount, and only when the entry is marked
 			// reflectable.
-			if (num2 > 0 && damageEntry.CanReflect)
+			if (hitValue > 0 && damageEntry.CanReflect)
 			{
 				InvokeForEachEffectAbilityOfType(Ability.Types.Type.FATAL_BONDS, delegate(BattleEffectAbility effectAbility)
 				{
-					((BattleAbilityFatalBonds)effectAbility.BattleAbility).ApplyDamage(source, damageEntry.Type, num2);
+					((BattleAbilityFatalBonds)effectAbility.BattleAbility).ApplyDamage(source, damageEntry.Type, hitValue);
 				});
 			}
-			num4 -= num2;
-			SetCurStat(UnitStat.HEALTH, (double)num4);
-			Damage damage = new Damage(damageEntry.Type, num2, new bool?(damageEntry.IsCritical));
+			health -= hitValue;
+			SetCurStat(UnitStat.HEALTH, (double)health);
+			Damage damage = new Damage(damageEntry.Type, hitValue, new bool?(damageEntry.IsCritical));
 			BattleCalculator.BattleTurns.ApplyDamageEffect(source.Id, Id, abilityData, AbilityResultAction.Types.Result.HIT, damage);
 			if (damageEntry.IsCharged)
 			{
 				BattleCalculator.BattleTurns.ShowCustomEffectOnTarget(this, CustomEffectType.CHARGED_ATTACK);
 			}
-			if (num3 > 0)
+			if (absorbedValue > 0)
 			{
-				Damage damage2 = new Damage(damageEntry.Type, num3, new bool?(damageEntry.IsCritical));
-				BattleCalculator.BattleTurns.ApplyDamageEffect(source.Id, Id, abilityData, AbilityResultAction.Types.Result.ABSORB, damage2);
+				Damage absorbedDamage = new Damage(damageEntry.Type, absorbedValue, new bool?(damageEntry.IsCritical));
+				BattleCalculator.BattleTurns.ApplyDamageEffect(source.Id, Id, abilityData, AbilityResultAction.Types.Result.ABSORB, absorbedDamage);
 			}
-			if (num2 > 0 && !featuresList.Contains(ChangeHealthAbility.Types.Feature.MORTAL_DAMAGE))
+			if (hitValue > 0 && !featuresList.Contains(ChangeHealthAbility.Types.Feature.MORTAL_DAMAGE))
 			{
-				BattleCalculator.CheckActivateAbilities(ActivateType.RECEIVE_DAMAGE, abilityData, source, this, num2, null, AbilityCastContext.Default);
+				BattleCalculator.CheckActivateAbilities(ActivateType.RECEIVE_DAMAGE, abilityData, source, this, hitValue, null, AbilityCastContext.Default);
 				if (damage.Type == DamageType.PHYSICAL)
 				{
-					BattleCalculator.CheckActivateAbilities(ActivateType.RECEIVE_PHYSICAL_DAMAGE, abilityData, source, this, num2, null, AbilityCastContext.Default);
+					BattleCalculator.CheckActivateAbilities(ActivateType.RECEIVE_PHYSICAL_DAMAGE, abilityData, source, this, hitValue, null, AbilityCastContext.Default);
 				}
 				else if (damage.Type == DamageType.MAGICAL)
 				{
-					BattleCalculator.CheckActivateAbilities(ActivateType.RECEIVE_MAGICAL_DAMAGE, abilityData, source, this, num2, null, AbilityCastContext.Default);
+					BattleCalculator.CheckActivateAbilities(ActivateType.RECEIVE_MAGICAL_DAMAGE, abilityData, source, this, hitValue, null, AbilityCastContext.Default);
 				}
 			}
 			// Health is read again because the triggers above have already run. Death begins only
 			// if health is still zero and the unit is not already dying.
-			num4 = (int)Math.Round(GetCurStat(UnitStat.HEALTH));
-			if (num4 == 0 && IsAlive() && !IsDying())
+			health = (int)Math.Round(GetCurStat(UnitStat.HEALTH));
+			if (health == 0 && IsAlive() && !IsDying())
 			{
 				BeginDeath(source, abilityData);
 			}
-			return num2;
+			return hitValue;
 		}
 
 		/// <summary>
@@ -669,36 +669,36 @@ namespace BattleEmulation
 		/// </summary>
 		private int CorrectDamageByArmor(DamageType damageType, int damageValue, BattleUnit curUnit)
 		{
-			double num = (damageType == DamageType.PHYSICAL) ? GetFullStat(UnitStat.PHYSICAL_ARMOR) : GetFullStat(UnitStat.MAGICAL_ARMOR);
-			int num2 = 0;
-			double num3 = 0.0;
+			double armor = (damageType == DamageType.PHYSICAL) ? GetFullStat(UnitStat.PHYSICAL_ARMOR) : GetFullStat(UnitStat.MAGICAL_ARMOR);
+			int absoluteChange = 0;
+			double relativeChange = 0.0;
 			List<BattleEffectAbility> effectAbilitiesByType = GetEffectAbilitiesByType(Ability.Types.Type.CHANGE_ARMOR);
 			foreach (BattleEffectAbility battleEffectAbility in effectAbilitiesByType)
 			{
 				ChangeArmorAbilityEntry extension = battleEffectAbility.AbilityData.AbilityEntry.GetExtension<ChangeArmorAbilityEntry>(ChangeArmorAbilityEntry.Ext);
 				if (extension.ChangeValue.HasAbsolute)
 				{
-					num2 += extension.ChangeValue.Absolute;
+					absoluteChange += extension.ChangeValue.Absolute;
 				}
 				if (extension.ChangeValue.HasRelative)
 				{
-					num3 += extension.ChangeValue.Relative;
+					relativeChange += extension.ChangeValue.Relative;
 				}
 			}
-			num += num * num3;
-			num += (double)num2;
-			double num4 = 0.0;
+			armor += armor * relativeChange;
+			armor += (double)absoluteChange;
+			double antiArmor = 0.0;
 			if (curUnit != null)
 			{
-				num4 = ((damageType == DamageType.PHYSICAL) ? curUnit.GetAntiStat(UnitStat.PHYSICAL_ARMOR) : curUnit.GetAntiStat(UnitStat.MAGICAL_ARMOR));
+				antiArmor = ((damageType == DamageType.PHYSICAL) ? curUnit.GetAntiStat(UnitStat.PHYSICAL_ARMOR) : curUnit.GetAntiStat(UnitStat.MAGICAL_ARMOR));
 			}
 			int result = damageValue;
 			// Damage scales by the attacker's anti-armour over this armour: 35 over 70 turns 100
 			// into 50. Anti-armour above the armour leaves the damage unchanged.
-			if (num4 < num)
+			if (antiArmor < armor)
 			{
-				double num5 = num4 / num;
-				result = (int)Math.Round((double)damageValue * num5);
+				double damageScale = antiArmor / armor;
+				result = (int)Math.Round((double)damageValue * damageScale);
 			}
 			return result;
 		}
@@ -706,13 +706,13 @@ namespace BattleEmulation
 		public int Heal(BattleObject source, BattleAbilityData abilityData, int healValue)
 		{
 			healValue = (int)Math.Round((double)healValue * BattleCalculator.BattleModifiers.GetConsecutiveWinDebuffMultiplier(Side, true) * BattleCalculator.BattleModifiers.GetHealMultiplier(Side, Role));
-			int num = (int)Math.Round(GetCurStat(UnitStat.HEALTH));
-			if (num + healValue > MaxHealth)
+			int health = (int)Math.Round(GetCurStat(UnitStat.HEALTH));
+			if (health + healValue > MaxHealth)
 			{
-				healValue = MaxHealth - num;
+				healValue = MaxHealth - health;
 			}
-			num += healValue;
-			SetCurStat(UnitStat.HEALTH, (double)num);
+			health += healValue;
+			SetCurStat(UnitStat.HEALTH, (double)health);
 			BattleCalculator.BattleTurns.ApplyHealEffect(source.Id, Id, abilityData, healValue);
 			if (healValue > 0)
 			{
@@ -761,9 +761,9 @@ namespace BattleEmulation
 					BattleTarget battleTarget = BattleTargetingHelper.FindTarget(BattleCalculator, this, null, null, AttackAbility.Ability, AttackAbility.AbilityEntry, double.PositiveInfinity, false);
 					if (battleTarget != null && battleTarget != AttackTarget)
 					{
-						double magnitude = (AttackTarget.TargetObject.CurPos - CurPos).magnitude;
-						double magnitude2 = (battleTarget.TargetObject.CurPos - CurPos).magnitude;
-						if (magnitude2 < magnitude)
+						double currentTargetDistance = (AttackTarget.TargetObject.CurPos - CurPos).magnitude;
+						double newTargetDistance = (battleTarget.TargetObject.CurPos - CurPos).magnitude;
+						if (newTargetDistance < currentTargetDistance)
 						{
 							SetNewAttackTarget(battleTarget);
 							if (AttackTarget != null)
@@ -796,12 +796,12 @@ namespace BattleEmulation
 
 		protected override bool ApplyAbilityEffectOnTarget(BattleObject targetObject, BattleAbilityData abilityData, BattleAbilityData dependedAbilityData, int dependedValue, List<int> targets, bool isMainTarget, AbilityCastContext context)
 		{
-			bool flag = base.ApplyAbilityEffectOnTarget(targetObject, abilityData, dependedAbilityData, dependedValue, targets, isMainTarget, context);
-			if (flag)
+			bool applied = base.ApplyAbilityEffectOnTarget(targetObject, abilityData, dependedAbilityData, dependedValue, targets, isMainTarget, context);
+			if (applied)
 			{
 				TryApplyResurrector(abilityData, targetObject);
 			}
-			return flag;
+			return applied;
 		}
 
 		/// <summary>
@@ -812,12 +812,12 @@ namespace BattleEmulation
 		/// </summary>
 		protected override bool CheckAttackDodged(BattleUnit targetUnit)
 		{
-			double num = BattleCalculator.SyncedRandom.RangeNormalized();
-			double antiStat = targetUnit.GetAntiStat(UnitStat.DODGE);
-			double num2 = antiStat * (1.0 - targetUnit.GetAntiStat(UnitStat.CRITICAL_CHANCE) / (targetUnit.GetAntiStat(UnitStat.CRITICAL_CHANCE) + targetUnit.GetCurStat(UnitStat.DODGE)));
-			double antiStat2 = GetAntiStat(UnitStat.DODGE);
-			double num3 = 1.0 - antiStat2 / (targetUnit.GetHiddenStat(UnitStat.DODGE) + num2);
-			return num3 > 0.0 && num <= num3;
+			double roll = BattleCalculator.SyncedRandom.RangeNormalized();
+			double targetAntiDodge = targetUnit.GetAntiStat(UnitStat.DODGE);
+			double adjustedAntiDodge = targetAntiDodge * (1.0 - targetUnit.GetAntiStat(UnitStat.CRITICAL_CHANCE) / (targetUnit.GetAntiStat(UnitStat.CRITICAL_CHANCE) + targetUnit.GetCurStat(UnitStat.DODGE)));
+			double attackerAntiDodge = GetAntiStat(UnitStat.DODGE);
+			double dodgeChance = 1.0 - attackerAntiDodge / (targetUnit.GetHiddenStat(UnitStat.DODGE) + adjustedAntiDodge);
+			return dodgeChance > 0.0 && roll <= dodgeChance;
 		}
 
 		protected override bool CheckAttackMissed(IList<BattleEffectAbility> sourceEffects)
@@ -834,8 +834,8 @@ namespace BattleEmulation
 						continue;
 					}
 					BlindnessAbilityEntry extension = blindnessEffect.AbilityData.AbilityEntry.GetExtension<BlindnessAbilityEntry>(BlindnessAbilityEntry.Ext);
-					double num = BattleCalculator.SyncedRandom.RangeNormalized();
-					if (num < (double)extension.MissChance)
+					double roll = BattleCalculator.SyncedRandom.RangeNormalized();
+					if (roll < (double)extension.MissChance)
 					{
 						return true;
 					}
@@ -848,50 +848,50 @@ namespace BattleEmulation
 		{
 			// The crit roll is always drawn first, before the damage rolls. Crit chance is 1 −
 			// target anti-crit / own full crit: 20 against 5 gives 0.75.
-			double num = BattleCalculator.SyncedRandom.RangeNormalized();
+			double roll = BattleCalculator.SyncedRandom.RangeNormalized();
 			double fullStat = GetFullStat(UnitStat.CRITICAL_CHANCE);
 			double antiStat = targetUnit.GetAntiStat(UnitStat.CRITICAL_CHANCE);
-			double num2 = 1.0 - antiStat / fullStat;
-			crit = (num2 > 0.0 && num <= num2);
-			int num3 = BattleCalculator.SyncedRandom.Range(variableDamage.ValueRange.Min, variableDamage.ValueRange.Max);
-			int num4 = 0;
+			double critChance = 1.0 - antiStat / fullStat;
+			crit = (critChance > 0.0 && roll <= critChance);
+			int damage = BattleCalculator.SyncedRandom.Range(variableDamage.ValueRange.Min, variableDamage.ValueRange.Max);
+			int modifiersDamage = 0;
 			// Every own damage modifier of the same damage type adds its own random roll to the
 			// base roll.
-			foreach (VariableDamage variableDamage2 in _damageModifiers)
+			foreach (VariableDamage damageModifier in _damageModifiers)
 			{
-				if (variableDamage2.Type == variableDamage.Type)
+				if (damageModifier.Type == variableDamage.Type)
 				{
-					num4 += BattleCalculator.SyncedRandom.Range(variableDamage2.ValueRange.Min, variableDamage2.ValueRange.Max);
+					modifiersDamage += BattleCalculator.SyncedRandom.Range(damageModifier.ValueRange.Min, damageModifier.ValueRange.Max);
 				}
 			}
-			num3 += num4;
-			num3 = ApplyAttackDamageChanges(num3, sourceEffects);
+			damage += modifiersDamage;
+			damage = ApplyAttackDamageChanges(damage, sourceEffects);
 			if (crit)
 			{
-				DefaultAttackAbility extension = AttackAbility.Ability.GetExtension<DefaultAttackAbility>(DefaultAttackAbility.Ext);
-				DefaultAttackAbilityEntry extension2 = AttackAbility.AbilityEntry.GetExtension<DefaultAttackAbilityEntry>(DefaultAttackAbilityEntry.Ext);
-				double defaultAttackAbilityCriticalMultiplier = BattleCalculator.DataProvider.AbilityData.GetDefaultAttackAbilityCriticalMultiplier(extension, extension2);
+				DefaultAttackAbility attackExtension = AttackAbility.Ability.GetExtension<DefaultAttackAbility>(DefaultAttackAbility.Ext);
+				DefaultAttackAbilityEntry attackEntryExtension = AttackAbility.AbilityEntry.GetExtension<DefaultAttackAbilityEntry>(DefaultAttackAbilityEntry.Ext);
+				double defaultAttackAbilityCriticalMultiplier = BattleCalculator.DataProvider.AbilityData.GetDefaultAttackAbilityCriticalMultiplier(attackExtension, attackEntryExtension);
 				double buffCritMultiplierBonus = 0.0;
 				InvokeForEachEffectAbilityOfType(Ability.Types.Type.BUFF, delegate(BattleEffectAbility e)
 				{
-					BuffAbilityEntry extension3 = e.AbilityData.AbilityEntry.GetExtension<BuffAbilityEntry>(BuffAbilityEntry.Ext);
-					if (extension3.HasCritMultiplierBonus)
+					BuffAbilityEntry buffEntry = e.AbilityData.AbilityEntry.GetExtension<BuffAbilityEntry>(BuffAbilityEntry.Ext);
+					if (buffEntry.HasCritMultiplierBonus)
 					{
-						buffCritMultiplierBonus += extension3.CritMultiplierBonus;
+						buffCritMultiplierBonus += buffEntry.CritMultiplierBonus;
 					}
 				});
 				// Crit multiplier and buff crit bonuses add before multiplying: 1.5 plus 0.25
 				// turns 100 into 175.
-				num3 = (int)Math.Round((double)num3 * (defaultAttackAbilityCriticalMultiplier + buffCritMultiplierBonus));
+				damage = (int)Math.Round((double)damage * (defaultAttackAbilityCriticalMultiplier + buffCritMultiplierBonus));
 			}
-			num3 = ApplyBuffDamageBonus(num3, targetUnit, sourceEffects, out charged);
+			damage = ApplyBuffDamageBonus(damage, targetUnit, sourceEffects, out charged);
 			if (variableDamage.Type == DamageType.MAGICAL)
 			{
-				num3 += BattleHelper.GetCalculatedMagicBonus(abilityData.Ability, GetCurStat(UnitStat.MAGIC));
+				damage += BattleHelper.GetCalculatedMagicBonus(abilityData.Ability, GetCurStat(UnitStat.MAGIC));
 			}
 			// The result never goes below zero. Damage later raises a zero hit to 1.
-			num3 = ((num3 >= 0) ? num3 : 0);
-			return num3;
+			damage = ((damage >= 0) ? damage : 0);
+			return damage;
 		}
 
 		/// <summary>
@@ -901,10 +901,10 @@ namespace BattleEmulation
 		/// </summary>
 		private int ApplyBuffDamageBonus(int curDamage, BattleUnit targetUnit, IEnumerable<BattleEffectAbility> sourceEffects, out bool charged)
 		{
-			double num = 1.0;
-			double num2 = 0.0;
-			double num3 = 0.0;
-			double num4 = 0.0;
+			double damageMultiplier = 1.0;
+			double magicBonus = 0.0;
+			double absoluteBonus = 0.0;
+			double healthDependedBonus = 0.0;
 			charged = false;
 			foreach (BattleEffectAbility battleEffectAbility in sourceEffects)
 			{
@@ -921,23 +921,23 @@ namespace BattleEmulation
 					{
 						if (extension.DamageModifier.HasRelative)
 						{
-							num += (double)extension.DamageModifier.Relative;
+							damageMultiplier += (double)extension.DamageModifier.Relative;
 						}
 						if (extension.DamageModifier.HasAbsolute)
 						{
-							num3 += (double)extension.DamageModifier.Absolute;
+							absoluteBonus += (double)extension.DamageModifier.Absolute;
 						}
 					}
 					else if (extension.HasDamageMultiplier)
 					{
-						num += extension.DamageMultiplier;
+						damageMultiplier += extension.DamageMultiplier;
 					}
 					if (battleEffectAbility.AbilityData.Ability.HasMagicBonusModifier)
 					{
 						BattleUnit battleUnit = battleEffectAbility.Caster as BattleUnit;
 						if (battleUnit != null)
 						{
-							num2 += (double)BattleHelper.GetCalculatedMagicBonus(battleEffectAbility.AbilityData.Ability, battleUnit.GetCurStat(UnitStat.MAGIC));
+							magicBonus += (double)BattleHelper.GetCalculatedMagicBonus(battleEffectAbility.AbilityData.Ability, battleUnit.GetCurStat(UnitStat.MAGIC));
 						}
 					}
 				}
@@ -947,10 +947,10 @@ namespace BattleEmulation
 					ValueModifier max = extension.TargetHealthDependedDamageBonus.Max;
 					// Interpolates between min and max by the target's health fraction: min 10,
 					// max 30 and half health give 20.
-					double num5 = min.HasAbsolute ? ((double)min.Absolute) : (min.Relative * (double)curDamage);
-					double num6 = max.HasAbsolute ? ((double)max.Absolute) : (max.Relative * (double)curDamage);
-					double num7 = targetUnit.GetCurStat(UnitStat.HEALTH) / (double)targetUnit.MaxHealth;
-					num4 += num5 + (num6 - num5) * num7;
+					double minBonus = min.HasAbsolute ? ((double)min.Absolute) : (min.Relative * (double)curDamage);
+					double maxBonus = max.HasAbsolute ? ((double)max.Absolute) : (max.Relative * (double)curDamage);
+					double healthFraction = targetUnit.GetCurStat(UnitStat.HEALTH) / (double)targetUnit.MaxHealth;
+					healthDependedBonus += minBonus + (maxBonus - minBonus) * healthFraction;
 				}
 				if (battleEffectAbility.AbilityData.Ability.GetExtension<BuffAbility>(BuffAbility.Ext).ChargeAttack)
 				{
@@ -960,12 +960,12 @@ namespace BattleEmulation
 			double huntersMarkBonus = 0.0;
 			targetUnit.InvokeForEachEffectAbilityOfType(Ability.Types.Type.BUFF, delegate(BattleEffectAbility effectAbility)
 			{
-				BuffAbilityEntry extension2 = effectAbility.AbilityData.AbilityEntry.GetExtension<BuffAbilityEntry>(BuffAbilityEntry.Ext);
-				if (extension2.HasHuntersMark)
+				BuffAbilityEntry markEntry = effectAbility.AbilityData.AbilityEntry.GetExtension<BuffAbilityEntry>(BuffAbilityEntry.Ext);
+				if (markEntry.HasHuntersMark)
 				{
 					// A mark placed by this unit uses the Source value, and one placed by anyone
 					// else uses Others. Absolute takes precedence over relative.
-					ValueModifier valueModifier = (this == effectAbility.Caster) ? extension2.HuntersMark.Source : extension2.HuntersMark.Others;
+					ValueModifier valueModifier = (this == effectAbility.Caster) ? markEntry.HuntersMark.Source : markEntry.HuntersMark.Others;
 					if (valueModifier.HasAbsolute)
 					{
 						huntersMarkBonus += (double)valueModifier.Absolute;
@@ -977,7 +977,7 @@ namespace BattleEmulation
 					}
 				}
 			});
-			return (int)Math.Round((double)curDamage * num + num3 + num2 + huntersMarkBonus + num4, 4);
+			return (int)Math.Round((double)curDamage * damageMultiplier + absoluteBonus + magicBonus + huntersMarkBonus + healthDependedBonus, 4);
 		}
 
 		private int ApplyAttackDamageChanges(int damage, IList<BattleEffectAbility> sourceEffects)
@@ -1069,11 +1069,11 @@ namespace BattleEmulation
 
 		private void SetNewAttackTarget(BattleTarget attackTarget)
 		{
-			BattleObject battleObject = (AttackTarget != null) ? AttackTarget.TargetObject : null;
-			BattleObject battleObject2 = (attackTarget != null) ? attackTarget.TargetObject : null;
+			BattleObject oldTargetObject = (AttackTarget != null) ? AttackTarget.TargetObject : null;
+			BattleObject newTargetObject = (attackTarget != null) ? attackTarget.TargetObject : null;
 			// Changing to a different object stops buffs that reset on target change. Re-setting
 			// the same object does not.
-			if (battleObject2 != battleObject)
+			if (newTargetObject != oldTargetObject)
 			{
 				InvokeForEachEffectAbilityOfType(Ability.Types.Type.BUFF, delegate(BattleEffectAbility abil)
 				{

@@ -13,29 +13,29 @@ namespace BattleEmulation
     {
         internal InitialObjectsCollection(IList<Sh.ServerInteraction.BattleObject> objects)
         {
-            foreach (var obj in objects)
+            foreach (var initialObject in objects)
             {
                 // The object with id 0 carries the player's abilities. It is never placed in a
                 // wave.
-                if (obj.Id == 0)
+                if (initialObject.Id == 0)
                 {
-                    _playerObjectData = new PlayerObjectData(obj.AbilitiesList, obj.AbilitiesDropSettingsList);
+                    _playerObjectData = new PlayerObjectData(initialObject.AbilitiesList, initialObject.AbilitiesDropSettingsList);
                     continue;
                 }
 
-                Side side = obj.Side;
-                int num = obj.WaveNum;
+                Side side = initialObject.Side;
+                int waveNum = initialObject.WaveNum;
 
-                if (!_waves[side].ContainsKey(num))
+                if (!_waves[side].ContainsKey(waveNum))
                 {
-                    _waves[side].Add(num, new Wave(num));
+                    _waves[side].Add(waveNum, new Wave(waveNum));
                 }
 
-                _waves[side][num].Add(obj);
+                _waves[side][waveNum].Add(initialObject);
 
-                if (num > LastWaveNum)
+                if (waveNum > LastWaveNum)
                 {
-                    LastWaveNum = num;
+                    LastWaveNum = waveNum;
                 }
             }
 

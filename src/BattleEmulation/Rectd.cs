@@ -106,9 +106,9 @@ namespace BattleEmulation
                 // The old xMax is read before m_XMin changes so the right edge stays fixed, e.g.
                 // x=2, width=6, xMin set to 4 gives width 4. A value past xMax leaves a negative
                 // width.
-                double num = this.xMax;
+                double oldXMax = this.xMax;
                 this.m_XMin = value;
-                this.m_Width = num - this.m_XMin;
+                this.m_Width = oldXMax - this.m_XMin;
             }
         }
 
@@ -119,9 +119,9 @@ namespace BattleEmulation
             set
             {
                 // Same as xMin: the top edge stays fixed and the height absorbs the change.
-                double num = this.yMax;
+                double oldYMax = this.yMax;
                 this.m_YMin = value;
-                this.m_Height = num - this.m_YMin;
+                this.m_Height = oldYMax - this.m_YMin;
             }
         }
 
