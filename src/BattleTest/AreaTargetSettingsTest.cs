@@ -45,27 +45,27 @@ namespace BattleTest
                     Finish(false, "7770030 сработала на неподхоядщего юнита");
                 }
                 
-                if (GetAbilityResultOnTarget(7770030, 3, out int damageCast))
+                if (GetAbilityResultOnTarget(7770030, 3, out int damageOnUnit3))
                 {
-                    if (damageCast == _expectedDamage)
+                    if (damageOnUnit3 == _expectedDamage)
                     {
                         _abilityUsedOnUnit3 = true;
                     }
                     else
                     {
-                        Finish(false, string.Format("Абилка отработала на верной цели (3), но урон ожидаемый: {0}, полученный {1}", _expectedDamage, damageCast));
+                        Finish(false, string.Format("Абилка отработала на верной цели (3), но урон ожидаемый: {0}, полученный {1}", _expectedDamage, damageOnUnit3));
                     }
                 }
                 
-                if (GetAbilityResultOnTarget(7770030, 4, out int damageCast2))
+                if (GetAbilityResultOnTarget(7770030, 4, out int damageOnUnit4))
                 {
-                    if (damageCast2 == _expectedDamage)
+                    if (damageOnUnit4 == _expectedDamage)
                     {
                         _abilityUsedOnUnit4 = true;
                     }
                     else
                     {
-                        Finish(false, string.Format("Абилка отработала на верной цели (4), но урон ожидаемый: {0}, полученный {1}", _expectedDamage, damageCast2));
+                        Finish(false, string.Format("Абилка отработала на верной цели (4), но урон ожидаемый: {0}, полученный {1}", _expectedDamage, damageOnUnit4));
                     }
                 }
             }

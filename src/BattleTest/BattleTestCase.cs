@@ -664,8 +664,8 @@ namespace BattleTest
         /// <returns>Was object able to perform the action or not</returns>
         protected bool ObjectPerformsAction(int objectId, BaseAction.Types.Type action)
         {
-            ObjectTurn obj = GetLastTurn();
-            return obj.ObjectId == objectId && obj.Action.Type == action;
+            ObjectTurn lastTurn = GetLastTurn();
+            return lastTurn.ObjectId == objectId && lastTurn.Action.Type == action;
         }
 
         /// <summary>
