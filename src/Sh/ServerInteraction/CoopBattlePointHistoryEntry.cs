@@ -45,10 +45,10 @@ namespace Sh.ServerInteraction {
 
 		public CoopBattlePointHistoryEntry(ICodedInputStream input, ExtensionRegistry extensionRegistry)
 		{
-			uint num;
-			while (input.ReadTag(out num))
+			uint tag;
+			while (input.ReadTag(out tag))
 			{
-				switch (num)
+				switch (tag)
 				{
 				case 0u:
 					throw InvalidProtocolBufferException.InvalidTag();
@@ -65,15 +65,15 @@ namespace Sh.ServerInteraction {
 					input.ReadInt32(out this.battleDuration_);
 					break;
 				case 34u:
-					this.unitChanges_ = input.ReadMessageArray<BattleObjectChange>(num, BattleObjectChange.DefaultInstance, extensionRegistry);
+					this.unitChanges_ = input.ReadMessageArray<BattleObjectChange>(tag, BattleObjectChange.DefaultInstance, extensionRegistry);
 					break;
 				case 42u:
 					this.enemyChange_ = input.ReadMessage<EnemyChange>(EnemyChange.DefaultInstance, extensionRegistry);
 					break;
 				default:
-					if (!WireFormat.IsEndGroupTag(num))
+					if (!WireFormat.IsEndGroupTag(tag))
 					{
-						this.ParseUnknownField(input, extensionRegistry, num);
+						this.ParseUnknownField(input, extensionRegistry, tag);
 						break;
 					}
 					input.CheckLastTagZero();
@@ -200,25 +200,25 @@ namespace Sh.ServerInteraction {
 
 		private int CalcSerializedSize()
 		{
-			int num = 0;
+			int size = 0;
 			// The default instance sizes to 6 bytes, a tag plus a one-byte varint for each of the
 			// three zero fields.
-			num += CodedOutputStream.ComputeInt32Size(1, this.pointId_);
-			num += CodedOutputStream.ComputeInt64Size(2, this.replayId_);
-			num += CodedOutputStream.ComputeInt32Size(3, this.battleDuration_);
+			size += CodedOutputStream.ComputeInt32Size(1, this.pointId_);
+			size += CodedOutputStream.ComputeInt64Size(2, this.replayId_);
+			size += CodedOutputStream.ComputeInt32Size(3, this.battleDuration_);
 			if (this.unitChanges_ != null)
 			{
 				foreach (BattleObjectChange value in this.unitChanges_)
 				{
 					// Each unit change costs a tag byte, a length varint and its body.
-					num += CodedOutputStream.ComputeMessageSize(4, value);
+					size += CodedOutputStream.ComputeMessageSize(4, value);
 				}
 			}
 			if (this.enemyChange_ != null)
 			{
-				num += CodedOutputStream.ComputeMessageSize(5, this.enemyChange_);
+				size += CodedOutputStream.ComputeMessageSize(5, this.enemyChange_);
 			}
-			return num;
+			return size;
 		}
 
 		public override int GetHashCode()

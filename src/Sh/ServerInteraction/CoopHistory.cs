@@ -25,22 +25,22 @@ namespace Sh.ServerInteraction {
 
 		public CoopHistory(ICodedInputStream input, ExtensionRegistry extensionRegistry)
 		{
-			uint num;
-			while (input.ReadTag(out num))
+			uint tag;
+			while (input.ReadTag(out tag))
 			{
-				switch (num)
+				switch (tag)
 				{
 				case 0u:
 					throw InvalidProtocolBufferException.InvalidTag();
 				// Tag 10 is field 1 with wire type 2 (1 << 3 | 2), meaning a length-prefixed
 				// entry.
 				case 10u:
-					this.entries_ = input.ReadMessageArray<CoopHistoryEntry>(num, CoopHistoryEntry.DefaultInstance, extensionRegistry);
+					this.entries_ = input.ReadMessageArray<CoopHistoryEntry>(tag, CoopHistoryEntry.DefaultInstance, extensionRegistry);
 					break;
 				default:
-					if (!WireFormat.IsEndGroupTag(num))
+					if (!WireFormat.IsEndGroupTag(tag))
 					{
-						this.ParseUnknownField(input, extensionRegistry, num);
+						this.ParseUnknownField(input, extensionRegistry, tag);
 						break;
 					}
 					input.CheckLastTagZero();
@@ -120,17 +120,17 @@ namespace Sh.ServerInteraction {
 
 		private int CalcSerializedSize()
 		{
-			int num = 0;
+			int size = 0;
 			if (this.entries_ != null)
 			{
 				foreach (CoopHistoryEntry value in this.entries_)
 				{
 					// Each entry costs a tag byte, a length varint and its body. An all-zero entry
 					// of 6 bytes takes 8.
-					num += CodedOutputStream.ComputeMessageSize(1, value);
+					size += CodedOutputStream.ComputeMessageSize(1, value);
 				}
 			}
-			return num;
+			return size;
 		}
 
 		public override int GetHashCode()

@@ -35,12 +35,12 @@ namespace Sh.ServerInteraction {
 
 		public CoopHistoryEntry(ICodedInputStream input, ExtensionRegistry extensionRegistry) : this()
 		{
-			uint num;
-			while (input.ReadTag(out num))
+			uint tag;
+			while (input.ReadTag(out tag))
 			{
-				if (num != 0u)
+				if (tag != 0u)
 				{
-					switch (num)
+					switch (tag)
 					{
 					// Fields 1 to 3 have no presence flags, and a missing tag leaves the default
 					// value.
@@ -54,9 +54,9 @@ namespace Sh.ServerInteraction {
 						input.ReadInt32(out this.version_);
 						break;
 					default:
-						if (!WireFormat.IsEndGroupTag(num))
+						if (!WireFormat.IsEndGroupTag(tag))
 						{
-							this.ParseUnknownField(input, extensionRegistry, num);
+							this.ParseUnknownField(input, extensionRegistry, tag);
 							break;
 						}
 						input.CheckLastTagZero();
@@ -144,12 +144,12 @@ namespace Sh.ServerInteraction {
 
 		private int CalcSerializedSize()
 		{
-			int num = 0;
+			int size = 0;
 			// The default entry sizes to 6 bytes, two for each zero field, plus any extensions.
-			num += CodedOutputStream.ComputeEnumSize(1, (int)this.Type);
-			num += CodedOutputStream.ComputeInt32Size(2, this.createTime_);
-			num += CodedOutputStream.ComputeInt32Size(3, this.version_);
-			return num + base.ExtensionsSerializedSize;
+			size += CodedOutputStream.ComputeEnumSize(1, (int)this.Type);
+			size += CodedOutputStream.ComputeInt32Size(2, this.createTime_);
+			size += CodedOutputStream.ComputeInt32Size(3, this.version_);
+			return size + base.ExtensionsSerializedSize;
 		}
 
 		public override int GetHashCode()

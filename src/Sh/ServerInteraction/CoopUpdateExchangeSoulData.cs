@@ -47,10 +47,10 @@ namespace Sh.ServerInteraction {
 
 		public CoopUpdateExchangeSoulData(ICodedInputStream input, ExtensionRegistry extensionRegistry)
 		{
-			uint num;
-			while (input.ReadTag(out num))
+			uint tag;
+			while (input.ReadTag(out tag))
 			{
-				switch (num)
+				switch (tag)
 				{
 				// Tag 0 is never valid in the protobuf wire format.
 				case 0u:
@@ -66,9 +66,9 @@ namespace Sh.ServerInteraction {
 				default:
 					// An end-group tag closes this message when it is nested as a group. Any other
 					// tag is kept as an unknown field.
-					if (!WireFormat.IsEndGroupTag(num))
+					if (!WireFormat.IsEndGroupTag(tag))
 					{
-						this.ParseUnknownField(input, extensionRegistry, num);
+						this.ParseUnknownField(input, extensionRegistry, tag);
 						break;
 					}
 					input.CheckLastTagZero();
@@ -165,16 +165,16 @@ namespace Sh.ServerInteraction {
 		/// </summary>
 		private int CalcSerializedSize()
 		{
-			int num = 0;
+			int size = 0;
 			if (this.hasKillUnitId)
 			{
-				num += CodedOutputStream.ComputeInt32Size(1, this.killUnitId_);
+				size += CodedOutputStream.ComputeInt32Size(1, this.killUnitId_);
 			}
 			if (this.hasResurrectedUnitId)
 			{
-				num += CodedOutputStream.ComputeInt32Size(2, this.resurrectedUnitId_);
+				size += CodedOutputStream.ComputeInt32Size(2, this.resurrectedUnitId_);
 			}
-			return num;
+			return size;
 		}
 
 		public override int GetHashCode()

@@ -47,10 +47,10 @@ namespace Sh.ServerInteraction {
 
 		public EtherModifierView(ICodedInputStream input, ExtensionRegistry extensionRegistry)
 		{
-			uint num;
-			while (input.ReadTag(out num))
+			uint tag;
+			while (input.ReadTag(out tag))
 			{
-				switch (num)
+				switch (tag)
 				{
 				// A zero tag is rejected as malformed input.
 				case 0u:
@@ -66,9 +66,9 @@ namespace Sh.ServerInteraction {
 				default:
 					// An end-group tag stops parsing here. Other unrecognised tags are preserved
 					// as unknown fields.
-					if (!WireFormat.IsEndGroupTag(num))
+					if (!WireFormat.IsEndGroupTag(tag))
 					{
-						this.ParseUnknownField(input, extensionRegistry, num);
+						this.ParseUnknownField(input, extensionRegistry, tag);
 						break;
 					}
 					input.CheckLastTagZero();
@@ -164,16 +164,16 @@ namespace Sh.ServerInteraction {
 		/// </summary>
 		private int CalcSerializedSize()
 		{
-			int num = 0;
+			int size = 0;
 			if (this.hasQuantity)
 			{
-				num += CodedOutputStream.ComputeInt32Size(1, this.quantity_);
+				size += CodedOutputStream.ComputeInt32Size(1, this.quantity_);
 			}
 			if (this.hasPercentMultiplier)
 			{
-				num += CodedOutputStream.ComputeInt32Size(2, this.percentMultiplier_);
+				size += CodedOutputStream.ComputeInt32Size(2, this.percentMultiplier_);
 			}
-			return num;
+			return size;
 		}
 
 		public override int GetHashCode()

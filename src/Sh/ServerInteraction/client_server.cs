@@ -124,10 +124,10 @@ namespace Sh.ServerInteraction {
     /// enclosing message will be wrong.
     /// </summary>
     private int CalcSerializedSize() {
-      int num = 0;
-      num += pb::CodedOutputStream.ComputeEnumSize(1, (int) Type);
-      num += ExtensionsSerializedSize;
-      return num;
+      int size = 0;
+      size += pb::CodedOutputStream.ComputeEnumSize(1, (int) Type);
+      size += ExtensionsSerializedSize;
+      return size;
     }
     #endregion
     #region Hash/Equals
@@ -250,12 +250,12 @@ namespace Sh.ServerInteraction {
     }
     
     private int CalcSerializedSize() {
-      int num = 0;
+      int size = 0;
       if (invite_ != null) {
-        num += pb::CodedOutputStream.ComputeMessageSize(1, invite_);
+        size += pb::CodedOutputStream.ComputeMessageSize(1, invite_);
       }
       
-      return num;
+      return size;
     }
     #endregion
     #region Hash/Equals
@@ -370,12 +370,12 @@ namespace Sh.ServerInteraction {
     }
     
     private int CalcSerializedSize() {
-      int num = 0;
+      int size = 0;
       if (coop_ != null) {
-        num += pb::CodedOutputStream.ComputeMessageSize(1, coop_);
+        size += pb::CodedOutputStream.ComputeMessageSize(1, coop_);
       }
       
-      return num;
+      return size;
     }
     #endregion
     #region Hash/Equals
@@ -513,12 +513,12 @@ namespace Sh.ServerInteraction {
     }
     
     private int CalcSerializedSize() {
-      int num = 0;
-      num += pb::CodedOutputStream.ComputeInt32Size(1, startTime_);
-      num += pb::CodedOutputStream.ComputeEnumSize(2, (int) InviteType);
-      num += pb::CodedOutputStream.ComputeEnumSize(3, (int) ParticipationType);
-      num += pb::CodedOutputStream.ComputeInt32Size(4, throneGrade_);
-      return num;
+      int size = 0;
+      size += pb::CodedOutputStream.ComputeInt32Size(1, startTime_);
+      size += pb::CodedOutputStream.ComputeEnumSize(2, (int) InviteType);
+      size += pb::CodedOutputStream.ComputeEnumSize(3, (int) ParticipationType);
+      size += pb::CodedOutputStream.ComputeInt32Size(4, throneGrade_);
+      return size;
     }
     #endregion
     #region Hash/Equals
@@ -715,20 +715,20 @@ namespace Sh.ServerInteraction {
     /// each add 2 × (1 + 1 + 20), which is 44 bytes.
     /// </summary>
     private int CalcSerializedSize() {
-      int num = 0;
+      int size = 0;
       if (map_ != null) {
-        num += pb::CodedOutputStream.ComputeMessageSize(1, map_);
+        size += pb::CodedOutputStream.ComputeMessageSize(1, map_);
       }
       if (participants_ != null) for(int i = 0; i < participants_.Count; i++) {
-        num += pb::CodedOutputStream.ComputeMessageSize(2, participants_[i]);
+        size += pb::CodedOutputStream.ComputeMessageSize(2, participants_[i]);
       }
-      num += pb::CodedOutputStream.ComputeInt32Size(3, leaderId_);
-      num += pb::CodedOutputStream.ComputeInt32Size(4, endTime_);
+      size += pb::CodedOutputStream.ComputeInt32Size(3, leaderId_);
+      size += pb::CodedOutputStream.ComputeInt32Size(4, endTime_);
       if (HasProgressPercent) {
-        num += pb::CodedOutputStream.ComputeInt32Size(5, progressPercent_);
+        size += pb::CodedOutputStream.ComputeInt32Size(5, progressPercent_);
       }
       
-      return num;
+      return size;
     }
     #endregion
     #region Hash/Equals
@@ -936,24 +936,24 @@ namespace Sh.ServerInteraction {
         }
         
         private int CalcSerializedSize() {
-          int num = 0;
+          int size = 0;
           if (characterWithClanInfo_ != null) {
-            num += pb::CodedOutputStream.ComputeMessageSize(1, characterWithClanInfo_);
+            size += pb::CodedOutputStream.ComputeMessageSize(1, characterWithClanInfo_);
           }
           if (units_ != null) for(int i = 0; i < units_.Count; i++) {
-            num += pb::CodedOutputStream.ComputeMessageSize(2, units_[i]);
+            size += pb::CodedOutputStream.ComputeMessageSize(2, units_[i]);
           }
-          num += pb::CodedOutputStream.ComputeInt32Size(3, throne_);
+          size += pb::CodedOutputStream.ComputeInt32Size(3, throne_);
           if (HasIsFinished) {
-            num += pb::CodedOutputStream.ComputeBoolSize(4, isFinished_);
+            size += pb::CodedOutputStream.ComputeBoolSize(4, isFinished_);
           }
           if (hero_ != null) {
-            num += pb::CodedOutputStream.ComputeMessageSize(5, hero_);
+            size += pb::CodedOutputStream.ComputeMessageSize(5, hero_);
           }
           if (HasParticipationType) {
-            num += pb::CodedOutputStream.ComputeEnumSize(6, (int) ParticipationType);
+            size += pb::CodedOutputStream.ComputeEnumSize(6, (int) ParticipationType);
           }
-          return num;
+          return size;
         }
         #endregion
         #region Hash/Equals

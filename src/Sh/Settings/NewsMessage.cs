@@ -92,11 +92,11 @@ namespace Sh.Settings {
     }
 
     private int CalcSerializedSize() {
-      int num = 0;
-      num += global::Google.ProtocolBuffers.CodedOutputStream.ComputeStringSize(1, title_);
-      num += global::Google.ProtocolBuffers.CodedOutputStream.ComputeStringSize(2, description_);
-      num += global::Google.ProtocolBuffers.CodedOutputStream.ComputeStringSize(3, image_);
-      return num;
+      int size = 0;
+      size += global::Google.ProtocolBuffers.CodedOutputStream.ComputeStringSize(1, title_);
+      size += global::Google.ProtocolBuffers.CodedOutputStream.ComputeStringSize(2, description_);
+      size += global::Google.ProtocolBuffers.CodedOutputStream.ComputeStringSize(3, image_);
+      return size;
     }
 
     public override int GetHashCode() {

@@ -85,12 +85,12 @@ namespace Sh.Settings
 
     #region Create ParsedLite
     private int CalcSerializedSize() {
-      int num = 0;
+      int size = 0;
           // Both fields are always counted, even at zero, which matches WriteTo writing them with
           // no presence check.
-          num += pb::CodedOutputStream.ComputeInt32Size(1, pointContentId_);
-          num += pb::CodedOutputStream.ComputeInt32Size(2, weight_);
-      return num;
+          size += pb::CodedOutputStream.ComputeInt32Size(1, pointContentId_);
+          size += pb::CodedOutputStream.ComputeInt32Size(2, weight_);
+      return size;
     }
     #endregion
 

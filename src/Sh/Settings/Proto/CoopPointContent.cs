@@ -191,15 +191,15 @@ namespace Sh.Settings
 
     #region Create ParsedLite
     private int CalcSerializedSize() {
-      int num = 0;
-          num += pb::CodedOutputStream.ComputeInt32Size(1, id_);
-          num += pb::CodedOutputStream.ComputeEnumSize(2, (int) Type);
-          num += pb::CodedOutputStream.ComputeStringSize(3, description_);
-          num += pb::CodedOutputStream.ComputeStringSize(4, title_);
-          num += pb::CodedOutputStream.ComputeStringSize(5, icon_);
+      int size = 0;
+          size += pb::CodedOutputStream.ComputeInt32Size(1, id_);
+          size += pb::CodedOutputStream.ComputeEnumSize(2, (int) Type);
+          size += pb::CodedOutputStream.ComputeStringSize(3, description_);
+          size += pb::CodedOutputStream.ComputeStringSize(4, title_);
+          size += pb::CodedOutputStream.ComputeStringSize(5, icon_);
           // Extension bytes are part of the size, so it matches what WriteTo emits.
-          num += ExtensionsSerializedSize;
-      return num;
+          size += ExtensionsSerializedSize;
+      return size;
     }
     #endregion
 
@@ -331,13 +331,13 @@ namespace Sh.Settings
 
     #region Create ParsedLite
     private int CalcSerializedSize() {
-      int num = 0;
+      int size = 0;
         // Each element costs its own tag, length prefix and body; no size is added when the list
         // is empty.
         if (rewards_.Count > 0)  foreach (global::Sh.Settings.CoopBattlePointContent.Types.RewardPerThroneRoomGrade element in rewards_) {
-            num += pb::CodedOutputStream.ComputeMessageSize(3, element);
+            size += pb::CodedOutputStream.ComputeMessageSize(3, element);
         }
-      return num;
+      return size;
     }
     #endregion
 
@@ -451,10 +451,10 @@ namespace Sh.Settings
 
       #region Create ParsedLite
         private int CalcSerializedSize() {
-          int num = 0;
-              num += pb::CodedOutputStream.ComputeInt32Size(1, chestId_);
-              num += pb::CodedOutputStream.ComputeFloatSize(2, chance_);
-          return num;
+          int size = 0;
+              size += pb::CodedOutputStream.ComputeInt32Size(1, chestId_);
+              size += pb::CodedOutputStream.ComputeFloatSize(2, chance_);
+          return size;
         }
         #endregion
 
@@ -601,19 +601,19 @@ namespace Sh.Settings
 
       #region Create ParsedLite
         private int CalcSerializedSize() {
-          int num = 0;
+          int size = 0;
               // Throne is always counted, even at zero; the list and chests add only when present.
-              num += pb::CodedOutputStream.ComputeInt32Size(1, throne_);
+              size += pb::CodedOutputStream.ComputeInt32Size(1, throne_);
         if (guaranteedRewards_.Count > 0)  foreach (global::Sh.Settings.Reward element in guaranteedRewards_) {
-            num += pb::CodedOutputStream.ComputeMessageSize(2, element);
+            size += pb::CodedOutputStream.ComputeMessageSize(2, element);
         }
               if (additionalChest_ != null) {
-              num += pb::CodedOutputStream.ComputeMessageSize(3, additionalChest_);
+              size += pb::CodedOutputStream.ComputeMessageSize(3, additionalChest_);
               }
               if (chestForTorch_ != null) {
-              num += pb::CodedOutputStream.ComputeMessageSize(4, chestForTorch_);
+              size += pb::CodedOutputStream.ComputeMessageSize(4, chestForTorch_);
               }
-          return num;
+          return size;
         }
         #endregion
 
