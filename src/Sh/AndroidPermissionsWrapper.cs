@@ -20,23 +20,23 @@ namespace Sh
 			AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.my.hustlecastle.Permissions");
 			// These are dialog texts passed by position, so their order in the array must match
 			// the Java method's parameters.
-			string text = "Request permissions";
-			string text2 = "We need to request permission for retrieving account list on your device to make it possible to bind account to your game.";
-			string text3 = "Accept";
-			string text4 = "You have declined permission to read accounts info, you will not able to link and save your game";
-			string text5 = "You completely refuse to give the permissions to read account list. You can reenable this possibility via the settings.";
-			string text6 = "Open";
-			string text7 = "You have declined permission to read accounts info, you will not able to link and save your game";
+			string title = "Request permissions";
+			string explanation = "We need to request permission for retrieving account list on your device to make it possible to bind account to your game.";
+			string acceptLabel = "Accept";
+			string declinedText = "You have declined permission to read accounts info, you will not able to link and save your game";
+			string refusedText = "You completely refuse to give the permissions to read account list. You can reenable this possibility via the settings.";
+			string openLabel = "Open";
+			string declinedAgainText = "You have declined permission to read accounts info, you will not able to link and save your game";
 			androidJavaClass.CallStatic("requestPermission", new object[]
 			{
 				(int)permission,
-				text,
-				text2,
-				text3,
-				text4,
-				text5,
-				text6,
-				text7
+				title,
+				explanation,
+				acceptLabel,
+				declinedText,
+				refusedText,
+				openLabel,
+				declinedAgainText
 			});
 		}
 	}

@@ -235,8 +235,8 @@ namespace Sh
 
         private static string GetDataValueForKey(IDictionary<string, object> dict, string key)
         {
-            object obj;
-            return dict.TryGetValue(key, out obj) ? (string)obj : string.Empty;
+            object value;
+            return dict.TryGetValue(key, out value) ? (string)value : string.Empty;
         }
     }
 }

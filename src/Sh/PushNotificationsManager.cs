@@ -518,10 +518,10 @@ namespace Sh
 			var array = new JSONArray();
 			foreach (var pair in notificationTypeToLastTime)
 			{
-				JSONNode obj = new JSONClass();
-				obj["type"] = new JSONDataInt((int) pair.Key);
-				obj["time"] = new JSONDataInt(pair.Value);
-				array.Add(obj);
+				JSONNode entry = new JSONClass();
+				entry["type"] = new JSONDataInt((int) pair.Key);
+				entry["time"] = new JSONDataInt(pair.Value);
+				array.Add(entry);
 			}
 			JSONNode savedObj = new JSONClass();
 			savedObj["data"] = array;

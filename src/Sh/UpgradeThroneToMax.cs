@@ -173,15 +173,15 @@ namespace Sh {
 				}
 
 				// The room goes to the first position returned.
-				RoomBase room1 = Game.Instance.Location.Rooms.PurchaseNewRoom(item.GetRoom(), positions[0], item);
+				RoomBase purchasedRoom = Game.Instance.Location.Rooms.PurchaseNewRoom(item.GetRoom(), positions[0], item);
 				// The price is deducted by adding its inverse.
 				Game.Instance.Location.OurResources.DeltaResources(shopEntity.GetPrice().Invert());
 				Game.Instance.Location.SetState(MainStateDefault.Instance);
-				RoomGradeHelper roomGradeHelper = new RoomGradeHelper(room1);
+				RoomGradeHelper roomGradeHelper = new RoomGradeHelper(purchasedRoom);
 				
 				int diamondsCost4Force =
 					MoneyUtils.GetDiamondsToForce(
-						room1.Room.BuildTime,
+						purchasedRoom.Room.BuildTime,
 						ProcessTimeCost.Types.ProcessType.BUILD_PROCESS
 					);
 

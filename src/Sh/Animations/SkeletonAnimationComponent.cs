@@ -560,12 +560,12 @@ namespace Sh.Animations
             // Dividing by localScale.y cancels the scale TransformVector applies, so the lift is
             // 11% of rendered height in world units. Height 2 at scale 0.6 gives 0.367 local,
             // which is 0.22 in world units.
-            var vector3 = GetBoneWorldPositionWithAdjust(body, new Vector3(0, size * 0.11f / transform.localScale.y));
+            var position = GetBoneWorldPositionWithAdjust(body, new Vector3(0, size * 0.11f / transform.localScale.y));
             if (useHeightOnly)
             {
-                vector3.x = transform.position.x;
+                position.x = transform.position.x;
             }
-            return vector3;
+            return position;
         }
 
         public Bone GetHeadBone()
@@ -598,10 +598,10 @@ namespace Sh.Animations
                 height = height > 0 ? height : 1.3f;
                 return transform.position + new Vector3(0, height, 0);
             }
-            var vector3 = GetBoneWorldPositionWithAdjust(head, DataHelper.SkeletonViews.GetAboveHeadAdjust(_skeletonName));
+            var position = GetBoneWorldPositionWithAdjust(head, DataHelper.SkeletonViews.GetAboveHeadAdjust(_skeletonName));
             // x is pinned to the root so the marker does not sway with the head.
-            vector3.x = transform.position.x;
-            return vector3;
+            position.x = transform.position.x;
+            return position;
         }
 
         public Vector3 GetHealthBarAdjustPosition()

@@ -124,7 +124,7 @@ namespace Sh.Audio
                 return;
             }
 
-            float num = Vector2.Distance(
+            float distance = Vector2.Distance(
                 _position,
                 new Vector2(
                     CameraTransform.position.x,
@@ -133,14 +133,14 @@ namespace Sh.Audio
             );
 
             // Skips work while the camera has moved less than 0.01 units since the last recompute.
-            if (Math.Abs(_lastDistance - num) < 0.01)
+            if (Math.Abs(_lastDistance - distance) < 0.01)
             {
                 return;
             }
 
-            _lastDistance = num;
+            _lastDistance = distance;
 
-            if (_radius <= num)
+            if (_radius <= distance)
             {
                 if (_audioSourceEnabled)
                 {
@@ -155,7 +155,7 @@ namespace Sh.Audio
 
             // Volume falls from 1 at the source to 0 at the radius; muffling scales it to a fifth,
             // e.g. at half radius 0.5 becomes 0.1.
-            _audioSource.volume = (1f - EaseInOut(num, 0f, 1f, _radius)) *
+            _audioSource.volume = (1f - EaseInOut(distance, 0f, 1f, _radius)) *
                 (_muffled ? 0.2f : 1f);
 
             if (!_audioSourceEnabled)

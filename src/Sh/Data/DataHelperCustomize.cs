@@ -97,24 +97,24 @@ namespace Sh.Data
       foreach (CustomizeCastleCategory category in _customizeCastleSettings.GetMessage().CategoriesList)
       {
         // Every category must contain item 1, otherwise First throws.
-        CustomizeCastleItemInfo item1 = category.ItemsList.First(i => i.Id == 1);
+        CustomizeCastleItemInfo defaultItem = category.ItemsList.First(i => i.Id == 1);
         // Background and bridge need both a scene bundle and a battleground bundle; material
         // categories need only a texture bundle. Other category types add nothing.
         switch (category.Type)
         {
           case CustomizeCastleType.CUSTOMIZE_BACKGROUND:
-            bundleNames.Add(CustomizeBackgroundLoader.GetFullBundleName(item1.PrefabName.ToLower()));
-            bundleNames.Add(CustomizedCastleBattlegroundLoader.GetBackgroundBundleName(item1.BattlePrefabName.ToLower()));
+            bundleNames.Add(CustomizeBackgroundLoader.GetFullBundleName(defaultItem.PrefabName.ToLower()));
+            bundleNames.Add(CustomizedCastleBattlegroundLoader.GetBackgroundBundleName(defaultItem.BattlePrefabName.ToLower()));
             break;
           case CustomizeCastleType.CUSTOMIZE_BRIDGE:
-            bundleNames.Add(CustomizeBridgeLoader.GetFullBundleName(item1.PrefabName.ToLower()));
-            bundleNames.Add(CustomizedCastleBattlegroundLoader.GetBridgeBundleName(item1.BattlePrefabName.ToLower()));
+            bundleNames.Add(CustomizeBridgeLoader.GetFullBundleName(defaultItem.PrefabName.ToLower()));
+            bundleNames.Add(CustomizedCastleBattlegroundLoader.GetBridgeBundleName(defaultItem.BattlePrefabName.ToLower()));
             break;
           case CustomizeCastleType.CUSTOMIZE_ROOFTOP:
           case CustomizeCastleType.CUSTOMIZE_WALLS:
           case CustomizeCastleType.CUSTOMIZE_WINDOWS:
             // Bundle names are lowercased before the name is built.
-            bundleNames.Add(BaseCustomizeMaterialTextureLoader.GetFullBundleName(item1.TextureName.ToLower()));
+            bundleNames.Add(BaseCustomizeMaterialTextureLoader.GetFullBundleName(defaultItem.TextureName.ToLower()));
             break;
         }
       }

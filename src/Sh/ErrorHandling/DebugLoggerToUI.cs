@@ -55,12 +55,12 @@ namespace Sh.ErrorHandling
             if (_debugLog != null)
                 return;
 
-            var obj = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/Gui/DebugLog")) as GameObject;
-            if (obj == null)
+            var logObject = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/Gui/DebugLog")) as GameObject;
+            if (logObject == null)
                 return;
 
-            obj.transform.SetParent(UI.UIUtils.GuiHolder, false);
-            _debugLog = obj.GetComponent<DebugLogUI>();
+            logObject.transform.SetParent(UI.UIUtils.GuiHolder, false);
+            _debugLog = logObject.GetComponent<DebugLogUI>();
         }
     }
 }

@@ -85,10 +85,10 @@ namespace Sh.Festivals
 				case ShowAdsFestivalContent.Types.GuiType.COLLECTIONS:
 					var collections = context.GetContentProviders<CollectionsFestivalContentProvider>(FestivalContentType.COLLECTION);
 					CheckCount(collections, "FestivalContentShowAd.BindAfterInit wrong collections count");
-					foreach (var collections2 in collections)
+					foreach (var providerWithContent in collections)
 					{
-						int collectionSetId = collections2.Value.GetExtension(CollectionFestivalContent.Ext).CollectionSetId;
-						collections2.Key.SetAdController(collectionSetId, _adController);
+						int collectionSetId = providerWithContent.Value.GetExtension(CollectionFestivalContent.Ext).CollectionSetId;
+						providerWithContent.Key.SetAdController(collectionSetId, _adController);
 					}
 					break;
 				default:

@@ -144,10 +144,10 @@ namespace Sh.Festivals
 				case TopFestivalContent.Types.TopFestivalGuiDependencyType.COLLECTION:
 				{
 					var collections = context.GetContentProviders<CollectionsFestivalContentProvider>(FestivalContentType.COLLECTION);
-					foreach (var collections2 in collections)
+					foreach (var providerWithContent in collections)
 					{
-						var collectionSettings = collections2.Value.GetExtension(CollectionFestivalContent.Ext);
-						collections2.Key.SetRating(collectionSettings.CollectionSetId, _ratingTop);
+						var collectionSettings = providerWithContent.Value.GetExtension(CollectionFestivalContent.Ext);
+						providerWithContent.Key.SetRating(collectionSettings.CollectionSetId, _ratingTop);
 					}
 					break;
 				}

@@ -107,9 +107,9 @@ namespace Sh.Location
 		{
 			// Every enum value gets an entry, so _data lookups by category never miss after Init.
 			this._data = new Dictionary<CustomizeCastleType, CategoryData>();
-			foreach (object obj in Enum.GetValues(typeof(CustomizeCastleType)))
+			foreach (object enumValue in Enum.GetValues(typeof(CustomizeCastleType)))
 			{
-				var type = (CustomizeCastleType)obj;
+				var type = (CustomizeCastleType)enumValue;
 				var categoryData = new CategoryData();
 				this._data[type] = categoryData;
 

@@ -370,9 +370,9 @@ namespace Sh.Quests
 
         public void RewardVideoStart(string placement)
         {
-            var placement1 = DataHelper.Quests.GetAdQuestPlacement();
+            var adQuestPlacement = DataHelper.Quests.GetAdQuestPlacement();
             // Videos started for other placements do not affect quests.
-            if (placement1 != placement)
+            if (adQuestPlacement != placement)
                 return;
 
             for (var index = 0; index < QuestEntryList.Count; index++)

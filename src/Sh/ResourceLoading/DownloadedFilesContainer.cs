@@ -252,13 +252,13 @@ namespace Sh.ResourceLoading
 
                 while (length > 0)
                 {
-                    var num = fileStream.Read(bytes, index, length);
-                    if (num == 0)
+                    var bytesRead = fileStream.Read(bytes, index, length);
+                    if (bytesRead == 0)
                     {
                         throw new Exception("Unexpected EOF: " + path);
                     }
-                    index += num;
-                    length -= num;
+                    index += bytesRead;
+                    length -= bytesRead;
                 }
             }
 

@@ -110,16 +110,16 @@ namespace Sh.Rooms
             }
         }
 
-        private GameObject GetOrCreateBatcherNode( GameObject obj )
+        private GameObject GetOrCreateBatcherNode( GameObject part )
         {
             // The object must have a Renderer, because GetComponent's result is dereferenced.
             // Parts with no shared material are never batched.
-            if ( obj.GetComponent<Renderer>().sharedMaterial == null )
+            if ( part.GetComponent<Renderer>().sharedMaterial == null )
             {
                 return null;
             }
 
-            var matInstanceId = obj.GetComponent<Renderer>().sharedMaterial.GetInstanceID();
+            var matInstanceId = part.GetComponent<Renderer>().sharedMaterial.GetInstanceID();
             if ( _batchRoots.ContainsKey( matInstanceId ) )
             {
                 return _batchRoots[ matInstanceId ];

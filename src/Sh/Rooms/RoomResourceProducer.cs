@@ -73,14 +73,14 @@ namespace Sh.Rooms
 			{
 				return;
 			}
-			int num = _startProductionTime + _productionInterval;
-			if (num > GameTime.ServerTime)
+			int nextProductionTime = _startProductionTime + _productionInterval;
+			if (nextProductionTime > GameTime.ServerTime)
 			{
 				return;
 			}
 			// The start time moves on before the active and full checks, so intervals spent
 			// inactive or full are lost rather than produced later.
-			_startProductionTime = num;
+			_startProductionTime = nextProductionTime;
 			if (!_state.IsActive)
 			{
 				return;
@@ -90,23 +90,23 @@ namespace Sh.Rooms
 				SetWorkersInactiveIfNeeded();
 				return;
 			}
-			int num2 = _baseRoom.GetWorkers().Sum((Unit unit) => unit.GetStats().GetBaseWithModifiers(Article.UnitStatInfluence.Stat).ExactInt());
-			// Fractional output is carried in the remainder. For example, with a coefficient of
-			// 1/2, a stat sum of 30 and a 60 s interval, the worker term is 1/2 * 30 * 60/3600 =
+			int workersStatSum = _baseRoom.GetWorkers().Sum((Unit unit) => unit.GetStats().GetBaseWithModifiers(Article.UnitStatInfluence.Stat).ExactInt());
+			// Fractional output is carried in the remainder. For example, with produced coefficient of
+			// 1/2, produced stat sum of 30 and produced 60 s interval, the worker term is 1/2 * 30 * 60/3600 =
 			// 1/4, so one unit appears every fourth interval if the base rate adds nothing.
-			Rational a = _producedRemainder + Article.ProductionPerSecond * _productionInterval + _unitStatCoefficient * num2 * new Rational(_productionInterval, 3600);
-			// Integer division keeps only whole units. Load rejects a negative remainder, so the
+			Rational produced = _producedRemainder + Article.ProductionPerSecond * _productionInterval + _unitStatCoefficient * workersStatSum * new Rational(_productionInterval, 3600);
+			// Integer division keeps only whole units. Load rejects produced negative remainder, so the
 			// value carried forward stays below one.
-			int num3 = a.Numerator() / a.Denominator();
-			if (num3 != 0)
+			int wholeUnits = produced.Numerator() / produced.Denominator();
+			if (wholeUnits != 0)
 			{
-				a -= new Rational(num3 * a.Denominator(), a.Denominator());
+				produced -= new Rational(wholeUnits * produced.Denominator(), produced.Denominator());
 			}
-			_producedRemainder = a;
-			if (num3 != 0)
+			_producedRemainder = produced;
+			if (wholeUnits != 0)
 			{
 				ResourcesCollection resourcesCollection = new ResourcesCollection();
-				resourcesCollection[Article.ProducibleResource] = num3;
+				resourcesCollection[Article.ProducibleResource] = wholeUnits;
 				_storageCollection += resourcesCollection;
 				// At capacity, storage is capped and the carried fraction is dropped, so progress
 				// does not build up while the room is full.
@@ -121,18 +121,18 @@ namespace Sh.Rooms
 
 		public ResourcesCollection CalculateNextProduction()
 		{
-			int num = _baseRoom.GetWorkers().Sum((Unit unit) => unit.GetStats().GetBaseWithModifiers(Article.UnitStatInfluence.Stat).ExactInt());
-			Rational a = _producedRemainder + Article.ProductionPerSecond * _productionInterval + _unitStatCoefficient * num * new Rational(_productionInterval, 3600);
-			int num2 = 0;
-			// Whole units are counted in a local value, so the stored remainder is not changed.
-			while (a.Numerator() >= a.Denominator())
+			int workersStatSum = _baseRoom.GetWorkers().Sum((Unit unit) => unit.GetStats().GetBaseWithModifiers(Article.UnitStatInfluence.Stat).ExactInt());
+			Rational produced = _producedRemainder + Article.ProductionPerSecond * _productionInterval + _unitStatCoefficient * workersStatSum * new Rational(_productionInterval, 3600);
+			int wholeUnits = 0;
+			// Whole units are counted in produced local value, so the stored remainder is not changed.
+			while (produced.Numerator() >= produced.Denominator())
 			{
-				a -= new Rational(a.Denominator());
-				num2++;
+				produced -= new Rational(produced.Denominator());
+				wholeUnits++;
 			}
 			return new ResourcesCollection
 			{
-				[Article.ProducibleResource] = num2
+				[Article.ProducibleResource] = wholeUnits
 			};
 		}
 
@@ -219,23 +219,23 @@ namespace Sh.Rooms
 				}
 				return maxPossibleResources;
 			}
-			ResourcesCollection other = GetMaxPossibleResources(withBonus: false);
-			ResourcesCollection other2 = maxPossibleResources - other;
+			ResourcesCollection baseResources = GetMaxPossibleResources(withBonus: false);
+			ResourcesCollection bonusResources = maxPossibleResources - baseResources;
 
             Game.Instance.Location.OurResources.DeltaResources(maxPossibleResources);
             // For example, 100 per hour with a 60 s interval gives ceil(1.67) = 2.
             int resourceProduction = Mathf.CeilToInt(Article.ProductionPerHour * (_productionInterval / 3600f));
             int previousCyclesProduction = (BonusCoefficientManager.GetResourceCycleProduction(Article, _baseRoom));
             
-            CollectResourcesCommand.SendDebug(_baseRoom.Id, maxPossibleResources, serverTime, Game.Instance.Location.Happiness.GetCurrent(), other2, resourceProduction, previousCyclesProduction - resourceProduction, snapshot, _storageCollection - other);
+            CollectResourcesCommand.SendDebug(_baseRoom.Id, maxPossibleResources, serverTime, Game.Instance.Location.Happiness.GetCurrent(), bonusResources, resourceProduction, previousCyclesProduction - resourceProduction, snapshot, _storageCollection - baseResources);
 
-            _storageCollection -= other;
-			foreach (KeyValuePair<ResourceType, int> reducedPair in other)
+            _storageCollection -= baseResources;
+			foreach (KeyValuePair<ResourceType, int> reducedPair in baseResources)
 			{
-				int num = reducedPair.Value;
-				int num2 = other2[reducedPair.Key];
-				string str = ((num2 > 0) ? (" + " + num2) : string.Empty);
-				string message = $"{num}{str}";
+				int baseAmount = reducedPair.Value;
+				int bonusAmount = bonusResources[reducedPair.Key];
+				string bonusText = ((bonusAmount > 0) ? (" + " + bonusAmount) : string.Empty);
+				string message = $"{baseAmount}{bonusText}";
 				CollectedResourcesFlight.ShowFlyingTextOnRoom(_baseRoom.gameObject, _baseRoom.GetSizeInMeters(), message, ColorUtils.ResourceColors[reducedPair.Key], isLeitmotif: false);
 			}
 			SetWorkersInactiveIfNeeded();
@@ -328,8 +328,8 @@ namespace Sh.Rooms
 			{
 				// Integer split, and the source room also keeps the leftover. For example, 10
 				// stored across a stack of 3 gives 3 to each room and 4 to the source.
-				int num = storageCollection.Value / stackSize;
-				resourcesCollection[storageCollection.Key] = num;
+				int share = storageCollection.Value / stackSize;
+				resourcesCollection[storageCollection.Key] = share;
 				if (isSource)
 				{
 					resourcesCollection[storageCollection.Key] += storageCollection.Value % stackSize;
@@ -356,10 +356,10 @@ namespace Sh.Rooms
 			{
 				return 0;
 			}
-			int num = _baseRoom.GetWorkers().Sum((Unit unit) => unit.GetStats().GetBaseWithModifiers(Article.UnitStatInfluence.Stat).ExactInt());
+			int workersStatSum = _baseRoom.GetWorkers().Sum((Unit unit) => unit.GetStats().GetBaseWithModifiers(Article.UnitStatInfluence.Stat).ExactInt());
 			// Rounded up. For example, a coefficient of 0.5 with a stat sum of 3 plus 10 per hour
 			// gives 11.5, which becomes 12.
-			return Mathf.CeilToInt((float)Article.UnitStatInfluence.Coefficient * num + Article.ProductionPerHour);
+			return Mathf.CeilToInt((float)Article.UnitStatInfluence.Coefficient * workersStatSum + Article.ProductionPerHour);
 		}
 
 		private void SetWorkersInactiveIfNeeded()

@@ -111,22 +111,22 @@ public class GameUrls
 
 	public bool CanSelectNextServerUrl()
 	{
-		int num = _allCurrentServerNodeUrls.IndexOf(ServerUrl);
-		Logger.LogFormat("GameUrls.CanSelectNextServerUrl current is {0} found index is {1} of {2}", ServerUrl, num, _allCurrentServerNodeUrls.Count);
+		int currentIndex = _allCurrentServerNodeUrls.IndexOf(ServerUrl);
+		Logger.LogFormat("GameUrls.CanSelectNextServerUrl current is {0} found index is {1} of {2}", ServerUrl, currentIndex, _allCurrentServerNodeUrls.Count);
 		// Example: 3 nodes with the current one at index 2 gives 3 < 3, which is false, so there
 		// is no next node.
-		return num + 1 < _allCurrentServerNodeUrls.Count;
+		return currentIndex + 1 < _allCurrentServerNodeUrls.Count;
 	}
 
 	public void SelectNextServerUrl()
 	{
-		int num = _allCurrentServerNodeUrls.IndexOf(ServerUrl);
-		Logger.LogFormat("GameUrls.SelectNextServerUrl current is {0} found index is {1} of {2}", ServerUrl, num, _allCurrentServerNodeUrls.Count);
+		int currentIndex = _allCurrentServerNodeUrls.IndexOf(ServerUrl);
+		Logger.LogFormat("GameUrls.SelectNextServerUrl current is {0} found index is {1} of {2}", ServerUrl, currentIndex, _allCurrentServerNodeUrls.Count);
 		// A current URL that is missing from the list (-1) becomes index 0.
-		int num2 = Mathf.Max(0, num + 1);
-		if (num2 < _allCurrentServerNodeUrls.Count)
+		int nextIndex = Mathf.Max(0, currentIndex + 1);
+		if (nextIndex < _allCurrentServerNodeUrls.Count)
 		{
-			SetServerUrl(_allCurrentServerNodeUrls[num2], new List<string>(_allCurrentServerNodeUrls), "SelectNextServerUrl");
+			SetServerUrl(_allCurrentServerNodeUrls[nextIndex], new List<string>(_allCurrentServerNodeUrls), "SelectNextServerUrl");
 		}
 		else
 		{

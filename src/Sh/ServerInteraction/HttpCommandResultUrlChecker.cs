@@ -51,8 +51,8 @@ public abstract class HttpCommandResultUrlChecker
 			}
 			// Entries without "!" mark known redirect targets; those skip the one-time detailed
 			// report but are still counted below.
-			bool flag = GameSettings.CompromisedHttpUrlsCollection.Any((string urlInSettings) => !urlInSettings.StartsWith("!") && resultUrl.ToLower().Contains(urlInSettings.ToLower()));
-			if (!_oneReportSent && !flag)
+			bool isKnownRedirect = GameSettings.CompromisedHttpUrlsCollection.Any((string urlInSettings) => !urlInSettings.StartsWith("!") && resultUrl.ToLower().Contains(urlInSettings.ToLower()));
+			if (!_oneReportSent && !isKnownRedirect)
 			{
 				ErrorHandler.LogError("Request url changed", Statistics.ClientErrorType.HttpRequestUrlChanged, string.Format("Request url changed to '{0}'", resultUrl));
 				_oneReportSent = true;

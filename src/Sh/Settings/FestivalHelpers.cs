@@ -31,9 +31,9 @@ namespace Sh.Settings
             }
 
             var result = new StringBuilder();
-            foreach (var description1 in allDescriptions)
+            foreach (var restrictionText in allDescriptions)
             {
-                result.Append(description1);
+                result.Append(restrictionText);
                 result.AppendLine();
             }
 

@@ -100,16 +100,16 @@ namespace Sh.Settings {
             // Computes the size before writing; its result is not used here.
             CalcSerializedSize();
             if (selectableRewardPackIds_ != null) {
-                int count = selectableRewardPackIds_.Count;
+                int selectableCount = selectableRewardPackIds_.Count;
                 // Empty lists write nothing, so they round-trip as absent fields that the reader
                 // turns back into empty lists.
-                if (count > 0) {
+                if (selectableCount > 0) {
                     output.WriteInt32Array(3, selectableRewardPackIds_);
                 }
             }
             if (rewardPackIdsGeneratedAfterPurchase_ != null) {
-                int count2 = rewardPackIdsGeneratedAfterPurchase_.Count;
-                if (count2 > 0) {
+                int generatedCount = rewardPackIdsGeneratedAfterPurchase_.Count;
+                if (generatedCount > 0) {
                     output.WriteInt32Array(4, rewardPackIdsGeneratedAfterPurchase_);
                 }
             }

@@ -69,14 +69,14 @@ namespace Sh.Tutorial
         public TutorialStepBuilder AddActionShowArrowOnRoom(int roomId)
         {
             TutorialShowArrowRoom tutorialShowArrowRoom = new TutorialShowArrowRoom(roomId, ArrowOrientation.DOWN);
-            TutorialAction tutorialAction = new TutorialAction(TutorialAction.Types.Type.TUTORIAL_SHOW_ARROW_ROOM);
-            tutorialAction.SetExtension(TutorialShowArrowRoom.Ext, tutorialShowArrowRoom);
-            _substeps.Last().Add(tutorialAction);
+            TutorialAction showArrowAction = new TutorialAction(TutorialAction.Types.Type.TUTORIAL_SHOW_ARROW_ROOM);
+            showArrowAction.SetExtension(TutorialShowArrowRoom.Ext, tutorialShowArrowRoom);
+            _substeps.Last().Add(showArrowAction);
 
             TutorialClickRoom tutorialClickRoom = new TutorialClickRoom(roomId);
-            TutorialAction tutorialAction2 = new TutorialAction(TutorialAction.Types.Type.TUTORIAL_CLICK_ROOM);
-            tutorialAction2.SetExtension(TutorialClickRoom.Ext, tutorialClickRoom);
-            _substeps.Last().Add(tutorialAction2);
+            TutorialAction clickRoomAction = new TutorialAction(TutorialAction.Types.Type.TUTORIAL_CLICK_ROOM);
+            clickRoomAction.SetExtension(TutorialClickRoom.Ext, tutorialClickRoom);
+            _substeps.Last().Add(clickRoomAction);
 
             return this;
         }

@@ -27,18 +27,18 @@ namespace Sh.Units
 			_startPosition = new Vector3(0f, _owner.IsChild() ? 0f : 0.7f, 0f);
 		}
 
-		public T AddGuiObject<T>(T obj) where T : AnchoredUiObject
+		public T AddGuiObject<T>(T guiObject) where T : AnchoredUiObject
 		{
-			if (obj == null)
+			if (guiObject == null)
 			{
 				throw new Exception("Gui object is null!");
 			}
 
 			_dirty = true;
-			_objects.Add(obj);
-			obj.Init(_owner.GetSkeletonFollower());
+			_objects.Add(guiObject);
+			guiObject.Init(_owner.GetSkeletonFollower());
 
-			return obj;
+			return guiObject;
 		}
 
 		public T AddGuiObject<T>() where T : AnchoredUiObject
@@ -53,9 +53,9 @@ namespace Sh.Units
 
 		public T GetGuiObject<T>() where T : MonoBehaviour
 		{
-			foreach (AnchoredUiObject obj in _objects)
+			foreach (AnchoredUiObject guiObject in _objects)
 			{
-				T result = obj.GetComponent<T>();
+				T result = guiObject.GetComponent<T>();
 				if (result != null)
 				{
 					return result;

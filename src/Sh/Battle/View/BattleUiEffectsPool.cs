@@ -121,11 +121,11 @@ namespace Sh.Battle.View
 
             private GameObject Create()
             {
-                var obj = Main.Instance.GuiFactory.CreateAnchoredUiObject<T>();
-                var go = obj.GetComponent().gameObject;
+                var uiObject = Main.Instance.GuiFactory.CreateAnchoredUiObject<T>();
+                var go = uiObject.GetComponent().gameObject;
                 // Every object the pool creates must be registered here, or Get cannot find its
                 // wrapper.
-                _objMap.Add(go, obj);
+                _objMap.Add(go, uiObject);
                 return go;
             }
 

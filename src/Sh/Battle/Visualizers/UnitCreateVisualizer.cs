@@ -186,15 +186,15 @@ namespace Sh.Battle.Visualizers
 			Side side, bool forBattle, bool enemy, bool summon, bool isStatic, BattleUiEffectsPool pool = null)
 		{
 			// The name includes side and id so the scene object can be told apart.
-			var obj = new GameObject {name = "Unit_" + side + "_" + id};
-			var battleUnit = obj.AddComponent<BattleUnit>();
-			obj.AddComponent<TurnUnitToCamera>();
+			var unitObject = new GameObject {name = "Unit_" + side + "_" + id};
+			var battleUnit = unitObject.AddComponent<BattleUnit>();
+			unitObject.AddComponent<TurnUnitToCamera>();
 			battleUnit.Init(id, unit, abilities, side, enemy, summon, isStatic, forBattle, pool);
 
 			// Only units created for battle get a shadow. Heroes always get one.
 			if (forBattle)
 			{
-				var rend = obj.GetComponent<Renderer>();
+				var rend = unitObject.GetComponent<Renderer>();
 
 				// Shadow scale follows renderer height divided by 1.67. A height of 3.34 gives 2.
 				// A zero height falls back to 1.
@@ -210,12 +210,12 @@ namespace Sh.Battle.Visualizers
 		public static BattleHero CreateHero(int id, Sh.ServerInteraction.BattleHero hero, IList<BattleObject.Types.ObjectAbility> abilities,
 			Side side, bool enemy, BattleUiEffectsPool pool)
 		{
-			var obj = new GameObject {name = "Hero_" + side + "_" + id};
-			var battleHero = obj.AddComponent<BattleHero>();
-			obj.AddComponent<TurnUnitToCamera>();
+			var heroObject = new GameObject {name = "Hero_" + side + "_" + id};
+			var battleHero = heroObject.AddComponent<BattleHero>();
+			heroObject.AddComponent<TurnUnitToCamera>();
 			battleHero.Init(id, hero, abilities, side, enemy);
 
-			var rend = obj.GetComponent<Renderer>();
+			var rend = heroObject.GetComponent<Renderer>();
 			var yScale = rend.bounds.size.y > 0 ? rend.bounds.size.y / 1.67f : 1f;
 
 			var shadow = CreateShadow(yScale);

@@ -90,19 +90,19 @@ namespace Sh.Location.AutoClicker
         /// </summary>
         private static bool CheckTargetWithPredicate<T>(IAutoClickerTarget target, System.Func<T, bool> predicate)
         {
-            var component = target as MonoBehaviour;
+            var targetBehaviour = target as MonoBehaviour;
+            if (targetBehaviour == null)
+            {
+                return false;
+            }
+
+            T component = targetBehaviour.GetComponent<T>();
             if (component == null)
             {
                 return false;
             }
 
-            T component2 = component.GetComponent<T>();
-            if (component2 == null)
-            {
-                return false;
-            }
-
-            return predicate(component2);
+            return predicate(component);
         }
 
         private static bool IsTargetUnderRandomEvent(IAutoClickerTarget target)

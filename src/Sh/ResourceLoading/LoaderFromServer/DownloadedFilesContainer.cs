@@ -234,27 +234,27 @@ namespace Sh.ResourceLoading.LoaderFromServer
                 using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read, 4096, false))
                 {
                     int index = 0;
-                    long num = stream.Length;
+                    long fileLength = stream.Length;
 
                     // Files above int.MaxValue bytes cannot fit one array, so reading stops with
                     // an exception.
-                    if (num > int.MaxValue)
+                    if (fileLength > int.MaxValue)
                     {
-                        throw new System.Exception("Overflow file size: " + num + " in file " + path);
+                        throw new System.Exception("Overflow file size: " + fileLength + " in file " + path);
                     }
 
-                    int count = (int) num;
+                    int count = (int) fileLength;
                     bytes = new byte[count];
                     // Read may return fewer bytes than asked, so it loops until the whole length
                     // is read; a zero read before the end throws.
                     while (count > 0)
                     {
-                        int num2 = stream.Read(bytes, index, count);
-                        if (num2 == 0)
+                        int bytesRead = stream.Read(bytes, index, count);
+                        if (bytesRead == 0)
                             throw new System.Exception("Unexpected EOF: " + path);
 
-                        index += num2;
-                        count -= num2;
+                        index += bytesRead;
+                        count -= bytesRead;
                     }
                 }
             }
