@@ -58,7 +58,7 @@ namespace Sh.Defence
             }
             // First throws if no grade matches, so the ContainsType check above must stay before
             // it.
-            DefenceType.Types.DefenceTypeGrade typeGrade = type.GradesList.First(typeGrade1 => typeGrade1.Grade == grade);
+            DefenceType.Types.DefenceTypeGrade typeGrade = type.GradesList.First(candidate => candidate.Grade == grade);
             // A room grade equal to the grade's ArsenalRoomGrade already unlocks the type.
             if (roomGrade >= typeGrade.ArsenalRoomGrade)
             {
