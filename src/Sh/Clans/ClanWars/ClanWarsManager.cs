@@ -337,8 +337,8 @@ namespace Sh.Clans.ClanWars
         }
 
         /// <summary>
-        /// A null state resets the info. Point squads are marked dirty only when the map id changes
-        /// and that map is already cached.
+        /// A null state resets the info. Point squads are marked dirty only when the short info
+        /// changes (state, finish time, squad flag or war id) and the war's map is already cached.
         /// </summary>
         public void SetShortState(ShortClanWarState shortState)
         {
@@ -349,9 +349,9 @@ namespace Sh.Clans.ClanWars
                 return;
             }
 
-            bool mapIdChanged;
-            ShortInfo.Refresh(shortState, out mapIdChanged);
-            if (mapIdChanged)
+            bool shortInfoChanged;
+            ShortInfo.Refresh(shortState, out shortInfoChanged);
+            if (shortInfoChanged)
             {
                 var clanWarMaps = Main.Instance.Session.ClanWarMaps;
                 if (clanWarMaps.Contains(ShortInfo.ClanWarId))
