@@ -14,8 +14,7 @@ namespace BattleEmulation
 		/// </summary>
 		public override bool Process()
 		{
-			bool flag = BattleAbilityBuffHelper.ApplyBuff(this._battleObject, this._battleEffectAbility);
-			if (!flag)
+			if (!BattleAbilityBuffHelper.ApplyBuff(this._battleObject, this._battleEffectAbility))
 			{
 				return false;
 			}

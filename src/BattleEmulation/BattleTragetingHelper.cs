@@ -53,8 +53,7 @@ namespace BattleEmulation
 			// effect.
 			if (targetSettings.HasPos)
 			{
-				BattleTarget result = new BattleTarget(targetSettings, new Vector2(targetSettings.Pos.X, targetSettings.Pos.Y));
-				return result;
+				return new BattleTarget(targetSettings, new Vector2(targetSettings.Pos.X, targetSettings.Pos.Y));
 			}
 			BattleUnit target = null;
 			BattleUnit selfUnit = curObject as BattleUnit;

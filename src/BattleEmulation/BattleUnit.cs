@@ -340,8 +340,7 @@ namespace BattleEmulation
 				BuffAbilityEntry extension = buff.AbilityData.AbilityEntry.GetExtension<BuffAbilityEntry>(BuffAbilityEntry.Ext);
 				if (extension.HasCooldownMultiplier)
 				{
-					double cooldownMultiplier3 = extension.CooldownMultiplier;
-					cooldownMultiplier += cooldownMultiplier3;
+					cooldownMultiplier += extension.CooldownMultiplier;
 				}
 			});
 			return cooldownMultiplier * BattleCalculator.BattleModifiers.GetAbilityCooldownMultiplier(Side, Role);
@@ -355,8 +354,7 @@ namespace BattleEmulation
 				BuffAbilityEntry extension = buff.AbilityData.AbilityEntry.GetExtension<BuffAbilityEntry>(BuffAbilityEntry.Ext);
 				if (extension.HasAttackCooldownMultiplier)
 				{
-					double cooldownMultiplier2 = extension.AttackCooldownMultiplier;
-					cooldownMultiplier *= cooldownMultiplier2;
+					cooldownMultiplier *= extension.AttackCooldownMultiplier;
 				}
 			});
 			return cooldownMultiplier;
@@ -591,14 +589,12 @@ namespace BattleEmulation
 				damageValue = 1;
 			}
 			ChangeHealthAbility extension = abilityData.Ability.GetExtension<ChangeHealthAbility>(ChangeHealthAbility.Ext);
-			IList<ChangeHealthAbility.Types.Feature> collection;
+			IList<ChangeHealthAbility.Types.Feature> featuresList;
 			if (extension != null) {
-				collection = extension.FeaturesList;
+				featuresList = extension.FeaturesList;
 			} else {
-				List<ChangeHealthAbility.Types.Feature> list = new List<ChangeHealthAbility.Types.Feature>();
-				collection = list;
+				featuresList = new List<ChangeHealthAbility.Types.Feature>();
 			}
-			IList<ChangeHealthAbility.Types.Feature> featuresList = collection;
 			if (featuresList.Contains(ChangeHealthAbility.Types.Feature.MORTAL_DAMAGE))
 			{
 				// Mortal damage equals current health. It skips shields and the receive-damage
