@@ -347,7 +347,7 @@ namespace BattleEmulation
             double cooldownMultiplier = 1;
             InvokeForEachEffectAbilityOfType(Ability.Types.Type.BUFF, buff =>
             {
-                BuffAbilityEntry buffAbilityEntry = (BuffAbilityEntry)buff.AbilityData.AbilityEntry.GetExtension(BuffAbilityEntry.Ext);
+                BuffAbilityEntry buffAbilityEntry = buff.AbilityData.AbilityEntry.GetExtension(BuffAbilityEntry.Ext);
                 if (buffAbilityEntry.HasCooldownMultiplier)
                 {
                     double cm = buffAbilityEntry.CooldownMultiplier;
@@ -912,7 +912,7 @@ namespace BattleEmulation
         private void ApplySummonAbilityEffect(BattleTarget target, List<BattleObject> targets, BattleAbilityData abilityData, AbilityCastContext context)
         {
             SummonAbilityEntry summonAbilityEntry =
-                (SummonAbilityEntry)abilityData.AbilityEntry.GetExtension(SummonAbilityEntry.Ext);
+                abilityData.AbilityEntry.GetExtension(SummonAbilityEntry.Ext);
 
             List<SummonInfo> summonsToApply = DropSummons(summonAbilityEntry);
 
@@ -1009,7 +1009,7 @@ namespace BattleEmulation
             switch (abilityData.Ability.Type)
             {
                 case Ability.Types.Type.DEFAULT_ATTACK:
-                    DefaultAttackAbility defaultAttackAbility = (DefaultAttackAbility)abilityData.Ability.GetExtension(DefaultAttackAbility.Ext);
+                    DefaultAttackAbility defaultAttackAbility = abilityData.Ability.GetExtension(DefaultAttackAbility.Ext);
                     if (defaultAttackAbility.Projectile != null)
                     {
                         // Without MultiProjectile, an area default attack sends a projectile only
@@ -1226,7 +1226,7 @@ namespace BattleEmulation
             }
 
             DefaultAttackAbilityEntry attackEntry =
-                (DefaultAttackAbilityEntry)abilityData.AbilityEntry.GetExtension(DefaultAttackAbilityEntry.Ext);
+                abilityData.AbilityEntry.GetExtension(DefaultAttackAbilityEntry.Ext);
 
             // With no damage entries, nothing is reported at all, not even a miss.
             if (attackEntry.DamageNullOrEmpty)
@@ -1630,7 +1630,7 @@ namespace BattleEmulation
                     return;
                 }
 
-                SilenceAbility silenceAbility = (SilenceAbility)ba.AbilityData.Ability.GetExtension(SilenceAbility.Ext);
+                SilenceAbility silenceAbility = ba.AbilityData.Ability.GetExtension(SilenceAbility.Ext);
                 if (silenceAbility.DisabledTagsNullOrEmpty)
                 {
                     isSilenced = true;
@@ -1697,7 +1697,7 @@ namespace BattleEmulation
                     if (ability.Ability.Type == Ability.Types.Type.REFUND_SPELL)
                     {
                         randomVal = BattleCalculator.SyncedRandom.RangeNormalized();
-                        double refundChange = ((RefundSpellAbilityEntry)ability.AbilityEntry.GetExtension(RefundSpellAbilityEntry.Ext)).RefundChance;
+                        double refundChange = ability.AbilityEntry.GetExtension(RefundSpellAbilityEntry.Ext).RefundChance;
                         if (randomVal > refundChange)
                         {
                             continue;
@@ -1759,7 +1759,7 @@ namespace BattleEmulation
             {
                 if (ability.Ability.Type == Ability.Types.Type.CHANGE_HEALTH)
                 {
-                    ChangeHealthAbilityEntry extension = (ChangeHealthAbilityEntry)ability.AbilityEntry.GetExtension(ChangeHealthAbilityEntry.Ext);
+                    ChangeHealthAbilityEntry extension = ability.AbilityEntry.GetExtension(ChangeHealthAbilityEntry.Ext);
                     if (extension.HasHeal)
                     {
                         return true;
