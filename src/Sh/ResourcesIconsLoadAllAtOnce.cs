@@ -80,8 +80,7 @@ namespace Sh
 
 		private void SetIcons(Object[] sprites)
 		{
-			Object[] array = sprites;
-			foreach (Object @object in array)
+			foreach (Object @object in sprites)
 			{
 				if (@object is Sprite)
 				{

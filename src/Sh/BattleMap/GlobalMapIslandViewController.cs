@@ -14,15 +14,13 @@ namespace Sh.BattleMap
 		/// </summary>
 		public void SetFestivalIslandActive(bool hasFestival)
 		{
-			GameObject[] array = festivalIslandObjects;
-			foreach (GameObject gameObject in array)
+			foreach (GameObject festivalObject in festivalIslandObjects)
 			{
-				gameObject.SetActive(hasFestival);
+				festivalObject.SetActive(hasFestival);
 			}
-			array = defaultIslandObjects;
-			foreach (GameObject gameObject2 in array)
+			foreach (GameObject defaultObject in defaultIslandObjects)
 			{
-				gameObject2.SetActive(!hasFestival);
+				defaultObject.SetActive(!hasFestival);
 			}
 		}
 	}

@@ -20,15 +20,13 @@ namespace Sh.BattleMap
 		public void Desaturate()
 		{
 			Dictionary<string, Material> dictionary = new Dictionary<string, Material>();
-			Material[] desaturateMaterials = _desaturateMaterials;
-			foreach (Material material in desaturateMaterials)
+			foreach (Material material in _desaturateMaterials)
 			{
 				// Materials are keyed by name, so a later duplicate name overwrites an earlier
 				// one.
 				dictionary[material.name] = material;
 			}
-			Renderer[] renderers = _renderers;
-			foreach (Renderer renderer in renderers)
+			foreach (Renderer renderer in _renderers)
 			{
 				Material[] array = new Material[renderer.materials.Length];
 				for (int j = 0; j < renderer.materials.Length; j++)

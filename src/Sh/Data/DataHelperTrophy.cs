@@ -52,8 +52,7 @@ namespace Sh.Data
 		
 		public bool TrophyExists(int id)
 		{
-			var result = Trophies.Any(t => t.Id == id);
-			return result;
+			return Trophies.Any(t => t.Id == id);
 		}
 
 		public Settings.Trophy GetTrophyById(int id)

@@ -122,8 +122,7 @@ namespace Sh.Data
 		/// </summary>
 		public RewardPerPlaces Clone()
 		{
-			var result = new RewardPerPlaces(PlacesRange, DefaultRewards);
-			return result;
+			return new RewardPerPlaces(PlacesRange, DefaultRewards);
 		}
 	}
 }

@@ -17,8 +17,7 @@ namespace Sh.Rewards.Parser
             var consumer = Parse(rewardPackId,
                                  new GetFirstRewardConsumer(),
                                  RewardPackRestrictionsChecker.FullChecker);
-            var result = consumer.GetResult();
-            return result;
+            return consumer.GetResult();
         }
 
         public static ResourceType GetResourceTypeFromRewardPack(int rewardPackId)
@@ -26,8 +25,7 @@ namespace Sh.Rewards.Parser
             var consumer = Parse(rewardPackId,
                                  new ResourceConsumer(),
                                  RewardPackRestrictionsChecker.FullChecker);
-            var result = consumer.GetResult();
-            return result;
+            return consumer.GetResult();
         }
 
         public static List<Gemstone> GetGemstonesFromRewardPack(int rewardPackId)
@@ -35,8 +33,7 @@ namespace Sh.Rewards.Parser
             var consumer = Parse(rewardPackId,
                                  new GemstoneConsumer(),
                                  RewardPackRestrictionsChecker.FullChecker);
-            var result = consumer.GetResult();
-            return result;
+            return consumer.GetResult();
         }
 
         public static List<Equipment> GetEquipmentsFromRewardPack(int rewardPackId)
@@ -44,8 +41,7 @@ namespace Sh.Rewards.Parser
             var consumer = Parse(rewardPackId,
                                  new EquipmentConsumer(),
                                  RewardPackRestrictionsChecker.FullChecker);
-            var result = consumer.GetResult();
-            return result;
+            return consumer.GetResult();
         }
 
         /// <returns>Parsed rewardPack</returns>

@@ -71,8 +71,7 @@ namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.Coop.CoopDialog.ModelViews
 		{
 			get
 			{
-				bool result = InviteType == CoopInviteType.COOP_INVITE_FRIENDS && !IsAcceptedInvite;
-				return result;
+				return InviteType == CoopInviteType.COOP_INVITE_FRIENDS && !IsAcceptedInvite;
 			}
 		}
 
