@@ -59,11 +59,11 @@ namespace Sh
 			{
 				// Sizes follow screen height. A 1080 px screen gives a 27 px font and a 270 px
 				// wide box.
-				float lineHeight = (float)Screen.height * 0.025f;
+				float lineHeight = Screen.height * 0.025f;
 				// Line count is 2 in release, 3 in debug, and 4 with AutoProfileUnityObjects. Half
 				// a line is added for padding.
 				int lineCount = Debug.isDebugBuild ? ((!GameSettings.AutoProfileUnityObjects) ? 3 : 4) : 2;
-				_rect = new Rect(10f, 10f, lineHeight * 10f, lineHeight * ((float)lineCount + 0.5f));
+				_rect = new Rect(10f, 10f, lineHeight * 10f, lineHeight * (lineCount + 0.5f));
 				_style = new GUIStyle();
 				_style.alignment = TextAnchor.UpperLeft;
 				_style.fontSize = (int)lineHeight;

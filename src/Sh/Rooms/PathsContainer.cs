@@ -42,7 +42,7 @@ namespace Sh.Rooms
 				for (int i = 0; i < count; i++)
 				{
 					// The length is one byte, so room names are at most 255 ASCII bytes.
-					int nameLength = (int)binaryReader.ReadByte(); 
+					int nameLength = binaryReader.ReadByte(); 
 					string roomName = Encoding.ASCII.GetString(binaryReader.ReadBytes(nameLength)); 
 					Paths paths = new Paths();
 					paths.Deserialize(binaryReader);

@@ -27,7 +27,7 @@ namespace Sh.ServerInteraction
 
     private static void OnError(string error)
     {
-      UnityEngine.Debug.LogWarning((object) ("ResetGameCommand.OnError: " + error));
+      UnityEngine.Debug.LogWarning("ResetGameCommand.OnError: " + error);
     }
   }
 }

@@ -24,7 +24,7 @@ namespace Sh.Waypoints
         public override void Deserialize(BinaryReader sw, byte flags)
         {
             base.Deserialize(sw, flags);
-            var animationCount = (byte)sw.ReadByte();
+            var animationCount = sw.ReadByte();
             // A count of zero leaves animations null, so the base animation is used.
             if (animationCount != 0)
             {
@@ -33,7 +33,7 @@ namespace Sh.Waypoints
 
             for (int i = 0; i < animationCount; i++)
             {
-                byte anim_length = ((byte)sw.ReadByte());
+                byte anim_length = sw.ReadByte();
                 animations[i] = Encoding.ASCII.GetString(sw.ReadBytes(anim_length));
             }
 

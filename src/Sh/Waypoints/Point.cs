@@ -47,8 +47,8 @@ namespace Sh.Waypoints
             position = new Vector3(sw.ReadSingle(), sw.ReadSingle(), sw.ReadSingle());
             if ((flags & HAS_ANIMATION) != 0)
             {
-                byte animLength = ((byte)sw.ReadByte());
-                animation = Encoding.ASCII.GetString(sw.ReadBytes((int)animLength));
+                byte animLength = sw.ReadByte();
+                animation = Encoding.ASCII.GetString(sw.ReadBytes(animLength));
             }
 
             if ((flags & HAS_SCALE) != 0)

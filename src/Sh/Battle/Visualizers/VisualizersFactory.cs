@@ -123,7 +123,7 @@ namespace Sh.Battle.Visualizers
                         {
                             // With no target id the ability aims at a ground point, converted from
                             // logic to physical coordinates.
-                            Vector2 targetPhysPos = CoordinatesConverter.LogicToPhysical((float)useAbilityAction.TargetPos.X, (float)useAbilityAction.TargetPos.Y);
+                            Vector2 targetPhysPos = CoordinatesConverter.LogicToPhysical(useAbilityAction.TargetPos.X, useAbilityAction.TargetPos.Y);
                             target = new PointTarget(targetPhysPos, _battleController.GetEffectsParent());
                         }
 
@@ -163,7 +163,7 @@ namespace Sh.Battle.Visualizers
                                 }
                                 else if (abilityResultBeginAction.HasTargetPos)
                                 {
-                                    Vector2 targetPhysPos = CoordinatesConverter.LogicToPhysical((float)abilityResultBeginAction.TargetPos.X, (float)abilityResultBeginAction.TargetPos.Y);
+                                    Vector2 targetPhysPos = CoordinatesConverter.LogicToPhysical(abilityResultBeginAction.TargetPos.X, abilityResultBeginAction.TargetPos.Y);
                                     target = new PointTarget(targetPhysPos, _battleController.GetEffectsParent());
                                 }
                                 if (target != null)

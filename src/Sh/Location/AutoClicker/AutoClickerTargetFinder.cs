@@ -30,7 +30,7 @@ namespace Sh.Location.AutoClicker
             _autoClickerTransform = autoClickerTransform;
             foreach (Target target in DataHelper.AutoClicker.Get(contract.GetAutoClickerId()).TargetsList)
             {
-                _availableTargets.Add((TargetType)target.Type);
+                _availableTargets.Add(target.Type);
             }
         }
 
