@@ -1,3 +1,4 @@
+using Sh;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -688,8 +689,8 @@ namespace BattleEmulation
 
                 while (Math.Abs(curAngle) <= searchHalf)
                 {
-                    // Degrees to radians; 0.01745329 is about pi/180.
-                    var deg = (startAngleDeg + curAngle) * 0.01745329;
+                    // Degrees to radians; Deg2Rad is about pi/180.
+                    var deg = (startAngleDeg + curAngle) * MathUtils.Deg2Rad;
                     // Coordinates are kept to 4 decimal places, so equal searches give exactly
                     // equal positions.
                     var posX = Math.Round(nearPoint.x + curDistance * Math.Cos(deg), 4);
@@ -739,7 +740,7 @@ namespace BattleEmulation
             var bestSqrDistance = double.PositiveInfinity;
             var searchHalf = searchAngle / 2;
             var nearHalf = nearPointRadius / 2;
-            var baseCurAngleRad = baseAngle * 0.01745329;
+            var baseCurAngleRad = baseAngle * MathUtils.Deg2Rad;
             var baseCurAngleCos = Math.Cos(baseCurAngleRad);
             var baseCurAngleSin = Math.Sin(baseCurAngleRad);
 
@@ -764,7 +765,7 @@ namespace BattleEmulation
 
                 while (Math.Abs(curAngle) <= searchHalf)
                 {
-                    var curAngleDeg = (baseAngle + curAngle) * 0.01745329;
+                    var curAngleDeg = (baseAngle + curAngle) * MathUtils.Deg2Rad;
                     var curAngleCos = Math.Cos(curAngleDeg);
                     var curAngleSin = Math.Sin(curAngleDeg);
                     var curX = Math.Round(targetPoint.x + curDistance * curAngleCos, 4);

@@ -154,7 +154,7 @@ namespace BattleEmulation
 			// The threshold is the smallest positive float. A radius above the range would leave
 			// the unit unable to reach anything, so the range becomes the diameter: radius 0.8
 			// gives 1.6. This must follow the loop, which may set Radius from stats.
-			if (Radius - AttackRange > 1.401298464324817E-45)
+			if (Radius - AttackRange > float.Epsilon)
 			{
 				PortableLog.Warning("AttackRange Too Low! : " + AttackRange + " Radius : " + Radius + " id : " + Id);
 				AttackRange = Radius * 2.0;
