@@ -335,7 +335,7 @@ namespace Sh
             // The three windows are measured in seconds: 86400 is 1 day, 604800 is 7 days and
             // 2419200 is 28 days. They overlap, so a purchase 3 days after registration (259200 s)
             // logs Purchases7D, Purchases28D and PurchasesAll, but not Purchases1D.
-            if (GameTime.ServerTime - Main.Instance.Session.Owner.AccountRegistrationTime < 86400)
+            if (GameTime.ServerTime - Main.Instance.Session.Owner.AccountRegistrationTime < TimeConsts.SecondsInADay)
             {
                 FB.LogAppEvent("Purchases1D", usdValue, parameters);
             }

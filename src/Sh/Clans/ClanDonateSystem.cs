@@ -303,7 +303,7 @@ namespace Sh.Clans
 			if (grade < 1)
 			{
 				Logger.Error("GetCurrentDonateRequestCooldown no room");
-				return 86400;
+				return TimeConsts.SecondsInADay;
 			}
 
 			return DataHelper.Clans.GetDonateRequestCooldown(grade);

@@ -52,7 +52,7 @@ namespace Sh.Rooms.SpellFactory
 				return;
 			}
 			float unscaledTime = Time.unscaledTime;
-			if (unscaledTime - this._lastUpdateTime < 0.5f)
+			if (unscaledTime - this._lastUpdateTime < UpdatePeriod)
 			{
 				return;
 			}
