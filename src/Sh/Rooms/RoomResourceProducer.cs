@@ -91,11 +91,11 @@ namespace Sh.Rooms
 				return;
 			}
 			int workersStatSum = _baseRoom.GetWorkers().Sum((Unit unit) => unit.GetStats().GetBaseWithModifiers(Article.UnitStatInfluence.Stat).ExactInt());
-			// Fractional output is carried in the remainder. For example, with produced coefficient of
-			// 1/2, produced stat sum of 30 and produced 60 s interval, the worker term is 1/2 * 30 * 60/3600 =
+			// Fractional output is carried in the remainder. For example, with a coefficient of
+			// 1/2, a stat sum of 30 and a 60 s interval, the worker term is 1/2 * 30 * 60/3600 =
 			// 1/4, so one unit appears every fourth interval if the base rate adds nothing.
 			Rational produced = _producedRemainder + Article.ProductionPerSecond * _productionInterval + _unitStatCoefficient * workersStatSum * new Rational(_productionInterval, 3600);
-			// Integer division keeps only whole units. Load rejects produced negative remainder, so the
+			// Integer division keeps only whole units. Load rejects a negative remainder, so the
 			// value carried forward stays below one.
 			int wholeUnits = produced.Numerator() / produced.Denominator();
 			if (wholeUnits != 0)
@@ -124,7 +124,7 @@ namespace Sh.Rooms
 			int workersStatSum = _baseRoom.GetWorkers().Sum((Unit unit) => unit.GetStats().GetBaseWithModifiers(Article.UnitStatInfluence.Stat).ExactInt());
 			Rational produced = _producedRemainder + Article.ProductionPerSecond * _productionInterval + _unitStatCoefficient * workersStatSum * new Rational(_productionInterval, 3600);
 			int wholeUnits = 0;
-			// Whole units are counted in produced local value, so the stored remainder is not changed.
+			// Whole units are counted in a local value, so the stored remainder is not changed.
 			while (produced.Numerator() >= produced.Denominator())
 			{
 				produced -= new Rational(produced.Denominator());
