@@ -591,10 +591,10 @@ namespace BattleEmulation
             // this side, all by DefaultSide. Only Initial units are reported. Keys are unit ids
             // written through the indexer, so an id met twice keeps the value from the later
             // source.
-            var actualIds = _removedUnits.Values.Where(u => u.DefaultSide == side).Concat(_ignoredUnits.Where(u => u.DefaultSide == side)).Concat(units);
-            var initialActualIds = actualIds.Where(u => u.Initial);
+            var actualUnits = _removedUnits.Values.Where(u => u.DefaultSide == side).Concat(_ignoredUnits.Where(u => u.DefaultSide == side)).Concat(units);
+            var initialActualUnits = actualUnits.Where(u => u.Initial);
 
-            foreach (var unit in initialActualIds)
+            foreach (var unit in initialActualUnits)
             {
                 // Each entry pairs the unit's SourceDataId with its health scaled to base.
                 resultHealth[unit.Id] = new KeyValuePair<int, int>(unit.SourceDataId, unit.GetScaledToBaseHealth());
@@ -690,11 +690,11 @@ namespace BattleEmulation
                 while (Math.Abs(curAngle) <= searchHalf)
                 {
                     // Degrees to radians; Deg2Rad is about pi/180.
-                    var deg = (startAngleDeg + curAngle) * MathUtils.Deg2Rad;
+                    var angleRad = (startAngleDeg + curAngle) * MathUtils.Deg2Rad;
                     // Coordinates are kept to 4 decimal places, so equal searches give exactly
                     // equal positions.
-                    var posX = Math.Round(nearPoint.x + curDistance * Math.Cos(deg), 4);
-                    var posY = Math.Round(nearPoint.y + curDistance * Math.Sin(deg), 4);
+                    var posX = Math.Round(nearPoint.x + curDistance * Math.Cos(angleRad), 4);
+                    var posY = Math.Round(nearPoint.y + curDistance * Math.Sin(angleRad), 4);
                     var pos = new Vector2d(posX, posY);
 
                     if (_field.Contains(pos) && CanStayInZone(nearUnitId, pos, nearPointRadius, 1))
@@ -765,9 +765,9 @@ namespace BattleEmulation
 
                 while (Math.Abs(curAngle) <= searchHalf)
                 {
-                    var curAngleDeg = (baseAngle + curAngle) * MathUtils.Deg2Rad;
-                    var curAngleCos = Math.Cos(curAngleDeg);
-                    var curAngleSin = Math.Sin(curAngleDeg);
+                    var curAngleRad = (baseAngle + curAngle) * MathUtils.Deg2Rad;
+                    var curAngleCos = Math.Cos(curAngleRad);
+                    var curAngleSin = Math.Sin(curAngleRad);
                     var curX = Math.Round(targetPoint.x + curDistance * curAngleCos, 4);
                     var curY = Math.Round(targetPoint.y + curDistance * curAngleSin, 4);
                     var curP = new Vector2d(curX, curY);
@@ -902,9 +902,9 @@ namespace BattleEmulation
                 // Tolerance scales the squared distance, so 1 keeps it exact. Example: radius 1
                 // and unit radius 0.5 match up to a centre distance of 1.5, and touching counts
                 // after rounding to 4 decimals.
-                var distance =  (center - unit.CurPos).sqrMagnitude * tolerance;
+                var sqrDistance =  (center - unit.CurPos).sqrMagnitude * tolerance;
                 var radiusSqr = (radius + unit.Radius) * (radius + unit.Radius);
-                if (Math.Round(distance - radiusSqr, 4) < float.Epsilon)
+                if (Math.Round(sqrDistance - radiusSqr, 4) < float.Epsilon)
                     result.Add(unit);
             }
             
@@ -912,9 +912,9 @@ namespace BattleEmulation
             // same frame.
             foreach (var unit in _unitsToAdd)
             {
-                var distance =  (center - unit.CurPos).sqrMagnitude * tolerance;
+                var sqrDistance =  (center - unit.CurPos).sqrMagnitude * tolerance;
                 var radiusSqr = (radius + unit.Radius) * (radius + unit.Radius);
-                if (Math.Round(distance - radiusSqr, 4) < float.Epsilon)
+                if (Math.Round(sqrDistance - radiusSqr, 4) < float.Epsilon)
                     result.Add(unit);
             }
 

@@ -612,11 +612,11 @@ namespace BattleEmulation
                 return;
             }
 
-            double endTime = _curAbility.Ability.Duration > float.Epsilon ? _curAbility.Ability.Duration : 1;
+            double abilityDuration = _curAbility.Ability.Duration > float.Epsilon ? _curAbility.Ability.Duration : 1;
             double effectTime = _curAbility.Ability.EffectDelay > float.Epsilon ? _curAbility.Ability.EffectDelay : 0;
 
             _effectAbilityTime = BattleTime + effectTime;
-            _nextAbilityTime = BattleTime + endTime;
+            _nextAbilityTime = BattleTime + abilityDuration;
             
             // Only a warning. The effect would then never fire, because the state goes back to
             // Idle before _effectAbilityTime is reached.
@@ -1697,8 +1697,8 @@ namespace BattleEmulation
                     if (ability.Ability.Type == Ability.Types.Type.REFUND_SPELL)
                     {
                         randomVal = BattleCalculator.SyncedRandom.RangeNormalized();
-                        double refundChange = ability.AbilityEntry.GetExtension(RefundSpellAbilityEntry.Ext).RefundChance;
-                        if (randomVal > refundChange)
+                        double refundChance = ability.AbilityEntry.GetExtension(RefundSpellAbilityEntry.Ext).RefundChance;
+                        if (randomVal > refundChance)
                         {
                             continue;
                         }

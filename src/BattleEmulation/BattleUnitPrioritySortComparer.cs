@@ -63,13 +63,13 @@ namespace BattleEmulation
                 // first.
                 bool orderToMost = (_targetSettings.TypeGrade == TargetTypeGrade.MOST);
                 // This is the plain distance, not its square. Either gives the same order.
-                float leftSqrDistance = (x.CurPos - _curUnit.CurPos).magnitude;
-                float rightSqrDistance = (y.CurPos - _curUnit.CurPos).magnitude;
-                if (leftSqrDistance > rightSqrDistance)
+                float leftDistance = (x.CurPos - _curUnit.CurPos).magnitude;
+                float rightDistance = (y.CurPos - _curUnit.CurPos).magnitude;
+                if (leftDistance > rightDistance)
                 {
                     return orderToMost ? -1 : 1;
                 }
-                if (leftSqrDistance < rightSqrDistance)
+                if (leftDistance < rightDistance)
                 {
                     return orderToMost ? 1 : -1;
                 }
