@@ -41,9 +41,9 @@ namespace Sh.ServerInteraction
         }
         
         public ClientBattleResult (pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-            uint _t;
-            while(input.ReadTag(out _t)) {
-                        switch (_t) {
+            uint tag;
+            while(input.ReadTag(out tag)) {
+                        switch (tag) {
                             // Tag 0 is never valid in the wire format, so it is treated as corrupt
                             // input rather than the end of the message.
                             case 0:
@@ -52,12 +52,12 @@ namespace Sh.ServerInteraction
                                 // An end-group tag means this message was read as a group inside
                                 // an enclosing one. Control goes back to that caller instead of
                                 // reading past the group's end.
-                                if (pb::WireFormat.IsEndGroupTag(_t)) {
+                                if (pb::WireFormat.IsEndGroupTag(tag)) {
                                     input.CheckLastTagZero ();                                    
                                     return;
                                 }
                                 
-                                ParseUnknownField(input, extensionRegistry, _t);
+                                ParseUnknownField(input, extensionRegistry, tag);
                                 break;
                             }
                             // Each tag is (field number << 3) | wire type. 8 = field 1 as a
@@ -70,7 +70,7 @@ namespace Sh.ServerInteraction
                                 break;
                             }
                             case 18: {
-                                turns_ = input.ReadMessageArray<global::Sh.ServerInteraction.ObjectTurn>(_t, global::Sh.ServerInteraction.ObjectTurn.DefaultInstance, extensionRegistry);
+                                turns_ = input.ReadMessageArray<global::Sh.ServerInteraction.ObjectTurn>(tag, global::Sh.ServerInteraction.ObjectTurn.DefaultInstance, extensionRegistry);
                                 break;
                             }
                             case 24: {
@@ -88,11 +88,11 @@ namespace Sh.ServerInteraction
                                 break;
                             }
                             case 98: {
-                                unitsHealth_ = input.ReadMessageArray<global::Sh.ServerInteraction.ClientBattleResult.Types.UnitHealth>(_t, global::Sh.ServerInteraction.ClientBattleResult.Types.UnitHealth.DefaultInstance, extensionRegistry);
+                                unitsHealth_ = input.ReadMessageArray<global::Sh.ServerInteraction.ClientBattleResult.Types.UnitHealth>(tag, global::Sh.ServerInteraction.ClientBattleResult.Types.UnitHealth.DefaultInstance, extensionRegistry);
                                 break;
                             }
                             case 106: {
-                                objectWaveChanges_ = input.ReadMessageArray<global::Sh.ServerInteraction.ObjectWaveChange>(_t, global::Sh.ServerInteraction.ObjectWaveChange.DefaultInstance, extensionRegistry);
+                                objectWaveChanges_ = input.ReadMessageArray<global::Sh.ServerInteraction.ObjectWaveChange>(tag, global::Sh.ServerInteraction.ObjectWaveChange.DefaultInstance, extensionRegistry);
                                 break;
                             }
                         }
@@ -353,18 +353,18 @@ namespace Sh.ServerInteraction
                 /// field: 0 for id and value.
                 /// </summary>
                 public UnitHealth (pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-                    uint _t;
-                    while(input.ReadTag(out _t)) {
-                        switch (_t) {
+                    uint tag;
+                    while(input.ReadTag(out tag)) {
+                        switch (tag) {
                             case 0:
                                 throw pb::InvalidProtocolBufferException.InvalidTag();
                             default: {
-                                if (pb::WireFormat.IsEndGroupTag(_t)) {
+                                if (pb::WireFormat.IsEndGroupTag(tag)) {
                                     input.CheckLastTagZero ();                                    
                                     return;
                                 }
                                 
-                                ParseUnknownField(input, extensionRegistry, _t);
+                                ParseUnknownField(input, extensionRegistry, tag);
                                 break;
                             }
                             case 8: {

@@ -204,30 +204,30 @@ namespace Sh.ServerInteraction {
     /// bytes, because it is sign-extended to a 10-byte varint.
     /// </summary>
     private int CalcSerializedSize() {
-	    int rtl = 0;
-	    rtl += pb::CodedOutputStream.ComputeInt32Size(1, id_);		
-	    rtl += pb::CodedOutputStream.ComputeInt32Size(2, roomId_);
-	    rtl += pb::CodedOutputStream.ComputeInt32Size(3, size_);
-	    rtl += pb::CodedOutputStream.ComputeInt32Size(4, grade_);
-	    rtl += pb::CodedOutputStream.ComputeInt32Size(5, x_);
-	    rtl += pb::CodedOutputStream.ComputeInt32Size(6, y_);
-	    rtl += pb::CodedOutputStream.ComputeInt32Size(7, createTime_);
+	    int size = 0;
+	    size += pb::CodedOutputStream.ComputeInt32Size(1, id_);		
+	    size += pb::CodedOutputStream.ComputeInt32Size(2, roomId_);
+	    size += pb::CodedOutputStream.ComputeInt32Size(3, size_);
+	    size += pb::CodedOutputStream.ComputeInt32Size(4, grade_);
+	    size += pb::CodedOutputStream.ComputeInt32Size(5, x_);
+	    size += pb::CodedOutputStream.ComputeInt32Size(6, y_);
+	    size += pb::CodedOutputStream.ComputeInt32Size(7, createTime_);
 	    if (buildState_ != null) {
-		    rtl += pb::CodedOutputStream.ComputeMessageSize(8, buildState_);
+		    size += pb::CodedOutputStream.ComputeMessageSize(8, buildState_);
 	    }
 	    if (hasDeactivationTime) {
-		    rtl += pb::CodedOutputStream.ComputeInt32Size(9, deactivationTime_);
+		    size += pb::CodedOutputStream.ComputeInt32Size(9, deactivationTime_);
 	    }
 
-	    rtl += ExtensionsSerializedSize;
-	    return rtl;
+	    size += ExtensionsSerializedSize;
+	    return size;
     }
 	#endregion
 
 	#region Equality
 	public override int GetHashCode() {
-	    int rtl = 0;
-		return rtl;
+	    int hash = 0;
+		return hash;
 	}
 
 	public override bool Equals(object obj) {
@@ -369,20 +369,20 @@ namespace Sh.ServerInteraction {
 		}
 
 		private int CalcSerializedSize() {
-		  int rtl = 0;
-			rtl += pb::CodedOutputStream.ComputeEnumSize(1, (int) Type);
+		  int size = 0;
+			size += pb::CodedOutputStream.ComputeEnumSize(1, (int) Type);
 	   		if (builtPortion_ != null) {
-				rtl += pb::CodedOutputStream.ComputeMessageSize(3, builtPortion_);
+				size += pb::CodedOutputStream.ComputeMessageSize(3, builtPortion_);
 			}
 
-			return rtl;
+			return size;
 		}
 		#endregion
 
 		#region Equality
 		public override int GetHashCode() {
-		    int rtl = 0;
-			return rtl;
+		    int hash = 0;
+			return hash;
 		}
 
 		public override bool Equals(object obj) {

@@ -30,22 +30,22 @@ namespace Sh.Settings {
     }
 
     public SharingItemsInfoToChat(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      uint col;
-      while (input.ReadTag(out col)) {
+      uint tag;
+      while (input.ReadTag(out tag)) {
         // Each tag is the field number shifted left three bits, plus the wire type: 8 is field 1,
         // 16 and 18 are field 2, 24 is field 3.
-        switch (col) {
+        switch (tag) {
           case 0: {
             // Tag 0 never names a real field, so the input is rejected.
             throw pb::InvalidProtocolBufferException.InvalidTag();
           }
           default: {
             // An end-group tag ends this message when it is nested as a group.
-            if (pb::WireFormat.IsEndGroupTag(col)) {
+            if (pb::WireFormat.IsEndGroupTag(tag)) {
               input.CheckLastTagZero();
               return;
             }
-            ParseUnknownField(input, extensionRegistry, col);
+            ParseUnknownField(input, extensionRegistry, tag);
             break;
           }
           case 8: {
@@ -56,7 +56,7 @@ namespace Sh.Settings {
           // length-prefixed block).
           case 16:
           case 18: {
-            rarities_ = input.ReadEnumArray<Rarity>(col);
+            rarities_ = input.ReadEnumArray<Rarity>(tag);
             break;
           }
           case 24: {

@@ -154,10 +154,10 @@ namespace Sh.ServerInteraction {
       return size;
     }
     public override int GetHashCode() {
-      int __h__ = 0;
+      int hash = 0;
       unchecked {
       }
-      return __h__;
+      return hash;
     }
     
     public override bool Equals(object obj) {
@@ -323,10 +323,10 @@ namespace Sh.ServerInteraction {
       return size;
     }
     public override int GetHashCode() {
-      int __h__ = 0;
+      int hash = 0;
       unchecked {
       }
-      return __h__;
+      return hash;
     }
     
     public override bool Equals(object obj) {
@@ -465,10 +465,10 @@ namespace Sh.ServerInteraction {
       return size;
     }
     public override int GetHashCode() {
-      int __h__ = 0;
+      int hash = 0;
       unchecked {
       }
-      return __h__;
+      return hash;
     }
     
     public override bool Equals(object obj) {
@@ -574,10 +574,10 @@ namespace Sh.ServerInteraction {
       return size;
     }
     public override int GetHashCode() {
-      int __h__ = 0;
+      int hash = 0;
       unchecked {
       }
-      return __h__;
+      return hash;
     }
     
     public override bool Equals(object obj) {
