@@ -49,12 +49,12 @@ public class MaterialsManager
 	{
         // Key joins name, shader and hash, e.g. "wall" + "Standard" + 0 gives "wallStandard0", so
         // each shader or hash variant gets its own material.
-        string str = materialName + shaderName + shaderHash;
+        string key = materialName + shaderName + shaderHash;
 
 		Material material;
-        if (materials.ContainsKey(str))
+        if (materials.ContainsKey(key))
         {
-            material = materials[str];
+            material = materials[key];
 			// Retry only when no texture has arrived and no request for this name is in flight.
 			if (material.mainTexture == null && !_materialNameToCurrentRequests.ContainsKey(materialName)) {
 				StartLoadingMaterial(materialName, material);
@@ -63,14 +63,14 @@ public class MaterialsManager
         else if (materialName == "default-particle") {
             material = new Material(Shader.Find(shaderName));
 			material.mainTexture = Resources.Load<Texture2D>("Prefabs/Effects/particle");
-	        materials[str] = material;
+	        materials[key] = material;
 			if (material.mainTexture == null) {
 				Logger.Error("Can't load 'Prefabs/Effects/particle'");
 			}
         }
         else {
 			material = new Material(Shader.Find(shaderName));
-	        materials[str] = material;
+	        materials[key] = material;
 			StartLoadingMaterial(materialName, material);
         }
         return material;

@@ -80,12 +80,12 @@ namespace Sh
 
 		private void SetIcons(Object[] sprites)
 		{
-			foreach (Object @object in sprites)
+			foreach (Object asset in sprites)
 			{
-				if (@object is Sprite)
+				if (asset is Sprite)
 				{
 					// Add throws if two sprites share a name.
-					_icons.Add(@object.name, @object as Sprite);
+					_icons.Add(asset.name, asset as Sprite);
 				}
 			}
 		}

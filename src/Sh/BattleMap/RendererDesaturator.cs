@@ -19,34 +19,34 @@ namespace Sh.BattleMap
 
 		public void Desaturate()
 		{
-			Dictionary<string, Material> dictionary = new Dictionary<string, Material>();
+			Dictionary<string, Material> materialsByName = new Dictionary<string, Material>();
 			foreach (Material material in _desaturateMaterials)
 			{
 				// Materials are keyed by name, so a later duplicate name overwrites an earlier
 				// one.
-				dictionary[material.name] = material;
+				materialsByName[material.name] = material;
 			}
 			foreach (Renderer renderer in _renderers)
 			{
-				Material[] array = new Material[renderer.materials.Length];
+				Material[] newMaterials = new Material[renderer.materials.Length];
 				for (int j = 0; j < renderer.materials.Length; j++)
 				{
 					// Instance material names end in " (Instance)"; for example "Rock (Instance)"
 					// looks up "Rock_dst".
 					string key = renderer.materials[j].name.Replace(" (Instance)", "_dst");
-					if (!dictionary.ContainsKey(key))
+					if (!materialsByName.ContainsKey(key))
 					{
 						// Materials with no match are kept unchanged and only logged, so a partly
 						// desaturated result is possible.
-						array[j] = renderer.materials[j];
+						newMaterials[j] = renderer.materials[j];
 						Debug.LogWarning("RendererDesaturator: No material with name " + key);
 					}
 					else
 					{
-						array[j] = Object.Instantiate(dictionary[key]);
+						newMaterials[j] = Object.Instantiate(materialsByName[key]);
 					}
 				}
-				renderer.materials = array;
+				renderer.materials = newMaterials;
 			}
 			Desaturated = true;
 		}

@@ -184,20 +184,20 @@ namespace Sh.Rooms
 			TryProduce();
 			// Zero entries are gathered first and removed afterwards, because removing during
 			// enumeration would break the enumerator.
-			List<ResourceType> list = new List<ResourceType>();
-			foreach (KeyValuePair<ResourceType, int> storageCollection in _storageCollection)
+			List<ResourceType> emptyTypes = new List<ResourceType>();
+			foreach (KeyValuePair<ResourceType, int> stored in _storageCollection)
 			{
-				if (storageCollection.Value == 0)
+				if (stored.Value == 0)
 				{
-					list.Add(storageCollection.Key);
+					emptyTypes.Add(stored.Key);
 				}
 			}
-			list.ForEach(delegate(ResourceType item)
+			emptyTypes.ForEach(delegate(ResourceType item)
 			{
 				_storageCollection.Remove(item);
 			});
-			ProductionRoomEntry val = new ProductionRoomEntry(_storageCollection.ToData(), _startProductionTime, _producedRemainder.ToProto());
-			builder.SetExtension(ProductionRoomEntry.Ext, val);
+			ProductionRoomEntry productionEntry = new ProductionRoomEntry(_storageCollection.ToData(), _startProductionTime, _producedRemainder.ToProto());
+			builder.SetExtension(ProductionRoomEntry.Ext, productionEntry);
 		}
 
 		public ResourcesCollection Collect(bool silent = false)
@@ -258,22 +258,22 @@ namespace Sh.Rooms
 		{
 			LocationResourcesCollection ourResources = Game.Instance.Location.OurResources;
 			ResourcesCollection resourcesCollection = new ResourcesCollection();
-			foreach (KeyValuePair<ResourceType, int> storageCollection in _storageCollection)
+			foreach (KeyValuePair<ResourceType, int> stored in _storageCollection)
 			{
-				int val;
+				int amount;
 				if (withBonus)
 				{
 					// Each amount is limited to the free room in the base stock. Resources with no
 					// room, or negative room, are left out entirely.
-					val = Mathf.Min(BonusCoefficientManager.GetCollectResourceAmount(storageCollection.Value, storageCollection.Key), ourResources.Max.Opt(storageCollection.Key, 0) - ourResources.Current.Opt(storageCollection.Key, 0));
+					amount = Mathf.Min(BonusCoefficientManager.GetCollectResourceAmount(stored.Value, stored.Key), ourResources.Max.Opt(stored.Key, 0) - ourResources.Current.Opt(stored.Key, 0));
 				}
 				else
 				{
-					val = Mathf.Min(storageCollection.Value, ourResources.Max.Opt(storageCollection.Key, 0) - ourResources.Current.Opt(storageCollection.Key, 0));
+					amount = Mathf.Min(stored.Value, ourResources.Max.Opt(stored.Key, 0) - ourResources.Current.Opt(stored.Key, 0));
 				}
-				if (val > 0)
+				if (amount > 0)
 				{
-					resourcesCollection[storageCollection.Key] = val;
+					resourcesCollection[stored.Key] = amount;
 				}
 			}
 			return resourcesCollection;
@@ -324,15 +324,15 @@ namespace Sh.Rooms
 		{
 			ResourcesCollection resourcesCollection = new ResourcesCollection();
 			int stackSize = unstackedRoom.Room.StackSize;
-			foreach (KeyValuePair<ResourceType, int> storageCollection in unstackedRoom.GetResourceProducer()._storageCollection)
+			foreach (KeyValuePair<ResourceType, int> stored in unstackedRoom.GetResourceProducer()._storageCollection)
 			{
 				// Integer split, and the source room also keeps the leftover. For example, 10
 				// stored across a stack of 3 gives 3 to each room and 4 to the source.
-				int share = storageCollection.Value / stackSize;
-				resourcesCollection[storageCollection.Key] = share;
+				int share = stored.Value / stackSize;
+				resourcesCollection[stored.Key] = share;
 				if (isSource)
 				{
-					resourcesCollection[storageCollection.Key] += storageCollection.Value % stackSize;
+					resourcesCollection[stored.Key] += stored.Value % stackSize;
 				}
 			}
 			_storageCollection = resourcesCollection;

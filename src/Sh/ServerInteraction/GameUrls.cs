@@ -41,11 +41,11 @@ public class GameUrls
 		Logger.Log("GameUrls.LoadDefaultServerUrl");
 		// An empty saved value falls back to the first default URL, which uses the whole default
 		// list as its nodes.
-		string text = SharedData.Common.LoadString("GameUrls.LastServerUrlKey", string.Empty);
+		string serverUrl = SharedData.Common.LoadString("GameUrls.LastServerUrlKey", string.Empty);
 		// A saved URL that is not in _defaultUrls gives IndexOf -1, so the next selection starts
 		// again at index 0.
-		text = (string.IsNullOrEmpty(text) ? _defaultUrls[0] : text);
-		SetServerUrl(text, _defaultUrls, "LoadDefaultServerUrl");
+		serverUrl = (string.IsNullOrEmpty(serverUrl) ? _defaultUrls[0] : serverUrl);
+		SetServerUrl(serverUrl, _defaultUrls, "LoadDefaultServerUrl");
 	}
 
 	public bool ShouldReloadResourcesManifest()

@@ -122,16 +122,16 @@ namespace Sh.Units
 			Vector3 curPosition = _startPosition;
 			for (int i = 0; i < _objects.Count; i++)
 			{
-				AnchoredUiObject component = _objects[i];
+				AnchoredUiObject guiObject = _objects[i];
 
 				// Unity's overloaded == is true for destroyed objects, so GetType still works and
 				// gives their type name; a real null throws and is logged.
-				if (component == null)
+				if (guiObject == null)
 				{
 					string typeName = "null";
 					try
 					{
-						typeName = component.GetType().Name;
+						typeName = guiObject.GetType().Name;
 					}
 					catch (Exception)
 					{
@@ -146,10 +146,10 @@ namespace Sh.Units
 				}
 				else
 				{
-					float curHeight = component.RectTransform.sizeDelta.y;
+					float curHeight = guiObject.RectTransform.sizeDelta.y;
 					// Centers each object by half its height and then moves up by its height plus
 					// a 25 UI-unit gap, in world scale.
-					component.SetAdjust(new Vector3(curPosition.x, curPosition.y + (curHeight / 2f * UIUtils.UiToWorldScale.y)));
+					guiObject.SetAdjust(new Vector3(curPosition.x, curPosition.y + (curHeight / 2f * UIUtils.UiToWorldScale.y)));
 					curPosition += new Vector3(0, (curHeight + ShiftY) * UIUtils.UiToWorldScale.y);
 				}
 			}

@@ -179,15 +179,15 @@ namespace Sh.Rewards.Helpers
 
 		public List<IRewardSlotBuilder> CreateSlotBuilders(Reward reward)
 		{
-			List<IRewardSlotBuilder> list = new List<IRewardSlotBuilder>();
+			List<IRewardSlotBuilder> builders = new List<IRewardSlotBuilder>();
 			ResourcesReward resourcesReward = reward.GetExtension<ResourcesReward>(ResourcesReward.Ext);
 			ResourcesCollection resources = ResourcesCollection.CreateFromData(resourcesReward.Resources);
 			// One slot builder per resource in the collection.
 			foreach (var resource in resources)
 			{
-				list.Add(new ResourceRewardBuilder(resource.Key, resource.Value));
+				builders.Add(new ResourceRewardBuilder(resource.Key, resource.Value));
 			}
-			return list;
+			return builders;
 		}
 
 		public string GetOptionalLocalizationParameter(Reward reward)
