@@ -1,3 +1,4 @@
+using Sh;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -190,7 +191,7 @@ namespace BattleEmulation
                 // The 0.01 tolerance stops floating-point drift from delaying a tick. For example,
                 // with the last tick at 2.0 and a tick time of 1.0, it fires from a battle time of
                 // 2.99.
-                return _lastTick + _settings.TickTime - _battleCalculator.BattleTime < 0.01;
+                return _lastTick + _settings.TickTime - _battleCalculator.BattleTime < MathUtils.TimeTolerance;
             }
 
             public override bool ShouldStopOnZoneChange()

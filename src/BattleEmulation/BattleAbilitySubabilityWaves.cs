@@ -1,3 +1,4 @@
+using Sh;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
@@ -47,7 +48,7 @@ namespace BattleEmulation
 				return false;
 			// A wave due within 0.01 of now fires, which absorbs timing drift. At most one wave
 			// fires per Process.
-			if (_waves.Peek().ProcTime - _battleCalculator.BattleTime > 0.01)
+			if (_waves.Peek().ProcTime - _battleCalculator.BattleTime > MathUtils.TimeTolerance)
 				return true;
 			var wave = _waves.Dequeue();
 			ApplySubabilities(wave);

@@ -1,3 +1,4 @@
+using Sh;
 using System.Collections.Generic;
 using Sh.Settings;
 
@@ -297,7 +298,7 @@ namespace BattleEmulation
                         // A 0.01 margin lets the step fire when battle time is within a hundredth
                         // of the end time, so rounding does not cost an extra tick.
                         if (_teleport._battleEffectAbility.EndTime - _teleport._battleCalculator.BattleTime >
-                            0.01)
+                            MathUtils.TimeTolerance)
                         {
                             break;
                         }
@@ -367,7 +368,7 @@ namespace BattleEmulation
                     case ReturnTeleportState.DelayedInitialTeleport:
                     {
                         if (_teleport._battleEffectAbility.EndTime - _teleport._battleCalculator.BattleTime >
-                            0.01)
+                            MathUtils.TimeTolerance)
                         {
                             break;
                         }
@@ -388,7 +389,7 @@ namespace BattleEmulation
                     case ReturnTeleportState.InitialTeleport:
                     {
                         if (_teleport._battleEffectAbility.EndTime - _teleport._battleCalculator.BattleTime >
-                            0.01)
+                            MathUtils.TimeTolerance)
                         {
                             break;
                         }
@@ -404,7 +405,7 @@ namespace BattleEmulation
                     case ReturnTeleportState.WaitReturn:
                     {
                         if (_teleport._battleEffectAbility.EndTime - _teleport._battleCalculator.BattleTime >
-                            0.01)
+                            MathUtils.TimeTolerance)
                         {
                             break;
                         }
@@ -423,7 +424,7 @@ namespace BattleEmulation
                     case ReturnTeleportState.DelayedReturnTeleport:
                     {
                         if (_teleport._battleEffectAbility.EndTime - _teleport._battleCalculator.BattleTime >
-                            0.01)
+                            MathUtils.TimeTolerance)
                         {
                             break;
                         }

@@ -207,7 +207,7 @@ namespace BattleEmulation
                             //If usage player's ability
                             if (usage.ObjectId == PlayerBattleObject.Id
                                 //If less time has passed - the ability may be negligible 
-                                && usage.UseTime - BattleTime < 0.01)
+                                && usage.UseTime - BattleTime < MathUtils.TimeTolerance)
                             {
                                 if (PlayerBattleObject.UseAbility(usage.ObjectAbilityId))
                                 {
@@ -242,7 +242,7 @@ namespace BattleEmulation
                     {
                         // Iterates a copy because matched usages are removed inside the loop.
                         foreach (var usage in new List<AbilityUsage>(_refundPlayerAbilityUsages))
-                            if (Math.Abs(usage.UseTime - BattleTime) < 0.01)
+                            if (Math.Abs(usage.UseTime - BattleTime) < MathUtils.TimeTolerance)
                             {
                                 DefenderPlayerBattleObject.UseAbility(usage.ObjectAbilityId);
                                 _refundPlayerAbilityUsages.Remove(usage);
@@ -262,7 +262,7 @@ namespace BattleEmulation
                             //If usage hero's ability
                             if (usage.ObjectId == hero.Id
                                 //If less time has passed - the ability may be negligible 
-                                && usage.UseTime - BattleTime < 0.01)
+                                && usage.UseTime - BattleTime < MathUtils.TimeTolerance)
                             {
                                 if (hero.ActivateAbility(usage.ObjectAbilityId))
                                 {
@@ -367,10 +367,10 @@ namespace BattleEmulation
             // While _cameraReadyTime is still 0 it holds on every Prepare frame. The condition is
             // re-checked each frame in Prepare and ChangeZone, so OnFightReady can be called on
             // several frames, not just once.
-            if (_cameraReadyTime - 1 - BattleTime < 0.01)
+            if (_cameraReadyTime - 1 - BattleTime < MathUtils.TimeTolerance)
                 _battleMode.OnFightReady();
 
-            if (FightStartTime - BattleTime < 0.01)
+            if (FightStartTime - BattleTime < MathUtils.TimeTolerance)
                 BeginFight();
         }
 

@@ -1,3 +1,4 @@
+using Sh;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -158,7 +159,7 @@ namespace BattleEmulation
                 BattleEffectAbility battleEffectAbility = _effectAbilities[i];
                 // The 0.01 tolerance lets an effect ending at exactly BattleTime finish on this
                 // tick despite floating-point drift.
-                if (!battleEffectAbility.Stopped && (battleEffectAbility.EndTime - BattleTime) > 0.01)
+                if (!battleEffectAbility.Stopped && (battleEffectAbility.EndTime - BattleTime) > MathUtils.TimeTolerance)
                 {
                     continue;
                 }
@@ -484,7 +485,7 @@ namespace BattleEmulation
             {
                 // A cooldown expires when start plus length is within 0.01 of BattleTime. For
                 // example, start 3.0 and length 2.0 expire at BattleTime 4.995.
-                if (cooldownData.Value.x + cooldownData.Value.y - BattleTime < 0.01)
+                if (cooldownData.Value.x + cooldownData.Value.y - BattleTime < MathUtils.TimeTolerance)
                 {
                     _abilityCooldownsToRemove.Add(cooldownData.Key);
                 }
@@ -538,7 +539,7 @@ namespace BattleEmulation
                 // _nextAbilityTime has passed.
                 if (_abilityRandomDelay <= float.Epsilon)
                 {
-                    if ((_nextAbilityTime - BattleTime) < 0.01)
+                    if ((_nextAbilityTime - BattleTime) < MathUtils.TimeTolerance)
                     {
                         UseAbility();
                     }
@@ -553,14 +554,14 @@ namespace BattleEmulation
             // apply its effect at once when EffectDelay is 0.
             if (_curState == BattleObjectState.AbilityUse)
             {
-                if ((_effectAbilityTime - BattleTime) < 0.01)
+                if ((_effectAbilityTime - BattleTime) < MathUtils.TimeTolerance)
                 {
                     // TryCompleteCurAbility sets _effectAbilityTime to infinity, so the effect
                     // fires only once per cast.
                     ApplyAbilityEffect(AbilityTarget, _curAbility, null, null, 0, null ,AbilityCastContext.Default);
                 }
 
-                if ((_nextAbilityTime - BattleTime) < 0.01)
+                if ((_nextAbilityTime - BattleTime) < MathUtils.TimeTolerance)
                 {
                     SetCurState(BattleObjectState.Idle);
                 }
@@ -1625,7 +1626,7 @@ namespace BattleEmulation
             List<Ability.Types.Tag> tags = null;
             InvokeForEachEffectAbilityOfType(Ability.Types.Type.SILENCE, ba =>
             {
-                if ((ba.EndTime - BattleCalculator.BattleTime) <= 0.01)
+                if ((ba.EndTime - BattleCalculator.BattleTime) <= MathUtils.TimeTolerance)
                 {
                     return;
                 }

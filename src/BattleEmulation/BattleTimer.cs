@@ -1,3 +1,5 @@
+using Sh;
+
 namespace BattleEmulation
 {
     internal class BattleTimer
@@ -21,7 +23,7 @@ namespace BattleEmulation
         public bool IsExpired()
         {
             // Counts as expired within 0.01 seconds of the deadline, to absorb time rounding.
-            if (_expireTime - _timeProvider.BattleTime > 0.01)
+            if (_expireTime - _timeProvider.BattleTime > MathUtils.TimeTolerance)
                 return false;
 
             return true;

@@ -53,7 +53,7 @@ namespace BattleEmulation
 			{
 				// The ban counts only while more than 0.01 of it remains. ProcessEffectAbilities
 				// clears it once 0.01 or less is left.
-				return _reviveBanEndTime != null && _reviveBanEndTime.Value - BattleTime >= 0.01;
+				return _reviveBanEndTime != null && _reviveBanEndTime.Value - BattleTime >= MathUtils.TimeTolerance;
 			}
 		}
 
@@ -362,7 +362,7 @@ namespace BattleEmulation
 
 		protected override void ProcessEffectAbilities()
 		{
-			if (_reviveBanEndTime != null && _reviveBanEndTime.Value - BattleTime <= 0.01)
+			if (_reviveBanEndTime != null && _reviveBanEndTime.Value - BattleTime <= MathUtils.TimeTolerance)
 			{
 				_reviveBanEndTime = null;
 			}

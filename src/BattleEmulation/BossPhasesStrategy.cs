@@ -1,3 +1,4 @@
+using Sh;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -167,7 +168,7 @@ namespace BattleEmulation
         private ActionResult MoveUnitsToNextZone()
         {
             // Waits until the move time with the same 0.01 second margin as BattleTimer.
-            if (_unitsStartMoveTime - _battleCalculator.BattleTime > 0.01)
+            if (_unitsStartMoveTime - _battleCalculator.BattleTime > MathUtils.TimeTolerance)
                 return ActionResult.AbortChecks;
 
             // move to zone

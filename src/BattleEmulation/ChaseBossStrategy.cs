@@ -1,3 +1,4 @@
+using Sh;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -156,7 +157,7 @@ namespace BattleEmulation
         {
             // The 0.01 tolerance lets the step run on the tick that reaches the start time despite
             // floating-point drift.
-            if (_unitsStartMoveTime - _battleCalculator.BattleTime > 0.01)
+            if (_unitsStartMoveTime - _battleCalculator.BattleTime > MathUtils.TimeTolerance)
                 return ActionResult.AbortChecks;
 
             var sides = new List<Side> { Side.SIDE_DEFENDER };

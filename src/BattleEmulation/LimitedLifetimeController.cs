@@ -1,3 +1,5 @@
+using Sh;
+
 namespace BattleEmulation
 {
     /// <summary>
@@ -15,7 +17,7 @@ namespace BattleEmulation
 
         public bool IsExpired()
         {
-            return _lifetime <= 0.01;
+            return _lifetime <= MathUtils.TimeTolerance;
         }
 
         public void Process(double deltaTime)

@@ -1,3 +1,4 @@
+using Sh;
 using System;
 
 namespace BattleEmulation
@@ -105,7 +106,7 @@ namespace BattleEmulation
 
             // Snaps to the target when 0.01 or less remains, so it settles exactly instead of
             // leaving a tiny leftover gap.
-            if (_endMoveTime - _timeProvider.BattleTime <= 0.01)
+            if (_endMoveTime - _timeProvider.BattleTime <= MathUtils.TimeTolerance)
             {
                 _object.SetPos(_targetPos);
                 _object.SetCurState(BattleObjectState.Idle);

@@ -1,3 +1,4 @@
+using Sh;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -166,7 +167,7 @@ namespace BattleEmulation
         private ActionResult MoveBossToNextZone()
         {
             // The 0.01 tolerance allows for floating-point drift in battle time.
-            if (_bossStartMoveTime - _battleCalculator.BattleTime > 0.01)
+            if (_bossStartMoveTime - _battleCalculator.BattleTime > MathUtils.TimeTolerance)
                 return ActionResult.AbortChecks;
 
             // The boss moves 20 units left into the new zone, opposite to the chase mode.

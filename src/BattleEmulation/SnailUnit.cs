@@ -1,3 +1,4 @@
+using Sh;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -291,7 +292,7 @@ namespace BattleEmulation
             
             // Within 0.01 seconds of arrival the unit snaps to the target and dies; the small
             // margin absorbs time rounding.
-            if (timeToEnd <= 0.01)
+            if (timeToEnd <= MathUtils.TimeTolerance)
             {
                 CurPos = _targetPos.Value;
                 SuddenDeath(true);
