@@ -101,7 +101,7 @@ namespace BattleEmulation
             DataProvider = dataProvider;
             // Field for zone 0: x from 0 to 18 and y from -5 to 5. CopyLocationRules shifts it to
             // the current zone.
-            _field = new Rectd(0, -5, 18, 10);
+            _field = new Rectd(0, -5, BattleSettings.FieldWidth, BattleSettings.FieldHeight);
 
             this.BattleTurns = new BattleTurns(this);
             SyncedRandom = new SyncedRandom(initialState.RandomSeed);
@@ -1135,7 +1135,7 @@ namespace BattleEmulation
             _attackerLocationRules = BattleSettings.GetAttackerLocationRules(location);
             _defenderLocationRules = BattleSettings.GetDefenderLocationRules(location);
             // The field follows the zone offset.
-            _field = new Rectd(location.x, -5, 18, 10);
+            _field = new Rectd(location.x, -5, BattleSettings.FieldWidth, BattleSettings.FieldHeight);
         }
 
         public Vector2d GetLocationOffset(int zoneNum)
