@@ -55,7 +55,7 @@ namespace BattleTest
 						Finish(false, "Юнит 2 использовал абилки на юните 1, который находился в teleportDuration в " + this.GetBattleTime());
 					}
 				}
-				else if ((_teleportCastTime + _teleportDuration + _returnTime) - this.GetBattleTime() > 0.01)
+				else if ((_teleportCastTime + _teleportDuration + _returnTime) - this.GetBattleTime() > Sh.MathUtils.TimeTolerance)
 				{
 					if (this.IsInRange(leftPosition.x, _teleportStartPosition.x + 0.5, _teleportStartPosition.x - 0.5) &&
 						this.IsInRange(leftPosition.y, _teleportStartPosition.y + 0.5, _teleportStartPosition.y - 0.5))
