@@ -66,8 +66,8 @@ namespace Sh.Battle
                 ? battlePlayerPack.AbilitiesList
                 : new List<BattleObject.Types.ObjectAbility>();
             // The refund player uses id -100 and shares the same ability list.
-            _battlePlayer = new BattlePlayer(0, abilities, false, effectsParent);
-            _refundPlayer = new BattlePlayer(-100, abilities, true, effectsParent);
+            _battlePlayer = new BattlePlayer(BattleEmulation.BattleCalculator.PlayerId, abilities, false, effectsParent);
+            _refundPlayer = new BattlePlayer(BattleEmulation.BattleCalculator.RefundPlayerId, abilities, true, effectsParent);
         }
 
         private void InitDefences(IList<BattleObject> battleObjects, Transform background)
