@@ -36,10 +36,10 @@ namespace Sh.UI.Windows
 				// and only the final entry stays visible.
 				foreach (KeyValuePair<ResourceType, int> item in treasureStorage.GetCapacity())
 				{
-					int num = item.Value;
+					int capacity = item.Value;
 					int currentValueByType = treasureStorage.GetCurrentValueByType(item.Key);
 					progressBar.SetIcon(Main.Instance.SpriteStorages.ResourceIcons.GetStorageResourceSprite(item.Key));
-					progressBar.SetProgress(num, currentValueByType);
+					progressBar.SetProgress(capacity, currentValueByType);
 				}
 			}
 		}
