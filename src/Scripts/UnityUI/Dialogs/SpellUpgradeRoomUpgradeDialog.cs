@@ -51,7 +51,7 @@ namespace Scripts.UnityUI.Dialogs
         void OnSpellClick(Spell spell)
         {
             int nextRoomGrade = room.Room.Grade + 1;
-            Spell.Types.Grade spellGrade = spell.GradesList.FirstOrDefault(spellGrade2 => spellGrade2.UpgradeRoomGrade == nextRoomGrade);
+            Spell.Types.Grade spellGrade = spell.GradesList.FirstOrDefault(grade => grade.UpgradeRoomGrade == nextRoomGrade);
             if (spellGrade == null)
             {
                 Sh.Utils.Log.Logger.Error("SpellUpgradeRoomUpgradeDialog.OnSpellClick no nextSpellGrade");
