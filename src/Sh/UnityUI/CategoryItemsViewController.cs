@@ -35,18 +35,18 @@ namespace Sh.UnityUI
             // Items are grouped by GroupId, keeping the order in which each group id first
             // appears.
             IList<Sh.Settings.CustomizeCastleItemInfo> categoryItems = DataHelper.CastleCustomize.GetCategoryItems(category);
-            List<IGrouping<int, Sh.Settings.CustomizeCastleItemInfo>> list2 = (from i in categoryItems
+            List<IGrouping<int, Sh.Settings.CustomizeCastleItemInfo>> groups = (from i in categoryItems
                 group i by i.GroupId).ToList<IGrouping<int, Sh.Settings.CustomizeCastleItemInfo>>();
             // The number of groups is counted before clan-only groups are skipped, so the choice
             // between toggled and flat layout does not change when groups are hidden.
-            int count = list2.Count;
+            int count = groups.Count;
             // In the flag category, a player without a clan must not see clan flags.
-            bool flag = (category == CustomizeCastleType.CUSTOMIZE_FLAG) && !Sh.Main.Instance.Session.ClanManager.IsPlayerInClan();
-            foreach (IGrouping<int, Sh.Settings.CustomizeCastleItemInfo> grouping in list2)
+            bool hideClanFlags = (category == CustomizeCastleType.CUSTOMIZE_FLAG) && !Sh.Main.Instance.Session.ClanManager.IsPlayerInClan();
+            foreach (IGrouping<int, Sh.Settings.CustomizeCastleItemInfo> grouping in groups)
             {
                 // A group made only of clan flags is left out completely. Mixed groups are kept,
                 // and their clan flags are filtered out later per item.
-                if (flag && grouping.All<Sh.Settings.CustomizeCastleItemInfo>(i => i.FlagType == Sh.Settings.CustomizeFlagType.CLAN_FLAG))
+                if (hideClanFlags && grouping.All<Sh.Settings.CustomizeCastleItemInfo>(i => i.FlagType == Sh.Settings.CustomizeFlagType.CLAN_FLAG))
                 {
                     continue;
                 }
@@ -151,14 +151,14 @@ namespace Sh.UnityUI
         public void UpdateButtons()
         {
             CustomizeCastleManager customizeCastleManager = Game.Instance.Location.CustomizeCastleManager;
-            bool flag = customizeCastleManager.IsItemCurrent(this._category, this.SelectedItemId);
-            this._activatedObject.SetActive(flag);
+            bool isCurrent = customizeCastleManager.IsItemCurrent(this._category, this.SelectedItemId);
+            this._activatedObject.SetActive(isCurrent);
             // Buy and limited are hidden first. Below, at most one of them is shown again, and
             // only when the item is locked.
             this._buyButton.gameObject.SetActive(false);
             this._limitedBlock.gameObject.SetActive(false);
-            bool flag2 = customizeCastleManager.IsItemLocked(this._category, this.SelectedItemId);
-            if (flag2)
+            bool isLocked = customizeCastleManager.IsItemLocked(this._category, this.SelectedItemId);
+            if (isLocked)
             {
                 Sh.Settings.CustomizeCastleItemInfo categoryItem = DataHelper.CastleCustomize.GetCategoryItem(this._category, this.SelectedItemId, false);
                 Sh.Settings.Resources unlockPrice = (categoryItem.ObtainRules != null) ? categoryItem.ObtainRules.UnlockPrice : null;
@@ -183,7 +183,7 @@ namespace Sh.UnityUI
                 }
             }
             // Activate shows only for an unlocked item that is not already active.
-            this._activateButton.gameObject.SetActive(!flag2 && !flag);
+            this._activateButton.gameObject.SetActive(!isLocked && !isCurrent);
         }
 
         public void UpdateItems()
@@ -237,10 +237,10 @@ namespace Sh.UnityUI
                 this._groupLayout.SetActive(true);
                 this._itemViews.Clear();
                 // Clanless players also lose the clan flags in groups that mix item types.
-                bool flag = (this._category == CustomizeCastleType.CUSTOMIZE_FLAG) && !Main.Instance.Session.ClanManager.IsPlayerInClan();
+                bool hideClanFlags = (this._category == CustomizeCastleType.CUSTOMIZE_FLAG) && !Main.Instance.Session.ClanManager.IsPlayerInClan();
                 foreach (Sh.Settings.CustomizeCastleItemInfo info in this._items)
                 {
-                    if (!flag || (info.FlagType != Sh.Settings.CustomizeFlagType.CLAN_FLAG))
+                    if (!hideClanFlags || (info.FlagType != Sh.Settings.CustomizeFlagType.CLAN_FLAG))
                     {
                         CustomizeCastleItemElement element = UnityEngine.Object.Instantiate<CustomizeCastleItemElement>(this._itemPrefab, this._groupLayout.transform);
                         // A click on an item goes back to the owner's SelectItem, which updates

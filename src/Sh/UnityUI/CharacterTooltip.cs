@@ -159,7 +159,7 @@ namespace Sh.UnityUI {
         }
 
         public void OnButtonClick(GameObject button) {
-            var buttonWithType = _buttons.FirstOrDefault(buttonWithType1 => buttonWithType1.Button == button);
+            var buttonWithType = _buttons.FirstOrDefault(candidate => candidate.Button == button);
             if (buttonWithType == null) {
                 Logger.Error("CharacterTooltip.OnButtonClick wrong button");
                 return;

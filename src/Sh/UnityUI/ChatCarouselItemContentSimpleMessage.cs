@@ -118,10 +118,10 @@ namespace Sh.UnityUI
                 _roleText.gameObject.SetActive(true);
                 // The role is set only when the author is a clan member author; otherwise the
                 // previous role text stays.
-                var author2 = communityGuildEventChatMessage.GetAuthor() as ClanChatMessageAuthor;
-                if (author2 != null)
+                var clanAuthor = communityGuildEventChatMessage.GetAuthor() as ClanChatMessageAuthor;
+                if (clanAuthor != null)
                 {
-                    _roleText.text = Clan.GetRole(author2.GetCharacter().ClanMember.ClanMemberRole).LocalizedName;
+                    _roleText.text = Clan.GetRole(clanAuthor.GetCharacter().ClanMember.ClanMemberRole).LocalizedName;
                 }
             }
         }

@@ -189,13 +189,13 @@ namespace Sh.UnityUI {
             // Equip rewards untill they are 100%
             if (definitelyRewards.Any(item => item.GetRewardType() == Settings.Reward.Types.Type.EQUIPMENT_REWARD) &&
                 probablyRewards.Any(item => item.GetRewardType() == Settings.Reward.Types.Type.EQUIPMENT_REWARD)) {
-                foreach (var item in definitelyRewards) {
-                    if (item.GetRewardType() != Settings.Reward.Types.Type.EQUIPMENT_REWARD) continue;
-                    foreach (var item2 in probablyRewards) {
-                        if (item2.GetRewardType() != Settings.Reward.Types.Type.EQUIPMENT_REWARD) continue;
-                        if (item.CanMerge(item2)) {
-                            item.range += new Range(0, item2.range.To);
-                            probablyRewards.Remove(item2);
+                foreach (var definiteReward in definitelyRewards) {
+                    if (definiteReward.GetRewardType() != Settings.Reward.Types.Type.EQUIPMENT_REWARD) continue;
+                    foreach (var probableReward in probablyRewards) {
+                        if (probableReward.GetRewardType() != Settings.Reward.Types.Type.EQUIPMENT_REWARD) continue;
+                        if (definiteReward.CanMerge(probableReward)) {
+                            definiteReward.range += new Range(0, probableReward.range.To);
+                            probablyRewards.Remove(probableReward);
                             break;
                         }
                     }

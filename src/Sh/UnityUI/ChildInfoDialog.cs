@@ -174,12 +174,12 @@ namespace Sh.UnityUI
             string text = _unitName.text;
             text = text.Trim(' ');
             _unitName.text = text;
-            RectTransform component = _editButton.GetComponent<RectTransform>();
-            component.anchoredPosition = new Vector2(_unitName.textComponent.preferredWidth / 2f + component.sizeDelta.x + 5f, component.anchoredPosition.y);
-            float num = Mathf.Abs(_unitName.placeholder.rectTransform.rect.x) + component.sizeDelta.x;
-            if (component.anchoredPosition.x > num)
+            RectTransform editButtonRect = _editButton.GetComponent<RectTransform>();
+            editButtonRect.anchoredPosition = new Vector2(_unitName.textComponent.preferredWidth / 2f + editButtonRect.sizeDelta.x + 5f, editButtonRect.anchoredPosition.y);
+            float maxX = Mathf.Abs(_unitName.placeholder.rectTransform.rect.x) + editButtonRect.sizeDelta.x;
+            if (editButtonRect.anchoredPosition.x > maxX)
             {
-                component.anchoredPosition = new Vector2(num, component.anchoredPosition.y);
+                editButtonRect.anchoredPosition = new Vector2(maxX, editButtonRect.anchoredPosition.y);
             }
         }
     }

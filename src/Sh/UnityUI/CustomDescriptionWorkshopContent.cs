@@ -31,7 +31,7 @@ namespace Sh.UnityUI
             {
                 craftElement.Slot.Init(craftElement.Rarity, true, OnClickCraftElement);
 
-                var ce = element.ElementsList.FirstOrDefault(element1 => element1.Rarity == craftElement.Rarity);
+                var ce = element.ElementsList.FirstOrDefault(candidate => candidate.Rarity == craftElement.Rarity);
                 // No element of this rarity means the workshop cannot craft it yet, so the slot is
                 // locked and its grade warning cached for clicks.
                 if (ce == null)

@@ -100,12 +100,12 @@ namespace Sh.UnityUI
             if (TutorialViewInputFilter.IsUiAllowed(base.gameObject))
             {
                 Vector2 position = eventData.position;
-                float num = 40f;
-                if (position.x - _worldPositionStartTouch.x > num)
+                float swipeThreshold = 40f;
+                if (position.x - _worldPositionStartTouch.x > swipeThreshold)
                 {
                     _dialog.ShowInventory();
                 }
-                else if (_worldPositionStartTouch.x - position.x > num)
+                else if (_worldPositionStartTouch.x - position.x > swipeThreshold)
                 {
                     _dialog.HideInventory();
                 }

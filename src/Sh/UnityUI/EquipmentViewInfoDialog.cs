@@ -246,9 +246,9 @@ namespace Sh.UnityUI
             Vector3[] corners = new Vector3[4];
             _unitTransform.GetWorldCorners(corners);
             var source = (Vector2)(corners[2] - corners[0]);
-            var vector2 = (Vector2)corners[0];
-            float xx = -vector2.x / source.x;
-            float yy = -vector2.y / source.y;
+            var bottomLeft = (Vector2)corners[0];
+            float xx = -bottomLeft.x / source.x;
+            float yy = -bottomLeft.y / source.y;
             float ww = Screen.width / source.x;
             float hh = Screen.height / source.y;
 

@@ -87,10 +87,10 @@ namespace Sh.UnityUI
 					allGifts += ResourcesCollection.CreateFromData(DataHelper.Gifts.GetGiftForThroneRoom(gift.ThroneLevel));
 				foreach (var resource in allGifts)
 				{
-					var obj = Instantiate(_resourceRewardSlotPrefab);
-					var slot = obj.GetComponent<ResourceRewardSlot>();
+					var slotObject = Instantiate(_resourceRewardSlotPrefab);
+					var slot = slotObject.GetComponent<ResourceRewardSlot>();
 					slot.Init(resource.Key, resource.Value);
-					obj.transform.SetParent(_resourceRewardsLayout, false);
+					slotObject.transform.SetParent(_resourceRewardsLayout, false);
 					
 					_rewardSlots.Add(resource.Key, slot.gameObject);
 				}

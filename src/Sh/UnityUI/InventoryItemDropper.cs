@@ -75,7 +75,7 @@ namespace Sh.UnityUI
             Unit unit = draggedSlot.Unit;
             UnitEquipmentContainer equipmentContainer = unit.GetEquipmentContainer();
             // Never moves more than one unit stack, e.g. 7 stored with a max stack of 5 moves 5.
-            int num = Math.Min(storedEquipment.Description.MaxUnitStackSize, storedEquipment.Count);
+            int moveCount = Math.Min(storedEquipment.Description.MaxUnitStackSize, storedEquipment.Count);
             if (!equipmentContainer.HasEquipment(storedEquipment.Description.Type))
             {
                 // Accessories need an accepting, opened slot before a free slot can be filled.
@@ -83,7 +83,7 @@ namespace Sh.UnityUI
                 {
                     return false;
                 }
-                MoveEquipmentToUnitOperator.Perform(unit, storedEquipment, num);
+                MoveEquipmentToUnitOperator.Perform(unit, storedEquipment, moveCount);
                 return true;
             }
             if (equipmentContainer.HasEquipment(storedEquipment))
@@ -91,18 +91,18 @@ namespace Sh.UnityUI
                 UnitEquipment equipment = equipmentContainer.GetEquipment(storedEquipment);
                 // Tops up a matching stack only to its limit; a full stack moves nothing but still
                 // counts as handled.
-                num = Math.Min(num, storedEquipment.Description.MaxUnitStackSize - equipment.Count);
-                if (num > 0)
+                moveCount = Math.Min(moveCount, storedEquipment.Description.MaxUnitStackSize - equipment.Count);
+                if (moveCount > 0)
                 {
-                    MoveEquipmentToUnitOperator.Perform(unit, storedEquipment, num);
+                    MoveEquipmentToUnitOperator.Perform(unit, storedEquipment, moveCount);
                 }
                 return true;
             }
-            UnitEquipment equipment2 = equipmentContainer.GetEquipment(storedEquipment.Description.Type);
+            UnitEquipment replacedEquipment = equipmentContainer.GetEquipment(storedEquipment.Description.Type);
             if (equipmentContainer.CanEquip(storedEquipment) && equipmentContainer.CanChange(storedEquipment))
             {
                 // A different item of the same type is swapped out for the dragged one.
-                MoveEquipmentToUnitOperator.Perform(unit, equipment2, storedEquipment, num);
+                MoveEquipmentToUnitOperator.Perform(unit, replacedEquipment, storedEquipment, moveCount);
                 return true;
             }
             return false;

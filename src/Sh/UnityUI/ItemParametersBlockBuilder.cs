@@ -99,18 +99,18 @@ namespace Sh.UnityUI
 
             // Flat and relative modifiers are summed apart; for example flat 5 and 2.5 with
             // relative 0.1 shows "+7.5 +10%".
-            float num1 = list.Sum(x => !x.IsRelative ? x.Value : 0.0f);
-            if (num1 > 0.0f)
+            float flatSum = list.Sum(x => !x.IsRelative ? x.Value : 0.0f);
+            if (flatSum > 0.0f)
             {
                 // The "####.#" format drops a zero fraction, so 7 prints as "+7" and 7.5 as
                 // "+7.5"; negative sums are not shown.
-                progress += string.Format("+{0:####.#}", num1);
+                progress += string.Format("+{0:####.#}", flatSum);
             }
 
-            float num2 = list.Sum(x => x.IsRelative ? x.Value : 0.0f);
-            if (num2 > 0.0f)
+            float relativeSum = list.Sum(x => x.IsRelative ? x.Value : 0.0f);
+            if (relativeSum > 0.0f)
             {
-                progress += string.Format(" +{0:####.#}%", num2 * 100f);
+                progress += string.Format(" +{0:####.#}%", relativeSum * 100f);
             }
 
             UnitStatDescription unitStatDescription = DataHelper.StatData.GetUnitStatDescription(stat);
@@ -132,22 +132,22 @@ namespace Sh.UnityUI
             }
 
             // Only flat modifiers are compared; relative ones never affect the arrow.
-            float num1 = DataHelperEquipment.GetEquipmentStatModifier(DataHelperEquipment.GetFullEquipmentParameters(currentEquipment.Entry, DataHelper.Gemstones), stat).Sum(x => !x.IsRelative ? x.Value : 0.0f);
-            float num2 = DataHelperEquipment.GetEquipmentStatModifier(DataHelperEquipment.GetFullEquipmentParameters(alternativeEquipment.Entry, DataHelper.Gemstones), stat).Sum(x => !x.IsRelative ? x.Value : 0.0f);
+            float currentValue = DataHelperEquipment.GetEquipmentStatModifier(DataHelperEquipment.GetFullEquipmentParameters(currentEquipment.Entry, DataHelper.Gemstones), stat).Sum(x => !x.IsRelative ? x.Value : 0.0f);
+            float alternativeValue = DataHelperEquipment.GetEquipmentStatModifier(DataHelperEquipment.GetFullEquipmentParameters(alternativeEquipment.Entry, DataHelper.Gemstones), stat).Sum(x => !x.IsRelative ? x.Value : 0.0f);
             // If either item lacks a positive flat value, no arrow is shown rather than a
             // comparison against nothing.
-            if (num1 < float.Epsilon || num2 < float.Epsilon)
+            if (currentValue < float.Epsilon || alternativeValue < float.Epsilon)
             {
                 return DifferenceType.None;
             }
 
             // UP means the current item is better than the alternative.
-            if (num1 - num2 > float.Epsilon)
+            if (currentValue - alternativeValue > float.Epsilon)
             {
                 return DifferenceType.Up;
             }
 
-            if (num2 - num1 > float.Epsilon)
+            if (alternativeValue - currentValue > float.Epsilon)
             {
                 return DifferenceType.Down;
             }
@@ -157,23 +157,23 @@ namespace Sh.UnityUI
 
         private List<GameObject> BuildDamageParameters(StoredEquipment currentEquipment, StoredEquipment alternativeEquipment)
         {
-            Dictionary<DamageType, IntRange.Builder> damageTypeToDamageInterval1 = new Dictionary<DamageType, IntRange.Builder>();
-            ExtractAttackList(currentEquipment, ref damageTypeToDamageInterval1);
-            Dictionary<DamageType, IntRange.Builder> damageTypeToDamageInterval2 = new Dictionary<DamageType, IntRange.Builder>();
-            ExtractAttackList(alternativeEquipment, ref damageTypeToDamageInterval2);
+            Dictionary<DamageType, IntRange.Builder> currentIntervals = new Dictionary<DamageType, IntRange.Builder>();
+            ExtractAttackList(currentEquipment, ref currentIntervals);
+            Dictionary<DamageType, IntRange.Builder> alternativeIntervals = new Dictionary<DamageType, IntRange.Builder>();
+            ExtractAttackList(alternativeEquipment, ref alternativeIntervals);
             List<GameObject> objectList = new List<GameObject>();
             // Only damage types of the current item get rows; types found only on the alternative
             // are not listed.
-            foreach (KeyValuePair<DamageType, IntRange.Builder> keyValuePair in damageTypeToDamageInterval1)
+            foreach (KeyValuePair<DamageType, IntRange.Builder> keyValuePair in currentIntervals)
             {
                 GameObject gameObject = Instantiate(parameterPrefab);
                 DamageTypeDescription damageTypeDescription = DataHelper.GetDamageTypeDescription(keyValuePair.Key);
                 ParameterSlot component = gameObject.GetComponent<ParameterSlot>();
                 component.Init(damageTypeDescription.Icon, Localization.Get(damageTypeDescription.Name), string.Format("{0}-{1}", keyValuePair.Value.Min, keyValuePair.Value.Max), false);
                 // A damage type missing from the alternative shows no difference marker.
-                if (damageTypeToDamageInterval2.ContainsKey(keyValuePair.Key))
+                if (alternativeIntervals.ContainsKey(keyValuePair.Key))
                 {
-                    component.ShowDifference(GetDamageTypeDifference(keyValuePair.Value, damageTypeToDamageInterval2[keyValuePair.Key]));
+                    component.ShowDifference(GetDamageTypeDifference(keyValuePair.Value, alternativeIntervals[keyValuePair.Key]));
                 }
 
                 objectList.Add(gameObject);
@@ -225,14 +225,14 @@ namespace Sh.UnityUI
         {
             // Ranges are compared by their midpoint, so 3-7 (5) beats 4-5 (4.5) even though its
             // minimum is lower.
-            float num1 = (currentRange.Min + currentRange.Max) / 2f;
-            float num2 = (alternativeRange.Min + alternativeRange.Max) / 2f;
-            if (num1 - num2 > float.Epsilon)
+            float currentMiddle = (currentRange.Min + currentRange.Max) / 2f;
+            float alternativeMiddle = (alternativeRange.Min + alternativeRange.Max) / 2f;
+            if (currentMiddle - alternativeMiddle > float.Epsilon)
             {
                 return DifferenceType.Up;
             }
 
-            if (num2 - num1 > float.Epsilon)
+            if (alternativeMiddle - currentMiddle > float.Epsilon)
             {
                 return DifferenceType.Down;
             }

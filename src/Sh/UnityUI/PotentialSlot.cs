@@ -41,9 +41,9 @@ namespace Sh.UnityUI
 			}
 			// Exactly one of the two buttons is visible, and buy appears only when the dialog
 			// allows buying and the unit can still increase.
-			bool flag = _unit.CanIncreasePotential() && _isCanBuyPotential;
-			_buyPotentialButton.SetActive(flag);
-			_infoButton.SetActive(!flag);
+			bool canBuy = _unit.CanIncreasePotential() && _isCanBuyPotential;
+			_buyPotentialButton.SetActive(canBuy);
+			_infoButton.SetActive(!canBuy);
 		}
 
 		public void OnClick()

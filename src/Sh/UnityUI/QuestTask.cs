@@ -175,8 +175,8 @@ public class QuestTask : MonoBehaviour
 		currentDuration = 0.15f;
 		while ((Object)_descriptionLabel != (Object)null && currentDuration >= 0f)
 		{
-			float t2 = currentDuration / 0.15f;
-			((Graphic)_descriptionLabel).color = Color.Lerp(color, glowColor, t2);
+			float t = currentDuration / 0.15f;
+			((Graphic)_descriptionLabel).color = Color.Lerp(color, glowColor, t);
 			currentDuration -= Time.deltaTime;
 			yield return null;
 		}

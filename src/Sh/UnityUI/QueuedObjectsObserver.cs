@@ -54,16 +54,16 @@ namespace Sh.UnityUI
         /// </summary>
         private static Vector2 PointOnRect(Rect rect, Quaternion rotation)
         {
-            var i = (Vector2) (rotation * Vector2.left);
-            var extents = i - rect.center;
-            var vector2 = extents;
-            vector2.x = Mathf.Abs(vector2.x);
-            vector2.y = Mathf.Abs(vector2.y);
+            var direction = (Vector2) (rotation * Vector2.left);
+            var extents = direction - rect.center;
+            var absExtents = extents;
+            absExtents.x = Mathf.Abs(absExtents.x);
+            absExtents.y = Mathf.Abs(absExtents.y);
             var scale = new Vector2(rect.xMax, rect.yMax) - rect.center;
             // A zero component gives an infinite scale, so that axis never wins the comparison
             // below.
-            scale.x /= vector2.x;
-            scale.y /= vector2.y;
+            scale.x /= absExtents.x;
+            scale.y /= absExtents.y;
 
             return scale.x < scale.y
                 ? new Vector2(extents.x > 0 ? rect.xMax : rect.xMin, extents.y * scale.x + rect.center.y)

@@ -64,9 +64,9 @@ namespace Sh.UnityUI
 			{
 				rewardSlot.InitAsOfferSoulModifier(_multiplier);
 				// Uses +=, so each Build on the same slot adds one more handler.
-				rewardSlot.CustomClickHandler += delegate(BaseRewardSlot rewardSlot1)
+				rewardSlot.CustomClickHandler += delegate(BaseRewardSlot clickedSlot)
 				{
-					var dialog = Main.Instance.GuiManager.ShowTooltip<SoulModifierOfferTooltip>(rewardSlot1.GetComponentInParent<GuiBase>(), rewardSlot1.transform.position);
+					var dialog = Main.Instance.GuiManager.ShowTooltip<SoulModifierOfferTooltip>(clickedSlot.GetComponentInParent<GuiBase>(), clickedSlot.transform.position);
 					dialog.Init(_multiplier);
 				};
 			}
@@ -78,16 +78,16 @@ namespace Sh.UnityUI
 				// before Build.
 				if (!string.IsNullOrEmpty(_customTooltipText))
 				{
-					rewardSlot.CustomClickHandler += delegate(BaseRewardSlot rewardSlot1)
+					rewardSlot.CustomClickHandler += delegate(BaseRewardSlot clickedSlot)
 					{
-						RectTransform rectTransform = rewardSlot1.GetComponent<RectTransform>();
+						RectTransform rectTransform = clickedSlot.GetComponent<RectTransform>();
 						float x = rectTransform.sizeDelta.x * rectTransform.lossyScale.x;
 						float y = rectTransform.sizeDelta.y * rectTransform.lossyScale.y;
 
 						// Places the tooltip right of and above the slot centre. For a 100 by 100
 						// slot at scale 1, the offset is (+23, +45).
 						Vector3 pos = new Vector3(rectTransform.position.x + x * 0.23f, rectTransform.position.y + y * 0.45f);
-						SimpleTooltip tooltip = Main.Instance.GuiManager.ShowTooltip<SimpleTooltip>(rewardSlot1.transform.GetComponentInParent<GuiBase>(), pos);
+						SimpleTooltip tooltip = Main.Instance.GuiManager.ShowTooltip<SimpleTooltip>(clickedSlot.transform.GetComponentInParent<GuiBase>(), pos);
 						tooltip.Init(_customTooltipText, SimpleTooltip.ArrowPointing.Left, SimpleTooltip.Background.Gray);
 					};
 				}

@@ -43,10 +43,10 @@ namespace Sh.UnityUI
 					progressBar.Init(roomGradeCapacity, Main.Instance.SpriteStorages.ResourceIcons.GetStorageResourceSprite(item.Key));
 					// Looks up the same room id one grade higher with the same stack size to get
 					// the capacity after the upgrade.
-					Room room2 = DataHelper.GetRoom(room.Id, room.Grade + 1, room.StackSize);
+					Room nextGradeRoom = DataHelper.GetRoom(room.Id, room.Grade + 1, room.StackSize);
 					int value = item.Value;
-					int roomGradeCapacity2 = GetRoomGradeCapacity(room2, item.Key);
-					progressBar.SetProgress(value, roomGradeCapacity2);
+					int nextGradeCapacity = GetRoomGradeCapacity(nextGradeRoom, item.Key);
+					progressBar.SetProgress(value, nextGradeCapacity);
 				}
 			}
 			// The warning panel is shown only when the upgrade is restricted; otherwise its parent

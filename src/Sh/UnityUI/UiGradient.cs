@@ -30,15 +30,15 @@ namespace Sh.UnityUI
 				float y = dir.y;
 				Vector2 min = rect.min;
 				Vector2 size = rect.size;
-				float num = 0.5f;
-				float num2 = min.x / size.x + num;
-				float num3 = min.y / size.y + num;
+				float half = 0.5f;
+				float offsetX = min.x / size.x + half;
+				float offsetY = min.y / size.y + half;
 				_m00 = x / size.x;
 				_m01 = y / size.y;
-				_m02 = 0f - (num2 * x - num3 * y - num);
+				_m02 = 0f - (offsetX * x - offsetY * y - half);
 				_m10 = y / size.x;
 				_m11 = x / size.y;
-				_m12 = 0f - (num2 * y + num3 * x - num);
+				_m12 = 0f - (offsetX * y + offsetY * x - half);
 			}
 
 			public static Vector2 operator *(LocalPositionUiMatrix2X3 m, Vector2 v)

@@ -896,8 +896,8 @@ namespace Sh.UnityUI
 			}
 			else
 			{
-				var tween2 = TweenPosition.Begin(_inventoryContainer.gameObject, 0.5f, new Vector3(-13, 0));
-				tween2.method = UITweener.Method.EaseOut;
+				var tween = TweenPosition.Begin(_inventoryContainer.gameObject, 0.5f, new Vector3(-13, 0));
+				tween.method = UITweener.Method.EaseOut;
 			}
 		}
 

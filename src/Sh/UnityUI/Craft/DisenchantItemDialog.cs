@@ -111,7 +111,7 @@ namespace Sh.UnityUI.Craft
             // count of 3, this gives 6 slots.
             var rewards =
                 Enumerable.Repeat(_item.GetDisenchantRewardsForRender(), _count)
-                    .SelectMany(rewards2 => rewards2)
+                    .SelectMany(rewardSet => rewardSet)
                     .ToList();
 
             var slotVisualOptions = SlotVisualOptions.Default.OverrideCounterType(SlotCounterType.TopLeftWhite)

@@ -33,10 +33,10 @@ namespace Sh.UnityUI.Dialogs
 
 		private void Refresh()
 		{
-			bool flag = _animal.HasUserName();
-			bool flag2 = Game.IsVisitLocation();
-			bool flag3 = !flag && !flag2;
-			if (flag2 == false && flag == false)
+			bool hasUserName = _animal.HasUserName();
+			bool isVisit = Game.IsVisitLocation();
+			bool nameForced = !hasUserName && !isVisit;
+			if (isVisit == false && hasUserName == false)
 			{
 				// An animal with no user name outside a visit location gets its current name saved
 				// as its name.
@@ -44,11 +44,11 @@ namespace Sh.UnityUI.Dialogs
 			}
 			// The forced block is shown only for an animal with no user name outside a visit
 			// location. Visitors can never edit the name.
-			_normalBlock.SetActive(!flag3);
-			_forcedBlock.SetActive(flag3);
+			_normalBlock.SetActive(!nameForced);
+			_forcedBlock.SetActive(nameForced);
 			_nameNormal.text = _animal.GetName();
-			_nameNormal.interactable = !flag2;
-			_editIcon.SetActive(!flag2);
+			_nameNormal.interactable = !isVisit;
+			_editIcon.SetActive(!isVisit);
 		}
 
 		public void OnNormalTextSubmitted()
@@ -70,8 +70,8 @@ namespace Sh.UnityUI.Dialogs
 				newName = BadWordsFilter.ReplaceBadWords(newName.Trim());
 				// The length is checked after trimming and filtering. An empty or too-long result
 				// keeps the current name.
-				bool flag = newName.Length >= 1 && newName.Length <= 10;
-				_animal.SetName(flag ? newName : _animal.GetName());
+				bool isValidLength = newName.Length >= 1 && newName.Length <= 10;
+				_animal.SetName(isValidLength ? newName : _animal.GetName());
 				Refresh();
 			}
 		}

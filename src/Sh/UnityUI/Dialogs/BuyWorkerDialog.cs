@@ -125,8 +125,8 @@ namespace Sh.UnityUI.Dialogs
 			ResourcesCollection resourcesCollection = new ResourcesCollection(ResourceType.DIAMOND, DataHelper.GetPriceForBuyWorker(Game.Instance.Location.WorkersCount));
 
 			// When the resource dialog is finished, the restore callback reopens this dialog.
-			var case5 = CheckerCaseFactory.CreateForHasEnoughResources(resourcesCollection, () => { Main.Instance.GuiManager.ShowDialog<BuyWorkerDialog>(); });
-			if (ComplexChecker.CheckAndShowDialog(case5, OnBuyButtonClicked))
+			var enoughResourcesCase = CheckerCaseFactory.CreateForHasEnoughResources(resourcesCollection, () => { Main.Instance.GuiManager.ShowDialog<BuyWorkerDialog>(); });
+			if (ComplexChecker.CheckAndShowDialog(enoughResourcesCase, OnBuyButtonClicked))
 			{
 				ExtendedGameRequest<BuyWorkerRequest> request = new ExtendedGameRequest<BuyWorkerRequest>(BaseRequest.Types.Type.BUY_WORKER, BuyWorkerRequest.Cmd,
 															new BuyWorkerRequest(Game.Instance.Location.WorkersCount));

@@ -55,26 +55,26 @@ namespace Sh.UnityUI.Dialogs
 				_usualGradeContainer.gameObject.SetActive(true);
 				_maxGradeContainer.gameObject.SetActive(false);
 				IList<Room> newRoomsForNextLevel = ThroneRoomSettings.GetNewRoomsForNextLevel(room.Grade);
-				foreach (Room item in newRoomsForNextLevel)
+				foreach (Room newRoom in newRoomsForNextLevel)
 				{
-					// One item per newly unlocked room; each is parented with worldPositionStays
+					// One newRoom per newly unlocked room; each is parented with worldPositionStays
 					// false so it takes the container's layout.
 					ThroneRoomInfoItem throneRoomInfoItem = UnityEngine.Object.Instantiate(_itemPrefab);
-					throneRoomInfoItem.Init(Localization.Get(item.Name), item.Icon, Localization.Get("LID.ThroneRoomInfo.NewRoom"));
+					throneRoomInfoItem.Init(Localization.Get(newRoom.Name), newRoom.Icon, Localization.Get("LID.ThroneRoomInfo.NewRoom"));
 					throneRoomInfoItem.transform.SetParent(_itemsContainer, false);
 				}
 				IList<Room> newGradesForNextLevel = ThroneRoomSettings.GetNewGradesForNextLevel(room.Grade);
-				foreach (Room item2 in newGradesForNextLevel)
+				foreach (Room upgradedRoom in newGradesForNextLevel)
 				{
 					// The throne room's own next grade is skipped, since the dialog is already
 					// about this room.
-					if (item2.Id == room.Id)
+					if (upgradedRoom.Id == room.Id)
 					{
 						continue;
 					}
-					ThroneRoomInfoItem throneRoomInfoItem2 = UnityEngine.Object.Instantiate(_itemPrefab);
-					throneRoomInfoItem2.Init(Localization.Get(item2.Name), item2.Icon, Localization.Get("LID.ThroneRoomInfo.NewGrade"));
-					throneRoomInfoItem2.transform.SetParent(_itemsContainer, false);
+					ThroneRoomInfoItem throneRoomInfoItem = UnityEngine.Object.Instantiate(_itemPrefab);
+					throneRoomInfoItem.Init(Localization.Get(upgradedRoom.Name), upgradedRoom.Icon, Localization.Get("LID.ThroneRoomInfo.NewGrade"));
+					throneRoomInfoItem.transform.SetParent(_itemsContainer, false);
 				}
 			}
 		}

@@ -31,23 +31,23 @@ namespace Sh.UnityUI.Dialogs
 				return;
 			}
 			IList<Room> newRoomsForNextLevel = ThroneRoomSettings.GetNewRoomsForNextLevel(room.Grade);
-			foreach (Room item in newRoomsForNextLevel)
+			foreach (Room newRoom in newRoomsForNextLevel)
 			{
 				ThroneRoomInfoItem throneRoomInfoItem = Object.Instantiate(_itemPrefab);
-				throneRoomInfoItem.Init(Localization.Get(item.Name), item.Icon, Localization.Get("LID.ThroneRoomInfo.NewRoom"));
+				throneRoomInfoItem.Init(Localization.Get(newRoom.Name), newRoom.Icon, Localization.Get("LID.ThroneRoomInfo.NewRoom"));
 				throneRoomInfoItem.transform.SetParent(_itemsContainer, false);
 			}
 			IList<Room> newGradesForNextLevel = ThroneRoomSettings.GetNewGradesForNextLevel(room.Grade);
-			foreach (Room item2 in newGradesForNextLevel)
+			foreach (Room upgradedRoom in newGradesForNextLevel)
 			{
 				// Skips the throne room itself so its own grade-up is not listed as an unlock.
-				if (item2.Id == room.Id)
+				if (upgradedRoom.Id == room.Id)
 				{
 					continue;
 				}
-				ThroneRoomInfoItem throneRoomInfoItem2 = Object.Instantiate(_itemPrefab);
-				throneRoomInfoItem2.Init(Localization.Get(item2.Name), item2.Icon, Localization.Get("LID.ThroneRoomInfo.NewGrade"));
-				throneRoomInfoItem2.transform.SetParent(_itemsContainer, false);
+				ThroneRoomInfoItem throneRoomInfoItem = Object.Instantiate(_itemPrefab);
+				throneRoomInfoItem.Init(Localization.Get(upgradedRoom.Name), upgradedRoom.Icon, Localization.Get("LID.ThroneRoomInfo.NewGrade"));
+				throneRoomInfoItem.transform.SetParent(_itemsContainer, false);
 			}
 		}
 

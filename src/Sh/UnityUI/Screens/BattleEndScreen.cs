@@ -611,9 +611,9 @@ namespace Sh.UnityUI.Screens
                 premiumRewards = new System.Collections.Generic.List<Reward>();
                 var premiumRewardsList = attackerChanges.BonusRewardsList.Where(r => r.Type == BattleBonusType.PREMIUM);
 
-                foreach (var premiumRewards1 in premiumRewardsList)
+                foreach (var premiumBonus in premiumRewardsList)
                 {
-                    premiumRewards.AddRange(premiumRewards1.RewardsList.Where(r => r.Type == Reward.Types.Type.RESOURCES_REWARD));
+                    premiumRewards.AddRange(premiumBonus.RewardsList.Where(r => r.Type == Reward.Types.Type.RESOURCES_REWARD));
                 }
             }
             else

@@ -424,15 +424,15 @@ namespace Sh.UnityUI.Screens {
             if (lastActiveButton != null) {
                 Vector3[] corners = new Vector3[4];
                 (lastActiveButton as RectTransform).GetWorldCorners(corners);
-                Vector3[] corners2 = new Vector3[4];
-                (_speedButton.transform as RectTransform).GetWorldCorners(corners2);
+                Vector3[] speedButtonCorners = new Vector3[4];
+                (_speedButton.transform as RectTransform).GetWorldCorners(speedButtonCorners);
                 // GetWorldCorners fills corners clockwise from bottom-left, so this compares the
                 // right edge of the last active button with the left edge of the speed button. If
                 // they come within 10 units, the speed button's anchored y becomes 318; otherwise
                 // it is 117.
-                var x = corners[3].x + 10 >= corners2[0].x ? 318 : 117;
+                var anchoredY = corners[3].x + 10 >= speedButtonCorners[0].x ? 318 : 117;
                 _speedButton.anchoredPosition = new Vector2(
-                    _speedButton.anchoredPosition.x, x);
+                    _speedButton.anchoredPosition.x, anchoredY);
             } else {
                 _speedButton.anchoredPosition = new Vector2(
                     _speedButton.anchoredPosition.x, 117);

@@ -228,15 +228,15 @@ namespace Sh.UnityUI.Tutorial
 		{
 			if ((UnityEngine.Object)t != (UnityEngine.Object)null)
 			{
-				for (int num = t.childCount - 1; num >= 0; num--)
+				for (int i = t.childCount - 1; i >= 0; i--)
 				{
-					Transform child = t.GetChild(num);
+					Transform child = t.GetChild(i);
 					if ((UnityEngine.Object)child == (UnityEngine.Object)null || !child.gameObject.activeInHierarchy)
 					{
 						continue;
 					}
-					Graphic component = child.GetComponent<Graphic>();
-					if ((UnityEngine.Object)component != (UnityEngine.Object)null && component.isActiveAndEnabled && !component.Raycast(eventData.position, null))
+					Graphic graphic = child.GetComponent<Graphic>();
+					if ((UnityEngine.Object)graphic != (UnityEngine.Object)null && graphic.isActiveAndEnabled && !graphic.Raycast(eventData.position, null))
 					{
 						continue;
 					}
@@ -248,17 +248,17 @@ namespace Sh.UnityUI.Tutorial
 					{
 						continue;
 					}
-					TEventHandler component2 = child.GetComponent<TEventHandler>();
-					if (component2 == null || ReferenceEquals(component2, this))
+					TEventHandler handler = child.GetComponent<TEventHandler>();
+					if (handler == null || ReferenceEquals(handler, this))
 					{
 						continue;
 					}
-					Behaviour behaviour = component2 as Behaviour;
+					Behaviour behaviour = handler as Behaviour;
 					if ((UnityEngine.Object)behaviour != (UnityEngine.Object)null && !behaviour.isActiveAndEnabled)
 					{
 						continue;
 					}
-					action(component2);
+					action(handler);
 					return true;
 				}
 			}
@@ -288,18 +288,17 @@ namespace Sh.UnityUI.Tutorial
 
 		public void OnPointerClick(PointerEventData eventData)
 		{
-			// flag is whether the tutorial accepts input now; flag2 is set when this tap only
-			// finished an unfinished bubble display.
-			bool flag = Main.Instance.GuiManager.TutorialGui.IsTutorialInputAllow();
-			bool flag2 = false;
+			// bubbleCompleted is set when this tap only finished an unfinished bubble display.
+			bool inputAllowed = Main.Instance.GuiManager.TutorialGui.IsTutorialInputAllow();
+			bool bubbleCompleted = false;
 			TutorialBubble currentBubble = TutorialViewController.GetCurrentBubble();
-			if (flag && (UnityEngine.Object)currentBubble != (UnityEngine.Object)null && !currentBubble.DisplayIsComplete())
+			if (inputAllowed && (UnityEngine.Object)currentBubble != (UnityEngine.Object)null && !currentBubble.DisplayIsComplete())
 			{
 				currentBubble.CompleteDisplay();
-				flag2 = true;
+				bubbleCompleted = true;
 			}
 			IPointerClickHandler eventHanler = null;
-			if (!flag2 && eventData.hovered.Count > 0)
+			if (!bubbleCompleted && eventData.hovered.Count > 0)
 			{
 				PerformEventOnMainCanvas(eventData, delegate(IPointerClickHandler handler)
 				{
@@ -312,7 +311,7 @@ namespace Sh.UnityUI.Tutorial
 					}
 				});
 			}
-			if (flag && !flag2)
+			if (inputAllowed && !bubbleCompleted)
 			{
 				// Tutorial actions are told of the tap even when no handler took it; in that case
 				// they get a null object.
@@ -416,15 +415,15 @@ namespace Sh.UnityUI.Tutorial
 				if (_pointerDragHandler != null && !ReferenceEquals(_pointerDragHandler, handler))
 				{
 					// The cast assumes every drag handler is a MonoBehaviour.
-					IEndDragHandler component = ((MonoBehaviour)_pointerDragHandler).GetComponent<IEndDragHandler>();
-					if (component != null)
+					IEndDragHandler endDragHandler = ((MonoBehaviour)_pointerDragHandler).GetComponent<IEndDragHandler>();
+					if (endDragHandler != null)
 					{
-						component.OnEndDrag(eventData);
+						endDragHandler.OnEndDrag(eventData);
 					}
-					IBeginDragHandler component2 = ((MonoBehaviour)handler).GetComponent<IBeginDragHandler>();
-					if (component2 != null)
+					IBeginDragHandler beginDragHandler = ((MonoBehaviour)handler).GetComponent<IBeginDragHandler>();
+					if (beginDragHandler != null)
 					{
-						component2.OnBeginDrag(eventData);
+						beginDragHandler.OnBeginDrag(eventData);
 					}
 				}
 				_pointerDragHandler = handler;

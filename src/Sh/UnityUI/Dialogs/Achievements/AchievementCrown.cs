@@ -45,15 +45,15 @@ namespace Sh.UnityUI.Dialogs.Achievements
 			// The crown sprites are indexed from the top of the global level range. Example:
 			// global max 5, achievement max 3, current level 1 gives 5-3+1-1 = 2.
 			int maxAchievementLevel = DataHelper.Achievements.GetMaxAchievementLevel();
-			int num = maxAchievementLevel - maxLevel + currentLevel - 1;
+			int crownIndex = maxAchievementLevel - maxLevel + currentLevel - 1;
 			// When the index is out of range, the error is logged and the method returns early.
 			// The sprites, the shown state and _level all keep their old values.
-			if (num < 0 || num >= _allCrowns.Count)
+			if (crownIndex < 0 || crownIndex >= _allCrowns.Count)
 			{
 				global::Sh.Utils.Log.Logger.ErrorFormat("unknown achievement level (current: {0}, max: {1})", new object[2] { currentLevel, maxLevel });
 				return;
 			}
-			Crown crown = _allCrowns[num];
+			Crown crown = _allCrowns[crownIndex];
 			_activeCrownBackground.sprite = crown.BackgroundSprite;
 			_activeCrownBackground.SetNativeSize();
 			_activeCrown.sprite = crown.CrownSprite;

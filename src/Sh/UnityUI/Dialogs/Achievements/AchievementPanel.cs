@@ -112,28 +112,28 @@ namespace Sh.UnityUI.Dialogs.Achievements
 			_rewardLayout.gameObject.SetActive(Data.IsOurAchievement);
 			// The completed panel is shown only for our own achievements. Other players' finished
 			// achievements still show the progress panel.
-			bool flag = Data.IsAchievementComplete() && Data.IsOurAchievement;
-			_achievementCompletePanel.SetActive(flag);
-			_achievementProgressPanel.SetActive(!flag);
-			if (!flag)
+			bool showComplete = Data.IsAchievementComplete() && Data.IsOurAchievement;
+			_achievementCompletePanel.SetActive(showComplete);
+			_achievementProgressPanel.SetActive(!showComplete);
+			if (!showComplete)
 			{
-				bool flag2 = Data.CanClaimReward();
-				_buttonCollectReward.gameObject.SetActive(flag2);
+				bool canClaim = Data.CanClaimReward();
+				_buttonCollectReward.gameObject.SetActive(canClaim);
 				// Go-to is offered only for achievements tagged "joinCommunity", only while there
 				// is no reward to claim, and only for our own achievements.
-				_buttonGoTo.gameObject.SetActive(Data.Achievement.TagsList.Contains("joinCommunity") && !flag2);
+				_buttonGoTo.gameObject.SetActive(Data.Achievement.TagsList.Contains("joinCommunity") && !canClaim);
 				if (!Data.IsOurAchievement)
 				{
 					_buttonGoTo.gameObject.SetActive(false);
 				}
-				_progress.gameObject.SetActive(!flag2);
-				if (!flag2)
+				_progress.gameObject.SetActive(!canClaim);
+				if (!canClaim)
 				{
-					int num = Data.Progress;
+					int progress = Data.Progress;
 					// Entry.Level is 1-based, so the current level's limit sits at index Level-1.
 					// Example: Level 2 reads LevelsList[1].
 					int limit = Data.Achievement.LevelsList[Data.Entry.Level - 1].Limit;
-					_progress.SetProgress(limit, num);
+					_progress.SetProgress(limit, progress);
 				}
 			}
 			else
@@ -144,15 +144,15 @@ namespace Sh.UnityUI.Dialogs.Achievements
 
         private void RefreshCrowns()
         {
-            Func<int, bool> func = delegate (int level)
+            Func<int, bool> isLevelDone = delegate (int level)
             {
                 if (!Data.IsOurAchievement)
                 {
                     // For someone else's achievement there are no claim records, so completion
                     // comes from progress. Levels below the current one count as done, and the
                     // current level counts as done only when its progress equals its limit.
-                    bool flag = Data.Entry.Progress > 0 && Data.Achievement.LevelsList[Data.Entry.Level - 1].Limit == Data.Entry.Progress;
-                    return level <= Data.Entry.Level - 1 || flag;
+                    bool currentLevelDone = Data.Entry.Progress > 0 && Data.Achievement.LevelsList[Data.Entry.Level - 1].Limit == Data.Entry.Progress;
+                    return level <= Data.Entry.Level - 1 || currentLevelDone;
                 }
                 return Data.IsRewardClaimed(level);
             };
@@ -166,7 +166,7 @@ namespace Sh.UnityUI.Dialogs.Achievements
             int maxLevel = Data.GetMaxLevel();
             if (maxLevel == 1)
 			{
-				bool completed = func(maxLevel);
+				bool completed = isLevelDone(maxLevel);
 				AchievementCrown crown = GameObject.Instantiate(_crownPrefab);
 				crown.Init(maxLevel, maxLevel, completed);
 				crown.transform.localScale = OneCrownScale;
@@ -179,7 +179,7 @@ namespace Sh.UnityUI.Dialogs.Achievements
                 for (int i = 0; i < maxLevel; i++)
                 {
                     int level = i + 1;
-                    bool completed = func(level);
+                    bool completed = isLevelDone(level);
                     AchievementCrown crown = GameObject.Instantiate(_crownPrefab);
                     crown.Init(level, maxLevel, completed);
                     crown.transform.SetParent(_centerCrownLayout.transform, false);
@@ -192,7 +192,7 @@ namespace Sh.UnityUI.Dialogs.Achievements
                 for (int i = 0; i < maxLevel; i++)
                 {
                     int level = i + 1;
-                    bool completed = func(level);
+                    bool completed = isLevelDone(level);
                     AchievementCrown crown = GameObject.Instantiate(_crownPrefab);
                     crown.Init(level, maxLevel, completed);
                     crown.transform.SetParent(i < 3 ? _topCrownLayout.transform : _bottomCrownLayout.transform, false);

@@ -214,9 +214,9 @@ namespace Sh.UnityUI.Dialogs.ClanWars
 			}
 			while (_waitingParticipants.childCount > 0)
 			{
-				Transform child2 = _waitingParticipants.GetChild(0);
-				child2.SetParent(null);
-				UnityEngine.Object.Destroy(child2.gameObject);
+				Transform child = _waitingParticipants.GetChild(0);
+				child.SetParent(null);
+				UnityEngine.Object.Destroy(child.gameObject);
 			}
 		}
 

@@ -121,9 +121,9 @@ namespace Sh.UnityUI.Dialogs.ClanWars
         /// </summary>
         public override void Refresh()
         {
-            bool num = _clans.Count == 0;
+            bool wasEmpty = _clans.Count == 0;
             _clans = _currentPoint.GetClans();
-            if (num)
+            if (wasEmpty)
             {
                 FindOurClan();
             }
@@ -144,11 +144,11 @@ namespace Sh.UnityUI.Dialogs.ClanWars
             List<IClanWarSquadCarouselItemInfo> list = new List<IClanWarSquadCarouselItemInfo>();
             // Copied to a list so it can be sorted by SlotIndex. The carousel index i then follows
             // slot order, not server order.
-            List<ClanWarSquadUnits> list2 = _currentPoint.GetUnitsForClan(CurrentClan.Id).ToList();
-            list2.Sort((ClanWarSquadUnits s1, ClanWarSquadUnits s2) => s1.SlotIndex.CompareTo(s2.SlotIndex));
-            for (int i = 0; i < list2.Count; i++)
+            List<ClanWarSquadUnits> squads = _currentPoint.GetUnitsForClan(CurrentClan.Id).ToList();
+            squads.Sort((ClanWarSquadUnits s1, ClanWarSquadUnits s2) => s1.SlotIndex.CompareTo(s2.SlotIndex));
+            for (int i = 0; i < squads.Count; i++)
             {
-                ClanWarSquadUnits clanWarSquadUnits = list2[i];
+                ClanWarSquadUnits clanWarSquadUnits = squads[i];
                 // Null entries are skipped. While IsSquadsDirty is set, no squads are added, so
                 // the carousel is refreshed with an empty list.
                 if (clanWarSquadUnits != null && !_currentPoint.IsSquadsDirty)

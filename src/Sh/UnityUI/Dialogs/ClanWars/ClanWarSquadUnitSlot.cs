@@ -61,8 +61,8 @@ namespace Sh.UnityUI.Dialogs.ClanWars
             }
             else
             {
-                BattleClass battleClass2 = DataHelper.GetBattleClass(battleClass);
-                _classImage.sprite = Main.Instance.SpriteStorages.BattleClasses.GetSprite(battleClass2.Icon);
+                BattleClass battleClassSettings = DataHelper.GetBattleClass(battleClass);
+                _classImage.sprite = Main.Instance.SpriteStorages.BattleClasses.GetSprite(battleClassSettings.Icon);
                 _classContainer.SetActive(value: true);
             }
             if (_unitName != null)

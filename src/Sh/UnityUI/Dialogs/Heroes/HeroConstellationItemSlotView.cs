@@ -163,9 +163,9 @@ namespace Sh.UnityUI.Dialogs.Heroes
                 var handled = false;
                 // The first hovered object carrying a slot view becomes the drop target; if none
                 // is found the end delegate gets null.
-                foreach (var obj in eventData.hovered)
+                foreach (var hoveredObject in eventData.hovered)
                 {
-                    var platformView = obj.GetComponent<HeroConstellationItemSlotView>();
+                    var platformView = hoveredObject.GetComponent<HeroConstellationItemSlotView>();
 
                     if (platformView != null)
                     {

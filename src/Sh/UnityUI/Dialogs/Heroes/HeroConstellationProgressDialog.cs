@@ -71,7 +71,7 @@ namespace Sh.UnityUI.Dialogs.Heroes {
       // The second OrderBy replaces the first as the main key, so items group by root id and only
       // keep sort order inside a root because the sort is stable.
       var data = talents.OrderBy(t => t.GetSortOrder()).OrderBy(tt=>tt.GetRootId()).ToList();
-      UIUtils.EnsureChildrenCountAndInitElements(_contentParent, _contentItemPrefab, data, (view, data1) => view.Init(data1, _controller.IsFriendly()));
+      UIUtils.EnsureChildrenCountAndInitElements(_contentParent, _contentItemPrefab, data, (view, itemData) => view.Init(itemData, _controller.IsFriendly()));
       // Jumps back to the top so each tab starts scrolled up and the gradient is shown.
       _scrollRect.normalizedPosition = new Vector2(0f, 1f);
       ScrollArrow(true,false);

@@ -348,9 +348,9 @@ namespace Sh.UnityUI.Dialogs.SpellFactories
             {
                 var tooltip = Main.Instance.GuiManager.ShowTooltip<SpellFactoryContextTooltip>(_dialog, slot.transform.position);
                 tooltip.AddInfoHandler(() => {
-                    var tooltip2 = Main.Instance.GuiManager.ShowTooltip<SpellFactoryInfoTooltip>(_dialog, Vector3.zero);
-                    tooltip2.InitAsInfo(spell, _dialog._room.GetSpellGrade(spell), false);
-                    tooltip2.ShowInRight(_dialog._mainPanel);
+                    var infoTooltip = Main.Instance.GuiManager.ShowTooltip<SpellFactoryInfoTooltip>(_dialog, Vector3.zero);
+                    infoTooltip.InitAsInfo(spell, _dialog._room.GetSpellGrade(spell), false);
+                    infoTooltip.ShowInRight(_dialog._mainPanel);
                 });
                 // A free battle slot takes the spell right away, in the first empty slot. With no
                 // free slot the player is put into StateUseSpellFromReady to choose which slot to
@@ -378,9 +378,9 @@ namespace Sh.UnityUI.Dialogs.SpellFactories
             {
                 var tooltip = Main.Instance.GuiManager.ShowTooltip<SpellFactoryContextTooltip>(_dialog, slotTransform.position);
                 tooltip.AddInfoHandler(() => {
-                    var tooltip2 = Main.Instance.GuiManager.ShowTooltip<SpellFactoryInfoTooltip>(_dialog, Vector3.zero);
-                    tooltip2.InitAsInfo(spell, _dialog._room.GetSpellGrade(spell), false);
-                    tooltip2.ShowInRight(_dialog._mainPanel);
+                    var infoTooltip = Main.Instance.GuiManager.ShowTooltip<SpellFactoryInfoTooltip>(_dialog, Vector3.zero);
+                    infoTooltip.InitAsInfo(spell, _dialog._room.GetSpellGrade(spell), false);
+                    infoTooltip.ShowInRight(_dialog._mainPanel);
                 });
                 tooltip.AddForceHandler(() => _dialog._room.ForceProduction(spellIndex), _dialog._room.GetDiamondsToForceProduction(spellIndex));
                 tooltip.WatchForQueue(_dialog._room, spellIndex);
@@ -576,10 +576,10 @@ namespace Sh.UnityUI.Dialogs.SpellFactories
                 {
                     SpellSlot spellSlot = _dialog._room.GetSlotContent(slotIndex);
 
-                    var tooltip2 = Main.Instance.GuiManager.ShowTooltip<SpellFactoryInfoTooltip>(_dialog, Vector3.zero);
+                    var infoTooltip = Main.Instance.GuiManager.ShowTooltip<SpellFactoryInfoTooltip>(_dialog, Vector3.zero);
                     Spell spell = DataHelper.Spells.GetSpell(spellSlot.SpellId);
-                    tooltip2.InitAsInfo(spell, _dialog._room.GetSpellGrade(spell), true);
-                    tooltip2.ShowInLeft(_dialog._mainPanel);
+                    infoTooltip.InitAsInfo(spell, _dialog._room.GetSpellGrade(spell), true);
+                    infoTooltip.ShowInLeft(_dialog._mainPanel);
                 });
                 // Removing is only possible when storage has room for the spell to go back among
                 // the ready spells. When storage is full the button becomes Replace and opens

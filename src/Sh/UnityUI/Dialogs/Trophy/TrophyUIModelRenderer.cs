@@ -168,10 +168,10 @@ namespace Sh.UnityUI.Dialogs.Trophy
 			}
 			// Drops views whose id is no longer in trophyIds; an empty dictionary removes all of
 			// them.
-			TrophyObject[] array = (from t in _trophyObjects
+			TrophyObject[] staleObjects = (from t in _trophyObjects
 				where trophyIds.Values.All((string id) => id != t.TrophyId)
 				select t).ToArray();
-			foreach (TrophyObject trophyObject in array)
+			foreach (TrophyObject trophyObject in staleObjects)
 			{
 				UnityEngine.Object.Destroy(trophyObject.TrophyView);
 				_trophyObjects.Remove(trophyObject);
@@ -180,25 +180,25 @@ namespace Sh.UnityUI.Dialogs.Trophy
 			{
 				// Matching is by trophy id, so the same id under two placements shares one view
 				// and ends at the last key enumerated.
-				TrophyObject trophyObject2 = _trophyObjects.FirstOrDefault((TrophyObject t) => t.TrophyId == item.Value);
-				if (trophyObject2 == null)
+				TrophyObject trophyObject = _trophyObjects.FirstOrDefault((TrophyObject t) => t.TrophyId == item.Value);
+				if (trophyObject == null)
 				{
-					trophyObject2 = new TrophyObject
+					trophyObject = new TrophyObject
 					{
 						TrophyView = CreateTrophyObject(item.Value, out var viewSettings),
 						TrophyId = item.Value,
 						TrophyViewSettings = viewSettings
 					};
-					_trophyObjects.Add(trophyObject2);
+					_trophyObjects.Add(trophyObject);
 				}
-				trophyObject2.PlacementId = item.Key;
-				LayersHelper.SetLayerRecursively(LayerMask.NameToLayer(LayersHelper.LayerRenderToUI), trophyObject2.TrophyView);
-				_renderCamera.DockRenderObject(trophyObject2.TrophyView, trophyObject2.PlacementId, true);
+				trophyObject.PlacementId = item.Key;
+				LayersHelper.SetLayerRecursively(LayerMask.NameToLayer(LayersHelper.LayerRenderToUI), trophyObject.TrophyView);
+				_renderCamera.DockRenderObject(trophyObject.TrophyView, trophyObject.PlacementId, true);
 				// Shield pedestals override the position the camera just docked, so this step must
 				// follow DockRenderObject.
-				if (trophyObject2.TrophyViewSettings != null && DataHelper.Trophy.IsShieldPedestal(item.Key))
+				if (trophyObject.TrophyViewSettings != null && DataHelper.Trophy.IsShieldPedestal(item.Key))
 				{
-					trophyObject2.TrophyView.transform.localPosition = trophyObject2.TrophyViewSettings.shieldUiOffset;
+					trophyObject.TrophyView.transform.localPosition = trophyObject.TrophyViewSettings.shieldUiOffset;
 				}
 			}
 		}
@@ -223,10 +223,10 @@ namespace Sh.UnityUI.Dialogs.Trophy
 		private void CreateRenderTexture()
 		{
 			Rect rect = _target.rectTransform.rect;
-			float num = _target.canvas.scaleFactor * 1.2f;
-			int num2 = Mathf.CeilToInt(rect.width * num);
-			int num3 = Mathf.CeilToInt(rect.height * num);
-			_texture = new RenderTexture(num2, num3, 16)
+			float scale = _target.canvas.scaleFactor * 1.2f;
+			int width = Mathf.CeilToInt(rect.width * scale);
+			int height = Mathf.CeilToInt(rect.height * scale);
+			_texture = new RenderTexture(width, height, 16)
 			{
 				useMipMap = false,
 				autoGenerateMips = false,

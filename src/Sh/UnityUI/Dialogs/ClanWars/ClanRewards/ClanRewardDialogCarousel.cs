@@ -124,19 +124,19 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ClanRewards
                     return behaviour;
                 }
             }
-            ClanOpenChestRewardSlotBehaviour behaviour2 = new ClanOpenChestRewardSlotBehaviour(builder);
+            ClanOpenChestRewardSlotBehaviour newBehaviour = new ClanOpenChestRewardSlotBehaviour(builder);
             OpenChestRewardSlot openChestRewardSlot = Instantiate(_holderPrefab, parent, false);
-            openChestRewardSlot.Init(behaviour2, "cardClan");
+            openChestRewardSlot.Init(newBehaviour, "cardClan");
 
             // Once the chain has finished, new animation slots are not subscribed, so they cannot
             // restart it.
             if(!_isAnimationFinished)
             {
-                behaviour2.OnShowNext += OnBehaviourShowNext;
-                behaviour2.OnAnimationFinished += OnBehaviourAnimationFinished;
+                newBehaviour.OnShowNext += OnBehaviourShowNext;
+                newBehaviour.OnAnimationFinished += OnBehaviourAnimationFinished;
             }
 
-            return behaviour2;
+            return newBehaviour;
         }
 
         private void OnBehaviourShowNext(IOpenChestRewardSlotBehaviour behaviour)

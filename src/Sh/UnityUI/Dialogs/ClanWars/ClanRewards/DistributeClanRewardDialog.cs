@@ -152,14 +152,14 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ClanRewards
 			// Places start at 1, and the divider resets the offset to 0 so its own slot is not
 			// counted. Example: eligible at indexes 0 and 1 get places 1 and 2, the divider at 2
 			// gets 2, and the next member at 3 gets place 3.
-			int num = 1;
+			int placeOffset = 1;
 			for (int i = 0; i < list.Count; i++)
 			{
 				if (list[i].IsDivider())
 				{
-					num = 0;
+					placeOffset = 0;
 				}
-				list[i].SetPretenderPlace(i + num);
+				list[i].SetPretenderPlace(i + placeOffset);
 			}
 			_carousel.RefreshWithNewData(list, CarouselRefreshStrategy.RememberRectIndex);
 		}
@@ -216,20 +216,20 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ClanRewards
 			{
 				return;
 			}
-			int num = previousPeriodRewardContents.IndexOf(_data);
+			int index = previousPeriodRewardContents.IndexOf(_data);
 			ClanResourceRewardElement clanResourceRewardElement;
 			do
 			{
-				num += (forward ? 1 : -1);
-				if (num < 0)
+				index += (forward ? 1 : -1);
+				if (index < 0)
 				{
-					num = previousPeriodRewardContents.Count - 1;
+					index = previousPeriodRewardContents.Count - 1;
 				}
-				if (num >= previousPeriodRewardContents.Count)
+				if (index >= previousPeriodRewardContents.Count)
 				{
-					num = 0;
+					index = 0;
 				}
-				ClanResourceRewardElement clanResourceRewardElement2 = previousPeriodRewardContents[num];
+				ClanResourceRewardElement clanResourceRewardElement2 = previousPeriodRewardContents[index];
 				clanResourceRewardElement = clanResourceRewardElement2;
 			}
 			while (clanResourceRewardElement.HasOwner());

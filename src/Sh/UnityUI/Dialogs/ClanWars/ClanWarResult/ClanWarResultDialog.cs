@@ -58,20 +58,20 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ClanWarResult
             // then blanked and the tooltips do nothing.
             if (_clanScores != null)
             {
-                int num = 0;
-                int num2 = 0;
+                int ratingTotal = 0;
+                int resourceTotal = 0;
                 for (int j = 0; j < _clanScores.ClanRatingsList.Count; j++)
                 {
-                    num += _clanScores.ClanRatingsList[j].Value;
+                    ratingTotal += _clanScores.ClanRatingsList[j].Value;
                 }
                 for (int k = 0; k < _clanScores.ClanResourceList.Count; k++)
                 {
-                    num2 += _clanScores.ClanResourceList[k].Value;
+                    resourceTotal += _clanScores.ClanResourceList[k].Value;
                 }
                 // Example: ratings of 10 and 25 are shown as "x" followed by 35, formatted by
                 // StringUtils.FormatInt.
-                _clanRatingValue.text = $"x{StringUtils.FormatInt(num)}";
-                _clanResourceValue.text = $"x{StringUtils.FormatInt(num2)}";
+                _clanRatingValue.text = $"x{StringUtils.FormatInt(ratingTotal)}";
+                _clanResourceValue.text = $"x{StringUtils.FormatInt(resourceTotal)}";
             }
             else
             {
@@ -119,12 +119,12 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ClanWarResult
 
         private int GetTotalValue(IList<ClanWarScoresResult.Types.ActivityScoreValue> scores)
         {
-            int num = 0;
+            int total = 0;
             for (int i = 0; i < scores.Count; i++)
             {
-                num += scores[i].Value;
+                total += scores[i].Value;
             }
-            return num;
+            return total;
         }
 
         public override bool ShouldCloseChat()

@@ -96,33 +96,33 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ClanWarResult
         /// </summary>
         private bool HasAnyAdditonalValues(ClanWarScoresResult.Types.ClanScore clanScore)
         {
-            int num = 0;
+            int placeResources = 0;
             for (int i = 0; i < clanScore.ClanResourceList.Count; i++)
             {
-                num += clanScore.ClanResourceList[i].Value;
+                placeResources += clanScore.ClanResourceList[i].Value;
                 if (clanScore.ClanResourceList[i].ActivityType != ClanWarsSettings.Types.ClanWarActivityType.CLAN_WAR_PLACE_1 
                     && clanScore.ClanResourceList[i].ActivityType != ClanWarsSettings.Types.ClanWarActivityType.CLAN_WAR_PLACE_2 
                     && clanScore.ClanResourceList[i].ActivityType != ClanWarsSettings.Types.ClanWarActivityType.CLAN_WAR_PLACE_3)
                 {
-                    num -= clanScore.ClanResourceList[i].Value;
+                    placeResources -= clanScore.ClanResourceList[i].Value;
                 }
             }
-            if (num > 0)
+            if (placeResources > 0)
             {
                 return true;
             }
-            int num2 = 0;
+            int placeRatings = 0;
             for (int j = 0; j < clanScore.ClanRatingsList.Count; j++)
             {
-                num2 += clanScore.ClanRatingsList[j].Value;
+                placeRatings += clanScore.ClanRatingsList[j].Value;
                 if (clanScore.ClanRatingsList[j].ActivityType != ClanWarsSettings.Types.ClanWarActivityType.CLAN_WAR_PLACE_1 
                     && clanScore.ClanRatingsList[j].ActivityType != ClanWarsSettings.Types.ClanWarActivityType.CLAN_WAR_PLACE_2 
                     && clanScore.ClanRatingsList[j].ActivityType != ClanWarsSettings.Types.ClanWarActivityType.CLAN_WAR_PLACE_3)
                 {
-                    num2 -= clanScore.ClanRatingsList[j].Value;
+                    placeRatings -= clanScore.ClanRatingsList[j].Value;
                 }
             }
-            if (num2 > 0)
+            if (placeRatings > 0)
             {
                 return true;
             }
@@ -242,8 +242,8 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ClanWarResult
                 }
                 else
                 {
-                    float num = Mathf.Lerp(_currentValue, _targetValue, t);
-                    Value.text = $"+{StringUtils.FormatInt((int)num)}";
+                    float shownValue = Mathf.Lerp(_currentValue, _targetValue, t);
+                    Value.text = $"+{StringUtils.FormatInt((int)shownValue)}";
                     Value.color = ActiveAnimationColor;
                 }
             }

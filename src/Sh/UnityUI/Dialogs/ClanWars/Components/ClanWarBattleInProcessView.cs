@@ -42,30 +42,30 @@ namespace Sh.UnityUI.Dialogs.ClanWars.Components
         /// </summary>
         private void InitParticipants(IList<IClanData> clans)
         {
-            IClanData data = clans.FirstOrDefault<IClanData>(item => item.Id == this._info.Participant1);
-            if (data == null)
+            IClanData firstClan = clans.FirstOrDefault<IClanData>(item => item.Id == this._info.Participant1);
+            if (firstClan == null)
             {
                 Sh.Utils.Log.Logger.Warning("Can't find first clan with clanId " + this._info.Participant1);
                 Sh.Utils.Log.Logger.Error("ClanWarBattleInProcessView.InitParticipants no clan");
             }
             else
             {
-                ClanEmblemView view = UnityEngine.Object.Instantiate<ClanEmblemView>(this._emblemView);
-                view.Init(data.Emblem, "#FFFFFF");
-                view.transform.SetParent(this._firstParticipantEmblem, false);
-                this._firstParticipantName.text = data.Name;
-                IClanData data2 = clans.FirstOrDefault<IClanData>(item => item.Id == this._info.Participant2);
-                if (data2 == null)
+                ClanEmblemView firstEmblem = UnityEngine.Object.Instantiate<ClanEmblemView>(this._emblemView);
+                firstEmblem.Init(firstClan.Emblem, "#FFFFFF");
+                firstEmblem.transform.SetParent(this._firstParticipantEmblem, false);
+                this._firstParticipantName.text = firstClan.Name;
+                IClanData secondClan = clans.FirstOrDefault<IClanData>(item => item.Id == this._info.Participant2);
+                if (secondClan == null)
                 {
                     Sh.Utils.Log.Logger.Warning("Can't find second clan with clanId " + this._info.Participant2);
                     Sh.Utils.Log.Logger.Error("ClanWarBattleInProcessView.InitParticipants no clan");
                 }
                 else
                 {
-                    ClanEmblemView view2 = UnityEngine.Object.Instantiate<ClanEmblemView>(this._emblemView);
-                    view2.Init(data2.Emblem, "#FFFFFF");
-                    view2.transform.SetParent(this._secondParticipantEmblem, false);
-                    this._secondParticipantName.text = data2.Name;
+                    ClanEmblemView secondEmblem = UnityEngine.Object.Instantiate<ClanEmblemView>(this._emblemView);
+                    secondEmblem.Init(secondClan.Emblem, "#FFFFFF");
+                    secondEmblem.transform.SetParent(this._secondParticipantEmblem, false);
+                    this._secondParticipantName.text = secondClan.Name;
                 }
             }
         }
@@ -104,8 +104,8 @@ namespace Sh.UnityUI.Dialogs.ClanWars.Components
         {
             BattleStatisticDialog dialog = Main.Instance.GuiManager.ShowDialog<BattleStatisticDialog>();
             // True when the player's own clan fought in this battle.
-            bool flag = (this._info.Participant1 == Game.Id) || (this._info.Participant2 == Game.Id);
-            dialog.Init(this._info.ReplayId, flag);
+            bool playerIsParticipant = (this._info.Participant1 == Game.Id) || (this._info.Participant2 == Game.Id);
+            dialog.Init(this._info.ReplayId, playerIsParticipant);
             dialog.HideHomeButton();
         }
     }

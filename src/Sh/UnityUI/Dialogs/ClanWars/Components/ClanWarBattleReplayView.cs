@@ -33,9 +33,9 @@ namespace Sh.UnityUI.Dialogs.ClanWars.Components
             this._secondWinnerLabel.gameObject.SetActive(battleInfo.Participant2 == battleInfo.WinnerId);
             // A WinnerId of zero or less means a draw: neither winner mark matches, and the draw
             // label replaces the ended label.
-            bool flag = battleInfo.WinnerId <= 0;
-            this._battleWasEndedLabel.gameObject.SetActive(!flag);
-            this._drawLabel.gameObject.SetActive(flag);
+            bool isDraw = battleInfo.WinnerId <= 0;
+            this._battleWasEndedLabel.gameObject.SetActive(!isDraw);
+            this._drawLabel.gameObject.SetActive(isDraw);
         }
     }
 }

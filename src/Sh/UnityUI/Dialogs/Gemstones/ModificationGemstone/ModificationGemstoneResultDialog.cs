@@ -74,12 +74,12 @@ namespace Sh.UnityUI.Dialogs.Gemstones.ModificationGemstone
             else
             {
                 _failedView.Body.SetActive(true);
-                var req = StoredItemFactory.CreateGemstoneCandidate(gemstonesList[0], 1);
-                _failedView.FirstGemstone.InitGemstoneIconView(_originFirstGemstone, new GemstoneData(req));
-                var req2 = StoredItemFactory.CreateGemstoneCandidate(gemstonesList[1], 1);
+                var firstCandidate = StoredItemFactory.CreateGemstoneCandidate(gemstonesList[0], 1);
+                _failedView.FirstGemstone.InitGemstoneIconView(_originFirstGemstone, new GemstoneData(firstCandidate));
+                var secondCandidate = StoredItemFactory.CreateGemstoneCandidate(gemstonesList[1], 1);
                 // ShowButtons is attached only to the last icon shown, so the title and Close
                 // appear after that gem's stats are revealed.
-                _failedView.SecondGemstone.InitGemstoneIconView(_originSecondGemstone, new GemstoneData(req2), ShowButtons);
+                _failedView.SecondGemstone.InitGemstoneIconView(_originSecondGemstone, new GemstoneData(secondCandidate), ShowButtons);
             }
 
             if (_resultCallback != null)

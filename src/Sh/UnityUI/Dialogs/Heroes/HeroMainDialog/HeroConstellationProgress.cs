@@ -34,9 +34,9 @@ namespace Sh.UnityUI.Dialogs.Heroes.HeroMainDialog
         /// </summary>
         private void SetTalentProgress(float progress, TalentColor color)
         {
-            var from1 = 0.22f;
-            var to1 = 0.85f;
-            var res = Remap(progress, 0, 1, from1, to1);
+            var fillMin = 0.22f;
+            var fillMax = 0.85f;
+            var res = Remap(progress, 0, 1, fillMin, fillMax);
             res = progress < 0.03f ? 0 : res;
             res = progress > 0.99f ? 1 : res;
 
