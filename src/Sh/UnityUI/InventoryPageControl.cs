@@ -34,22 +34,22 @@ namespace Sh.UnityUI {
             // The storage handler only marks the view dirty. The rebuild waits until the next
             // Update, so a burst of changes causes a single redraw.
             _storage.OnItemsChanged.Add(new LockableVoidEvent.EventDelegate(Refresh));
-            foreach (System.Collections.Generic.KeyValuePair<InventoryPageControl.InventoryTab, string> a in InventoryItemTypeToIcon) {
-                PageControlTab b = this.AddTab<PageControlTab>((int) a.Key, _tabIcons.GetSprite(a.Value), _tabPrefab);
+            foreach (System.Collections.Generic.KeyValuePair<InventoryPageControl.InventoryTab, string> tabIcon in InventoryItemTypeToIcon) {
+                PageControlTab tab = this.AddTab<PageControlTab>((int) tabIcon.Key, _tabIcons.GetSprite(tabIcon.Value), _tabPrefab);
                 if (_swapStates) {
-                    b.SwapStates();
+                    tab.SwapStates();
                 }
-                b.Deactivate();
-                InventoryPageControl.InventoryTab c = a.Key;
-                b.SetIdentifierData(c);
+                tab.Deactivate();
+                InventoryPageControl.InventoryTab tabType = tabIcon.Key;
+                tab.SetIdentifierData(tabType);
             }
         }
 
         public void SetBattleTypeFilter(System.Nullable<Sh.Settings.BattleClassType> filter) {
-            System.Nullable<Sh.Settings.BattleClassType> a = _battleTypeFilter;
+            System.Nullable<Sh.Settings.BattleClassType> oldFilter = _battleTypeFilter;
             // Two nullable filters are equal only if both have no value or both hold the same
             // value. An unchanged filter skips the rebuild.
-            if (filter.GetValueOrDefault() == a.GetValueOrDefault() && filter.HasValue == a.HasValue) {
+            if (filter.GetValueOrDefault() == oldFilter.GetValueOrDefault() && filter.HasValue == oldFilter.HasValue) {
                 return;
             }
             _battleTypeFilter = filter;
@@ -72,9 +72,9 @@ namespace Sh.UnityUI {
         public void ShowTab(InventoryPageControl.InventoryTab itemType) {
             // The tabs are matched by their stored InventoryTab. If no tab matches, nothing
             // happens.
-            foreach (System.Collections.Generic.KeyValuePair<int, PageControlTab> a in System.Linq.Enumerable.OfType<System.Collections.Generic.KeyValuePair<int, PageControlTab>>((System.Collections.IEnumerable) tabs)) {
-                if ((InventoryPageControl.InventoryTab) a.Value.GetIdentifierData() == itemType) {
-                    OnTabPressed(a.Value);
+            foreach (System.Collections.Generic.KeyValuePair<int, PageControlTab> pair in System.Linq.Enumerable.OfType<System.Collections.Generic.KeyValuePair<int, PageControlTab>>((System.Collections.IEnumerable) tabs)) {
+                if ((InventoryPageControl.InventoryTab) pair.Value.GetIdentifierData() == itemType) {
+                    OnTabPressed(pair.Value);
                     return;
                 }
             }
@@ -82,39 +82,39 @@ namespace Sh.UnityUI {
 
         protected override void OnTabPressed(PageControlTab tab) {
             base.OnTabPressed(tab);
-            InventoryPageControl.InventoryTab a = (InventoryPageControl.InventoryTab) tab.GetIdentifierData();
+            InventoryPageControl.InventoryTab tabType = (InventoryPageControl.InventoryTab) tab.GetIdentifierData();
             // The position is kept only when the pressed tab is already current. ResetScroll still
             // scrolls to the top afterwards.
-            ShowBySlotType(a, a == _currentType);
+            ShowBySlotType(tabType, tabType == _currentType);
             ResetScroll();
         }
 
         private void ShowBySlotType(InventoryPageControl.InventoryTab type, bool preservePosition) {
             _currentType = type;
-            System.Collections.Generic.List<Sh.Storage.StoredItem> a = GetByType(type);
+            System.Collections.Generic.List<Sh.Storage.StoredItem> items = GetByType(type);
             // Extra items are added before the empty check, so a tab holding only resources or
             // presents does not show the empty label.
-            AddFakeItems(a, _currentType);
-            SetEmptyLabel(type, a);
+            AddFakeItems(items, _currentType);
+            SetEmptyLabel(type, items);
             // Sorting happens before the expansion below, so copies of one item stay next to each
             // other.
-            a.Sort(Sh.UnityUI.Dialogs.UnitInfo.InventoryItemsSorter.Comparator);
-            System.Collections.Generic.List<Sh.UnityUI.Inventory.InventoryCarouselData> b = new System.Collections.Generic.List<Sh.UnityUI.Inventory.InventoryCarouselData>();
-            foreach (Sh.Storage.StoredItem c in a) {
-                if (!c.ShouldBeShownInInventory()) {
+            items.Sort(Sh.UnityUI.Dialogs.UnitInfo.InventoryItemsSorter.Comparator);
+            System.Collections.Generic.List<Sh.UnityUI.Inventory.InventoryCarouselData> carouselData = new System.Collections.Generic.List<Sh.UnityUI.Inventory.InventoryCarouselData>();
+            foreach (Sh.Storage.StoredItem item in items) {
+                if (!item.ShouldBeShownInInventory()) {
                     continue;
                 }
-                if (!c.ShouldDisplayAsStack()) {
+                if (!item.ShouldDisplayAsStack()) {
                     // An item that is not stacked gets one carousel cell per unit. A count of 3
                     // gives three cells, each with its own running index.
-                    for (int e = 0; e < c.Count; e++) {
-                        b.Add(new Sh.UnityUI.Inventory.InventoryCarouselData(c, _unit, _allowDrag, (UnityEngine.Object) _unit == (UnityEngine.Object) null, b.Count));
+                    for (int i = 0; i < item.Count; i++) {
+                        carouselData.Add(new Sh.UnityUI.Inventory.InventoryCarouselData(item, _unit, _allowDrag, (UnityEngine.Object) _unit == (UnityEngine.Object) null, carouselData.Count));
                     }
                 } else {
-                    b.Add(new Sh.UnityUI.Inventory.InventoryCarouselData(c, _unit, _allowDrag, (UnityEngine.Object) _unit == (UnityEngine.Object) null, b.Count));
+                    carouselData.Add(new Sh.UnityUI.Inventory.InventoryCarouselData(item, _unit, _allowDrag, (UnityEngine.Object) _unit == (UnityEngine.Object) null, carouselData.Count));
                 }
             }
-            _carousel.Init(b, preservePosition);
+            _carousel.Init(carouselData, preservePosition);
         }
 
         private void AddFakeItems(System.Collections.Generic.List<Sh.Storage.StoredItem> items, InventoryPageControl.InventoryTab currentType) {
@@ -123,8 +123,8 @@ namespace Sh.UnityUI {
             if (!Game.IsOurNormalLocation()) {
                 return;
             }
-            System.Nullable<Sh.Settings.BattleClassType> a = _battleTypeFilter;
-            if (a.HasValue) {
+            System.Nullable<Sh.Settings.BattleClassType> filter = _battleTypeFilter;
+            if (filter.HasValue) {
                 return;
             }
             // The added items use their own item types, so the sorter places them in their groups
@@ -145,31 +145,31 @@ namespace Sh.UnityUI {
                 AddFakeResourceItems(items, Sh.Settings.ResourceType.HERO_TOKEN_MAGE);
                 AddFakeResourceItems(items, Sh.Settings.ResourceType.HERO_TOKEN_ARCHER);
                 AddFakeResourceItems(items, Sh.Settings.ResourceType.HERO_TOKEN_WARRIOR);
-                foreach (int b in Game.Instance.Location.Heroes.GetStorage().GetRelicCards()) {
-                    AddFakeStoredRelicCard(items, b);
+                foreach (int relicId in Game.Instance.Location.Heroes.GetStorage().GetRelicCards()) {
+                    AddFakeStoredRelicCard(items, relicId);
                 }
             }
         }
 
         private void AddFakeStoredRelicCard(System.Collections.Generic.List<Sh.Storage.StoredItem> items, int relicId) {
-            int a = Game.Instance.Location.Heroes.GetStorage().GetRelicCardCount(relicId);
+            int count = Game.Instance.Location.Heroes.GetStorage().GetRelicCardCount(relicId);
             // Counts of zero or less add nothing.
-            if (a > 0) {
-                items.Add(new Sh.Storage.StoredRelicCard(relicId, a));
+            if (count > 0) {
+                items.Add(new Sh.Storage.StoredRelicCard(relicId, count));
             }
         }
 
         private void AddFakeResourceItems(System.Collections.Generic.List<Sh.Storage.StoredItem> items, Sh.Settings.ResourceType type) {
-            int a = Game.Instance.Location.OurResources.Current[type];
-            if (a > 0) {
-                items.Add(new Sh.Storage.StoredResourceItem(type, a));
+            int count = Game.Instance.Location.OurResources.Current[type];
+            if (count > 0) {
+                items.Add(new Sh.Storage.StoredResourceItem(type, count));
             }
         }
 
         private void AddFakePresents(System.Collections.Generic.List<Sh.Storage.StoredItem> items) {
-            IPresentsController a = Main.Instance.Session.Presents;
-            foreach (IPresentData c in a.GetReservedPresents()) {
-                items.Add(new Sh.Storage.StoredPresent(c, a.GetReservedPresentsCount(c)));
+            IPresentsController presents = Main.Instance.Session.Presents;
+            foreach (IPresentData present in presents.GetReservedPresents()) {
+                items.Add(new Sh.Storage.StoredPresent(present, presents.GetReservedPresentsCount(present)));
             }
         }
 
@@ -179,10 +179,10 @@ namespace Sh.UnityUI {
             if ((UnityEngine.Object) _emptyCategoryLabel == (UnityEngine.Object) null) {
                 return;
             }
-            bool a = items.Count == 0;
-            _emptyCategoryHint.gameObject.SetActive(a);
-            _emptyCategoryLabel.gameObject.SetActive(a);
-            if (a) {
+            bool isEmpty = items.Count == 0;
+            _emptyCategoryHint.gameObject.SetActive(isEmpty);
+            _emptyCategoryLabel.gameObject.SetActive(isEmpty);
+            if (isEmpty) {
                 _emptyCategoryLabel.text = Localization.Get(type == InventoryPageControl.InventoryTab.All ? "LID.Window.UnitInfo.EmptyAllLabel" : "LID.Window.UnitInfo.EmptyCategoryLabel", new object[0]);
             }
         }
@@ -197,82 +197,82 @@ namespace Sh.UnityUI {
         private System.Collections.Generic.List<Sh.Storage.StoredItem> GetByType(InventoryPageControl.InventoryTab type) {
             switch (type) {
                 case InventoryPageControl.InventoryTab.All: {
-                    System.Nullable<Sh.Settings.BattleClassType> a = _battleTypeFilter;
-                    if (!a.HasValue) {
+                    System.Nullable<Sh.Settings.BattleClassType> filter = _battleTypeFilter;
+                    if (!filter.HasValue) {
                         return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>((System.Collections.Generic.IEnumerable<Sh.Storage.StoredItem>) _storage);
                     }
                     // With a class filter, the All tab shows only equipment of that class. Chests
                     // and craft pieces are dropped, and gear without a battle class is excluded.
                     return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
-                        bool k;
+                        bool matches;
                         if (item.Description.HasBattleClass) {
-                            Sh.Settings.BattleClassType i = item.Description.BattleClass;
-                            System.Nullable<Sh.Settings.BattleClassType> h = _battleTypeFilter;
-                            k = i == h.GetValueOrDefault() && h.HasValue;
+                            Sh.Settings.BattleClassType itemClass = item.Description.BattleClass;
+                            System.Nullable<Sh.Settings.BattleClassType> classFilter = _battleTypeFilter;
+                            matches = itemClass == classFilter.GetValueOrDefault() && classFilter.HasValue;
                         } else {
-                            k = false;
+                            matches = false;
                         }
-                        return k;
+                        return matches;
                     }))));
                 }
                 case InventoryPageControl.InventoryTab.Chest: {
                     return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(_storage.Chests));
                 }
                 case InventoryPageControl.InventoryTab.Armor: {
-                    System.Collections.Generic.IEnumerable<Sh.Storage.StoredEquipment> b = System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
+                    System.Collections.Generic.IEnumerable<Sh.Storage.StoredEquipment> armor = System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
                         return item.Description.Type == Sh.Settings.EquipmentType.ARMOR_EQUIPMENT;
                     }));
-                    System.Nullable<Sh.Settings.BattleClassType> c = _battleTypeFilter;
-                    if (!c.HasValue) {
-                        return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(b));
+                    System.Nullable<Sh.Settings.BattleClassType> filter = _battleTypeFilter;
+                    if (!filter.HasValue) {
+                        return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(armor));
                     }
-                    return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(b, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
-                        bool n;
+                    return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(armor, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
+                        bool matches;
                         if (item.Description.HasBattleClass) {
-                            Sh.Settings.BattleClassType m = item.Description.BattleClass;
-                            System.Nullable<Sh.Settings.BattleClassType> l = _battleTypeFilter;
-                            n = m == l.GetValueOrDefault() && l.HasValue;
+                            Sh.Settings.BattleClassType itemClass = item.Description.BattleClass;
+                            System.Nullable<Sh.Settings.BattleClassType> classFilter = _battleTypeFilter;
+                            matches = itemClass == classFilter.GetValueOrDefault() && classFilter.HasValue;
                         } else {
-                            n = false;
+                            matches = false;
                         }
-                        return n;
+                        return matches;
                     }))));
                 }
                 case InventoryPageControl.InventoryTab.Weapon: {
-                    System.Collections.Generic.IEnumerable<Sh.Storage.StoredEquipment> d = System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
+                    System.Collections.Generic.IEnumerable<Sh.Storage.StoredEquipment> weapons = System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
                         return item.Description.Type == Sh.Settings.EquipmentType.WEAPON_EQUIPMENT;
                     }));
-                    System.Nullable<Sh.Settings.BattleClassType> e = _battleTypeFilter;
-                    if (!e.HasValue) {
-                        return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(d));
+                    System.Nullable<Sh.Settings.BattleClassType> filter = _battleTypeFilter;
+                    if (!filter.HasValue) {
+                        return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(weapons));
                     }
-                    return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(d, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
-                        bool q;
+                    return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(weapons, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
+                        bool matches;
                         if (item.Description.HasBattleClass) {
-                            Sh.Settings.BattleClassType p = item.Description.BattleClass;
-                            System.Nullable<Sh.Settings.BattleClassType> o = _battleTypeFilter;
-                            q = p == o.GetValueOrDefault() && o.HasValue;
+                            Sh.Settings.BattleClassType itemClass = item.Description.BattleClass;
+                            System.Nullable<Sh.Settings.BattleClassType> classFilter = _battleTypeFilter;
+                            matches = itemClass == classFilter.GetValueOrDefault() && classFilter.HasValue;
                         } else {
-                            q = false;
+                            matches = false;
                         }
-                        return q;
+                        return matches;
                     }))));
                 }
                 // The Accessories tab ignores the class filter.
                 case InventoryPageControl.InventoryTab.Accessories: {
-                    System.Collections.Generic.IEnumerable<Sh.Storage.StoredEquipment> f = System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
+                    System.Collections.Generic.IEnumerable<Sh.Storage.StoredEquipment> accessories = System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
                         return item.Description.Type == Sh.Settings.EquipmentType.SUPPLY_EQUIPMENT_1 || item.Description.Type == Sh.Settings.EquipmentType.SUPPLY_EQUIPMENT_2 || item.Description.Type == Sh.Settings.EquipmentType.SUPPLY_EQUIPMENT_3;
                     }));
-                    return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(f));
+                    return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(accessories));
                 }
                 // The CraftPiece tab ignores the class filter as well.
                 case InventoryPageControl.InventoryTab.CraftPiece: {
-                    System.Collections.Generic.List<Sh.Storage.StoredItem> g = new System.Collections.Generic.List<Sh.Storage.StoredItem>();
-                    g.AddRange(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(_storage.CraftPieces));
-                    g.AddRange(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(_storage.EquipmentViews));
-                    g.AddRange(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(_storage.Gemstones));
-                    g.AddRange(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(_storage.Runes));
-                    return g;
+                    System.Collections.Generic.List<Sh.Storage.StoredItem> items = new System.Collections.Generic.List<Sh.Storage.StoredItem>();
+                    items.AddRange(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(_storage.CraftPieces));
+                    items.AddRange(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(_storage.EquipmentViews));
+                    items.AddRange(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(_storage.Gemstones));
+                    items.AddRange(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(_storage.Runes));
+                    return items;
                 }
                 default: {
                     throw new System.Exception("unsupported InventoryItemType!");
@@ -283,9 +283,9 @@ namespace Sh.UnityUI {
         public void SetUnit(Sh.Units.Unit unit) {
             // _unit is null only before the first call, so initialization and the first tab
             // selection happen once. Passing null later would initialize again.
-            bool a = (UnityEngine.Object) _unit != (UnityEngine.Object) null;
+            bool hadUnit = (UnityEngine.Object) _unit != (UnityEngine.Object) null;
             _unit = unit;
-            if (!a) {
+            if (!hadUnit) {
                 Initialize();
                 SelectTab((int) _currentType);
             }

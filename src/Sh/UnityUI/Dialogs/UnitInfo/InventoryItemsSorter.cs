@@ -16,68 +16,68 @@ namespace Sh.UnityUI.Dialogs.UnitInfo {
                 // place in the list is unspecified.
                 return 0;
             }
-            System.Nullable<int> a = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.CHEST_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
-            if (a.HasValue) {
-                return a.Value;
+            System.Nullable<int> result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.CHEST_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            if (result.HasValue) {
+                return result.Value;
             }
-            a = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.RUNE_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
-            if (a.HasValue) {
-                return a.Value;
+            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.RUNE_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            if (result.HasValue) {
+                return result.Value;
             }
-            a = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.CRAFT_PIECE_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
-            if (a.HasValue) {
-                return a.Value;
+            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.CRAFT_PIECE_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            if (result.HasValue) {
+                return result.Value;
             }
-            a = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_PRESENT_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
-            if (a.HasValue) {
-                return a.Value;
+            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_PRESENT_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            if (result.HasValue) {
+                return result.Value;
             }
-            a = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_TOURNEY_TICKET, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
-            if (a.HasValue) {
-                return a.Value;
+            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_TOURNEY_TICKET, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            if (result.HasValue) {
+                return result.Value;
             }
-            a = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.EQUIPMENT_VIEW_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
-            if (a.HasValue) {
-                return a.Value;
+            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.EQUIPMENT_VIEW_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            if (result.HasValue) {
+                return result.Value;
             }
-            a = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_HERO_TOKEN, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareResourceStoredItem);
-            if (a.HasValue) {
-                return a.Value;
+            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_HERO_TOKEN, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareResourceStoredItem);
+            if (result.HasValue) {
+                return result.Value;
             }
             // Relic cards are ordered ascending by rarity and id, the reverse of the other groups.
-            a = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_RELIC_CARD, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndIdInvert);
-            if (a.HasValue) {
-                return a.Value;
+            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_RELIC_CARD, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndIdInvert);
+            if (result.HasValue) {
+                return result.Value;
             }
             // The Invert wrapper pushes this type after everything not yet claimed. Because the
             // later inverted checks win over earlier ones, scrolls come after dust and gemstones
             // come last.
-            a = CompareByItemTypeAndRarityAndIdInvert(Sh.Settings.ItemEntry.Types.Type.GEM_STONE_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
-            if (a.HasValue) {
-                return a.Value;
+            result = CompareByItemTypeAndRarityAndIdInvert(Sh.Settings.ItemEntry.Types.Type.GEM_STONE_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            if (result.HasValue) {
+                return result.Value;
             }
-            a = CompareByItemTypeAndRarityAndIdInvert(Sh.Settings.ItemEntry.Types.Type.FAKE_GEM_SCROLL, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
-            if (a.HasValue) {
-                return a.Value;
+            result = CompareByItemTypeAndRarityAndIdInvert(Sh.Settings.ItemEntry.Types.Type.FAKE_GEM_SCROLL, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            if (result.HasValue) {
+                return result.Value;
             }
-            a = CompareByItemTypeAndRarityAndIdInvert(Sh.Settings.ItemEntry.Types.Type.FAKE_GEM_DUST, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
-            if (a.HasValue) {
-                return a.Value;
+            result = CompareByItemTypeAndRarityAndIdInvert(Sh.Settings.ItemEntry.Types.Type.FAKE_GEM_DUST, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            if (result.HasValue) {
+                return result.Value;
             }
             // Every other type has been claimed above, so both items are assumed to be equipment.
             // Any other unclaimed type would make this cast throw.
-            Sh.Storage.StoredEquipment b = (Sh.Storage.StoredEquipment) (object) slot1;
-            Sh.Storage.StoredEquipment c = (Sh.Storage.StoredEquipment) (object) slot2;
+            Sh.Storage.StoredEquipment equipment1 = (Sh.Storage.StoredEquipment) (object) slot1;
+            Sh.Storage.StoredEquipment equipment2 = (Sh.Storage.StoredEquipment) (object) slot2;
             // A higher SortIndex sorts first, for example 5 before 3.
-            int d = b.Description.SortIndex;
-            int e = c.Description.SortIndex;
-            if (d > e) {
+            int sortIndex1 = equipment1.Description.SortIndex;
+            int sortIndex2 = equipment2.Description.SortIndex;
+            if (sortIndex1 > sortIndex2) {
                 return -1;
             }
-            if (d < e) {
+            if (sortIndex1 < sortIndex2) {
                 return 1;
             }
-            return StoredEquipmentComparator(b, c);
+            return StoredEquipmentComparator(equipment1, equipment2);
         }
 
         /// <summary>
@@ -248,8 +248,8 @@ namespace Sh.UnityUI.Dialogs.UnitInfo {
         private static Sh.Settings.UnitStat GetProductionStatFromEquipment(Sh.Storage.StoredEquipment equipment) {
             // Non-production main stats map to UNKNOWN_UNIT_STAT, which ranks below every known
             // stat.
-            MainStatProduction a = (object) equipment.GetMainStat() as MainStatProduction;
-            return a != null ? a.Stat : Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT;
+            MainStatProduction productionStat = (object) equipment.GetMainStat() as MainStatProduction;
+            return productionStat != null ? productionStat.Stat : Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT;
         }
 
         private static int CompareByProductionClass(Sh.Storage.StoredEquipment lhs, Sh.Storage.StoredEquipment rhs) {
@@ -279,9 +279,9 @@ namespace Sh.UnityUI.Dialogs.UnitInfo {
         /// </summary>
         private static int StoredEquipmentComparator(Sh.Storage.StoredEquipment lhs, Sh.Storage.StoredEquipment rhs) {
             if (lhs.GetRarity() == rhs.GetRarity()) {
-                int a = CompareByBattleOrProduction(lhs, rhs);
-                if (a != 0) {
-                    return a;
+                int result = CompareByBattleOrProduction(lhs, rhs);
+                if (result != 0) {
+                    return result;
                 }
                 if (lhs.LastSortOrder == rhs.LastSortOrder) {
                     return 0;
