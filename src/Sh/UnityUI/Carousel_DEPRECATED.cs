@@ -52,8 +52,8 @@ namespace Sh.UnityUI
 					case GridLayoutGroup.Constraint.Flexible:
 						_spacing = _isHorizontal ? grid.spacing.x : grid.spacing.y;
 						var rt = grid.GetComponent<RectTransform>();
-						var width = (float)rt.rect.width;
-						var height = (float)rt.rect.height;
+						var width = rt.rect.width;
+						var height = rt.rect.height;
 						_itemsInRow = _isHorizontal
 							? (int)((height - grid.padding.top - grid.padding.bottom + grid.spacing.y)/(grid.cellSize.y + grid.spacing.y))
 							: (int)((width - grid.padding.left - grid.padding.right + grid.spacing.x) / (grid.cellSize.x + grid.spacing.x));

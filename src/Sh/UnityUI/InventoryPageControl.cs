@@ -72,7 +72,7 @@ namespace Sh.UnityUI {
         public void ShowTab(InventoryPageControl.InventoryTab itemType) {
             // The tabs are matched by their stored InventoryTab. If no tab matches, nothing
             // happens.
-            foreach (System.Collections.Generic.KeyValuePair<int, PageControlTab> pair in System.Linq.Enumerable.OfType<System.Collections.Generic.KeyValuePair<int, PageControlTab>>((System.Collections.IEnumerable) tabs)) {
+            foreach (System.Collections.Generic.KeyValuePair<int, PageControlTab> pair in System.Linq.Enumerable.OfType<System.Collections.Generic.KeyValuePair<int, PageControlTab>>(tabs)) {
                 if ((InventoryPageControl.InventoryTab) pair.Value.GetIdentifierData() == itemType) {
                     OnTabPressed(pair.Value);
                     return;
@@ -108,10 +108,10 @@ namespace Sh.UnityUI {
                     // An item that is not stacked gets one carousel cell per unit. A count of 3
                     // gives three cells, each with its own running index.
                     for (int i = 0; i < item.Count; i++) {
-                        carouselData.Add(new Sh.UnityUI.Inventory.InventoryCarouselData(item, _unit, _allowDrag, (UnityEngine.Object) _unit == (UnityEngine.Object) null, carouselData.Count));
+                        carouselData.Add(new Sh.UnityUI.Inventory.InventoryCarouselData(item, _unit, _allowDrag, _unit == null, carouselData.Count));
                     }
                 } else {
-                    carouselData.Add(new Sh.UnityUI.Inventory.InventoryCarouselData(item, _unit, _allowDrag, (UnityEngine.Object) _unit == (UnityEngine.Object) null, carouselData.Count));
+                    carouselData.Add(new Sh.UnityUI.Inventory.InventoryCarouselData(item, _unit, _allowDrag, _unit == null, carouselData.Count));
                 }
             }
             _carousel.Init(carouselData, preservePosition);
@@ -176,7 +176,7 @@ namespace Sh.UnityUI {
         private void SetEmptyLabel(InventoryPageControl.InventoryTab type, System.Collections.Generic.List<Sh.Storage.StoredItem> items) {
             // When the label is not assigned, the hint is not touched either. The hint is assumed
             // to be set whenever the label is.
-            if ((UnityEngine.Object) _emptyCategoryLabel == (UnityEngine.Object) null) {
+            if (_emptyCategoryLabel == null) {
                 return;
             }
             bool isEmpty = items.Count == 0;
@@ -199,11 +199,11 @@ namespace Sh.UnityUI {
                 case InventoryPageControl.InventoryTab.All: {
                     System.Nullable<Sh.Settings.BattleClassType> filter = _battleTypeFilter;
                     if (!filter.HasValue) {
-                        return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>((System.Collections.Generic.IEnumerable<Sh.Storage.StoredItem>) _storage);
+                        return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(_storage);
                     }
                     // With a class filter, the All tab shows only equipment of that class. Chests
                     // and craft pieces are dropped, and gear without a battle class is excluded.
-                    return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
+                    return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (item) => {
                         bool matches;
                         if (item.Description.HasBattleClass) {
                             Sh.Settings.BattleClassType itemClass = item.Description.BattleClass;
@@ -213,20 +213,20 @@ namespace Sh.UnityUI {
                             matches = false;
                         }
                         return matches;
-                    }))));
+                    })));
                 }
                 case InventoryPageControl.InventoryTab.Chest: {
                     return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(_storage.Chests));
                 }
                 case InventoryPageControl.InventoryTab.Armor: {
-                    System.Collections.Generic.IEnumerable<Sh.Storage.StoredEquipment> armor = System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
+                    System.Collections.Generic.IEnumerable<Sh.Storage.StoredEquipment> armor = System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (item) => {
                         return item.Description.Type == Sh.Settings.EquipmentType.ARMOR_EQUIPMENT;
-                    }));
+                    });
                     System.Nullable<Sh.Settings.BattleClassType> filter = _battleTypeFilter;
                     if (!filter.HasValue) {
                         return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(armor));
                     }
-                    return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(armor, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
+                    return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(armor, (item) => {
                         bool matches;
                         if (item.Description.HasBattleClass) {
                             Sh.Settings.BattleClassType itemClass = item.Description.BattleClass;
@@ -236,17 +236,17 @@ namespace Sh.UnityUI {
                             matches = false;
                         }
                         return matches;
-                    }))));
+                    })));
                 }
                 case InventoryPageControl.InventoryTab.Weapon: {
-                    System.Collections.Generic.IEnumerable<Sh.Storage.StoredEquipment> weapons = System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
+                    System.Collections.Generic.IEnumerable<Sh.Storage.StoredEquipment> weapons = System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (item) => {
                         return item.Description.Type == Sh.Settings.EquipmentType.WEAPON_EQUIPMENT;
-                    }));
+                    });
                     System.Nullable<Sh.Settings.BattleClassType> filter = _battleTypeFilter;
                     if (!filter.HasValue) {
                         return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(weapons));
                     }
-                    return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(weapons, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
+                    return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(weapons, (item) => {
                         bool matches;
                         if (item.Description.HasBattleClass) {
                             Sh.Settings.BattleClassType itemClass = item.Description.BattleClass;
@@ -256,13 +256,13 @@ namespace Sh.UnityUI {
                             matches = false;
                         }
                         return matches;
-                    }))));
+                    })));
                 }
                 // The Accessories tab ignores the class filter.
                 case InventoryPageControl.InventoryTab.Accessories: {
-                    System.Collections.Generic.IEnumerable<Sh.Storage.StoredEquipment> accessories = System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (System.Func<Sh.Storage.StoredEquipment, bool>) ((item) => {
+                    System.Collections.Generic.IEnumerable<Sh.Storage.StoredEquipment> accessories = System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (item) => {
                         return item.Description.Type == Sh.Settings.EquipmentType.SUPPLY_EQUIPMENT_1 || item.Description.Type == Sh.Settings.EquipmentType.SUPPLY_EQUIPMENT_2 || item.Description.Type == Sh.Settings.EquipmentType.SUPPLY_EQUIPMENT_3;
-                    }));
+                    });
                     return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(accessories));
                 }
                 // The CraftPiece tab ignores the class filter as well.
@@ -283,7 +283,7 @@ namespace Sh.UnityUI {
         public void SetUnit(Sh.Units.Unit unit) {
             // _unit is null only before the first call, so initialization and the first tab
             // selection happen once. Passing null later would initialize again.
-            bool hadUnit = (UnityEngine.Object) _unit != (UnityEngine.Object) null;
+            bool hadUnit = _unit != null;
             _unit = unit;
             if (!hadUnit) {
                 Initialize();

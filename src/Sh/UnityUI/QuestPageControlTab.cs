@@ -35,7 +35,7 @@ namespace Sh.UnityUI
 			this.icon.sprite = icon;
 			if (_iconNativeSize)
 			{
-				((Graphic)this.icon).SetNativeSize();
+				this.icon.SetNativeSize();
 			}
 		}
 
@@ -52,8 +52,8 @@ namespace Sh.UnityUI
 		public override void Activate()
 		{
 			base.Activate();
-			((Component)icon).gameObject.SetActive(false);
-			((Component)text).gameObject.SetActive(true);
+			icon.gameObject.SetActive(false);
+			text.gameObject.SetActive(true);
 			// Assigning to sizeDelta is needed because changing the cached copy in _size alone
 			// does not resize the rect.
 			_size.x = _activateWidth;
@@ -63,8 +63,8 @@ namespace Sh.UnityUI
 		public override void Deactivate()
 		{
 			base.Deactivate();
-			((Component)icon).gameObject.SetActive(true);
-			((Component)text).gameObject.SetActive(false);
+			icon.gameObject.SetActive(true);
+			text.gameObject.SetActive(false);
 			_size.x = _deactivateWidth;
 			_rect.sizeDelta = _size;
 		}

@@ -77,7 +77,7 @@ public class QuestTask : MonoBehaviour
 	public void Init(IQuestInfo questInfo, Action<IQuestInfo> onClickAction, RewardCollectState state)
 	{
 		QuestInfo = questInfo;
-		((Object)base.gameObject).name = $"QuestTask{QuestInfo.GetQuest().Id}";
+		base.gameObject.name = $"QuestTask{QuestInfo.GetQuest().Id}";
 		_onClickAction = onClickAction;
 		_descriptionLabel.text = Localization.Get(QuestInfo.GetQuest().Task.Description);
 		uint width = (uint)(state == RewardCollectState.Collected ? 200 : 660);
@@ -103,12 +103,12 @@ public class QuestTask : MonoBehaviour
 		yield return SetShort();
 		if (QuestInfo is ChapterQuestInfo && QuestInfo.GetIndexInOwnerQuestList() != QuestInfo.GetOwnerQuestList().Count - 1)
 		{
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			SetPrizeClaimState(RewardCollectState.InProgress);
 			yield return SetLong();
 			// The row can be destroyed while the coroutine waits, so the label is checked again
 			// before it is used.
-			if (!((Object)_descriptionLabel != (Object)null))
+			if (!(_descriptionLabel != null))
 			{
 				yield break;
 			}
@@ -125,25 +125,25 @@ public class QuestTask : MonoBehaviour
 	{
 		// At 1500 units per second, growing from 200 to 660 takes about 0.31 s. The Min clamp
 		// stops the last frame from going past 660.
-		while ((Object)_background != (Object)null && _background.sizeDelta.x < 660f)
+		while (_background != null && _background.sizeDelta.x < 660f)
 		{
 			float width = Mathf.Min(660f, _background.sizeDelta.x + Time.deltaTime * 1500f);
 			_background.sizeDelta = new Vector2(width, _background.sizeDelta.y);
 			yield return null;
 		}
-		if ((Object)_descriptionLabel != (Object)null)
+		if (_descriptionLabel != null)
 		{
-			((Component)_descriptionLabel).gameObject.SetActive(true);
+			_descriptionLabel.gameObject.SetActive(true);
 		}
 	}
 
 	private IEnumerator SetShort()
 	{
-		if (!((Object)_descriptionLabel == (Object)null))
+		if (!(_descriptionLabel == null))
 		{
-			((Component)_descriptionLabel).gameObject.SetActive(false);
+			_descriptionLabel.gameObject.SetActive(false);
 			_rightReadyImage.enabled = true;
-			while ((Object)_background != (Object)null && _background.sizeDelta.x > 200f)
+			while (_background != null && _background.sizeDelta.x > 200f)
 			{
 				float width = Mathf.Max(200f, _background.sizeDelta.x - Time.deltaTime * 1500f);
 				_background.sizeDelta = new Vector2(width, _background.sizeDelta.y);
@@ -160,38 +160,38 @@ public class QuestTask : MonoBehaviour
 	{
 		// Captures the label's colour before the pulse so that the fade back returns to that
 		// colour and not to the glow colour.
-		Color color = ((Graphic)_descriptionLabel).color;
+		Color color = _descriptionLabel.color;
 		Color glowColor = _glowColor;
-		yield return (object)new WaitForSeconds(0.075f);
+		yield return new WaitForSeconds(0.075f);
 		float currentDuration = 0.15f;
-		while ((Object)_descriptionLabel != (Object)null && currentDuration >= 0f)
+		while (_descriptionLabel != null && currentDuration >= 0f)
 		{
 			float t = 1f - currentDuration / 0.15f;
-			((Graphic)_descriptionLabel).color = Color.Lerp(color, glowColor, t);
+			_descriptionLabel.color = Color.Lerp(color, glowColor, t);
 			currentDuration -= Time.deltaTime;
 			yield return null;
 		}
-		yield return (object)new WaitForSeconds(0.15f);
+		yield return new WaitForSeconds(0.15f);
 		currentDuration = 0.15f;
-		while ((Object)_descriptionLabel != (Object)null && currentDuration >= 0f)
+		while (_descriptionLabel != null && currentDuration >= 0f)
 		{
 			float t = currentDuration / 0.15f;
-			((Graphic)_descriptionLabel).color = Color.Lerp(color, glowColor, t);
+			_descriptionLabel.color = Color.Lerp(color, glowColor, t);
 			currentDuration -= Time.deltaTime;
 			yield return null;
 		}
-		yield return (object)new WaitForSeconds(0.075f);
+		yield return new WaitForSeconds(0.075f);
 	}
 
 	private IEnumerator FadeAnimation()
 	{
-		if ((Object)_background == (Object)null)
+		if (_background == null)
 		{
 			yield break;
 		}
-		CanvasGroup canvasGroup = ((Component)this).GetComponent<CanvasGroup>();
+		CanvasGroup canvasGroup = GetComponent<CanvasGroup>();
 		float currentDuration = 0.25f;
-		while ((Object)canvasGroup != (Object)null && (Object)_background != (Object)null && currentDuration >= 0f)
+		while (canvasGroup != null && _background != null && currentDuration >= 0f)
 		{
 			float t = 1f - currentDuration / 0.25f;
 			// Lerp starts from the current width each frame, so the shrink eases out and is not
@@ -203,13 +203,13 @@ public class QuestTask : MonoBehaviour
 			currentDuration -= Time.deltaTime;
 			yield return null;
 		}
-		yield return (object)new WaitForSeconds(0.25f);
-		if (!((Object)_background == (Object)null))
+		yield return new WaitForSeconds(0.25f);
+		if (!(_background == null))
 		{
-			RectTransform rect = ((Component)this).GetComponent<RectTransform>();
-			LayoutElement layoutElement = ((Component)this).GetComponent<LayoutElement>();
+			RectTransform rect = GetComponent<RectTransform>();
+			LayoutElement layoutElement = GetComponent<LayoutElement>();
 			currentDuration = 0.25f;
-			while ((Object)rect != (Object)null && (Object)layoutElement != (Object)null && currentDuration >= 0f)
+			while (rect != null && layoutElement != null && currentDuration >= 0f)
 			{
 				float t = 1f - currentDuration / 0.25f;
 				rect.sizeDelta = new Vector2(rect.sizeDelta.x, Mathf.Lerp(rect.sizeDelta.y, 0f, t));
@@ -227,30 +227,30 @@ public class QuestTask : MonoBehaviour
 	/// </summary>
 	public void SetPrizeClaimState(RewardCollectState state)
 	{
-		if (!((Object)_iconTaskComplete == (Object)null))
+		if (!(_iconTaskComplete == null))
 		{
 			_rewardCollectState = state;
-			((Component)_iconTaskComplete).gameObject.SetActive(_rewardCollectState != RewardCollectState.InProgress);
-			((Component)_questIconBack).gameObject.SetActive(false);
+			_iconTaskComplete.gameObject.SetActive(_rewardCollectState != RewardCollectState.InProgress);
+			_questIconBack.gameObject.SetActive(false);
 			// The quest icon is shown in every state except Available, and only if the quest
 			// defines an icon.
 			if (!string.IsNullOrEmpty(QuestInfo.GetQuest().Icon) && _rewardCollectState != RewardCollectState.Available)
 			{
-				((Component)_questIconBack).gameObject.SetActive(true);
+				_questIconBack.gameObject.SetActive(true);
 				_questIcon.sprite = _spriteStorage.GetSprite(QuestInfo.GetQuest().Icon);
 			}
-			RectTransform descriptionRect = ((Component)_descriptionLabel).transform as RectTransform;
+			RectTransform descriptionRect = _descriptionLabel.transform as RectTransform;
 			// When the complete icon and hatch are visible, the description moves 38 to the right
 			// to make room for them.
 			float offsetX = (_rewardCollectState != RewardCollectState.InProgress) ? 38f : 0f;
-			((Component)_hatch).gameObject.SetActive(_rewardCollectState != RewardCollectState.InProgress);
+			_hatch.gameObject.SetActive(_rewardCollectState != RewardCollectState.InProgress);
 			descriptionRect.anchoredPosition = new Vector3(offsetX, -6f);
 		}
 	}
 
 	public void SetChecked(bool check)
 	{
-		if (!((Object)_background == (Object)null))
+		if (!(_background == null))
 		{
 			_leftAndCenterImage.color = ((!check) ? _colorInactive : _colorActive);
 			_rightNotReadyImage.color = ((!check) ? _colorInactive : _colorActive);

@@ -67,7 +67,7 @@ public class RandomEquipmentInfoDialog : BaseDialog, IPurchaseInfoDialog, IDialo
 		_randomEquipmentSlot.Init(equipment.GetRarity(), equipment.GetIcon(), false);
 		_equipmentNameLabel.text = equipment.GetName();
 		_equipmentDescriptionLabel.text = equipment.GetDescription();
-		((Graphic)_rarityTapeImage).color = EquipmentRarityHelper.GetTapeColor(equipment.GetRarity());
+		_rarityTapeImage.color = EquipmentRarityHelper.GetTapeColor(equipment.GetRarity());
 		_rarityDescriptionLabel.text = equipment.GetRarityDescription();
 		// Only the first required stat is shown. Any further entries in the dictionary are
 		// ignored.
@@ -96,8 +96,8 @@ public class RandomEquipmentInfoDialog : BaseDialog, IPurchaseInfoDialog, IDialo
 			_gemstoneSlotsPanel.SetActive(true);
 			_gemstoneSlotsLabel.text = DataHelperGemstones.GetFormattedGemstoneSlotsRange(gemstoneSlots);
 		}
-		((Component)((Component)_buyButtonHolder).transform.parent).gameObject.SetActive(true);
-		((Component)_buyButtonHolder).gameObject.SetActive(!equipment.LockedForSale());
+		_buyButtonHolder.transform.parent.gameObject.SetActive(true);
+		_buyButtonHolder.gameObject.SetActive(!equipment.LockedForSale());
 	}
 
 	public BuyShopGoodEntityButton GetPurchaseButton()

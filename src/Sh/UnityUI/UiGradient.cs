@@ -63,9 +63,9 @@ namespace Sh.UnityUI
 
 		public override void ModifyMesh(VertexHelper vh)
 		{
-			if (((Behaviour)this).enabled)
+			if (enabled)
 			{
-				LocalPositionUiMatrix2X3 localPositionUiMatrix2X = new LocalPositionUiMatrix2X3(((BaseMeshEffect)this).graphic.rectTransform.rect, Vector2.right);
+				LocalPositionUiMatrix2X3 localPositionUiMatrix2X = new LocalPositionUiMatrix2X3(graphic.rectTransform.rect, Vector2.right);
 				UIVertex vertex = default(UIVertex);
 				for (int i = 0; i < vh.currentVertCount; i++)
 				{

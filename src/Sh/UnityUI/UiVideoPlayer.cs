@@ -23,13 +23,13 @@ namespace Sh.UnityUI
 		public void OnDestroy()
 		{
 			StopAllCoroutines();
-			if ((Object)_videoClip != (Object)null)
+			if (_videoClip != null)
 			{
 				// The clip came from Resources, so it is unloaded rather than destroyed.
 				Resources.UnloadAsset(_videoClip);
 				_videoClip = null;
 			}
-			if ((Object)_renderTex != (Object)null)
+			if (_renderTex != null)
 			{
 				_outputImage.texture = null;
 				Object.Destroy(_renderTex);
@@ -57,7 +57,7 @@ namespace Sh.UnityUI
 				yield return null;
 			}
 			_videoClip = (VideoClip)loader.asset;
-			if ((Object)_renderTex == (Object)null)
+			if (_renderTex == null)
 			{
 				// The texture is made once and reused for later clips; OnDestroy frees it.
 				_renderTex = new RenderTexture(440, 360, 16);

@@ -76,10 +76,10 @@ namespace Sh.UnityUI
 				// The button stays disabled until Slide finishes, so a second toggle cannot start
 				// overlapping slides.
 				_toggleButton.interactable = false;
-				if ((UnityEngine.Object)_arrow != (UnityEngine.Object)null)
+				if (_arrow != null)
 				{
-					((Graphic)_arrow).rectTransform.anchoredPosition = new Vector2(0f, _isHidden ? 2 : 5);
-					((Component)_arrow).transform.localScale = new Vector3(1f, _isHidden ? (-1) : 1, 1f);
+					_arrow.rectTransform.anchoredPosition = new Vector2(0f, _isHidden ? 2 : 5);
+					_arrow.transform.localScale = new Vector3(1f, _isHidden ? (-1) : 1, 1f);
 				}
 				_slidingCoroutine = Slide();
 				StartCoroutine(_slidingCoroutine);
@@ -97,10 +97,10 @@ namespace Sh.UnityUI
 				{
 					_rectTransform.pivot = new Vector2(_rectTransform.pivot.x, 0f);
 					_rectTransform.anchoredPosition = new Vector2(0f, _hiddenStateVerticalOffset);
-					if ((UnityEngine.Object)_arrow != (UnityEngine.Object)null)
+					if (_arrow != null)
 					{
-						((Graphic)_arrow).rectTransform.anchoredPosition = new Vector2(0f, 2f);
-						((Component)_arrow).transform.localScale = new Vector3(1f, -1f, 1f);
+						_arrow.rectTransform.anchoredPosition = new Vector2(0f, 2f);
+						_arrow.transform.localScale = new Vector3(1f, -1f, 1f);
 					}
 				}
 				else
@@ -109,10 +109,10 @@ namespace Sh.UnityUI
 					// Hidden position is the full height plus the offset, the same target Slide
 					// uses.
 					_rectTransform.anchoredPosition = new Vector2(0f, _rectTransform.rect.height + _hiddenStateVerticalOffset);
-					if ((UnityEngine.Object)_arrow != (UnityEngine.Object)null)
+					if (_arrow != null)
 					{
-						((Graphic)_arrow).rectTransform.anchoredPosition = new Vector2(0f, 2f);
-						((Component)_arrow).transform.localScale = new Vector3(1f, -1f, 1f);
+						_arrow.rectTransform.anchoredPosition = new Vector2(0f, 2f);
+						_arrow.transform.localScale = new Vector3(1f, -1f, 1f);
 					}
 				}
 			}
@@ -158,10 +158,10 @@ namespace Sh.UnityUI
 				IsHidden = false;
 				_toggleButton.interactable = true;
 				_rectTransform.anchoredPosition = new Vector2(0f, 0f);
-				if ((UnityEngine.Object)_arrow != (UnityEngine.Object)null)
+				if (_arrow != null)
 				{
-					((Graphic)_arrow).rectTransform.anchoredPosition = new Vector2(0f, 5f);
-					((Component)_arrow).transform.localScale = new Vector3(1f, 1f, 1f);
+					_arrow.rectTransform.anchoredPosition = new Vector2(0f, 5f);
+					_arrow.transform.localScale = new Vector3(1f, 1f, 1f);
 				}
 			}
 		}

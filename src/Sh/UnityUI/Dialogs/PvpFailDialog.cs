@@ -125,7 +125,7 @@ namespace Sh.UnityUI.Dialogs
         ScoutScreen screen = Main.Instance.ScreenManager.GetScreen<ScoutScreen>();
         // Clears the scout screen's waiting state so the player can act there again; the dialog
         // closes either way.
-        if ((UnityEngine.Object) screen != (UnityEngine.Object) null)
+        if (screen != null)
           screen.SetWaitingForResponse(false);
       }
       this.Hide(false);

@@ -63,10 +63,10 @@ namespace Sh.UnityUI.Dialogs
 		public void SetRarity(Rarity rarity)
 		{
 			Color color = RarityColors.InventoryItem[rarity];
-			((Graphic)_slotBack).color = color;
-			((Graphic)_glowImage).color = RarityColors.SlotFlash[rarity];
-			((Graphic)_outfitImage).color = color;
-			((Graphic)_rarityTape).color = color;
+			_slotBack.color = color;
+			_glowImage.color = RarityColors.SlotFlash[rarity];
+			_outfitImage.color = color;
+			_rarityTape.color = color;
 			_rarityLabel.text = ChestRewardEquipment.GetLocalizedEquipmentDescription(rarity);
 		}
 

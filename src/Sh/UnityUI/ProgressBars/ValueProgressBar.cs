@@ -144,7 +144,7 @@ namespace Sh.UnityUI.ProgressBars
 			case ProgressTextFormat.Percents:
 				// Any value at or above max shows exactly 100%. Below that the ratio is clamped
 				// and truncated, so 999 of 1000 shows 99%.
-				valueText.text = (((_currentValue >= _maxValue) ? "100" : StringUtils.FormatInt((int)(Mathf.Clamp01((float)_currentValue / (float)_maxValue) * 100f))) + "%");
+				valueText.text = (((_currentValue >= _maxValue) ? "100" : StringUtils.FormatInt((int)(Mathf.Clamp01((float)_currentValue / _maxValue) * 100f))) + "%");
 				break;
 			default:
 				Sh.Utils.Log.Logger.Error("ValueProgressBar UpdateInfo unknown valueFormat " + valueFormat);

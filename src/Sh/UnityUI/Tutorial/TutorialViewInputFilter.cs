@@ -87,7 +87,7 @@ namespace Sh.UnityUI.Tutorial
 				Game.Instance.CameraNavigator.LockInputMovement(false);
 				Game.Instance.TouchHandler.EnableLocationInput();
 				GlobalMapTouchHandler globalMapTouchHandler = GetGlobalMapTouchHandler();
-				if ((UnityEngine.Object)globalMapTouchHandler != (UnityEngine.Object)null)
+				if (globalMapTouchHandler != null)
 				{
 					globalMapTouchHandler.SetLock(false);
 				}
@@ -102,7 +102,7 @@ namespace Sh.UnityUI.Tutorial
 				Game.Instance.CameraNavigator.LockInputMovement(true);
 				Game.Instance.TouchHandler.DisableLocationInput();
 				GlobalMapTouchHandler globalMapTouchHandler = GetGlobalMapTouchHandler();
-				if ((UnityEngine.Object)globalMapTouchHandler != (UnityEngine.Object)null)
+				if (globalMapTouchHandler != null)
 				{
 					globalMapTouchHandler.SetLock(true);
 				}
@@ -139,7 +139,7 @@ namespace Sh.UnityUI.Tutorial
 		{
 			// Without a live filter no behaviours are toggled, so allow lists set before Init only
 			// take effect when Init refreshes.
-			if (!((UnityEngine.Object)_instance == (UnityEngine.Object)null))
+			if (!(_instance == null))
 			{
 				foreach (UIBehaviour allUiIBehaviour in GetAllUiIBehaviours())
 				{
@@ -169,7 +169,7 @@ namespace Sh.UnityUI.Tutorial
 		public static List<UIBehaviour> GetAllUiIBehaviours(bool includeInactive = true)
 		{
 			GameObject gameObject = UIUtils.MainCanvas.gameObject;
-			if ((UnityEngine.Object)gameObject != (UnityEngine.Object)null)
+			if (gameObject != null)
 			{
 				return GetActiveUiBehaviours(gameObject, includeInactive);
 			}
@@ -188,16 +188,16 @@ namespace Sh.UnityUI.Tutorial
 			foreach (UIBehaviour uIBehaviour in array)
 			{
 				Button button = uIBehaviour as Button;
-				if ((UnityEngine.Object)button == (UnityEngine.Object)null)
+				if (button == null)
 				{
 					ScrollRect scrollRect = uIBehaviour as ScrollRect;
-					if ((UnityEngine.Object)scrollRect == (UnityEngine.Object)null)
+					if (scrollRect == null)
 					{
 						CarouselScrollRect carouselScrollRect = uIBehaviour as CarouselScrollRect;
-						if ((UnityEngine.Object)carouselScrollRect == (UnityEngine.Object)null)
+						if (carouselScrollRect == null)
 						{
 							TravelPointView travelPointView = uIBehaviour as TravelPointView;
-							if ((UnityEngine.Object)travelPointView == (UnityEngine.Object)null)
+							if (travelPointView == null)
 							{
 								continue;
 							}
@@ -226,17 +226,17 @@ namespace Sh.UnityUI.Tutorial
 		/// </summary>
 		private bool TryPerformFilteredAction<TEventHandler>(Transform t, Func<Transform, bool> filter, PointerEventData eventData, Action<TEventHandler> action) where TEventHandler : IEventSystemHandler
 		{
-			if ((UnityEngine.Object)t != (UnityEngine.Object)null)
+			if (t != null)
 			{
 				for (int i = t.childCount - 1; i >= 0; i--)
 				{
 					Transform child = t.GetChild(i);
-					if ((UnityEngine.Object)child == (UnityEngine.Object)null || !child.gameObject.activeInHierarchy)
+					if (child == null || !child.gameObject.activeInHierarchy)
 					{
 						continue;
 					}
 					Graphic graphic = child.GetComponent<Graphic>();
-					if ((UnityEngine.Object)graphic != (UnityEngine.Object)null && graphic.isActiveAndEnabled && !graphic.Raycast(eventData.position, null))
+					if (graphic != null && graphic.isActiveAndEnabled && !graphic.Raycast(eventData.position, null))
 					{
 						continue;
 					}
@@ -254,7 +254,7 @@ namespace Sh.UnityUI.Tutorial
 						continue;
 					}
 					Behaviour behaviour = handler as Behaviour;
-					if ((UnityEngine.Object)behaviour != (UnityEngine.Object)null && !behaviour.isActiveAndEnabled)
+					if (behaviour != null && !behaviour.isActiveAndEnabled)
 					{
 						continue;
 					}
@@ -269,13 +269,13 @@ namespace Sh.UnityUI.Tutorial
 		{
 			// A candidate must be an enabled, active UIBehaviour whose rect contains the pointer.
 			// Disabled, denied behaviours fail here, which is how the allow list blocks input.
-			return TryPerformFilteredAction(UIUtils.MainCanvas.transform, (Transform tr) => (UnityEngine.Object)tr.GetComponent<UIBehaviour>() != (UnityEngine.Object)null && tr.GetComponent<UIBehaviour>().isActiveAndEnabled && tr.GetComponent<UIBehaviour>().gameObject.activeInHierarchy && RectTransformUtility.RectangleContainsScreenPoint(tr as RectTransform, eventData.position), eventData, action);
+			return TryPerformFilteredAction(UIUtils.MainCanvas.transform, (Transform tr) => tr.GetComponent<UIBehaviour>() != null && tr.GetComponent<UIBehaviour>().isActiveAndEnabled && tr.GetComponent<UIBehaviour>().gameObject.activeInHierarchy && RectTransformUtility.RectangleContainsScreenPoint(tr as RectTransform, eventData.position), eventData, action);
 		}
 
 		private static void HandleInput(IPointerClickHandler handler)
 		{
 			UIBehaviour uIBehaviour = handler as UIBehaviour;
-			GameObject gameObject = ((UnityEngine.Object)uIBehaviour != (UnityEngine.Object)null) ? uIBehaviour.gameObject : null;
+			GameObject gameObject = (uIBehaviour != null) ? uIBehaviour.gameObject : null;
 			foreach (BaseTutorialAction currentAction in ScheduledTutorialEntity.GetCurrentActions())
 			{
 				currentAction.OnInput(gameObject);
@@ -292,7 +292,7 @@ namespace Sh.UnityUI.Tutorial
 			bool inputAllowed = Main.Instance.GuiManager.TutorialGui.IsTutorialInputAllow();
 			bool bubbleCompleted = false;
 			TutorialBubble currentBubble = TutorialViewController.GetCurrentBubble();
-			if (inputAllowed && (UnityEngine.Object)currentBubble != (UnityEngine.Object)null && !currentBubble.DisplayIsComplete())
+			if (inputAllowed && currentBubble != null && !currentBubble.DisplayIsComplete())
 			{
 				currentBubble.CompleteDisplay();
 				bubbleCompleted = true;
@@ -350,7 +350,7 @@ namespace Sh.UnityUI.Tutorial
 			{
 				Game.Instance.TouchHandler.OnPointerDown(eventData);
 				GlobalMapTouchHandler globalMapTouchHandler = GetGlobalMapTouchHandler();
-				if ((UnityEngine.Object)globalMapTouchHandler != (UnityEngine.Object)null)
+				if (globalMapTouchHandler != null)
 				{
 					globalMapTouchHandler.OnPointerDown(eventData);
 				}
@@ -360,7 +360,7 @@ namespace Sh.UnityUI.Tutorial
 		private bool CanThrowEventToGlobalMap()
 		{
 			GlobalMapTouchHandler globalMapTouchHandler = GetGlobalMapTouchHandler();
-			if ((UnityEngine.Object)globalMapTouchHandler != (UnityEngine.Object)null)
+			if (globalMapTouchHandler != null)
 			{
 				// The map only shares events when all UI is allowed, meaning no tutorial
 				// restriction is in effect.
@@ -397,7 +397,7 @@ namespace Sh.UnityUI.Tutorial
 				{
 					Game.Instance.TouchHandler.OnPointerUp(eventData);
 					GlobalMapTouchHandler globalMapTouchHandler = GetGlobalMapTouchHandler();
-					if ((UnityEngine.Object)globalMapTouchHandler != (UnityEngine.Object)null)
+					if (globalMapTouchHandler != null)
 					{
 						globalMapTouchHandler.OnPointerUp(eventData);
 					}
@@ -436,7 +436,7 @@ namespace Sh.UnityUI.Tutorial
 			{
 				Game.Instance.TouchHandler.OnDrag(eventData);
 				GlobalMapTouchHandler globalMapTouchHandler = GetGlobalMapTouchHandler();
-				if ((UnityEngine.Object)globalMapTouchHandler != (UnityEngine.Object)null)
+				if (globalMapTouchHandler != null)
 				{
 					globalMapTouchHandler.OnDrag(eventData);
 				}

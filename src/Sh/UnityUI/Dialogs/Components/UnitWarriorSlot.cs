@@ -142,7 +142,7 @@ namespace Sh.UnityUI.Dialogs.Components
             int healthMax      = _unit.GetStats().GetBaseWithModifiers(UnitStat.HEALTH).ExactInt();
             // Below 40% of max health the bar turns to the low colour; for example 35 of 100 is
             // 0.35 and shows low.
-            float healthPercent = (float)health / (float)healthMax;
+            float healthPercent = (float)health / healthMax;
             _progressBar.SetProgress( healthMax, health );
 
             if ( healthPercent < 0.4f )

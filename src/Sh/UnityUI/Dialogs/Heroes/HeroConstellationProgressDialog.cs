@@ -62,7 +62,7 @@ namespace Sh.UnityUI.Dialogs.Heroes {
     private void RefreshPage(IHeroConstellation constellation) {
       // Level over max level, e.g. 3 of 12 gives 0.25 and the label "25%"; a max level of 0 is not
       // guarded.
-      var progress = (float)constellation.GetLevel() / (float)constellation.GetMaxLevel();
+      var progress = (float)constellation.GetLevel() / constellation.GetMaxLevel();
       
       _progressBarLabel.text = $"{Mathf.Round(progress * 100f)}%";
       _progressBar.SetProgress(constellation.GetMaxLevel(), constellation.GetLevel());

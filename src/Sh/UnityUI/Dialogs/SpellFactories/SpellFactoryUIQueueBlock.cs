@@ -78,7 +78,7 @@ namespace Sh.UnityUI.Dialogs.SpellFactories
             int leftTime = _room.GetRealLeftProductionTime();
             // Progress is the elapsed fraction, e.g. full 60 s with 15 s left gives 0.75. A full
             // time of zero would divide by zero.
-            slot.SetProgressBarValue((float)(fullTime - leftTime) / (float)fullTime, DateUtils.FormatSeconds(leftTime, 2));
+            slot.SetProgressBarValue((float)(fullTime - leftTime) / fullTime, DateUtils.FormatSeconds(leftTime, 2));
 
             _forceAllPrice.text = _room.GetForceAllPrice().ToString();
         }

@@ -16,58 +16,58 @@ namespace Sh.UnityUI.Dialogs.UnitInfo {
                 // place in the list is unspecified.
                 return 0;
             }
-            System.Nullable<int> result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.CHEST_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            System.Nullable<int> result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.CHEST_ITEM, slot1, slot2, CompareByRarityAndId);
             if (result.HasValue) {
                 return result.Value;
             }
-            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.RUNE_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.RUNE_ITEM, slot1, slot2, CompareByRarityAndId);
             if (result.HasValue) {
                 return result.Value;
             }
-            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.CRAFT_PIECE_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.CRAFT_PIECE_ITEM, slot1, slot2, CompareByRarityAndId);
             if (result.HasValue) {
                 return result.Value;
             }
-            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_PRESENT_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_PRESENT_ITEM, slot1, slot2, CompareByRarityAndId);
             if (result.HasValue) {
                 return result.Value;
             }
-            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_TOURNEY_TICKET, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_TOURNEY_TICKET, slot1, slot2, CompareByRarityAndId);
             if (result.HasValue) {
                 return result.Value;
             }
-            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.EQUIPMENT_VIEW_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.EQUIPMENT_VIEW_ITEM, slot1, slot2, CompareByRarityAndId);
             if (result.HasValue) {
                 return result.Value;
             }
-            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_HERO_TOKEN, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareResourceStoredItem);
+            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_HERO_TOKEN, slot1, slot2, CompareResourceStoredItem);
             if (result.HasValue) {
                 return result.Value;
             }
             // Relic cards are ordered ascending by rarity and id, the reverse of the other groups.
-            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_RELIC_CARD, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndIdInvert);
+            result = CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type.FAKE_RELIC_CARD, slot1, slot2, CompareByRarityAndIdInvert);
             if (result.HasValue) {
                 return result.Value;
             }
             // The Invert wrapper pushes this type after everything not yet claimed. Because the
             // later inverted checks win over earlier ones, scrolls come after dust and gemstones
             // come last.
-            result = CompareByItemTypeAndRarityAndIdInvert(Sh.Settings.ItemEntry.Types.Type.GEM_STONE_ITEM, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            result = CompareByItemTypeAndRarityAndIdInvert(Sh.Settings.ItemEntry.Types.Type.GEM_STONE_ITEM, slot1, slot2, CompareByRarityAndId);
             if (result.HasValue) {
                 return result.Value;
             }
-            result = CompareByItemTypeAndRarityAndIdInvert(Sh.Settings.ItemEntry.Types.Type.FAKE_GEM_SCROLL, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            result = CompareByItemTypeAndRarityAndIdInvert(Sh.Settings.ItemEntry.Types.Type.FAKE_GEM_SCROLL, slot1, slot2, CompareByRarityAndId);
             if (result.HasValue) {
                 return result.Value;
             }
-            result = CompareByItemTypeAndRarityAndIdInvert(Sh.Settings.ItemEntry.Types.Type.FAKE_GEM_DUST, slot1, slot2, (System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int>) CompareByRarityAndId);
+            result = CompareByItemTypeAndRarityAndIdInvert(Sh.Settings.ItemEntry.Types.Type.FAKE_GEM_DUST, slot1, slot2, CompareByRarityAndId);
             if (result.HasValue) {
                 return result.Value;
             }
             // Every other type has been claimed above, so both items are assumed to be equipment.
             // Any other unclaimed type would make this cast throw.
-            Sh.Storage.StoredEquipment equipment1 = (Sh.Storage.StoredEquipment) (object) slot1;
-            Sh.Storage.StoredEquipment equipment2 = (Sh.Storage.StoredEquipment) (object) slot2;
+            Sh.Storage.StoredEquipment equipment1 = (Sh.Storage.StoredEquipment) slot1;
+            Sh.Storage.StoredEquipment equipment2 = (Sh.Storage.StoredEquipment) slot2;
             // A higher SortIndex sorts first, for example 5 before 3.
             int sortIndex1 = equipment1.Description.SortIndex;
             int sortIndex2 = equipment2.Description.SortIndex;
@@ -86,13 +86,13 @@ namespace Sh.UnityUI.Dialogs.UnitInfo {
         /// </summary>
         private static System.Nullable<int> CompareByItemTypeAndRarityAndId(Sh.Settings.ItemEntry.Types.Type itemType, Sh.Storage.StoredItem slot1, Sh.Storage.StoredItem slot2, System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int> comparator) {
             if (slot1.GetItemType() == itemType && slot2.GetItemType() == itemType) {
-                return (System.Nullable<int>) comparator.Invoke(slot1, slot2);
+                return comparator.Invoke(slot1, slot2);
             }
             if (slot1.GetItemType() == itemType && slot2.GetItemType() != itemType) {
-                return (System.Nullable<int>) (-1);
+                return -1;
             }
             if (slot1.GetItemType() != itemType && slot2.GetItemType() == itemType) {
-                return (System.Nullable<int>) 1;
+                return 1;
             }
             return default(System.Nullable<int>);
         }
@@ -102,13 +102,13 @@ namespace Sh.UnityUI.Dialogs.UnitInfo {
         /// </summary>
         private static System.Nullable<int> CompareByItemTypeAndRarityAndIdInvert(Sh.Settings.ItemEntry.Types.Type itemType, Sh.Storage.StoredItem slot1, Sh.Storage.StoredItem slot2, System.Func<Sh.Storage.StoredItem, Sh.Storage.StoredItem, int> comparator) {
             if (slot1.GetItemType() == itemType && slot2.GetItemType() == itemType) {
-                return (System.Nullable<int>) comparator.Invoke(slot1, slot2);
+                return comparator.Invoke(slot1, slot2);
             }
             if (slot1.GetItemType() == itemType && slot2.GetItemType() != itemType) {
-                return (System.Nullable<int>) 1;
+                return 1;
             }
             if (slot1.GetItemType() != itemType && slot2.GetItemType() == itemType) {
-                return (System.Nullable<int>) (-1);
+                return -1;
             }
             return default(System.Nullable<int>);
         }
@@ -139,8 +139,8 @@ namespace Sh.UnityUI.Dialogs.UnitInfo {
         /// </summary>
         private static int CompareResourceStoredItem(Sh.Storage.StoredItem slot1, Sh.Storage.StoredItem slot2) {
             if (slot1.GetRarity() == slot2.GetRarity()) {
-                Sh.Storage.StoredResourceItem a = (object) slot1 as Sh.Storage.StoredResourceItem;
-                Sh.Storage.StoredResourceItem b = (object) slot2 as Sh.Storage.StoredResourceItem;
+                Sh.Storage.StoredResourceItem a = slot1 as Sh.Storage.StoredResourceItem;
+                Sh.Storage.StoredResourceItem b = slot2 as Sh.Storage.StoredResourceItem;
                 if (a == null && b == null) {
                     return 0;
                 }
@@ -248,7 +248,7 @@ namespace Sh.UnityUI.Dialogs.UnitInfo {
         private static Sh.Settings.UnitStat GetProductionStatFromEquipment(Sh.Storage.StoredEquipment equipment) {
             // Non-production main stats map to UNKNOWN_UNIT_STAT, which ranks below every known
             // stat.
-            MainStatProduction productionStat = (object) equipment.GetMainStat() as MainStatProduction;
+            MainStatProduction productionStat = equipment.GetMainStat() as MainStatProduction;
             return productionStat != null ? productionStat.Stat : Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT;
         }
 

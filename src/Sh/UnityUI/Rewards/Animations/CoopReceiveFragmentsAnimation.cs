@@ -40,8 +40,8 @@ namespace Sh.UnityUI.Rewards.Animations
 					}
 					// Offsets are measured from the centre. Two columns sit at -0.5 and 0.5; three
 					// rows sit at y = 1, 0 and -1.
-					float x = (float)column - (float)(columnsInRow - 1) / 2f;
-					float y = 0f - ((float)row - (float)(rowCount - 1) / 2f);
+					float x = column - (columnsInRow - 1) / 2f;
+					float y = 0f - (row - (rowCount - 1) / 2f);
 					BaseRewardSlot rewardSlot = RewardSlotGenerator.CreateReward(rewards[row * 6 + column], SlotVisualOptions.Default.OverrideCounterType(Sh.UnityUI.Dialogs.Components.Rewards.SlotCounterType.TopLeftWhite));
 					if (rewardSlot == null)
 					{
