@@ -165,13 +165,11 @@ namespace Sh.UI.BattleMap {
 		public CompletedZonesPointCount GetInvasionSettings(int invasionId) {
 			int completedZones = _currentInvasion.CompletedZonesCount;
 			// First throws if no entry matches the current CompletedZonesCount.
-			CompletedZonesPointCount result = GetThroneSettings(invasionId).CompletedZonesPointCountsList.First(item => item.CompletedZonesCount == completedZones);
-			return result;
+			return GetThroneSettings(invasionId).CompletedZonesPointCountsList.First(item => item.CompletedZonesCount == completedZones);
 		}
 		public InvasionSettingsForThroneGrade GetThroneSettings(int invasionId) {
             int thronGrade = _currentInvasion.ThroneGrade;
-            var result = DataHelper.Invasions.GetInvasionThroneGradeSettings(invasionId, thronGrade);
-            return result;
+            return DataHelper.Invasions.GetInvasionThroneGradeSettings(invasionId, thronGrade);
 		}
 		public Sprite GetCompleteRewardIcon(IList<Reward> rewardsList) {
 			// Only the first chest reward supplies the icon. Returns null if there is none.
@@ -188,8 +186,7 @@ namespace Sh.UI.BattleMap {
 				try {
 					// First throws when no point lies in the zone. The catch falls through to the
 					// lowest point id, since the dictionary is sorted.
-					int pointInZone = _availableInvasions.Keys.First(pointId => Main.Instance.Session.TravelMap.PvE.GetZoneForPoint(pointId) == curZoneId);
-					return pointInZone;
+					return _availableInvasions.Keys.First(pointId => Main.Instance.Session.TravelMap.PvE.GetZoneForPoint(pointId) == curZoneId);
 				} catch (InvalidOperationException) {
 				}
 			}
