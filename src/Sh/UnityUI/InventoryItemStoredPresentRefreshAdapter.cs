@@ -27,8 +27,7 @@ namespace Sh.UnityUI
 		{
 			// Only the height is stretched, so a 100x100 slot becomes about 100x120.7 while the
 			// width stays as given.
-			var result = new Vector2(defaultSizeDelta.x, defaultSizeDelta.y * aspect);
-			return result;
+			return new Vector2(defaultSizeDelta.x, defaultSizeDelta.y * aspect);
 		}
 
 		public override bool TryLoadIconAsync(Image image, GameObject throbber)

@@ -40,8 +40,7 @@ namespace Sh.UnityUI {
                     tab.SwapStates();
                 }
                 tab.Deactivate();
-                InventoryPageControl.InventoryTab tabType = tabIcon.Key;
-                tab.SetIdentifierData(tabType);
+                tab.SetIdentifierData(tabIcon.Key);
             }
         }
 
@@ -123,8 +122,7 @@ namespace Sh.UnityUI {
             if (!Game.IsOurNormalLocation()) {
                 return;
             }
-            System.Nullable<Sh.Settings.BattleClassType> filter = _battleTypeFilter;
-            if (filter.HasValue) {
+            if (_battleTypeFilter.HasValue) {
                 return;
             }
             // The added items use their own item types, so the sorter places them in their groups
@@ -197,8 +195,7 @@ namespace Sh.UnityUI {
         private System.Collections.Generic.List<Sh.Storage.StoredItem> GetByType(InventoryPageControl.InventoryTab type) {
             switch (type) {
                 case InventoryPageControl.InventoryTab.All: {
-                    System.Nullable<Sh.Settings.BattleClassType> filter = _battleTypeFilter;
-                    if (!filter.HasValue) {
+                    if (!_battleTypeFilter.HasValue) {
                         return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(_storage);
                     }
                     // With a class filter, the All tab shows only equipment of that class. Chests
@@ -222,8 +219,7 @@ namespace Sh.UnityUI {
                     System.Collections.Generic.IEnumerable<Sh.Storage.StoredEquipment> armor = System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (item) => {
                         return item.Description.Type == Sh.Settings.EquipmentType.ARMOR_EQUIPMENT;
                     });
-                    System.Nullable<Sh.Settings.BattleClassType> filter = _battleTypeFilter;
-                    if (!filter.HasValue) {
+                    if (!_battleTypeFilter.HasValue) {
                         return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(armor));
                     }
                     return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(armor, (item) => {
@@ -242,8 +238,7 @@ namespace Sh.UnityUI {
                     System.Collections.Generic.IEnumerable<Sh.Storage.StoredEquipment> weapons = System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(_storage.Equipments, (item) => {
                         return item.Description.Type == Sh.Settings.EquipmentType.WEAPON_EQUIPMENT;
                     });
-                    System.Nullable<Sh.Settings.BattleClassType> filter = _battleTypeFilter;
-                    if (!filter.HasValue) {
+                    if (!_battleTypeFilter.HasValue) {
                         return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(weapons));
                     }
                     return System.Linq.Enumerable.ToList<Sh.Storage.StoredItem>(System.Linq.Enumerable.Cast<Sh.Storage.StoredItem>(System.Linq.Enumerable.Where<Sh.Storage.StoredEquipment>(weapons, (item) => {

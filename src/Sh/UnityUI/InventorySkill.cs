@@ -164,8 +164,7 @@ namespace Sh.UnityUI {
       }
     }
     private bool ApplyingNeeded() {
-      var needed = Unit != null && !IsEmpty() && !IsApplied();
-      return needed;
+      return Unit != null && !IsEmpty() && !IsApplied();
     }
 
     private void TryShowTooltip() {

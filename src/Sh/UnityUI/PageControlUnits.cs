@@ -58,8 +58,7 @@ namespace Sh.UnityUI
 			foreach (var unitStat in _allUnitStats)
 			{
 				var tab = this.AddTab((int) unitStat, Main.Instance.SpriteStorages.UnitStatIcons.GetSpriteByStat(unitStat), _tabPrefab);
-                var unitStat1 = unitStat;
-                tab.SetIdentifierData(unitStat1);
+                tab.SetIdentifierData(unitStat);
                 // Restores a stat set through SetPreferredStat before Start ran.
                 if (_currentStat != null && _currentStat.Value == unitStat)
 				{

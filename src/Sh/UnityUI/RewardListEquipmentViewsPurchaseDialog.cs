@@ -123,8 +123,7 @@ namespace Sh.UnityUI
             int id = equipmentViewName.ViewId;
 
             EquipmentView equipmentView = DataHelper.EquipmentData.GetEquipmentView(id);
-            StoredEquipmentView storedEquipmentView = StoredItemFactory.CreateEquipmentViewCandidate(equipmentView, 1);
-            return storedEquipmentView;
+            return StoredItemFactory.CreateEquipmentViewCandidate(equipmentView, 1);
         }
 
 

@@ -192,8 +192,7 @@ namespace Sh.UnityUI
 
         public bool Remove(StyleTag tag)
         {
-            var result = _data.Remove(tag.Value);
-            return result;
+            return _data.Remove(tag.Value);
         }
 
         public bool Contains(StyleTag tag)

@@ -48,8 +48,7 @@ namespace Sh.UnityUI
 		private static string ExtractUnitStatIcon(string iconName)
 		{
 			var nameParts = iconName.Split(new[] {'_'});
-			var result = nameParts[nameParts.Length - 1];
-			return result;
+			return nameParts[nameParts.Length - 1];
 		}
 
 		/// <summary>

@@ -62,8 +62,7 @@ namespace Sh.UnityUI.Dialogs
         [CanBeNull]
         public IList<RewardInfoFromDescription> GetBossRewardsList()
         {
-            var result = Main.Instance.Session.TravelMap.PvE.GetBossRewardsForPoint(_point.Id);
-            return result;
+            return Main.Instance.Session.TravelMap.PvE.GetBossRewardsForPoint(_point.Id);
         }
 
         public string GetLocalizedTitle()

@@ -38,8 +38,7 @@ namespace Sh.UnityUI.Dialogs
 		{
 			_description.text = Localization.Get(base.room.Room.LongDescription);
 			Room room = base.room.Room;
-			bool flag = !DataHelper.HasNextGrade(room);
-			if (flag)
+			if (!DataHelper.HasNextGrade(room))
 			{
 				// The image is switched on only in the load callback, so it stays hidden until the
 				// icon has loaded.

@@ -25,8 +25,7 @@ namespace Sh.UnityUI.Dialogs
 		{
 			_description.text = Localization.Get(base.room.Room.LongDescription);
 			Room room = base.room.Room;
-			bool flag = !DataHelper.HasNextGrade(room);
-			if (flag)
+			if (!DataHelper.HasNextGrade(room))
 			{
 				return;
 			}

@@ -532,11 +532,10 @@ namespace Sh.UnityUI.Screens
             var zoneInput = new TravelZoneViewBuilder(zone);
             zoneInfoView.Init(zoneInput);
 
-            TravelZoneCollider collider1 = collider;
-            Collider c = collider1.GetComponent<Collider>();
+            Collider c = collider.GetComponent<Collider>();
 
             var pos = c.bounds.center;
-            CreateAnchoredUiObject(zoneInfoView, pos, collider1.uiAnchorOffset);
+            CreateAnchoredUiObject(zoneInfoView, pos, collider.uiAnchorOffset);
 
             // Zones with ids below bossZoneId get no cloud lookup.
             const int bossZoneId = 2;

@@ -57,8 +57,7 @@ namespace Sh.UnityUI.Screens
 			result.Scale(_rect.rect.size);
 			result += new Vector3(0f, 10);
 			result.Scale(UIUtils.MainCanvas.transform.localScale);
-			Vector3 anchoredPosition = _rect.position + result;
-			return anchoredPosition;
+			return _rect.position + result;
 		}
 	}
 }

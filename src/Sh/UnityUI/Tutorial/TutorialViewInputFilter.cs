@@ -184,8 +184,7 @@ namespace Sh.UnityUI.Tutorial
 		{
 			UIBehaviour[] componentsInChildren = guiObject.GetComponentsInChildren<UIBehaviour>(includeInactive);
 			List<UIBehaviour> list = new List<UIBehaviour>();
-			UIBehaviour[] array = componentsInChildren;
-			foreach (UIBehaviour uIBehaviour in array)
+			foreach (UIBehaviour uIBehaviour in componentsInChildren)
 			{
 				Button button = uIBehaviour as Button;
 				if (button == null)

@@ -78,8 +78,7 @@ namespace Sh.UnityUI.Dialogs.Coop
 		{
 			// The bottom anchor pairs with an upward arrow and the right anchor with a left arrow.
 			var tooltip = ((ITooltipsManager)Main.Instance.GuiManager).ShowTooltip<SimpleTooltip>(GetComponentInParent<GuiBase>(), _showTooltipBottom ? _bottomTooltipHolder.position : _rightTooltipHolder.position);
-			var tooltipContent = tooltip.Init(_showTooltipBottom ? ArrowPointing.Up : ArrowPointing.Left, SimpleTooltip.Background.Gray);
-			return tooltipContent;
+			return tooltip.Init(_showTooltipBottom ? ArrowPointing.Up : ArrowPointing.Left, SimpleTooltip.Background.Gray);
 
 		}
 

@@ -206,8 +206,7 @@ namespace Sh.UnityUI.Dialogs.Tourney
 
         private IList<Unit> GetUnits()
         {
-            IList<Unit> units = _slots.Where(item => !item.IsEmpty()).Select(item => item.GetUnit()).ToList();
-            return units;
+            return _slots.Where(item => !item.IsEmpty()).Select(item => item.GetUnit()).ToList();
         }
 
         public void PowerButtonClicked()

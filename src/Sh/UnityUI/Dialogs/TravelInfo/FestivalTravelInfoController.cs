@@ -100,8 +100,7 @@ namespace Sh.UnityUI.Dialogs.TravelInfo
 
         public IList<BaseRewardSlot> GenerateRewardSlots()
         {
-            var rewardSlots = RewardSlotGenerator.CreateRewards(GetRewardsList());
-            return rewardSlots;
+            return RewardSlotGenerator.CreateRewards(GetRewardsList());
         }
 
         /// <summary>

@@ -176,8 +176,7 @@ namespace Sh.UnityUI.Dialogs.Trophy
           return _currentGrade.CounterLimit;
         }
 
-        int ret = _currentGrade.CounterLimit - _data.GradesList.First(g => g.Grade == _gradeId - 1).CounterLimit;
-        return ret;
+        return _currentGrade.CounterLimit - _data.GradesList.First(g => g.Grade == _gradeId - 1).CounterLimit;
       }
     }
 

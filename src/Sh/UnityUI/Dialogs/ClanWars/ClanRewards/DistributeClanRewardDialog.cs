@@ -229,8 +229,7 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ClanRewards
 				{
 					index = 0;
 				}
-				ClanResourceRewardElement clanResourceRewardElement2 = previousPeriodRewardContents[index];
-				clanResourceRewardElement = clanResourceRewardElement2;
+				clanResourceRewardElement = previousPeriodRewardContents[index];
 			}
 			while (clanResourceRewardElement.HasOwner());
 			if (clanResourceRewardElement != _data)
