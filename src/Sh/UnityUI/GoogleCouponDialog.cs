@@ -30,9 +30,9 @@ namespace Sh.UnityUI
             if (countryCode != "BR" && countryCode != "MX") return false;
 
             var timestamp = SharedData.Common.LoadInt(SharedDataKey, 0);
-            // 86400 seconds is one day since the last snooze; no saved value counts as zero and
+            // One day since the last snooze; no saved value counts as zero and
             // shows it.
-            return GameTime.Utc - timestamp >= 86400;
+            return GameTime.Utc - timestamp >= TimeConsts.SecondsInADay;
         }
 
         private static string GetCountryCode()
