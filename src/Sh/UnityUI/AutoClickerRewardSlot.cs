@@ -30,7 +30,7 @@ namespace Sh.UnityUI
             _iconImage.gameObject.AddComponent<RawIconLoader>().Load(_iconImage, () => { _iconImage.enabled = true; }, data.InfoIcon);
             _nameLabel.text = Localization.Get(data.NameLid);
 
-            // AGR-5197 Отображение текста для автокликера штата
+            // Отображение текста для автокликера штата
             if (Options.NeedShowCustomName)
             {
                 // The custom name replaces the localized name with the work time in days.

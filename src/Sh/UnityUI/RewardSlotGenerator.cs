@@ -197,7 +197,6 @@ namespace Sh.UnityUI
             builder.SetCustomTooltipText(tooltipText);
             result.SetBuilder(builder);
             result.SetReceived(received);
-            //AGR-7493
 
             var hasMultiplierAdvBoost = slots.Any(s => s is ResourceMultiplierRewardSlot);
             // When a multiplier slot exists, the bonus goes one place further so it lands after

@@ -33,7 +33,7 @@ namespace Sh.UnityUI.Dialogs.Crusade.CreateSquad
             // The photo cache is locked for as long as this item lives and is unlocked in
             // OnDestroy, so locks and unlocks stay paired per item.
             Rect = GetComponent<RectTransform>( );
-            // Чтобы не генерить портрет каждый раз, когда настала очередь отрисовки ячейки, #2925
+            // Чтобы не генерить портрет каждый раз, когда настала очередь отрисовки ячейки
             UnitsPhotoContainer.Instance.LockCache( );
         }
 
