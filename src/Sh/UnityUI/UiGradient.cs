@@ -65,12 +65,12 @@ namespace Sh.UnityUI
 		{
 			if (enabled)
 			{
-				LocalPositionUiMatrix2X3 localPositionUiMatrix2X = new LocalPositionUiMatrix2X3(graphic.rectTransform.rect, Vector2.right);
+				LocalPositionUiMatrix2X3 matrix = new LocalPositionUiMatrix2X3(graphic.rectTransform.rect, Vector2.right);
 				UIVertex vertex = default(UIVertex);
 				for (int i = 0; i < vh.currentVertCount; i++)
 				{
 					vh.PopulateUIVertex(ref vertex, i);
-					Vector2 t = localPositionUiMatrix2X * (Vector2)vertex.position;
+					Vector2 t = matrix * (Vector2)vertex.position;
 					// The gradient multiplies each vertex's existing colour rather than replacing
 					// it, so the graphic's tint is kept.
 					vertex.color = (Color32)((Color)vertex.color * Bilerp(_bottomLeftColor, _bottomRightColor, _topLeftColor, _topRightColor, t));

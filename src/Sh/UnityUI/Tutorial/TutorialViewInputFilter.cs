@@ -184,18 +184,18 @@ namespace Sh.UnityUI.Tutorial
 		{
 			UIBehaviour[] componentsInChildren = guiObject.GetComponentsInChildren<UIBehaviour>(includeInactive);
 			List<UIBehaviour> list = new List<UIBehaviour>();
-			foreach (UIBehaviour uIBehaviour in componentsInChildren)
+			foreach (UIBehaviour uiBehaviour in componentsInChildren)
 			{
-				Button button = uIBehaviour as Button;
+				Button button = uiBehaviour as Button;
 				if (button == null)
 				{
-					ScrollRect scrollRect = uIBehaviour as ScrollRect;
+					ScrollRect scrollRect = uiBehaviour as ScrollRect;
 					if (scrollRect == null)
 					{
-						CarouselScrollRect carouselScrollRect = uIBehaviour as CarouselScrollRect;
+						CarouselScrollRect carouselScrollRect = uiBehaviour as CarouselScrollRect;
 						if (carouselScrollRect == null)
 						{
-							TravelPointView travelPointView = uIBehaviour as TravelPointView;
+							TravelPointView travelPointView = uiBehaviour as TravelPointView;
 							if (travelPointView == null)
 							{
 								continue;
@@ -203,7 +203,7 @@ namespace Sh.UnityUI.Tutorial
 						}
 					}
 				}
-				list.Add(uIBehaviour);
+				list.Add(uiBehaviour);
 			}
 			return list;
 		}
@@ -273,8 +273,8 @@ namespace Sh.UnityUI.Tutorial
 
 		private static void HandleInput(IPointerClickHandler handler)
 		{
-			UIBehaviour uIBehaviour = handler as UIBehaviour;
-			GameObject gameObject = (uIBehaviour != null) ? uIBehaviour.gameObject : null;
+			UIBehaviour uiBehaviour = handler as UIBehaviour;
+			GameObject gameObject = (uiBehaviour != null) ? uiBehaviour.gameObject : null;
 			foreach (BaseTutorialAction currentAction in ScheduledTutorialEntity.GetCurrentActions())
 			{
 				currentAction.OnInput(gameObject);
