@@ -210,7 +210,7 @@ namespace Sh.UnityUI {
         }
         
         public void OnTimerClick() {
-            SimpleTooltip tooltip = ((ITooltipsManager)Main.Instance.GuiManager).ShowTooltip<SimpleTooltip>(this, _tooltipRoot.position);
+            SimpleTooltip tooltip = Main.Instance.GuiManager.ShowTooltip<SimpleTooltip>(this, _tooltipRoot.position);
             tooltip.Init(Localization.Get("LID.AttackLog.AvailableForAttackTimer"), SimpleTooltip.ArrowPointing.Up, SimpleTooltip.Background.Transparent);
         }
 

@@ -150,7 +150,7 @@ namespace Sh.UnityUI
                 // Too short a name after trimming shows a message and restores the old name.
                 if (text.Length < GameSettings.UnitNameMinCharactersCount)
                 {
-                    ((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.UnitName.CharactersLimit", GameSettings.UnitNameMinCharactersCount));
+                    Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.UnitName.CharactersLimit", GameSettings.UnitNameMinCharactersCount));
                     _unitName.text = _unit.UnitName;
                 }
                 else

@@ -606,7 +606,7 @@ namespace Sh.UnityUI
 
         void ShowTooltip()
         {
-            var tooltip = ((ITooltipsManager)Main.Instance.GuiManager).ShowTooltip<SimpleTooltip>(
+            var tooltip = Main.Instance.GuiManager.ShowTooltip<SimpleTooltip>(
                 GetComponentInParent<GuiBase>(),
                 transform.position);
 

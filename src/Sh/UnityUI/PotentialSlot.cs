@@ -51,7 +51,7 @@ namespace Sh.UnityUI
 			// Ignored before Init and while the main tutorial runs.
 			if (!(_unit == null) && !Main.Instance.Session.Tutorial.IsUnderMainTutorial())
 			{
-				((IDialogsManager)Main.Instance.GuiManager).ShowDialog<UnitPotentialDialog>().Init(_unit, _unit.CanIncreasePotential() && _isCanBuyPotential);
+				Main.Instance.GuiManager.ShowDialog<UnitPotentialDialog>().Init(_unit, _unit.CanIncreasePotential() && _isCanBuyPotential);
 			}
 		}
 

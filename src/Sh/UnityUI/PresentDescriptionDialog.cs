@@ -160,7 +160,7 @@ namespace Sh.UnityUI
             if (_prepareTooltipHandler != null) {
                 // The tooltip opens at the sender button and is then filled by the handler, which
                 // must not be null.
-                var tooltip = ((ITooltipsManager)Main.Instance.GuiManager).ShowTooltip<CharacterTooltip>(this, _senderInfoButton.transform.position);
+                var tooltip = Main.Instance.GuiManager.ShowTooltip<CharacterTooltip>(this, _senderInfoButton.transform.position);
                 _prepareTooltipHandler(tooltip);
             }
         }

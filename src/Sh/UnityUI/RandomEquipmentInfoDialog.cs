@@ -133,7 +133,7 @@ public class RandomEquipmentInfoDialog : BaseDialog, IPurchaseInfoDialog, IDialo
 		Hide(false);
 		if (_storedItem != null)
 		{
-			((IDialogsManager)Main.Instance.GuiManager).ShowDialog<ItemsInfoDialog>().Init(_storedItem, true, false);
+			Main.Instance.GuiManager.ShowDialog<ItemsInfoDialog>().Init(_storedItem, true, false);
 		}
 	}
 

@@ -205,7 +205,7 @@ public class ShareToChatDialog : BaseDialog
         {
             secondsLeft = 0;
         }
-        ((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.AttackLog.Replay.SharingNotAvailable", DateUtils.FormatSeconds(secondsLeft, 2)));
+        Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.AttackLog.Replay.SharingNotAvailable", DateUtils.FormatSeconds(secondsLeft, 2)));
     }
 
     void OnShare(ChatType chatType)

@@ -26,7 +26,7 @@ namespace Sh.UnityUI
 
 		public void OnHappinessClick()
 		{
-			((ITooltipsManager)Main.Instance.GuiManager).ShowTooltip<HappinessInfoTooltip>(Game.Instance.GetMainScreen(), Vector3.zero);
+			Main.Instance.GuiManager.ShowTooltip<HappinessInfoTooltip>(Game.Instance.GetMainScreen(), Vector3.zero);
 		}
 	}
 }

@@ -172,7 +172,7 @@ namespace Sh.UnityUI.Defence
             // unchanged.
             if (!_subtypes.SelectedSubtype.CheckApplyRestrictions(out errorMessage))
             {
-                ((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(errorMessage);
+                Main.Instance.GuiManager.ShowMessage(errorMessage);
                 return;
             }
 

@@ -99,7 +99,7 @@ namespace Sh.UnityUI.Dialogs {
             _childName.text = newName;
             _childName.textComponent.horizontalOverflow = HorizontalWrapMode.Wrap;
             if (newName.Length < GameSettings.UnitNameMinCharactersCount) {
-                ((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.UnitName.CharactersLimit", GameSettings.UnitNameMinCharactersCount));
+                Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.UnitName.CharactersLimit", GameSettings.UnitNameMinCharactersCount));
                 // Falls back to the pregnancy name while the child unit has not arrived yet.
                 _childName.text = _child != null ? _child.UnitName : _childNameString;
                 return;

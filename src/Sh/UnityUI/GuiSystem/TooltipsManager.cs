@@ -51,7 +51,7 @@ namespace Sh.UnityUI.GuiSystem
 			// there is none, the tooltip stays unparented and an error is logged.
 			if (owner == null)
 			{
-				((IDialogsManager)Main.Instance.GuiManager).TryPerformActionOnActiveDialog<BaseDialog>(dialog =>
+				Main.Instance.GuiManager.TryPerformActionOnActiveDialog<BaseDialog>(dialog =>
 				{
 					owner = dialog;
 					position = dialog.CorrectTooltipPosition(position);

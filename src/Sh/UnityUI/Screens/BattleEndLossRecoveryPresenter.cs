@@ -34,7 +34,7 @@ namespace Sh.UnityUI.Screens
             // reward can become pending afterwards.
             if (Main.Instance.Session.LossRecovery.IsWaitingForReward())
             {
-                ((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.LossRecovery.LockedByWatchingAds"));
+                Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.LossRecovery.LockedByWatchingAds"));
                 return;
             }
 

@@ -197,7 +197,7 @@ namespace Sh.UnityUI.Screens
 
             _pveProgressHud.ResourcesVisivilityChanged -= OnResourcesVisibilityChanged;
 
-            ((IDialogsManager)Main.Instance.GuiManager).TryPerformActionOnActiveDialog<TravelInfoDialog>(
+            Main.Instance.GuiManager.TryPerformActionOnActiveDialog<TravelInfoDialog>(
                 dialog => { dialog.Hide(false); });
 
             if (_pveActivityProgressManagers != null)
@@ -953,12 +953,12 @@ namespace Sh.UnityUI.Screens
             // First throws if no invasion manager exists. CreatePveActivityProgressManagers always
             // adds one.
             IPveActivityProgressManager manager = _pveActivityProgressManagers.First(item => item is InvasionProgressManager);
-            ((IDialogsManager)Main.Instance.GuiManager).ShowDialog<PveActivityProgressDialog>().Init(manager);
+            Main.Instance.GuiManager.ShowDialog<PveActivityProgressDialog>().Init(manager);
         }
 
         public void ShowRatingDialog()
         {
-            ((IDialogsManager)Main.Instance.GuiManager).ShowDialog<RatingAndFriendsDialog>();
+            Main.Instance.GuiManager.ShowDialog<RatingAndFriendsDialog>();
         }
 
         public override Camera GetCameraForBlurredBackground()

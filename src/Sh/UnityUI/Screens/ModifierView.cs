@@ -42,7 +42,7 @@ namespace Sh.UnityUI.Screens
 
 		public void OnClick()
 		{
-			SimpleTooltip tooltip = ((ITooltipsManager)Main.Instance.GuiManager).ShowTooltip<SimpleTooltip>(_tooltipOwner, GetTooltipPosition());
+			SimpleTooltip tooltip = Main.Instance.GuiManager.ShowTooltip<SimpleTooltip>(_tooltipOwner, GetTooltipPosition());
 			tooltip.Init(_tooltipDesc, SimpleTooltip.ArrowPointing.Up, SimpleTooltip.Background.Transparent);
 		}
 

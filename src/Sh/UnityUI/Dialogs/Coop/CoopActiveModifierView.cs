@@ -77,7 +77,7 @@ namespace Sh.UnityUI.Dialogs.Coop
 		private SimpleTooltip.ISimpleTooltipContent ShowTooltip()
 		{
 			// The bottom anchor pairs with an upward arrow and the right anchor with a left arrow.
-			var tooltip = ((ITooltipsManager)Main.Instance.GuiManager).ShowTooltip<SimpleTooltip>(GetComponentInParent<GuiBase>(), _showTooltipBottom ? _bottomTooltipHolder.position : _rightTooltipHolder.position);
+			var tooltip = Main.Instance.GuiManager.ShowTooltip<SimpleTooltip>(GetComponentInParent<GuiBase>(), _showTooltipBottom ? _bottomTooltipHolder.position : _rightTooltipHolder.position);
 			return tooltip.Init(_showTooltipBottom ? ArrowPointing.Up : ArrowPointing.Left, SimpleTooltip.Background.Gray);
 
 		}

@@ -143,7 +143,7 @@ namespace Sh.UnityUI.Dialogs.Coop
 			ICoopUnitInfoView current;
 			var units = CreateUnitInfoViews(out current);
 
-			var dialog = ((IDialogsManager)Main.Instance.GuiManager).ShowDialog<UnitInfoDialog>();
+			var dialog = Main.Instance.GuiManager.ShowDialog<UnitInfoDialog>();
 			dialog.InitForCoop(current, units, _battleMap, LocationResourcesContext.Instance);
 
 		}

@@ -191,7 +191,7 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ClanRewards
             // The tooltip opens only when the context offers at least one button.
             if(context != null && context.HasButtons())
             {
-                CharacterTooltip tooltip = ((ITooltipsManager)Main.Instance.GuiManager).ShowTooltip<CharacterTooltip>(GetComponentInParent<GuiBase>(), _ownerPanel.GetTooltipPosition());
+                CharacterTooltip tooltip = Main.Instance.GuiManager.ShowTooltip<CharacterTooltip>(GetComponentInParent<GuiBase>(), _ownerPanel.GetTooltipPosition());
                 tooltip.Init(context);
             }
         }

@@ -160,7 +160,7 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ClanWarHistory
             // Without a war id there is nothing to load, so a message is shown instead.
             if (!Data.HasClanWarId)
             {
-                ((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.ClanWarsHistory.HistoryUnavailable"));
+                Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.ClanWarsHistory.HistoryUnavailable"));
                 return;
             }
 

@@ -171,7 +171,7 @@ namespace Sh.UnityUI.Dialogs.Gemstones.UpgradeGemstones
             // Moves the anchor up by half the counter's height, scaled to the canvas, so the
             // down-pointing tooltip sits on top of the counter.
             position.y += UIUtils.MainCanvas.scaleFactor * _counterPosition.sizeDelta.y / 2;
-            var tooltip = ((ITooltipsManager)Main.Instance.GuiManager).ShowTooltip<SimpleTooltip>(GetComponentInParent<GuiBase>(), position);
+            var tooltip = Main.Instance.GuiManager.ShowTooltip<SimpleTooltip>(GetComponentInParent<GuiBase>(), position);
             tooltip.Init(tooltipText, SimpleTooltip.ArrowPointing.Down, SimpleTooltip.Background.Transparent);
         }
 

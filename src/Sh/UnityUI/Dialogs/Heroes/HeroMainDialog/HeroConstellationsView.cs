@@ -166,7 +166,7 @@ namespace Sh.UnityUI.Dialogs.Heroes.HeroMainDialog
 		[CalledFromUnity]
 		public void OnResourcesClick()
 		{
-			var tooltip = ((ITooltipsManager)Main.Instance.GuiManager).ShowTooltip<SimpleTooltip>(GetComponentInParent<GuiBase>(), _tokenBar.transform.position);
+			var tooltip = Main.Instance.GuiManager.ShowTooltip<SimpleTooltip>(GetComponentInParent<GuiBase>(), _tokenBar.transform.position);
 			// Shifts the tooltip content 140 units horizontally from the bar.
 			tooltip.SetContentOffset(RectTransform.Axis.Horizontal, 140);
 			tooltip.Init(_constellation.GetLocalizedResourceTooltipText(), SimpleTooltip.ArrowPointing.Up, SimpleTooltip.Background.Gray);

@@ -199,7 +199,7 @@ namespace Sh.UnityUI.Dialogs.Tourney.ActiveOrFinishedScreen
 
         public void OnScaleClicked()
         {
-            ((ITooltipsManager)Main.Instance.GuiManager).ShowTooltip<TextWithIconTooltip>(GetComponentInParent<GuiBase>(), _tooltipPlaceholder.transform.position).Init(Localization.Get("LID.Tournament.Tooltip"));
+            Main.Instance.GuiManager.ShowTooltip<TextWithIconTooltip>(GetComponentInParent<GuiBase>(), _tooltipPlaceholder.transform.position).Init(Localization.Get("LID.Tournament.Tooltip"));
         }
     }
 }
