@@ -46,7 +46,7 @@ namespace Sh.UI.BattleMap {
 				// Counts as completed only on an exact match with TotalPointCount.
 				bool completed = invasion.PreviousInvasionInfo.CompletedCount == settings.TotalPointCount;
 				if (completed) {
-					((IDialogsManager)Main.Instance.GuiManager).ShowDialog<InvasionRewardDialog>().Init(invasion.PreviousInvasionInfo.CompletedCount, GetCompleteRewardIcon(invasion.PreviousInvasionInfo.CompleteRewardsList), true);
+					Main.Instance.GuiManager.ShowDialog<InvasionRewardDialog>().Init(invasion.PreviousInvasionInfo.CompletedCount, GetCompleteRewardIcon(invasion.PreviousInvasionInfo.CompleteRewardsList), true);
 					ChangeInvasionEventType(InvasionEventType.INVASION_COMPLETED);
 				} else {
 					FailInvasion();
@@ -86,7 +86,7 @@ namespace Sh.UI.BattleMap {
 					if (shownStartTime == _currentInvasion.StartTime) {
 						return;
 					}
-					((IDialogsManager)Main.Instance.GuiManager).ShowDialog<InvasionRewardDialog>().Init(bonusReward.CompletedCount, GetCompleteRewardIcon(bonusReward.RewardsList), false);
+					Main.Instance.GuiManager.ShowDialog<InvasionRewardDialog>().Init(bonusReward.CompletedCount, GetCompleteRewardIcon(bonusReward.RewardsList), false);
 					SharedData.AccountDependent.SaveInt(key, _currentInvasion.StartTime);
 					ChangeInvasionEventType(InvasionEventType.INVASION_COMPLETED);
 				}
