@@ -82,7 +82,7 @@ public class CrusadePeriodTopPlayerPanel : MonoBehaviour
 			CharacterTooltipContext characterTooltipContext = CreateTooltipContext();
 			if (characterTooltipContext.HasButtons())
 			{
-				CharacterTooltip characterTooltip = ((ITooltipsManager)Main.Instance.GuiManager).ShowTooltip<CharacterTooltip>(GetComponentInParent<GuiBase>(), base.transform.position);
+				CharacterTooltip characterTooltip = Main.Instance.GuiManager.ShowTooltip<CharacterTooltip>(GetComponentInParent<GuiBase>(), base.transform.position);
 				characterTooltip.Init(characterTooltipContext);
 			}
 		}
