@@ -71,7 +71,7 @@ namespace Sh.UnityUI.Dialogs.Crusade.Components
                 // The tooltip opens only if it would offer at least one action.
                 if (context.HasButtons())
                 {
-                    CharacterTooltip tooltip = ((ITooltipsManager)Sh.Main.Instance.GuiManager).ShowTooltip<CharacterTooltip>(base.GetComponentInParent<GuiBase>(), base.transform.position);
+                    CharacterTooltip tooltip = Sh.Main.Instance.GuiManager.ShowTooltip<CharacterTooltip>(base.GetComponentInParent<GuiBase>(), base.transform.position);
                     tooltip.Init(context);
                 }
             }
