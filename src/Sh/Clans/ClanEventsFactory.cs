@@ -341,7 +341,7 @@ namespace Sh.Clans
 				return new EmptyClanEvent(serverData);
 			}
             // при создании ивента при обработке сообщения сервере обновляет время на текущее время по нему,
-            // фиксим на клиенте (UTANK-36431)
+            // фиксим на клиенте
             int joinTime = target.HasClanMember && target.ClanMember.ClanId == clanId ? target.ClanMember.JoinTime : serverData.CreateTime;
             // The target is rebuilt with membership in clanId and the role from the event. For a
             // leave or kick, the character in the view may already show a different clan or none.
