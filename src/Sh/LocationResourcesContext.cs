@@ -135,7 +135,7 @@ namespace Sh
 		{
 			Main.Instance.GuiManager.CloseActiveDialogs();
 			Game.Instance.Location.SetState(new LocationState.MainStateShop(CategoryType.DIAMOND_CATEGORY));
-			((IDialogsManager)Main.Instance.GuiManager).TryPerformActionOnActiveDialog<UnityUI.ShopDialog>(dialog =>
+			Main.Instance.GuiManager.TryPerformActionOnActiveDialog<UnityUI.ShopDialog>(dialog =>
 			{
 				dialog.AddCloseCallback(callback);
 			});

@@ -30,7 +30,7 @@ namespace Sh
 			// is shown and nothing is bought.
 			if (Game.IsNotOurNormalLocation() || !Game.Instance.Location.Merchant.IsActive())
 			{
-				((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Merchant.Leave"));
+				Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Merchant.Leave"));
 				return false;
 			}
 

@@ -159,7 +159,7 @@ namespace Sh
             // for only afterwards.
             if (!hasPlayerName && !Main.Instance.Session.Tutorial.IsUnderMainTutorial())
             {
-                ((IDialogsManager) Main.Instance.GuiManager).ShowDialog<EnterCharacterNameDialog>();
+                Main.Instance.GuiManager.ShowDialog<EnterCharacterNameDialog>();
             }
         }
 

@@ -280,7 +280,7 @@ namespace Sh
 			// workers but none standing inside the room, nothing happens.
 			if(room.GetWorkers().Empty())
 			{
-				((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.RandomEvents.NoWorkersForEventResolution"));
+				Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.RandomEvents.NoWorkersForEventResolution"));
 				return;
 			}
 			bool unitIsOnTopOfIt = false;

@@ -18,7 +18,7 @@ namespace Sh.Chat
 			{
 				return false;
 			}
-			SimpleDialog simpleDialog = ((IDialogsManager)Main.Instance.GuiManager).ShowDialog<SimpleDialog>();
+			SimpleDialog simpleDialog = Main.Instance.GuiManager.ShowDialog<SimpleDialog>();
 			simpleDialog.InitOkDialog(Localization.Get("LID.Attention"), GetLocalizedBanMessage(), Localization.Get("LID.Ok"));
 			return true;
 		}

@@ -282,15 +282,15 @@ namespace Sh.Chat
             switch (resultType)
             {
                 case ComplainChatMsgResultResponse.Types.ComplainResultType.COMPLAIN_OK:
-                    ((IScreenMessagesManager) Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Chat.Complain.Complete"));
+                    Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Chat.Complain.Complete"));
                     break;
                 
                 case ComplainChatMsgResultResponse.Types.ComplainResultType.COMPLAIN_LIMIT_ACHIEVED:
-                    ((IScreenMessagesManager) Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Chat.Complain.LimitAchieved"), Color.red);
+                    Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Chat.Complain.LimitAchieved"), Color.red);
                     break;
                 
                 case ComplainChatMsgResultResponse.Types.ComplainResultType.COMPLAIN_DUPLICATE:
-                    ((IScreenMessagesManager) Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Chat.Complain.Duplicate"), Color.red);
+                    Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Chat.Complain.Duplicate"), Color.red);
                     break;
                 
                 default:

@@ -239,7 +239,7 @@ namespace Sh.CommanderPath
 
         if (!Game.Instance.Location.OurResources.HasEnoughResources(resources))
         {
-          ((IDialogsManager)Main.Instance.GuiManager).ShowDialog<CurrencyShopDialog>().Init(CommanderPathId);
+          Main.Instance.GuiManager.ShowDialog<CurrencyShopDialog>().Init(CommanderPathId);
           return false;
         }
 

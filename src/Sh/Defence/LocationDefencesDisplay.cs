@@ -45,7 +45,7 @@ namespace Sh.Defence
             if (Game.Instance != null)
             {
                 RoomBase arsenalRoom = Game.Instance.Location.Rooms.Find(room => room.Room.Type == Sh.Settings.Room.Types.Type.ARSENAL);
-                ((IDialogsManager)Main.Instance.GuiManager).ShowDialog<ArsenalDialog>().Init(arsenalRoom.GetComponent<ArsenalRoom>(), defence);
+                Main.Instance.GuiManager.ShowDialog<ArsenalDialog>().Init(arsenalRoom.GetComponent<ArsenalRoom>(), defence);
             }
         }
 

@@ -149,7 +149,7 @@ namespace Sh.Heroes
 
         public void OpenHeroDialog()
         {
-            ((IDialogsManager)Main.Instance.GuiManager).ShowDialog<Sh.UnityUI.Dialogs.Heroes.HeroMainDialog.HeroDialog>().Init(new LocationHeroDialogController(this));
+            Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.Heroes.HeroMainDialog.HeroDialog>().Init(new LocationHeroDialogController(this));
         }
 
         private void OnHeroClick()

@@ -64,12 +64,12 @@ namespace Sh.Lottery {
 			// Checks run in order: locked, then cooldown, then ads disabled. Each shows its own
 			// message and stops.
 			if (_adController.IsLocked) {
-				((IScreenMessagesManager) Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Shop.AdsChest.WaitingServerAnswer"));
+				Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Shop.AdsChest.WaitingServerAnswer"));
 				return;
 			}
 
 			if (!_adController.CanShow) {
-				((IScreenMessagesManager) Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Shop.AdsChest.CooldownNotification"));
+				Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Shop.AdsChest.CooldownNotification"));
 				return;
 			}
 
@@ -78,7 +78,7 @@ namespace Sh.Lottery {
 				// The dialog hides only after a watch actually starts.
 				Hide(false);
 			} else {
-				((IScreenMessagesManager) Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Shop.AdsChest.NotAvailable"));
+				Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Shop.AdsChest.NotAvailable"));
 			}
 		}
 

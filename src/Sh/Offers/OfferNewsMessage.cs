@@ -68,7 +68,7 @@ namespace Sh.Offers
                 Log.Logger.Error("OfferNewsMessage.CollectRewards already applied");
                 return;
             }
-            ((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Offers.PurchaseCompleted"));
+            Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Offers.PurchaseCompleted"));
             Main.Instance.Session.Offers.ApplyOffer(_offer, GetNotification());
             RewardWasClaimed = true;
         }

@@ -51,7 +51,7 @@ namespace Sh.Quests
 				RoomGoodEntity suitableShopGood = GetSuitableShopGood(Room.Types.Type.CLAN_HALL);
 				if (suitableShopGood == null)
 				{
-					((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Rating.Wait.Server.Response"));
+					Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Rating.Wait.Server.Response"));
 					return null;
 				}
 				// Buys the hall and then builds it to grade 1, using the room id the shop good

@@ -215,7 +215,7 @@ namespace Sh.Rooms
 			{
 				if (!silent)
 				{
-					((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.CollectResources.Failed.StorageFull"), ColorUtils.Warning);
+					Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.CollectResources.Failed.StorageFull"), ColorUtils.Warning);
 				}
 				return maxPossibleResources;
 			}

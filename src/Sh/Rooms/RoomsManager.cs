@@ -607,7 +607,7 @@ namespace Sh.Rooms {
 			}
 			// An already-open craft dialog is reused as is. Collection happens either way.
 			if (!Main.Instance.GuiManager.HasDialog<CraftDialog>()) {
-				var dialog = ((IDialogsManager)Main.Instance.GuiManager).ShowDialog<CraftDialog>();
+				var dialog = Main.Instance.GuiManager.ShowDialog<CraftDialog>();
 				dialog.Init(craftRoom.BaseRoom);
 				dialog.Refresh(craftRoom.GetActiveCraftElement(), true);
 			}
@@ -620,7 +620,7 @@ namespace Sh.Rooms {
 			if (gemstonesRoom == null || !gemstonesRoom.CanCollectDust()) {
 				return false;
 			}
-			var dialog = ((IDialogsManager)Main.Instance.GuiManager).ShowDialog<GemstoneRoomDialog>();
+			var dialog = Main.Instance.GuiManager.ShowDialog<GemstoneRoomDialog>();
 			dialog.Init(gemstonesRoom.BaseRoom);
 			return true;
 		}

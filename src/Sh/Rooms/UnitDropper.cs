@@ -123,7 +123,7 @@ namespace Sh.Rooms
 
         private static void Ask(string messageLid, Action<bool> onAskResult)
         {
-            var dialog = ((IDialogsManager) Main.Instance.GuiManager).ShowDialog<SimpleDialog>();
+            var dialog = Main.Instance.GuiManager.ShowDialog<SimpleDialog>();
             dialog.InitYesNoDialog(Localization.Get("LID.Attention"), Localization.Get(messageLid),
                 Localization.Get("LID.Yes"), Localization.Get("LID.No"));
             dialog.OnYesNo = value =>

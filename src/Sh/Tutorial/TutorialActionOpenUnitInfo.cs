@@ -29,7 +29,7 @@ namespace Sh.Tutorial
             }
 
             var unit = Game.Instance.Location.Units.GetUnitById(_unitId);
-            ((IDialogsManager)Main.Instance.GuiManager).ShowDialog<UnitInfoDialog>().Init(unit);
+            Main.Instance.GuiManager.ShowDialog<UnitInfoDialog>().Init(unit);
             _showed = true;
         }
 

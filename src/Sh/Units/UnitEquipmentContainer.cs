@@ -529,7 +529,7 @@ namespace Sh.Units
 			if (!restrictionDescriptions)
 			{
 				string message = String.Join("\n", restrictionDescriptions.NotCompletedData.ToArray());
-				((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(message);
+				Main.Instance.GuiManager.ShowMessage(message);
 			}
 			return false;
 		}

@@ -23,17 +23,17 @@ namespace Sh.Festivals
 		{
 			if (IsLocked)
 			{
-				((IScreenMessagesManager) Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Shop.AdsChest.WaitingServerAnswer"));
+				Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Shop.AdsChest.WaitingServerAnswer"));
 				return false;
 			}
 			if (!CanShow)
 			{
-				((IScreenMessagesManager) Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Shop.AdsChest.CooldownNotification"));
+				Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Shop.AdsChest.CooldownNotification"));
 				return false;
 			}
 			if (!AdsEnabled)
 			{
-				((IScreenMessagesManager) Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Shop.AdsChest.NotAvailable"));
+				Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Shop.AdsChest.NotAvailable"));
 				return false;
 			}
 			StartWatch();

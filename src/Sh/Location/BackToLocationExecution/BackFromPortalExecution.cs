@@ -10,7 +10,7 @@ namespace Sh.Location.BackToLocationExecution
     {
         public void Execute()
         {
-            ((IDialogsManager)Main.Instance.GuiManager).ShowDialog<PortalDialog>();
+            Main.Instance.GuiManager.ShowDialog<PortalDialog>();
         }
 
         public int GetPriority()

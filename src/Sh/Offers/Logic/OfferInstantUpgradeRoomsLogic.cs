@@ -257,7 +257,7 @@ namespace Sh.Offers.Logic {
             // same under canvas scaling.
             tooltipPos += Vector3.left * 90 * button.lossyScale.x;
             
-            var tooltip = ((ITooltipsManager)Main.Instance.GuiManager).ShowTooltip<OfferInfoTooltip>(button.GetComponentInParent<GuiBase>(), tooltipPos);
+            var tooltip = Main.Instance.GuiManager.ShowTooltip<OfferInfoTooltip>(button.GetComponentInParent<GuiBase>(), tooltipPos);
             tooltip.Init(new OfferInfoTooltipData(roomInfos.AsReadOnly()));
         }
     }

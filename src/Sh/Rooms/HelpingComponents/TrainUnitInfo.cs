@@ -169,7 +169,7 @@ namespace Sh.Rooms.HelpingComponents {
 		}
 
 		private void ShowCompleteMessage() {
-			((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Rooms.Training.Improved $unit $statName $delta",
+			Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Rooms.Training.Improved $unit $statName $delta",
                                                          Unit.UnitName,
                                                          Localization.Get(DataHelper.StatData.GetUnitStatDescription(Stat).Name),
                                                          Unit.GetStats().GetBase(Stat).ExactInt() + GetUnitTrainDeltaInRoom()));

@@ -108,7 +108,7 @@ namespace Sh.Tourney.States {
         }
 
         private static void ShowMessage(int lastPhaseNumber) {
-            ((IScreenMessagesManager) Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Tourney.NotificationText.NewPhase$1",
+            Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Tourney.NotificationText.NewPhase$1",
                 lastPhaseNumber));
         }
     }

@@ -73,7 +73,7 @@ namespace Sh.Tourney.States {
         }
 
         private static void ShowMessage() {
-            ((IScreenMessagesManager) Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Tourney.NotificationText.TourneyFinished"));
+            Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Tourney.NotificationText.TourneyFinished"));
         }
     }
 }

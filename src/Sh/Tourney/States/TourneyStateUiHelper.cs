@@ -64,7 +64,7 @@ namespace Sh.Tourney.States {
         public void DisplayUiUnavailableMessage() {
             string message = GetUiUnavailableMessage();
             if (!string.IsNullOrEmpty(message)) {
-                ((IScreenMessagesManager) Main.Instance.GuiManager).ShowMessage(message);
+                Main.Instance.GuiManager.ShowMessage(message);
             }
         }
 

@@ -355,7 +355,7 @@ namespace Sh.Clans.ClanWars.MapInfo
         
         static void ShowFlyingText(string lid)
         {
-            ((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(Localization.Get(lid));
+            Main.Instance.GuiManager.ShowMessage(Localization.Get(lid));
         }
 
         private void RemoveSquads(IEnumerable<int> removedSquads)

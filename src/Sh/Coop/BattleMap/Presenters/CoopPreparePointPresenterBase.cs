@@ -108,7 +108,7 @@ namespace Sh.Coop.BattleMap.Presenters
 
         private void PrepareWaitingForServerState(ICoopPreparePointView view)
         {
-            view.SetClickHandler(() => ((IScreenMessagesManager)Main.Instance.GuiManager).ShowMessage(Localization.Get("LID.Coop.Point.Waiting.Server")));
+            view.SetClickHandler(() => Main.Instance.GuiManager.ShowMessage(Localization.Get("LID.Coop.Point.Waiting.Server")));
         }
 
         private void HandleShowLeavingTooltip(ISimpleTooltipContent context)

@@ -210,7 +210,7 @@ namespace Sh.UnityUI.Dialogs.Heroes {
 		public void OnActiveInfoClick() {
 			// Shifts the tooltip anchor left by a quarter of the info button's width.
 			Vector3 position = _infoButton.position + new Vector3(-_infoButton.rect.width / 4f, 0f, 0f);
-			SimpleTooltip simpleTooltip = ((ITooltipsManager) Main.Instance.GuiManager).ShowTooltip<SimpleTooltip>(
+			SimpleTooltip simpleTooltip = Main.Instance.GuiManager.ShowTooltip<SimpleTooltip>(
 				_infoButton.GetComponentInParent<GuiBase>(), position);
 			simpleTooltip.Init(Localization.Get("LID.HeroItemDialog.ActiveTooltip"),
 				SimpleTooltip.ArrowPointing.Down, SimpleTooltip.Background.Transparent);

@@ -22,7 +22,7 @@ namespace Sh.UnityUI.Dialogs.ClanWars.ClanRewards
 				var values = reward.GetExtension(Sh.ServerInteraction.ResourcesReward.Ext).Resources.ValuesList;
 				if (values.Count > 0)
 				{
-					RandomResourcesInfoDialog dialog = ((IDialogsManager) Main.Instance.GuiManager).ShowDialog<RandomResourcesInfoDialog>();
+					RandomResourcesInfoDialog dialog = Main.Instance.GuiManager.ShowDialog<RandomResourcesInfoDialog>();
 					dialog.Init(new DistributeClanResourcesInfoProvider(values.First()));
 					return dialog;
 				}

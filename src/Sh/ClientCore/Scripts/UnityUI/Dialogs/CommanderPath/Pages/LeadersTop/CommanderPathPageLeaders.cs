@@ -122,7 +122,7 @@ namespace Sh.ClientCore.Scripts.UnityUI.Dialogs.CommanderPath.Pages.LeadersTop
 
         public override void HandleInfoButton(GameObject buttonObject)
         {
-            var tooltip = ((ITooltipsManager)Main.Instance.GuiManager)
+            var tooltip = Main.Instance.GuiManager
                 .ShowTooltip<SimpleTooltipWithHeaderLeftAligned>(
                     GetComponentInParent<GuiBase>(),
                     buttonObject.GetComponent<RectTransform>().position
