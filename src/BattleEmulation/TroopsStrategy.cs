@@ -119,7 +119,12 @@ namespace BattleEmulation
             var hasAttackerWave = _battleCalculator.HasNextWave(Side.SIDE_ATTACKER);
             var hasDefenderWave = _battleCalculator.HasNextWave(Side.SIDE_DEFENDER);
 
-            // Both sides are wiped out and neither has a wave left, so it is mutual defeat rather
+            // Recomputed with non-initial units (summons and the like) treated as gone. A side
+            // with only such units left counts as beaten and gets its next squad.
+            hasWinner = defenders.Count == 0 || defenders.All(unit => unit.IsDead() || !unit.Initial);
+            hasLoser = attackers.Count == 0 || attackers.All(unit => unit.IsDead() || !unit.Initial);
+
+            // Both sides are beaten and neither has a wave left, so it is mutual defeat rather
             // than a win for either side.
             if (hasWinner && !hasDefenderWave && hasLoser && !hasAttackerWave)
             {
@@ -127,10 +132,6 @@ namespace BattleEmulation
                 return true;
             }
 
-            // Recomputed with non-initial units (summons and the like) treated as gone. A side
-            // with only such units left counts as beaten and gets its next squad.
-            hasWinner = defenders.Count == 0 || defenders.All(unit => unit.IsDead() || !unit.Initial);
-            hasLoser = attackers.Count == 0 || attackers.All(unit => unit.IsDead() || !unit.Initial);
             var moveToZoneSide = Side.SIDE_NONE;
             if (hasWinner)
             {

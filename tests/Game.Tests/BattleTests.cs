@@ -25,6 +25,8 @@ namespace Game.Tests
         const int FighterLevel = 1;
         const int AntiArmour = 10;
         const int ShieldId = 2;
+        const int SummonId = 3;
+        const int MobId = 50;
 
         static Ability MeleeAttack()
         {
@@ -49,6 +51,19 @@ namespace Game.Tests
                 1000f, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
                 null, null, null, null, null, null, null, null, null, null, null, null, null, null);
             ability.SetExtension(ShieldAbility.Ext, new ShieldAbility(null, 1000f, null));
+            return ability;
+        }
+
+        /// <summary>
+        /// A summoning the unit casts on itself, once: its mob comes up beside it.
+        /// </summary>
+        static Ability Summon()
+        {
+            var self = new TargetSettings(true, TargetType.DISTANCE, TargetTypeTeam.TEAMMATES, TargetTypeGrade.LEAST);
+            var ability = new Ability(SummonId, Ability.Types.Type.SUMMON, 10, 1f, new List<TargetSettings> { self }, 100f, null,
+                1000f, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
+                null, null, null, null, null, null, null, null, null, null, null, null, null, null);
+            ability.SetExtension(SummonAbility.Ext, new SummonAbility(3f, null, null));
             return ability;
         }
 
@@ -136,7 +151,13 @@ namespace Game.Tests
 
         static BattleCalculator RunToEnd(BattleDataProvider data, params BattleObject[] objects)
         {
-            var initialState = new BattleInitialState(BattleType.PVE_BATTLE_TYPE, null, null, null, objects, null, 1, null,
+            return RunToEnd(data, BattleType.PVE_BATTLE_TYPE, null, objects);
+        }
+
+        static BattleCalculator RunToEnd(BattleDataProvider data, BattleType type, IList<BattleInitialState.Types.Summon> summons,
+            params BattleObject[] objects)
+        {
+            var initialState = new BattleInitialState(type, null, null, null, objects, summons, 1, null,
                 null, null, null, null, null, null, null, null);
             var calculator = BattleCalculator.InitBattleCalculator(initialState, data, null);
             calculator.BeginBattle();
@@ -201,6 +222,26 @@ namespace Game.Tests
             Assert.Equal(new[] { 40, 40, 20 }, HitsOn(calculator, 2, AbilityResultAction.Types.Result.ABSORB));
             Assert.Equal(28, HitsOn(calculator, 2).Count);
             Assert.Equal(BattleResultType.WIN, calculator.GetBattleResult().Result);
+        }
+
+        [Fact]
+        public void TroopsBattleIsAMutualDefeatWhenOnlyASummonOutlivesBothSquads()
+        {
+            // A clan battle is fought by squads. The defender summons its mob after the
+            // attacker's first blow; the attacker's second blow kills the defender, and the mob's
+            // second blow kills the attacker. Both squads are beaten (the mob is no squad) and
+            // neither side has another.
+            var data = CreateDataProvider(MeleeAttack(), Summon());
+            var summonEntry = new AbilityEntry(SummonId, null, null, null);
+            summonEntry.SetExtension(SummonAbilityEntry.Ext, new SummonAbilityEntry(new List<SummonInfo> { new SummonInfo(MobId, 1, 1, null, null, null) }));
+            var mob = new BattleInitialState.Types.Summon(0, 2, Unit(MobId, Side.SIDE_DEFENDER, 100000, AntiArmour, 300));
+            var calculator = RunToEnd(data, BattleType.CLAN_BATTLE_TYPE, new[] { mob },
+                Unit(1, Side.SIDE_ATTACKER, 500, AntiArmour, 1000),
+                Unit(2, Side.SIDE_DEFENDER, 1500, AntiArmour, 1, summonEntry));
+
+            Assert.Equal(new[] { 1000, 500 }, HitsOn(calculator, 2));
+            Assert.Equal(new[] { 300, 200 }, HitsOn(calculator, 1));
+            Assert.Equal(BattleResultType.ALL_DEFEAT, calculator.GetBattleResult().Result);
         }
     }
 }
