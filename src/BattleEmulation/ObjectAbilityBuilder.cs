@@ -116,15 +116,22 @@ namespace BattleEmulation
                     continue;
                 }
 
-                // Disabled sub-abilities are removed from the shared ability entry itself through
-                // reflection on the private field, so this change affects everything that holds
-                // that entry.
+                // Disabled sub-abilities are removed from a copy of the ability entry through
+                // reflection on the private field, since the entry may be shared with objects of
+                // other roles or sides, for which they are not disabled.
                 var subAbilities = ability.Ability.SubAbilitiesList.Where(a => !_modifierController.IsAbilityDisabled(a.AbilityId, _role, _side)).ToList();
 
                 if (subAbilities.Count != ability.Ability.SubAbilitiesList.Count)
                 {
-                    ability.Ability.GetType().GetField("subAbilities_", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ability.Ability,
+                    var entry = (AbilityEntry) typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ability.Ability, null);
+                    entry.GetType().GetField("subAbilities_", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(entry,
 new System.Collections.ObjectModel.ReadOnlyCollection<AbilityEntry>(subAbilities));
+                    result.Add(new Sh.ServerInteraction.BattleObject.Types.ObjectAbility(ability.Id, entry,
+                        ability.HasUseLimit ? (int?)ability.UseLimit : null,
+                        ability.HasParentAbilityId ? (int?)ability.ParentAbilityId : null,
+                        ability.HasSourceType ? (Sh.ServerInteraction.BattleObject.Types.AbilitySourceType?)ability.SourceType : null,
+                        ability.UsageRule));
+                    continue;
                 }
 
                 result.Add(ability);

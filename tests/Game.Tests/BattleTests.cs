@@ -243,5 +243,26 @@ namespace Game.Tests
             Assert.Equal(new[] { 300, 200 }, HitsOn(calculator, 1));
             Assert.Equal(BattleResultType.ALL_DEFEAT, calculator.GetBattleResult().Result);
         }
+
+        [Fact]
+        public void ASubAbilityDisabledForOneSideStaysInTheEntryTheOtherSideShares()
+        {
+            // One attack entry, with a shield as its sub-ability, is held by an attacker and a
+            // defender; the battle disables the shield for the attackers alone.
+            var data = CreateDataProvider(MeleeAttack(), Shield());
+            var disable = new BattleModifier(1, BattleModifier.Types.BattleModifierType.DISABLE_ABILITIES, null,
+                new BattleModifier.Types.Conditions(null, Side.SIDE_ATTACKER), null);
+            disable.SetExtension(DisableAbilitiesModifier.Ext, new DisableAbilitiesModifier(new List<int> { ShieldId }, null));
+            var modifiers = new BattleModifierController(data);
+            modifiers.AppendModifiers(new List<IBattleModifier> { new BattleModifierWrapper(disable) });
+            var attack = new AbilityEntry(MeleeAttackId, new List<AbilityEntry> { ShieldEntry(100) }, null, null);
+            var abilities = new List<BattleObject.Types.ObjectAbility> { new BattleObject.Types.ObjectAbility(1, attack, null, null, null, null) };
+
+            var attacker = new ObjectAbilityBuilder(1, Side.SIDE_ATTACKER, abilities, modifiers, data.AbilityData).Build();
+            var defender = new ObjectAbilityBuilder(2, Side.SIDE_DEFENDER, abilities, modifiers, data.AbilityData).Build();
+
+            Assert.Empty(attacker[0].Ability.SubAbilitiesList);
+            Assert.Equal(ShieldId, Assert.Single(defender[0].Ability.SubAbilitiesList).AbilityId);
+        }
     }
 }
