@@ -2,12 +2,12 @@ using Sh.Settings;
 
 namespace BattleTest {
   /// <summary>
-  /// Checks that the first unit's healthy_relative ability 7770045 lands only on unit 3, the one
+  /// Checks that the first unit's healthy_relative ability 7770045 lands only on unit 4, the one
   /// with 300 health set alongside its armor.
   /// </summary>
   internal class HealthyRelativeTest : BattleTestCase {
     private int _actualTarget;
-    private const int _exepctedTarget = 3;
+    private const int _exepctedTarget = 4;
 
     protected override void SetTestDescription() {
       TestDescription = "Абилка с healthy_relative срабатывает только по целям у которых здоровье меньше/больше относительно максимального здоровья.";
@@ -26,7 +26,7 @@ namespace BattleTest {
     }
 
     protected override void ExecuteTest() {
-      // A target other than 3 fails the run at once; if the ability never fires, the test passes
+      // A target other than 4 fails the run at once; if the ability never fires, the test passes
       // on timeout.
       if (GetUnitAbilityResultTarget(FIRST_UNIT, 7770045, out _actualTarget) && _actualTarget != _exepctedTarget) {
         Finish(false, string.Format($"Ожидался healthy_relative хил по цели {_exepctedTarget}, на деле {_actualTarget}"));

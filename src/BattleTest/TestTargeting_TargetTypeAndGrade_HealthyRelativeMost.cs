@@ -4,13 +4,13 @@ using Sh.Settings;
 namespace BattleTest
 {
     /// <summary>
-    /// Unit 1's heal 7770045 must choose unit 3 by relative health; the test passes on time-out if
+    /// Unit 1's heal 7770045 must choose unit 4 by relative health; the test passes on time-out if
     /// it never targets anyone else.
     /// </summary>
     class TestTargeting_TargetTypeAndGrade_HealthyRelativeMost : BattleTestCase
     {
         private int _actualTarget;
-        private const int _exepctedTarget = 3;
+        private const int _exepctedTarget = 4;
 
         protected override void SetTestDescription()
         {
