@@ -65,8 +65,8 @@ namespace BattleTest
                     }
                 } else if (GetBattleTime() > _teleportCastTime + _teleportDuration + _returnTime)
                 {
-                    if (IsInRange(currentPosition.x, _teleportStartPosition.x + 0.5, _teleportStartPosition.x - 0.5) &&
-                        IsInRange(currentPosition.y, _teleportStartPosition.y + 0.5, _teleportStartPosition.y - 0.5))
+                    if (!(IsInRange(currentPosition.x, _teleportStartPosition.x - 0.5, _teleportStartPosition.x + 0.5) &&
+                        IsInRange(currentPosition.y, _teleportStartPosition.y - 0.5, _teleportStartPosition.y + 0.5)))
                     {
                         Finish(false, $"Юнит не вернулся в исходную позицию по returnTime: стартовая позиция {_teleportStartPosition}, текущая позиция {currentPosition}");
                     } else
@@ -77,8 +77,8 @@ namespace BattleTest
                 {
                     // Between the duration and the return time, the unit is expected to be more
                     // than 0.5 away on some axis.
-                    if (IsInRange(currentPosition.x, _teleportStartPosition.x + 0.5, _teleportStartPosition.x - 0.5) &&
-                        IsInRange(currentPosition.y, _teleportStartPosition.y + 0.5, _teleportStartPosition.y - 0.5))
+                    if (IsInRange(currentPosition.x, _teleportStartPosition.x - 0.5, _teleportStartPosition.x + 0.5) &&
+                        IsInRange(currentPosition.y, _teleportStartPosition.y - 0.5, _teleportStartPosition.y + 0.5))
                     {
                         Finish(false, $"Юнит остался в пределах стартовой позици после телепорта: стартовая позиция {_teleportStartPosition}, текущая позиция {currentPosition}");
                     }
