@@ -265,6 +265,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void UnitsAnimationGoesOnAfterItsLookIsSetAgain()
+        {
+            _game.BackToCastle(3);
+            Unit unit = Location.Units.First(candidate => !candidate.InQueue);
+            var animation = unit.GetComponent<Sh.Animations.SkeletonAnimationComponent>();
+            var spine = unit.GetComponent<Spine.Unity.SkeletonAnimation>();
+            // The fun animation that a fulfilled wish plays (an Essential one), then the look set
+            // again, as a change of weapon sets it: the fun animation plays on, completes and hands
+            // over to the next.
+            animation.SetAnimationImmediately(WishComponent.CreateFunAnimation(unit, false));
+            animation.SetVisualState(Sh.Animations.SkeletonVisualState.CreateFromUnit(unit, true));
+            _game.Step(1);
+            Assert.Equal("fun", spine.state.GetCurrent(0)?.Animation.name);
+            _game.WaitFor(() => animation.GetCurrentAnimationData().Name != "fun", 3, "the fun animation completed");
+            _game.BackToCastle(3);
+        }
+
+        [Fact]
         public void UnitWearsStoredEquipmentAndTheWorkshopCraftsMore()
         {
             _game.BackToCastle(3);

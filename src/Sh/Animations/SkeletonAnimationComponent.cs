@@ -181,6 +181,11 @@ namespace Sh.Animations
             _spineAnimation.state.End += AnimationEnded;
             _spineAnimation.state.Complete += AnimationCompleted;
             _spineAnimation.state.Event += AnimationEventHandled;
+            // Reset leaves track 0 empty, so the current animation is applied again.
+            if (_currentAnimation != null)
+            {
+                SetAnimationImmediately(_currentAnimation);
+            }
         }
 
         private void AnimationEventHandled(AnimationState state, int trackIndex, Event e)
