@@ -265,7 +265,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void UnitsAnimationGoesOnAfterItsLookIsSetAgain()
+        public void UnitsAnimationGoesOnAndItsColourShowsAfterItsLookIsSetAgain()
         {
             _game.BackToCastle(3);
             Unit unit = Location.Units.First(candidate => !candidate.InQueue);
@@ -279,6 +279,10 @@ namespace Game.Tests
             _game.Step(1);
             Assert.Equal("fun", spine.state.GetCurrent(0)?.Animation.name);
             _game.WaitFor(() => animation.GetCurrentAnimationData().Name != "fun", 3, "the fun animation completed");
+            // A flash's colour goes on the skeleton that the renderer draws.
+            animation.SetColor(Color.red);
+            Assert.Equal(Color.red, spine.skeleton.GetColor());
+            animation.SetColor(Color.white);
             _game.BackToCastle(3);
         }
 

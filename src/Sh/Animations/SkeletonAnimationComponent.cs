@@ -175,6 +175,9 @@ namespace Sh.Animations
         private void InitAnimationState()
         {
             _spineAnimation.Reset();
+            // Reset builds the renderer a skeleton of its own; it draws ours again, which the
+            // colours and skins are set on.
+            _spineAnimation.skeleton = _skeleton;
             _needInitialize = false;
             // Handlers are attached after Reset, so they go on the state that Reset leaves behind.
             _spineAnimation.state.Start += AnimationStarted;
