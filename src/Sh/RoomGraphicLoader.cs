@@ -72,18 +72,23 @@ namespace Sh
         private IEnumerator LoadRoom()
         {
             RoomGraphicsHolder.Instance.RequestRoomGraphic(_prefabName);
-            // Polls once per frame until the holder reports the requested graphic is available.
-            while (!RoomGraphicsHolder.Instance.HasGraphicsFor(_prefabName))
+            // Polls once per frame until the holder reports the requested graphic is available, or
+            // that its download has ended without it (failed or cancelled).
+            while (!RoomGraphicsHolder.Instance.HasGraphicsFor(_prefabName) && RoomGraphicsHolder.Instance.IsLoading(_prefabName))
             {
                 yield return null;
             }
-            _roomGraphic = RoomGraphicsHolder.Instance.CreateRoomGraphic(_prefabName, GetComponent<RoomBase>());
+            // Without the graphic the placeholder stays, and the loading still ends.
+            if (RoomGraphicsHolder.Instance.HasGraphicsFor(_prefabName))
+            {
+                _roomGraphic = RoomGraphicsHolder.Instance.CreateRoomGraphic(_prefabName, GetComponent<RoomBase>());
 
-            // The graphic stays hidden until textures are in, so the placeholder remains visible
-            // meanwhile.
-            yield return WaitForMaterial(_roomGraphic);
+                // The graphic stays hidden until textures are in, so the placeholder remains
+                // visible meanwhile.
+                yield return WaitForMaterial(_roomGraphic);
 
-            RemoveDummy();
+                RemoveDummy();
+            }
             if (loadedEvent != null)
             {
                 loadedEvent.Invoke(this);

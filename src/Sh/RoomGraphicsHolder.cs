@@ -196,6 +196,10 @@ namespace Sh {
 			return _prefabNameToReferenceObject.ContainsKey(prefabName);
 		}
 
+		public bool IsLoading(string prefabName) {
+			return _ongoingRequests.ContainsKey(prefabName);
+		}
+
 		public GameObject CreateRoomGraphic(string prefabName, Rooms.RoomBase room) {
 			return InstantiateAndSetupLightmaps(prefabName, room);
 		}

@@ -151,6 +151,20 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void RoomWhoseGraphicsFailToDownloadKeepsItsPlaceholderAndEndsLoading()
+        {
+            var room = new GameObject("room_without_graphics");
+            var loader = room.AddComponent<RoomGraphicLoader>();
+            loader.Init("NoSuchRoom", GameResources.RoomCellSize);
+            bool loaded = false;
+            loader.loadedEvent += sender => loaded = true;
+            _game.WaitFor(() => loaded, 10, "the room's loading ended");
+            Assert.Equal(1, room.transform.childCount);
+            UnityEngine.Object.Destroy(room);
+            _game.Step(1);
+        }
+
+        [Fact]
         public void RoomMovedInTheEditorStaysMovedAfterTheEditorIsClosedAndOpenedAgainAndAStackAndUnstackAreApplied()
         {
             RoomBase throne = RoomOf(RoomType.THRONE);

@@ -360,7 +360,7 @@ namespace Sh.Rooms {
 			var graphicLoader = newGameObject.AddComponent<RoomGraphicLoader>();
 			graphicLoader.Init(prefabName, roomProto.StackSize * roomProto.CellSize);
 			graphicLoader.loadedEvent += RoomLoadedEventHandler;
-			// Every created room, real or fake, counts as pending until its graphics load.
+			// Every created room, real or fake, counts as pending until its graphics load or fail to.
 			// OnRoomsLoadingComplete fires each time the pending count drops back to zero.
 			_loadedRooms.Add(graphicLoader);
 			// Rooms are kept on the z = 0 plane regardless of the position passed in.
