@@ -381,6 +381,44 @@ namespace Game.Tests
             _game.BackToCastle(3);
         }
 
+        /// <summary>
+        /// A location's heroes whose hero the test sets.
+        /// </summary>
+        private class LocationHeroes : Sh.Heroes.ILocationHeroManager
+        {
+            public Sh.Heroes.IHeroData Hero;
+
+            public LockableVoidEvent OnHeroChanged { get; } = new LockableVoidEvent();
+
+            public Sh.Heroes.IHeroData GetHero() { return Hero; }
+
+            public Sh.Heroes.IHeroesStorage GetStorage() { throw new NotSupportedException(); }
+
+            public void OpenHeroDialog() { throw new NotSupportedException(); }
+
+            public bool HasHero() { return Hero != null; }
+
+            public void SetEditorState(bool editorEnabled) { throw new NotSupportedException(); }
+        }
+
+        [Fact]
+        public void UnitsStatsAreBuiltAgainForTheLocationsNewHeroAndLeaveTheOldOne()
+        {
+            var old = Sh.Heroes.HeroData.CreateInitialHero();
+            var heroes = new LocationHeroes { Hero = old };
+            var container = new Sh.Units.Stats.LocationHeroModifiedUnitStatsContainer(heroes);
+            container.Init(Location.Units.First());
+            var stats = container.GetOrCreate();
+            Assert.NotNull(BootedGame.Field<Action>(old, "RelicSlotsChanged"));
+
+            heroes.Hero = Sh.Heroes.HeroData.CreateInitialHero();
+            heroes.OnHeroChanged.Call();
+            Assert.NotSame(stats, container.GetOrCreate());
+            Assert.Null(BootedGame.Field<Action>(old, "RelicSlotsChanged"));
+            Assert.NotNull(BootedGame.Field<Action>(heroes.Hero, "RelicSlotsChanged"));
+            container.Dispose();
+        }
+
         [Fact]
         public void NewPlayersTutorialStartsWithTheGameAndAnotherWhenTheThroneGrows()
         {

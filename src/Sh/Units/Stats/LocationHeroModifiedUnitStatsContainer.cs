@@ -23,11 +23,11 @@ namespace Sh.Units.Stats
         {
             _hero = _heroManager.GetHero();
             var stats = _unit.GetStats();
-            // With no hero the unit's own stats are returned unchanged, and the container waits
-            // for a hero to appear so it can rebuild.
+            // The container rebuilds when a hero appears or replaces this one.
+            _heroManager.OnHeroChanged.Add(RecreateStats);
+            // With no hero the unit's own stats are returned unchanged.
             if (_hero == null)
             {
-                _heroManager.OnHeroChanged.Add(RecreateStats);
                 return stats;
             }
 
