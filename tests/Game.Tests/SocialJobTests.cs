@@ -211,6 +211,34 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ClanWarButtonIcon_EnabledWhileMainIsNotYetMade_ThrowsNothing()
+        {
+            var instance = typeof(Main).GetProperty("Instance");
+            object main = instance.GetValue(null);
+            var exceptions = new List<string>();
+            UnityEngine.Application.LogCallback log = (message, stack, type) =>
+            {
+                if (type == UnityEngine.LogType.Exception)
+                {
+                    exceptions.Add(message);
+                }
+            };
+            UnityEngine.Application.logMessageReceived += log;
+            try
+            {
+                instance.SetValue(null, null);
+                Object.Destroy(new UnityEngine.GameObject("ClanWarButton").AddComponent<ClanWarActionButtonIconSwitcher>().gameObject);
+            }
+            finally
+            {
+                instance.SetValue(null, main);
+                UnityEngine.Application.logMessageReceived -= log;
+            }
+            Assert.Empty(exceptions);
+            _game.Step(1);
+        }
+
+        [Fact]
         public void Chat_TwoLinesSentAndShown_BlankLineNotSent()
         {
             var panel = Object.FindObjectOfType<ChatPanel>();

@@ -15,13 +15,11 @@ namespace Sh.UnityUI.Screens
 
 		private void OnEnable()
 		{
-			// Refreshes before the Main.Instance check, so HasFightingClanWar reads Main.Instance
-			// without checking it for null first.
-			RefreshButton();
 			if (Main.Instance == null)
 			{
 				return;
 			}
+			RefreshButton();
 			Main.Instance.Session.ClanManager.ClanWars.Events.ShortClanWarStateChanged += RefreshButton;
 		}
 
