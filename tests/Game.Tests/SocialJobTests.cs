@@ -211,6 +211,28 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ClanWarSquad_ReplacePanelShownAgainOrTheItemReinitialised_HidesTheMenuButtonEachTime()
+        {
+            var info = new Sh.UnityUI.Dialogs.ClanWars.Squads.ClanWarSquadCarouselItemInfo(true, 0, 5, 3, true, true, false, true, false, null, false, null);
+            info.SetSquad(new Character(Sh.Game.Id, "Me", 1, 0, 1, null, true, 0), new Sh.Units.BattleSquad(null));
+            var item = UnityEngine.EngineHost.CreateSceneObject("Squad").AddComponent<Sh.UnityUI.Dialogs.ClanWars.Squads.ClanWarSquadCarouselItem>();
+            item.Init(info);
+            var content = BootedGame.Field<Sh.UnityUI.Dialogs.ClanWars.Squads.ClanWarSquadCarouselItemContent>(item, "_currentContent");
+            Func<bool> menuShown = () => BootedGame.Field<UnityEngine.RectTransform>(content, "_tooltipButton").gameObject.activeSelf;
+
+            info.ShowReplaceContent = true;
+            Assert.False(menuShown());
+            info.ShowReplaceContent = false;
+            Assert.True(menuShown());
+            info.ShowReplaceContent = true;
+            Assert.False(menuShown());
+            item.Clear();
+            item.Init(info);
+            Assert.False(menuShown());
+            Object.Destroy(item.gameObject);
+        }
+
+        [Fact]
         public void ClanWarButtonIcon_EnabledWhileMainIsNotYetMade_ThrowsNothing()
         {
             var instance = typeof(Main).GetProperty("Instance");

@@ -110,13 +110,12 @@ namespace Sh.UnityUI.Dialogs.ClanWars.Squads
                  {
                      _replaceContent = Instantiate(_replaceContentPrafab);
                      _replaceContent.transform.SetParent(_currentContent.transform, false);
-                     // The content is told only when the panel is first created; hiding it later
-                     // reverts this.
-                     _currentContent.SetReplaceContentVisible(true);
                  }
 
                  _replaceContent.Init(Data);
                  _replaceContent.gameObject.SetActive(true);
+                 // The content is told each time, as Refresh and hiding the panel revert this.
+                 _currentContent.SetReplaceContentVisible(true);
              }
              else
              {
