@@ -241,6 +241,31 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void GemScrollSlot_AReplacedScrollsRemove_LeavesTheNewScroll_WhoseOwnRemoveEmptiesTheSlot()
+        {
+            Open(Room(RoomType.GEMSTONE_ROOM), ButtonType.Gemstone);
+            var dialog = BootedGame.Dialog<GemstoneRoomDialog>();
+            var panel = Panel<Sh.UnityUI.Dialogs.Gemstones.ModificationGemstone.ModificationGemstonePanel>(dialog, BootedGame.Field<EnchantmentMainPanel>(dialog, "_mainPanel").ShowModificationGemstone);
+            var slot = BootedGame.Field<GemScrollSlot>(panel, "_gemScrollSlot");
+            MethodInfo set = typeof(GemScrollSlot).GetMethod("SetGemScroll", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            // The slot's scroll tapped (its tooltip offers Remove), then another scroll put in its place.
+            set.Invoke(slot, new object[] { new GemScrollData(ResourceType.GEM_SCROLL_COMMON, 1) });
+            BootedGame.Field<GemDragItem>(slot, "_item").OnClick();
+            _game.Step(3);
+            var second = new GemScrollData(ResourceType.GEM_SCROLL_RARE, 1);
+            set.Invoke(slot, new object[] { second });
+            PressTooltip(GemstoneRoomTooltip.ButtonType.Remove);
+            Assert.Same(second, slot.Data);
+
+            BootedGame.Field<GemDragItem>(slot, "_item").OnClick();
+            _game.Step(3);
+            PressTooltip(GemstoneRoomTooltip.ButtonType.Remove);
+            Assert.Null(slot.Data);
+            _game.BackToCastle();
+        }
+
+        [Fact]
         public void Runes_TwoPutIntoWornWeapons_AnArmourRuneRefusedForAUnitWithoutArmour_OneTakenOut()
         {
             _game.BackToCastle(3);

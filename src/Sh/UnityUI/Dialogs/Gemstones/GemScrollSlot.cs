@@ -30,6 +30,9 @@ namespace Sh.UnityUI.Dialogs.Gemstones
 
         internal void SetGemScroll(GemScrollData data)
         {
+            // The scroll it replaces, or clears, no longer reaches this slot.
+            if (_data != null)
+                _data.OnRemove -= OnRemoveGemSlot;
             _data = data;
 
             // Hides the item view when the slot is cleared; a null data leaves the item hidden and
