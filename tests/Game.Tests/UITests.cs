@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using Sh.ServerInteraction;
 using Sh.UI.BattleMap;
 using Sh.UI.Helpers;
@@ -10,11 +11,25 @@ using PvpPoint = Sh.ServerInteraction.TravelMapResponse.Types.PvpPoint;
 namespace Game.Tests
 {
 	/// <summary>
-	/// UI framework jobs: the battle map's PvP opponents refreshed from a point info response, and
-	/// the text input filter that keeps emoji out of typed names and messages.
+	/// UI framework jobs: the battle map's PvP opponents refreshed from a point info response, the
+	/// text input filter that keeps emoji out of typed names and messages, and the blurred
+	/// background behind dialogs in the booted game.
 	/// </summary>
+	[Collection(BootedGame.Name)]
 	public class UITests
 	{
+		private readonly BootedGame _game;
+
+		public UITests(BootedGame game)
+		{
+			_game = game;
+		}
+
+		private static void Set(object target, string name, object value)
+		{
+			target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+		}
+
 		private static CharacterWithClanInfo Opponent(int id, string name)
 		{
 			return new CharacterWithClanInfo(new Character(id, name, null, null, null, null, null, null), null);
@@ -54,6 +69,36 @@ namespace Game.Tests
 			Assert.Single(controller.GetPvpPoints());
 			Assert.Equal(1, controller.GetPvpPointByTravelPointId(10).Opponent.Character.Id);
 			Assert.False(controller.HasPvpPointByTravelPointId(99));
+		}
+
+		[Fact]
+		public void BlurredBackground_ShownAFrameLate_StaysFirstAsItsOwnerAsked()
+		{
+			// A display whose image is its second child, and an owner that shows it a frame late,
+			// first among its siblings, as their prefabs set them.
+			var holder = new GameObject("BlurDisplay");
+			holder.SetActive(false);
+			new GameObject("Before").transform.SetParent(holder.transform, false);
+			var image = new GameObject("Blur").AddComponent<RawImage>();
+			image.transform.SetParent(holder.transform, false);
+			var display = holder.AddComponent<Sh.UnityUI.BlurredBackgroundDisplay>();
+			Set(display, "_target", image);
+			var ownerObject = new GameObject("BlurOwner");
+			ownerObject.SetActive(false);
+			var owner = ownerObject.AddComponent<Sh.UnityUI.BlurredBackground>();
+			Set(owner, "_customBackgroundDisplay", display);
+			Set(owner, "_delayOneFrame", true);
+			owner.SetAsFirstSibling();
+			holder.SetActive(true);
+			ownerObject.SetActive(true);
+
+			_game.Step(3);
+			Assert.NotNull(image.texture);
+			Assert.Equal(0, image.transform.GetSiblingIndex());
+			Object.Destroy(ownerObject);
+			_game.Step(1);
+			Object.Destroy(holder);
+			_game.Step(1);
 		}
 
 		[Fact]

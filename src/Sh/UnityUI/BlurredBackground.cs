@@ -85,11 +85,7 @@ namespace Sh.UnityUI
         protected void Start()
         {
             if (CountActiveOwners() == 1)
-            {
                 Show();
-                if (_changeSiblingIndexToFirstNeeded)
-                    GetDisplay().SetAsFirstSibling();
-            }
 
             _started = true;
         }
@@ -133,6 +129,9 @@ namespace Sh.UnityUI
 
             GetRenderCameraAndPosition(out renderCamera, out renderCameraPosition);
             GetDisplay().Show(renderCamera, renderCameraPosition);
+            // After Show, whose texture clearing puts the image back at its original index.
+            if (_changeSiblingIndexToFirstNeeded)
+                GetDisplay().SetAsFirstSibling();
         }
 
         protected void OnDisable()
