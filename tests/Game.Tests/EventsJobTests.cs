@@ -168,6 +168,17 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void CoopModifierInfo_TheNameIsItsTitle_BuffOrDebuffItsShortDescription()
+        {
+            var dialog = Main.Instance.GuiManager.ShowDialog<Sh.UnityUI.Dialogs.Coop.BattleMap.CoopChooseModifierInfoDialog>();
+            dialog.SetName("Storm");
+            dialog.SetShortDescription("Buff");
+            Assert.Equal("Storm", BootedGame.Field<UnityEngine.UI.Text>(dialog, "_titleLabel").text);
+            Assert.Equal("Buff", BootedGame.Field<UnityEngine.UI.Text>(dialog, "_shortDescriptionLabel").text);
+            _game.BackToCastle();
+        }
+
+        [Fact]
         public void Coop_StoppedByAPlannedServerStop_IsOnAgainOnceTheServerPostponesTheStop()
         {
             // The server plans its stop for now, so the battles' cutoff has passed, then moves it a day on.

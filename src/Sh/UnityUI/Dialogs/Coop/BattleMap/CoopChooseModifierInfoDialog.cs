@@ -64,13 +64,9 @@ namespace Sh.UnityUI.Dialogs.Coop.BattleMap
 			});
 		}
 
-		/// <summary>
-		/// SetName writes the short description label and SetShortDescription writes the title
-		/// label.
-		/// </summary>
 		public void SetName(string text)
 		{
-			_shortDescriptionLabel.text = text;
+			_titleLabel.text = text;
 		}
 
 		public void SetIcon(string iconName)
@@ -84,7 +80,7 @@ namespace Sh.UnityUI.Dialogs.Coop.BattleMap
 
 		public void SetShortDescription(string text)
 		{
-			_titleLabel.text = text;
+			_shortDescriptionLabel.text = text;
 		}
 
 		public void SetDescription(string text)
