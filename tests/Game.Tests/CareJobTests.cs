@@ -358,7 +358,10 @@ namespace Game.Tests
             int shields = Stored<StoredEquipment>(item => item.GetItemId() == shield.GetItemId()), pieces = Stored<StoredCraftPiece>(piece => true);
             TapStored(shield, InventoryPageControl.InventoryTab.Armor);
             EquipmentInfo info = BootedGame.Field<EquipmentInfo>(BootedGame.Dialog<ItemsInfoDialog>(), "_mainInfo");
-            Assert.True(BootedGame.Field<Button>(info.ButtonsView, "_disenchantItemButton").gameObject.activeInHierarchy);
+            Button disenchant = BootedGame.Field<Button>(info.ButtonsView, "_disenchantItemButton");
+            Assert.True(disenchant.gameObject.activeInHierarchy);
+            // The throne room allows it, so the button is not greyed out.
+            Assert.NotSame(Main.Instance.MaterialsCollection.DesaturateMaterial, disenchant.targetGraphic.material);
             string mark = BootedGame.Mark();
             info.OnDisenchantClicked();
             _game.Step(5);

@@ -66,7 +66,7 @@ namespace Sh.UnityUI
 			{
 				// The break-down button stays visible but is greyed out when the throne room level
 				// does not allow it.
-				Desaturation.SetEnabled(_disenchantItemButton.gameObject, controller.IsDisenchantAllowedByThroneRoomLevel());
+				Desaturation.SetEnabled(_disenchantItemButton.gameObject, !controller.IsDisenchantAllowedByThroneRoomLevel());
 			}
 			_buyButtonHolder.gameObject.SetActive(controller.IsPurchaseButtonVisible());
 			// The price is set even when the holder is hidden, so the buy button always holds the
