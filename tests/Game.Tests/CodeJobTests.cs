@@ -15,7 +15,8 @@ namespace Game.Tests
     /// <summary>
     /// What the game's own code does on the jobs' paths where the jobs' tests do not look: the
     /// captcha that the server asks with a battle's result, shown as the player comes back, the
-    /// auto-clicker's card in the shop and the trophy pedestals that a trophy state opens.
+    /// auto-clicker's card in the shop, the trophy pedestals that a trophy state opens and a new
+    /// trophy claimed before them.
     /// </summary>
     [Collection(BootedGame.Name)]
     public class CodeJobTests
@@ -78,6 +79,16 @@ namespace Game.Tests
             manager.Init(new TrophiesInfo(new List<TrophyEntry>(), new List<PedestalEntry>()));
             Assert.True(manager.Pedestals[1].IsOpen && manager.Pedestals[2].IsOpen, "the pedestals without restrictions open");
             Assert.False(manager.Pedestals[GameResources.CheapPedestalId].IsOpen, "a pedestal for sale stays locked");
+        }
+
+        [Fact]
+        public void Trophies_ANewTrophyBeforeAnyPedestalIsRead_IsClaimed()
+        {
+            // A trophy change comes before any trophy state: the pedestals are not built yet.
+            var manager = new Sh.Trophy.TrophyManager();
+            manager.AddChanges(new List<TrophyEntry> { new TrophyEntry(GameResources.FirstTrophyId, 1, null, null, false) }.AsReadOnly());
+            manager.ResetNewTrophies();
+            Assert.False(manager.HasNewTrophies());
         }
     
         [Fact]

@@ -480,9 +480,7 @@ namespace Sh.Trophy
                     trophyEntry.HasReceiveTime ? trophyEntry.ReceiveTime : (int?)null,
                     trophyEntry.HasProgress ? trophyEntry.Progress : (int?)null, true);
 
-                // Reads _pedestals directly, so this throws if Pedestals has not been read since
-                // Init cleared the cache.
-                if (!hasPedestalChanged && _pedestals.Values.Any(p => p.TrophyId == trophyEntry.Id))
+                if (!hasPedestalChanged && Pedestals.Values.Any(p => p.TrophyId == trophyEntry.Id))
                 {
                     hasPedestalChanged = true;
                 }
