@@ -52,12 +52,14 @@ namespace Sh
 					continue;
 				}
 				// Slots are matched by position. An existing slot is refreshed in place with the
-				// new good, and an index past the current count adds a new slot.
+				// new good (and the id lookup re-sorted), and an index past the current count adds a
+				// new slot.
 				if (_currentRotatedGoods.Count > i)
 				{
 					var oldRotatedGood = _currentRotatedGoods[i];
 					var oldGood = oldRotatedGood.ShopGood;
 					oldRotatedGood.Refresh(shopGood, periodicGood.CdFinishTime);
+					_currentRotatedGoods.SortById();
 					EventsDispatcher.CallRotateComplete(oldGood, shopGood);
 				}
 				else

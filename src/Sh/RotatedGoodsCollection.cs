@@ -114,6 +114,14 @@ namespace Sh
 			get { return _data[index]; }
 		}
 
+		/// <summary>
+		/// Re-sorts the id lookup after a slot's entry was refreshed in place with another good.
+		/// </summary>
+		public void SortById()
+		{
+			_sortedData.Sort(_comparer);
+		}
+
 		public bool Contains(int shopGoodId)
 		{
 			_shopGoodMatcher.SetId(shopGoodId);

@@ -101,6 +101,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void RotatedGoods_ASlotThatTurnsToAnotherGood_LeavesTheOtherSlotsGoodOnShow()
+        {
+            // Three of the shop's goods rotate; the server shows the first two, then turns the first
+            // slot to the third.
+            var shop = ShopManager.GetShop<NormalShop>();
+            var goods = shop.GetAllVisibleGoods().GroupBy(good => good.GetId().AsInt()).Select(same => same.First()).OrderBy(good => good.GetId().AsInt()).Take(3).ToList();
+            var rotated = new RotatedGoodShopBehaviour(shop, new ShopEventsDispatcher.Mutable());
+            rotated.SetAllRotatedGoods(goods);
+            int end = GameTime.ServerTime + 3600;
+            rotated.SetCurrentGoods(new[] { goods[0], goods[1] }.Select(good => new Sh.ServerInteraction.PeriodicGoodCooldownEntry(good.GetId().AsInt(), end)).ToList());
+            rotated.SetCurrentGoods(new[] { goods[2], goods[1] }.Select(good => new Sh.ServerInteraction.PeriodicGoodCooldownEntry(good.GetId().AsInt(), end)).ToList());
+            Assert.Equal(new[] { false, true, true }, goods.Select(rotated.IsVisibleShopGood));
+        }
+
+        [Fact]
         public void OfferAndPremiumReachTheStoreAndAreAnsweredUnpaid_ASecondPressWhileTheStoreHasOneIsRefused()
         {
             Press(ButtonType.Offers);
