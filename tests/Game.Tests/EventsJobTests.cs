@@ -91,6 +91,20 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void PvpOpponentChange_ItsShortfallBeyondTheStorage_IsRefusedAsStorageFullWithoutABuyDialog()
+        {
+            _game.BackToCastle();
+            // The scout screen's price check, on a price of more gold than the storages hold.
+            var gold = Sh.Settings.ResourceType.GOLD;
+            var price = new ResourcesCollection(gold, Sh.Game.Instance.Location.OurResources.Max[gold] + 1);
+            Assert.False(Sh.Checkers.ComplexChecker.CheckAndShowDialog(Sh.Checkers.CheckerCaseFactory.CreateForChangePvpOpponent(price), () => { }));
+            _game.Step(5);
+            Assert.Contains("LID.Items.Sell.Failed.StorageFull", BootedGame.Messages());
+            Assert.False(Main.Instance.GuiManager.HasDialog<Sh.UI.BuyForResourceDialog>());
+            _game.BackToCastle();
+        }
+
+        [Fact]
         public void Tourney_OpensFromTheMap_PlayerJoinsAndLeaves()
         {
             var tourney = Main.Instance.Session.TourneyManager;

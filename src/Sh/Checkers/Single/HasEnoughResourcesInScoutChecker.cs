@@ -55,8 +55,7 @@ namespace Sh.Checkers.Single
 
 		private bool HasNotEnoughCapacity()
 		{
-			// Returns HasEnoughResources for the price, not a capacity test.
-			return Game.Instance.Location.OurResources.HasEnoughResources(_price);
+			return !Game.Instance.Location.OurResources.HasEnoughPlaceForAllResources(GetInsufficientResources());
 		}
 	}
 }
