@@ -115,8 +115,8 @@ namespace Sh.Coop
 				if(updated == null || updated.GetMovement().GetMovementType() == UnitMovementStrategy.Type.DEPORTATION)
 					slot.GetUnitData().SetUnit(null);
 			});
-			Refresh();
 			InitializeBottom();
+			Refresh();
 		}
 
 		void Prepare()
