@@ -126,7 +126,6 @@ namespace Sh
 
         public void RefreshInfo(PvpPointInfoResponse response, int zoneId)
         {
-            _currentZoneId = zoneId;
             // The event is static, so every tooltip gets every response. Only the awaited point is
             // taken, and a response for the character already on show is skipped to avoid
             // rebuilding the same content.
@@ -136,6 +135,7 @@ namespace Sh
                 return;
             }
 
+            _currentZoneId = zoneId;
             SetThrobberState(false);
             _info = response.PvpPointInfo;
             _powerValue.text = StringUtils.FormatInt(_info.Power);

@@ -72,13 +72,22 @@ namespace Game.Tests
                 Assert.True(_game.StepUntil(() => infos.Count > 0, 60));
                 Assert.Equal(opponent, infos[0].PvpPointInfo.CharacterWithClanInfo.Character.Name);
 
-                // The tooltip's scout button: the opponent's castle, then home again.
+                // The tooltip, showing its point, is handed the other point's answer as from the
+                // festival zone: it keeps its own point and zone.
                 var tooltip = (Sh.PvpTravelPointTooltip) Object.FindObjectsOfType(typeof(Sh.PvpTravelPointTooltip), false).Single();
+                Sh.ServerInteraction.Commands.TravelMapCommand.SendOpponentInfoRequest(GameResources.PvpPointIds[1]);
+                Assert.True(_game.StepUntil(() => infos.Count > 1, 60));
+                tooltip.RefreshInfo(infos[1], GameResources.FestivalZoneId);
+
+                // The tooltip's scout button: the opponent's castle, then home again, to the map of
+                // the point's zone.
                 tooltip.OnPvpVisitClicked();
                 Assert.True(_game.StepUntil(() => Main.Instance.SceneController.IsGameInitComplete && Sh.Game.Instance.Location is ScoutedLocation, 600));
                 Assert.Equal(opponent, Sh.Game.Instance.Location.Owner.Name);
                 Main.Instance.ScreenManager.GetScreen<ScoutScreen>().HandleGoHome();
                 Assert.True(_game.StepUntil(() => Main.Instance.SceneController.IsGameInitComplete && Sh.Game.IsOurNormalLocation(), 600));
+                _game.Step(10);
+                Assert.Equal(new[] { "TravelPoint400", "TravelPoint401" }, PointViews());
 
                 Main.Instance.Session.TravelMap.ChangePvpOpponent(GameResources.PvpPointIds[0]);
                 Assert.True(_game.StepUntil(() => Main.Instance.Session.TravelMap.PvP.GetPvpPointByTravelPointId(GameResources.PvpPointIds[0]).Opponent.Character.Name != opponent, 60));
