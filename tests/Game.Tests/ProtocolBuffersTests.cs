@@ -112,6 +112,16 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void DefaultInstanceLeavesOptionalFieldsUnset()
+        {
+            Sh.Settings.UnitStatModifier empty = new Sh.Settings.UnitStatModifier(CodedInputStream.CreateInstance(new byte[0]), ExtensionRegistry.Empty);
+
+            Assert.False(Sh.Settings.UnitStatModifier.DefaultInstance.HasIsRelative);
+            Assert.Equal(empty, Sh.Settings.UnitStatModifier.DefaultInstance);
+            Assert.Equal(empty.ToByteArray(), Sh.Settings.UnitStatModifier.DefaultInstance.ToByteArray());
+        }
+
+        [Fact]
         public void TruncatedMessageThrows()
         {
             byte[] truncated = new byte[8];

@@ -61,9 +61,7 @@ namespace Sh.Settings {
       input.CheckLastTagZero();
     }
     static UnitStatModifier() {
-      // This passes false rather than null, so the default instance has IsRelative present and
-      // writes field 4.
-      defaultInstance = new UnitStatModifier(global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT, 0F, false);
+      defaultInstance = new UnitStatModifier(global::Sh.Settings.UnitStat.UNKNOWN_UNIT_STAT, 0F, null);
       object.ReferenceEquals(global::Sh.Settings.Proto.Unit.Descriptor, null);
     }
     
