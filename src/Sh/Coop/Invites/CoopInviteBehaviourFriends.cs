@@ -329,7 +329,22 @@ namespace Sh.Coop.Invites
             // pending invite straight away.
             CompleteSend();
 
-            CoopCommands.InviteFriendWithInitialize(Invite.GetParticipateType(), Invite.GetSquad().Select(item => item.Id).ToList(), friendId, message, OnInviteResultResponse);
+            CoopCommands.InviteFriendWithInitialize(Invite.GetParticipateType(), Invite.GetSquad().Select(item => item.Id).ToList(), friendId, message, OnInitializeInviteResultResponse);
+        }
+
+        /// <summary>
+        /// A refused invite gives back the resources written off for it and asks the server for
+        /// the state that replaces the local pending invite.
+        /// </summary>
+        private void OnInitializeInviteResultResponse(CoopInviteResultResponse result)
+        {
+            OnInviteResultResponse(result);
+
+            if (result.Result != CoopInviteOperationStatus.SUCCESS)
+            {
+                Invite.RestoreParticipationResources();
+                CoopCommands.SendGetCoopState();
+            }
         }
 
         private void OnInviteResultResponse(CoopInviteResultResponse result)
