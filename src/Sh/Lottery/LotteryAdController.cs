@@ -156,14 +156,23 @@ namespace Sh.Lottery
         {
             if (CanShow)
             {
-                // Stays locked until ProcessWatchedReward; nothing here unlocks on a failed show.
+                // Stays locked until ProcessWatchedReward, or until the video closes without its
+                // reward.
                 IsLocked = true;
+                AdIronSourceVideoManager.Instance.OnRewardVideoCanceled += OnRewardVideoCanceled;
                 AdIronSourceVideoManager.Instance.Show(_settings.ClientPlacement);
             }
         }
 
+        private void OnRewardVideoCanceled()
+        {
+            AdIronSourceVideoManager.Instance.OnRewardVideoCanceled -= OnRewardVideoCanceled;
+            IsLocked = false;
+        }
+
         public void ProcessWatchedReward()
         {
+            AdIronSourceVideoManager.Instance.OnRewardVideoCanceled -= OnRewardVideoCanceled;
             IsLocked = false;
             WatchedCount++;
             LastTimeWatching = GameTime.ServerTime;
